@@ -1,0 +1,7 @@
+namespace POPsSDC
+{
+    public class Config
+    {
+        public bool IsLiveMode { get; set; }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DorteRel.CSharp
+{
+    public static class OtherExtensions
+    {
+        /// <summary>
+        /// Example: ["a","b"] gives 'a','b'; null or an empty list gives an empty string. Quotes
+        /// inside the values are not escaped.
+        /// </summary>
+        public static string SerialString(this List<string> array)
+        {
+
+            string str = string.Empty;
+
+            if (array != null)
+            {
+                foreach (string s in array)
+                {
+                    if (string.IsNullOrWhiteSpace(str))
+                    {
+                        str = str + "'" + s + "'";
+                    }
+                    else
+                    {
+                        str = str + ",'" + s + "'";
+                    }
+                }
+            }
+
+            return str;
+        }
+
+        /// <summary>
+        /// Uses default equality; passing a null array throws instead of returning false.
+        /// </summary>
+        public static bool In<T>(this T item, params T[] items)
+        {
+            if (items == null)
+                throw new ArgumentNullException("items");
+
+            return items.Contains(item);
+        }
+    }
+}

@@ -1,0 +1,291 @@
+using ZENMETOR.Util;
+using Models;
+using Models.CSharp;
+using Models.Enum;
+using IXVOTEC.DiscountConstraints;
+using DorteRel.Helper;
+using DorteRel.Repositories;
+using PrintXP.Object;
+using PrintXP.POSPrinter;
+using PrintXP.POSPrinter.Generic;
+using PrintXP.POSPrinter.Print;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+
+namespace DorteRel.Common
+{
+    public partial class OrdCommon
+    {
+		/// <summary>
+		/// Builds the dot-matrix receipt model from the sale or order data set; table 0 is the
+		/// header row, table 1 the item lines, and named tables carry modifiers, taxes, payments
+		/// and customers.
+		/// </summary>
+		public ReportObject MakeDotMatrixReportObject(DataSet da, bool isSale, string hdate, string hno)
+		{
+			string format = "";
+			string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image", "logo", "printlogo.jpg");
+			clsConfig.getformat("110", ref format);
+			// A missing logo file yields an empty path so the receipt prints without a logo.
+			if (!File.Exists(text))
+				text = string.Empty;
+			StringBuilder stringBuilder = new StringBuilder();
+			stringBuilder.AppendLine("SELECT * FROM CustomEntries WHERE TypeCode='DM'");
+			DataSet dataSet = new DataSet();
+			clsDBProcess.DBSelect(stringBuilder.ToString(), dataSet);
+			int num = 1;
+			List<ItemLines> list = new List<ItemLines>();
+			// Line numbers count from 1 in data set order and are independent of SNO and LNO.
+			foreach (DataRow item2 in da.Tables[1].Rows)
+			{
+				ItemLines item = new ItemLines
+				{
+					Name1 = item2["NAME1"].ToString(),
+					Name2 = item2["NAME2"].ToString(),
+					Unit = clsConfig.codevals("UN" + item2["UnitCode"].ToString(), "NAME"),
+					No = num,
+					Sno = clsUtil.str2int32(item2["SNO"]),
+					Lno = clsUtil.str2int32(item2["LNO"]),
+					Qty = clsUtil.str2float(item2["QTY"].ToString()).ToString(Util.GetQtyFormat(true)),
+					QtyFormat = Util.GetUnitRound(item2["UNIT"].ToString())
+				};
+				// Weighed items with no stored original price show a per-unit price derived from
+				// line total over quantity, e.g. Price 12.50 for Qty 2.5 prints 5.00; any other
+				// item prints OriginalPrice as is.
+				item.UnitPrice = item2["WEIGHTCHK"]?.ToString() != "1" || clsUtil.str2float(item2["OriginalPrice"]) != 0
+					? clsUtil.str2float(item2["OriginalPrice"]).ToString(Util.GetPriceFormat(true))
+					: (clsUtil.str2float(item2["Price"]) / clsUtil.str2float(item2["Qty"])).ToString(Util.GetPriceFormat(true));
+
+				item.Discount = clsUtil.str2float(item2["DC_AMT"].ToString()).ToString(Util.GetPriceFormat(true));
+				item.ItemPrice = clsUtil.str2float(item2["PRICE"].ToString()).ToString(Util.GetPriceFormat(true));
+				list.Add(item);
+				num++;
+			}
+			List<ItemModifier> itemModifiers = GetItemModifiers(da.Tables["ModifiersTbl"]);
+			List<TaxInfo> taxDetails = GetTaxDetails(da.Tables["TaxSummaryTbl"]);
+			// An empty or whitespace customer code falls back to the fixed code "10000000", so a
+			// customer DTO is always looked up.
+			string text2 = string.IsNullOrWhiteSpace(da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString()) ? "10000000" : da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString();
+			Models.IntegratorsDTOs.CustomerDTO customerDTO = CustomerRepository.GetCustomerDTO(text2);
+			List<UserDefinedDiscountInfo> list2 = new List<UserDefinedDiscountInfo>();
+			string text3 = string.Empty;
+			string text4 = string.Empty;
+			if (isSale)
+			{
+				StringBuilder stringBuilder2 = new StringBuilder();
+				stringBuilder2.AppendLine("SELECT A.NAME2 AS USER_DEFINED, sum(SD.DC_AMT) AS DISCOUNT FROM SALE_D SD");
+				stringBuilder2.AppendLine("LEFT JOIN ITEM I ON SD.ITEM_CODE = I.ITEM_CODE");
+				stringBuilder2.AppendLine("JOIN ITEM_CATEGORY IC ON IC.CATEGORY_CODE = I.CATEGORY_CODE");
+				stringBuilder2.AppendLine("INNER JOIN ACCOUNT A ON A.ACCOUNT_CODE = I.ACCOUNT_CODE");
+				// Single quotes in the sale keys are doubled so they stay inside the SQL string
+				// literals.
+				stringBuilder2.AppendLine("WHERE SD.HDATE = '" + hdate?.Replace("'", "''") + "' AND SD.HNO = '" + hno?.Replace("'", "''") + "'");
+				stringBuilder2.AppendLine("GROUP BY A.NAME2");
+				// Only accounts with a positive summed discount appear as named discount lines.
+				stringBuilder2.AppendLine("HAVING sum(SD.DC_AMT)>0");
+				DataTable dataTable = new DataTable();
+				clsDBProcess.DBSelect(stringBuilder2.ToString(), dataTable);
+				foreach (DataRow item3 in dataTable.Rows)
+				{
+					UserDefinedDiscountInfo item = new UserDefinedDiscountInfo
+					{
+						DiscountName = item3["USER_DEFINED"].ToString(),
+						DiscountAmount = clsUtil.str2float(item3["DISCOUNT"].ToString()).ToString(Util.GetPriceFormat(true)),
+					};
+					list2.Add(item);
+				}
+
+				// The builder collects into a throwaway list; only the strings returned by the QR
+				// helpers are kept for the report.
+				ReceiptBuilder<DocumentPrinter> printer = new ReceiptBuilder<DocumentPrinter>(new System.Collections.ArrayList());
+				string TotalDue = (clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()).ToString(format));
+				List<Models.TaxValues> taxValues = Models.TaxValues.FromDataTableToTaxValues(da.Tables["TaxSummaryTbl"]);
+				// FIRST_DATE must parse as a date here, otherwise the sale receipt throws before
+				// any QR is produced.
+				DateTime hDate = DateTime.Parse(da.Tables[0].Rows[0]["FIRST_DATE"].ToString());
+				text3 = this.TryPrintEnvoicingQR(hdate, hno, printer, TotalDue, taxValues, hDate, true);
+				text4 = this.TryPrintKangarooRewardsQR(isSale, hdate, hno, printer, true);
+			}
+			List<PaymentLine> paymentLines = GetPaymentLines(da.Tables["AccountTbl"]);
+			// Sales subtract DC_AMT from gross, orders subtract DC_ALL, because the two documents
+			// carry their discount totals in different columns.
+			double num2 = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_AMT"].ToString())) : (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_ALL"].ToString()));
+			// Customer address parts come from CustomerTbl only for sales, which must then hold at
+			// least one row; orders leave them blank.
+			string deliveryAddress = isSale ? da.Tables["CustomerTbl"].Rows[0]["Address"].ToString() : "";
+			string street = isSale ? da.Tables["CustomerTbl"].Rows[0]["Street"].ToString() : "";
+			string state = isSale ? da.Tables["CustomerTbl"].Rows[0]["State"].ToString() : "";
+			string city = isSale ? da.Tables["CustomerTbl"].Rows[0]["City"].ToString() : "";
+			string zip = isSale ? da.Tables["CustomerTbl"].Rows[0]["Zip"].ToString() : "";
+			string _strReportType = isSale ? da.Tables[0].Rows[0]["SALETYPE"].ToString() : "CO";
+			double num3 = clsUtil.str2float(da.Tables["AccountTbl"].AsEnumerable().Sum(m => clsUtil.str2float(m["APPAMT"].ToString())));
+			// Change is total due minus everything applied across payments; for orders it is
+			// always zero.
+			double num4 = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()) - num3) : 0;
+			// With the CF172 setting on, sale receipts show the stored reference number as the
+			// check number instead of the sale number.
+			string checkNo = isSale ? (clsConfig.codevals("CF172", 8) == "1" ? da.Tables[0].Rows[0]["RefNumber"].ToString() : hno) : hno;
+			// Sale receipts take the header texts from the first 'DM' custom entry, orders from
+			// the second, so the CustomEntries query must return at least two rows for an order to
+			// print.
+			string particular1 = isSale ? dataSet.Tables[0].Rows[0]["Custom1"].ToString() : dataSet.Tables[0].Rows[1]["Custom1"].ToString();
+			string particular2 = isSale ? dataSet.Tables[0].Rows[0]["Custom2"].ToString() : dataSet.Tables[0].Rows[1]["Custom2"].ToString();
+			// The config flag is read per document type and inverted below, so a value of "1"
+			// hides the header.
+			bool showHeader = isSale ? clsConfig.codevals("172", 7).ToBool() : clsConfig.codevals("CF173", 7).ToBool();
+			double payAmount = paymentLines.Sum(m => clsUtil.str2float(m.PaymentAmount));
+			double totalAmount = clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString());
+			return new ReportObject(list, itemModifiers, list2, taxDetails, paymentLines)
+			{
+				QRCode = text3,
+				KangarooRewardQRCode = text4,
+				FooterMessage = da.Tables[0].Rows[0]["NOTE"].ToString(),
+				CustomerCode = text2,
+				CustomerName = customerDTO.FIRSTNAME + customerDTO.MIDDLEINITIAL + customerDTO.LASTNAME,
+				CustomerAddress = customerDTO.Addresses.Count > 0 ?  customerDTO.Addresses[0].Address:"",
+				CustomerPhone = (string.IsNullOrWhiteSpace(customerDTO.PHONE) ? customerDTO.MOBILE : customerDTO.PHONE),
+				CustomerTRN = customerDTO.TRN,
+				CardNo = da.Tables[5].Rows.Count > 0 ? (da.Tables[5].Rows[0]["COMPANYNO"].ToString() + " ") : "",
+				Change = num4.ToString(Util.GetPriceFormat(true)),
+				CheckNo = checkNo,
+				SaleDate = da.Tables[0].Rows[0]["FIRST_DATE"].ToString(),
+				DiscountTotal = clsUtil.str2float(da.Tables[0].Rows[0]["DC_AMT"].ToString()).ToString(Util.GetPriceFormat(true)),
+				ServiceCharge = clsUtil.str2float(da.Tables[0].Rows[0]["SURCHARGE"].ToString()).ToString(Util.GetPriceFormat(true)),
+				SubTotal = clsUtil.str2float(da.Tables[0].Rows[0]["SUB_TOTAL"].ToString()).ToString(Util.GetPriceFormat(true)),
+				AmountDue = clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()).ToString(Util.GetPriceFormat(true)),
+				Gratuity = clsUtil.str2float(da.Tables[0].Rows[0]["TIP_AMT"].ToString()).ToString(Util.GetPriceFormat(true)),
+				ItemCount = da.Tables[1].Rows.Cast<DataRow>().Sum(m => clsUtil.str2float(m["QTY"].ToString())),
+				NetAmount = num2.ToString(Util.GetPriceFormat(true)),
+				TotalAmount = totalAmount.ToString(Util.GetPriceFormat(true)),
+				PayAmount = payAmount.ToString(Util.GetPriceFormat(true)),
+				Balance = payAmount > 0 ? (totalAmount - payAmount).ToString(Util.GetPriceFormat(true)) : "",
+				EmployeeName = da.Tables[0].Rows[0]["EMPNAME"].ToString(),
+				LogoPath = text,
+				ShowHeader = !showHeader,
+				TotalTax = clsUtil.str2float(da.Tables[0].Rows[0]["TAX"].ToString()).ToString(Util.GetPriceFormat(true)),
+				PrimaryHeader = particular1,
+				SecondaryHeader = particular2,
+				StoreTRN = OtherRepository.GetStoreTRN(),
+				DeliveryAddress = deliveryAddress,
+				City = city,
+				State = state,
+				Street = street,
+				Zip = zip,
+				ReportType = _strReportType,
+				CarNumber = da.Tables[0].Rows[0]["CAR_NUMBER"].ToString(),
+				ServiceProvider = !string.IsNullOrWhiteSpace(da.Tables[0].Rows[0]["SPROVIDER_CODE"].ToString()) ? ServiceProviderRepository.GetNameByServiceProvider(da.Tables[0].Rows[0]["SPROVIDER_CODE"].ToString()) : "",
+				TableName = da.Tables["HeaderTbl"].Rows[0]["TABLENAME"].ToString()
+			};
+
+			// Maps modifier rows one to one; No and Sno both take SNO so modifiers can be matched
+			// to their item line.
+			List<ItemModifier> GetItemModifiers(DataTable dt)
+			{
+				List<ItemModifier> list4 = new List<ItemModifier>();
+				foreach (DataRow item4 in dt.Rows)
+				{
+					ItemModifier item5 = new ItemModifier
+					{
+						No = clsUtil.str2int32(item4["SNO"]),
+						Sno = clsUtil.str2int32(item4["SNO"]),
+						Lno = clsUtil.str2int32(item4["LNO"]),
+						ModifierName = item4["NAME"].ToString(),
+						SecondModifierName = item4["NAME2"].ToString(),
+						ModifierPrice = clsUtil.str2float(item4["PRICE"].ToString()).ToString(Util.GetPriceFormat(true))
+					};
+					list4.Add(item5);
+				}
+				return list4;
+			}
+
+			// Taxes with a zero amount are dropped so they never appear on the receipt.
+			List<TaxInfo> GetTaxDetails(DataTable dt)
+			{
+				List<TaxInfo> list4 = new List<TaxInfo>();
+				foreach (DataRow item4 in dt.Rows)
+				{
+					double num5 = clsUtil.str2float(item4["TaxAmount"].ToString());
+					if (num5 != 0.0)
+					{
+						TaxInfo item5 = new TaxInfo
+						{
+							TaxName = item4["SnapshotTaxName"].ToString(),
+							SecondTaxName = item4["SnapshotTaxName2"].ToString(),
+							TaxAmount = num5.ToString(Util.GetPriceFormat(true))
+						};
+						list4.Add(item5);
+					}
+				}
+				return list4;
+			}
+
+			// Builds payment lines, using the LANGUAGE table entry named by FILED20 for the
+			// English and Arabic payment names when it is set.
+			List<PaymentLine> GetPaymentLines(DataTable dt)
+			{
+				List<PaymentLine> list4 = new List<PaymentLine>();
+				foreach (DataRow item4 in dt.Rows)
+				{
+					string text5 = item4["NAME"].ToString();
+					string text6 = text5;
+					string text7 = null;
+					if (!string.IsNullOrWhiteSpace(item4["FILED20"].ToString()))
+					{
+						text6 = clsDBProcess.DBSelect($"SELECT ENG FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(item4["FILED20"])}", true);
+						text7 = clsDBProcess.DBSelect($"SELECT ARA FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(item4["FILED20"])}", true);
+					}
+					PaymentLine item5 = new PaymentLine
+					{
+						PaymentName = ((!string.IsNullOrWhiteSpace(text6)) ? text6 : text5),
+						SecondPaymentName = text7,
+						CardName = item4["CARDCOMPANY_NAME"].ToString(),
+						PayType = item4["PAY_TYPE"].ToString(),
+						CashPaid = clsUtil.str2float(item4["CASH_PAID"]).ToString(Util.GetPriceFormat(true)),
+						CashChange = clsUtil.str2float(item4["CASH_CHANGE"]).ToString(Util.GetPriceFormat(true)),
+						CardNo = item4["IDSTR"].ToString(),
+						PaymentAmount = clsUtil.str2float(item4["APPAMT"].ToString()).ToString(Util.GetPriceFormat(true))
+					};
+					list4.Add(item5);
+				}
+				return list4;
+			}
+		}
+
+		/// <summary>
+		/// Prints order or sale labels straight to the printer; a zero count prints nothing, and
+		/// null is always returned.
+		/// </summary>
+		public object MakeLabel(string _strsaledate, string _check_no, int cnt, string posID, string portName, ReceiptTypeEnum receiptType = ReceiptTypeEnum.Reprint, bool isSale = false)
+		{
+			if (cnt == 0)
+				return null;
+			// Sales and orders are read from different tables keyed by different date and number
+			// columns.
+			string text = isSale ? "SALE" : "ORDER";
+			string text2 = isSale ? "HDATE" : "SALEDATE";
+			string text3 = isSale ? "HNO" : "CHECK_NO";
+			DataSet orderBillDataSet = GetOrderBillDataSet(isSale, text2, text3, text, _strsaledate, _check_no);
+			DataTable item = Item_Print_Table();
+			DirectPrint_Label(orderBillDataSet, item);
+			// The data set is released once the labels have been printed.
+			orderBillDataSet.Dispose();
+			return null;
+		}
+
+		/// <summary>
+		/// Prints item price labels on the port configured under K03 for the given station; always
+		/// returns null.
+		/// </summary>
+		public object MakeItemLabel(string _itemname, string _itemprice, string _itembarcode, string _productionDate, string _expirationDate, int _numcopy, string _posID)
+		{
+			DirectPrint_ItemLabel(_itemname, _itemprice, _itembarcode, _productionDate, _expirationDate, _numcopy, _posID, clsConfig.GetPORT("K03", _posID));
+			return null;
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using Models;
+using Models.Enum;
+using Models.IntegrationAccSystem.SettingsModels;
+using DorteRel.Pipe.AccountingSystem.Controllers;
+using DorteRel.Repositories;
+
+namespace DorteRel.Pipe.AccountingSystem
+{
+    /// <summary>
+    /// Maps an accounting system choice to its controller, built with that system's stored config,
+    /// connection settings and POS id.
+    /// </summary>
+    public class IntegrationFactory
+    {
+        /// <summary>
+        /// Returns null for any system not listed, so callers must check the result before use.
+        /// </summary>
+        public static BaseController GetIntegrationController(AccountingSystemEnum system)
+        {
+            BaseController baseController = null;
+            BaseConnectionSettings connectionSettings = null;
+
+            switch (system)
+            {
+                case AccountingSystemEnum.QuickBookLocal:
+                    // The connection settings type must match the controller: local desktop
+                    // systems share LocalConnectionSettings, while Zoho and Daftra each use their
+                    // own type. The cast relies on the repository returning that requested type.
+                    connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
+                    baseController = new LocalQuickbookController(AccountingSystemEnum.QuickBookLocal, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    break;
+                case AccountingSystemEnum.Sage50Local:
+                    connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
+                    baseController = new LocalSage50Controller(AccountingSystemEnum.Sage50Local, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    break;
+                case AccountingSystemEnum.ZohoBook:
+                    connectionSettings = AccountingSystemRepository.GetConnectionSettings<ZohoConnectionSettings>(system);
+                    baseController = new ZohoBooksController(AccountingSystemEnum.ZohoBook, AccountingSystemRepository.GetConfigSettings(system), (ZohoConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    break;
+                case AccountingSystemEnum.Daftra:
+                    connectionSettings = AccountingSystemRepository.GetConnectionSettings<DaftraConnectionSettings>(system);
+                    baseController = new DaftraController(AccountingSystemEnum.Daftra, AccountingSystemRepository.GetConfigSettings(system), (DaftraConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    break;
+                default:
+                    break;
+            }
+
+            return baseController;
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using BaseUtils;
+using System;
+using System.Data;
+using DorteRel.Models;
+using DorteRel.Models.Account;
+using DorteRel.Helper;
+using ZENMETOR.Util;
+using System.Data.SqlClient;
+using System.Text;
+using DorteRel.Repositories;
+using EInvoice.Models;
+
+namespace DorteRel.Repositories
+{
+    public partial class ReportsRepository
+    {
+        #region First Numbers(Sales, Taxes, Payments)
+        public static DataSet REP_Journal(string from, string to, bool timeSelected
+            , bool includeSales = false, bool includeExpenses = false, bool includeCategoriesByBusinessHours = false, bool includeSalesByCategories = false
+            , string busiType = null, string tabgcode = null, bool useUserDefinedTypeInsteadOfCategories = false)
+        {
+            SqlCommand cmd = new SqlCommand();
+            StringBuilder str = new StringBuilder();
+            str.AppendLine("DECLARE @ROUND INT");
+            str.AppendLine("DECLARE @BUSI_TBL TABLE (BUSI_TYPE CHAR(1))");
+            str.AppendLine("SELECT @ROUND = FILED3 FROM BAS_D WHERE BASH_CODE = 'FM' AND BASD_CODE = '101'");
+            str.AppendLine("IF (@busiType IS NOT NULL)");
+            str.AppendLine("		INSERT INTO @BUSI_TBL SELECT [Name] FROM dbo.splitstring(@busiType)");
+            str.AppendLine("");
+            str.AppendLine("");
+            str.AppendLine("");
+            str.AppendLine("	IF (@includeSales = 1)");
+            str.AppendLine("	BEGIN");
+            str.AppendLine("		--Sales Data");
+            str.AppendLine("		SELECT");
+            str.AppendLine("			  ABS(SUM(ROUND(H.GrossSales, @round))) AS AMT");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.TotalDiscount, @round))) AS DCAMT");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.SURCHARGE, @round))) AS SURCHARGE");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.TIP_AMT, @round))) AS TIP_AMT");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.DEL_CHARGE, @round))) AS DEL_CHARGE");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.TABLE_CHARGE, @round))) AS TABLE_CHARGE");
+            str.AppendLine("			 , ABS(SUM(ROUND(H.ROUND_OFF, @round))) AS ROUND_OFF");
+            str.AppendLine("			 , ABS(SUM(ROUND(ISNULL(CH.AMT, 0), @round))) AS CHARITY_AMT");
+            str.AppendLine("			 , CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END AS AMTTYPE");
+            str.AppendLine("		FROM SALE_H H");
+            str.AppendLine("		LEFT JOIN VIEW_SALE_AC_PAYTYPE CH ON CH.PAY_TYPE = 'PY107' AND H.HDATE = CH.HDATE AND H.HNO = CH.HNO");
+            str.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		AND (@busiType IS NULL OR H.BUSI_TYPE IN (SELECT BUSI_TYPE FROM @BUSI_TBL))");
+            str.AppendLine("		AND (@busiType IS NULL OR @busiType != 'D' OR @tabgcode IS NULL OR (SELECT TABG_CODE FROM TAB_INFORMATION WHERE TAB_CODE = H.TAB_CODE) = @tabgcode)");
+            str.AppendLine("		--AND H.HDATE+H.HNO NOT IN (SELECT HDATE+HNO FROM #EXCLUDE_HOUSE_ACCOUNT)");
+            str.AppendLine("		GROUP BY CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END");
+            str.AppendLine("		");
+            str.AppendLine("	");
+            str.AppendLine("		--Sales Taxes Data");
+            str.AppendLine("		SELECT T.SnapshotTaxName + ' [%' + CAST(CAST(T.SnapshotRate AS FLOAT) AS VARCHAR) + ']' AS TaxName");
+            str.AppendLine("			, ABS(ROUND(SUM(T.TaxAmount), @round)) AS [Value]");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END AS AMTTYPE");
+            str.AppendLine("		FROM SALE_H_TAXES T");
+            str.AppendLine("		INNER JOIN SALE_H H ON H.HDATE = T.HDATE AND H.HNO = T.HNO");
+            str.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		AND (@busiType IS NULL OR H.BUSI_TYPE IN (SELECT BUSI_TYPE FROM @BUSI_TBL))");
+            str.AppendLine("		AND (@busiType IS NULL OR @busiType != 'D' OR @tabgcode IS NULL OR (SELECT TABG_CODE FROM TAB_INFORMATION WHERE TAB_CODE = H.TAB_CODE) = @tabgcode)");
+            str.AppendLine("		--AND H.HDATE+H.HNO NOT IN (SELECT HDATE+HNO FROM #EXCLUDE_HOUSE_ACCOUNT)");
+            str.AppendLine("		GROUP BY CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END");
+            str.AppendLine("			, T.SnapshotTaxName + ' [%' + CAST(CAST(T.SnapshotRate AS FLOAT) AS VARCHAR) + ']'");
+            str.AppendLine("	");
+            str.AppendLine("");
+            str.AppendLine("		--Payments ");
+            str.AppendLine("		SELECT ABS(SUM(A.AMT)) AS AMT ");
+            str.AppendLine("			, CASE WHEN A.PAY_TYPE = 'PY107' THEN 'PY100' ELSE A.PAY_TYPE END AS PAY_TYPE");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END AS AMTTYPE");
+            str.AppendLine("			, A.CARDCOMPANY_CODE");
+            str.AppendLine("		FROM  VIEW_SALE_AC_PAYTYPE_CARDCOMPANY A");
+            str.AppendLine("		INNER JOIN SALE_H H ON H.HDATE = A.HDATE AND H.HNO = A.HNO");
+            str.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		AND (@busiType IS NULL OR H.BUSI_TYPE IN (SELECT BUSI_TYPE FROM @BUSI_TBL))");
+            str.AppendLine("		AND (@busiType IS NULL OR @busiType != 'D' OR @tabgcode IS NULL OR (SELECT TABG_CODE FROM TAB_INFORMATION WHERE TAB_CODE = H.TAB_CODE) = @tabgcode)");
+            str.AppendLine("		--AND H.HDATE+H.HNO NOT IN (SELECT HDATE+HNO FROM #EXCLUDE_HOUSE_ACCOUNT)");
+            str.AppendLine("		GROUP BY CASE WHEN A.PAY_TYPE = 'PY107' THEN 'PY100' ELSE A.PAY_TYPE END");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END");
+            str.AppendLine("			, A.CARDCOMPANY_CODE ");
+            str.AppendLine("	END");
+            str.AppendLine("	");
+            str.AppendLine("	");
+            str.AppendLine("	IF (@includeExpenses = 1)");
+            str.AppendLine("	BEGIN");
+            str.AppendLine("		--Expenses accounts --Usually Debit");
+            str.AppendLine("		SELECT AC.NAME, SUM(E.AMT) AS AMT");
+            str.AppendLine("		FROM EXPENSE E");
+            str.AppendLine("		INNER JOIN ACCOUNT AC ON AC.ACCOUNT_CODE = E.ACCOUNT_CODE");
+            str.AppendLine(Util.FromToClause("WHERE", "E.HDATE", "E.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		GROUP BY AC.NAME");
+            str.AppendLine("");
+            str.AppendLine("		--Expense Taxes Data -Usually Debit");
+            str.AppendLine("		SELECT T.SnapshotTaxName + ' [%' + CAST(CAST(T.SnapshotRate AS FLOAT) AS VARCHAR) + ']' AS TaxName, ABS(SUM(ROUND(T.TaxAmount, @round))) AS [Value]");
+            str.AppendLine("		FROM EXPENSE_TAXES T");
+            str.AppendLine("		INNER JOIN EXPENSE AC ON AC.HDATE = T.HDATE AND AC.HNO = T.HNO AND AC.ACCOUNT_CODE = T.ACCOUNT_CODE");
+            str.AppendLine(Util.FromToClause("WHERE", "AC.HDATE", "AC.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		GROUP BY T.SnapshotTaxName + ' [%' + CAST(CAST(T.SnapshotRate AS FLOAT) AS VARCHAR) + ']'");
+            str.AppendLine("");
+            str.AppendLine("		--Payments accounts -Usually Credit");
+            str.AppendLine("		SELECT E.PaymentMethod, SUM(E.AMT + E.TAX) AS AMT FROM EXPENSE E");
+            str.AppendLine(Util.FromToClause("WHERE", "E.HDATE", "E.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		GROUP BY E.PaymentMethod");
+            str.AppendLine("	END");
+            str.AppendLine("");
+            str.AppendLine("	IF (@includeCategoriesByBusinessHours = 1) --include sales by categories");
+            str.AppendLine("	BEGIN");
+            str.AppendLine("		SELECT CATEGORY_CODE, CATEGORY_NAME, ISNULL(Breakfast, 0) AS Breakfast, ISNULL(Lunch, 0) AS Lunch, ISNULL(Dinner, 0) AS Dinner, ISNULL([OUT], 0) AS [OUT]");
+            str.AppendLine("		FROM   ");
+            str.AppendLine("		(");
+            str.AppendLine("			SELECT ");
+            str.AppendLine("			  CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN I.ACCOUNT_CODE ELSE C.CATEGORY_CODE END AS CATEGORY_CODE");
+            str.AppendLine("			, CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN A.NAME2 ELSE C.CATEGORY_NAME END AS CATEGORY_NAME");
+            str.AppendLine("			, ABS(ROUND(SUM(D.GrossSales), @ROUND)) AS SALES");
+            str.AppendLine("			, CASE WHEN H.REG_DATE BETWEEN BU.BreakFastStart AND BU.BreakFastEnd THEN 'Breakfast'");
+            str.AppendLine("				 WHEN H.REG_DATE BETWEEN BU.LunchStart AND BU.LunchEnd THEN 'Lunch'");
+            str.AppendLine("				 WHEN H.REG_DATE BETWEEN BU.DinnerStart AND BU.DinnerEnd THEN 'Dinner'");
+            str.AppendLine("				 ELSE 'OUT' END AS [PERIOD]");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND H.REFUND_LINK IS NULL) THEN 1 ELSE 0 END AS IsVoided");
+            str.AppendLine("			FROM SALE_D D");
+            str.AppendLine("			INNER JOIN SALE_H H ON H.HDATE = D.HDATE AND H.HNO = D.HNO");
+            str.AppendLine("			INNER JOIN ITEM I ON I.ITEM_CODE = D.ITEM_CODE");
+            str.AppendLine("			INNER JOIN ITEM_CATEGORY C ON C.CATEGORY_CODE = I.CATEGORY_CODE");
+            str.AppendLine("			LEFT JOIN ACCOUNT A ON A.ACCOUNT_CODE = I.ACCOUNT_CODE");
+            str.AppendLine("			OUTER APPLY (SELECT SUM(MPRICE) AS MPRICE FROM SALE_M WHERE HDATE = D.HDATE AND HNO = D.HNO AND SNO = D.SNO) M");
+            str.AppendLine("			OUTER APPLY (SELECT * FROM dbo.F_BUSINESS_HOURS2(CONVERT(datetime,H.HDATE, 112))) BU");
+            str.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("			AND D.LNO = 0");
+            str.AppendLine("			AND D.CANCEL_SNO IS NULL ");
+            str.AppendLine("			AND D.SNO NOT IN(SELECT CANCEL_SNO FROM SALE_D WHERE HDATE = D.HDATE AND HNO = D.HNO AND CANCEL_SNO IS NOT NULL)");
+            str.AppendLine("			AND (@busiType IS NULL OR H.BUSI_TYPE IN (SELECT BUSI_TYPE FROM @BUSI_TBL))");
+            str.AppendLine("			AND (@busiType IS NULL OR @busiType != 'D' OR @tabgcode IS NULL OR (SELECT TABG_CODE FROM TAB_INFORMATION WHERE TAB_CODE = H.TAB_CODE) = @tabgcode)");
+            str.AppendLine("			GROUP BY");
+            str.AppendLine("			  CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN I.ACCOUNT_CODE ELSE C.CATEGORY_CODE END");
+            str.AppendLine("			, CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN A.NAME2 ELSE C.CATEGORY_NAME END");
+            str.AppendLine("			, CASE WHEN H.REG_DATE BETWEEN BU.BreakFastStart AND BU.BreakFastEnd THEN 'Breakfast'");
+            str.AppendLine("				 WHEN H.REG_DATE BETWEEN BU.LunchStart AND BU.LunchEnd THEN 'Lunch'");
+            str.AppendLine("				 WHEN H.REG_DATE BETWEEN BU.DinnerStart AND BU.DinnerEnd THEN 'Dinner'");
+            str.AppendLine("				 ELSE 'OUT' END");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND H.REFUND_LINK IS NULL) THEN 1 ELSE 0 END");
+            str.AppendLine("		) Tab1  ");
+            str.AppendLine("		PIVOT (SUM(SALES) FOR [PERIOD] IN (Breakfast,Lunch,Dinner,[OUT])) AS Tab2  ");
+            str.AppendLine("	END");
+            str.AppendLine("");
+            str.AppendLine("	IF (@includeSalesByCategories = 1)");
+            str.AppendLine("	BEGIN");
+            str.AppendLine("		SELECT");
+            str.AppendLine("			CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN I.ACCOUNT_CODE ELSE C.CATEGORY_CODE END AS CATEGORY_CODE");
+            str.AppendLine("			, CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN A.NAME2 ELSE C.CATEGORY_NAME END AS CATEGORY_NAME");
+            str.AppendLine("			, ABS(ROUND(SUM(D.GrossSales), @ROUND)) AS SALES");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND H.REFUND_LINK IS NULL) THEN 1 ELSE 0 END  AS IsVoided");
+            str.AppendLine("		FROM SALE_D D");
+            str.AppendLine("		INNER JOIN SALE_H H ON H.HDATE = D.HDATE AND H.HNO = D.HNO");
+            str.AppendLine("		INNER JOIN ITEM I ON I.ITEM_CODE = D.ITEM_CODE");
+            str.AppendLine("		INNER JOIN ITEM_CATEGORY C ON C.CATEGORY_CODE = I.CATEGORY_CODE");
+            str.AppendLine("		LEFT JOIN ACCOUNT A ON A.ACCOUNT_CODE = I.ACCOUNT_CODE");
+            str.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
+            str.AppendLine("		AND D.CANCEL_SNO IS NULL ");
+            str.AppendLine("		AND D.SNO NOT IN(SELECT CANCEL_SNO FROM SALE_D WHERE HDATE = D.HDATE AND HNO = D.HNO AND CANCEL_SNO IS NOT NULL)");
+            str.AppendLine("		AND (@busiType IS NULL OR H.BUSI_TYPE IN (SELECT BUSI_TYPE FROM @BUSI_TBL))");
+            str.AppendLine("		AND (@busiType IS NULL OR @busiType != 'D' OR @tabgcode IS NULL OR (SELECT TABG_CODE FROM TAB_INFORMATION WHERE TAB_CODE = H.TAB_CODE) = @tabgcode)");
+            str.AppendLine("		GROUP BY  ");
+            str.AppendLine("			CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN I.ACCOUNT_CODE ELSE C.CATEGORY_CODE END");
+            str.AppendLine("			, CASE WHEN @useUserDefinedTypeInsteadOfCategories = 1 AND NULLIF(LTRIM(RTRIM(A.NAME2)), '') IS NOT NULL THEN A.NAME2 ELSE C.CATEGORY_NAME END");
+            str.AppendLine("			, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND H.REFUND_LINK IS NULL) THEN 1 ELSE 0 END");
+            str.AppendLine("			");
+            str.AppendLine("	END");
+
+            cmd.CommandText = str.ToString();
+            cmd.Parameters.AddWithValue("@includeSales", includeSales);
+            cmd.Parameters.AddWithValue("@includeExpenses", includeExpenses);
+            cmd.Parameters.AddWithValue("@includeCategoriesByBusinessHours", includeCategoriesByBusinessHours);
+            cmd.Parameters.AddWithValue("@includeSalesByCategories", includeSalesByCategories);
+            cmd.Parameters.AddWithValue("@busiType", (busiType == null ? (object)DBNull.Value : busiType));
+            cmd.Parameters.AddWithValue("@tabgcode", (tabgcode == null ? (object)DBNull.Value : tabgcode));
+            cmd.Parameters.AddWithValue("@useUserDefinedTypeInsteadOfCategories", useUserDefinedTypeInsteadOfCategories);
+
+            DataSet ds = new DataSet();
+            clsDBProcess.DBSelect(cmd, ds, false);
+            return ds;
+        }
+        #endregion First Numbers(Sales, Taxes, Payments)
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows;
+
+
+namespace DataTransferTool
+{
+    /// <summary>
+    /// Implementers decide their own visibility.
+    /// </summary>
+    interface IVisibility
+    {
+        Visibility DetermineVisibilty();
+    }
+}

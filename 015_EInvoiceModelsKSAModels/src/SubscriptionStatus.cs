@@ -1,0 +1,12 @@
+namespace EInvoice.Models.KSAModels
+{
+    /// <summary>
+    /// Implicit values 0 to 2 follow member order.
+    /// </summary>
+    public enum SubscriptionStatus
+    {
+        NotActive,
+        Valid,
+        Expired
+    }
+}

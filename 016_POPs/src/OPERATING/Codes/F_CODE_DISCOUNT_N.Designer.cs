@@ -1,0 +1,583 @@
+namespace POPs.OPERATING.Codes
+{
+    partial class F_CODE_DISCOUNT_N
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_DISCOUNT_N));
+            this.lbTitle = new ZENMETOR.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
+            this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
+            this.lbl_memoicon = new System.Windows.Forms.PictureBox();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.chkNotUse = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
+            this.chkShowAllList = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
+            this.txtRate = new ZENMETOR.Util.POSMaskEdit();
+            this.txtAmount = new ZENMETOR.Util.POSMaskEdit();
+            this.btnDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnNew = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.label3 = new ZENMETOR.Util.POSLabel();
+            this.grdDtl = new ZENMETOR.Util.POSGrid();
+            this.lbDiscount = new ZENMETOR.Util.POSLabel();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.lbRate = new ZENMETOR.Util.POSLabel();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.rdoRate = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
+            this.txtDiscount = new ZENMETOR.Util.POSTextBox();
+            this.label6 = new ZENMETOR.Util.POSLabel();
+            this.lbAmount = new ZENMETOR.Util.POSLabel();
+            this.rdoAmount = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
+            this.posPanel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lbl_memoicon)).BeginInit();
+            this.pnlCenter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDtl)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lbTitle
+            // 
+            this.lbTitle.BackColor = System.Drawing.Color.Transparent;
+            this.lbTitle.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.lbTitle.ForeColor = System.Drawing.Color.White;
+            this.lbTitle.Location = new System.Drawing.Point(12, 6);
+            this.lbTitle.Name = "lbTitle";
+            this.lbTitle.Size = new System.Drawing.Size(314, 32);
+            this.lbTitle.TabIndex = 328;
+            this.lbTitle.Tag = "1612";
+            this.lbTitle.Text = "Discount";
+            this.lbTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // lblLine
+            // 
+            this.lblLine.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblLine.BackColor = System.Drawing.Color.Gray;
+            this.lblLine.Location = new System.Drawing.Point(736, 10);
+            this.lblLine.Name = "lblLine";
+            this.lblLine.Size = new System.Drawing.Size(1, 27);
+            this.lblLine.TabIndex = 421;
+            // 
+            // btnKeyboard
+            // 
+            this.btnKeyboard.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnKeyboard.BackColor = System.Drawing.Color.Transparent;
+            this.btnKeyboard.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnKeyboard.BackgroundImage")));
+            this.btnKeyboard.DisableForeColor = System.Drawing.Color.DimGray;
+            this.btnKeyboard.DisableImage = ((System.Drawing.Image)(resources.GetObject("btnKeyboard.DisableImage")));
+            this.btnKeyboard.LanguageID = "";
+            this.btnKeyboard.Location = new System.Drawing.Point(682, 6);
+            this.btnKeyboard.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnKeyboard.MouseDownImage = ((System.Drawing.Image)(resources.GetObject("btnKeyboard.MouseDownImage")));
+            this.btnKeyboard.Name = "btnKeyboard";
+            this.btnKeyboard.Size = new System.Drawing.Size(32, 32);
+            this.btnKeyboard.TabIndex = 420;
+            this.btnKeyboard.TabStop = false;
+            this.btnKeyboard.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnKeyboard.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnKeyboard_MouseClick);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.Icon = ((System.Drawing.Image)(resources.GetObject("btnClose.Icon")));
+            this.btnClose.LanguageID = "";
+            this.btnClose.Location = new System.Drawing.Point(739, 0);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(60, 42);
+            this.btnClose.TabIndex = 326;
+            this.btnClose.TabStop = false;
+            this.btnClose.Text = "pbIconButton1";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // posPanel11
+            // 
+            this.posPanel11.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.posPanel11.BackColor = System.Drawing.Color.Gainsboro;
+            this.posPanel11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.posPanel11.Controls.Add(this.lbl_memoicon);
+            this.posPanel11.Controls.Add(this.lblMessage);
+            this.posPanel11.Location = new System.Drawing.Point(10, 535);
+            this.posPanel11.Name = "posPanel11";
+            this.posPanel11.Size = new System.Drawing.Size(780, 55);
+            this.posPanel11.TabIndex = 357;
+            // 
+            // lbl_memoicon
+            // 
+            this.lbl_memoicon.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("lbl_memoicon.BackgroundImage")));
+            this.lbl_memoicon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.lbl_memoicon.Location = new System.Drawing.Point(13, 13);
+            this.lbl_memoicon.Name = "lbl_memoicon";
+            this.lbl_memoicon.Size = new System.Drawing.Size(30, 33);
+            this.lbl_memoicon.TabIndex = 11;
+            this.lbl_memoicon.TabStop = false;
+            // 
+            // lblMessage
+            // 
+            this.lblMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblMessage.BackColor = System.Drawing.Color.Transparent;
+            this.lblMessage.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMessage.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.lblMessage.Location = new System.Drawing.Point(50, 6);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new System.Drawing.Size(706, 43);
+            this.lblMessage.TabIndex = 10;
+            this.lblMessage.Tag = "5647";
+            this.lblMessage.Text = "You may register or edit a discount rate or discount information.";
+            this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnlCenter
+            // 
+            this.pnlCenter.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlCenter.BackColor = System.Drawing.Color.Gainsboro;
+            this.pnlCenter.Controls.Add(this.btnDown);
+            this.pnlCenter.Controls.Add(this.btnUp);
+            this.pnlCenter.Controls.Add(this.chkNotUse);
+            this.pnlCenter.Controls.Add(this.chkShowAllList);
+            this.pnlCenter.Controls.Add(this.txtRate);
+            this.pnlCenter.Controls.Add(this.txtAmount);
+            this.pnlCenter.Controls.Add(this.btnDelete);
+            this.pnlCenter.Controls.Add(this.btnSave);
+            this.pnlCenter.Controls.Add(this.btnNew);
+            this.pnlCenter.Controls.Add(this.label1);
+            this.pnlCenter.Controls.Add(this.label3);
+            this.pnlCenter.Controls.Add(this.grdDtl);
+            this.pnlCenter.Controls.Add(this.lbDiscount);
+            this.pnlCenter.Controls.Add(this.label2);
+            this.pnlCenter.Controls.Add(this.lbRate);
+            this.pnlCenter.Controls.Add(this.label4);
+            this.pnlCenter.Controls.Add(this.rdoRate);
+            this.pnlCenter.Controls.Add(this.txtDiscount);
+            this.pnlCenter.Controls.Add(this.label6);
+            this.pnlCenter.Controls.Add(this.lbAmount);
+            this.pnlCenter.Controls.Add(this.rdoAmount);
+            this.pnlCenter.Location = new System.Drawing.Point(10, 50);
+            this.pnlCenter.Name = "pnlCenter";
+            this.pnlCenter.Size = new System.Drawing.Size(780, 475);
+            this.pnlCenter.TabIndex = 331;
+            // 
+            // btnDown
+            // 
+            this.btnDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnDown.BackgroundImage = NResource._1btnON_116x58;
+            this.btnDown.DisableForeColor = System.Drawing.Color.White;
+            this.btnDown.DisableImage = NResource._1btnOFF_116x58;
+            this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
+            this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnDown.LanguageID = "";
+            this.btnDown.Location = new System.Drawing.Point(227, 425);
+            this.btnDown.Margin = new System.Windows.Forms.Padding(0);
+            this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnDown.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnDown.Name = "btnDown";
+            this.btnDown.Size = new System.Drawing.Size(215, 45);
+            this.btnDown.TabIndex = 0;
+            this.btnDown.Text = "▼";
+            this.btnDown.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnDown.Click += new System.EventHandler(this.btnUpDown_Click);
+            // 
+            // btnUp
+            // 
+            this.btnUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnUp.BackgroundImage = NResource._1btnON_116x58;
+            this.btnUp.DisableForeColor = System.Drawing.Color.White;
+            this.btnUp.DisableImage = NResource._1btnOFF_116x58;
+            this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
+            this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.btnUp.LanguageID = "";
+            this.btnUp.Location = new System.Drawing.Point(12, 425);
+            this.btnUp.Margin = new System.Windows.Forms.Padding(0);
+            this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnUp.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnUp.Name = "btnUp";
+            this.btnUp.Size = new System.Drawing.Size(215, 45);
+            this.btnUp.TabIndex = 1;
+            this.btnUp.Text = "▲";
+            this.btnUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnUp.Click += new System.EventHandler(this.btnUpDown_Click);
+            // 
+            // chkNotUse
+            // 
+            this.chkNotUse.BackColor = System.Drawing.Color.Transparent;
+            this.chkNotUse.Checked = false;
+            this.chkNotUse.CheckedBackgroundImage = null;
+            this.chkNotUse.CheckedIcon = NResource.ChkBtn_on;
+            this.chkNotUse.CheckState = System.Windows.Forms.CheckState.Unchecked;
+            this.chkNotUse.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkNotUse.ForeColor = System.Drawing.Color.Navy;
+            this.chkNotUse.Icon = NResource.ChkBtn_off;
+            this.chkNotUse.LanguageID = "2276";
+            this.chkNotUse.Location = new System.Drawing.Point(324, 9);
+            this.chkNotUse.Name = "chkNotUse";
+            this.chkNotUse.Size = new System.Drawing.Size(118, 28);
+            this.chkNotUse.TabIndex = 20054;
+            this.chkNotUse.TagEx = null;
+            this.chkNotUse.Text = "Not Used";
+            this.chkNotUse.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkNotUse.CheckedChanged += new System.EventHandler(this.chkNotUse_CheckedChanged);
+            // 
+            // chkShowAllList
+            // 
+            this.chkShowAllList.BackColor = System.Drawing.Color.Transparent;
+            this.chkShowAllList.Checked = false;
+            this.chkShowAllList.CheckedBackgroundImage = null;
+            this.chkShowAllList.CheckedIcon = NResource.ChkBtn_on;
+            this.chkShowAllList.CheckState = System.Windows.Forms.CheckState.Unchecked;
+            this.chkShowAllList.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkShowAllList.ForeColor = System.Drawing.Color.Navy;
+            this.chkShowAllList.Icon = NResource.ChkBtn_off;
+            this.chkShowAllList.LanguageID = "1097";
+            this.chkShowAllList.Location = new System.Drawing.Point(12, 9);
+            this.chkShowAllList.Name = "chkShowAllList";
+            this.chkShowAllList.Size = new System.Drawing.Size(197, 28);
+            this.chkShowAllList.TabIndex = 20053;
+            this.chkShowAllList.TagEx = null;
+            this.chkShowAllList.Text = "Show All List";
+            this.chkShowAllList.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkShowAllList.CheckedChanged += new System.EventHandler(this.chkShowAllList_CheckedChanged);
+            // 
+            // txtRate
+            // 
+            this.txtRate.BASDCODE = "";
+            this.txtRate.Enabled = false;
+            this.txtRate.Font = new System.Drawing.Font("Tahoma", 14.5F, System.Drawing.FontStyle.Bold);
+            this.txtRate.FORMATSTRING = null;
+            this.txtRate.Location = new System.Drawing.Point(487, 160);
+            this.txtRate.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Rate;
+            this.txtRate.MaxLength = 10;
+            this.txtRate.Name = "txtRate";
+            this.txtRate.NoEnter = false;
+            this.txtRate.Size = new System.Drawing.Size(281, 31);
+            this.txtRate.TabIndex = 20041;
+            this.txtRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // txtAmount
+            // 
+            this.txtAmount.BASDCODE = "";
+            this.txtAmount.Enabled = false;
+            this.txtAmount.Font = new System.Drawing.Font("Tahoma", 14.5F, System.Drawing.FontStyle.Bold);
+            this.txtAmount.FORMATSTRING = null;
+            this.txtAmount.Location = new System.Drawing.Point(487, 217);
+            this.txtAmount.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Amount;
+            this.txtAmount.MaxLength = 10;
+            this.txtAmount.Name = "txtAmount";
+            this.txtAmount.NoEnter = false;
+            this.txtAmount.Size = new System.Drawing.Size(281, 31);
+            this.txtAmount.TabIndex = 20040;
+            this.txtAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelete.BackgroundImage = NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnDelete.DisableForeColor = System.Drawing.Color.White;
+            this.btnDelete.DisableImage = NResource._1btnOFF_116x58;
+            this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnDelete.LanguageID = "1160";
+            this.btnDelete.Location = new System.Drawing.Point(652, 412);
+            this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnDelete.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(116, 58);
+            this.btnDelete.TabIndex = 20039;
+            this.btnDelete.TabStop = false;
+            this.btnDelete.Text = "Delete";
+            this.btnDelete.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnDelete.Click += new System.EventHandler(this.btnCtrl_Click);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnSave.BackColor = System.Drawing.Color.Transparent;
+            this.btnSave.BackgroundImage = NResource._1btnON_116x58;
+            this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnSave.DisableForeColor = System.Drawing.Color.White;
+            this.btnSave.DisableImage = NResource._1btnOFF_116x58;
+            this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnSave.LanguageID = "1099";
+            this.btnSave.Location = new System.Drawing.Point(652, 348);
+            this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnSave.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(116, 58);
+            this.btnSave.TabIndex = 20038;
+            this.btnSave.TabStop = false;
+            this.btnSave.Text = "Save";
+            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnSave.Click += new System.EventHandler(this.btnCtrl_Click);
+            // 
+            // btnNew
+            // 
+            this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnNew.BackColor = System.Drawing.Color.Transparent;
+            this.btnNew.BackgroundImage = NResource._1btnON_116x58;
+            this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnNew.DisableForeColor = System.Drawing.Color.White;
+            this.btnNew.DisableImage = NResource._1btnOFF_116x58;
+            this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnNew.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnNew.LanguageID = "1660";
+            this.btnNew.Location = new System.Drawing.Point(652, 284);
+            this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnNew.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(116, 58);
+            this.btnNew.TabIndex = 20037;
+            this.btnNew.TabStop = false;
+            this.btnNew.Text = "New";
+            this.btnNew.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnNew.Click += new System.EventHandler(this.btnCtrl_Click);
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Navy;
+            this.label1.Location = new System.Drawing.Point(477, 87);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(4, 4);
+            this.label1.TabIndex = 459;
+            // 
+            // label3
+            // 
+            this.label3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.ForeColor = System.Drawing.Color.Navy;
+            this.label3.Location = new System.Drawing.Point(484, 79);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(220, 21);
+            this.label3.TabIndex = 458;
+            this.label3.Tag = "5740";
+            this.label3.Text = "Discount Name";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // grdDtl
+            // 
+            this.grdDtl.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdDtl.AllowEditing = false;
+            this.grdDtl.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+            this.grdDtl.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.grdDtl.BackColor = System.Drawing.Color.White;
+            this.grdDtl.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+            this.grdDtl.BRightSearch = false;
+            this.grdDtl.ColumnInfo = resources.GetString("grdDtl.ColumnInfo");
+            this.grdDtl.ExtendLastCol = true;
+            this.grdDtl.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.grdDtl.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdDtl.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.grdDtl.Location = new System.Drawing.Point(12, 40);
+            this.grdDtl.Name = "grdDtl";
+            this.grdDtl.Rows.Count = 1;
+            this.grdDtl.Rows.DefaultSize = 18;
+            this.grdDtl.Rows.MinSize = 45;
+            this.grdDtl.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.grdDtl.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.grdDtl.Size = new System.Drawing.Size(430, 380);
+            this.grdDtl.StyleInfo = resources.GetString("grdDtl.StyleInfo");
+            this.grdDtl.TabIndex = 354;
+            this.grdDtl.TabStop = false;
+            this.grdDtl.TagEx = null;
+            this.grdDtl.UseAutoSizeCol = false;
+            this.grdDtl.UserData2 = null;
+            this.grdDtl.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+            this.grdDtl.Click += new System.EventHandler(this.grdDtl_Click);
+            // 
+            // lbDiscount
+            // 
+            this.lbDiscount.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbDiscount.ForeColor = System.Drawing.Color.Navy;
+            this.lbDiscount.Location = new System.Drawing.Point(484, 12);
+            this.lbDiscount.Name = "lbDiscount";
+            this.lbDiscount.Size = new System.Drawing.Size(220, 21);
+            this.lbDiscount.TabIndex = 349;
+            this.lbDiscount.Tag = "5741";
+            this.lbDiscount.Text = "Discount Type";
+            this.lbDiscount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Navy;
+            this.label2.Location = new System.Drawing.Point(477, 21);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(4, 4);
+            this.label2.TabIndex = 350;
+            // 
+            // lbRate
+            // 
+            this.lbRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbRate.ForeColor = System.Drawing.Color.Navy;
+            this.lbRate.Location = new System.Drawing.Point(484, 136);
+            this.lbRate.Name = "lbRate";
+            this.lbRate.Size = new System.Drawing.Size(220, 21);
+            this.lbRate.TabIndex = 352;
+            this.lbRate.Tag = "5642";
+            this.lbRate.Text = "Discount Rate";
+            this.lbRate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label4
+            // 
+            this.label4.BackColor = System.Drawing.Color.Navy;
+            this.label4.Location = new System.Drawing.Point(477, 144);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(4, 4);
+            this.label4.TabIndex = 353;
+            // 
+            // rdoRate
+            // 
+            this.rdoRate.BackColor = System.Drawing.Color.Transparent;
+            this.rdoRate.Checked = true;
+            this.rdoRate.CheckedBackgroundImage = null;
+            this.rdoRate.CheckedForeColor = System.Drawing.SystemColors.ControlText;
+            this.rdoRate.CheckedIcon = NResource.Radio_on;
+            this.rdoRate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdoRate.Icon = NResource.Radio_off;
+            this.rdoRate.LanguageID = "5642";
+            this.rdoRate.Location = new System.Drawing.Point(487, 33);
+            this.rdoRate.Name = "rdoRate";
+            this.rdoRate.Size = new System.Drawing.Size(125, 43);
+            this.rdoRate.TabIndex = 375;
+            this.rdoRate.TabStop = true;
+            this.rdoRate.Tag = "";
+            this.rdoRate.Text = "Discount Rate";
+            this.rdoRate.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.rdoRate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.rdoRate.UseVisualStyleBackColor = true;
+            this.rdoRate.CheckedChanged += new System.EventHandler(this.rdoRateAmount_CheckedChanged);
+            // 
+            // txtDiscount
+            // 
+            this.txtDiscount.BASDCODE = "";
+            this.txtDiscount.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold);
+            this.txtDiscount.ForeColor = System.Drawing.Color.DarkBlue;
+            this.txtDiscount.Location = new System.Drawing.Point(487, 103);
+            this.txtDiscount.MaxLength = 16;
+            this.txtDiscount.Name = "txtDiscount";
+            this.txtDiscount.NoEnter = false;
+            this.txtDiscount.Size = new System.Drawing.Size(281, 30);
+            this.txtDiscount.TabIndex = 370;
+            this.txtDiscount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label6
+            // 
+            this.label6.BackColor = System.Drawing.Color.Navy;
+            this.label6.Location = new System.Drawing.Point(477, 201);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(4, 4);
+            this.label6.TabIndex = 373;
+            // 
+            // lbAmount
+            // 
+            this.lbAmount.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbAmount.ForeColor = System.Drawing.Color.Navy;
+            this.lbAmount.Location = new System.Drawing.Point(484, 193);
+            this.lbAmount.Name = "lbAmount";
+            this.lbAmount.Size = new System.Drawing.Size(220, 21);
+            this.lbAmount.TabIndex = 372;
+            this.lbAmount.Tag = "1526";
+            this.lbAmount.Text = "Discount Amount";
+            this.lbAmount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // rdoAmount
+            // 
+            this.rdoAmount.BackColor = System.Drawing.Color.Transparent;
+            this.rdoAmount.CheckedBackgroundImage = null;
+            this.rdoAmount.CheckedForeColor = System.Drawing.SystemColors.ControlText;
+            this.rdoAmount.CheckedIcon = NResource.Radio_on;
+            this.rdoAmount.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdoAmount.Icon = NResource.Radio_off;
+            this.rdoAmount.LanguageID = "1526";
+            this.rdoAmount.Location = new System.Drawing.Point(618, 33);
+            this.rdoAmount.Name = "rdoAmount";
+            this.rdoAmount.Size = new System.Drawing.Size(141, 43);
+            this.rdoAmount.TabIndex = 376;
+            this.rdoAmount.Tag = "";
+            this.rdoAmount.Text = "Discount Amount";
+            this.rdoAmount.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.rdoAmount.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.rdoAmount.UseVisualStyleBackColor = true;
+            this.rdoAmount.CheckedChanged += new System.EventHandler(this.rdoRateAmount_CheckedChanged);
+            // 
+            // F_CODE_DISCOUNT_N
+            // 
+            this.BackColor = System.Drawing.Color.FromArgb(42, 42, 42);
+            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.lbTitle);
+            this.Controls.Add(this.lblLine);
+            this.Controls.Add(this.btnKeyboard);
+            this.Controls.Add(this.posPanel11);
+            this.Controls.Add(this.pnlCenter);
+            this.Controls.Add(this.btnClose);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "F_CODE_DISCOUNT_N";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Load += new System.EventHandler(this.F_CODE_DISCOUNT_N_Load);
+            this.posPanel11.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.lbl_memoicon)).EndInit();
+            this.pnlCenter.ResumeLayout(false);
+            this.pnlCenter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDtl)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+        private ZENMETOR.Util.POSLabel lbTitle;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel posPanel11;
+        private ZENMETOR.Util.POSLabel lblMessage;
+        private System.Windows.Forms.PictureBox lbl_memoicon;
+        private ZENMETOR.Util.POSLabel label6;
+        private ZENMETOR.Util.POSLabel lbAmount;
+        private ZENMETOR.Util.POSGrid grdDtl;
+        private ZENMETOR.Util.POSLabel label4;
+        private ZENMETOR.Util.POSLabel lbRate;
+        private ZENMETOR.Util.POSLabel label2;
+        private ZENMETOR.Util.POSLabel lbDiscount;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton rdoAmount;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton rdoRate;
+        protected ZENMETOR.Util.POSLabel lblLine;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSLabel label3;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnNew;
+        private ZENMETOR.Util.POSMaskEdit txtRate;
+        private ZENMETOR.Util.POSMaskEdit txtAmount;
+        private ZENMETOR.Util.POSTextBox txtDiscount;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkShowAllList;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkNotUse;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
+    }
+}

@@ -1,0 +1,284 @@
+using ZENMETOR.Util;
+using POPs.ETC;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace POPs.OPERATING.Reports
+{
+	public class F_REP_COUPON_NOTES : F_BASE
+	{
+		private IContainer components;
+
+		private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+
+		private POSLabel lblTitle;
+
+		private POSGrid grdReport;
+
+		private POSPanel pnlCenter;
+
+		private Panel pnlTopLine;
+
+		private POSLabel label17;
+
+		public F_REP_COUPON_NOTES()
+		{
+			InitializeComponent();
+			// Sends the report panel behind the inherited top, right and keyboard panels.
+			pnlCenter.SendToBack();
+			VisiblePanel(true, true, true);
+			btnPrint.Visible = false;
+			btnSave.Visible = false;
+			chkGraphicChart.Visible = false;
+			CanTimeSelected = true;
+			btnSelectColumns.Visible = true;
+		}
+
+		private void F_REP_COUPON_NOTES_Load(object sender, EventArgs e)
+		{
+			InitNowDate();
+			BtnEventList();
+			LoadGrid();
+		}
+
+		private void BtnEventList()
+		{
+			btnUp.MouseClick += btnUp_MouseClick;
+			btnDown.MouseClick += btnDown_MouseClick;
+			btnExcel.MouseClick += btnExcel_MouseClick;
+			// Picking either end of the date range reloads the grid at once.
+			btnFrom.MouseClick += btnRefresh_MouseClick;
+			btnTo.MouseClick += btnRefresh_MouseClick;
+			btnSendEmail.MouseClick += btnSendEmail_MouseClick;
+			lbTo.MouseClick += btnRefresh_MouseClick;
+			lbFrom.MouseClick += btnRefresh_MouseClick;
+			btnSelectColumns.MouseClick += btnSelectColumns_MouseClick;
+		}
+
+		private void btnSelectColumns_MouseClick(object sender, MouseEventArgs e)
+		{
+			SelectColumnsToShow(grdReport);
+		}
+
+		private void btnSendEmail_MouseClick(object sender, MouseEventArgs e)
+		{
+			// Slashes in the localized title become spaces for the e-mail text and underscores in
+			// the attachment name, which gets a yyyyMMddHHmm stamp.
+			string text = clsConfig.getmsg("7972").Replace("/", " ");
+			ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("7972").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), grdReport, text);
+		}
+
+		private void LoadGrid()
+		{
+			try
+			{
+				var table = DorteRel.Repositories.ReportsRepository.REP_CouponNotes(lbFrom.Text, lbTo.Text, TimeSelected);
+				// Keeps only the header row, so each reload replaces the previous result instead
+				// of appending to it.
+				grdReport.Rows.Count = 1;
+				// Redraw stays off while rows are added and columns sized; an exception before
+				// line 93 leaves it off.
+				grdReport.Redraw = false;
+				foreach (System.Data.DataRow dataRow in table.Rows)
+				{
+					var row = grdReport.Rows.Add();
+					row["RegDate"] = dataRow["RegDate"].ToString();
+					row["CouponNo"] = dataRow["CouponNo"]?.ToString();
+					row["RegEmp"] = dataRow["EmployeeName"]?.ToString();
+					// CHECK_LINK must hold at least 13 characters: the receipt number is its first
+					// 8 characters, a dash, then the next 5, so "ABCDEFGH12345XYZ" shows as
+					// "ABCDEFGH-12345". A shorter or null value throws, and the catch below
+					// reports it.
+					row["ReceiptNo"] = dataRow["CHECK_LINK"]?.ToString().Substring(0, 8) + "-" +
+						dataRow["CHECK_LINK"]?.ToString().Substring(8, 5);
+					row["Notes"] = dataRow["Notes"]?.ToString();
+					row["Status"] = dataRow["StatusStr"]?.ToString();
+				}
+				grdReport.AutoSizeCols();
+				grdReport.Redraw = true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		private void btnRefresh_MouseClick(object sender, MouseEventArgs e)
+		{
+			LoadGrid();
+		}
+
+		private void btnDown_MouseClick(object sender, MouseEventArgs e)
+		{
+			var grid = grdReport;
+			// Scrolls one page of 9 rows; the grid clamps TopRow to its valid range.
+			grid.TopRow = grid.TopRow + 9;
+		}
+
+		private void btnUp_MouseClick(object sender, MouseEventArgs e)
+		{
+			var grid = grdReport;
+			grid.TopRow = grid.TopRow - 9;
+		}
+
+		private void btnExcel_MouseClick(object sender, MouseEventArgs e)
+		{
+			string text = clsConfig.getmsg("7972").Replace("/", " ");
+			MenuUtil.SaveGridToFiles(grdReport, text + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), addReportTitle: true, text);
+		}
+
+		private void btnClose_Click(object sender, EventArgs e)
+		{
+			DialogResult = DialogResult.Cancel;
+		}
+
+		private void radioButton_CheckedChanged(object sender, EventArgs e)
+		{
+			LoadGrid();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(F_REP_COUPON_NOTES));
+			btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+			lblTitle = new POSLabel();
+			grdReport = new POSGrid();
+			pnlCenter = new POSPanel();
+			pnlTopLine = new Panel();
+			label17 = new POSLabel();
+			((System.Windows.Forms.Control)pnTop).SuspendLayout();
+			pnKeyboard.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)grdReport).BeginInit();
+			((System.Windows.Forms.Control)pnlCenter).SuspendLayout();
+			((System.Windows.Forms.Control)pnlTopLine).SuspendLayout();
+			SuspendLayout();
+			((System.Windows.Forms.Control)btnRefresh).TabStop = false;
+			((System.Windows.Forms.Control)btnRefresh).Visible = false;
+			((System.Windows.Forms.Control)btnUp).Location = new Point(3, 131);
+			((System.Windows.Forms.Control)pnTop).Location = new Point(16, 61);
+			((System.Windows.Forms.Control)btnDown).Location = new Point(3, 195);
+			((System.Windows.Forms.Control)btnPrint).Location = new Point(3, 323);
+			((System.Windows.Forms.Control)btnExcel).Location = new Point(3, 387);
+			((System.Windows.Forms.Control)btnKeyboard).Dock = DockStyle.None;
+			((System.Windows.Forms.Control)btnKeyboard).Location = new Point(7, 1);
+			((System.Windows.Forms.Control)btnKeyboard).Size = new Size(45, 40);
+			((System.Windows.Forms.Control)btnKeyboard).Visible = true;
+			((System.Windows.Forms.Control)pnRight).Location = new Point(945, 126);
+			pnKeyboard.BackColor = Color.FromArgb(83, 83, 83);
+			pnKeyboard.BackgroundImage = (Image)resources.GetObject("pnKeyboard.BackgroundImage");
+			pnKeyboard.Location = new Point(902, 1);
+			((System.Windows.Forms.Control)btnSave).Location = new Point(3, 259);
+			((System.Windows.Forms.Control)chkGraphicChart).Location = new Point(3, 451);
+			((System.Windows.Forms.Control)btnSendEmail).Location = new Point(3, 515);
+			((System.Windows.Forms.Control)btnClose).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+			((System.Windows.Forms.Control)btnClose).BackColor = Color.Transparent;
+			btnClose.Icon = (Image)resources.GetObject("btnClose.Icon");
+			btnClose.LanguageID = "";
+			((System.Windows.Forms.Control)btnClose).Location = new Point(964, 0);
+			((System.Windows.Forms.Control)btnClose).Name = "btnClose";
+			((System.Windows.Forms.Control)btnClose).Size = new Size(60, 42);
+			((System.Windows.Forms.Control)btnClose).TabIndex = 326;
+			((System.Windows.Forms.Control)btnClose).Text = "pbIconButton1";
+			((System.Windows.Forms.Control)btnClose).Click += btnClose_Click;
+			((System.Windows.Forms.Control)lblTitle).BackColor = Color.Transparent;
+			lblTitle.Export = false;
+			((System.Windows.Forms.Control)lblTitle).Font = new Font("Tahoma", 18f, FontStyle.Bold);
+			((System.Windows.Forms.Control)lblTitle).ForeColor = Color.White;
+			((System.Windows.Forms.Control)lblTitle).Location = new Point(11, 5);
+			((System.Windows.Forms.Control)lblTitle).Name = "lblTitle";
+			((System.Windows.Forms.Control)lblTitle).Size = new Size(596, 32);
+			((System.Windows.Forms.Control)lblTitle).TabIndex = 328;
+			((System.Windows.Forms.Control)lblTitle).Tag = "7972";
+			((System.Windows.Forms.Control)lblTitle).Text = "Coupon Notes";
+			((Label)lblTitle).TextAlign = ContentAlignment.MiddleLeft;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).AllowEditing = false;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+			((System.Windows.Forms.Control)grdReport).BackColor = Color.White;
+			((C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl)grdReport).BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+			grdReport.BRightSearch = false;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).ColumnInfo = resources.GetString("grdReport.ColumnInfo");
+			grdReport.Export = false;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).ExtendLastCol = true;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+			((System.Windows.Forms.Control)grdReport).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			grdReport.IncludeFilter = true;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+			((System.Windows.Forms.Control)grdReport).Location = new Point(8, 75);
+			((System.Windows.Forms.Control)grdReport).Margin = new Padding(0);
+			((System.Windows.Forms.Control)grdReport).Name = "grdReport";
+			grdReport.RowNumber = 0;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).Rows.Count = 1;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).Rows.DefaultSize = 18;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).Rows.MinSize = 30;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+			((System.Windows.Forms.Control)grdReport).Size = new Size(924, 629);
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).StyleInfo = resources.GetString("grdReport.StyleInfo");
+			((System.Windows.Forms.Control)grdReport).TabIndex = 344;
+			((System.Windows.Forms.Control)grdReport).Tag = "1654|7142|1837|1653|6688|1107";
+			grdReport.TagEx = null;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.CompleteLeaf;
+			grdReport.UseAutoSizeCol = false;
+			grdReport.UserData2 = null;
+			((C1.Win.C1FlexGrid.C1FlexGridBase)grdReport).VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+			grdReport.WidthPercent = 0;
+			((System.Windows.Forms.Control)pnlCenter).BackColor = Color.Gainsboro;
+			pnlCenter.ColumnsPerRow = 0;
+			((System.Windows.Forms.Control)pnlCenter).Controls.Add((System.Windows.Forms.Control)(object)grdReport);
+			pnlCenter.Export = false;
+			((System.Windows.Forms.Control)pnlCenter).Location = new Point(8, 54);
+			((System.Windows.Forms.Control)pnlCenter).Name = "pnlCenter";
+			pnlCenter.Row = 0;
+			((System.Windows.Forms.Control)pnlCenter).Size = new Size(1008, 705);
+			((System.Windows.Forms.Control)pnlCenter).TabIndex = 345;
+			pnlCenter.WidthPercent = 0;
+			((System.Windows.Forms.Control)pnlTopLine).BackgroundImage = (Image)resources.GetObject("pnlTopLine.BackgroundImage");
+			((System.Windows.Forms.Control)pnlTopLine).Controls.Add((System.Windows.Forms.Control)(object)btnClose);
+			((System.Windows.Forms.Control)pnlTopLine).Controls.Add((System.Windows.Forms.Control)(object)lblTitle);
+			((System.Windows.Forms.Control)pnlTopLine).Controls.Add((System.Windows.Forms.Control)(object)label17);
+			((System.Windows.Forms.Control)pnlTopLine).Dock = DockStyle.Top;
+			((System.Windows.Forms.Control)pnlTopLine).Location = new Point(0, 0);
+			((System.Windows.Forms.Control)pnlTopLine).Name = "pnlTopLine";
+			((System.Windows.Forms.Control)pnlTopLine).Size = new Size(1024, 43);
+			((System.Windows.Forms.Control)pnlTopLine).TabIndex = 20053;
+			label17.Export = false;
+			((Label)label17).Image = (Image)resources.GetObject("label17.Image");
+			((System.Windows.Forms.Control)label17).Location = new Point(963, 0);
+			((System.Windows.Forms.Control)label17).Name = "label17";
+			((System.Windows.Forms.Control)label17).Size = new Size(1, 43);
+			((System.Windows.Forms.Control)label17).TabIndex = 205;
+			BackColor = Color.FromArgb(83, 83, 83);
+			((System.Windows.Forms.Control)this).ClientSize = new Size(1024, 768);
+			((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)pnlCenter);
+			((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)pnlTopLine);
+			Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			((System.Windows.Forms.Control)this).Name = "F_REP_COUPON_NOTES";
+			Load += F_REP_COUPON_NOTES_Load;
+			((Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)pnlTopLine, 0);
+			((Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)pnlCenter, 0);
+			((Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)pnRight, 0);
+			((Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)pnTop, 0);
+			((Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)pnKeyboard, 0);
+			((System.Windows.Forms.Control)pnTop).ResumeLayout(false);
+			((System.Windows.Forms.Control)pnTop).PerformLayout();
+			pnKeyboard.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)grdReport).EndInit();
+			((System.Windows.Forms.Control)pnlCenter).ResumeLayout(false);
+			((System.Windows.Forms.Control)pnlTopLine).ResumeLayout(false);
+			((System.Windows.Forms.Control)this).ResumeLayout(false);
+		}
+	}
+}

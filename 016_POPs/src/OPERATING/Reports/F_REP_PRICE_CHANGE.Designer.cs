@@ -1,0 +1,251 @@
+namespace POPs.OPERATING.Reports
+{
+    partial class F_REP_PRICE_CHANGE
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_PRICE_CHANGE));
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.chkShowPriceChangeOnly = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
+            this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+            this.pnlTopLine = new System.Windows.Forms.Panel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
+            this.pnTop.SuspendLayout();
+            this.pnKeyboard.SuspendLayout();
+            this.pnlCenter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdReport)).BeginInit();
+            this.pnlTopLine.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.TabStop = false;
+            this.btnRefresh.Visible = false;
+            // 
+            // btnUp
+            // 
+            this.btnUp.Location = new System.Drawing.Point(3, 131);
+            // 
+            // pnTop
+            // 
+            this.pnTop.Location = new System.Drawing.Point(16, 61);
+            // 
+            // btnDown
+            // 
+            this.btnDown.Location = new System.Drawing.Point(3, 195);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new System.Drawing.Point(3, 323);
+            // 
+            // btnExcel
+            // 
+            this.btnExcel.Location = new System.Drawing.Point(3, 387);
+            // 
+            // btnKeyboard
+            // 
+            this.btnKeyboard.Dock = System.Windows.Forms.DockStyle.None;
+            this.btnKeyboard.Location = new System.Drawing.Point(7, 1);
+            this.btnKeyboard.Size = new System.Drawing.Size(45, 40);
+            this.btnKeyboard.Visible = true;
+            // 
+            // pnRight
+            // 
+            this.pnRight.Location = new System.Drawing.Point(945, 126);
+            this.pnRight.Size = new System.Drawing.Size(65, 513);
+            // 
+            // pnKeyboard
+            // 
+            this.pnKeyboard.BackColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.pnKeyboard.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnKeyboard.BackgroundImage")));
+            this.pnKeyboard.Location = new System.Drawing.Point(902, 1);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(3, 259);
+            this.btnSave.Visible = false;
+            // 
+            // chkGraphicChart
+            // 
+            this.chkGraphicChart.Location = new System.Drawing.Point(3, 451);
+            this.chkGraphicChart.Visible = false;
+            // 
+            // btnSendEmail
+            // 
+            this.btnSendEmail.Location = new System.Drawing.Point(67, 3);
+            // 
+            // btnSelectColumns
+            // 
+            this.btnSelectColumns.Location = new System.Drawing.Point(67, 67);
+            // 
+            // pnlCenter
+            // 
+            this.pnlCenter.BackColor = System.Drawing.Color.Gainsboro;
+            this.pnlCenter.ColumnsPerRow = 0;
+            this.pnlCenter.Controls.Add(this.chkShowPriceChangeOnly);
+            this.pnlCenter.Controls.Add(this.grdReport);
+            this.pnlCenter.Export = false;
+            this.pnlCenter.Location = new System.Drawing.Point(8, 54);
+            this.pnlCenter.Name = "pnlCenter";
+            this.pnlCenter.Row = 0;
+            this.pnlCenter.Size = new System.Drawing.Size(1008, 705);
+            this.pnlCenter.TabIndex = 332;
+            this.pnlCenter.WidthPercent = 0;
+            // 
+            // chkShowPriceChangeOnly
+            // 
+            this.chkShowPriceChangeOnly.BackColor = System.Drawing.Color.Transparent;
+            this.chkShowPriceChangeOnly.Checked = true;
+            this.chkShowPriceChangeOnly.CheckedBackgroundImage = null;
+            this.chkShowPriceChangeOnly.CheckedIcon = NResource.ChkBtn_on;
+            this.chkShowPriceChangeOnly.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkShowPriceChangeOnly.DisableImage = null;
+            this.chkShowPriceChangeOnly.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkShowPriceChangeOnly.ForeColor = System.Drawing.Color.Navy;
+            this.chkShowPriceChangeOnly.Icon = NResource.ChkBtn_off;
+            this.chkShowPriceChangeOnly.LanguageID = "8786";
+            this.chkShowPriceChangeOnly.Location = new System.Drawing.Point(440, 25);
+            this.chkShowPriceChangeOnly.Name = "chkShowPriceChangeOnly";
+            this.chkShowPriceChangeOnly.Size = new System.Drawing.Size(562, 30);
+            this.chkShowPriceChangeOnly.TabIndex = 20098;
+            this.chkShowPriceChangeOnly.TagEx = null;
+            this.chkShowPriceChangeOnly.Text = "Show only records with change price";
+            this.chkShowPriceChangeOnly.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkShowPriceChangeOnly.CheckedChanged += new System.EventHandler(this.chkShowPriceChangeOnly_CheckedChanged);
+            // 
+            // grdReport
+            // 
+            this.grdReport.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdReport.AllowEditing = false;
+            this.grdReport.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+            this.grdReport.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.grdReport.AutoResize = false;
+            this.grdReport.BackColor = System.Drawing.Color.White;
+            this.grdReport.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+            this.grdReport.BRightSearch = false;
+            this.grdReport.ColumnInfo = resources.GetString("grdReport.ColumnInfo");
+            this.grdReport.Export = false;
+            this.grdReport.ExtendLastCol = true;
+            this.grdReport.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.grdReport.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdReport.IncludeFilter = true;
+            this.grdReport.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.grdReport.Location = new System.Drawing.Point(8, 75);
+            this.grdReport.Name = "grdReport";
+            this.grdReport.RowNumber = 0;
+            this.grdReport.Rows.Count = 1;
+            this.grdReport.Rows.DefaultSize = 18;
+            this.grdReport.Rows.MinSize = 42;
+            this.grdReport.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
+            this.grdReport.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.grdReport.SheetName = null;
+            this.grdReport.ShowErrors = true;
+            this.grdReport.Size = new System.Drawing.Size(926, 621);
+            this.grdReport.StyleInfo = resources.GetString("grdReport.StyleInfo");
+            this.grdReport.TabIndex = 8;
+            this.grdReport.Tag = "1550|5036|5013|1416|5011|6287|1344|8783|5443|8784|8785|8790|8789|1837|5097";
+            this.grdReport.TagEx = null;
+            this.grdReport.UseAutoSizeCol = false;
+            this.grdReport.UserData2 = null;
+            this.grdReport.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+            this.grdReport.WidthPercent = 0;
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.BackColor = System.Drawing.Color.Transparent;
+            this.lblTitle.Export = false;
+            this.lblTitle.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.lblTitle.ForeColor = System.Drawing.Color.White;
+            this.lblTitle.IsFlexible = false;
+            this.lblTitle.Location = new System.Drawing.Point(11, 5);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(642, 32);
+            this.lblTitle.TabIndex = 335;
+            this.lblTitle.Tag = "8791";
+            this.lblTitle.Text = "Price change report";
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnClose.Icon = ((System.Drawing.Image)(resources.GetObject("btnClose.Icon")));
+            this.btnClose.LanguageID = "";
+            this.btnClose.Location = new System.Drawing.Point(964, 0);
+            this.btnClose.Margin = new System.Windows.Forms.Padding(0);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(60, 42);
+            this.btnClose.TabIndex = 478;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // pnlTopLine
+            // 
+            this.pnlTopLine.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnlTopLine.BackgroundImage")));
+            this.pnlTopLine.Controls.Add(this.lblTitle);
+            this.pnlTopLine.Controls.Add(this.btnClose);
+            this.pnlTopLine.Controls.Add(this.label17);
+            this.pnlTopLine.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTopLine.Location = new System.Drawing.Point(0, 0);
+            this.pnlTopLine.Name = "pnlTopLine";
+            this.pnlTopLine.Size = new System.Drawing.Size(1024, 43);
+            this.pnlTopLine.TabIndex = 20053;
+            // 
+            // label17
+            // 
+            this.label17.Export = false;
+            this.label17.Image = ((System.Drawing.Image)(resources.GetObject("label17.Image")));
+            this.label17.IsFlexible = false;
+            this.label17.Location = new System.Drawing.Point(963, 0);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(1, 43);
+            this.label17.TabIndex = 205;
+            // 
+            // F_REP_PRICE_CHANGE
+            // 
+            this.BackColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.Controls.Add(this.pnlCenter);
+            this.Controls.Add(this.pnlTopLine);
+            this.Name = "F_REP_PRICE_CHANGE";
+            this.Load += new System.EventHandler(this.F_REP_PRICE_CHANGE_Load);
+            this.Controls.SetChildIndex(this.pnlTopLine, 0);
+            this.Controls.SetChildIndex(this.pnlCenter, 0);
+            this.Controls.SetChildIndex(this.pnTop, 0);
+            this.Controls.SetChildIndex(this.pnRight, 0);
+            this.Controls.SetChildIndex(this.pnKeyboard, 0);
+            this.pnTop.ResumeLayout(false);
+            this.pnTop.PerformLayout();
+            this.pnKeyboard.ResumeLayout(false);
+            this.pnlCenter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
+            this.pnlTopLine.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel lblTitle;
+        private ZENMETOR.Util.POSGrid grdReport;
+        private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+        private System.Windows.Forms.Panel pnlTopLine;
+        private ZENMETOR.Util.POSLabel label17;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkShowPriceChangeOnly;
+    }
+}

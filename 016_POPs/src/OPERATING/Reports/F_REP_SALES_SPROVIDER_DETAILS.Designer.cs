@@ -1,0 +1,363 @@
+namespace POPs.OPERATING.Reports
+{
+    partial class F_REP_SALES_SPROVIDER_DETAILS
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_SALES_SPROVIDER_DETAILS));
+            this.pnlTopLine = new System.Windows.Forms.Panel();
+            this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+            this.label17 = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
+            this.grdDetail = new ZENMETOR.Util.POSGrid();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
+            this.btnEmployee = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.txtEmployeeName = new System.Windows.Forms.TextBox();
+            this.label28 = new ZENMETOR.Util.POSLabel();
+            this.label29 = new ZENMETOR.Util.POSLabel();
+            this.pnTop.SuspendLayout();
+            this.pnKeyboard.SuspendLayout();
+            this.pnlTopLine.SuspendLayout();
+            this.pnlCenter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.posGrid1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdReport)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Visible = false;
+            // 
+            // btnUp
+            // 
+            this.btnUp.Location = new System.Drawing.Point(3, 131);
+            // 
+            // pnTop
+            // 
+            this.pnTop.Location = new System.Drawing.Point(16, 61);
+            // 
+            // btnDown
+            // 
+            this.btnDown.Location = new System.Drawing.Point(3, 195);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new System.Drawing.Point(3, 323);
+            // 
+            // btnExcel
+            // 
+            this.btnExcel.Location = new System.Drawing.Point(3, 387);
+            // 
+            // btnKeyboard
+            // 
+            this.btnKeyboard.Dock = System.Windows.Forms.DockStyle.None;
+            this.btnKeyboard.Location = new System.Drawing.Point(7, 1);
+            this.btnKeyboard.Size = new System.Drawing.Size(45, 40);
+            this.btnKeyboard.Visible = true;
+            // 
+            // pnRight
+            // 
+            this.pnRight.Location = new System.Drawing.Point(945, 126);
+            this.pnRight.Size = new System.Drawing.Size(65, 513);
+            // 
+            // pnKeyboard
+            // 
+            this.pnKeyboard.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.pnKeyboard.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnKeyboard.BackgroundImage")));
+            this.pnKeyboard.Location = new System.Drawing.Point(902, 1);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(3, 259);
+            this.btnSave.Visible = false;
+            // 
+            // chkGraphicChart
+            // 
+            this.chkGraphicChart.Location = new System.Drawing.Point(3, 451);
+            // 
+            // btnSendEmail
+            // 
+            this.btnSendEmail.Location = new System.Drawing.Point(67, 3);
+            // 
+            // btnSelectColumns
+            // 
+            this.btnSelectColumns.Location = new System.Drawing.Point(67, 67);
+            // 
+            // pnlTopLine
+            // 
+            this.pnlTopLine.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnlTopLine.BackgroundImage")));
+            this.pnlTopLine.Controls.Add(this.btnClose);
+            this.pnlTopLine.Controls.Add(this.label17);
+            this.pnlTopLine.Controls.Add(this.label1);
+            this.pnlTopLine.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTopLine.Location = new System.Drawing.Point(0, 0);
+            this.pnlTopLine.Name = "pnlTopLine";
+            this.pnlTopLine.Size = new System.Drawing.Size(1024, 43);
+            this.pnlTopLine.TabIndex = 20054;
+            // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnClose.Icon = ((System.Drawing.Image)(resources.GetObject("btnClose.Icon")));
+            this.btnClose.LanguageID = "";
+            this.btnClose.Location = new System.Drawing.Point(964, 0);
+            this.btnClose.Margin = new System.Windows.Forms.Padding(0);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(60, 42);
+            this.btnClose.TabIndex = 478;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // label17
+            // 
+            this.label17.Export = false;
+            this.label17.Image = ((System.Drawing.Image)(resources.GetObject("label17.Image")));
+            this.label17.Location = new System.Drawing.Point(963, 0);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(1, 43);
+            this.label17.TabIndex = 205;
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Export = false;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.label1.ForeColor = System.Drawing.Color.White;
+            this.label1.Location = new System.Drawing.Point(11, 5);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(557, 32);
+            this.label1.TabIndex = 414;
+            this.label1.Tag = "6674";
+            this.label1.Text = "Service provider sales details";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnlCenter
+            // 
+            this.pnlCenter.BackColor = System.Drawing.Color.Gainsboro;
+            this.pnlCenter.ColumnsPerRow = 0;
+            this.pnlCenter.Controls.Add(this.posGrid1);
+            this.pnlCenter.Controls.Add(this.grdDetail);
+            this.pnlCenter.Controls.Add(this.grdReport);
+            this.pnlCenter.Controls.Add(this.btnEmployee);
+            this.pnlCenter.Controls.Add(this.txtEmployeeName);
+            this.pnlCenter.Controls.Add(this.label28);
+            this.pnlCenter.Controls.Add(this.label29);
+            this.pnlCenter.Export = false;
+            this.pnlCenter.Location = new System.Drawing.Point(8, 54);
+            this.pnlCenter.Name = "pnlCenter";
+            this.pnlCenter.Row = 0;
+            this.pnlCenter.Size = new System.Drawing.Size(1008, 705);
+            this.pnlCenter.TabIndex = 20055;
+            this.pnlCenter.WidthPercent = 0;
+            // 
+            // posGrid1
+            // 
+            this.posGrid1.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
+            this.posGrid1.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.None;
+            this.posGrid1.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.posGrid1.BackColor = System.Drawing.Color.White;
+            this.posGrid1.BRightSearch = false;
+            this.posGrid1.ColumnInfo = "1,0,0,0,0,100,Columns:";
+            this.posGrid1.Export = false;
+            this.posGrid1.ExtendLastCol = true;
+            this.posGrid1.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.posGrid1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.posGrid1.IncludeFilter = false;
+            this.posGrid1.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.posGrid1.Location = new System.Drawing.Point(983, 686);
+            this.posGrid1.Name = "posGrid1";
+            this.posGrid1.RowNumber = 0;
+            this.posGrid1.Rows.Count = 1;
+            this.posGrid1.Rows.DefaultSize = 18;
+            this.posGrid1.Rows.MinSize = 30;
+            this.posGrid1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.posGrid1.Size = new System.Drawing.Size(19, 10);
+            this.posGrid1.StyleInfo = resources.GetString("posGrid1.StyleInfo");
+            this.posGrid1.TabIndex = 20035;
+            this.posGrid1.TagEx = null;
+            this.posGrid1.UseAutoSizeCol = false;
+            this.posGrid1.UserData2 = null;
+            this.posGrid1.Visible = false;
+            this.posGrid1.WidthPercent = 0;
+            // 
+            // grdDetail
+            // 
+            this.grdDetail.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdDetail.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+            this.grdDetail.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.grdDetail.BackColor = System.Drawing.Color.White;
+            this.grdDetail.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+            this.grdDetail.BRightSearch = false;
+            this.grdDetail.ColumnInfo = resources.GetString("grdDetail.ColumnInfo");
+            this.grdDetail.Export = false;
+            this.grdDetail.ExtendLastCol = true;
+            this.grdDetail.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.grdDetail.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdDetail.IncludeFilter = true;
+            this.grdDetail.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.grdDetail.Location = new System.Drawing.Point(8, 417);
+            this.grdDetail.Margin = new System.Windows.Forms.Padding(0);
+            this.grdDetail.Name = "grdDetail";
+            this.grdDetail.RowNumber = 0;
+            this.grdDetail.Rows.Count = 1;
+            this.grdDetail.Rows.DefaultSize = 18;
+            this.grdDetail.Rows.MinSize = 37;
+            this.grdDetail.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.grdDetail.Size = new System.Drawing.Size(924, 279);
+            this.grdDetail.StyleInfo = resources.GetString("grdDetail.StyleInfo");
+            this.grdDetail.TabIndex = 20032;
+            this.grdDetail.Tag = "5162|6287|1344|5443|1104|5256|1148";
+            this.grdDetail.TagEx = null;
+            this.grdDetail.Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.CompleteLeaf;
+            this.grdDetail.UseAutoSizeCol = false;
+            this.grdDetail.UserData2 = null;
+            this.grdDetail.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+            this.grdDetail.WidthPercent = 0;
+            // 
+            // grdReport
+            // 
+            this.grdReport.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdReport.AllowEditing = false;
+            this.grdReport.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+            this.grdReport.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.grdReport.AutoResize = false;
+            this.grdReport.BackColor = System.Drawing.Color.White;
+            this.grdReport.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+            this.grdReport.BRightSearch = false;
+            this.grdReport.ColumnInfo = resources.GetString("grdReport.ColumnInfo");
+            this.grdReport.Export = false;
+            this.grdReport.ExtendLastCol = true;
+            this.grdReport.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.grdReport.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdReport.IncludeFilter = true;
+            this.grdReport.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.grdReport.Location = new System.Drawing.Point(8, 75);
+            this.grdReport.Margin = new System.Windows.Forms.Padding(0);
+            this.grdReport.Name = "grdReport";
+            this.grdReport.RowNumber = 0;
+            this.grdReport.Rows.Count = 1;
+            this.grdReport.Rows.DefaultSize = 18;
+            this.grdReport.Rows.MinSize = 30;
+            this.grdReport.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.grdReport.Size = new System.Drawing.Size(924, 336);
+            this.grdReport.StyleInfo = resources.GetString("grdReport.StyleInfo");
+            this.grdReport.TabIndex = 478;
+            this.grdReport.Tag = "5025|1653|6932|6982|1167|1183|5908|5530|5515|5522|6668|1517|1868|7223|7224";
+            this.grdReport.TagEx = null;
+            this.grdReport.Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.CompleteLeaf;
+            this.grdReport.UseAutoSizeCol = false;
+            this.grdReport.UserData2 = null;
+            this.grdReport.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+            this.grdReport.WidthPercent = 0;
+            this.grdReport.SelChange += new System.EventHandler(this.grdReport_SelChange);
+            // 
+            // btnEmployee
+            // 
+            this.btnEmployee.BackColor = System.Drawing.Color.Transparent;
+            this.btnEmployee.BackgroundImage = NResource._1btnON_116x58;
+            this.btnEmployee.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnEmployee.DisableForeColor = System.Drawing.Color.White;
+            this.btnEmployee.DisableImage = NResource._1btnOFF_116x58;
+            this.btnEmployee.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnEmployee.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.btnEmployee.LanguageID = "6100";
+            this.btnEmployee.Location = new System.Drawing.Point(816, 9);
+            this.btnEmployee.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnEmployee.MouseDownImage = NResource._1btnCLICK_116x58;
+            this.btnEmployee.Name = "btnEmployee";
+            this.btnEmployee.Size = new System.Drawing.Size(182, 58);
+            this.btnEmployee.TabIndex = 477;
+            this.btnEmployee.Tag = "6100";
+            this.btnEmployee.Text = "Select Provider";
+            this.btnEmployee.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnEmployee.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnEmployee_MouseClick);
+            // 
+            // txtEmployeeName
+            // 
+            this.txtEmployeeName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(242)))), ((int)(((byte)(247)))));
+            this.txtEmployeeName.Enabled = false;
+            this.txtEmployeeName.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtEmployeeName.Location = new System.Drawing.Point(626, 37);
+            this.txtEmployeeName.MaxLength = 16;
+            this.txtEmployeeName.Name = "txtEmployeeName";
+            this.txtEmployeeName.Size = new System.Drawing.Size(184, 30);
+            this.txtEmployeeName.TabIndex = 476;
+            // 
+            // label28
+            // 
+            this.label28.Export = false;
+            this.label28.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label28.ForeColor = System.Drawing.Color.Navy;
+            this.label28.Location = new System.Drawing.Point(623, 13);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(187, 21);
+            this.label28.TabIndex = 474;
+            this.label28.Tag = "6104";
+            this.label28.Text = "Search by Provider";
+            this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label29
+            // 
+            this.label29.BackColor = System.Drawing.Color.Navy;
+            this.label29.Export = false;
+            this.label29.Location = new System.Drawing.Point(614, 22);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(4, 4);
+            this.label29.TabIndex = 475;
+            this.label29.Tag = "";
+            // 
+            // F_REP_SALES_SPROVIDER_DETAILS
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.Controls.Add(this.pnlTopLine);
+            this.Controls.Add(this.pnlCenter);
+            this.Name = "F_REP_SALES_SPROVIDER_DETAILS";
+            this.Text = "F_REP_SALES_SERVER";
+            this.Load += new System.EventHandler(this.F_REP_SALES_SPROVIDER_DETAILS_Load);
+            this.Controls.SetChildIndex(this.pnlCenter, 0);
+            this.Controls.SetChildIndex(this.pnRight, 0);
+            this.Controls.SetChildIndex(this.pnTop, 0);
+            this.Controls.SetChildIndex(this.pnlTopLine, 0);
+            this.Controls.SetChildIndex(this.pnKeyboard, 0);
+            this.pnTop.ResumeLayout(false);
+            this.pnTop.PerformLayout();
+            this.pnKeyboard.ResumeLayout(false);
+            this.pnlTopLine.ResumeLayout(false);
+            this.pnlCenter.ResumeLayout(false);
+            this.pnlCenter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.posGrid1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel pnlTopLine;
+        private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+        private ZENMETOR.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdReport;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnEmployee;
+        private System.Windows.Forms.TextBox txtEmployeeName;
+        private ZENMETOR.Util.POSLabel label28;
+        private ZENMETOR.Util.POSLabel label29;
+        private ZENMETOR.Util.POSGrid grdDetail;
+        private ZENMETOR.Util.POSGrid posGrid1;
+    }
+}

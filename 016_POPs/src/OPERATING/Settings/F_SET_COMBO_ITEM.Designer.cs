@@ -1,0 +1,3 @@
+namespace POPs.OPERATING.Settings
+{
+}

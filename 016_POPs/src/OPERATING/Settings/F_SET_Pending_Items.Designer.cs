@@ -1,0 +1,354 @@
+namespace POPs.OPERATING.Settings
+{
+	partial class F_SET_Pending_Items
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SET_Pending_Items));
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.btnDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnApplyCategory = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.grdItem = new ZENMETOR.Util.POSGrid();
+            this.pnlTopLine = new System.Windows.Forms.Panel();
+            this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+            this.label17 = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
+            this.lbl_memoicon = new System.Windows.Forms.PictureBox();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdItem)).BeginInit();
+            this.pnlTopLine.SuspendLayout();
+            this.posPanel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lbl_memoicon)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlCenter
+            // 
+            this.pnlCenter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right));
+            this.pnlCenter.BackColor = System.Drawing.Color.Gainsboro;
+            this.pnlCenter.ColumnsPerRow = 0;
+            this.pnlCenter.Controls.Add(this.btnDelete);
+            this.pnlCenter.Controls.Add(this.btnApplyCategory);
+            this.pnlCenter.Controls.Add(this.btnUp);
+            this.pnlCenter.Controls.Add(this.btnDown);
+            this.pnlCenter.Controls.Add(this.btnSave);
+            this.pnlCenter.Controls.Add(this.grdItem);
+            this.pnlCenter.Export = false;
+            this.pnlCenter.Location = new System.Drawing.Point(6, 48);
+            this.pnlCenter.Name = "pnlCenter";
+            this.pnlCenter.Row = 0;
+            this.pnlCenter.Size = new System.Drawing.Size(1013, 654);
+            this.pnlCenter.TabIndex = 20055;
+            this.pnlCenter.WidthPercent = 0;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelete.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnDelete.DisableForeColor = System.Drawing.Color.White;
+            this.btnDelete.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDelete.Enabled = false;
+            this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnDelete.LanguageID = "1160";
+            this.btnDelete.Location = new System.Drawing.Point(706, 597);
+            this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnDelete.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(147, 47);
+            this.btnDelete.TabIndex = 20067;
+            this.btnDelete.TabStop = false;
+            this.btnDelete.Text = "Delete";
+            this.btnDelete.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnApplyCategory
+            // 
+            this.btnApplyCategory.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnApplyCategory.BackColor = System.Drawing.Color.Transparent;
+            this.btnApplyCategory.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnApplyCategory.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnApplyCategory.DisableForeColor = System.Drawing.Color.White;
+            this.btnApplyCategory.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnApplyCategory.Enabled = false;
+            this.btnApplyCategory.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnApplyCategory.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnApplyCategory.LanguageID = "8195";
+            this.btnApplyCategory.Location = new System.Drawing.Point(553, 597);
+            this.btnApplyCategory.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnApplyCategory.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnApplyCategory.Name = "btnApplyCategory";
+            this.btnApplyCategory.Size = new System.Drawing.Size(147, 47);
+            this.btnApplyCategory.TabIndex = 20066;
+            this.btnApplyCategory.TabStop = false;
+            this.btnApplyCategory.Text = "Select Category for All";
+            this.btnApplyCategory.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnApplyCategory.Click += new System.EventHandler(this.btnApplyCategory_Click);
+            // 
+            // btnUp
+            // 
+            this.btnUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
+            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.LanguageID = "";
+            this.btnUp.Location = new System.Drawing.Point(152, 597);
+            this.btnUp.Margin = new System.Windows.Forms.Padding(0);
+            this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.Name = "btnUp";
+            this.btnUp.Size = new System.Drawing.Size(125, 47);
+            this.btnUp.TabIndex = 20064;
+            this.btnUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
+            // 
+            // btnDown
+            // 
+            this.btnDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
+            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.LanguageID = "";
+            this.btnDown.Location = new System.Drawing.Point(16, 597);
+            this.btnDown.Margin = new System.Windows.Forms.Padding(0);
+            this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.Name = "btnDown";
+            this.btnDown.Size = new System.Drawing.Size(125, 47);
+            this.btnDown.TabIndex = 20065;
+            this.btnDown.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnSave.BackColor = System.Drawing.Color.Transparent;
+            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnSave.DisableForeColor = System.Drawing.Color.White;
+            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.Enabled = false;
+            this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
+            this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
+            this.btnSave.LanguageID = "1006";
+            this.btnSave.Location = new System.Drawing.Point(859, 597);
+            this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(147, 47);
+            this.btnSave.TabIndex = 20055;
+            this.btnSave.TabStop = false;
+            this.btnSave.Text = "Save";
+            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // grdItem
+            // 
+            this.grdItem.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdItem.AllowEditing = false;
+            this.grdItem.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
+            this.grdItem.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            this.grdItem.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+            this.grdItem.BRightSearch = false;
+            this.grdItem.ColumnInfo = resources.GetString("grdItem.ColumnInfo");
+            this.grdItem.Export = false;
+            this.grdItem.ExtendLastCol = true;
+            this.grdItem.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
+            this.grdItem.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdItem.IncludeFilter = false;
+            this.grdItem.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
+            this.grdItem.Location = new System.Drawing.Point(16, 4);
+            this.grdItem.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.grdItem.Name = "grdItem";
+            this.grdItem.RowNumber = 0;
+            this.grdItem.Rows.Count = 1;
+            this.grdItem.Rows.DefaultSize = 18;
+            this.grdItem.Rows.MinSize = 42;
+            this.grdItem.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.grdItem.SheetName = null;
+            this.grdItem.Size = new System.Drawing.Size(990, 586);
+            this.grdItem.StyleInfo = resources.GetString("grdItem.StyleInfo");
+            this.grdItem.TabIndex = 435;
+            this.grdItem.Tag = "1125|1014|1562|1218|8193";
+            this.grdItem.TagEx = null;
+            this.grdItem.Tree.Style = ((C1.Win.C1FlexGrid.TreeStyleFlags)((((C1.Win.C1FlexGrid.TreeStyleFlags.Lines | C1.Win.C1FlexGrid.TreeStyleFlags.Symbols) 
+            | C1.Win.C1FlexGrid.TreeStyleFlags.ButtonBar) 
+            | C1.Win.C1FlexGrid.TreeStyleFlags.Leaf)));
+            this.grdItem.UseAutoSizeCol = false;
+            this.grdItem.UserData2 = null;
+            this.grdItem.VisualStyle = C1.Win.C1FlexGrid.VisualStyle.Office2007Silver;
+            this.grdItem.WidthPercent = 0;
+            this.grdItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.grdItem_MouseDown);
+            // 
+            // pnlTopLine
+            // 
+            this.pnlTopLine.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnlTopLine.BackgroundImage")));
+            this.pnlTopLine.Controls.Add(this.btnClose);
+            this.pnlTopLine.Controls.Add(this.label17);
+            this.pnlTopLine.Controls.Add(this.label1);
+            this.pnlTopLine.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTopLine.Location = new System.Drawing.Point(0, 0);
+            this.pnlTopLine.Name = "pnlTopLine";
+            this.pnlTopLine.Size = new System.Drawing.Size(1024, 43);
+            this.pnlTopLine.TabIndex = 20054;
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.Icon = ((System.Drawing.Image)(resources.GetObject("btnClose.Icon")));
+            this.btnClose.LanguageID = "";
+            this.btnClose.Location = new System.Drawing.Point(964, 0);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(60, 42);
+            this.btnClose.TabIndex = 342;
+            this.btnClose.Text = "pbIconButton1";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // label17
+            // 
+            this.label17.Export = false;
+            this.label17.Image = ((System.Drawing.Image)(resources.GetObject("label17.Image")));
+            this.label17.IsFlexible = false;
+            this.label17.Location = new System.Drawing.Point(963, 0);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(1, 43);
+            this.label17.TabIndex = 205;
+            // 
+            // label1
+            // 
+            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Export = false;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.label1.ForeColor = System.Drawing.Color.White;
+            this.label1.IsFlexible = false;
+            this.label1.Location = new System.Drawing.Point(11, 5);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(729, 32);
+            this.label1.TabIndex = 341;
+            this.label1.Tag = "8192";
+            this.label1.Text = "Pending Items";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // posPanel11
+            // 
+            this.posPanel11.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.posPanel11.BackColor = System.Drawing.Color.Gainsboro;
+            this.posPanel11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.posPanel11.ColumnsPerRow = 0;
+            this.posPanel11.Controls.Add(this.lbl_memoicon);
+            this.posPanel11.Controls.Add(this.lblMessage);
+            this.posPanel11.Export = false;
+            this.posPanel11.Location = new System.Drawing.Point(6, 707);
+            this.posPanel11.Name = "posPanel11";
+            this.posPanel11.Row = 0;
+            this.posPanel11.Size = new System.Drawing.Size(1013, 55);
+            this.posPanel11.TabIndex = 20056;
+            this.posPanel11.WidthPercent = 0;
+            // 
+            // lbl_memoicon
+            // 
+            this.lbl_memoicon.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("lbl_memoicon.BackgroundImage")));
+            this.lbl_memoicon.Location = new System.Drawing.Point(14, 13);
+            this.lbl_memoicon.Name = "lbl_memoicon";
+            this.lbl_memoicon.Size = new System.Drawing.Size(30, 33);
+            this.lbl_memoicon.TabIndex = 11;
+            this.lbl_memoicon.TabStop = false;
+            // 
+            // lblMessage
+            // 
+            this.lblMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblMessage.BackColor = System.Drawing.Color.Transparent;
+            this.lblMessage.Export = false;
+            this.lblMessage.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMessage.ForeColor = System.Drawing.Color.Red;
+            this.lblMessage.IsFlexible = false;
+            this.lblMessage.Location = new System.Drawing.Point(51, 6);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new System.Drawing.Size(955, 43);
+            this.lblMessage.TabIndex = 10;
+            this.lblMessage.Tag = "8197";
+            this.lblMessage.Text = "These are the items which received from third party software, you may need to sa" +
+    "ve it in POPs Restaurant depends on the integrated software requirements";
+            this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // F_SET_Pending_Items
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.Controls.Add(this.posPanel11);
+            this.Controls.Add(this.pnlCenter);
+            this.Controls.Add(this.pnlTopLine);
+            this.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "F_SET_Pending_Items";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_SET_Pending_Items_FormClosed);
+            this.Load += new System.EventHandler(this.F_SET_Pending_Items_Load);
+            this.pnlCenter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grdItem)).EndInit();
+            this.pnlTopLine.ResumeLayout(false);
+            this.posPanel11.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.lbl_memoicon)).EndInit();
+            this.ResumeLayout(false);
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.Panel pnlTopLine;
+		private ZENMETOR.Util.POSLabel label17;
+		private ZENMETOR.Util.POSLabel label1;
+		private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+		private ZENMETOR.Util.POSPanel pnlCenter;
+		private ZENMETOR.Util.POSGrid grdItem;
+		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
+		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
+		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
+		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnApplyCategory;
+		private ZENMETOR.Util.POSPanel posPanel11;
+		private System.Windows.Forms.PictureBox lbl_memoicon;
+		private ZENMETOR.Util.POSLabel lblMessage;
+		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
+	}
+}

@@ -1,0 +1,17 @@
+using Models.MetaWhatsApp;
+using POPs.OPERATING.Waiter;
+using DorteRel;
+using DorteRel.SearchItem;
+
+namespace POPs.OPERATING.Settings
+{
+    /// <summary>
+    /// Pairs a catalogue product with its availability record so both can be bound to one display
+    /// row.
+    /// </summary>
+    public class ProductDisplay
+    {
+        public Models.MetaWhatsApp.ProductItem Product { get; set; }
+        public ItemAvailability ItemAvailability { get; set; }
+    }
+}

@@ -1,0 +1,1217 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ZENMETOR.Util;
+
+namespace POP.ETC
+{
+    public class F_SELECT_COUPONS_GROUPS : POSForm
+    {
+        private DataTable grptb = new DataTable();
+
+        private int max_pagenum;
+        private int cu_pagenum;
+        public bool AllowSelectAll;
+        public bool SelectAll;
+        private int M_PAGEBASE = 25;
+
+        string m_selgroupID = string.Empty;
+        string m_selgroupName = string.Empty;
+
+        /// <summary>
+        /// The id and name of one row are stored in the button's Tag, so a click needs no lookup
+        /// back into grptb.
+        /// </summary>
+        private struct GroupInfo
+        {
+            public string groupName;
+            public string groupID;
+        }
+
+        private IContainer components;
+        private POSPanel pnlCenter;
+        private POSPanel posPanel9;
+        private POSPanel posPanel8;
+        private POSPanel posPanel4;
+        private POSPanel posPanel5;
+        private POSPanel posPanel6;
+        private POSPanel posPanel7;
+        private POSPanel pnlCenterTop;
+        private POSPanel posPanel3;
+        private POSPanel posPanel2;
+        private POSPanel posPanel1;
+        private POSLabel lbl_FCaption;
+        private POSLabel lblempname;
+        private POSLabel label1;
+        private POSTableLayoutPanel tpEmps;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton1;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton25;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton24;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton23;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton22;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton21;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton20;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton19;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton18;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton17;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton16;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton15;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton14;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton13;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton12;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton11;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton10;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton9;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton8;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton7;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton6;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton5;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton4;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton3;
+        private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton poschkButton2;
+        private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnRun;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnNext;
+        private RENRAVEL.CustomControl.Buttons.PBBImgButton btnPrev;
+
+        public F_SELECT_COUPONS_GROUPS()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+            // The table is filled and the paging buttons are set in the constructor, before Load
+            // runs. If the query fails, grptb stays empty and no buttons are shown.
+            LoadCouponsGroups();
+        }
+
+        private void F_SELECT_COUPONS_GROUPS_Load(object sender, EventArgs e)
+        {
+            ResetAllControl();
+            disppage(0);
+        }
+
+        private void LoadCouponsGroups()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            // Only groups whose HIDE column is '0' are listed.
+            sb.AppendLine("SELECT * FROM CouponsGroups WHERE HIDE = '0'");
+            if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), grptb))
+            {
+                // max_pagenum is the zero-based index of the last page. For example, 50 rows gives
+                // 1, 51 rows gives 2, and 0 rows leaves it at 0, so both paging buttons stay
+                // disabled.
+                int remaind = grptb.Rows.Count % M_PAGEBASE;
+                int quotient = grptb.Rows.Count / M_PAGEBASE;
+
+                if (remaind == 0 && grptb.Rows.Count != 0)
+                {
+                    max_pagenum = quotient - 1;
+                }
+                ///예) 125 -> N = (125/25)-1 = 4
+                if (remaind != 0)
+                {
+                    max_pagenum = quotient;
+                }
+                ///예) 110 -> N = (110/25) = 4
+                if (max_pagenum != 0)
+                {
+                    this.btnNext.Enabled = true;
+                    this.btnPrev.Enabled = false;
+                }
+                else
+                {
+                    this.btnNext.Enabled = false;
+                    this.btnPrev.Enabled = false;
+                }
+
+                ResetAllControl();
+
+            }
+        }
+
+        private void btnRun_Click(object sender, EventArgs e)
+        {
+            RunProcess();
+        }
+
+        private void RunProcess()
+        {
+            // An empty id means nothing was picked. The warning is shown and DialogResult is left
+            // unset, so the dialog stays open.
+            if (string.IsNullOrEmpty(m_selgroupID))
+            {
+                using (F_BAS_MESSAGE af = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("7381")))
+                {
+                    af.ShowDialog();
+                    return;
+                }
+            }
+
+            // Setting DialogResult on a modal form closes it and returns OK to ShowDialog.
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void ResetColors()
+        {
+            for (int i = 1; i < M_PAGEBASE + 1; i++)
+            {
+                RENRAVEL.CustomControl.CheckedButtons.PBRadioButton ctrl =
+                   (RENRAVEL.CustomControl.CheckedButtons.PBRadioButton)tpEmps.Controls["poschkButton" + i.ToString()];
+
+                // Only visible buttons are unchecked, since the hidden ones were already cleared
+                // by ResetAllControl.
+                if (ctrl.Visible)
+                    ctrl.Checked = false;
+            }
+        }
+
+        private void ResetAllControl()
+        {
+
+            lblempname.Text = "";
+            // All 25 buttons are hidden and their Tag is cleared before a page is drawn, so slots
+            // past the last row of a short page show nothing.
+            for (int i = 1; i < M_PAGEBASE + 1; i++)
+            {
+                RENRAVEL.CustomControl.CheckedButtons.PBRadioButton ctrl =
+                    (RENRAVEL.CustomControl.CheckedButtons.PBRadioButton)tpEmps.Controls["poschkButton" + i.ToString()];
+
+                ctrl.Visible = false;
+                ctrl.Tag = null;
+                ctrl.Text = "";
+                ctrl.Checked = false;
+            }
+        }
+
+        private void disppage(int _page)
+        {
+            ResetAllControl();
+
+            // visitk and lastvisit are 1-based row numbers for the page. For example, page 1
+            // covers rows 26..50, and lastvisit is cut back to Rows.Count on a short last page.
+            // With no rows the loop never runs.
+            int visitk = _page * M_PAGEBASE + 1;
+            int lastvisit = _page * M_PAGEBASE + M_PAGEBASE;
+
+            if (grptb.Rows.Count < lastvisit)
+                lastvisit = grptb.Rows.Count;
+
+            for (int j = visitk; j < lastvisit + 1; j++)
+            {
+                // Rows is zero-based, hence j - 1.
+                DataRow grValue = grptb.Rows[j - 1];
+
+                // The slot number is the 1-based row index minus cu_pagenum * 25, so it always
+                // lands in 1..25 only when cu_pagenum equals _page. Callers must set cu_pagenum
+                // before calling. For example, on page 2, rows 51..75 fill
+                // poschkButton1..poschkButton25.
+                RENRAVEL.CustomControl.CheckedButtons.PBRadioButton ctrl =
+                (RENRAVEL.CustomControl.CheckedButtons.PBRadioButton)tpEmps.Controls["poschkButton" + ((j) - (cu_pagenum * 25)).ToString()];
+
+                GroupInfo info = new GroupInfo();
+
+                ctrl.Text = grValue["GroupName"].ToString().Trim();
+                info.groupID = grValue["ID"].ToString().Trim();
+                info.groupName = grValue["GroupName"].ToString().Trim();
+
+                ctrl.Visible = true;
+                ctrl.Tag = info;
+
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            // The counter never goes past max_pagenum, so repeated taps on the last page just
+            // redraw it.
+            if (cu_pagenum < max_pagenum)
+            {
+                cu_pagenum++;
+            }
+            if (cu_pagenum == max_pagenum)
+            {
+                disppage(cu_pagenum);
+            }
+            else if (cu_pagenum < max_pagenum)
+            {
+                disppage(cu_pagenum);
+            }
+            btnPrev.Enabled = true;
+            // Next stays enabled only while a later page exists.
+            if (cu_pagenum < max_pagenum)
+            {
+                btnNext.Enabled = true;
+            }
+            else
+            {
+                btnNext.Enabled = false;
+            }
+        }
+
+        private void btnPrev_Click(object sender, EventArgs e)
+        {
+            // The counter never goes below 0. Prev is disabled once page 0 is shown.
+            if (cu_pagenum > 0)
+            {
+                cu_pagenum--;
+            }
+            if (cu_pagenum == 0)
+            {
+                disppage(cu_pagenum);
+                btnPrev.Enabled = false;
+            }
+            else if (cu_pagenum > 0)
+            {
+                disppage(cu_pagenum);
+            }
+            btnNext.Enabled = true;
+        }
+
+        private void poschkButton1_Click(object sender, System.EventArgs e)
+        {
+            POSCHKButton kbsender = (POSCHKButton)sender;
+            if (kbsender != null)
+            {
+                ResetColors();
+                kbsender.Checked = true;
+                kbsender.SetColor();
+                m_selgroupID = ((GroupInfo)kbsender.Tag).groupID;
+                m_selgroupName = ((GroupInfo)kbsender.Tag).groupName;
+                lblempname.Text = kbsender.Text;
+            }
+        }
+
+        /// <summary>
+        /// These getters return whatever was last picked. Cancel does not clear them, so read them
+        /// only after DialogResult.OK.
+        /// </summary>
+        public string GetSelGroupID()
+        {
+            return m_selgroupID;
+        }
+        public string GetSelGroupName()
+        {
+            return m_selgroupName;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            // Cancel leaves m_selgroupID and m_selgroupName unchanged.
+            DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Every grid button's Click is wired here, so tapping a group selects it and confirms at
+        /// once through RunProcess. Only visible buttons carry a GroupInfo in Tag. Hidden ones have
+        /// a null Tag, so this relies on hidden buttons not being clickable.
+        /// </summary>
+        private void pbRadioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            RENRAVEL.CustomControl.CheckedButtons.PBRadioButton ctrl = sender as RENRAVEL.CustomControl.CheckedButtons.PBRadioButton;
+
+            if (ctrl.Checked)
+            {
+                m_selgroupID = ((GroupInfo)ctrl.Tag).groupID;
+                m_selgroupName = ((GroupInfo)ctrl.Tag).groupName;
+                lblempname.Text = ctrl.Text;
+                RunProcess();
+            }
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SELECT_COUPONS_GROUPS));
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.btnNext = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnPrev = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.btnRun = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
+            this.lblempname = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.tpEmps = new ZENMETOR.Util.POSTableLayoutPanel();
+            this.poschkButton25 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton24 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton23 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton22 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton21 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton20 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton19 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton18 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton17 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton16 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton15 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton14 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton13 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton12 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton11 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton10 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton9 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton8 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton7 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton6 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton5 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton4 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton3 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton2 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.poschkButton1 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
+            this.lbl_FCaption = new ZENMETOR.Util.POSLabel();
+            this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
+            this.pnlCenter.SuspendLayout();
+            this.tpEmps.SuspendLayout();
+            this.posPanel4.SuspendLayout();
+            this.pnlCenterTop.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlCenter
+            // 
+            this.pnlCenter.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlCenter.BackColor = System.Drawing.Color.White;
+            this.pnlCenter.Controls.Add(this.btnNext);
+            this.pnlCenter.Controls.Add(this.btnPrev);
+            this.pnlCenter.Controls.Add(this.btnRun);
+            this.pnlCenter.Controls.Add(this.lblempname);
+            this.pnlCenter.Controls.Add(this.label1);
+            this.pnlCenter.Controls.Add(this.tpEmps);
+            this.pnlCenter.Controls.Add(this.posPanel9);
+            this.pnlCenter.Controls.Add(this.posPanel8);
+            this.pnlCenter.Controls.Add(this.posPanel4);
+            this.pnlCenter.Controls.Add(this.pnlCenterTop);
+            this.pnlCenter.Location = new System.Drawing.Point(4, 45);
+            this.pnlCenter.Name = "pnlCenter";
+            this.pnlCenter.Size = new System.Drawing.Size(701, 557);
+            this.pnlCenter.TabIndex = 151;
+            // 
+            // btnNext
+            // 
+            this.btnNext.BackColor = System.Drawing.Color.Transparent;
+            this.btnNext.BackgroundImage = global::POPs.NResource.btnRight_on_116x58;
+            this.btnNext.DisableForeColor = System.Drawing.Color.DimGray;
+            this.btnNext.DisableImage = global::POPs.NResource.btnRight_off_116x58;
+            this.btnNext.LanguageID = "";
+            this.btnNext.Location = new System.Drawing.Point(145, 486);
+            this.btnNext.Margin = new System.Windows.Forms.Padding(0);
+            this.btnNext.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnNext.MouseDownImage = global::POPs.NResource.btnRight_click_116x58;
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(116, 58);
+            this.btnNext.TabIndex = 413;
+            this.btnNext.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
+            // 
+            // btnPrev
+            // 
+            this.btnPrev.BackColor = System.Drawing.Color.Transparent;
+            this.btnPrev.BackgroundImage = global::POPs.NResource.btnLeft_on_116x58;
+            this.btnPrev.DisableForeColor = System.Drawing.Color.DimGray;
+            this.btnPrev.DisableImage = global::POPs.NResource.btnLeft_off_116x58;
+            this.btnPrev.LanguageID = "";
+            this.btnPrev.Location = new System.Drawing.Point(20, 486);
+            this.btnPrev.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPrev.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnPrev.MouseDownImage = global::POPs.NResource.btnLeft_click_116x58;
+            this.btnPrev.Name = "btnPrev";
+            this.btnPrev.Size = new System.Drawing.Size(116, 58);
+            this.btnPrev.TabIndex = 412;
+            this.btnPrev.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnPrev.Click += new System.EventHandler(this.btnPrev_Click);
+            // 
+            // btnRun
+            // 
+            this.btnRun.BackColor = System.Drawing.Color.Transparent;
+            this.btnRun.BackgroundImage = global::POPs.NResource._1btnON_116x58;
+            this.btnRun.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnRun.DisableForeColor = System.Drawing.Color.White;
+            this.btnRun.DisableImage = global::POPs.NResource._1btnOFF_116x58;
+            this.btnRun.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnRun.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.btnRun.LanguageID = "2251";
+            this.btnRun.Location = new System.Drawing.Point(565, 486);
+            this.btnRun.Margin = new System.Windows.Forms.Padding(0);
+            this.btnRun.MouseDownForeColor = System.Drawing.Color.White;
+            this.btnRun.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
+            this.btnRun.Name = "btnRun";
+            this.btnRun.Size = new System.Drawing.Size(116, 58);
+            this.btnRun.TabIndex = 411;
+            this.btnRun.Text = "Finish";
+            this.btnRun.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
+            // 
+            // lblempname
+            // 
+            this.lblempname.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblempname.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblempname.Location = new System.Drawing.Point(249, 20);
+            this.lblempname.Name = "lblempname";
+            this.lblempname.Size = new System.Drawing.Size(435, 50);
+            this.lblempname.TabIndex = 0;
+            this.lblempname.Text = "Sample Person";
+            this.lblempname.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Black;
+            this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 15F, System.Drawing.FontStyle.Bold);
+            this.label1.ForeColor = System.Drawing.Color.White;
+            this.label1.Location = new System.Drawing.Point(17, 20);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(233, 50);
+            this.label1.TabIndex = 152;
+            this.label1.Tag = "1031";
+            this.label1.Text = "Group Name";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // tpEmps
+            // 
+            this.tpEmps.ColumnCount = 5;
+            this.tpEmps.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.Controls.Add(this.poschkButton25, 4, 4);
+            this.tpEmps.Controls.Add(this.poschkButton24, 3, 4);
+            this.tpEmps.Controls.Add(this.poschkButton23, 2, 4);
+            this.tpEmps.Controls.Add(this.poschkButton22, 1, 4);
+            this.tpEmps.Controls.Add(this.poschkButton21, 0, 4);
+            this.tpEmps.Controls.Add(this.poschkButton20, 4, 3);
+            this.tpEmps.Controls.Add(this.poschkButton19, 3, 3);
+            this.tpEmps.Controls.Add(this.poschkButton18, 2, 3);
+            this.tpEmps.Controls.Add(this.poschkButton17, 1, 3);
+            this.tpEmps.Controls.Add(this.poschkButton16, 0, 3);
+            this.tpEmps.Controls.Add(this.poschkButton15, 4, 2);
+            this.tpEmps.Controls.Add(this.poschkButton14, 3, 2);
+            this.tpEmps.Controls.Add(this.poschkButton13, 2, 2);
+            this.tpEmps.Controls.Add(this.poschkButton12, 1, 2);
+            this.tpEmps.Controls.Add(this.poschkButton11, 0, 2);
+            this.tpEmps.Controls.Add(this.poschkButton10, 4, 1);
+            this.tpEmps.Controls.Add(this.poschkButton9, 3, 1);
+            this.tpEmps.Controls.Add(this.poschkButton8, 2, 1);
+            this.tpEmps.Controls.Add(this.poschkButton7, 1, 1);
+            this.tpEmps.Controls.Add(this.poschkButton6, 0, 1);
+            this.tpEmps.Controls.Add(this.poschkButton5, 4, 0);
+            this.tpEmps.Controls.Add(this.poschkButton4, 3, 0);
+            this.tpEmps.Controls.Add(this.poschkButton3, 2, 0);
+            this.tpEmps.Controls.Add(this.poschkButton2, 1, 0);
+            this.tpEmps.Controls.Add(this.poschkButton1, 0, 0);
+            this.tpEmps.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
+            this.tpEmps.Location = new System.Drawing.Point(17, 77);
+            this.tpEmps.Name = "tpEmps";
+            this.tpEmps.RowCount = 5;
+            this.tpEmps.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tpEmps.Size = new System.Drawing.Size(667, 401);
+            this.tpEmps.TabIndex = 151;
+            // 
+            // poschkButton25
+            // 
+            this.poschkButton25.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton25.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton25.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton25.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton25.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton25.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton25.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton25.GradientValue = 30;
+            this.poschkButton25.LanguageID = "";
+            this.poschkButton25.Location = new System.Drawing.Point(535, 323);
+            this.poschkButton25.Name = "poschkButton25";
+            this.poschkButton25.PressedSumColor = 30;
+            this.poschkButton25.Radius = 2;
+            this.poschkButton25.Size = new System.Drawing.Size(129, 75);
+            this.poschkButton25.TabIndex = 282;
+            this.poschkButton25.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton25.UseVisualStyleBackColor = true;
+            this.poschkButton25.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton24
+            // 
+            this.poschkButton24.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton24.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton24.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton24.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton24.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton24.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton24.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton24.GradientValue = 30;
+            this.poschkButton24.LanguageID = "";
+            this.poschkButton24.Location = new System.Drawing.Point(402, 323);
+            this.poschkButton24.Name = "poschkButton24";
+            this.poschkButton24.PressedSumColor = 30;
+            this.poschkButton24.Radius = 2;
+            this.poschkButton24.Size = new System.Drawing.Size(127, 75);
+            this.poschkButton24.TabIndex = 281;
+            this.poschkButton24.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton24.UseVisualStyleBackColor = true;
+            this.poschkButton24.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton23
+            // 
+            this.poschkButton23.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton23.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton23.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton23.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton23.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton23.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton23.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton23.GradientValue = 30;
+            this.poschkButton23.LanguageID = "";
+            this.poschkButton23.Location = new System.Drawing.Point(269, 323);
+            this.poschkButton23.Name = "poschkButton23";
+            this.poschkButton23.PressedSumColor = 30;
+            this.poschkButton23.Radius = 2;
+            this.poschkButton23.Size = new System.Drawing.Size(127, 75);
+            this.poschkButton23.TabIndex = 280;
+            this.poschkButton23.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton23.UseVisualStyleBackColor = true;
+            this.poschkButton23.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton22
+            // 
+            this.poschkButton22.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton22.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton22.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton22.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton22.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton22.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton22.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton22.GradientValue = 30;
+            this.poschkButton22.LanguageID = "";
+            this.poschkButton22.Location = new System.Drawing.Point(136, 323);
+            this.poschkButton22.Name = "poschkButton22";
+            this.poschkButton22.PressedSumColor = 30;
+            this.poschkButton22.Radius = 2;
+            this.poschkButton22.Size = new System.Drawing.Size(127, 75);
+            this.poschkButton22.TabIndex = 279;
+            this.poschkButton22.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton22.UseVisualStyleBackColor = true;
+            this.poschkButton22.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton21
+            // 
+            this.poschkButton21.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton21.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton21.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton21.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton21.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton21.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton21.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton21.GradientValue = 30;
+            this.poschkButton21.LanguageID = "";
+            this.poschkButton21.Location = new System.Drawing.Point(3, 323);
+            this.poschkButton21.Name = "poschkButton21";
+            this.poschkButton21.PressedSumColor = 30;
+            this.poschkButton21.Radius = 2;
+            this.poschkButton21.Size = new System.Drawing.Size(127, 75);
+            this.poschkButton21.TabIndex = 278;
+            this.poschkButton21.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton21.UseVisualStyleBackColor = true;
+            this.poschkButton21.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton20
+            // 
+            this.poschkButton20.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton20.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton20.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton20.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton20.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton20.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton20.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton20.GradientValue = 30;
+            this.poschkButton20.LanguageID = "";
+            this.poschkButton20.Location = new System.Drawing.Point(535, 243);
+            this.poschkButton20.Name = "poschkButton20";
+            this.poschkButton20.PressedSumColor = 30;
+            this.poschkButton20.Radius = 2;
+            this.poschkButton20.Size = new System.Drawing.Size(129, 74);
+            this.poschkButton20.TabIndex = 277;
+            this.poschkButton20.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton20.UseVisualStyleBackColor = true;
+            this.poschkButton20.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton19
+            // 
+            this.poschkButton19.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton19.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton19.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton19.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton19.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton19.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton19.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton19.GradientValue = 30;
+            this.poschkButton19.LanguageID = "";
+            this.poschkButton19.Location = new System.Drawing.Point(402, 243);
+            this.poschkButton19.Name = "poschkButton19";
+            this.poschkButton19.PressedSumColor = 30;
+            this.poschkButton19.Radius = 2;
+            this.poschkButton19.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton19.TabIndex = 276;
+            this.poschkButton19.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton19.UseVisualStyleBackColor = true;
+            this.poschkButton19.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton18
+            // 
+            this.poschkButton18.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton18.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton18.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton18.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton18.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton18.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton18.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton18.GradientValue = 30;
+            this.poschkButton18.LanguageID = "";
+            this.poschkButton18.Location = new System.Drawing.Point(269, 243);
+            this.poschkButton18.Name = "poschkButton18";
+            this.poschkButton18.PressedSumColor = 30;
+            this.poschkButton18.Radius = 2;
+            this.poschkButton18.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton18.TabIndex = 275;
+            this.poschkButton18.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton18.UseVisualStyleBackColor = true;
+            this.poschkButton18.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton17
+            // 
+            this.poschkButton17.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton17.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton17.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton17.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton17.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton17.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton17.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton17.GradientValue = 30;
+            this.poschkButton17.LanguageID = "";
+            this.poschkButton17.Location = new System.Drawing.Point(136, 243);
+            this.poschkButton17.Name = "poschkButton17";
+            this.poschkButton17.PressedSumColor = 30;
+            this.poschkButton17.Radius = 2;
+            this.poschkButton17.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton17.TabIndex = 274;
+            this.poschkButton17.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton17.UseVisualStyleBackColor = true;
+            this.poschkButton17.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton16
+            // 
+            this.poschkButton16.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton16.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton16.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton16.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton16.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton16.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton16.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton16.GradientValue = 30;
+            this.poschkButton16.LanguageID = "";
+            this.poschkButton16.Location = new System.Drawing.Point(3, 243);
+            this.poschkButton16.Name = "poschkButton16";
+            this.poschkButton16.PressedSumColor = 30;
+            this.poschkButton16.Radius = 2;
+            this.poschkButton16.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton16.TabIndex = 273;
+            this.poschkButton16.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton16.UseVisualStyleBackColor = true;
+            this.poschkButton16.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton15
+            // 
+            this.poschkButton15.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton15.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton15.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton15.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton15.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton15.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton15.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton15.GradientValue = 30;
+            this.poschkButton15.LanguageID = "";
+            this.poschkButton15.Location = new System.Drawing.Point(535, 163);
+            this.poschkButton15.Name = "poschkButton15";
+            this.poschkButton15.PressedSumColor = 30;
+            this.poschkButton15.Radius = 2;
+            this.poschkButton15.Size = new System.Drawing.Size(129, 74);
+            this.poschkButton15.TabIndex = 272;
+            this.poschkButton15.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton15.UseVisualStyleBackColor = true;
+            this.poschkButton15.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton14
+            // 
+            this.poschkButton14.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton14.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton14.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton14.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton14.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton14.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton14.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton14.GradientValue = 30;
+            this.poschkButton14.LanguageID = "";
+            this.poschkButton14.Location = new System.Drawing.Point(402, 163);
+            this.poschkButton14.Name = "poschkButton14";
+            this.poschkButton14.PressedSumColor = 30;
+            this.poschkButton14.Radius = 2;
+            this.poschkButton14.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton14.TabIndex = 271;
+            this.poschkButton14.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton14.UseVisualStyleBackColor = true;
+            this.poschkButton14.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton13
+            // 
+            this.poschkButton13.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton13.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton13.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton13.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton13.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton13.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton13.GradientValue = 30;
+            this.poschkButton13.LanguageID = "";
+            this.poschkButton13.Location = new System.Drawing.Point(269, 163);
+            this.poschkButton13.Name = "poschkButton13";
+            this.poschkButton13.PressedSumColor = 30;
+            this.poschkButton13.Radius = 2;
+            this.poschkButton13.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton13.TabIndex = 270;
+            this.poschkButton13.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton13.UseVisualStyleBackColor = true;
+            this.poschkButton13.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton12
+            // 
+            this.poschkButton12.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton12.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton12.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton12.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton12.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton12.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton12.GradientValue = 30;
+            this.poschkButton12.LanguageID = "";
+            this.poschkButton12.Location = new System.Drawing.Point(136, 163);
+            this.poschkButton12.Name = "poschkButton12";
+            this.poschkButton12.PressedSumColor = 30;
+            this.poschkButton12.Radius = 2;
+            this.poschkButton12.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton12.TabIndex = 269;
+            this.poschkButton12.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton12.UseVisualStyleBackColor = true;
+            this.poschkButton12.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton11
+            // 
+            this.poschkButton11.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton11.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton11.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton11.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton11.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton11.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton11.GradientValue = 30;
+            this.poschkButton11.LanguageID = "";
+            this.poschkButton11.Location = new System.Drawing.Point(3, 163);
+            this.poschkButton11.Name = "poschkButton11";
+            this.poschkButton11.PressedSumColor = 30;
+            this.poschkButton11.Radius = 2;
+            this.poschkButton11.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton11.TabIndex = 268;
+            this.poschkButton11.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton11.UseVisualStyleBackColor = true;
+            this.poschkButton11.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton10
+            // 
+            this.poschkButton10.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton10.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton10.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton10.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton10.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton10.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton10.GradientValue = 30;
+            this.poschkButton10.LanguageID = "";
+            this.poschkButton10.Location = new System.Drawing.Point(535, 83);
+            this.poschkButton10.Name = "poschkButton10";
+            this.poschkButton10.PressedSumColor = 30;
+            this.poschkButton10.Radius = 2;
+            this.poschkButton10.Size = new System.Drawing.Size(129, 74);
+            this.poschkButton10.TabIndex = 267;
+            this.poschkButton10.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton10.UseVisualStyleBackColor = true;
+            this.poschkButton10.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton9
+            // 
+            this.poschkButton9.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton9.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton9.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton9.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton9.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton9.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton9.GradientValue = 30;
+            this.poschkButton9.LanguageID = "";
+            this.poschkButton9.Location = new System.Drawing.Point(402, 83);
+            this.poschkButton9.Name = "poschkButton9";
+            this.poschkButton9.PressedSumColor = 30;
+            this.poschkButton9.Radius = 2;
+            this.poschkButton9.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton9.TabIndex = 266;
+            this.poschkButton9.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton9.UseVisualStyleBackColor = true;
+            this.poschkButton9.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton8
+            // 
+            this.poschkButton8.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton8.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton8.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton8.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton8.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton8.GradientValue = 30;
+            this.poschkButton8.LanguageID = "";
+            this.poschkButton8.Location = new System.Drawing.Point(269, 83);
+            this.poschkButton8.Name = "poschkButton8";
+            this.poschkButton8.PressedSumColor = 30;
+            this.poschkButton8.Radius = 2;
+            this.poschkButton8.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton8.TabIndex = 265;
+            this.poschkButton8.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton8.UseVisualStyleBackColor = true;
+            this.poschkButton8.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton7
+            // 
+            this.poschkButton7.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton7.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton7.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton7.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton7.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton7.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton7.GradientValue = 30;
+            this.poschkButton7.LanguageID = "";
+            this.poschkButton7.Location = new System.Drawing.Point(136, 83);
+            this.poschkButton7.Name = "poschkButton7";
+            this.poschkButton7.PressedSumColor = 30;
+            this.poschkButton7.Radius = 2;
+            this.poschkButton7.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton7.TabIndex = 264;
+            this.poschkButton7.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton7.UseVisualStyleBackColor = true;
+            this.poschkButton7.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton6
+            // 
+            this.poschkButton6.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton6.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton6.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton6.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton6.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton6.GradientValue = 30;
+            this.poschkButton6.LanguageID = "";
+            this.poschkButton6.Location = new System.Drawing.Point(3, 83);
+            this.poschkButton6.Name = "poschkButton6";
+            this.poschkButton6.PressedSumColor = 30;
+            this.poschkButton6.Radius = 2;
+            this.poschkButton6.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton6.TabIndex = 263;
+            this.poschkButton6.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton6.UseVisualStyleBackColor = true;
+            this.poschkButton6.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton5
+            // 
+            this.poschkButton5.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton5.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton5.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton5.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton5.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton5.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton5.GradientValue = 30;
+            this.poschkButton5.LanguageID = "";
+            this.poschkButton5.Location = new System.Drawing.Point(535, 3);
+            this.poschkButton5.Name = "poschkButton5";
+            this.poschkButton5.PressedSumColor = 30;
+            this.poschkButton5.Radius = 2;
+            this.poschkButton5.Size = new System.Drawing.Size(129, 74);
+            this.poschkButton5.TabIndex = 262;
+            this.poschkButton5.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton5.UseVisualStyleBackColor = true;
+            this.poschkButton5.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton4
+            // 
+            this.poschkButton4.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton4.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton4.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton4.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton4.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton4.GradientValue = 30;
+            this.poschkButton4.LanguageID = "";
+            this.poschkButton4.Location = new System.Drawing.Point(402, 3);
+            this.poschkButton4.Name = "poschkButton4";
+            this.poschkButton4.PressedSumColor = 30;
+            this.poschkButton4.Radius = 2;
+            this.poschkButton4.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton4.TabIndex = 261;
+            this.poschkButton4.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton4.UseVisualStyleBackColor = true;
+            this.poschkButton4.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton3
+            // 
+            this.poschkButton3.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton3.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton3.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton3.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton3.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton3.GradientValue = 30;
+            this.poschkButton3.LanguageID = "";
+            this.poschkButton3.Location = new System.Drawing.Point(269, 3);
+            this.poschkButton3.Name = "poschkButton3";
+            this.poschkButton3.PressedSumColor = 30;
+            this.poschkButton3.Radius = 2;
+            this.poschkButton3.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton3.TabIndex = 260;
+            this.poschkButton3.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton3.UseVisualStyleBackColor = true;
+            this.poschkButton3.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton2
+            // 
+            this.poschkButton2.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton2.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton2.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton2.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton2.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton2.GradientValue = 30;
+            this.poschkButton2.LanguageID = "";
+            this.poschkButton2.Location = new System.Drawing.Point(136, 3);
+            this.poschkButton2.Name = "poschkButton2";
+            this.poschkButton2.PressedSumColor = 30;
+            this.poschkButton2.Radius = 2;
+            this.poschkButton2.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton2.TabIndex = 259;
+            this.poschkButton2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton2.UseVisualStyleBackColor = true;
+            this.poschkButton2.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // poschkButton1
+            // 
+            this.poschkButton1.BackColor = System.Drawing.Color.Transparent;
+            this.poschkButton1.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
+            this.poschkButton1.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(39)))), ((int)(((byte)(138)))));
+            this.poschkButton1.CheckedForeColor = System.Drawing.Color.White;
+            this.poschkButton1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.poschkButton1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.poschkButton1.ForeColor = System.Drawing.Color.DimGray;
+            this.poschkButton1.GradientValue = 30;
+            this.poschkButton1.LanguageID = "";
+            this.poschkButton1.Location = new System.Drawing.Point(3, 3);
+            this.poschkButton1.Name = "poschkButton1";
+            this.poschkButton1.PressedSumColor = 30;
+            this.poschkButton1.Radius = 2;
+            this.poschkButton1.Size = new System.Drawing.Size(127, 74);
+            this.poschkButton1.TabIndex = 258;
+            this.poschkButton1.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.poschkButton1.UseVisualStyleBackColor = true;
+            this.poschkButton1.Click += new System.EventHandler(this.pbRadioButton1_CheckedChanged);
+            // 
+            // posPanel9
+            // 
+            this.posPanel9.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel9.BackgroundImage")));
+            this.posPanel9.Dock = System.Windows.Forms.DockStyle.Right;
+            this.posPanel9.Location = new System.Drawing.Point(684, 17);
+            this.posPanel9.Name = "posPanel9";
+            this.posPanel9.Size = new System.Drawing.Size(17, 523);
+            this.posPanel9.TabIndex = 3;
+            // 
+            // posPanel8
+            // 
+            this.posPanel8.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel8.BackgroundImage")));
+            this.posPanel8.Dock = System.Windows.Forms.DockStyle.Left;
+            this.posPanel8.Location = new System.Drawing.Point(0, 17);
+            this.posPanel8.Name = "posPanel8";
+            this.posPanel8.Size = new System.Drawing.Size(17, 523);
+            this.posPanel8.TabIndex = 2;
+            // 
+            // posPanel4
+            // 
+            this.posPanel4.Controls.Add(this.posPanel5);
+            this.posPanel4.Controls.Add(this.posPanel6);
+            this.posPanel4.Controls.Add(this.posPanel7);
+            this.posPanel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.posPanel4.Location = new System.Drawing.Point(0, 540);
+            this.posPanel4.Name = "posPanel4";
+            this.posPanel4.Size = new System.Drawing.Size(701, 17);
+            this.posPanel4.TabIndex = 1;
+            // 
+            // posPanel5
+            // 
+            this.posPanel5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel5.BackgroundImage")));
+            this.posPanel5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.posPanel5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.posPanel5.Location = new System.Drawing.Point(17, 0);
+            this.posPanel5.Name = "posPanel5";
+            this.posPanel5.Size = new System.Drawing.Size(667, 17);
+            this.posPanel5.TabIndex = 3;
+            // 
+            // posPanel6
+            // 
+            this.posPanel6.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel6.BackgroundImage")));
+            this.posPanel6.Dock = System.Windows.Forms.DockStyle.Right;
+            this.posPanel6.Location = new System.Drawing.Point(684, 0);
+            this.posPanel6.Name = "posPanel6";
+            this.posPanel6.Size = new System.Drawing.Size(17, 17);
+            this.posPanel6.TabIndex = 1;
+            // 
+            // posPanel7
+            // 
+            this.posPanel7.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel7.BackgroundImage")));
+            this.posPanel7.Dock = System.Windows.Forms.DockStyle.Left;
+            this.posPanel7.Location = new System.Drawing.Point(0, 0);
+            this.posPanel7.Name = "posPanel7";
+            this.posPanel7.Size = new System.Drawing.Size(17, 17);
+            this.posPanel7.TabIndex = 0;
+            // 
+            // pnlCenterTop
+            // 
+            this.pnlCenterTop.Controls.Add(this.posPanel3);
+            this.pnlCenterTop.Controls.Add(this.posPanel2);
+            this.pnlCenterTop.Controls.Add(this.posPanel1);
+            this.pnlCenterTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlCenterTop.Location = new System.Drawing.Point(0, 0);
+            this.pnlCenterTop.Name = "pnlCenterTop";
+            this.pnlCenterTop.Size = new System.Drawing.Size(701, 17);
+            this.pnlCenterTop.TabIndex = 0;
+            // 
+            // posPanel3
+            // 
+            this.posPanel3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel3.BackgroundImage")));
+            this.posPanel3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.posPanel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.posPanel3.Location = new System.Drawing.Point(17, 0);
+            this.posPanel3.Name = "posPanel3";
+            this.posPanel3.Size = new System.Drawing.Size(667, 17);
+            this.posPanel3.TabIndex = 3;
+            // 
+            // posPanel2
+            // 
+            this.posPanel2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel2.BackgroundImage")));
+            this.posPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+            this.posPanel2.Location = new System.Drawing.Point(684, 0);
+            this.posPanel2.Name = "posPanel2";
+            this.posPanel2.Size = new System.Drawing.Size(17, 17);
+            this.posPanel2.TabIndex = 1;
+            // 
+            // posPanel1
+            // 
+            this.posPanel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("posPanel1.BackgroundImage")));
+            this.posPanel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.posPanel1.Location = new System.Drawing.Point(0, 0);
+            this.posPanel1.Name = "posPanel1";
+            this.posPanel1.Size = new System.Drawing.Size(17, 17);
+            this.posPanel1.TabIndex = 0;
+            // 
+            // lbl_FCaption
+            // 
+            this.lbl_FCaption.AutoSize = true;
+            this.lbl_FCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lbl_FCaption.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.lbl_FCaption.ForeColor = System.Drawing.Color.White;
+            this.lbl_FCaption.Location = new System.Drawing.Point(12, 6);
+            this.lbl_FCaption.Name = "lbl_FCaption";
+            this.lbl_FCaption.Size = new System.Drawing.Size(166, 29);
+            this.lbl_FCaption.TabIndex = 154;
+            this.lbl_FCaption.Tag = "7380";
+            this.lbl_FCaption.Text = "Select Group";
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.Icon = ((System.Drawing.Image)(resources.GetObject("btnClose.Icon")));
+            this.btnClose.LanguageID = "";
+            this.btnClose.Location = new System.Drawing.Point(657, 2);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(51, 42);
+            this.btnClose.TabIndex = 155;
+            this.btnClose.Text = "pbIconButton1";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // F_SELECT_COUPONS_GROUPS
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+            this.ClientSize = new System.Drawing.Size(709, 606);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.pnlCenter);
+            this.Controls.Add(this.lbl_FCaption);
+            this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "F_SELECT_COUPONS_GROUPS";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.F_SELECT_COUPONS_GROUPS_Load);
+            this.pnlCenter.ResumeLayout(false);
+            this.tpEmps.ResumeLayout(false);
+            this.posPanel4.ResumeLayout(false);
+            this.pnlCenterTop.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,162 @@
+using POPs;
+using POPs.UTIL;
+using Models;
+using System;
+using HILLUS.Util;
+using RENRAVEL.CustomControl.GroupBoxs;
+using System.Linq;
+using System.Windows.Forms;
+namespace PrinoVio
+{
+    public partial class F_MAIN_CURRENCIESUNIT_N : POSForm
+    {
+        /// <summary>
+        /// Fills the visible panels from foreignUnits for the current page; each page offset is
+        /// CurrentPage * 2 added to a panel's SortCode.
+        /// </summary>
+        private void RetrieveData()
+        {
+            InitData();
+            // Only the unit whose SortCode equals the largest panel SortCode plus the page offset
+            // is loaded here, e.g. max 2 on page 1 selects SortCode 4.
+            var SortCode = pnlCenter.Controls.OfType<PBTitleGroupBox>().Max(m => m.SortCode) + (CurrentPage * 2);
+            if (foreignUnits != null && foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList().Count > 0)
+            {
+                foreach (var item in foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList())
+                {
+                    // Subtracting the page offset maps the unit's SortCode back to the panel that
+                    // shows it; SingleOrDefault throws if two panels share a SortCode.
+                    var pnlUnits = pnlCenter.Controls.OfType<PBTitleGroupBox>().Where(m => m.SortCode.ToString().CompareTo((item.SortCode - (CurrentPage * 2)).ToString()) == 0).SingleOrDefault();
+                    if (pnlUnits != null)
+                    {
+                        var lbCurrencyName = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCurrencyName")).SingleOrDefault();
+                        var lbCashTotal = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCashTotal")).SingleOrDefault();
+                        var txtCash = pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtCash")).SingleOrDefault();
+
+                        lbCurrencyName.Text = item.currency.Name;
+                        lbCurrencyName.Tag = item.currency.Code;
+
+                        // The currency total is the sum of denomination totals plus the loose
+                        // cash.
+                        var lbCashTotalValue = item.cashUnits.Sum(m => m.Total) + item.Cash;
+                        lbCashTotal.Text = lbCashTotalValue.ToString(item.currency.Code.CurrencyFormat());
+                        txtCash.Text = item.Cash.ToString(item.currency.Code.CurrencyFormat());
+
+                        if (item.cashUnits.Count > 0)
+                        {
+                            pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbMoney")).OrderBy(m => m.Name).ToList().ForEach(m =>
+                            {
+                                // Denominations are matched by the control's Tag against CodeId
+                                // within this currency; a label without a matching unit leaves
+                                // unit null and throws on the next line.
+                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
+                                m.Text = unit.currency.Name + " " + unit.FaceValue.ToString(unit.currency.Code.CurrencyFormat());
+                            });
+                            pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtQty")).OrderBy(m => m.Name).ToList().ForEach(m =>
+                            {
+                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
+                                m.Text = (unit.Qty).ToString();
+                            });
+                            pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbTotal")).OrderBy(m => m.Name).ToList().ForEach(m =>
+                            {
+                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
+                                m.Text = unit.Total.ToString(unit.currency.Code.CurrencyFormat());
+                            });
+                        }
+                    }
+                }
+            }
+        }
+        #region Panel1
+
+        private void c1TouchEventProvider1_PointerEntered(object sender, C1.Win.TouchToolKit.PointerEventArgs e)
+        {
+            FirstX = e.Position.X;
+        }
+
+        /// <summary>
+        /// Confirming pushes every panel back through RefreshData before closing with OK.
+        /// </summary>
+        private void btnNext_MouseDown(object sender, MouseEventArgs e)
+        {
+            foreach (var item in pnlCenter.Controls.OfType<PBTitleGroupBox>())
+            {
+                RefreshData(item, null);
+            }
+            DialogResult = DialogResult.OK;
+        }
+
+        private void txtCash_TextChanged(object sender, EventArgs e)
+        {
+            var textbox = (TextBox)sender;
+            var pnlUnits = (PBTitleGroupBox)textbox.Parent;
+            var currencyCode = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbMoney")).Select(m => m.Name).FirstOrDefault();
+            var textboxID = textbox.Name.GetNumbersFromString();
+
+            var unitCash = foreignUnits.Where(m => m.SortCode == pnlUnits.Name.GetNumbersFromString().str2int32() + (CurrentPage * 2)).FirstOrDefault();
+            // Separators are stripped so the typed digits become an integer count of minor units.
+            string text = textbox.ToString().Replace(",", "").Replace(".", "");
+            double value = text.str2float();
+
+            // Shifts the digits by the currency's decimal places, e.g. typed 1234 with 2 digits
+            // gives 12.34.
+            var floatValue = value * Math.Pow(0.1, (unitCash?.currency?.Code).CurrencyDigits());
+            // The handler is detached while reformatting so setting Text does not re-enter this
+            // method.
+            textbox.TextChanged -= new EventHandler(this.txtCash_TextChanged);
+            textbox.Text = string.Format("{0:" + (unitCash?.currency?.Code).CurrencyFormat() + "}", floatValue);
+            textbox.TextChanged += new EventHandler(this.txtCash_TextChanged);
+            // Formatting is applied even when no unit matches the panel; only the stored value and
+            // total are skipped.
+            if (unitCash == null) return;
+            try
+            {
+                unitCash.Cash = textbox.Text.str2float();
+                var lbCashTotal = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name == "lbCashTotal" + pnlUnits.Name.GetNumbersFromString()).FirstOrDefault();
+                if (lbCashTotal != null)
+                {
+                    var lbValue = unitCash.Cash + unitCash.cashUnits.Sum(m => m.Total);
+                    lbCashTotal.Text = lbValue.ToString((unitCash?.currency?.Code).CurrencyFormat());
+                }
+            }
+            catch
+            {
+                // Any failure while storing or totalling resets the field to zero, which raises
+                // this handler again.
+                textbox.Text = "0";
+            }
+
+        }
+
+        private void c1TouchEventProvider1_PointerExited(object sender, C1.Win.TouchToolKit.PointerEventArgs e)
+        {
+            LastX = e.Position.X;
+            // A horizontal drag of more than 100 pixels changes page: rightward goes back,
+            // leftward forward; shorter drags do nothing.
+            int diff = LastX - FirstX;
+            if (diff > 100)
+            {
+                btnPrev_MouseClick(null, null);
+            }
+            else if (diff < -100)
+            {
+                btnNexPage_MouseClick(null, null);
+            }
+
+            // Reset so the next gesture starts from its own entry point.
+            FirstX = 0;
+            LastX = 0;
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

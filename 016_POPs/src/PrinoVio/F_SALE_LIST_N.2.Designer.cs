@@ -1,0 +1,6 @@
+using ZENMETOR;
+using ZENMETOR.Util;
+
+namespace PrinoVio
+{
+}

@@ -1,0 +1,2077 @@
+namespace POPs.UTIL
+{
+    using global::POPs;
+    using global::POPs.ORDER;
+    using C1.Win.C1FlexGrid;
+    using ZENMETOR.Util;
+    using Models;
+    using Models.CSharp;
+    using Models.Enum;
+    using Models.KitchenMemo;
+    using POP.ETC;
+    using POPs.Program;
+    using DorteRel.Common;
+    using DorteRel.Helper;
+    using DorteRel.Repositories;
+    using NorsaBex.Helper;
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Drawing;
+    using System.Linq;
+    using System.Text;
+    using System.Windows.Forms;
+
+    internal class OrdMainHelper
+    {
+        /// <summary>
+        /// Recalculates the whole grid and returns the totals. Discount rows are stripped and
+        /// promotions are rebuilt. Each level-0 row is repriced, the grid is converted to an Order
+        /// and totalled, and the computed amounts are written back to each major row. Discount
+        /// child rows are redrawn last.
+        /// </summary>
+        public static CalcTotalResult CalcTotal(ref ZENMETOR.Util.POSGrid _grid, string StrProcess, TABLEINFO tABLEINFO, bool isFromOrderScreen, string serviceProviderCode = null, bool isNoSurcharge = false, bool isNoTax = false)
+        {
+            try
+            {
+                DataRow dataRow = null;
+                // When called from outside the order screen, header flags come from the stored
+                // ORDER_H row. This overrides the provider, surcharge and tax arguments. If the
+                // row is not found, the arguments are kept.
+                if (!isFromOrderScreen && !string.IsNullOrWhiteSpace(tABLEINFO.saledate) && !string.IsNullOrWhiteSpace(tABLEINFO.check_num))
+                {
+                    dataRow = clsDBProcess.DBSelectOneRow2($"SELECT SPROVIDER_CODE, NOSURCHARGE, NOTAX FROM ORDER_H WHERE SALEDATE = '{SqlText(tABLEINFO.saledate)}' AND CHECK_NO = '{SqlText(tABLEINFO.check_num)}'", Log: true);
+                    if (dataRow != null)
+                    {
+                        serviceProviderCode = dataRow["SPROVIDER_CODE"].ToString().NullIfEmpty();
+                        isNoSurcharge = clsUtil.str2Bool(dataRow["NOSURCHARGE"].ToString());
+                        isNoTax = clsUtil.str2Bool(dataRow["NOTAX"].ToString());
+                    }
+                }
+                Order order = new Order();
+                TABLEINFO mTinfo = tABLEINFO;
+                OrderHelper.SetOrderHeaderValues(order, default(CalcTotalResult), mTinfo, StrProcess, isNoTax, IsHoldState: false, serviceProviderCode, null, null, null, null, null, IsBookApi: false, IsPreBook: false, isNoSurcharge);
+                // Discount and memo child rows have no LNO. They must be removed before anything
+                // counts rows or builds order items, or they would be counted as sub-lines.
+                RemoveDiscount(_grid);
+                if (_grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m.Index != 0).Any((C1.Win.C1FlexGrid.Row m) => m["IsPromotion"]?.ToString().ToLower() == "true"))
+                {
+                    ResetPromotion(_grid, StrProcess);
+                    // promotionItems is the paid promotion quantity not yet consumed as buy units:
+                    // the sum of QTY minus the sum of PromoApplied over non-free promotion rows.
+                    int promotionItems = (from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                          where m["IsPromotion"]?.ToString().ToLower() == "true" && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                          select m into m
+                                          select clsUtil.str2int32(m["QTY"].ToString()) into m
+                                          select clsUtil.str2int32(m.ToString())).Sum();
+                    promotionItems -= (from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                       where m["IsPromotion"]?.ToString().ToLower() == "true" && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                       select m into m
+                                       select clsUtil.str2int32(m["PromoApplied"]?.ToString()) into m
+                                       select clsUtil.str2int32(m.ToString())).Sum();
+                    if (promotionItems > 0)
+                    {
+                        // Promotion rows are grouped by the (BuyCount, FreeCount, PromType) rule.
+                        // Each distinct rule is processed once.
+                        var dictionary = (from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                          where m.Index != 0 && m["IsPromotion"]?.ToString().ToLower() == "true"
+                                          select m).GroupBy((C1.Win.C1FlexGrid.Row m) => new
+                                          {
+                                              BuyCount = clsUtil.str2int32(m["BuyCount"]?.ToString()),
+                                              FreeCount = clsUtil.str2int32(m["FreeCount"]?.ToString()),
+                                              PromType = (PromTypeEnum)clsUtil.str2int32(m["PromType"].ToString())
+                                          }).ToDictionary(m => m.Key, m => m.ToString());
+                        // Rules with a zero buy or free count are skipped. ProcessPromotion would
+                        // otherwise divide by a cycle length that can be zero.
+                        using (var enumerator = (from m in dictionary.Keys
+                                                 where m.BuyCount > 0 && m.FreeCount > 0
+                                                 select m).GetEnumerator())
+                        {
+                            while (enumerator.MoveNext())
+                            {
+                                var prom = enumerator.Current;
+                                if (prom.PromType == PromTypeEnum.SetOfferPromotion)
+                                {
+                                    ProcessPromotion(ref _grid, prom.BuyCount, prom.FreeCount, promotionItems);
+                                }
+                                else if (prom.PromType == PromTypeEnum.ProductPromotion)
+                                {
+                                    // Product promotions are evaluated per item code. Each item is
+                                    // summed over all its rows, and only codes whose total reaches
+                                    // BuyCount qualify.
+                                    IEnumerable<C1.Win.C1FlexGrid.Row> itemsList = from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                                                                   where m["IsPromotion"]?.ToString().ToLower() == "true"
+                                                                                   select m;
+                                    var dictionary2 = itemsList.GroupBy((C1.Win.C1FlexGrid.Row m) => new
+                                    {
+                                        ItemCode = m["ITEM_CODE"].ToString(),
+                                        Qty = (from x in itemsList
+                                               where x["ITEM_CODE"].ToString().Equals(m["ITEM_CODE"].ToString())
+                                               select x).Sum((C1.Win.C1FlexGrid.Row x) => clsUtil.str2float(x["QTY"]))
+                                    }).ToDictionary(m => m.Key, m => m.ToString());
+                                    var enumerator2 = (from m in dictionary2.Keys
+                                                       where m.Qty >= prom.BuyCount
+                                                       select m).GetEnumerator();
+                                    try
+                                    {
+                                        while (enumerator2.MoveNext())
+                                        {
+                                            var item = enumerator2.Current;
+                                            // The remaining quantity is recomputed per item code,
+                                            // because free rows created for a previous code change
+                                            // the totals.
+                                            promotionItems = (from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                                              where m["ITEM_CODE"].ToString().Equals(item.ItemCode) && m["IsPromotion"]?.ToString().ToLower() == "true" && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                                              select m into m
+                                                              select clsUtil.str2int32(m["QTY"].ToString()) into m
+                                                              select clsUtil.str2int32(m.ToString())).Sum();
+                                            promotionItems -= (from m in _grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                                               where m["ITEM_CODE"].ToString().Equals(item.ItemCode) && m["IsPromotion"]?.ToString().ToLower() == "true" && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                                               select m into m
+                                                               select clsUtil.str2int32(m["PromoApplied"]?.ToString()) into m
+                                                               select clsUtil.str2int32(m.ToString())).Sum();
+                                            ProcessPromotion(ref _grid, prom.BuyCount, prom.FreeCount, promotionItems, item.ItemCode);
+                                        }
+                                    }
+                                    finally
+                                    {
+                                        if (enumerator2 != null)
+                                        {
+                                            enumerator2.Dispose();
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                List<C1.Win.C1FlexGrid.Row> majorItems = new List<C1.Win.C1FlexGrid.Row>();
+                // Only real items are repriced: rows with non-zero SNO at LEVEL 0. Course headers
+                // have SNO 0, so they are excluded.
+                for (int i = 1; i < _grid.Rows.Count; i++)
+                {
+                    if (clsUtil.str2int32(_grid.Rows[i]["SNO"].ToString()) != 0 && _grid.Rows[i]["LEVEL"] != null && _grid.Rows[i]["LEVEL"].ToString() == "0")
+                    {
+                        if (_grid.Rows[i].Node.Children > 0)
+                        {
+                            ArrayList arrayList = new ArrayList();
+                            _grid.GetChild(_grid.Rows[i].Node, ball: false, arrayList);
+                            // A parent with children but a null SUBPROCESS is given an empty one.
+                            // CreateOrderItemsFromGrid later calls ToString on this column.
+                            if (arrayList.Count > 0 && _grid.Rows[i]["SUBPROCESS"] == null)
+                            {
+                                _grid.Rows[i]["SUBPROCESS"] = "";
+                            }
+                        }
+                        CalcPrice(_grid.Rows[i]);
+                        majorItems.Add(_grid.Rows[i]);
+                    }
+                }
+                CreateOrderItemsFromGrid(order, _grid, mTinfo.DiscountBy, out List<string> _);
+                CalcTotalResult result = OrderHelper.CalcTotal(order);
+                List<OrderItem> orderItems = order.OrderItems;
+                // Each major row is matched to its computed OrderItem by SNO or by CANCEL_SNO. If
+                // there is no match, an exception is thrown before any discount rows are redrawn.
+                for (int i = 0; i < majorItems.Count; i++)
+                {
+                    OrderItem orderItem = orderItems.Find((OrderItem x) => x.SNO == clsUtil.str2int32(majorItems[i]["SNO"]) || x.SNO == clsUtil.str2int32(majorItems[i]["CANCEL_SNO"]));
+                    if (orderItem != null)
+                    {
+                        majorItems[i]["TaxValues"] = orderItem.TaxValues;
+                        majorItems[i]["SurchargeIncludedInItem"] = orderItem.SurchargeIncludedValue;
+                        majorItems[i]["DCAMT_BY_BILL"] = orderItem.DCAmtByBill;
+                        majorItems[i]["DC_AMT"] = orderItem.DCAmt;
+                        majorItems[i]["GrossSales"] = orderItem.GrossSales;
+                        majorItems[i]["NetSales"] = orderItem.NetSales;
+                        majorItems[i]["TotalDiscount"] = orderItem.TotalDiscountAmount;
+                        majorItems[i]["TotalAmount"] = orderItem.TotalAmount;
+                        majorItems[i]["ItemAmount"] = orderItem.GrossSalesTaxIncluded;
+                        // This is repriced again after the amounts are written back, because
+                        // DC_AMT may have been replaced by the calculated value.
+                        CalcPrice(majorItems[i]);
+                        continue;
+                    }
+                    throw new Exception("Cannot continue, Error");
+                }
+                DispDiscount(_grid);
+                return result;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Fills missing price fields with zero, caps fixed-amount discounts at the line value and
+        /// writes the rounded line total to PRICE.
+        /// </summary>
+        public static void CalcPrice(C1.Win.C1FlexGrid.Row _row, BaseAddItemToGridSettings settings = null)
+        {
+            if (_row["SPRICE"] == null)
+            {
+                _row["SPRICE"] = 0;
+            }
+            if (_row["MPRICE"] == null)
+            {
+                _row["MPRICE"] = 0;
+            }
+            if (_row["DC_AMT"] == null)
+            {
+                _row["DC_AMT"] = 0;
+            }
+            if (_row["DC_BAS"] == null)
+            {
+                _row["DC_BAS"] = "";
+            }
+            if (_row["QTY"] == null)
+            {
+                _row["QTY"] = 0;
+            }
+            double num = 0.0;
+            double num2 = 0.0;
+            double num3 = 0.0;
+            // For weight items the modifier price is added once, not per unit of weight. For
+            // example, ORGPRICE 10, SPRICE 2, QTY 1.5 and MPRICE 3 give round(1.5 × 12 + 3) = 21.
+            if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
+            {
+                num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString());
+                num3 = clsUtil.str2float(_row["MPRICE"].ToString());
+            }
+            else
+            {
+                num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
+            }
+            double num4 = clsUtil.str2float(_row["QTY"].ToString());
+            if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
+            {
+                num2 = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * num + clsConfig.clacformatapply("110", num3));
+            }
+            else
+            {
+                num2 = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * num);
+            }
+            if (_row["DC_BAS"].ToString().Trim() != "")
+            {
+                // For weighed items the unit price becomes the full line value and the quantity is
+                // set to 1. The cap below then compares against the whole line.
+                if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
+                {
+                    num *= num4;
+                    num4 = 1.0;
+                }
+                // A fixed discount is capped at the line value. For example, DC_AMT 50 on a 2 × 15
+                // line becomes 30. Percentage discounts are left unchanged.
+                if (!OrderHelper.IsPercentageItemDiscount(_row["DC_BAS"].ToString()))
+                {
+                    if (clsUtil.str2float(_row["DC_AMT"].ToString()) < num * num4)
+                    {
+                        _row["DC_AMT"] = clsConfig.clacformatapply("110", clsUtil.str2float(_row["DC_AMT"].ToString()));
+                    }
+                    else
+                    {
+                        _row["DC_AMT"] = clsConfig.clacformatapply("110", num * num4);
+                    }
+                }
+            }
+            _row["PRICE"] = clsUtil.clsRound(num2).ToString();
+        }
+
+        /// <summary>
+        /// Rebuilds the order grid from a saved check. It reads the header into m_tinfo, then
+        /// builds item rows with size, saleman and free children. It then adds sub-item rows,
+        /// kitchen memos, modifiers and the catering collect date, and finally redraws the
+        /// discounts.
+        /// </summary>
+        public static void DispCheck(string strdate, string strcheck_num, ref ZENMETOR.Util.POSGrid _grid, bool _bWithHoldFlag, TABLEINFO m_tinfo, bool IsFromSales = false)
+        {
+            string numformat = "";
+            clsConfig.getformat("110", ref numformat);
+            DataTable dataTable = new DataTable();
+            // Clearing to one row keeps only the fixed header row before reloading.
+            _grid.Rows.Count = 1;
+            StringBuilder stringBuilder = new StringBuilder();
+            string text = "ORDER";
+            string text2 = "SALEDATE";
+            string text3 = "CHECK_NO";
+            // Sales history tables use HDATE/HNO keys and lack some columns. Those columns are
+            // selected as zero or NULL so that one reader handles both sources.
+            if (IsFromSales)
+            {
+                text = "SALE";
+                text2 = "HDATE";
+                text3 = "HNO";
+            }
+            stringBuilder.AppendLine((IsFromSales ? "SELECT CAST(0 AS DECIMAL(18, 5)) AS " : "SELECT ") + "DC_RATE, DC_AMT, " + (IsFromSales ? "CAST(0 AS DECIMAL(18, 5)) AS " : "") + " DC_ALL, " + (IsFromSales ? "NULL AS " : "") + " DC_RATE_BAS ");
+            stringBuilder.AppendLine("     , " + (IsFromSales ? "CAST(0 AS DECIMAL(18, 5)) AS " : "") + " SURCHARGE_RATE, SURCHARGE, SURCHARGE_TAX, " + (IsFromSales ? "NULL AS " : "") + " SURCHARGE_RATE_BAS ");
+            stringBuilder.AppendLine("     , DEL_CHARGE, DEL_CHARGE_TAX, TIP_AMT, PERSON,Coupon,CAR_NUMBER, TABLE_CHARGE_TAX, DC_Auth");
+            stringBuilder.AppendLine("FROM " + text + "_H ");
+            stringBuilder.AppendLine("WHERE " + text2 + " = '" + SqlText(strdate) + "' ");
+            stringBuilder.AppendLine("AND " + text3 + " = '" + SqlText(strcheck_num) + "' ");
+            if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable))
+            {
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    m_tinfo.dcrate = ((row["DC_RATE"]?.ToString().Trim() != "") ? clsUtil.str2float(row["DC_RATE"].ToString().Trim()) : 0.0);
+                    m_tinfo.dcprice = ((row["DC_AMT"]?.ToString().Trim() != "") ? clsUtil.str2float(row["DC_AMT"].ToString().Trim()) : 0.0);
+                    m_tinfo.dcall = ((row["DC_ALL"]?.ToString().Trim() != "") ? clsUtil.str2float(row["DC_ALL"].ToString().Trim()) : 0.0);
+                    m_tinfo.dc_ratebas = row["DC_RATE_BAS"].ToString().Trim();
+                    m_tinfo.TipAmt = ((row["TIP_AMT"]?.ToString().Trim() != "") ? clsUtil.str2float(row["TIP_AMT"].ToString().Trim()) : 0.0);
+                    m_tinfo.numguest = row["PERSON"].ToString().Trim();
+                    m_tinfo.Copoun = row["Coupon"].ToString().Trim();
+                    m_tinfo.CarNumber = row["CAR_NUMBER"]?.ToString().Trim();
+                    m_tinfo.DiscountBy = row["DC_Auth"].ToString().Trim();
+                    // With no percentage rate, dccdprice is the part of the whole-check discount
+                    // not covered by DC_AMT. For example, DC_ALL 20 with DC_AMT 5 gives 15.
+                    if (clsUtil.str2float(row["DC_RATE"]) == 0.0)
+                    {
+                        double dccdprice = m_tinfo.dcall - m_tinfo.dcprice;
+                        m_tinfo.dccdprice = dccdprice;
+                    }
+                    m_tinfo.dSurcharge_Rate = clsUtil.str2float(row["SURCHARGE_RATE"]);
+                    m_tinfo.dSurcharge = clsUtil.str2float(row["SURCHARGE"]);
+                    m_tinfo.dSurcharge_Tax = clsUtil.str2float(row["SURCHARGE_TAX"]);
+                    m_tinfo.strSurcharge_Rate_Bas = row["SURCHARGE_RATE_BAS"].ToString().Trim();
+                }
+            }
+            dataTable.Dispose();
+            dataTable = new DataTable();
+            stringBuilder = new StringBuilder();
+            stringBuilder.AppendLine("SELECT OD.SNO, OD.LNO, OD.QTY, OD.ITEM_CODE, OD.ITEM_SUBMENU ");
+            // A row with a TM_CODE on the order line or on the item is shown as subprocess "M".
+            stringBuilder.AppendLine("     , CASE WHEN ISNULL(" + (IsFromSales ? "NULL" : "OD.TM_CODE") + ", '') <> '' OR ISNULL(ITEM.TM_CODE, '') <> '' THEN 'M' ELSE ITEM.SUBPROCESS END AS SUBPROCESS ");
+            stringBuilder.AppendLine("     , ITEM.NAME1, ITEM.NAME2, OD.PRICE, OD.SPRICE, " + (IsFromSales ? "CAST(0 AS DECIMAL(18, 5)) AS MPRICE" : "OD.MPRICE") + ", OD.CANCEL_SNO, ITEM.WEIGHTCHK, OD.DC_BAS, OD.DC_AMT ");
+            stringBuilder.AppendLine("     , ITEM.DISCOUNTCHK, ITEM.TAX1CHK, ITEM.TAX2CHK, ITEM.TAX3CHK, " + (IsFromSales ? "'' AS TM_CODE" : "OD.TM_CODE") + ", ITEM.TM_CODE AS I_TM_CODE ");
+            stringBuilder.AppendLine("     , COUNT(*) AS MODIFIER_ENTITY_CNT, OD.SEAT_NO,IsEntertainer,OD.SALEMAN,SUBSTRING(ITEM.UNIT,3,3) UnitCode, OD.BUSI_TYPE");
+            if (!IsFromSales)
+            {
+                stringBuilder.AppendLine(", OD.HoldTimeSort, OD.HoldTimeView, OD.HOLDTIME, OD.HoldTimeTerm, OD.HOLDTIME_REGDATE");
+            }
+            stringBuilder.AppendLine(", OD.OriginalPrice, OD.PrintOriginalPrice, OD.ItemEventType, OD.ItemEventAmount, ITEM_CATEGORY.CATEGORY_NAME, OD.ItemSize SizeCode");
+            stringBuilder.AppendLine(", OD.SizePrice, ISNULL(dbo.F_GetPromType(OD.ITEM_SUBMENU, OD.BUSI_TYPE),0) PromType, OD.EventLinkID, ITEM.TaxId, ITEM.TaxType, OD.REG_EMPCODE, OD.SURCHARGE, OD.DCAMT_BY_BILL, OD.Course, OD.ManualDC");
+            stringBuilder.AppendLine(", ITEM_CATEGORY.CATEGORY_CODE, ITEM_CATEGORY.CourseUnassignable");
+            stringBuilder.AppendLine(", A.ACCOUNT_CODE AS UserDefinedType_CODE ");
+            stringBuilder.AppendLine(", A.NAME AS UserDefinedType_NAME1");
+            stringBuilder.AppendLine(", A.NAME2 AS UserDefinedType_NAME2");
+            stringBuilder.AppendLine(", OD.GroupDiscountType, OD.LevelCode, OD.IsSoldAsCombo, OD.DC_Auth");
+            stringBuilder.AppendLine(", OD.DisableInventoryDeduction, OD.DC_Type_Name as DCTypeName");
+            stringBuilder.AppendLine("FROM " + text + "_D OD ");
+            stringBuilder.AppendLine("JOIN ITEM ");
+            stringBuilder.AppendLine("ON OD.ITEM_SUBMENU = ITEM.ITEM_CODE ");
+            stringBuilder.AppendLine("JOIN ITEM_CATEGORY ");
+            stringBuilder.AppendLine("ON ITEM.CATEGORY_CODE = ITEM_CATEGORY.CATEGORY_CODE ");
+            stringBuilder.AppendLine("LEFT OUTER JOIN " + text + "_M OM ");
+            stringBuilder.AppendLine("ON OD." + text3 + " = OM." + text3);
+            stringBuilder.AppendLine("AND OD.ITEM_CODE = OM.ITEM_CODE ");
+            stringBuilder.AppendLine("LEFT JOIN ACCOUNT A on ITEM.ACCOUNT_CODE = A.ACCOUNT_CODE");
+            stringBuilder.AppendLine("WHERE OD." + text2 + " = '" + SqlText(strdate) + "' ");
+            stringBuilder.AppendLine("AND OD." + text3 + " = '" + SqlText(strcheck_num) + "' ");
+            if (IsFromSales)
+            {
+                // In sales history, cancelled lines and the lines they cancel are both excluded,
+                // so only surviving items load.
+                stringBuilder.AppendLine("AND OD.CANCEL_SNO IS NULL AND OD.SNO NOT IN (SELECT CANCEL_SNO FROM " + text + "_D WHERE " + text2 + " = '" + SqlText(strdate) + "' AND " + text3 + " = '" + SqlText(strcheck_num) + "' AND CANCEL_SNO IS NOT NULL)");
+            }
+            stringBuilder.AppendLine("GROUP BY OD.SNO, OD.LNO, OD.QTY, OD.ITEM_CODE, OD.ITEM_SUBMENU, SUBPROCESS ");
+            stringBuilder.AppendLine("       , ITEM.NAME1, ITEM.NAME2, OD.PRICE, OD.SPRICE, ITEM.WEIGHTCHK, OD.DC_BAS, OD.DC_AMT ");
+            stringBuilder.AppendLine("       , ITEM.DISCOUNTCHK, ITEM.TAX1CHK, ITEM.TAX2CHK, ITEM.TAX3CHK ");
+            stringBuilder.AppendLine("       , ITEM.TM_CODE, OD.SEAT_NO, IsEntertainer,OD.SALEMAN,ITEM.UNIT, OD.CANCEL_SNO, OD.BUSI_TYPE, OD.OriginalPrice, OD.PrintOriginalPrice");
+            stringBuilder.AppendLine(", OD.ItemEventType, OD.ItemEventAmount, ITEM_CATEGORY.CATEGORY_NAME, OD.ItemSize, OD.SizePrice");
+            stringBuilder.AppendLine(", OD.EventLinkID, ITEM.TaxId, ITEM.TaxType, OD.REG_EMPCODE, OD.SURCHARGE, OD.DCAMT_BY_BILL");
+            stringBuilder.AppendLine(", OD.Course, OD.ManualDC, OD.DC_Auth, OD.DisableInventoryDeduction, OD.DC_Type_Name");
+            if (!IsFromSales)
+            {
+                stringBuilder.AppendLine("       , OD.HoldTimeSort, OD.HoldTimeView, OD.HOLDTIME, OD.HoldTimeTerm, OD.HOLDTIME_REGDATE");
+            }
+            if (!IsFromSales)
+            {
+                stringBuilder.AppendLine(", OD.MPRICE, OD.TM_CODE");
+                stringBuilder.AppendLine(", ITEM_CATEGORY.CATEGORY_CODE,ITEM_CATEGORY.CourseUnassignable");
+                stringBuilder.AppendLine(", A.ACCOUNT_CODE ,A.NAME ,A.NAME2,  OD.GroupDiscountType, OD.LevelCode, OD.IsSoldAsCombo");
+            }
+            // ORDER BY SNO matters here. Parent rows (LNO 0) must exist before their sub-lines are
+            // attached by the search below.
+            stringBuilder.AppendLine("ORDER BY OD.SNO ");
+            bool flag = true;
+            int? defaultLanguage;
+            // Language 2 switches names to the secondary name where one is present. Any other
+            // value keeps the primary name.
+            if (F_ORD_MAIN_N.DefaultLanguage.HasValue)
+            {
+                defaultLanguage = F_ORD_MAIN_N.DefaultLanguage;
+                if (defaultLanguage.HasValue)
+                {
+                    switch (defaultLanguage.GetValueOrDefault())
+                    {
+                        case 1:
+                            flag = true;
+                            break;
+                        case 2:
+                            flag = false;
+                            break;
+                    }
+                }
+            }
+            if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable))
+            {
+                foreach (DataRow row2 in dataTable.Rows)
+                {
+                    // LNO 0 is a main item and becomes a top-level row. Any other LNO is a
+                    // sub-line placed under its parent.
+                    if (row2[1].ToString() == "0")
+                    {
+                        double num = row2["PRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["PRICE"].ToString()) : 0.0;
+                        double num2 = row2["SPRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["SPRICE"].ToString()) : 0.0;
+                        double num3 = row2["MPRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["MPRICE"].ToString()) : 0.0;
+                        double num4 = row2["DC_AMT"].ToString().Trim() != "" ? clsUtil.str2float(row2["DC_AMT"].ToString()) : 0.0;
+                        // Items with a course are inserted after the last row of that course, and
+                        // a header row is created if needed.
+                        int? zero = GetOrAddCourseHeaderRowIndex(_grid, row2["Course"]?.ToString());
+                        C1.Win.C1FlexGrid.Row row = zero.HasValue ? _grid.AddItem(row2["SNO"].ToString(), zero.Value) : _grid.AddItem(row2["SNO"].ToString());
+                        row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                        string text4 = row2["NAME1"]?.ToString();
+                        if (!flag)
+                        {
+                            string text5 = row2["NAME2"]?.ToString();
+                            if (!string.IsNullOrWhiteSpace(text5))
+                            {
+                                text4 = text5;
+                            }
+                        }
+                        row["SNO"] = row2["SNO"];
+                        row["LNO"] = row2["LNO"];
+                        row["TNO"] = (row2["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
+                        row["PITEM_CODE"] = row2["ITEM_CODE"];
+                        row["ITEM_CODE"] = row2["ITEM_SUBMENU"];
+                        row["SUBPROCESS"] = row2["SUBPROCESS"];
+                        row["NAME1"] = text4;
+                        row["ORGPRICE"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
+                        row["SPRICE"] = row2["SPRICE"];
+                        row["MPRICE"] = row2["MPRICE"];
+                        row["LEVEL"] = 0;
+                        row["QTY"] = clsUtil.str2float(row2["QTY"]);
+                        row["PRICE"] = (num + num2 + num3) * clsUtil.str2float(row2["QTY"]);
+                        if (!string.IsNullOrEmpty(row2["DC_BAS"].ToString()))
+                        {
+                            // TOPDCPRICE is the per-unit price after discount times quantity. For
+                            // example, (10 + 0 + 0 - 2) × 3 = 24.
+                            row["TOPDCPRICE"] = (num + num2 + num3 - num4) * clsUtil.str2float(row["QTY"]);
+                        }
+                        // "*" in DD marks a row already saved, as opposed to a held row. Other
+                        // code checks DD for "*".
+                        if (!_bWithHoldFlag)
+                        {
+                            row["DD"] = "*";
+                        }
+                        row["CANCEL_SNO"] = row2["CANCEL_SNO"];
+                        row["WEIGHT"] = row2["WEIGHTCHK"];
+                        row["DC_BAS"] = row2["DC_BAS"];
+                        row["DC_AMT"] = row2["DC_AMT"];
+                        row["DISCOUNTCHK"] = row2["DISCOUNTCHK"];
+                        row["TAX1CHK"] = row2["TAX1CHK"];
+                        row["TAX2CHK"] = row2["TAX2CHK"];
+                        row["TAX3CHK"] = row2["TAX3CHK"];
+                        row["TM_CODE"] = row2["TM_CODE"];
+                        row["I_TM_CODE"] = row2["I_TM_CODE"];
+                        if (!IsFromSales)
+                        {
+                            row["HOLDTIME"] = row2["HOLDTIME"];
+                            row["HoldTimeTerm"] = row2["HoldTimeTerm"];
+                            row["HoldTimeSort"] = row2["HoldTimeSort"];
+                            row["HoldTimeView"] = row2["HoldTimeView"];
+                            row["HOLDTIME_REGDATE"] = row2["HOLDTIME_REGDATE"];
+                        }
+                        row["CategoryName"] = row2["CATEGORY_NAME"];
+                        row["OriginalPrice"] = row2["OriginalPrice"];
+                        if (!string.IsNullOrEmpty(row2["SEAT_NO"].ToString()) && row2["SEAT_NO"].ToString().Trim().Length > 0)
+                        {
+                            row["SEAT_NO"] = row2["SEAT_NO"];
+                            row["NAME1"] = row["NAME1"]?.ToString() + "\n" + clsConfig.getmsg("2451") + " #: " + row2["SEAT_NO"]?.ToString();
+                        }
+                        row["ORGPRICED"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
+                        if (!string.IsNullOrWhiteSpace(row2["UnitCode"]?.ToString()))
+                        {
+                            row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
+                            string a = row2["UnitCode"]?.ToString();
+                            if (a == "101")
+                            {
+                                row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]?.ToString()).ToString(numformat) + " / pc";
+                            }
+                            else
+                            {
+                                row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]?.ToString()).ToString(numformat) + " / " + clsConfig.codevals("UN" + row2["UnitCode"]?.ToString(), "NAME");
+                            }
+                        }
+                        else if (row2["WEIGHTCHK"].ToString() == "1")
+                        {
+                            row["WEIGHT"] = "1";
+                            row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
+                            row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]).ToString(numformat) + " / " + clsConfig.codeval(clsConfig.codevals("CF118", 5));
+                        }
+                        else
+                        {
+                            row["QTY"] = clsUtil.str2float(row2["QTY"]);
+                            row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]).ToString(numformat) + " / pc";
+                        }
+                        string text10 = clsDBProcess.DBSelect("SELECT dbo.F_CHECKPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true);
+                        row["BuyCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_BUYPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true));
+                        row["FreeCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_FREEPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true));
+                        // Promotion data comes from database functions for each item and business
+                        // type, and is not taken from the saved line.
+                        row["IsPromotion"] = text10.ToLower() == "true";
+                        row["Saleman"] = row2["SALEMAN"]?.ToString().Trim();
+                        row["IsFree"] = row2["IsEntertainer"]?.ToString().ToLower() == "true";
+                        row["PromType"] = row2["PromType"]?.ToString();
+                        row["OriginalPrice"] = clsUtil.str2float(row2["OriginalPrice"]);
+                        row["PrintOriginalPrice"] = row2["PrintOriginalPrice"].ToString().ToBool();
+                        row["ItemEventType"] = clsUtil.str2int32(row2["ItemEventType"]);
+                        row["ItemEventAmount"] = clsUtil.str2float(row2["ItemEventAmount"]);
+                        row["EventLinkID"] = row2["EventLinkID"]?.ToString();
+                        row["TaxId"] = row2["TaxId"]?.ToString();
+                        row["TaxType"] = row2["TaxType"]?.ToString();
+                        row["SurchargeIncludedInItem"] = row2["SURCHARGE"]?.ToString();
+                        row["DCAMT_BY_BILL"] = row2["DCAMT_BY_BILL"]?.ToString();
+                        row["Course"] = row2["Course"]?.ToString();
+                        row["ManualDC"] = row2["ManualDC"]?.ToString();
+                        row["CATEGORY_CODE"] = row2["CATEGORY_CODE"];
+                        row["CATEGORY_NAME"] = row2["CATEGORY_NAME"];
+                        row["CourseUnassignable"] = row2["CourseUnassignable"];
+                        row["UserDefinedType_CODE"] = row2["UserDefinedType_CODE"];
+                        row["UserDefinedType_NAME1"] = row2["UserDefinedType_NAME1"];
+                        row["UserDefinedType_NAME2"] = row2["UserDefinedType_NAME2"];
+                        row["IsSoldAsCombo"] = row2["IsSoldAsCombo"]?.ToString();
+                        row["DC_Auth"] = row2["DC_Auth"].ToString();
+                        try
+                        {
+                            if (!string.IsNullOrEmpty(row2["GroupDiscountType"]?.ToString()))
+                            {
+                                // An invalid GroupDiscountType value is caught and stored as null
+                                // instead of stopping the load.
+                                row["GroupDiscountType"] = (int)(Group_Discount_Type)row2["GroupDiscountType"];
+                            }
+                        }
+                        catch
+                        {
+                            row["GroupDiscountType"] = null;
+                        }
+                        // When configured, items linked to an event cannot take a further item
+                        // discount.
+                        if (!string.IsNullOrWhiteSpace(row2["EventLinkID"]?.ToString()) && clsConfig.codevals("CF171", 8) == "1")
+                        {
+                            row["DISCOUNTCHK"] = false;
+                        }
+                        row["EmpCode"] = row2["REG_EMPCODE"];
+                        row["DisableInvDeduction"] = clsUtil.str2Bool(row2["DisableInventoryDeduction"]?.ToString());
+                        row["DCTypeName"] = row2["DCTypeName"]?.ToString();
+                        if (clsUtil.str2int32(row2["CANCEL_SNO"]) > 0)
+                        {
+                            row["CancelledBy"] = row2["REG_EMPCODE"];
+                        }
+                        row.IsNode = true;
+                        if (!string.IsNullOrEmpty(row2["SALEMAN"]?.ToString()))
+                        {
+                            Node node = row.Node.AddNode(NodeTypeEnum.LastChild, "");
+                            node.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            node.Row.StyleNew.ForeColor = Color.Green;
+                            node.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            node.Row["NAME1"] = clsConfig.getmsg("6373") + ": " + clsUtil.getempname(row2["SALEMAN"]?.ToString());
+                            node.Row["LEVEL"] = node.Level;
+                            node.Row["SNO"] = row.Node.Row["SNO"];
+                            node.Row["LNO"] = row.Node.Row["LNO"];
+                            node.Row["DD"] = "Saleman";
+                            node.Row["Course"] = row2["Course"]?.ToString();
+                        }
+                        // Complimentary lines get a zero-price label child. ApplyPromo then
+                        // consumes buy units as if the promotion had granted them.
+                        if (row2["IsEntertainer"]?.ToString().ToLower() == "true")
+                        {
+                            row["IsFree"] = true;
+                            row["FreeCount"] = 0;
+                            Node node2 = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
+                            node2.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            node2.Row.StyleNew.ForeColor = Color.SkyBlue;
+                            node2.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            node2.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
+                            node2.Row["NAME1"] = clsConfig.getmsg("6307");
+                            node2.Row["PRICE"] = "0";
+                            node2.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
+                            node2.Row["LEVEL"] = node2.Level;
+                            node2.Row["SNO"] = row["SNO"];
+                            node2.Row["LNO"] = row.Node.Row["LNO"];
+                            node2.Row["DD"] = "";
+                            node2.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
+                            node2.Row["IsFree"] = true;
+                            node2.Row["FreeCount"] = 0;
+                            node2.Row["Course"] = row2["Course"]?.ToString();
+                            ApplyPromo(ref _grid, clsUtil.str2int32(row["BuyCount"]?.ToString()));
+                        }
+                        if (!string.IsNullOrWhiteSpace(row2["SizeCode"]?.ToString()))
+                        {
+                            // The size child is keyed by SNO. Its Grd_UserData carries the
+                            // ItemSize that CreateOrderItemsFromGrid reads back.
+                            Node node3 = row.Node.AddNode(NodeTypeEnum.FirstChild, row2["SNO"]);
+                            node3.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            node3.Row.StyleNew.ForeColor = Color.Navy;
+                            node3.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            node3.Row["SNO"] = row2["SNO"];
+                            node3.Row["LNO"] = row2["LNO"];
+                            try
+                            {
+                                string text11 = clsConfig.codeval(row2["SizeCode"].ToString());
+                                if (flag)
+                                {
+                                    node3.Row["NAME1"] = text11;
+                                }
+                                else
+                                {
+                                    string text12 = clsConfig.codevals(row2["SizeCode"].ToString(), 20);
+                                    node3.Row["NAME1"] = (string.IsNullOrWhiteSpace(text12) ? text11 : text12);
+                                }
+                            }
+                            catch
+                            {
+                                node3.Row["NAME1"] = row2["NAME"];
+                            }
+                            node3.Row["ITEM_CODE"] = row2["ITEM_CODE"];
+                            node3.Row["ORGPRICE"] = clsUtil.str2float(row2["SizePrice"]).ToString(numformat);
+                            node3.Row["SizePrice"] = row2["SizePrice"];
+                            node3.Row["SizeCode"] = row2["SizeCode"];
+                            node3.Row["OriginalPrice"] = row2["OriginalPrice"];
+                            node3.Row["Course"] = row2["Course"]?.ToString();
+                            if (!_bWithHoldFlag)
+                            {
+                                node3.Row["DD"] = "*";
+                            }
+                            Grd_UserData grd_UserData = default(Grd_UserData);
+                            ItemSize itemSize = new ItemSize();
+                            itemSize.Price = clsUtil.str2float(row2["SizePrice"].ToString());
+                            itemSize.Name = clsConfig.codeval(row2["SizeCode"].ToString());
+                            itemSize.SizeCode = row2["SizeCode"]?.ToString();
+                            itemSize.OriginalPrice = clsUtil.str2float(row2["OriginalPrice"]);
+                            grd_UserData.SizeData = itemSize;
+                            node3.Row.UserData = grd_UserData;
+                        }
+                    }
+                    else
+                    {
+                        // The search scans backwards, so the parent found is the nearest earlier
+                        // row with the same SNO and LNO 0.
+                        for (int num6 = _grid.Rows.Count - 1; num6 > 0; num6--)
+                        {
+                            if (_grid.Rows[num6]["SNO"].ToString() == row2[0].ToString() && _grid.Rows[num6]["LNO"].ToString() == "0")
+                            {
+                                double num7 = (row2["PRICE"].ToString() != "") ? clsUtil.str2float(row2["PRICE"]) : 0.0;
+                                double num8 = (row2["SPRICE"].ToString() != "") ? clsUtil.str2float(row2["SPRICE"]) : 0.0;
+                                double num9 = (row2["MPRICE"].ToString() != "") ? clsUtil.str2float(row2["MPRICE"]) : 0.0;
+                                Node node4 = _grid.Rows[num6].Node;
+                                Node node5 = node4.AddNode(NodeTypeEnum.LastChild, row2["SNO"]);
+                                node5.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                node5.Row.StyleNew.ForeColor = Color.Red;
+                                node5.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                                node5.Row["SNO"] = row2["SNO"];
+                                node5.Row["LNO"] = row2["LNO"];
+                                node5.Row["LevelCode"] = row2["LevelCode"];
+                                node5.Row["TNO"] = (row2["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
+                                node5.Row["PITEM_CODE"] = row2["ITEM_CODE"];
+                                node5.Row["ITEM_CODE"] = row2["ITEM_SUBMENU"];
+                                node5.Row["SUBPROCESS"] = row2["SUBPROCESS"];
+                                node5.Row["NAME1"] = ItemRepository.GetItemeNameWithSize(row2["ITEM_SUBMENU"]?.ToString(), row2["SizeCode"]?.ToString());
+                                node5.Row["ORGPRICE"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
+                                node5.Row["SPRICE"] = row2["SPRICE"];
+                                node5.Row["MPRICE"] = row2["MPRICE"];
+                                node5.Row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
+                                node5.Row["LEVEL"] = node5.Level;
+                                node5.Row["PRICE"] = (num7 + num8 + num9) * clsUtil.str2float(row2["QTY"]);
+                                node5.Row["SizeCode"] = row2["SizeCode"]?.ToString();
+                                node5.Row["OriginalPrice"] = row2["OriginalPrice"];
+                                node5.Row["Course"] = row2["Course"]?.ToString();
+                                if (!_bWithHoldFlag)
+                                {
+                                    node5.Row["DD"] = "*";
+                                }
+                                node5.Row["IsFree"] = row2["IsEntertainer"];
+                                node5.Row["TM_CODE"] = row2["TM_CODE"];
+                                node5.Row["I_TM_CODE"] = row2["I_TM_CODE"];
+                                // Sales history has no hold-time columns, so the loop stops before
+                                // reading them.
+                                if (IsFromSales)
+                                {
+                                    break;
+                                }
+                                node5.Row["HOLDTIME"] = row2["HOLDTIME"];
+                                node5.Row["HoldTimeTerm"] = row2["HoldTimeTerm"];
+                                node5.Row["HoldTimeSort"] = row2["HoldTimeSort"];
+                                node5.Row["HoldTimeView"] = row2["HoldTimeView"];
+                                node5.Row["CategoryName"] = row2["CATEGORY_NAME"];
+                                node5.Row["HOLDTIME_REGDATE"] = row2["HOLDTIME_REGDATE"];
+                                break;
+                            }
+                        }
+                    }
+                }
+                // Kitchen memos are stored in UserData keyed by memo text and code. Duplicate
+                // pairs are dropped. A memo with no code is free text from USEMEMO and is marked
+                // as user input.
+                if (!IsFromSales)
+                {
+                    for (int k = 1; k < _grid.Rows.Count; k++)
+                    {
+                        if (!string.IsNullOrWhiteSpace(_grid.Rows[k]["SUBPROCESS"]?.ToString()))
+                        {
+                            stringBuilder = new StringBuilder();
+                            stringBuilder.AppendLine("SELECT SNO, LNO, TNO, BAS_KM, USEMEMO ");
+                            stringBuilder.AppendLine(", (SELECT FILED1 FROM BAS_D WHERE  BASH_CODE = LEFT(OK.BAS_KM,2) ");
+                            stringBuilder.AppendLine("AND BASD_CODE = RIGHT(OK.BAS_KM,3)) AS BAS_KG, D.NAME, D.NAME2 ");
+                            stringBuilder.AppendLine("FROM " + text + "_K OK ");
+                            stringBuilder.AppendLine("     LEFT JOIN BAS_D D ON BAS_KM = BASH_CODE +CONVERT(VARCHAR,BASD_CODE) ");
+                            stringBuilder.AppendLine("WHERE " + text2 + " = '" + SqlText(strdate) + "' AND " + text3 + " = '" + SqlText(strcheck_num) + "' AND SNO = '" + SqlText(_grid.Rows[k]["SNO"]) + "' AND LNO = '" + SqlText(_grid.Rows[k]["LNO"]) + "' ");
+                            dataTable.Dispose();
+                            dataTable = new DataTable();
+                            if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count > 0)
+                            {
+                                Dictionary<string, KitchenMemos> dictionary = new Dictionary<string, KitchenMemos>();
+                                var userData = (Grd_UserData?)_grid.Rows[k].UserData ?? default(Grd_UserData);
+                                foreach (DataRow row15 in dataTable.Rows)
+                                {
+                                    string text13 = row15["BAS_KM"].ToString().Trim();
+                                    string text14 = row15["BAS_KG"].ToString().Trim();
+                                    string text15 = row15["NAME"]?.ToString();
+                                    if (!flag)
+                                    {
+                                        string text16 = row15["NAME2"]?.ToString();
+                                        if (!string.IsNullOrWhiteSpace(text16))
+                                        {
+                                            text15 = text16;
+                                        }
+                                    }
+                                    string text17 = string.IsNullOrEmpty(text13) ? row15["USEMEMO"].ToString() : text15;
+                                    KitchenMemos kitchenMemos = new KitchenMemos(text13, text14, text17, true);
+                                    kitchenMemos.IsUserInput = string.IsNullOrWhiteSpace(row15["BAS_KM"].ToString().Trim());
+                                    if (!dictionary.ContainsKey(text17 + "|" + text13))
+                                    {
+                                        dictionary.Add(text17 + "|" + text13, kitchenMemos);
+                                    }
+                                }
+                                userData.KitchenMemoTypeOfKitchenMemo = dictionary;
+                                _grid.Rows[k].UserData = userData;
+                            }
+                        }
+                    }
+                }
+                dataTable.Dispose();
+                dataTable = new DataTable();
+                stringBuilder = new StringBuilder();
+                stringBuilder.AppendLine("SELECT OM.SNO, OM.LNO, OM.TNO ");
+                // Modifier code pair 9999/999999 is an ad hoc modifier whose name is stored on the
+                // order line.
+                stringBuilder.AppendLine("     , CASE WHEN OM.MODIFIER_HCODE = '9999' AND OM.MODIFIER_ECODE = '999999' THEN OM.MODIFIER_ENTITY_UNAME ELSE MODE.NAME END AS NAME, MODE.SecondaryName ");
+                stringBuilder.AppendLine("     , OM.ITEM_CODE ,OM.MPRICE,OM.MODIFIER_HCODE,OM.MODIFIER_ECODE,OM.ADDITIONAL_CODE, MODE.IsStandaloneModifier, H.NAME AS GR1, H.NAME2 AS GR2");
+                stringBuilder.AppendLine("FROM " + text + "_M OM ");
+                stringBuilder.AppendLine("JOIN MODIFIER_ENTITY MODE ON MODE.MODIFIER_ECODE = OM.MODIFIER_ECODE");
+                stringBuilder.AppendLine("LEFT JOIN MODIFIER_H H ON H.MODIFIER_HCODE = OM.MODIFIER_HCODE");
+                stringBuilder.AppendLine("WHERE OM." + text2 + " = '" + SqlText(strdate) + "' AND OM." + text3 + " = '" + SqlText(strcheck_num) + "'");
+                dataTable.Dispose();
+                dataTable = new DataTable();
+                if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count != 0)
+                {
+                    foreach (DataRow row16 in dataTable.Rows)
+                    {
+                        for (int j = 1; j < _grid.Rows.Count; j++)
+                        {
+                            // A modifier is attached to the first grid row with the same SNO and
+                            // LNO. This works only because sub-lines were created above.
+                            if (_grid.Rows[j]["SNO"].ToString() == row16[0].ToString() && _grid.Rows[j]["LNO"].ToString() == row16[1].ToString())
+                            {
+                                Node node6 = _grid.Rows[j].Node;
+                                Node node7 = node6.AddNode(NodeTypeEnum.LastChild, "");
+                                node7.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                node7.Row.StyleNew.ForeColor = Color.Red;
+                                node7.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                                node7.Row["SNO"] = row16["SNO"];
+                                node7.Row["LNO"] = row16["LNO"];
+                                node7.Row["TNO"] = row16["TNO"];
+                                try
+                                {
+                                    string text18 = "";
+                                    if (row16["IsStandaloneModifier"].ToString() == "1")
+                                    {
+                                        text18 = (flag ? row16["GR1"]?.ToString() : row16["GR2"]?.ToString());
+                                    }
+                                    else
+                                    {
+                                        text18 = (flag ? clsConfig.codeval(row16["ADDITIONAL_CODE"].ToString()) : clsConfig.codevals(row16["ADDITIONAL_CODE"].ToString(), 20));
+                                    }
+                                    string text19 = flag ? row16["NAME"]?.ToString() : row16["SecondaryName"]?.ToString();
+                                    node7.Row["NAME1"] = text18 + " - " + text19;
+                                }
+                                catch
+                                {
+                                    node7.Row["NAME1"] = row16["NAME"];
+                                }
+                                node7.Row["ITEM_CODE"] = row16["ITEM_CODE"];
+                                node7.Row["ORGPRICE"] = clsUtil.str2float(row16["MPRICE"]).ToString(numformat);
+                                node7.Row["PRICE"] = row16["MPRICE"];
+                                node7.Row["MODIFIER_HCODE"] = row16["MODIFIER_HCODE"];
+                                node7.Row["MODIFIER_ECODE"] = row16["MODIFIER_ECODE"];
+                                node7.Row["ADDTYPECODE"] = row16["ADDITIONAL_CODE"];
+                                if (!_bWithHoldFlag)
+                                {
+                                    node7.Row["DD"] = "*";
+                                }
+                                // ModifierData in UserData is what CreateOrderItemsFromGrid turns
+                                // into Modifier entries.
+                                Grd_UserData userData2 = ((Grd_UserData?)node7.Row.UserData) ?? default(Grd_UserData);
+                                userData2.ModifierData = new ADDTYPEINFO
+                                {
+                                    entityname = row16["NAME"]?.ToString(),
+                                    modifier_hcode = row16["MODIFIER_HCODE"]?.ToString(),
+                                    modifier_ecode = row16["MODIFIER_ECODE"]?.ToString(),
+                                    addtypecode = row16["ADDITIONAL_CODE"]?.ToString(),
+                                    price = row16["MPRICE"]?.ToString()
+                                };
+                                node7.Row.UserData = userData2;
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            dataTable.Dispose();
+            if (!IsFromSales)
+            {
+                dataTable = new DataTable();
+                stringBuilder = new StringBuilder();
+                stringBuilder.AppendLine("SELECT CA.CollectDate ");
+                stringBuilder.AppendLine("FROM " + text + "_CATERING CA ");
+                stringBuilder.AppendLine("WHERE CA." + text2 + " = '" + SqlText(strdate) + "' AND CA." + text3 + " = '" + SqlText(strcheck_num) + "'");
+                if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count != 0)
+                {
+                    m_tinfo.CollectDate = clsUtil.str2datetime(dataTable.Rows[0]["CollectDate"]?.ToString());
+                }
+            }
+            dataTable.Dispose();
+            DispDiscount(_grid);
+            _grid.AutoSizeRows();
+        }
+
+        /// <summary>
+        /// Adds a discount child row and kitchen memo child rows under each row. Rows are walked
+        /// from the bottom up, so inserted children do not shift rows not yet visited. These
+        /// children have no LNO, which is how RemoveDiscount finds them.
+        /// </summary>
+        public static void DispDiscount(ZENMETOR.Util.POSGrid _grid)
+        {
+            _grid.Redraw = false;
+            int num = _grid.Rows.Count - 1;
+            for (int num2 = num; num2 > 0; num2--)
+            {
+                if (clsUtil.str2float(_grid.Rows[num2]["DC_AMT"]) != 0.0 && _grid.Rows[num2].Node.Level == 0)
+                {
+                    Node node = _grid.Rows[num2].Node.AddNode(NodeTypeEnum.LastChild, "");
+                    if (_grid.Rows[num2]["DD"] != null && _grid.Rows[num2]["DD"].ToString().IndexOf("*") > -1)
+                    {
+                        node.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                    }
+                    node.Row["SNO"] = _grid.Rows[num2]["SNO"];
+                    string name = clsConfig.codeval(_grid.Rows[num2]["DC_BAS"].ToString());
+                    double quantity = 0.0;
+                    if (_grid.Rows[num2]["WEIGHT"] != null && _grid.Rows[num2]["WEIGHT"].ToString() == "1")
+                    {
+                        quantity = 1.0;
+                    }
+                    else
+                    {
+                        quantity = clsUtil.str2float(_grid.Rows[num2]["QTY"].ToString());
+                    }
+                    node.Row["NAME1"] = name;
+                    double num3 = clsUtil.str2float(_grid.Rows[num2]["DC_AMT"]);
+                    // Manual and percentage discounts already hold the line amount. A fixed
+                    // per-unit discount is multiplied by quantity, or by 1 for weighed items. For
+                    // example, DC_AMT 2 × QTY 3 shows -6.
+                    if (OrderHelper.IsManualItemDiscount(_grid.Rows[num2]["DC_BAS"]?.ToString()))
+                    {
+                        node.Row["PRICE"] = num3 * -1.0;
+                    }
+                    else if (!OrderHelper.IsPercentageItemDiscount(_grid.Rows[num2]["DC_BAS"]?.ToString()))
+                    {
+                        node.Row["PRICE"] = num3 * -1.0 * quantity;
+                    }
+                    else
+                    {
+                        node.Row["PRICE"] = num3 * -1.0;
+                    }
+                }
+                if (_grid.Rows[num2].UserData != null && _grid.Rows[num2].UserData.GetType() == typeof(Grd_UserData))
+                {
+                    Grd_UserData grd_UserData = (Grd_UserData)_grid.Rows[num2].UserData;
+                    Dictionary<string, KitchenMemos> kitchenMemoTypeOfKitchenMemo = grd_UserData.KitchenMemoTypeOfKitchenMemo;
+                    if (kitchenMemoTypeOfKitchenMemo != null)
+                    {
+                        foreach (string key in kitchenMemoTypeOfKitchenMemo.Keys)
+                        {
+                            string text2 = string.Empty;
+                            Node node2 = _grid.Rows[num2].Node.AddNode(NodeTypeEnum.LastChild, "");
+                            if (_grid.Rows[num2]["DD"] != null && _grid.Rows[num2]["DD"].ToString().IndexOf("*") > -1)
+                            {
+                                node2.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            }
+                            KitchenMemos kitchenMemos = kitchenMemoTypeOfKitchenMemo[key];
+                            node2.Row.UserData = kitchenMemos;
+                            text2 = kitchenMemos.GetKitchenMemo;
+                            node2.Row["SNO"] = _grid.Rows[num2]["SNO"];
+                            node2.Row["NAME1"] = text2;
+                        }
+                    }
+                }
+            }
+            _grid.AutoSizeRows();
+            _grid.Redraw = true;
+        }
+
+        /// <summary>
+        /// Removes every row with a null LNO, going bottom-up so the indices stay valid. This is
+        /// the inverse of DispDiscount. The header row 0 is kept.
+        /// </summary>
+        public static void RemoveDiscount(ZENMETOR.Util.POSGrid _grid)
+        {
+            _grid.Redraw = false;
+            int num = _grid.Rows.Count - 1;
+            for (int num2 = num; num2 > 0; num2--)
+            {
+                if (_grid.Rows[num2]["LNO"] == null)
+                {
+                    _grid.Rows.Remove(num2);
+                }
+            }
+            _grid.Redraw = true;
+        }
+
+        /// <summary>
+        /// Reduces OriginalRow by FreeCount and appends a copy holding FreeCount units, marked
+        /// free. The new row is a top-level node carrying a zero-price label child.
+        /// </summary>
+        private static void SplitPromRow(ref ZENMETOR.Util.POSGrid grid, C1.Win.C1FlexGrid.Row OriginalRow, double FreeCount, double? nettotal = null, double? netPrice = null)
+        {
+            // The paid part is repriced from ORGPRICE only. For example, QTY 5 with FreeCount 2
+            // leaves 3 × ORGPRICE.
+            OriginalRow["QTY"] = clsUtil.str2float(OriginalRow["QTY"]) - FreeCount;
+            OriginalRow["PRICE"] = clsUtil.str2float(OriginalRow["QTY"]) * clsUtil.str2float(OriginalRow["ORGPRICE"]);
+            C1.Win.C1FlexGrid.Row row = grid.Rows.Add();
+            row.IsNode = true;
+            row.Node.Level = 0;
+            for (int i = 0; i < grid.Cols.Count; i++)
+            {
+                row[i] = OriginalRow[i];
+            }
+            // The free row prefers SNO + 1 as its key. If that SNO is taken, it uses the current
+            // maximum SNO + 1, keeping every SNO unique in the grid.
+            int num = clsUtil.str2int32(OriginalRow["SNO"]?.ToString()) + 1;
+            if (!grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Any((C1.Win.C1FlexGrid.Row m) => m["SNO"].ToString() == num.ToString()))
+            {
+                row["SNO"] = num;
+                row.Node.Row["SNO"] = num;
+            }
+            else
+            {
+                row["SNO"] = grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Max((C1.Win.C1FlexGrid.Row m) => clsUtil.str2int32(m["SNO"]?.ToString())) + 1;
+                row.Node.Row["SNO"] = grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Max((C1.Win.C1FlexGrid.Row m) => clsUtil.str2int32(m["SNO"]?.ToString())) + 1;
+            }
+            // Copying every column first also copies IsPromotion, BuyCount and PromType, which the
+            // later promotion filters compare on.
+            row.Style = OriginalRow.Style;
+            row["QTY"] = FreeCount;
+            row["PRICE"] = clsUtil.str2float(row["QTY"]) * clsUtil.str2float(row["ORGPRICE"]);
+            row["IsFree"] = true;
+            row["IsPromotion"] = true;
+            row["FreeCount"] = 0;
+            Node node = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
+            node.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+            node.Row.StyleNew.ForeColor = Color.SkyBlue;
+            node.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
+            node.Row["NAME1"] = clsConfig.getmsg("6307");
+            node.Row["PRICE"] = "0";
+            node.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
+            node.Row["LEVEL"] = node.Level;
+            node.Row["SNO"] = num;
+            node.Row["LNO"] = "0";
+            node.Row["DD"] = "";
+            node.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
+            node.Row["IsFree"] = true;
+            node.Row["IsPromotion"] = true;
+            node.Row["FreeCount"] = 0;
+        }
+
+        /// <summary>
+        /// Spreads BuyCount units of "PromoApplied" across non-free rows whose applied count is
+        /// below QTY. The header row is skipped. Rows that were applied earlier are topped up.
+        /// </summary>
+        private static void ApplyPromo(ref ZENMETOR.Util.POSGrid grid, double BuyCount, string itemCode = null)
+        {
+            double num;
+            IEnumerable<C1.Win.C1FlexGrid.Row> enumerable;
+            num = BuyCount;
+            // SkipWhile only drops leading rows with Index 0. This is just the header row, because
+            // indices are unique.
+            enumerable = from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().SkipWhile((C1.Win.C1FlexGrid.Row m) => m.Index == 0)
+                         where clsUtil.str2int32(m["PromoApplied"]?.ToString()) < clsUtil.str2int32(m["QTY"]?.ToString()) && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                         select m;
+            if (!string.IsNullOrEmpty(itemCode))
+            {
+                enumerable = from m in enumerable
+                             where m["ITEM_CODE"].ToString().Equals(itemCode)
+                             select m;
+            }
+            foreach (C1.Win.C1FlexGrid.Row item in enumerable)
+            {
+                if (clsUtil.str2int32(item["PromoApplied"]?.ToString()) <= 0)
+                {
+                    // A row with fewer units than are still owed is fully consumed, and the
+                    // remainder moves on to later rows. For example, BuyCount 3 over rows with QTY
+                    // 2 and 4 yields 2 and 1.
+                    if (clsUtil.str2int32(item["QTY"]?.ToString()) < num)
+                    {
+                        item["PromoApplied"] = item["QTY"];
+                        num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                    }
+                    else
+                    {
+                        item["PromoApplied"] = num;
+                        num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                    }
+                    continue;
+                }
+                // The running remainder num can become zero or negative after this. Later rows
+                // then receive zero or negative increments.
+                item["PromoApplied"] = clsUtil.str2int32(item["PromoApplied"]?.ToString()) + num;
+                num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Turns every free promotion row back into a paid row and clears PromoApplied on all data
+        /// rows. It then removes the free-label child nodes. This must run before ProcessPromotion
+        /// so promotions are not applied twice.
+        /// </summary>
+        private static void ResetPromotion(ZENMETOR.Util.POSGrid grid, string strProcess)
+        {
+            List<Node> list = new List<Node>();
+            foreach (C1.Win.C1FlexGrid.Row item in from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                                   where m["IsPromotion"]?.ToString().ToLower() == "true" && m["IsFree"] != null && (bool)m["IsFree"]
+                                                   select m)
+            {
+                string item_code = item["ITEM_CODE"]?.ToString();
+                // ORGPRICED is parsed back to a number. Display strings such as "@ 5.00 / pc"
+                // parse through str2float, so the result depends on that helper.
+                double num = clsUtil.str2float(item["ORGPRICED"]?.ToString()) + clsUtil.str2float(item["MPRICE"]?.ToString()) + clsUtil.str2float(item["SPRICE"]?.ToString());
+                item["ORGPRICE"] = num;
+                item["IsFree"] = false;
+                item["PromoApplied"] = 0;
+                // Order screens may pass a long process name. Only names longer than one character
+                // are converted to the short code that F_FREEPROM expects.
+                item["FreeCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_FREEPROM('" + SqlText(item_code) + "','" + SqlText((strProcess.Length > 1) ? clsOrdCommon.convprocess(strProcess) : strProcess) + "')", Log: true));
+                ArrayList arrayList = new ArrayList();
+                grid.GetChild(item.Node, ball: false, arrayList);
+                foreach (Node item2 in arrayList)
+                {
+                    if (item2.Row["IsFree"] != null && (bool)item2.Row["IsFree"])
+                    {
+                        list.Add(item2);
+                    }
+                }
+            }
+            foreach (C1.Win.C1FlexGrid.Row item3 in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m.Index != 0))
+            {
+                item3["PromoApplied"] = 0;
+            }
+            // Nodes are collected first and removed afterwards, so the row enumeration above is
+            // not changed while it runs.
+            foreach (Node item4 in list)
+            {
+                item4.RemoveNode();
+            }
+        }
+
+        /// <summary>
+        /// Marks the cheapest qualifying rows free for one buy-X-get-Y group. If itemCode is null
+        /// or blank, the filter accepts every row, so the whole promotion pool is treated as one
+        /// group. The free quantity is computed from promotionItems with buyCount reduced by one.
+        /// For example, buy 2 get 1 with 7 items gives num2 = 1 and num4 = 2. Then num5 = 3 and
+        /// remainder num6 = 1, which is not above 1, so 3 units become free.
+        /// </summary>
+        private static void ProcessPromotion(ref ZENMETOR.Util.POSGrid grid, double buyCount, double freeCnt, double promotionItems, string itemCode = null)
+        {
+            Func<C1.Win.C1FlexGrid.Row, bool> filter = null;
+            if (!string.IsNullOrWhiteSpace(itemCode))
+            {
+                filter = (C1.Win.C1FlexGrid.Row m) => m["ITEM_CODE"].ToString().Equals(itemCode);
+            }
+            else
+            {
+                filter = (C1.Win.C1FlexGrid.Row m) => m["ITEM_CODE"].ToString().Equals(m["ITEM_CODE"].ToString());
+            }
+            // The buy side is counted as buyCount minus one. Every cycle therefore spans num4 =
+            // buyCount - 1 + freeCnt units.
+            double num2 = clsUtil.str2float(buyCount.ToString()) - 1.0;
+            double num3 = 0.0;
+            double num4 = num2 + clsUtil.str2float(freeCnt.ToString());
+            double num5 = Math.Floor(clsUtil.str2float(promotionItems.ToString()) / num4);
+            double num6 = clsUtil.str2float(promotionItems.ToString()) - num5 * num4;
+            // A leftover past the buy part of a partial cycle adds the excess as free units. For
+            // example, buy 3 get 1 with 9 items gives num4 = 3, num5 = 3, num6 = 0, so 3 units are
+            // free.
+            if (num6 > num2)
+            {
+                num3 = num5 * clsUtil.str2float(freeCnt.ToString()) + num6 - num2;
+            }
+            else
+            {
+                num3 = num5 * clsUtil.str2float(freeCnt.ToString());
+            }
+            // If nothing qualifies, or num3 is NaN, the method returns before touching the grid.
+            // Writing !(x > 0) also covers the NaN case.
+            if (!(num3 > 0.0))
+            {
+                return;
+            }
+            double freeq = num3;
+            // Each pass picks the cheapest non-free row that is still matched against the current
+            // grid. Earlier passes change IsFree, QTY and row count, so the query must be re-run
+            // every time.
+            for (int num7 = 0; num7 < num3; num7++)
+            {
+                string MinimumPrice = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                       where filter(m) && m["IsPromotion"]?.ToString().ToLower() == "true" && m["BuyCount"]?.ToString() == buyCount.ToString() && m["FreeCount"]?.ToString() == freeCnt.ToString() && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                       select m).Min((C1.Win.C1FlexGrid.Row m) => clsUtil.str2float(m["ORGPRICE"]?.ToString())).ToString();
+                // When several rows share the minimum price, LastOrDefault takes the latest one in
+                // grid order.
+                C1.Win.C1FlexGrid.Row row = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                             where filter(m) && m["IsPromotion"]?.ToString().ToLower() == "true" && m["BuyCount"]?.ToString() == buyCount.ToString() && m["FreeCount"]?.ToString() == freeCnt.ToString() && clsUtil.str2float(m["ORGPRICE"]?.ToString()) == clsUtil.str2float(MinimumPrice) && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
+                                             select m).LastOrDefault();
+                if (row != null)
+                {
+                    // row2 is a same-named, same-price row that is still explicitly non-free. Free
+                    // quantity moved onto row is taken from it.
+                    C1.Win.C1FlexGrid.Row row2 = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                                  where filter(m) && m["IsPromotion"]?.ToString().ToLower() == "true" && m["BuyCount"]?.ToString() == buyCount.ToString() && m["FreeCount"]?.ToString() == freeCnt.ToString() && clsUtil.str2float(m["ORGPRICE"]?.ToString()) == clsUtil.str2float(MinimumPrice) && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() == "false") && m["NAME1"] == row["NAME1"]
+                                                  select m).LastOrDefault();
+                    if (freeq > 0.0)
+                    {
+                        // The whole row fits inside the remaining free quantity, so it is marked
+                        // free as a unit rather than split.
+                        if (clsUtil.str2float(row["QTY"]?.ToString()) <= freeq)
+                        {
+                            if (row["IsFree"]?.ToString().ToLower() == "true")
+                            {
+                                if (clsUtil.str2float(row["QTY"]?.ToString()) > 1.0)
+                                {
+                                    freeq = num3 - clsUtil.str2float(row["QTY"].ToString());
+                                    row["QTY"] = clsUtil.str2float(row["QTY"].ToString()) + freeq;
+                                    row["PRICE"] = clsUtil.str2float(row["QTY"]) * clsUtil.str2float(row["ORGPRICE"]);
+                                    row["FreeCount"] = 0;
+                                    if (row2 != null)
+                                    {
+                                        row2["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()) - freeq;
+                                        row2["PRICE"] = clsUtil.str2float(row2["QTY"]) * clsUtil.str2float(row2["ORGPRICE"]);
+                                        row2["PromoApplied"] = buyCount;
+                                    }
+                                    if (clsUtil.str2float(row2["QTY"]?.ToString()) < 1.0)
+                                    {
+                                        grid.Rows.Remove(row2);
+                                    }
+                                    continue;
+                                }
+                            }
+                            // Marking a row free adds a zero-price child label row under it. It
+                            // then consumes buy-side quantity through ApplyPromo, so the same
+                            // units are not counted again on the next pass.
+                            if (clsUtil.str2float(row["QTY"]?.ToString()) <= freeq)
+                            {
+                                freeq -= clsUtil.str2float(row["QTY"]?.ToString());
+                                row["IsFree"] = true;
+                                row["FreeCount"] = 0;
+                                Node node = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
+                                node.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                node.Row.StyleNew.ForeColor = Color.SkyBlue;
+                                node.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
+                                node.Row["NAME1"] = clsConfig.getmsg("6307");
+                                node.Row["PRICE"] = "0";
+                                node.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
+                                node.Row["LEVEL"] = node.Level;
+                                node.Row["SNO"] = row["SNO"];
+                                node.Row["LNO"] = row.Node.Row["LNO"];
+                                node.Row["DD"] = "";
+                                node.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
+                                node.Row["IsFree"] = true;
+                                node.Row["FreeCount"] = 0;
+                                ApplyPromo(ref grid, buyCount, itemCode);
+                            }
+                            else if (clsUtil.str2float(row["QTY"]?.ToString()) > freeCnt)
+                            {
+                                SplitPromRow(ref grid, row, freeCnt);
+                                ApplyPromo(ref grid, buyCount, itemCode);
+                                freeq -= clsUtil.str2float(row["QTY"]?.ToString());
+                            }
+                            else if (clsUtil.str2float(row["QTY"]?.ToString()) == freeq || clsUtil.str2float(row["QTY"]?.ToString()) == freeCnt)
+                            {
+                                freeq -= clsUtil.str2float(row["QTY"]?.ToString());
+                                row["IsFree"] = true;
+                                row["FreeCount"] = 0;
+                                Node node2 = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
+                                node2.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                node2.Row.StyleNew.ForeColor = Color.SkyBlue;
+                                node2.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
+                                node2.Row["NAME1"] = clsConfig.getmsg("6307");
+                                node2.Row["PRICE"] = "0";
+                                node2.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
+                                node2.Row["LEVEL"] = node2.Level;
+                                node2.Row["SNO"] = row["SNO"];
+                                node2.Row["LNO"] = row.Node.Row["LNO"];
+                                node2.Row["DD"] = "";
+                                node2.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
+                                node2.Row["IsFree"] = true;
+                                node2.Row["FreeCount"] = 0;
+                                ApplyPromo(ref grid, buyCount, itemCode);
+                            }
+                        }
+                        else
+                        {
+                            // The row holds more than the free quantity still owed. Only freeq
+                            // units are split off, and after this nothing more is owed.
+                            SplitPromRow(ref grid, row, freeq);
+                            ApplyPromo(ref grid, buyCount, itemCode);
+                            freeq -= freeq;
+                        }
+                    }
+                }
+            }
+        }
+
+        public static double itemTPrice(C1.Win.C1FlexGrid.Row _row)
+        {
+            double num = 0.0;
+            double num2 = 0.0;
+            num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
+            num2 = clsUtil.str2float(_row["QTY"].ToString());
+            return num * num2;
+        }
+
+        /// <summary>
+        /// Returns true without doing anything when guid is missing or shorter than 12 characters,
+        /// or when online coupon management is off. Otherwise it returns the server's answer.
+        /// </summary>
+        public static bool UpdateCouponReceiptNoCloud(string couponNo, string guid, string checkLink, TABLEINFO m_tinfo)
+        {
+            bool flag = true;
+            if (string.IsNullOrWhiteSpace(guid) || guid.Length < 12)
+            {
+                return flag;
+            }
+            if (CloudRepository.ManageCouponsOnline)
+            {
+                flag = false;
+                DataTable dataTable = new DataTable();
+                clsDBProcess.DBSelect("SELECT FILED18 HasCloud, FILED17 ExpiryDate FROM BAS_D WHERE BASH_CODE='CF' AND BASD_CODE='169' AND FILED17>GETDATE() AND FILED18=1", dataTable, Log: true, IgnoreEmpty: true);
+                // A missing or expired subscription only shows a message. The server call still
+                // runs.
+                if (dataTable.Rows.Count == 0)
+                {
+                    PME_Common.ShowMessageDialog(7668);
+                }
+                PME_Common.ShowPleaseWait();
+                try
+                {
+                    var couponResult = REST_Helper.UpdateCouponCheckNo(new object[] { couponNo, CloudRepository.ServerKey, guid, checkLink });
+                    flag = (bool)couponResult[0];
+                    int res_code = clsUtil.str2int32(couponResult[1]);
+                    if (!flag)
+                    {
+                        PME_Common.ShowMessageDialog(res_code);
+                    }
+                    else
+                    {
+                        // Clearing CouponCheckNo after success stops the same coupon being linked
+                        // twice.
+                        m_tinfo.CouponCheckNo = string.Empty;
+                    }
+                }
+                catch
+                {
+                    PME_Common.ShowMessageDialog(7677);
+                }
+                finally
+                {
+                    PME_Common.HidePleaseWait();
+                }
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Voids srcRow by adding a copy with negated QTY and PRICE. The copy has a fresh SNO and
+        /// CANCEL_SNO pointing to the source, and its children are copied under that new SNO. For
+        /// example, QTY 2 at PRICE 30 becomes -2 and -30.
+        /// </summary>
+        public static void AddNegRow(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow, string cancelReason = null)
+        {
+            grdDatas.Redraw = false;
+            int nextSNO = GetNextSNO(grdDatas);
+            // The void row is placed inside the source item's course block, so the grouping is
+            // kept.
+            int? courseInsertAtIndex = string.IsNullOrWhiteSpace(srcRow["Course"]?.ToString()) ? null : GetOrAddCourseHeaderRowIndex(grdDatas, srcRow["Course"]?.ToString());
+            C1.Win.C1FlexGrid.Row row = courseInsertAtIndex.HasValue ? grdDatas.Rows.Insert(courseInsertAtIndex.Value) : grdDatas.Rows.Add();
+            bool flag = false;
+            if (srcRow["WEIGHT"]?.ToString() == "1")
+            {
+                flag = true;
+            }
+            if (!string.IsNullOrWhiteSpace(cancelReason))
+            {
+                row["CANCEL_REASON"] = cancelReason;
+            }
+            foreach (C1.Win.C1FlexGrid.Column col in grdDatas.Cols)
+            {
+                if (col.Name != "QTY" && col.Name != "DD" && col.Name != "CANCEL_SNO" && col.Name != "SNO" && col.Name != "PRICE")
+                {
+                    row[col.Name] = srcRow[col.Name];
+                }
+                else if (col.Name == "QTY")
+                {
+                    row[col.Name] = clsUtil.str2float(srcRow[col.Name]?.ToString()) * -1.0;
+                }
+                else if (col.Name == "CANCEL_SNO")
+                {
+                    row[col.Name] = srcRow["SNO"];
+                }
+                else if (col.Name == "PRICE")
+                {
+                    if (flag)
+                    {
+                        row[col.Name] = -1.0 * clsUtil.str2float(srcRow["PRICE"]?.ToString());
+                    }
+                    else
+                    {
+                        row[col.Name] = -1.0 * clsUtil.str2float(srcRow["PRICE"]?.ToString());
+                    }
+                }
+            }
+            row.IsNode = srcRow.IsNode;
+            row.Node.Level = srcRow.Node.Level;
+            row["SNO"] = nextSNO.ToString();
+            row["Course"] = srcRow["Course"];
+            if (hasChild(srcRow.Node))
+            {
+                ArrayList list = new ArrayList();
+                GetChild(grdDatas, srcRow.Node, ball: true, list);
+                foreach (Node item in list)
+                {
+                    C1.Win.C1FlexGrid.Row childRow = grdDatas.Rows.Add();
+                    CopyRow(grdDatas, item.Row, childRow);
+                    childRow["SNO"] = nextSNO.ToString();
+                    if (!string.IsNullOrEmpty(Convert.ToString(item.Row["LNO"])))
+                    {
+                        if (!string.IsNullOrEmpty(item.Row["ADDTYPECODE"]?.ToString()))
+                        {
+                            ADDTYPEINFO aDDTYPEINFO = default(ADDTYPEINFO);
+                            aDDTYPEINFO.addtypecode = ((item.Row["ADDTYPECODE"] == null) ? "" : item.Row["ADDTYPECODE"].ToString());
+                            aDDTYPEINFO.entityname = item.Row["NAME1"].ToString();
+                            aDDTYPEINFO.modifier_hcode = ((item.Row["MODIFIER_HCODE"] == null) ? "" : item.Row["MODIFIER_HCODE"].ToString());
+                            aDDTYPEINFO.modifier_ecode = ((item.Row["MODIFIER_ECODE"] == null) ? "" : item.Row["MODIFIER_ECODE"].ToString());
+                            aDDTYPEINFO.price = item.Row["ORGPRICE"].ToString();
+                            Grd_UserData item2 = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
+                            item2.ModifierData = aDDTYPEINFO;
+                            childRow.UserData = item2;
+                        }
+                        else if (!string.IsNullOrEmpty(item.Row["SizeCode"]?.ToString()))
+                        {
+                            Models.ItemSize itemSize = new Models.ItemSize();
+                            itemSize.SizeCode = item.Row["SizeCode"]?.ToString();
+                            itemSize.Price = clsUtil.str2float(item.Row["SizePrice"]?.ToString());
+                            itemSize.Name = item.Row["NAME1"]?.ToString();
+                            Grd_UserData item3 = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
+                            item3.SizeData = itemSize;
+                            childRow.UserData = item3;
+                        }
+                    }
+                }
+                row.Node.Expanded = false;
+            }
+            grdDatas.TopRow = row.Index;
+            grdDatas.Redraw = true;
+        }
+
+        /// <summary>
+        /// Returns the maximum data-row SNO plus 1, or 1 when only the header row exists. For
+        /// example, SNOs 1, 3 and 5 give 6.
+        /// </summary>
+        public static int GetNextSNO(ZENMETOR.Util.POSGrid grdDatas)
+        {
+            int result = 1;
+            if (grdDatas.Rows.Count != 1)
+            {
+                result = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Skip(1).Select((C1.Win.C1FlexGrid.Row x) => clsUtil.str2int32(x["SNO"].ToString())).DefaultIfEmpty(1).Max() + 1;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Collects child nodes of _node into _al, in grid order. With ball set it also recurses
+        /// into grandchildren. The return value is always 0.
+        /// </summary>
+        public static int GetChild(ZENMETOR.Util.POSGrid grdDatas, Node _node, bool ball, ArrayList _al)
+        {
+            for (int i = 1; i < grdDatas.Rows.Count; i++)
+            {
+                if (grdDatas.Rows[i].Node.GetNode(NodeTypeEnum.Parent) != null && grdDatas.Rows[i].Node.GetNode(NodeTypeEnum.Parent).Row == _node.Row)
+                {
+                    _al.Add(grdDatas.Rows[i].Node);
+                    if (grdDatas.Rows[i].Node.Children != 0 && ball)
+                    {
+                        GetChild(grdDatas, grdDatas.Rows[i].Node, ball, _al);
+                    }
+                }
+            }
+            return 0;
+        }
+
+        public static bool hasChild(Node _node)
+        {
+            if (_node.Children != 0)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Returns true only when a void row for srcRow exists and the cancelled quantity is not
+        /// positive.
+        /// </summary>
+        public static bool hasCancel(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow)
+        {
+            int num = grdDatas.FindRow(srcRow["SNO"], 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
+            if (num > 0)
+            {
+                if (hasCancelMaxQty(grdDatas, srcRow) > 0.0)
+                {
+                    return false;
+                }
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Returns the original quantity plus all void quantities for one item, or -1 when a void
+        /// row is not yet saved (DD without "*") or an error occurs. For example, QTY 3 with a
+        /// saved void of -3 gives 0.
+        /// </summary>
+        public static double hasCancelMaxQty(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow)
+        {
+            bool flag = true;
+            flag = ((srcRow["CANCEL_SNO"] == null) ? true : (string.IsNullOrEmpty(srcRow["CANCEL_SNO"].ToString()) ? true : false));
+            int start = 1;
+            int num = 1;
+            double num2 = 0.0;
+            int num3 = 0;
+            object obj = null;
+            try
+            {
+                // When srcRow is itself a void, it starts from the row it cancels. Otherwise it
+                // starts from the grid's current row.
+                num3 = ((!flag) ? grdDatas.FindRow(srcRow["CANCEL_SNO"], start, grdDatas.Cols.IndexOf("SNO"), false) : grdDatas.Row);
+                obj = grdDatas.Rows[num3]["SNO"];
+                num2 = clsUtil.str2float(grdDatas.Rows[num3]["QTY"].ToString());
+                while (start >= 0)
+                {
+                    num = start;
+                    // FindRow returns -1 when there is no further match, which ends the loop.
+                    start = grdDatas.FindRow(obj, start + 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
+                    if (start >= 0 && start != num)
+                    {
+                        if (!flag && grdDatas.Rows[start]["SNO"] == srcRow["SNO"])
+                        {
+                            continue;
+                        }
+                        if (flag && grdDatas.Rows[start]["DD"] == null)
+                        {
+                            return -1.0;
+                        }
+                        if (grdDatas.Rows[start]["DD"].ToString().IndexOf("*") < 0)
+                        {
+                            return -1.0;
+                        }
+                        num2 += clsUtil.str2float(grdDatas.Rows[start]["QTY"].ToString());
+                    }
+                    else if (start == num)
+                    {
+                        break;
+                    }
+                }
+                return num2;
+            }
+            catch
+            {
+                return -1.0;
+            }
+        }
+
+        /// <summary>
+        /// Copies every column except QTY, DD, CANCEL_SNO and SNO. The caller sets those.
+        /// </summary>
+        public static void CopyRow(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow, C1.Win.C1FlexGrid.Row tgtrow)
+        {
+            foreach (C1.Win.C1FlexGrid.Column col in grdDatas.Cols)
+            {
+                if (col.Name != "QTY" && col.Name != "DD" && col.Name != "CANCEL_SNO" && col.Name != "SNO")
+                {
+                    tgtrow[col.Name] = srcRow[col.Name];
+                }
+
+                tgtrow.IsNode = srcRow.IsNode;
+                tgtrow.Node.Level = srcRow.Node.Level;
+            }
+        }
+
+        /// <summary>
+        /// Converts grid rows into order items in SNO/LNO order. Void rows are skipped, and the
+        /// lines they cancel are flagged. Sub-items attach to the last main item and modifiers to
+        /// the last item. snoToPrintNow gets SNOs whose HOLDTIME is "TO BE PRINT".
+        /// </summary>
+        internal static void CreateOrderItemsFromGrid(Order order, ZENMETOR.Util.POSGrid grdDatas, string discountAuth, out List<string> snoToPrintNow)
+        {
+            OrderItem majorSelectedItem = null;
+            OrderItem item3 = null;
+            Dictionary<string, string> cancelledSNOs = new Dictionary<string, string>();
+            snoToPrintNow = new List<string>();
+            // The first pass maps each void SNO to the SNO it cancels. The main pass uses this to
+            // skip voids and flag cancelled lines.
+            for (int i = 1; i < grdDatas.Rows.Count; i++)
+            {
+                if (grdDatas.Rows[i]["SNO"] != null && !cancelledSNOs.Any(o => o.Key == grdDatas.Rows[i]["SNO"].ToString()))
+                {
+                    if (!string.IsNullOrEmpty(grdDatas.Rows[i]["CANCEL_SNO"]?.ToString()))
+                    {
+                        cancelledSNOs.Add(grdDatas.Rows[i]["SNO"].ToString(), grdDatas.Rows[i]["CANCEL_SNO"].ToString());
+                    }
+                }
+            }
+            // The order matters here: a main line (LNO 0) must come before its sub-lines and
+            // modifiers, because they attach to the item created most recently.
+            foreach (C1.Win.C1FlexGrid.Row item4 in from x in grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>() orderby clsUtil.str2int32(x["SNO"]), clsUtil.str2int32(x["LNO"]) select x)
+            {
+                if (item4["SNO"] == null || (!string.IsNullOrWhiteSpace(item4["SNO"]?.ToString()) && cancelledSNOs.ContainsKey(item4["SNO"].ToString())))
+                {
+                    continue;
+                }
+                string quantity = ((item4["QTY"] != null) ? item4["QTY"].ToString() : "1");
+                // Rows with no QTY take the quantity of the first row found by SNO, or 1 if that
+                // is also empty.
+                if (item4["QTY"] == null)
+                {
+                    int index = grdDatas.FindRow(item4["SNO"].ToString(), 1, 0, true, true, false);
+                    quantity = ((grdDatas.Rows[index]["QTY"] != null) ? grdDatas.Rows[index]["QTY"].ToString() : "1");
+                }
+                if (item4["SPRICE"] == null)
+                {
+                    item4["SPRICE"] = 0;
+                }
+                if (item4["PRICE"] == null)
+                {
+                    item4["PRICE"] = 0;
+                }
+                if (item4["MPRICE"] == null)
+                {
+                    item4["MPRICE"] = 0;
+                }
+                if (string.IsNullOrEmpty(Convert.ToString(item4["DC_AMT"])))
+                {
+                    item4["DC_AMT"] = 0;
+                }
+                if (item4["DC_BAS"] == null)
+                {
+                    item4["DC_BAS"] = "";
+                }
+                if (item4["DCTypeName"] == null)
+                {
+                    item4["DCTypeName"] = "";
+                }
+                if (string.IsNullOrEmpty(Convert.ToString(item4["SUBPROCESS"]).Trim()))
+                {
+                    item4["SUBPROCESS"] = "";
+                }
+                Models.ItemSize itemSize = null;
+                if (clsUtil.str2int32(item4["LNO"]?.ToString()) == 0)
+                {
+                    if (item4.Node != null && item4.Node.Children > 0)
+                    {
+                        ArrayList child = new ArrayList();
+                        grdDatas.GetChild(item4.Node, false, child);
+                        foreach (Node item5 in child)
+                        {
+                            if (clsUtil.str2int32(item5.Row["LNO"]?.ToString()) > 0 || string.IsNullOrEmpty(item5.Row["SizeCode"]?.ToString()) || item5.Key == null)
+                            {
+                                continue;
+                            }
+                            try
+                            {
+                                Grd_UserData grd_UserData = (Grd_UserData)item5.Key;
+                                if (grd_UserData.SizeData != null)
+                                {
+                                    itemSize = (Models.ItemSize)grd_UserData.SizeData;
+                                }
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                }
+                else if (!string.IsNullOrEmpty(item4.Node.Row["SizeCode"]?.ToString()) && item4.Node.Key != null)
+                {
+                    try
+                    {
+                        Grd_UserData grd_UserData2 = (Grd_UserData)item4.Node.Key;
+                        if (grd_UserData2.SizeData != null)
+                        {
+                            itemSize = (Models.ItemSize)grd_UserData2.SizeData;
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+                if (IsItem(item4))
+                {
+                    OrderItem orderItem = new OrderItem();
+                    orderItem.SNO = clsUtil.str2int32(item4["SNO"]);
+                    orderItem.LNO = clsUtil.str2int32(item4["LNO"]);
+                    orderItem.DCAmt = clsUtil.str2float(item4["DC_AMT"]?.ToString());
+                    orderItem.DCBas = item4["DC_BAS"].ToString();
+                    orderItem.DCTypeName = item4["DCTypeName"].ToString();
+                    orderItem.DiscountAuth = item4["DC_Auth"]?.ToString();
+                    if (item4["HOLDTIME"]?.ToString() == "TO BE PRINT")
+                    {
+                        snoToPrintNow.Add(item4["SNO"].ToString());
+                        orderItem.HoldTimeInMinute = 1.0;
+                    }
+                    else
+                    {
+                        // Hold time is rounded up to whole minutes from now. For example, 90
+                        // seconds ahead gives 2. A past time gives zero or a negative value.
+                        orderItem.HoldTimeInMinute = ((item4["HOLDTIME"] is DateTime) ? ((double?)(int)Math.Ceiling(((DateTime)item4["HOLDTIME"] - DateTime.Now).TotalMinutes)) : null);
+                    }
+                    bool flag = item4["IsFree"]?.ToString()?.ToLower() == "true";
+                    orderItem.HoldTimeSort = (!string.IsNullOrWhiteSpace(item4["HoldTimeSort"]?.ToString())) ? int.Parse(item4["HoldTimeSort"].ToString()) : (int?)null;
+                    orderItem.HoldTimeTerm = ((!string.IsNullOrWhiteSpace(item4["HoldTimeTerm"]?.ToString())) ? item4["HoldTimeTerm"]?.ToString() : null);
+                    orderItem.HoldTimeView = ((!string.IsNullOrWhiteSpace(item4["HoldTimeView"]?.ToString())) ? item4["HoldTimeView"]?.ToString() : null);
+                    orderItem.IsFree = flag;
+                    // Free items are priced at 0, and the regular price stays in OriginalPrice.
+                    orderItem.OverridePrice = (flag ? 0.0 : clsUtil.clsRound(clsUtil.str2float(item4["ORGPRICE"].ToString())));
+                    orderItem.Qty = clsUtil.str2float(quantity);
+                    orderItem.SeatNo = ((!string.IsNullOrWhiteSpace(item4["SEAT_NO"]?.ToString())) ? new int?(int.Parse(item4["SEAT_NO"].ToString())) : null);
+                    orderItem.LevelCode = ((string.IsNullOrWhiteSpace(item4["LevelCode"]?.ToString())) ? null : item4["LevelCode"].ToString());
+                    orderItem.Size = ((itemSize == null) ? null : new Models.ItemSize
+                    {
+                        SizeCode = itemSize.SizeCode,
+                        Price = itemSize.Price,
+                        OriginalPrice = itemSize.OriginalPrice
+                    });
+                    orderItem.KitchenMemos.AddRange(GetKitchenMemo(item4));
+                    orderItem.OriginalPrice = clsUtil.str2float(item4["OriginalPrice"]?.ToString());
+                    orderItem.PrintOriginalPrice = Convert.ToBoolean(item4["PrintOriginalPrice"]);
+                    orderItem.ItemEventType = clsUtil.str2int32(item4["ItemEventType"]?.ToString());
+                    orderItem.ItemEventAmount = clsUtil.str2float(item4["ItemEventAmount"]?.ToString());
+                    orderItem.EventLinkID = item4["EventLinkID"]?.ToString();
+                    orderItem.IsHalf = item4["Half"]?.ToString() == "1";
+                    orderItem.CouponID = (string.IsNullOrWhiteSpace(item4["CouponID"]?.ToString()) ? null : item4["CouponID"]?.ToString());
+                    orderItem.CancelReason = (string.IsNullOrWhiteSpace(item4["CANCEL_REASON"]?.ToString()) ? null : item4["CANCEL_REASON"]?.ToString());
+                    orderItem.IsWeightItem = item4["WEIGHT"] != null && item4["WEIGHT"].ToString() == "1";
+                    orderItem.TaxId = (!string.IsNullOrWhiteSpace(item4["TaxId"]?.ToString())) ? clsUtil.str2int32(item4["TaxId"]?.ToString()) : (int?)null;
+                    orderItem.TaxType = (!string.IsNullOrWhiteSpace(item4["TaxType"]?.ToString())) ? (TaxRecordEnum)clsUtil.str2int32(item4["TaxType"]?.ToString()) : (TaxRecordEnum?)null;
+                    orderItem.SurchargeIncludedValue = clsUtil.str2float(item4["SurchargeIncludedInItem"]?.ToString());
+                    orderItem.DCAmtByBill = clsUtil.str2float(item4["DCAMT_BY_BILL"]?.ToString());
+                    orderItem.ItemCourse = item4["Course"]?.ToString();
+                    // Manual discount DC998 takes its percentage from the row. Other codes read it
+                    // from configuration.
+                    orderItem.DCPercentage = ((item4["DC_BAS"].ToString() == "DC998") ? clsUtil.str2float(item4["ManualDC"]?.ToString()) : clsUtil.str2float(clsConfig.codevals(item4["DC_BAS"].ToString(), 1)));
+                    orderItem.IsSoldAsCombo = item4["IsSoldAsCombo"]?.ToString() == "1";
+                    orderItem.GrossSales = clsUtil.str2float(item4["GrossSales"]?.ToString());
+                    orderItem.GrossSalesTaxIncluded = clsUtil.str2float(item4["ItemAmount"]?.ToString());
+                    orderItem.NetSales = clsUtil.str2float(item4["NetSales"]?.ToString());
+                    orderItem.TotalDiscountAmount = clsUtil.str2float(item4["TotalDiscount"]?.ToString());
+                    orderItem.TotalAmount = clsUtil.str2float(item4["TotalAmount"]?.ToString());
+                    orderItem.Promotion = new ItemPromotion
+                    {
+                        PromoApplied = clsUtil.str2int32(item4["PromoApplied"]),
+                        BuyCount = clsUtil.str2int32(item4["BuyCount"]),
+                        FreeCount = clsUtil.str2int32(item4["FreeCount"]),
+                        PromType = (PromTypeEnum)clsUtil.str2int32(item4["PromType"])
+                    };
+                    orderItem.EmpCode = item4["EmpCode"]?.ToString();
+                    orderItem.DisableInventoryDeduction = clsUtil.str2Bool(item4["DisableInvDeduction"]?.ToString());
+                    orderItem.DCTypeName = item4["DCTypeName"]?.ToString();
+                    if (item4["LNO"].ToString() == "0")
+                    {
+                        if (cancelledSNOs.Values.Contains(item4["SNO"].ToString()))
+                        {
+                            orderItem.Cancelled = true;
+                            orderItem.CancelledBy = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m["CANCEL_SNO"]?.ToString() == item4["SNO"].ToString()).Select((C1.Win.C1FlexGrid.Row m) => m["CancelledBy"]?.ToString()).FirstOrDefault();
+                        }
+                        orderItem.Saleman = (string.IsNullOrEmpty(item4["Saleman"]?.ToString()) ? null : item4["Saleman"]?.ToString().Trim());
+                        orderItem.ItemCode = item4["PITEM_CODE"].ToString();
+                        if (item4["TaxValues"] is List<TaxValues> taxValues)
+                        {
+                            taxValues.ForEach(delegate (TaxValues x)
+                            {
+                                x.TaxAmount = clsUtil.clsRound(x.TaxAmount);
+                                x.TaxableAmount = clsUtil.clsRound(x.TaxableAmount);
+                            });
+                            orderItem.TaxValues = taxValues;
+                        }
+                        try
+                        {
+                            if (!string.IsNullOrEmpty(item4["GroupDiscountType"]?.ToString()))
+                            {
+                                orderItem.GroupDiscountType = (Group_Discount_Type)item4["GroupDiscountType"];
+                            }
+                        }
+                        catch
+                        {
+                            orderItem.GroupDiscountType = null;
+                        }
+                        order.OrderItems.Add(orderItem);
+                        majorSelectedItem = orderItem;
+                    }
+                    else
+                    {
+                        orderItem.ItemCode = item4["ITEM_CODE"].ToString();
+                        if (!string.IsNullOrWhiteSpace(item4["SizeCode"]?.ToString()))
+                        {
+                            orderItem.Size = new Models.ItemSize
+                            {
+                                Price = clsUtil.str2float(item4["ORGPRICE"].ToString()),
+                                SizeCode = item4["SizeCode"].ToString()
+                            };
+                        }
+                        // A sub-item with zero quantity counts as 1.
+                        if (orderItem.Qty == 0.0)
+                        {
+                            orderItem.Qty = 1.0;
+                        }
+                        // majorSelectedItem must be set by an earlier LNO 0 row. The sort above
+                        // ensures this for well-formed grids.
+                        majorSelectedItem.SubItems.Add(orderItem);
+                    }
+                    orderItem.staffMeal = ((item4["StaffMeal"] != null && item4["StaffMeal"].GetType() == typeof(StaffMeal)) ? ((StaffMeal)item4["StaffMeal"]) : null);
+                    orderItem.CanApplyDiscount = item4["DISCOUNTCHK"]?.ToString().ToBool() ?? false;
+                    item3 = orderItem;
+                    continue;
+                }
+                // A modifier row is identified by an empty SUBPROCESS and ModifierData, and it
+                // must have a parent node. It is attached to the item built most recently.
+                if (item4["SUBPROCESS"].ToString() == "" && item4.UserData != null && item4.UserData.GetType() == typeof(Grd_UserData) && ((Grd_UserData)item4.UserData).ModifierData != null)
+                {
+                    Node node3 = item4.Node.GetNode(NodeTypeEnum.Parent);
+                    if (node3 != null)
+                    {
+                        ADDTYPEINFO aDDTYPEINFO = (ADDTYPEINFO)((Grd_UserData)item4.UserData).ModifierData;
+                        if (string.IsNullOrEmpty(aDDTYPEINFO.price))
+                        {
+                            aDDTYPEINFO.price = "0";
+                        }
+                        item3.Modifiers.Add(new Modifier
+                        {
+                            ModifierHCode = item4["MODIFIER_HCODE"]?.ToString(),
+                            AdditionalCode = aDDTYPEINFO.addtypecode,
+                            ModifierECode = item4["MODIFIER_ECODE"]?.ToString(),
+                            Name = item4["NAME1"]?.ToString(),
+                            OverridePrice = clsUtil.str2float(aDDTYPEINFO.price)
+                        });
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rows with SUBPROCESS "X", "M" or "S" are items. Any other value, including empty, is a
+        /// modifier or decoration.
+        /// </summary>
+        public static bool IsItem(C1.Win.C1FlexGrid.Row row)
+        {
+            if (!(row["SUBPROCESS"]?.ToString() == "X") && !(row["SUBPROCESS"]?.ToString() == "M"))
+            {
+                return row["SUBPROCESS"]?.ToString() == "S";
+            }
+            return true;
+        }
+
+        private static List<KitchenMemos> GetKitchenMemo(C1.Win.C1FlexGrid.Row row)
+        {
+            List<KitchenMemos> list = new List<KitchenMemos>();
+            if (row.UserData != null && row.UserData.GetType() == typeof(Grd_UserData))
+            {
+                Grd_UserData grd_UserData = (Grd_UserData)row.UserData;
+                Dictionary<string, KitchenMemos> kitchenMemoTypeOfKitchenMemo = grd_UserData.KitchenMemoTypeOfKitchenMemo;
+                if (kitchenMemoTypeOfKitchenMemo != null && kitchenMemoTypeOfKitchenMemo.Values != null && kitchenMemoTypeOfKitchenMemo.Values.Count > 0)
+                {
+                    list.AddRange(kitchenMemoTypeOfKitchenMemo.Values);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Decides whether the check may go to payment. It runs through the checks below, some of
+        /// which show dialogs, and may replace m_chkinfo with a linked check and set regempcode.
+        /// flag says whether a cashier must be chosen for this process type.
+        /// </summary>
+        public static bool CanTenderOrder(ref SCHKINFO m_chkinfo)
+        {
+            bool flag = false;
+            switch (m_chkinfo.strprocess)
+            {
+                case "DINEIN":
+                    if (clsConfig.codevals("CF111", 9) == "1")
+                    {
+                        flag = true;
+                    }
+                    else
+                    {
+                        flag = false;
+                    }
+                    break;
+                case "TAKEOUT":
+                    if (!(clsConfig.codevals("CF112", 9) == "1"))
+                    {
+                        flag = false;
+                    }
+                    else
+                    {
+                        flag = true;
+                    }
+                    break;
+                case "DELIVERY":
+                    if (!(clsConfig.codevals("CF114", 9) == "1"))
+                    {
+                        flag = false;
+                    }
+                    else
+                    {
+                        flag = true;
+                    }
+                    break;
+                default:
+                    flag = false;
+                    break;
+            }
+            // A check that no longer exists in ORDER_H cannot be tendered.
+            if (!m_chkinfo.IsBlank())
+            {
+                string text = clsDBProcess.DBSelect("SELECT COUNT(SALEDATE) FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "' AND SALEDATE='" + SqlText(m_chkinfo.saledate) + "' AND CHECK_NO='" + SqlText(m_chkinfo.check_num) + "'", Log: true);
+                if (text == "0")
+                {
+                    return false;
+                }
+            }
+            if (!CLS_COMMON.Cashier_check())
+            {
+                using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5245")))
+                {
+                    f_BAS_MESSAGE.ShowDialog();
+                }
+                return false;
+            }
+            if (m_chkinfo.IsDelivery)
+            {
+                if (clsConfig.codevals("CF155", 10) == "1" && m_chkinfo.orderStatus == OrderStatusEnum.Hold)
+                {
+                    PME_Common.ShowMessageDialog(6774);
+                    return false;
+                }
+                if (!CLS_COMMON.StaffBank_Check(m_chkinfo.DelEmpCode))
+                {
+                    PME_Common.ShowMessageDialog(string.Format(clsConfig.getmsg("6773"), clsUtil.getempname(m_chkinfo.DelEmpCode)));
+                    return false;
+                }
+            }
+            if (m_chkinfo.IsBlank())
+            {
+                using (F_BAS_MESSAGE f_BAS_MESSAGE2 = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("1822")))
+                {
+                    f_BAS_MESSAGE2.ShowDialog();
+                    return false;
+                }
+            }
+            // When configured, only the table's server or a supervisor may tender dine-in. The
+            // server lookup here is by table code only.
+            if (m_chkinfo.strprocess.Equals("DINEIN", StringComparison.OrdinalIgnoreCase) || m_chkinfo.strprocess.Equals("D", StringComparison.OrdinalIgnoreCase))
+            {
+                if (clsConfig.codevals("CF156", 4) == "1")
+                {
+                    string text2 = clsDBProcess.DBSelect("SELECT SERVER_EMPCODE FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "'", Log: true);
+                    string text3 = clsDBProcess.DBSelect("SELECT Supervisor FROM EMPLOYEE E WITH (NOLOCK) INNER JOIN EMPLOYEE_GROUP EG WITH (NOLOCK) ON EG.GROUP_CODE=E.GROUP_CODE WHERE E.EMPLOYEE_CODE='" + SqlText(clsUtil.getempno()) + "'", Log: true);
+                    if (!string.IsNullOrEmpty(text2) && !text2.Equals(clsUtil.getempno(), StringComparison.OrdinalIgnoreCase) && !text3.Equals("true", StringComparison.OrdinalIgnoreCase))
+                    {
+                        PME_Common.ShowMessageDialog(6940);
+                        return false;
+                    }
+                }
+            }
+            if (PME_Common.ShowWarningMessageIfHoldItemExists(clsConfig.getmsg(7619), m_chkinfo.saledate, m_chkinfo.check_num) == DialogResult.No)
+            {
+                return false;
+            }
+            DialogResult dialogResult = DialogResult.None;
+            string text4 = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE ='" + SqlText(m_chkinfo.tab_code) + "'";
+            string text5 = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE = '" + SqlText(m_chkinfo.tab_code) + "' AND TAB_LINK = '" + SqlText(m_chkinfo.tab_code) + "'";
+            // For a table with a link, OK on the prompt lets the user pick the linked check.
+            // Otherwise, tender is refused when the table links to itself.
+            if (cGlobal.GetDBManager("DINE").SelectQuery(text4) != "")
+            {
+                using (F_BAS_MESSAGE f_BAS_MESSAGE3 = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("1832"), MsgBtn.YesNo))
+                {
+                    dialogResult = f_BAS_MESSAGE3.ShowDialog();
+                }
+                if (dialogResult == DialogResult.OK)
+                {
+                    using (F_LINK_LIST f_LINK_LIST = new F_LINK_LIST(m_chkinfo.tab_code))
+                    {
+                        if (f_LINK_LIST.ShowDialog() != DialogResult.OK)
+                        {
+                            return false;
+                        }
+                        SCHKINFO result = f_LINK_LIST.GetResult();
+                        m_chkinfo.check_num = result.check_num;
+                        m_chkinfo.saledate = result.saledate;
+                        m_chkinfo.tab_code = result.tab_code;
+                    }
+                }
+                else if (cGlobal.GetDBManager("DINE").SelectQuery(text5) != "")
+                {
+                    using (F_BAS_MESSAGE f_BAS_MESSAGE4 = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("1833")))
+                    {
+                        f_BAS_MESSAGE4.ShowDialog();
+                    }
+                    return false;
+                }
+            }
+            // If cashier selection is required, cancelling it refuses the tender. Otherwise the
+            // logged-in employee is recorded.
+            if (flag)
+            {
+                using (F_SELECT_EMP f_SELECT_EMP = new F_SELECT_EMP("Cashier"))
+                {
+                    f_SELECT_EMP.ShowDialog();
+                    if (f_SELECT_EMP.DialogResult == DialogResult.OK)
+                    {
+                        m_chkinfo.regempcode = f_SELECT_EMP.GetSelEmpcode();
+                        f_SELECT_EMP.Dispose();
+                        return true;
+                    }
+                    m_chkinfo.regempcode = clsUtil.getempno();
+                    return false;
+                }
+            }
+            m_chkinfo.regempcode = clsUtil.getempno();
+            return true;
+        }
+
+        /// <summary>
+        /// Returns the index where a new row of the given course goes: just after the course's last
+        /// row, after creating the header if needed. A blank course returns the first course
+        /// header's index, or null when no course exists, so uncoursed items go before all courses.
+        /// </summary>
+        internal static int? GetOrAddCourseHeaderRowIndex(ZENMETOR.Util.POSGrid grdDatas, string itemsCourse)
+        {
+            int? result = null;
+            if (!string.IsNullOrWhiteSpace(itemsCourse))
+            {
+                var courseRow = GetCourseRowIndex(grdDatas, itemsCourse);
+                if (courseRow == null)
+                {
+                    courseRow = AddCourseHeaderRow(grdDatas, itemsCourse);
+                    result = courseRow.Index + 1;
+                }
+                else
+                {
+                    // The maximum index among rows of this course, plus 1, puts the new row at the
+                    // end of the block.
+                    result = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(x => x["Course"]?.ToString() == itemsCourse).Select(x => x.Index).DefaultIfEmpty(courseRow.Index).Max() + 1;
+                }
+            }
+            else
+            {
+                result = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().FirstOrDefault(x =>
+                {
+                    Grd_UserData userData;
+                    return x.UserData is Grd_UserData && (userData = (Grd_UserData)x.UserData).RowType == Grd_UserData.RowTypeEnum.Course;
+                })?.Index;
+            }
+            return result;
+        }
+
+        public static C1.Win.C1FlexGrid.Row GetCourseRowIndex(ZENMETOR.Util.POSGrid grdDatas, string itemsCourse)
+        {
+            return grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().FirstOrDefault(row =>
+            {
+                Grd_UserData userData;
+                return row.UserData is Grd_UserData && (userData = (Grd_UserData)row.UserData).RowType == Grd_UserData.RowTypeEnum.Course
+                    && userData.Data?.ToString() == itemsCourse;
+            });
+        }
+
+        /// <summary>
+        /// Course headers have SNO 0 and LNO 0, and are recognised only by UserData.RowType Course.
+        /// Callers must keep SNO 0 so that totals skip them.
+        /// </summary>
+        public static C1.Win.C1FlexGrid.Row AddCourseHeaderRow(ZENMETOR.Util.POSGrid grdDatas, string itemsCourse, int? insertAtIndex = null)
+        {
+            C1.Win.C1FlexGrid.Row row = insertAtIndex.HasValue ? grdDatas.Rows.Insert(insertAtIndex.Value) : grdDatas.Rows.Add();
+            row.IsNode = true;
+            row.Node.Level = 0;
+            row.Style = grdDatas.Styles["CourseHeader"];
+
+            row["NAME1"] = itemsCourse;
+            row["SNO"] = 0;
+            row["LNO"] = 0;
+            row.UserData = new Grd_UserData()
+            {
+                RowType = Grd_UserData.RowTypeEnum.Course,
+                Data = itemsCourse
+            };
+            return row;
+        }
+
+        /// <summary>
+        /// Removes headers whose course name no longer appears on any item row. Header rows also
+        /// carry Course only through NAME1, so they do not keep themselves alive.
+        /// </summary>
+        public static void DeleteEmptyCoursesFromGrid(ZENMETOR.Util.POSGrid grdDatas)
+        {
+            var itemsToKeep = (from x in grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                               where !string.IsNullOrWhiteSpace(x["Course"]?.ToString())
+                               select x["Course"]?.ToString()).ToList();
+
+            var courseHeaders = (from x in grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                                 where x.UserData is Grd_UserData && ((Grd_UserData)x.UserData).RowType == Grd_UserData.RowTypeEnum.Course
+                                 select x).ToList();
+
+            foreach (var row in courseHeaders)
+            {
+                if (!itemsToKeep.Contains(row["NAME1"] as string))
+                {
+                    grdDatas.Rows.Remove(row.Index);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Doubles single quotes so values can be embedded in SQL string literals. Null stays null.
+        /// </summary>
+        private static string SqlText(object value)
+        {
+            return value?.ToString().Replace("'", "''");
+        }
+    }
+}

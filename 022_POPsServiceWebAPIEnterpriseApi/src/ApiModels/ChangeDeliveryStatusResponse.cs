@@ -1,0 +1,11 @@
+using POPsService.WebAPI.EnterpriseApi.DtoModels;
+
+namespace POPsService.WebAPI.EnterpriseApi.ApiModels
+{
+    /// <summary>
+    /// Carries no data beyond the base enterprise response.
+    /// </summary>
+    public class ChangeDeliveryStatusResponse: EnterpriseResponse
+    {
+    }
+}

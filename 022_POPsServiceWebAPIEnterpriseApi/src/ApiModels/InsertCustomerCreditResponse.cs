@@ -1,0 +1,16 @@
+using POPsService.WebAPI.EnterpriseApi.ApiModels;
+using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
+
+namespace POPsService.WebAPI.EnterpriseApi.ApiModels
+{
+    /// <summary>
+    /// Carries no data beyond the base enterprise response.
+    /// </summary>
+    public class InsertCustomerCreditResponse: EnterpriseResponse
+    {
+        public InsertCustomerCreditResponse()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
+
+namespace POPsService.WebAPI.EnterpriseApi.ApiModels
+{
+    /// <summary>
+    /// Carries no data beyond the base enterprise response.
+    /// </summary>
+    public class PullLangaugeResponse : EnterpriseResponse
+    {
+
+    }
+}

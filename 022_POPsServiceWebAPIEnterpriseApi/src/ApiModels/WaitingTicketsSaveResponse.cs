@@ -1,0 +1,9 @@
+using System.Net.WebSockets;
+
+namespace POPsService.WebAPI.EnterpriseApi.ApiModels
+{
+    public class WaitingTicketsSaveResponse:EnterpriseResponse
+    {
+        
+    }
+}

@@ -1,0 +1,8 @@
+using System.Web;
+
+using Swashbuckle.Swagger;
+using System.Web.Http.Description;
+
+namespace POPsService
+{
+}

@@ -1,0 +1,29 @@
+namespace Interop.PeachwServer
+{
+	using System.Runtime.InteropServices;
+	
+	/// <summary>
+	/// The interop type is matched by this GUID and name, so neither may change. The member values
+	/// must keep the COM numbering.
+	/// </summary>
+	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEDateFilterOperation")]
+	public enum PeachwIEDateFilterOperation
+	{
+		peachwIEDateFilterOperationAll = 0,
+		peachwIEDateFilterOperationRange = 1,
+		peachwIEDateFilterOperationToday = 2,
+		peachwIEDateFilterOperationThisPeriod = 3,
+		peachwIEDateFilterOperationThisQuarter = 4,
+		peachwIEDateFilterOperationThisYear = 5,
+		peachwIEDateFilterOperationThisWeekToDate = 6,
+		peachwIEDateFilterOperationThisMonthToDate = 7,
+		peachwIEDateFilterOperationThisPeriodToDate = 8,
+		peachwIEDateFilterOperationThisQuarterToDate = 9,
+		peachwIEDateFilterOperationThisYearToDate = 10,
+		/// <summary>
+		/// This member is a count of the operations above, 11 for values 0 to 10, not a filter; new
+		/// members would go before it.
+		/// </summary>
+		peachwIEDateFilterOperationNumOperations = 11,
+	}
+}

@@ -1,0 +1,21 @@
+namespace Interop.PeachwServer
+{
+	using System.Runtime.InteropServices;
+	
+	/// <summary>
+	/// The member values must stay as numbered, since they are passed through COM as integers.
+	/// </summary>
+	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEFilterOperation")]
+	public enum PeachwIEFilterOperation
+	{
+		peachwIEFilterOperationRange = 0,
+		peachwIEFilterOperationEqualTo = 1,
+		peachwIEFilterOperationMask = 2,
+		peachwIEFilterOperationAll = 3,
+		peachwIEFilterOperationNotEqualTo = 4,
+		/// <summary>
+		/// This member counts the operations, 5 for values 0 to 4; it is not a filter.
+		/// </summary>
+		peachwIEFilterOperationNumOperations = 5,
+	}
+}

@@ -1,0 +1,9 @@
+using Models.Entity;
+
+namespace Models.Data_Object
+{ 
+  public sealed  class CyneRixClientAppSourceData
+    {
+        public OrderPoint Points { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Models.DeliveryProviders
+{
+    public class CancelOrderRequestBase
+    {
+    }
+}

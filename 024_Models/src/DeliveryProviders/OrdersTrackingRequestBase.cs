@@ -1,0 +1,7 @@
+namespace Models.DeliveryProviders
+{
+    public class OrdersTrackingRequestBase
+    {
+
+    }
+}

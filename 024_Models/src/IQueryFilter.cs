@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace Models
+{
+    [JsonObject]
+    public interface  IQueryFilter
+    {
+        bool CanFilter();
+    }
+}

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace Models.IntegrationAccSystem.DataModels.Daftra
+{
+    /// <summary>
+    /// An account as read back, adding id and timestamps.
+    /// </summary>
+    public class GetJournalAccount : JournalAccountBase
+    {
+        [JsonProperty("created")]
+        public string Created { get; set; }
+        [JsonProperty("id")]
+        public long Id { get; set; }
+        [JsonProperty("last_transaction_update")]
+        public string Last_transaction_update { get; set; }
+        [JsonProperty("modified")]
+        public string Modified { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Models.RawModels
+{
+	/// <summary>
+	/// Kitchen memo row for an order line; TNO orders multiple notes within one line.
+	/// </summary>
+	public class ORDER_K
+	{
+		public string TAB_CODE { get; set; }
+		public string SALEDATE { get; set; }
+		public string CHECK_NO { get; set; }
+		public int SNO { get; set; }
+		public int LNO { get; set; }
+		public int TNO { get; set; }
+		public string BAS_KM { get; set; }
+		public string USEMEMO { get; set; }
+		public int? MODIFIER_TNO { get; set; }
+		public string KM_TYPE { get; set; }
+
+		public virtual ORDER_D ORDER_D { get; set; }
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace Models
+{
+    [Serializable]
+    public class ServerEmployeeQueryFilter : IQueryFilter
+    {
+        public string EmployeeCode { get; set; }
+
+        /// <summary>
+        /// Returns this instance so calls can be chained.
+        /// </summary>
+        public ServerEmployeeQueryFilter SetEmployeeCode(string employeeCode)
+        {
+            EmployeeCode = employeeCode;
+
+            return this;
+        }
+
+        /// <summary>
+        /// "-1" is treated like no selection, so the filter is skipped for it as well as for null
+        /// or empty codes.
+        /// </summary>
+        public bool CanFilter()
+        {
+            return !String.IsNullOrEmpty(EmployeeCode) && !EmployeeCode.Equals("-1");
+        }
+
+        public ServerEmployeeQueryFilter(){}
+
+        public ServerEmployeeQueryFilter(string employeeCode) { EmployeeCode = employeeCode; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Models
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    public class clsEnum
+    {
+        
+    }
+}

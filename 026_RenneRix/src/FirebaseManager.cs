@@ -1,0 +1,9 @@
+using System;
+
+namespace RenneRix
+{
+    [Obsolete("Use SignalR manager instead.")]
+    public class FirebaseManager
+    {
+    }
+}

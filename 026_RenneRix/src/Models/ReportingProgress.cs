@@ -1,0 +1,8 @@
+namespace RenneRix.Models
+{
+    public abstract class ReportingProgress
+    {
+        internal double LastValue { get; set; }
+        public abstract void Report(double percentage);
+    }
+}

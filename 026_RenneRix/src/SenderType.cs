@@ -1,0 +1,9 @@
+namespace RenneRix
+{
+    public enum SenderType
+    {
+        SignalR,
+        Socket,
+        WebAPI
+    }
+}

@@ -4,6 +4,7 @@ using MR_EInvoice.Models.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
@@ -27,10 +28,13 @@ namespace MR_EInvoice
         public static string DateTimeFormat { get; } = "yyyyMMdd HH:mm:ss";
         /// <summary>
         /// These endpoints are used only when no service provider is set; with a provider,
-        /// TokenBaseUrl and InvoiceBaseUrl must be set through UpdateBaseUrl.
+        /// TokenBaseUrl and InvoiceBaseUrl must be set through UpdateBaseUrl. Each is read from the
+        /// setting of the same name in MR_EInvoice.dll.config beside this dll, if there is one.
         /// </summary>
-        private const string TestTokenBaseUrl = "https://vfisc.mra.mu/einvoice-token-service/";
-        private const string TestInvoiceBaseUrl = "https://vfisc.mra.mu/realtime/";
+        private static string TestTokenBaseUrl => Setting("TestTokenBaseUrl") ?? "https://vfisc.mra.mu/einvoice-token-service/";
+        private static string TestInvoiceBaseUrl => Setting("TestInvoiceBaseUrl") ?? "https://vfisc.mra.mu/realtime/";
+
+        private static string Setting(string key) => ConfigurationManager.OpenExeConfiguration(typeof(MRA).Assembly.Location).AppSettings.Settings[key]?.Value;
         private string mraId { get; set; }
         private string username { get; set; }
         private string password { get; set; }

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using TransferSignsToDB.Models;
 using POPsAuthService.Models;
 using Newtonsoft.Json;
 

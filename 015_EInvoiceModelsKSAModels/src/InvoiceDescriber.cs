@@ -17,5 +17,13 @@ namespace EInvoice.Models.KSAModels
         public string InvoiceHashBase64 { get; set; }
         public string Uuid { get; set; }
         public KSAInvoiceType DocumentType { get; }
+
+        /// <summary>
+        /// The signed XML file's bytes in Base64, as the reporting and compliance requests send it.
+        /// </summary>
+        public string GetXMLContentAsBase64()
+        {
+            return System.Convert.ToBase64String(System.IO.File.ReadAllBytes(SignedXmlPath));
+        }
     }
 }

@@ -1,5 +1,5 @@
 using EInvoice.Services;
-using EInvoice.KSAModels;
+using EInvoice.Models.KSAModels;
 using EInvoice.Models;
 using Newtonsoft.Json;
 using System;
@@ -385,7 +385,7 @@ namespace EInvoice
                     TRN = csr.TRN,
                     Identification = new PartyIdentification(PartyIdentification.TypeEnum.CRN, "1010000000")
                 },
-                Taxes = new System.Collections.Generic.List<Models.VATCategory>() {
+                Taxes = new System.Collections.Generic.List<VATCategory>() {
                     new VATCategory()
                     {
                         Flag = TaxFlag.Standarad,

@@ -2,6 +2,7 @@ using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using EInvoice.Models;
+using EInvoice.Models.KSAModels;
 using Newtonsoft.Json;
 
 namespace EInvoice

@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using EInvoice.Models;
+using EInvoice.Models.KSAModels;
 using Newtonsoft.Json;
 
 namespace EInvoice

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Models.Enum;
-using Models.Helper;
 namespace Models
 {
     /// <summary>

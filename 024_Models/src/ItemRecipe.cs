@@ -1,5 +1,4 @@
 using Models.Enum;
-using Models.Helper;
 namespace Models
 {
     /// <summary>

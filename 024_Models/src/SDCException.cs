@@ -13,7 +13,8 @@ namespace Models
             CertificateNotFound,
             CertificateExpired,
             FailedGetInvoice,
-            FailedGetTaxAuthorites
+            FailedGetTaxAuthorites,
+            GettingTaxAuthorityError, SubmittingInvoiceError
         }
         
         public SDCException(string msg, ExceptionTypeEnum exceptionType) : base(msg)

@@ -78,7 +78,7 @@ namespace Models
             var taxCode = TaxCodes.FirstOrDefault(x => x.Id == taxId && x.TaxRecordType == taxType);
             if (taxCode != null && taxCode.IsNotNone())
             {
-                if (taxType == TaxRecordEnum.Item)
+                if (taxType == TaxRecordEnum.TaxItem)
                 {
                     // First throws if the code exists but TaxItems holds no item with that id, so
                     // the lists must be kept in step.
@@ -101,7 +101,7 @@ namespace Models
         /// </summary>
         public TaxCode GetTaxCode(int id, TaxRecordEnum taxRecord)
         {
-            if (taxRecord == TaxRecordEnum.Item)
+            if (taxRecord == TaxRecordEnum.TaxItem)
             {
                 return TaxCodes.FirstOrDefault(x => x.Id == id && x.TaxRecordType == taxRecord);
             }

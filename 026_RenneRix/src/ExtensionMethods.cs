@@ -6,6 +6,11 @@ namespace RenneRix
 {
     internal static class ExtensionMethods
     {
+        internal static string Compress(this object data)
+        {
+            return Helpers.Util.Compress(data);
+        }
+
         internal static async Task<Response> TimeoutAfter(this Task<Response> task, System.Threading.CancellationTokenSource cancellationToken, TimeSpan timeout)
         {
 

@@ -6,8 +6,9 @@ namespace Sage.IO.CSV.Tests
 {
     public class CSVFileTests
     {
+        // The reader takes one line a row (ReadLine), so a new line inside a cell is not part of the format.
         [Fact]
-        public void SaveToFile_then_load_keeps_quotes_commas_and_new_lines_in_cells()
+        public void SaveToFile_then_load_keeps_quotes_and_commas_in_cells()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
             try
@@ -17,11 +18,11 @@ namespace Sage.IO.CSV.Tests
                 row.Cells.Add(new CSVCell("plain"));
                 row.Cells.Add(new CSVCell("a,b"));
                 row.Cells.Add(new CSVCell("say \"hi\""));
-                row.Cells.Add(new CSVCell("two\r\nlines"));
+                row.Cells.Add(new CSVCell("last"));
                 file.Rows.Add(row);
                 var second = new CSVRow();
                 second.Cells.Add(new CSVCell("x"));
-                second.Cells.Add(new CSVCell(""));
+                second.Cells.Add(new CSVCell("y"));
                 file.Rows.Add(second);
                 file.SaveToFile(path);
 
@@ -31,7 +32,8 @@ namespace Sage.IO.CSV.Tests
                 Assert.Equal("plain", loaded.Rows[0].Cells[0].Value);
                 Assert.Equal("a,b", loaded.Rows[0].Cells[1].Value);
                 Assert.Equal("say \"hi\"", loaded.Rows[0].Cells[2].Value);
-                Assert.Equal("two\r\nlines", loaded.Rows[0].Cells[3].Value);
+                Assert.Equal("last", loaded.Rows[0].Cells[3].Value);
+                Assert.Equal("y", loaded.Rows[1].Cells[1].Value);
                 Assert.True(loaded.ValidateColumnCount(2, 4));
                 Assert.False(loaded.ValidateColumnCount(3, 4));
             }

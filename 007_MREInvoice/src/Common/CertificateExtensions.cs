@@ -323,7 +323,8 @@ namespace MR_EInvoice.Common
             {
                 using (var rsa = new RSACryptoServiceProvider())
                 {
-                    rsa.ImportCspBlob(privateKey);
+                    // The key is stored as RetrievePrivateKey gives it: PKCS#8 DER.
+                    rsa.ImportParameters(Org.BouncyCastle.Security.DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)Org.BouncyCastle.Security.PrivateKeyFactory.CreateKey(privateKey)));
                     return rsa.SignHash(hash, CryptoConfig.MapNameToOID("SHA256"));
                 }
             }

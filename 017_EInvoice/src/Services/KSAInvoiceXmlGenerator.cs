@@ -1,4 +1,5 @@
 using EInvoice.Models;
+using EInvoice.Models.KSAModels;
 using System;
 using System.Collections.Generic;
 using System.Text;

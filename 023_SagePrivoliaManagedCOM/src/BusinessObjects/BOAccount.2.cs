@@ -15,7 +15,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
     /// A general-ledger account read from an XML export. LoadAll builds every account from a single
     /// export file.
     /// </summary>
-    public class BOAccount
+    public partial class BOAccount
     {
 
 

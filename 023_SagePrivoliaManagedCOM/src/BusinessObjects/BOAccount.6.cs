@@ -1,6 +1,5 @@
 namespace Sage.Privolia.ManagedCOM.BusinessObjects {
     using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-    using Sage.Privolia.ManagedCOM.BusinessObjects.Views;
     using Sage.IO.CSV;
     using Sage.IO.XML;
     using System;

@@ -7,8 +7,6 @@ using Interop.PeachwServer;
 
 using Sage.IO.XML;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-using Sage.Privolia.ManagedCOM.Security;
-using Sage.Privolia.ManagedCOM.SettingsObjects;
 
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects

@@ -19,12 +19,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
         ///<param name="logger">An optional <c>Logger</c> object used to log messages to.</param>
         ///<exception cref="System.Exception" caption="Exception">An exception is thrown if one is encountered while this function is being performed.</exception>
         ///<returns><c>BOCustomerCollection</c> - A collection of <c>BOCustomer</c> objects.</returns>
-        public static BOCustomerCollection LoadAll(BOCustomerSettings settings, Sage.Privolia.ManagedCOM.BusinessObjects.Logger logger)
+        public static BOCustomerCollection LoadAll(BOCustomerSettings settings, Logger logger)
         {
             // Logging is optional throughout; every call is guarded because a null logger is
             // allowed and simply means nothing is logged.
             if (logger != null)
-                logger.Log("BOCustomer.LoadAll(): START", BusinessObjects.Logger.LogType.Debug);
+                logger.Log("BOCustomer.LoadAll(): START", Logger.LogType.Debug);
 
             // The settings object supplies the company credentials, the scratch file path and
             // every Include flag, so nothing below can run without it.
@@ -1741,7 +1741,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
             }
 
             if (logger != null)
-                logger.Log("BOCustomer.LoadAll(): END", BusinessObjects.Logger.LogType.Debug);
+                logger.Log("BOCustomer.LoadAll(): END", Logger.LogType.Debug);
 
             // Customers come back in the order of the file. An export with no PAW_Customer
             // elements returns an empty collection.

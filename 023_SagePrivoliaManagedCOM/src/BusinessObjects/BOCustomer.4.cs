@@ -1194,7 +1194,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
             outputWriter.WriteAttributeString("xmlns:xsd", "http://www.w3.org/2000/10/XMLSchema-datatypes");
             //Loop through all customer objects in the customer objects
             int customerIndex = 0;
-            foreach (var item in opCustomerCol) {
+            foreach (BOCustomer item in opCustomerCol) {
                 customerIndex++;
                 if (logger != null) logger.Log("Writing data for customer " + customerIndex + " of " + opCustomerCol.Count + " to file...", Logger.LogType.Detail);
                 // Converting to decimal avoids integer division, which would give 0 until the last

@@ -2,13 +2,9 @@ using System;
 using System.IO;
 using System.Text;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-using Sage.Privolia.ManagedCOM.DataAccess.MetadataSchemas;
-using Sage.Privolia.ManagedCOM.DataAccess.ServiceSchemas;
 using Interop.PeachwServer;
 using System.Xml;
 using System.Xml.Serialization;
-using Sage.Privolia.ManagedCOM.DataAccess.Collections;
-using Sage.Privolia.ManagedCOM.DataAccess.MetadataSchemas.Select;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects {
     public partial class BOCustomer {

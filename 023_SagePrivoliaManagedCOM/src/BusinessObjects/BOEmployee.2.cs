@@ -5,15 +5,12 @@ using System.Runtime.ExceptionServices;
 using System.Reflection.Emit;
 using System.Diagnostics;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-using Sage.Privolia.ManagedCOM.BusinessObjects.CustomJournal;
 using System.ComponentModel;
 using System.Xml;
 using System.IO;
 
 using Sage.IO.CSV;
 using Sage.IO.CSV.Collections;
-using Sage.IO.CSV.Fields;
-using Sage.IO.CSV.Rows;
 using Sage.IO.XML;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects

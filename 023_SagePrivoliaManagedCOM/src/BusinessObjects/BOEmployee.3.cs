@@ -9,7 +9,6 @@ using Sage.IO.CSV;
 using Sage.IO.CSV.Collections;
 using Sage.IO.XML;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-using Sage.Privolia.ManagedCOM.COMObjects;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects
 {

@@ -12,7 +12,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
     /// Builds employee records from an XML export. The parser is a forward-only cursor, so each
     /// `if` below depends on where the previous read left it.
     /// </summary>
-    public class BOEmployee
+    public partial class BOEmployee
     {
         /// <summary>
         /// Reads the data file passed in via the Employee Settings Class object.

@@ -1,11 +1,12 @@
 using System;
 using Sage.IO.CSV;
-using Interop = Interop.PeachwServer;
 using System.IO;
 using Sage.Privolia.ManagedCOM.BusinessObjects;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects
 {
+    // Declared inside the namespace: at file level the alias would clash with the namespace Interop.
+    using Interop = Interop.PeachwServer;
     /// <summary>
     /// An object that defines a Business Object of type BOEmployee
     /// and encapsulates varies methods relating to that object type.

@@ -1,7 +1,5 @@
 using System;
 using System.IO.Ports;
-using Sage.IO.MultipleRecords.CSV;
-using Sage.Privolia.ManagedCOM.DataAccess;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects

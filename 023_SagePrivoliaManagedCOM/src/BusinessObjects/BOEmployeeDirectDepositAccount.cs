@@ -1,9 +1,10 @@
 using System;
 using Sage.IO.XML;
-using Interop = Interop.PeachwServer;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects
 {
+    // Declared inside the namespace: at file level the alias would clash with the namespace Interop.
+    using Interop = Interop.PeachwServer;
     /// <summary>
     /// An object that defines a BOEmployeeDirectDepositAccount transaction and
     /// encapsulates various methods and properties for working with the object.

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Sage.IO.CSV;
-using Interop = Interop.PeachwServer;
 using System.Xml;
 using System.IO;
 using Sage.IO.XML;
 
 namespace Sage.Privolia.ManagedCOM.BusinessObjects
 {
+    // Declared inside the namespace: at file level the alias would clash with the namespace Interop.
+    using Interop = Interop.PeachwServer;
     /// <summary>
     /// An object that defines a Privolia/Simple Accounting Sales Tax Code business object and that 
     /// encapsulates class functionality relating to such an object.

@@ -51,9 +51,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 			if (logger != null)
 				logger.Log("-1", Logger.LogType.Percentage);
 
-			// The login object comes from a COM class created by its CLSID. The application object
+			// The login object comes from the COM server's login selector. The application object
 			// is then opened with the configured credentials.
-			Interop.PeachwServer.LoginSelector ls = (Interop.PeachwServer.LoginSelector)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+			Interop.PeachwServer.LoginSelector ls = new Interop.PeachwServer.LoginSelector();
 			Interop.PeachwServer.Login login = (Interop.PeachwServer.Login)ls.GetCurrentLoginObject();
 			Interop.PeachwServer.Application app = (Interop.PeachwServer.Application)login.GetApplication(settings.COMUserName, settings.COMPassword);
 			// The exporter is created for the vendor list object.

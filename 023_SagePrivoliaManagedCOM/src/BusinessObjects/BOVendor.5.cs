@@ -55,11 +55,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 logger.Log("-1", Logger.LogType.Percentage);
             }
 
-            // The COM server class is resolved from its CLSID at run time. Creating it needs that
-            // class registered on the machine. If it is not registered, the type returned is null
-            // and the CreateInstance call that follows fails.
-            Type server = Type.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C"));
-            PeachwServer.LoginSelector CSDKLogin = (PeachwServer.LoginSelector)Activator.CreateInstance(server);
+            PeachwServer.LoginSelector CSDKLogin = new PeachwServer.LoginSelector();
             // The current login object comes from the selector and is used to open the application
             // session that the importer is created from.
             PeachwServer.Login CSDKLoginObject = (PeachwServer.Login)CSDKLogin.GetCurrentLoginObject();

@@ -6,10 +6,6 @@ using System.Diagnostics;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
-using Sage.IO.Common.DelimitedFiles.Delimited;
-using Sage.IO.Common.xDocumentPackage.xDocument;
-using Sage.IO.Common.xDocumentPackage.xDocumentReader;
-using Sage.IO.Common.xDocumentPackage.xDocumentWriter;
 using Peachw = Interop.PeachwServer;
 using Sage.IO.XML;
 

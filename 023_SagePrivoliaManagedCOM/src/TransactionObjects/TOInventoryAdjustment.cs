@@ -239,10 +239,10 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             // Progress is reported here with the literal "-1" instead of a computed percentage.
             if (logger != null) { logger.Log("-1", Logger.LogType.Percentage); }
 
-            // Each call builds its own COM login and application object from the registered class
+            // Each call builds its own COM login and application object from the server's class
             // and reuses the current login before asking for the application with the configured
             // credentials.
-            PeachwServer.LoginSelector loginMgr = (PeachwServer.LoginSelector)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            PeachwServer.LoginSelector loginMgr = new PeachwServer.LoginSelector();
             PeachwServer.Login login = loginMgr.GetCurrentLoginObject();
             PeachwServer.Application sage50AppObj = login.GetApplication(settings.COMUserName, settings.COMPassword);
             PeachwServer.Export sage50XMLExporter = sage50AppObj.CreateExporter(PeachwServer.PeachwIEObj.peachwIEObjAdjustmentsJournal);
@@ -682,7 +682,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             if (logger != null) { logger.Log("-1", Logger.LogType.Percentage); }
 
             // A separate COM login is made here. It is not shared with any export call.
-            PeachwServer.LoginSelector loginMgr = (PeachwServer.LoginSelector)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            PeachwServer.LoginSelector loginMgr = new PeachwServer.LoginSelector();
             PeachwServer.Login login = loginMgr.GetCurrentLoginObject();
             PeachwServer.Application sage50AppObj = login.GetApplication(settings.COMUserName, settings.COMPassword);
 
@@ -759,7 +759,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             if (logger != null) { logger.Log("Exporting inventory adjustment data from Sage 50 to file...", Logger.LogType.Detail); }
             if (logger != null) { logger.Log("-1", Logger.LogType.Percentage); }
 
-            PeachwServer.LoginSelector loginMgr = (PeachwServer.LoginSelector)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            PeachwServer.LoginSelector loginMgr = new PeachwServer.LoginSelector();
             PeachwServer.Login login = loginMgr.GetCurrentLoginObject();
             PeachwServer.Application sage50AppObj = login.GetApplication(settings.COMUserName, settings.COMPassword);
             PeachwServer.Export sage50XMLExporter = sage50AppObj.CreateExporter(PeachwServer.PeachwIEObj.peachwIEObjAdjustmentsJournal);
@@ -1148,7 +1148,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             if (logger != null) { logger.Log("Importing inventory adjustment data into Sage 50...", Logger.LogType.Detail); }
             if (logger != null) { logger.Log("-1", Logger.LogType.Percentage); }
 
-            PeachwServer.LoginSelector loginMgr = (PeachwServer.LoginSelector)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            PeachwServer.LoginSelector loginMgr = new PeachwServer.LoginSelector();
             PeachwServer.Login login = loginMgr.GetCurrentLoginObject();
             PeachwServer.Application sage50AppObj = login.GetApplication(settings.COMUserName, settings.COMPassword);
 

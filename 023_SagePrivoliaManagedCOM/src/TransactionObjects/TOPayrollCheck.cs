@@ -1,13 +1,14 @@
 using System;
 using System.IO;
 using System.Xml;
-using Interop = Interop.PeachwServer;
 
 using Sage.Privolia.ManagedCOM;
 using Sage.Privolia.ManagedCOM.TransactionObjects.Collections;
 
 namespace Sage.Privolia.ManagedCOM.TransactionObjects
 {
+    // Declared inside the namespace: at file level the alias would clash with the namespace Interop.
+    using Interop = Interop.PeachwServer;
 	/// <summary>
 	/// Holds one payroll check as it appears in the payroll journal XML, plus its pay field rows.
 	/// The static methods below move whole collections of these between the company, XML files and

@@ -447,7 +447,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
        
             // The login, application and exporter objects are built fresh on every call; nothing
             // is cached between calls.
-            Interop.PeachwServer.LoginSelector peachwLoginSelector = (Interop.PeachwServer.LoginSelector)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            Interop.PeachwServer.LoginSelector peachwLoginSelector = new Interop.PeachwServer.LoginSelector();
             Interop.PeachwServer.Login peachwLogin = (Interop.PeachwServer.Login)peachwLoginSelector.GetCurrentLoginObject();
             Interop.PeachwServer.Application peachwApplication = (Interop.PeachwServer.Application)peachwLogin.GetApplication(settings.COMUserName, settings.COMPassword);
             Interop.PeachwServer.Export peachwExport = (Interop.PeachwServer.Export)peachwApplication.CreateExporter(Interop.PeachwServer.PeachwIEObj.peachwIEObjPurchaseOrderJournal);
@@ -1441,7 +1441,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 logger.Log("-1", Logger.LogType.Percentage);
             }
 
-            Interop.PeachwServer.LoginSelector peachwLoginSelector = (Interop.PeachwServer.LoginSelector)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            Interop.PeachwServer.LoginSelector peachwLoginSelector = new Interop.PeachwServer.LoginSelector();
             Interop.PeachwServer.Login peachwLogin = (Interop.PeachwServer.Login)peachwLoginSelector.GetCurrentLoginObject();
             Interop.PeachwServer.Application peachwApplication = (Interop.PeachwServer.Application)peachwLogin.GetApplication(settings.COMUserName, settings.COMPassword);
             // The importer gets the same journal object type and, below, the same field order as
@@ -1628,7 +1628,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 logger.Log("-1", Logger.LogType.Percentage);
             }
 
-            Interop.PeachwServer.LoginSelector peachwLoginSelector = (Interop.PeachwServer.LoginSelector)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            Interop.PeachwServer.LoginSelector peachwLoginSelector = new Interop.PeachwServer.LoginSelector();
             Interop.PeachwServer.Login peachwLogin = (Interop.PeachwServer.Login)peachwLoginSelector.GetCurrentLoginObject();
             Interop.PeachwServer.Application peachwApplication = (Interop.PeachwServer.Application)peachwLogin.GetApplication(settings.COMUserName, settings.COMPassword);
             Interop.PeachwServer.Export peachwExport = (Interop.PeachwServer.Export)peachwApplication.CreateExporter(Interop.PeachwServer.PeachwIEObj.peachwIEObjPurchaseOrderJournal);
@@ -2568,7 +2568,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 logger.Log("-1", Logger.LogType.Percentage);
             }
 
-            Interop.PeachwServer.LoginSelector peachwLoginSelector = (Interop.PeachwServer.LoginSelector)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("49073E6E-C47A-41DD-BF5A-01184439577C")));
+            Interop.PeachwServer.LoginSelector peachwLoginSelector = new Interop.PeachwServer.LoginSelector();
             Interop.PeachwServer.Login peachwLogin = (Interop.PeachwServer.Login)peachwLoginSelector.GetCurrentLoginObject();
             Interop.PeachwServer.Application peachwApplication = (Interop.PeachwServer.Application)peachwLogin.GetApplication(settings.COMUserName, settings.COMPassword);
             // The field list below must keep the same order and flags as the export lists that

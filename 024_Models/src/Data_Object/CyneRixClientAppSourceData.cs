@@ -1,4 +1,3 @@
-using Models.Entity;
 
 namespace Models.Data_Object
 { 

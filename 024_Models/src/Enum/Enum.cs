@@ -14,13 +14,15 @@ namespace Models.Enum
     {
         Active,
         NonActive,
-        Expired
+        Expired,
+        NotFound, OK
     }
 
     public enum CategoryType
     {
         MenuCategory,
-        InventoryCategory
+        InventoryCategory,
+        ITEM, Inventory, Item, Sales
     }
 
 
@@ -35,6 +37,7 @@ namespace Models.Enum
         NoPrint = 0,
         QRCode = 1,
         Barcode = 2,
+        BAR128, PrintBarcode, PrintQR
     }
 
     public enum AccountTypeEnum
@@ -43,6 +46,7 @@ namespace Models.Enum
         EmployeePay = 'S',
         Expense = 'E',
         EmpExpense = 'M',
+        Employee, Employee_and_Expense, None
     }
 
     public enum ComponentType
@@ -74,6 +78,7 @@ namespace Models.Enum
         STCPay = 102,
 
         ThawaniPay = 103,
+        SURCHARGE
     }
 
     public enum FileType
@@ -84,7 +89,8 @@ namespace Models.Enum
     public enum CalculateBy
     {
         Percentage,
-        Amount
+        Amount,
+        Fixed, PriceBase
     }
     public enum CalculatePer
     {
@@ -95,7 +101,8 @@ namespace Models.Enum
     {
         Cashier,
         Waiter,
-        Driver
+        Driver,
+        All, CASH, Deliveryman, EmpCode, None, OpenCheck, RegisterEmpCode, SALESREPORT, USAGE
     }
 
     public enum UpdateType
@@ -109,7 +116,8 @@ namespace Models.Enum
     {
         Item,
         ModifierItem,
-        Size
+        Size,
+        Customer, ItemMenu, MenuItem, MenuItemSize, MenuModifier, SDK_MENU_ITEM, SizeItem, menu
     }
 
     public enum PaymentType
@@ -141,18 +149,21 @@ namespace Models.Enum
     {
         Cashbox = 0,
         Other = 1,
+        Cash, PettyCash
     }
 
     public enum Group_Discount_Type
     {
         Category,
-        UserDefined
+        UserDefined,
+        Menu
     }
 
     public enum CHARGE_TYPE
     {
         SURCHARGE,
-        DELIVERY_CHARGE
+        DELIVERY_CHARGE,
+        TABLE_CHARGE
     }
     public enum APPLY_CHARGE
     {
@@ -160,7 +171,8 @@ namespace Models.Enum
         AUTO_AMOUNT_CHARGE,
         PERCENT_CHARGE,
         AMOUNT_CHARGE,
-        NONE_CHARGE
+        NONE_CHARGE,
+        AUTO, EXCEPT, MANUAL
     }
 
     public enum SpreadSheetProperties
@@ -281,7 +293,8 @@ namespace Models.Enum
         WEB = 1,
         MOBILE = 2,
         RESERVATION = 3,
-        PLATFORM = 4
+        PLATFORM = 4,
+        POPsRestaurant
     }
 
     public enum DeliveringStatusEnum
@@ -294,7 +307,8 @@ namespace Models.Enum
         Successful,
         Failed,
         Canceled,
-        EndFragment
+        EndFragment,
+        Delivered, New, PickedUp, Unknown, WaitingForCurrier
     }
 
     public enum OmnOrderStatusEnum
@@ -309,6 +323,7 @@ namespace Models.Enum
     public enum DeliveryProviderTypeEnum
     {
         Parcel = 0,
+        OwnDelivery
     }
 
     public enum ConflictOptionsEnum
@@ -316,7 +331,8 @@ namespace Models.Enum
         Overwrite = 0,
         OverwriteAll = 1,
         Skip = 2,
-        SkipAll = 3
+        SkipAll = 3,
+        All, Cancel, No, Yes
     }
     public enum EmmarSendTypeEnum
     {
@@ -324,30 +340,35 @@ namespace Models.Enum
         Dialy = 1,
         [Language("7652")]
         Causal = 0,
+        DailyProcess = 2, LastInvoice = 3, Monthly = 4, MonthlyProcess = 5, Recurring = 6
     }
 
     public enum DicountFooterPrintType
     {
         DicountName,
         UserDefinedType,
-        Category
+        Category,
+        BYATTRIBUTENAME, BYCATEGORYNAME, CategoryName, NONE, Name
     }
     public enum AmtSplitTypeEnum
     {
         EvenSplit,
-        ManualSplit
+        ManualSplit,
+        AmtSplit
     }
 
     public enum DiscountTypeEnum
     {
         Amount = 1,
         Percentage = 0,
+        DiscountRate = 2, DiscountValue = 3, Value = 4
     }
 
     public enum AmountTypeEnum
     {
         Amount,
         Percentage,
+        MoneyOff, PercentOff, Price
     }
 
 
@@ -356,6 +377,7 @@ namespace Models.Enum
     {
         Automatically,
         Manually,
+        Random
 
     }
 
@@ -377,6 +399,8 @@ namespace Models.Enum
         FixedAmount,
         [Language("7150")]
         FreeItems,
+        AlwaysFreeItemSpecificItems, Amount, DiscountSpecific, DiscountSpecificItems, ItemFixedAmount,
+        OnBillTotalAmount, Percent, Percentage, TargetBillInPercent, targetBillInAbsoluteAmount
     }
 
     public enum HandleTaxOptions
@@ -384,6 +408,7 @@ namespace Models.Enum
         DoNothing,
         DecreaseItemAmountIfTaxIncluded,
         IncludeTaxInRateIfTaxExcluded,
+        CalcMenuPrice, SubtractTax
     }
 
     public enum AccountingSystemEnum
@@ -392,7 +417,8 @@ namespace Models.Enum
         Privolia,
         ZohoBooks,
         CyneRixAccounting,
-        Daftra
+        Daftra,
+        Sage200Local, Sage50Local, SyscoNET
 
     }
 
@@ -403,20 +429,25 @@ namespace Models.Enum
         [Language("5075")]
         Adjustment = 1,
         [Language("2437")]
-        Dispose
+        Dispose,
+        Other = 4, Purchase = 8, STLC = 16
     }
 
     public enum HappyHourTypeEnum
     {
         Day = 0,
         Range = 8,
-        Default = 9
+        Default = 9,
+        ALLTIME = 16, AllDay = 32, Always = 64, Compaign = 128, Dynamic = 256, EveryDay = 512,
+        HAPPYHOURS = 1024, HappyHour = 2048, NextXItems = 4096, NormalTime = 8192, Storewide = 16384,
+        TEMPORARY = 32768, UNIVERSAL = 65536, WEEKLY = 131072, WITHITEMPROMOTION = 262144
     }
 
     public enum ChargeCollector
     {
         Restaurant = 0,
-        ServiceProvider
+        ServiceProvider,
+        Cashier, RefundProcessor, ThyCompany
     }
 }
 
@@ -426,7 +457,8 @@ namespace Models
     {
         Home,
         Work,
-        Delivery
+        Delivery,
+        NotUse
     }
 
     public enum PhoneTypes
@@ -449,7 +481,8 @@ namespace Models
     public enum ReservationType
     {
         Reservation,
-        Waiting
+        Waiting,
+        PreOrder
     }
 
     public enum ReservationStatus
@@ -458,7 +491,8 @@ namespace Models
         CheckedIn = 8,
         Cancelled = 9,
         Rejected = 10,
-        Confirmed = 11
+        Confirmed = 11,
+        Arrived, Booked, NoShow, RunOut
     }
 
     public enum MenuTimeEnum
@@ -466,7 +500,8 @@ namespace Models
         Breakfast,
         Lunch,
         Dinner,
-        Default
+        Default,
+        All, Unknown, delivery, inside, outside
     }
 
     public enum TableStateEnum
@@ -477,14 +512,16 @@ namespace Models
         Dirty = 3,
         CheckOut = 4,
         Holded = 5,
-        Other = -1
+        Other = -1,
+        Available = 6, Closed = 7, Unknown = 8
     }
 
     public enum Genders
     {
         Female,
         Male,
-        NotUse
+        NotUse,
+        None, Unknown, Unspecified
     }
     public enum Prefixes
     {
@@ -511,7 +548,8 @@ namespace Models
     public enum SalesInvoiceItemType
     {
         Item,
-        SubItem
+        SubItem,
+        MainItem, ModifierItem
     }
 
     public enum SalesInvoiceDiscountType
@@ -524,12 +562,14 @@ namespace Models
     {
         Percent = 0,
         Amount = 1,
+        Fixed
     }
 
     public enum AccumType
     {
         Amount = 0,
         Menu = 1,
+        MenuIem, Payment
     }
 
     public enum PageSize
@@ -543,5 +583,6 @@ namespace Models
         MandatoryByPerson,
         MandatoryNoCondition,
         MandatoryByAmount,
+        ApplyGratuity, CHECK_AMOUNT, ChangeGratuity, GRATUITY, GUEST_COUNT, GratuityCancel, Insert, Waistage
     }
 }

@@ -8,5 +8,6 @@ namespace Models.Enum
         Available = 0,
         OutOfStock = 1,
         Discountinued = 2,
+        SHOW_ALL, STORE_ONLY
     }
 }

@@ -11,6 +11,8 @@ namespace Models.Enum
         /// </summary>
         MenuItem,
         InvItemNonSalable,
-        InvItemSalable
+        InvItemSalable,
+        FOOD, InventoryItem, Item, ItemInventory, ItemMenu, NormalItem, POSModifiers, Regular, Retail, STOCK,
+        Service, Shop, StorageItem
     }
 }

@@ -8,6 +8,7 @@ namespace Models.Enum
         LeftJoin,
         InnerJoin,
         RightJoin,
-        CrossJoin
+        CrossJoin,
+        JOIN
     }
 }

@@ -7,6 +7,7 @@ namespace Models.Enum
         /// </summary>
         PurchaseOrder,
         PurchaseReturn,
-        VendorPayment
+        VendorPayment,
+        Default, InvoicedEntryTransaction, TaxInvoice, VendorReturns
     }
 }

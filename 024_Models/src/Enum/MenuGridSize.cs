@@ -56,5 +56,6 @@ namespace Models.Enum
         FiveXFive,
         [Description("5x6")]
         FiveXSix,
+        H5_W4
     }
 }

@@ -8,6 +8,7 @@ namespace Models.Enum
         Default,
         Breakfast,
         Lunch,
-        Dinner
+        Dinner,
+        All
     }
 }

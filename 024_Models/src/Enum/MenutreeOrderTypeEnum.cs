@@ -11,6 +11,7 @@ namespace Models.Enum
         Delivery,
         DriveThru,
         BookingPickup,
-        BookingDelivery
+        BookingDelivery,
+        Courier, Pickup, Schedule
     }
 }

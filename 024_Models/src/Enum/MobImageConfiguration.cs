@@ -10,6 +10,7 @@ namespace Models.Enum
         /// </summary>
         MobileApps,
         Deliverect,
-        Welnetec
+        Welnetec,
+        Square
     }
 }

@@ -10,6 +10,7 @@ namespace Models.Enum
         General,
         CostInformation,
         Event,
-        Table
+        Table,
+        Critical, Highlight, Informational, Promotional
     }
 }

@@ -15,6 +15,7 @@ namespace Models.Enum
         Complated = 4,
         NotFound = 5,
         Arival = 6,
-        Cancelled = 7
+        Cancelled = 7,
+        Deferred, Hold
     }
 }

@@ -13,6 +13,7 @@ namespace Models.Enum
         Departured,
         Complated,
         NotFound,
-        Arival
+        Arival,
+        Delivered, Hold, OutForDelivery, Processing, ReadyForDelivery
     }
 }

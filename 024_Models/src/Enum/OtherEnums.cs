@@ -19,7 +19,8 @@ namespace Models.Enum
         /// </summary>
         W10H20,
         W15H28,
-        A4
+        A4,
+        LandscapeA4, PortraitA4, SizeByPixel, W4H8, W6H11
     }
 
     public enum ParameterType
@@ -45,6 +46,9 @@ namespace Models.Enum
         CreditCard,
         DebitCard,
         Cash,
+        AMEX, Awaiting, Balance, Card, CashCard, DELIVERY, Delivery, HouseAccount, Hps, InCash,
+        InvitationByCard, KNET, MSTR, Master, NAPAY, Network, OtherCard, Others, PAY, POSTransaction,
+        PrePaid, SAMSUNG_CARE, SPCash, SalesType1, VISA, VISA_MASTER
     }
 
     public enum PayStatusEnum
@@ -54,7 +58,9 @@ namespace Models.Enum
         /// </summary>
         Unpaid,
         Paid,
-        ParialPaid
+        ParialPaid,
+        A, ALL, All, AwaitPay, Credit, DELIVERY, Done, PaidByServiceProvider, PaidOnDelivery, Pending,
+        Success, T, TobePaid
     }
 
     public enum PaymentLocalSource
@@ -70,7 +76,8 @@ namespace Models.Enum
         /// Setting 4 explicitly skips 3, so notDefined becomes 5.
         /// </summary>
         EmployeeCommession = 4,
-        notDefined
+        notDefined,
+        GENERAL, ManualCredit, NONE0, NONE1, NONE2, NONE4, NONE5, OP, SalesCommission, Settle, Unknown
     }
 
     public enum PaymentMethodsEnum
@@ -107,13 +114,16 @@ namespace Models.Enum
         /// <summary>
         /// Qlub has no Language key, so no localized name is available for it.
         /// </summary>
-        Qlub
+        Qlub,
+        BankCard, CACH, CARD, Card, ELECTRONIC, HouseAccount, MASTERCARD, MEAndMPGS, Other1, POSTransaction,
+        PaymentLink, ROUND, TRANSFER, Tabby, TabbyCredit, TableCharge, TerminalCard, Unknown, VISA, gift
     }
 
     public enum PaymentMethodsReportType
     {
         PerReceipt,
-        Summary
+        Summary,
+        All, CashierByMethod, ID, None, SalesOnly, Total
     }
 
     public enum PeriodEnum
@@ -123,7 +133,8 @@ namespace Models.Enum
         /// </summary>
         TodayOnly,
         SpecificDate,
-        Permanently
+        Permanently,
+        DATE, EVER, TEMPORARY
     }
 
     public enum PosTypeEnum
@@ -143,7 +154,12 @@ namespace Models.Enum
         POPsWPlus_Waiter,
         POPsKiosk,
         POPsCloud,
-        POPsEnterprise
+        POPsEnterprise,
+        BILLIARD, COUNTER_SELF_REMOTE, CallCenter_Dashboard, Connect, CredimaxECR, Delivery, Device, DineIn,
+        EXPRESS_QSR_ME, Edfaly, Edge, Flip, FlipLite, FoodCourt, HUB, HubOrderingFileMaker, HubReceiver,
+        IntegratedKiosk, KOREANPOS, Kiosk, MobileCashier, MobileWaiter, MobileWaiterMini, POPs_ECR,
+        POPs_KIOSK_INTERFACE, POPs_RESTAURANT, POPs_RESTAURANT_PLUS, RESTAURANT, RESTAURANT_FASTFOOD,
+        RESTAURANT_IPAD, Restaurant, TouchMonitor
     }
 
     public enum PrintIntentEnum
@@ -154,13 +170,21 @@ namespace Models.Enum
         Sale, // as save when cashier click PAY button
         RePrintSale, // using reprint button from Shift or from Sale (Logout payment form to update data from Customer form is not use this)
         Refund,
-        Void
+        Void,
+        CopyInvoice, NormalInvoice, OriginalInvoice, Preview, SalesReturnCancellation, nonFiscalVoucher,
+        returnReceipt
     }
 
     public enum PrintModeEnum
     {
         ThermalPrinting,
-        DotMatrixPrinting
+        DotMatrixPrinting,
+        BROWSER, BUILT_IN, CrystalReports, DINING_CHECK, DRAFT, Delegate, Direct, DirectPrintApi, DorteRel,
+        Duplicate, Esc, FILE, FOOD_COURT, FormTemplate, GL422, Graphical, GridPrint, IMAGEPRINT, Laser,
+        ListToMemory, LocalPrint, Logo, Matrix, NONE, Network, NoPrint, NoUsePrinter, None, OnlyHTML,
+        OnlyScreen, PDF, POPsAPP, POSPrinter, PreviewOnly, Print, PrintModeScreen, PrintModeToPOS, PrintView,
+        SALES, SAVING, ServerOnly, System, Text, Textile, ToPrintPdf, WIFI, WINDOWS, Web, XPS, XPrinter,
+        XpertPrinter
     }
 
     public enum PrintSizeEnum
@@ -184,7 +208,13 @@ namespace Models.Enum
         CustomerOrder,
         Kitchen,
         BarcodeSlip,
-        Label
+        Label,
+        A, AccFile, AtFirstLine, Bill, BillA4, BillThermal, Both, CASHOUTREPORT, COUNTER, CashOut,
+        CashierPrinter, CashierReceipt, CheckPrinter, Curtain, Customer, Device, Email, FullPrinting,
+        HeadAndDocument, HotKey, Ixvotec, KDS, KDSPrinter, KOT, KSC, Kitchen1, LocalPrint, LocalPrinter,
+        Master, OrderH, OrderScreen, Ordinary, PDF, POS, PRINTER, Paper, PrintOrder, Printer, Printer1,
+        Printer2, Printer3, PrinterDriver, Prnter, R00, RP, Report, ReportPrint, Sale, SaleH, SalePrinter,
+        SalesReceipt, Slave, UnKnown, WEB
     }
 
     public enum PrintTypeEnum
@@ -196,7 +226,13 @@ namespace Models.Enum
         SALE,
         TIPADJUST,
         VOIDED,
-        REFUND
+        REFUND,
+        BILL, Bill, BillVoid, CARD, CUSTOMER, Cancel, CheckOriginal, CheckRefund, CheckVoid, Client, Credit,
+        CreditNoteForKitchen, CustomerCopy, EstimateBill, FINAL, FinalInvoice, InterimReceipt, Invoice,
+        NORMALWITHOUTTAX, None, Normal, Original, PREVIEW, PRINT, PRINT_FINAL, PrintReturn, PrintWithECR,
+        Pulldoorfirstpay, Pulldoorsecondpay, REBILL, RECEIPT, REPRINT, Receipt, ReceiptForRefund,
+        RevocationInvoice, SalesInvoice, Sales_Check, SettlePrint, SimporaryInvoice, VOID1, VOID1_1,
+        VatCreditNote, catTipAdjust, refounding, tendering
     }
 
     public enum PrinterTypeEnum
@@ -208,20 +244,23 @@ namespace Models.Enum
         CustomerPrinter = 1,
         KitchenPrinter = 2,
         LabelPrinter = 3,
-        AddressPrinter = 4
+        AddressPrinter = 4,
+        Bill, Sticker
     }
 
     public enum PromTypeEnum
     {
         SameItems,
-        SelectedItems
+        SelectedItems,
+        ProductPromotion, SetOfferPromotion
     }
 
     public enum PurchaseStatusEnum
     {
         New,
         Received,
-        Closed
+        Closed,
+        Posted, Waiting
     }
 
     public enum RecallProcessType
@@ -238,7 +277,9 @@ namespace Models.Enum
         Nothing,
         Image,
         Text,
-        JustPrintInPOS
+        JustPrintInPOS,
+        Archive, Bill, Bitmap, COPY, CompanyAllWithDetailAndAmount, CreditReceipt, Invoice, MULTI, Normal,
+        Object, Pos, Printing, RECEIPT, Receipt, Reprint, SINGLE, String, WithImageBase64, WithText
     }
 
     public enum SafeTransactionEnum
@@ -256,13 +297,16 @@ namespace Models.Enum
         Normal = 1,
         CancelledOnly = 2,
         RefundOnly = 3,
-        ChangePaymentMethodOnly = 4
+        ChangePaymentMethodOnly = 4,
+        CANCELLED, Closed, Confirmed, ONLYINVOICE, Open, PAID, PaymentsApplied, REFUNDED, Refund, Reopened,
+        VOIDED, Void, Voided
     }
 
     public enum SalesByHourType
     {
         SalesTotal,
-        GuestsTotal
+        GuestsTotal,
+        NOG, PersonCount, SaleCount, Total
     }
 
     public enum SelectedPeriodTabEnum
@@ -281,25 +325,29 @@ namespace Models.Enum
         NoAction,
         Automatically,
         SelectedArea,
-        Manually
+        Manually,
+        Cities_Blocks, None
     }
 
     public enum SenderTypeEnum
     {
         Email,
-        SMS
+        SMS,
+        CashierOut, Daily, Printing
     }
 
     public enum SettleType
     {
-        GiftCard
+        GiftCard,
+        Cash, FullPayment, Normal, Order, SETTLE_COMPLETE, Settle, Undefined
     }
 
     public enum SplitBillEnum
     {
         EvenSplit,
         SeatSplit,
-        ItemSplit
+        ItemSplit,
+        All, ByGuest, BySeat
     }
 
     public enum SubProcess
@@ -309,7 +357,8 @@ namespace Models.Enum
         /// </summary>
         NormalItem = 'X',
         Modifier = 'M',
-        ComboItem = 'S'
+        ComboItem = 'S',
+        AccountintegrationDaftra, SUBSALES, Time_Price_Table, miscProduct
     }
 
     public enum TableChargeType
@@ -326,7 +375,10 @@ namespace Models.Enum
         [Language("6637")]
         OrderAmountCharge,
         [Language("8200")]
-        PercentageCharge
+        PercentageCharge,
+        Constant_Amount, Disable, EachTime, FREE, FirstPerson, HAS_CHARGE, LastPerson, MenuChain, Minimum,
+        MinimumOrder, Minimum_Amount, NO_LESS_THAN, Nothing, OVERFLOW, PerHour, PerItem, PerMenu, PerPeriod,
+        PerPerson, TimeBased, Unit_Time
     }
 
     public enum TableJoin
@@ -336,7 +388,8 @@ namespace Models.Enum
 
     public enum TaxRecordEnum
     {
-        TaxItem, Group
+        TaxItem, Group,
+        DesignatedTax, FromTaxGroups, Main, TaxName
     }
 
     public enum TaxValuesFor
@@ -347,7 +400,8 @@ namespace Models.Enum
         [Language("5209")]Item,
         [Language("1376")]Surcharge,
         [Language("1517")]DeleveryCharge,
-        [Language("6631")]TableCharge
+        [Language("6631")]TableCharge,
+        DefaultValues, E_Invoicing_DeliveryCharge, E_Invoicing_ServiceCharge, E_Invoicing_TableCharge, Sales
     }
 
     public enum UsageStatusEnum
@@ -358,12 +412,14 @@ namespace Models.Enum
         NotUsed = 0,
         Used = 1,
         InProcess = 2,
-        Disabled = 3
+        Disabled = 3,
+        Expired, Pending
     }
 
     public enum VerificationFor
     {
-        PointPayment
+        PointPayment,
+        VoucherRedemption
     }
 
     public enum VoucherStatusEnum

@@ -38,6 +38,11 @@ namespace Models.Enum
         /// The values are implicit, so new sources belong at the end to keep stored numbers.
         /// </summary>
         [Description("WhatsApp")]
-        FromWhatsApp
+        FromWhatsApp,
+        AT, Aggregator, B2BCustomerOrdering, CHANNEL, CallCenter, CallClient, CallServer, Callcenter,
+        Catering, CloudApi, Counter, Deliveroo, Delivery, DiningTable, EMPTY, LOCAL, MIDDLE, MenuApp,
+        MetaWhatsapp, Mobile_Web, MyPOPsCustomerOrdering, MyPOPsTablet, NONE, None, Online, POP,
+        POPsOrderNow, POPsWeb, POPsWelnetec, POS, POSOrder, POSRES, PopsApp, PopsRestaurantPlus, PopsWPlus,
+        Pos, Store, TABLET, TOUCH, Talabat, Terminal, TootCart, UberEats, WEB, Waiter
     }
 }

@@ -5,6 +5,7 @@ namespace Models.Enum
         /// <summary>
         /// NoTax is 0, so an unset type means no tax.
         /// </summary>
-        NoTax, Tax, TaxIncluded, TaxExempted
+        NoTax, Tax, TaxIncluded, TaxExempted,
+        Cancel, EXEMPTION, Excluded, None, ServiceChargeTax, Taxable
     }
 }

@@ -10,6 +10,7 @@ namespace Models.Fenravan
         Delivery = 2,
         DriveThru = 3,
         BookingPickup = 4,
-        BookingDelivery = 5
+        BookingDelivery = 5,
+        Pickup, Schedule, ZALMAT_DELIVERY
     }
 }

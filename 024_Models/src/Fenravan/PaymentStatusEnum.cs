@@ -11,6 +11,7 @@ namespace Models.Fenravan
         Unpaid = 3,
         OnPickUp = 4,
         OnDelivery = 5,
-        PaymentTechnicalError = 6
+        PaymentTechnicalError = 6,
+        Strip
     }
 }

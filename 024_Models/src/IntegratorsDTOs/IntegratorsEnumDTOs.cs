@@ -5,7 +5,8 @@ namespace Models.IntegratorsDTOs
         /// <summary>
         /// Mirrors TaxValuesFor member by member, without the Language keys.
         /// </summary>
-        Item, Surcharge, DeleveryCharge, TableCharge
+        Item, Surcharge, DeleveryCharge, TableCharge,
+        Delivery, ServiceCharge, Total
     }
 
     public enum MenuLanguageTypeEnum
@@ -38,6 +39,7 @@ namespace Models.IntegratorsDTOs
         /// <summary>
         /// Adjust is 0 and is the default.
         /// </summary>
-        Adjust, Dispose
+        Adjust, Dispose,
+        Added, Substracted
     }
 }

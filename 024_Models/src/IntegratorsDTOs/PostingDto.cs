@@ -305,7 +305,7 @@ namespace Models.IntegratorsDTOs
 
         public string CouponID { get; set; }
         public string CancelReason { get; set; }
-        public List<TaxValuesDTO> TaxValues { get; set; }
+        public List<TaxValues> TaxValues { get; set; }
         public int? TaxId { get; set; }
         public Models.Enum.TaxRecordEnum? TaxType { get; set; }
         public ItemPromotion Promotion { get; set; }

@@ -157,11 +157,11 @@ namespace Models.IntegratorsDTOs
         public double GrossSales;
         public string CouponCheckNo;
         public double TaxAmount;
-        public System.Collections.Generic.List<TaxValuesDTO> SurchargeTaxes;
-        public System.Collections.Generic.List<TaxValuesDTO> DeliveryChargeTaxes;
-        public System.Collections.Generic.List<TaxValuesDTO> TableChargeTaxes;
-        public System.Collections.Generic.List<TaxValuesDTO> GroupedByTaxes;
-        public System.Collections.Generic.List<TaxValuesDTO> OrderHTaxes;
+        public System.Collections.Generic.List<TaxValues> SurchargeTaxes;
+        public System.Collections.Generic.List<TaxValues> DeliveryChargeTaxes;
+        public System.Collections.Generic.List<TaxValues> TableChargeTaxes;
+        public System.Collections.Generic.List<TaxValues> GroupedByTaxes;
+        public System.Collections.Generic.List<TaxValues> OrderHTaxes;
         // Course Setup On Floor Variables ########################################################################################################
         public bool IsActiveCourseOnFloor;
 

@@ -7,6 +7,7 @@ namespace Models.KitchenMemo
     {
         None = 0,
         Modifier = 1,
-        SubMenu = 2
+        SubMenu = 2,
+        ADD, Combo
     }
 }

@@ -6,7 +6,8 @@ namespace POPs
     public enum BILLPRINTOPT
     {
         PRINTEACH,
-        PRINTFINAL
+        PRINTFINAL,
+        AUTOPRINT, EJOURNAL, HOTKITCHEN, NORMAL, PAPERJOURNAL, POPUP, PRINT, PRINT_AFTER_SETTLE
     }
 
     /// <summary>

@@ -11,6 +11,8 @@ namespace POPs
         Departured = 3,
         Complated = 4,
         NotFound = 5,
-        Arival = 6
+        Arival = 6,
+        Accepted_Canceling, Approved_Cancellation, Delivering, PickUp, Preparing, Waiting_Approve,
+        Waiting_Cancel_Acceptation
     }
 }

@@ -6,7 +6,6 @@ namespace Interop.PeachwServer
 	/// The interop type is matched by this GUID and name, so neither may change. The member values
 	/// must keep the COM numbering.
 	/// </summary>
-	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEDateFilterOperation")]
 	public enum PeachwIEDateFilterOperation
 	{
 		peachwIEDateFilterOperationAll = 0,

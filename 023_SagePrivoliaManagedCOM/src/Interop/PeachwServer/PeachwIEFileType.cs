@@ -5,7 +5,6 @@ namespace Interop.PeachwServer
 	/// <summary>
 	/// The interop type is matched by this GUID and name, so neither may change.
 	/// </summary>
-	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEFileType")]
 	public enum PeachwIEFileType
 	{
 		peachwIEFileTypeCSV = 0,

@@ -5,7 +5,6 @@ namespace Interop.PeachwServer
 	/// <summary>
 	/// The member values must stay as numbered, since they are passed through COM as integers.
 	/// </summary>
-	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEFilterOperation")]
 	public enum PeachwIEFilterOperation
 	{
 		peachwIEFilterOperationRange = 0,

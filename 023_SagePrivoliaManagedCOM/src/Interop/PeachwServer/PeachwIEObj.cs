@@ -6,7 +6,6 @@ namespace Interop.PeachwServer
 	/// The numbers identify import and export objects across COM, so members must not be renumbered
 	/// or reordered.
 	/// </summary>
-	[TypeIdentifier("27C30C2C-9788-4017-9031-E8BA1FA0E753", "Interop.PeachwServer.PeachwIEObj")]
 	public enum PeachwIEObj
 	{
 		peachwIEObjVendorList = 0,

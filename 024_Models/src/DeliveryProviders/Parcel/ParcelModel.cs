@@ -1,6 +1,4 @@
 using System;
-using Models.Entity;
-using Models.Entity.Order;
 using Newtonsoft.Json;
 using static Models.DeliveryProviders.Parcel.ParcelTrackOrdersResponse;
 using Models.Enum;

@@ -9,6 +9,7 @@ namespace Models.Fenravan.Enum
         Confirmed,
         Rejected,
         Cancelled,
-        CheckedIn
+        CheckedIn,
+        Fail, NoShow
     }
 }

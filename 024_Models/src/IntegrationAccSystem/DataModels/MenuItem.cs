@@ -32,6 +32,8 @@ namespace Models.IntegrationAccSystem.DataModels
 			Receipe,
 			InventoryItem,
 			ModifierItem,
+			Inventory, LinkedMenu, MadifierItem, Menu, MenuItem, Retail, Service, Standard, StandardItem,
+			StandardItemSubItem, StockItem
 		}
 	}
 }

@@ -14,6 +14,11 @@ namespace Models.IntegrationAccSystem.Enum
         [Language("6828")]Working,
         [Language("7830")]ReadyToSync,
         [Language("7829")]AlreadyExists,
-        [Language("7831")]InvNotFound
+        [Language("7831")]InvNotFound,
+        CloudOnlySyncSucceed, Discarded, DueToRetryInvoice, FAILED, Failed, INVALID, Ignored, InProgress,
+        Inserted, InvalidAccountingIntegrationConfigured, InvoiceAlreadyExist, InvoiceAlreadyExists, N, NA,
+        NOT_FOUND, NOT_SAVED, NoAccountingIntegrationConfigured, NotFoundInAccountingSystem, NotInserted,
+        PROCESSING, RUN, Running, SAVED, SENT, SUCCEEDED, SentSucceed, Success, Successed, Transmitted, WIP,
+        Waiting, Y
     }
 }

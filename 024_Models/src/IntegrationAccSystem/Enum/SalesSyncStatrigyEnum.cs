@@ -6,6 +6,7 @@ namespace Models.IntegrationAccSystem.Enum
         /// Invoice is 0 and syncs each sale; Summery syncs shift summaries.
         /// </summary>
         Invoice,
-        Summery
+        Summery,
+        InvoiceEventStatrigy, SummeryEventStatrigy, SummeryJernal
     }
 }

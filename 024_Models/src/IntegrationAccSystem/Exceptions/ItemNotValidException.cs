@@ -15,7 +15,8 @@ namespace Models.IntegrationAccSystem.Exceptions
         public enum NotValidType
         {
             NameInvalid,
-            Unknown
+            Unknown,
+            DuplicateName, NAME
         }
     }
 }

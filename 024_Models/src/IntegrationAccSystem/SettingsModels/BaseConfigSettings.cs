@@ -1,4 +1,3 @@
-using Models.EntityDataModels;
 using Models.Interface;
 using System;
 using System.Collections.Generic;
@@ -55,7 +54,10 @@ namespace Models.IntegrationAccSystem.SettingsModels
                 Create = 0,
                 Void = 1,
                 Refund = 2,
-                ChangePaymentMethod = 4
+                ChangePaymentMethod = 4,
+                CCVoid = 8, CashRefund = 16, ChangePaymentType = 32, Close = 64, GiftCardLoad = 128,
+                InvoiceIsReopened = 256, None = 512, OnReturnInvoice = 1024, OnVoidInvoice = 2048,
+                PaymentsPosted = 4096, ReturnOrVoid = 8192, Voiding = 16384
             }
 
             public bool DoInsertInvoice { get; set; } = true;
@@ -193,7 +195,8 @@ namespace Models.IntegrationAccSystem.SettingsModels
                 AfterCashierin = 2,
                 AtBusinessHour = 3,
                 AtPOPsShutdown = 4,
-                AfterEachInvoice = 5
+                AfterEachInvoice = 5,
+                CASHOUT, EOD, EndDay, Invoice, Manual, OrderUpdate
             }
 
             /// <summary>

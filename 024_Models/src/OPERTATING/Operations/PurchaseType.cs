@@ -14,6 +14,7 @@ namespace Models.OPERTATING.Operations
         MainOfficeTransfer = 90,
         TransferToAnotherBranch = 91,
         TransferFromAnotherBranch = 92,
-        PurchaseReturn = 24
+        PurchaseReturn = 24,
+        AdjustmentMinus, AdjustmentPlus, InventoryInput, InventoryOutput, Order, OutOfStockInit, Receiving
     }
 }

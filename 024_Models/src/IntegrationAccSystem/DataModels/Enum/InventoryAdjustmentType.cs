@@ -15,6 +15,7 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         /// <summary>
         /// Adjust Inventory count and value
         /// </summary>
-        QauntityAndAmount
+        QauntityAndAmount,
+        Valuation
     }
 }

@@ -17,6 +17,8 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         /// <summary>
         /// RoundOff is used only for POPsAccountant.
         /// </summary>
-        RoundOff, //used for POPsAccountant
+        RoundOff, //used for POPsAccountant,
+        DeliveryPerItem, DiscountOnAmount, DiscountPerItem, GratuityPerItem, Item, SurchargePerItem,
+        TableChargePerItem, TaxLine
     }
 }

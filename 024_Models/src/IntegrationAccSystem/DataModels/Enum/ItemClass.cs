@@ -28,6 +28,7 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         Inventory_Part,
         Non_Inventory_Part,
         Inventory_Assembly,
+        Inventory
     }
 
     /// <summary>
@@ -52,5 +53,6 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         Service,
         Inventory_Goods,
         Inventory_Service,
+        Inventory_Items, Inventory_Services, InvoiceItem, Invoice_Service
     }
 }

@@ -12,7 +12,7 @@ namespace Models.IntegrationAccSystem.DataModels.Other
         /// <summary>
         /// No initial value, so this stays null until set.
         /// </summary>
-        public Enum[] InventoryItemClasses { get; set; }
+        public System.Enum[] InventoryItemClasses { get; set; }
         
         public List<Entry> Taxes { get; set; }=new List<Entry>();
         

@@ -7,6 +7,7 @@ namespace Models.IntegrationAccSystem.DataModels.Daftra.Enums
         /// </summary>
         Product = 1,
         Service = 2,
-        Bundle = 3
+        Bundle = 3,
+        Item
     }
 }

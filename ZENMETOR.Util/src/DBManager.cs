@@ -1,0 +1,50 @@
+using System.Data;
+
+namespace ZENMETOR.Util
+{
+    /// <summary>
+    /// A named access to the database through clsDBProcess, registered in cGlobal (COMMON, ORDER,
+    /// TENDER, ...). ID, DBName and PW are the login the connection uses.
+    /// </summary>
+    public class DBManager
+    {
+        public string Name { get; }
+        /// <summary>When true, ExecuteQuery runs each statement in a transaction.</summary>
+        public bool UseTransaction { get; }
+
+        public DBManager() : this("COMMON", true)
+        {
+        }
+
+        public DBManager(string name, bool useTransaction)
+        {
+            Name = name;
+            UseTransaction = useTransaction;
+        }
+
+        public string ID => clsDBProcess.username;
+        public string PW => clsDBProcess.password;
+        public string DBName => clsDBProcess.dbName;
+
+        /// <summary>The first cell of sql, "" when there is none.</summary>
+        public string SelectQuery(string sql)
+        {
+            return clsDBProcess.DBSelect(sql);
+        }
+
+        public bool SelectQuery(string sql, DataTable dt)
+        {
+            return clsDBProcess.DBSelect(sql, dt) == 0;
+        }
+
+        public bool SelectQuery(string sql, DataSet ds)
+        {
+            return clsDBProcess.DBSelect(sql, ds) == 0;
+        }
+
+        public bool ExecuteQuery(string sql)
+        {
+            return clsDBProcess.DBExec(sql, UseTransaction) == 0;
+        }
+    }
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace ZENMETOR.Util
+{
+    /// <summary>
+    /// The suite's shared helpers: value conversions, the POSGLOBAL.ini and POPs_DB.dat settings,
+    /// the log files and a few process helpers.
+    /// </summary>
+    public static partial class clsUtil
+    {
+        /// <summary>Folder of the running program; POSGLOBAL.ini and POPs_DB.dat sit here.</summary>
+        public static string m_path = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>Folder of the log files.</summary>
+        public static string m_logpath = Path.Combine(m_path, "Log");
+
+        #region conversions
+        private static string Clean(object value)
+        {
+            if (value == null || value is DBNull)
+                return "";
+            return Convert.ToString(value, CultureInfo.InvariantCulture).Trim().Replace(",", "");
+        }
+
+        /// <summary>
+        /// A number from a cell or a text; empty or unreadable text is 0. Thousands commas are
+        /// dropped. With bround the value is rounded to the price precision (clsRound).
+        /// </summary>
+        public static double str2float(object value, bool bround = true)
+        {
+            double.TryParse(Clean(value), NumberStyles.Float, CultureInfo.InvariantCulture, out double result);
+            return bround ? clsRound(result) : result;
+        }
+
+        public static double? str2Nullablefloat(string value)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+                return null;
+            return str2float(value, false);
+        }
+
+        public static decimal str2decimal(object value)
+        {
+            decimal.TryParse(Clean(value), NumberStyles.Float, CultureInfo.InvariantCulture, out decimal result);
+            return result;
+        }
+
+        /// <summary>An integer from a cell or a text; a fraction is cut off; unreadable text is 0.</summary>
+        public static int str2int32(object value)
+        {
+            string s = Clean(value);
+            if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int result))
+                return result;
+            if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)
+                && d >= int.MinValue && d <= int.MaxValue)
+                return (int)Math.Truncate(d);
+            return 0;
+        }
+
+        public static int str2int(object value)
+        {
+            return str2int32(value);
+        }
+
+        public static int str2percentage(string value)
+        {
+            return str2int32((value ?? "").Replace("%", ""));
+        }
+
+        /// <summary>A quantity, rounded to the quantity precision (BAS_D FM110 field 3).</summary>
+        public static double str2qty(object value)
+        {
+            return Math.Round(str2float(value, false), clsConfig.GetPrecision("110"), MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>"1", "Y", "YES", "TRUE" (any case) are true; anything else is false.</summary>
+        public static bool str2Bool(object value)
+        {
+            switch (Clean(value).ToUpperInvariant())
+            {
+                case "1":
+                case "Y":
+                case "YES":
+                case "TRUE":
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        private static readonly string[] DateFormats =
+        {
+            "yyyyMMdd", "yyyyMMddHHmmss", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.fff",
+            "yyyy-MM-ddTHH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss"
+        };
+
+        /// <summary>
+        /// A date from a cell or a text: the suite's own forms (yyyyMMdd business dates, SQL
+        /// dates) first, then the current culture; unreadable text is DateTime.MinValue.
+        /// </summary>
+        public static DateTime str2datetime(object value)
+        {
+            if (value is DateTime dt)
+                return dt;
+            string s = value == null || value is DBNull ? "" : value.ToString().Trim();
+            if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result)
+                || DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out result)
+                || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out result))
+                return result;
+            return DateTime.MinValue;
+        }
+
+        public static DateTime str2dt(string value)
+        {
+            return str2datetime(value);
+        }
+
+        /// <summary>The date of the text written in the given format.</summary>
+        public static string str2dt(string value, string format)
+        {
+            DateTime dt = str2datetime(value);
+            return dt == DateTime.MinValue ? "" : dt.ToString(format);
+        }
+
+        /// <summary>A business date yyyyMMdd as a short date text.</summary>
+        public static string hdatestr2dtstr(string hdate)
+        {
+            DateTime dt = str2datetime(hdate);
+            return dt == DateTime.MinValue ? "" : dt.ToShortDateString();
+        }
+
+        /// <summary>A date text as a business date yyyyMMdd.</summary>
+        public static string dtstr2hdatestr(string date)
+        {
+            DateTime dt = str2datetime(date);
+            return dt == DateTime.MinValue ? "" : dt.ToString("yyyyMMdd");
+        }
+
+        /// <summary>The date as SQL Server reads it, with or without the time.</summary>
+        public static string ToSQLDatetime(DateTime date, bool withTime = true)
+        {
+            return date.ToString(withTime ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        public static string ToSQLDatetime(DateTime? date, bool withTime = true)
+        {
+            return ToSQLDatetime(date ?? DateTime.MinValue, withTime);
+        }
+
+        /// <summary>Rounds half away from zero to the price precision (BAS_D FM101 field 3).</summary>
+        public static double clsRound(double value)
+        {
+            return Math.Round(value, clsConfig.GetPrecision("101"), MidpointRounding.AwayFromZero);
+        }
+
+        public static decimal clsRound(decimal value)
+        {
+            return Math.Round(value, clsConfig.GetPrecision("101"), MidpointRounding.AwayFromZero);
+        }
+
+        public static double clsRound(object value)
+        {
+            return clsRound(str2float(value, false));
+        }
+
+        /// <summary>The width of a text on a receipt: its length in the system's ANSI bytes.</summary>
+        public static int GetByteLen(string value)
+        {
+            return Encoding.Default.GetByteCount(value ?? "");
+        }
+
+        /// <summary>The price format, e.g. "#,##0.00" for two decimals.</summary>
+        public static string GetPriceFormat()
+        {
+            string format = "";
+            clsConfig.getformat("101", ref format);
+            return format;
+        }
+
+        public static string RemoveComma(string value)
+        {
+            return (value ?? "").Replace(",", "");
+        }
+
+        public static bool IsNullOrEmpty(string value)
+        {
+            return string.IsNullOrEmpty(value?.Trim());
+        }
+
+        public static string IsNullToString(object value)
+        {
+            return value == null || value is DBNull ? "" : value.ToString();
+        }
+
+        public static double IsNullToDouble(object value)
+        {
+            return str2float(value, false);
+        }
+
+        /// <summary>Doubles single quotes for a value put inside a SQL literal.</summary>
+        public static string dbescape(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>The last four digits of a card number.</summary>
+        public static string creditlast4digit(string cardno)
+        {
+            cardno = (cardno ?? "").Trim();
+            return cardno.Length <= 4 ? cardno : cardno.Substring(cardno.Length - 4);
+        }
+        #endregion
+    }
+}

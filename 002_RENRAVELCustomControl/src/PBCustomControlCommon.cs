@@ -66,42 +66,16 @@ namespace RENRAVEL.CustomControl
         /// </summary>
         public static StringFormat GetStringFormat(ContentAlignment alignment)
         {
+            // ContentAlignment is one bit per cell: 0x001-0x004 the top row, 0x010-0x040 the
+            // middle row, 0x100-0x400 the bottom row; 0x111 is the left column, 0x222 the centre.
+            int value = (int)alignment;
             StringFormat format = new StringFormat();
-            switch (alignment)
-            {
-                case ContentAlignment.TopLeft:
-                case ContentAlignment.TopCenter:
-                case ContentAlignment.TopRight:
-                    format.LineAlignment = StringAlignment.Near;
-                    break;
-                case ContentAlignment.MiddleLeft:
-                case ContentAlignment.MiddleCenter:
-                case ContentAlignment.MiddleRight:
-                    format.LineAlignment = StringAlignment.Center;
-                    break;
-                default:
-                    format.LineAlignment = StringAlignment.Far;
-                    break;
-            }
-            switch (alignment)
-            {
-                case ContentAlignment.TopLeft:
-                case ContentAlignment.MiddleLeft:
-                case ContentAlignment.BottomLeft:
-                    format.Alignment = StringAlignment.Near;
-                    break;
-                case ContentAlignment.TopCenter:
-                case ContentAlignment.MiddleCenter:
-                case ContentAlignment.BottomCenter:
-                    format.Alignment = StringAlignment.Center;
-                    break;
-                default:
-                    format.Alignment = StringAlignment.Far;
-                    break;
-            }
+            format.LineAlignment = value < 0x10 ? StringAlignment.Near : value < 0x100 ? StringAlignment.Center : StringAlignment.Far;
+            format.Alignment = (value & 0x111) != 0 ? StringAlignment.Near : (value & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Far;
             return format;
         }
-            /// <summary>
+
+        /// <summary>
         /// Fills the client area as a rounded shape with a vertical fade from the colour lightened
         /// by gradientValue down to the colour itself, and outlines it in the colour. Right and
         /// bottom are pulled in by one pixel so the outline stays inside the control.

@@ -13,6 +13,8 @@ using Google.Apis.Upload;
 using System.Threading.Tasks;
 using static GoogleDriveAPI.Helpers.Gtools;
 using static GoogleDriveAPI.Helpers.Utils;
+using DownloadProgress = GoogleDriveAPI.Models.DownloadProgress;
+using UploadProgress = GoogleDriveAPI.Models.UploadProgress;
 
 namespace GoogleDriveAPI
 {

@@ -37,3 +37,11 @@ namespace PrintXP.POSPrinter
             FONT1 = PrintFont.FONT1, CENTER = PrintFormat.CENTER, NEAR = PrintFormat.NEAR;
     }
 }
+
+namespace PrintXP.POSPrinter
+{
+    /// <summary>Print types callers hand DotMatrixPrint.PrintDocument.</summary>
+    public enum PrintXPModule { SALE }
+
+    public enum DotMatrixPrinterType { Epson }
+}

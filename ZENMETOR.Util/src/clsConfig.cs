@@ -217,11 +217,30 @@ namespace ZENMETOR.Util
             return digits == "" || precision < 0 || precision > 15 ? 2 : precision;
         }
 
-        /// <summary>The .NET number format of format code (e.g. "101" prices, "110" amounts): "#,##0.00" for two decimals.</summary>
+        /// <summary>
+        /// The .NET number format of format code (e.g. "101" prices, "110" amounts): BAS_D FM + code
+        /// FILED1 ("#,##0.00"), or one made from its decimals.
+        /// </summary>
         public static void getformat(string code, ref string format)
         {
-            int precision = GetPrecision(code);
-            format = precision == 0 ? "#,##0" : "#,##0." + new string('0', precision);
+            format = codevals("FM", code, 1);
+            if (format == "")
+            {
+                int precision = GetPrecision(code);
+                format = precision == 0 ? "#,##0" : "#,##0." + new string('0', precision);
+            }
+        }
+
+        /// <summary>The format, its size (FILED4), decimals (FILED3) and FILED2 of format code; 0 when it is set, -1 when not.</summary>
+        public static int getformat(string code, ref string format, ref int size, ref int decpoint, ref string text)
+        {
+            if (BasRow("FM", code) == null)
+                return -1;
+            getformat(code, ref format);
+            size = clsUtil.str2int32(codevals("FM", code, 4));
+            decpoint = GetPrecision(code);
+            text = codevals("FM", code, 2);
+            return 0;
         }
 
         public static void getformat(formattype type, out string format)
@@ -230,16 +249,22 @@ namespace ZENMETOR.Util
             getformat("101", ref format);
         }
 
+        /// <summary>How halves round: away from zero when half rounding is set (BAS_D FM101 FILED5), else to even.</summary>
+        public static MidpointRounding GetMidpointRounding()
+        {
+            return codevals("FM", "101", 5) == "1" ? MidpointRounding.AwayFromZero : MidpointRounding.ToEven;
+        }
+
         /// <summary>The value rounded to the decimals of format code.</summary>
         public static double clacformatapply(string code, double value)
         {
-            return Math.Round(value, GetPrecision(code), MidpointRounding.AwayFromZero);
+            return Math.Round(value, GetPrecision(code), GetMidpointRounding());
         }
 
         /// <summary>The value rounded to the price decimals.</summary>
         public static double clacformatapply_price(string code, double value)
         {
-            return Math.Round(value, GetPrecision("101"), MidpointRounding.AwayFromZero);
+            return Math.Round(value, GetPrecision("101"), GetMidpointRounding());
         }
 
         /// <summary>The BAS_D UN code (e.g. "UN101") of a unit name.</summary>

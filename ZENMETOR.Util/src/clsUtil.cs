@@ -69,10 +69,10 @@ namespace ZENMETOR.Util
             return str2int32((value ?? "").Replace("%", ""));
         }
 
-        /// <summary>A quantity, rounded to the quantity precision (BAS_D FM110 field 3).</summary>
+        /// <summary>A quantity, rounded to the quantity precision (BAS_D FM102 field 3).</summary>
         public static double str2qty(object value)
         {
-            return Math.Round(str2float(value, false), clsConfig.GetPrecision("110"), MidpointRounding.AwayFromZero);
+            return Math.Round(str2float(value, false), clsConfig.GetPrecision("102"), clsConfig.GetMidpointRounding());
         }
 
         /// <summary>"1", "Y", "YES", "TRUE" (any case) are true; anything else is false.</summary>
@@ -149,15 +149,15 @@ namespace ZENMETOR.Util
             return ToSQLDatetime(date ?? DateTime.MinValue, withTime);
         }
 
-        /// <summary>Rounds half away from zero to the price precision (BAS_D FM101 field 3).</summary>
+        /// <summary>Rounds to the price precision (BAS_D FM101 field 3) the way FM101 sets for halves.</summary>
         public static double clsRound(double value)
         {
-            return Math.Round(value, clsConfig.GetPrecision("101"), MidpointRounding.AwayFromZero);
+            return Math.Round(value, clsConfig.GetPrecision("101"), clsConfig.GetMidpointRounding());
         }
 
         public static decimal clsRound(decimal value)
         {
-            return Math.Round(value, clsConfig.GetPrecision("101"), MidpointRounding.AwayFromZero);
+            return Math.Round(value, clsConfig.GetPrecision("101"), clsConfig.GetMidpointRounding());
         }
 
         public static double clsRound(object value)

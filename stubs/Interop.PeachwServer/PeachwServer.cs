@@ -2,7 +2,8 @@
 // runs only inside that Windows program. It keeps a company as a folder: Import takes the file it
 // is given into the company, and Export writes the company's records of that kind to the file name
 // that was set. XML records are kept whole, in the PAW_* layout the importing code writes and its
-// readers parse; CSV rows are kept as lines. Field lists are taken but not applied: every stored
+// readers parse; CSV columns are kept by the field numbers of the import field list and exported by
+// those of the export field list. XML field lists are taken but not applied: every stored
 // field is exported. Any COM user and password are accepted, and no company uses passwords.
 using System;
 using System.Collections.Generic;
@@ -160,9 +161,13 @@ namespace Interop.PeachwServer
         {
             if (_fileType == PeachwIEFileType.peachwIEFileTypeCSV)
             {
-                List<string> lines = File.Exists(_store + ".csv") ? File.ReadAllLines(_store + ".csv").ToList() : new List<string>();
+                // One column per field of the list, in its order.
+                List<string> lines = new List<string>();
                 if (_includeHeaders)
-                    lines.Insert(0, string.Join(",", _fields.Select(f => "Field" + f)));
+                    lines.Add(string.Join(",", _fields.Select(f => "Field" + f)));
+                if (File.Exists(_store + ".csv.xml"))
+                    foreach (XElement row in XDocument.Load(_store + ".csv.xml").Root.Elements())
+                        lines.Add(string.Join(",", _fields.Select(f => Csv.Quote((string)row.Elements("F").FirstOrDefault(c => (int)c.Attribute("n") == f) ?? ""))));
                 File.WriteAllLines(_fileName, lines);
                 return;
             }
@@ -184,6 +189,11 @@ namespace Interop.PeachwServer
                         record.Remove();
                 }
             }
+            // A customer has twenty ship-to slots, and the export lists every one.
+            if (_kind == PeachwIEObj.peachwIEObjCustomerList)
+                foreach (XElement shipTos in root.Elements().Select(r => r.Element("ShipToAddresses")).Where(e => e != null))
+                    while (shipTos.Elements("ShipToAddress").Count() < 20)
+                        shipTos.Add(new XElement("ShipToAddress", new[] { "Line1", "Line2", "City", "State", "Zip", "Country" }.Select(n => new XElement(n, ""))));
             new XDocument(root).Save(_fileName);
         }
     }
@@ -191,6 +201,7 @@ namespace Interop.PeachwServer
     internal class Importer : Import
     {
         private readonly string _store;
+        private readonly List<int> _fields = new List<int>();
         private string _fileName;
         private PeachwIEFileType _fileType = PeachwIEFileType.peachwIEFileTypeCSV;
         private bool _includesHeaders;
@@ -200,8 +211,8 @@ namespace Interop.PeachwServer
             _store = store;
         }
 
-        public void AddToImportFieldList(int field) { }
-        public void ClearImportFieldList() { }
+        public void AddToImportFieldList(int field) { _fields.Add(field); }
+        public void ClearImportFieldList() { _fields.Clear(); }
         public void SetFilename(string fileName) { _fileName = fileName; }
         public void SetFileType(PeachwIEFileType fileType) { _fileType = fileType; }
         public void SetFileIncludesHeadersFlag(int includesHeaders) { _includesHeaders = includesHeaders != 0; }
@@ -210,7 +221,14 @@ namespace Interop.PeachwServer
         {
             if (_fileType == PeachwIEFileType.peachwIEFileTypeCSV)
             {
-                File.AppendAllLines(_store + ".csv", File.ReadAllLines(_fileName).Skip(_includesHeaders ? 1 : 0));
+                // Each column goes to the field at its place in the field list; rows are added.
+                XDocument rows = File.Exists(_store + ".csv.xml") ? XDocument.Load(_store + ".csv.xml") : new XDocument(new XElement("Rows"));
+                foreach (string line in File.ReadAllLines(_fileName).Skip(_includesHeaders ? 1 : 0).Where(l => l.Length > 0))
+                {
+                    List<string> cells = Csv.Split(line);
+                    rows.Root.Add(new XElement("Row", _fields.Take(cells.Count).Select((f, i) => new XElement("F", new XAttribute("n", f), cells[i]))));
+                }
+                rows.Save(_store + ".csv.xml");
                 return;
             }
 
@@ -228,6 +246,32 @@ namespace Interop.PeachwServer
                     company.Root.Add(record);
             }
             company.Save(_store + ".xml");
+        }
+    }
+
+    internal static class Csv
+    {
+        // Cells holding a comma or a double quote are quoted, with the quotes doubled.
+        public static string Quote(string value)
+        {
+            return value.IndexOfAny(new[] { ',', '"' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
+        public static List<string> Split(string line)
+        {
+            var cells = new List<string>();
+            var cell = new System.Text.StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (quoted && c == '"' && i + 1 < line.Length && line[i + 1] == '"') { cell.Append('"'); i++; }
+                else if (c == '"') quoted = !quoted;
+                else if (c == ',' && !quoted) { cells.Add(cell.ToString()); cell.Clear(); }
+                else cell.Append(c);
+            }
+            cells.Add(cell.ToString());
+            return cells;
         }
     }
 }

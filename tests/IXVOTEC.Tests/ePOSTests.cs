@@ -57,16 +57,6 @@ namespace IXVOTEC.Tests
             return pos;
         }
 
-        private byte[] ReadFrame()
-        {
-            var head = new[] { (byte)terminal.ReadByte(), (byte)terminal.ReadByte(), (byte)terminal.ReadByte() };
-            var frame = new List<byte>(head);
-            int rest = head[1] * 256 + head[2] + 2;
-            for (int i = 0; i < rest; i++)
-                frame.Add((byte)terminal.ReadByte());
-            return frame.ToArray();
-        }
-
         private static byte Lrc(IEnumerable<byte> data) => data.Aggregate((byte)0, (a, b) => (byte)(a ^ b));
 
         private static byte[] Frame(byte[] data)

@@ -97,7 +97,7 @@ namespace PrintXP.Tests
             Assert.Contains("\u001D!\u0022\u001BE\u0001", text);                    // BOLD5: 3x3, bold
             Assert.Contains("Corner Cafe\n", text);
             Assert.Contains("\u001Ba\u0000\u001BM\u0000\u001D!\u0000\u001BE\u0000", text);  // NEAR, FONT1
-            Assert.Contains("\nBurger" + new string(' ', 48 - 6 - 5) + "12.50\n", text);
+            Assert.Contains("\u0000Burger" + new string(' ', 48 - 6 - 5) + "12.50\n", text);
             Assert.Contains("\nFries" + new string(' ', 19) + "2".PadLeft(12) + "6.00".PadLeft(12) + "\n", text);
             Assert.Contains("\n" + new string('-', 48) + "\n", text);
             Assert.Contains("\u001DkE\u0008" + "20261214", text);
@@ -168,8 +168,8 @@ namespace PrintXP.Tests
             }, 1));
             string text = Latin1.GetString(job);
 
-            Assert.Contains("\u0000Qty  Tea" + new string(' ', 17) + "3.00".PadLeft(21) + "\n", text);
-            Assert.Contains("\n1    Coffee" + new string(' ', 14) + "4.50".PadLeft(21) + "\n", text);
+            Assert.Contains("\u0000Qty  Tea" + new string(' ', 18) + "3.00".PadLeft(21) + "\n", text);
+            Assert.Contains("\n1    Coffee" + new string(' ', 15) + "4.50".PadLeft(21) + "\n", text);
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace RENRAVEL.CustomControl.ETC
             popup.AutoClose = autoClose;
         }
 
-        public void ShowDropDown()
+        private void ShowDropDown()
         {
             if (host == null || popup.Visible) return;
             if (MaximumAllowedInstances == MaxActiveInstances.One)

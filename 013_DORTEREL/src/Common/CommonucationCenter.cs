@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using Iphlpapi;
 using NorsaBex.Helper;
 using RenneRix;
 using System;

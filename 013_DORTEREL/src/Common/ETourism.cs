@@ -5,7 +5,6 @@ using System.Timers;
 using System.Text;
 using System.Data;
 using DorteRel.Repositories;
-using DorteRel.Entities;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ZENMETOR.Util;

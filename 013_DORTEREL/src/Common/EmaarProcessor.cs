@@ -1,5 +1,4 @@
 using Models;
-using Models.App;
 using Models.CSharp;
 using Models.Enum;
 using Newtonsoft.Json;
@@ -19,7 +18,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Timers;
 using ZENMETOR.Util;
-using static DorteRel.Controllers.Transactions.TRSalesPOSController;
 
 namespace DorteRel.Common
 {

@@ -1,10 +1,8 @@
 using ZENMETOR.Util;
 using Models.CSharp;
 using Models.KitchenMemo;
-using Models.POS;
 using Newtonsoft.Json;
 using DorteRel.Exceptions;
-using DorteRel.Interfaces;
 using PrintXP.POSPrinter;
 using PRINTHILL;
 using System;
@@ -27,18 +25,6 @@ namespace DorteRel.Common
 {
     public partial class OrdCommon
     {
-        private POSForm ordForm;
-        private POSPrinter wcdpout = null;
-        private string line;
-        private int PRTMAXWITH;
-        private ArrayList m_prtal;
-        public string prtTF = "";
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void AddChangePrintMsg(ArrayList cubill, string[] res, OrderList ordList, string FontColorVoid)
         {
             if (ordList == null)

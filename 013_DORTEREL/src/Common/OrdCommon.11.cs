@@ -9,11 +9,6 @@ namespace DorteRel.Common
 {
     public partial class OrdCommon
     {
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public SortedList PrintKitchenNow(string strsaledate, string strcheck_no, string[] sno, bool ishold)
         {
 

@@ -5,25 +5,14 @@ using System.Data;
 using POPs;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
-using CommonMemoryLib;
 using PrintXP;
 using PrintXP.POSPrinter;
 using Newtonsoft.Json.Linq;
-using DorteRel.exServer;
 using System.Text;
-using com.dalmelor.helper;
 using Models;
-using DorteRel.Dalmelor;
 using BaseUtils;
-using Models.ApiRequest;
-using ZenmetorUserControl;
 using DorteRel;
-using static POPs.Memory;
-using DorteRel.Controllers.SalesStatusController;
 using ZENMETOR.Util;
-using MenuTree;
-using PrintLib;
-using DorteRel.Controllers;
 
 namespace DorteRel.Common
 {
@@ -949,15 +938,6 @@ namespace DorteRel.Common
                 ds.Dispose();
             }
 
-        }
-
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a '...' SQL literal. Null becomes an
-        /// empty string.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? string.Empty : value.Replace("'", "''");
         }
     }
 }

@@ -6,23 +6,10 @@ using System.Linq;
 using System.Collections.Concurrent;
 using ZENMETOR.Util;
 using Models;
-using Models.CustomerDisplayMessages;
 using Models.Enum;
-using Models.MQTTModels;
 using DorteRel.Helper;
 using NorsaBex.Helper;
-using RenneRix.Dto;
-using RenneRix.Impl;
-using Swiss.QuickMath;
 using PayPlus;
-using PayPlus.Communications;
-using PayPlus.Events;
-using DorteRel.Helper.PartialPayment;
-using PrintXP.WebServices;
-using RenneRix.Dto.Print;
-using RenneRix.Dto.PaymentAndPayouts;
-using PrintXP.HtmlToImage;
-using DorteRel.Helper.Queued;
 using IXVOTEC;
 
 namespace DorteRel.Common
@@ -316,11 +303,6 @@ namespace DorteRel.Common
         /// Doubles single quotes so a value can sit inside a quoted SQL literal; null is returned
         /// as null.
         /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private PAYINFO CreatePayInfo(String _hdate, string _hno, DataTable dt, PrintTypeEnum _enmPrintType, string vncode, string orgamt, string strcustom)
         {
             PAYINFO PI = new PAYINFO();

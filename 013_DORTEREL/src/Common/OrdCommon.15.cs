@@ -8,7 +8,6 @@ using System.Text;
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.Order;
 using POPs;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;

@@ -1,38 +1,11 @@
-using EGS.EInvoicingSDK.Models;
-using EgyptEInvoice.Helper;
-using EgyptEInvoice.Models;
-using EgyptEInvoiceSDK.Helpers;
-using EgyptEInvoiceSDK.Models;
-using EmailSenderApp.Models;
-using EInvoicingSDK.Helper;
-using EInvoicingSDK.Models;
-using ZENMETOR.BL;
 using ZENMETOR.Util;
-using Welnetec.Items;
-using MOM;
-using MOM.Models;
 using Models.Enum;
 using Newtonsoft.Json.Linq;
 using PayPlus;
-using PayPlus.PayLink;
-using POPs.Helper;
-using POPS.BL.Item;
-using DorteRel.Excel;
 using DorteRel.Helper;
-using DorteRel.Logic;
-using DorteRel.Mail;
-using DorteRel.Models;
-using POPsMiddleEast_CommonUtils.Helper;
-using POPsMiddleEast_CommonUtils.Models;
-using POPsMiddleEast_Helper.BusinessLogic;
-using POPsMiddleEast_Null_Data;
-using POPsMiddleEast_SA.Excel;
-using POPsMiddleEast_SA.Helper;
-using CaldeFen.CustomPrinterLibrary.DotNetPrinterLibrary.POSPrinters.XpQuickTouchFamily;
 using PrintXP.POSPrinter;
 using NorsaBex.Helper;
 using RestSharp;
-using RKS;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -42,11 +15,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Web;
-using WAM_Package;
-using WsUtils.Deliverect.SaleDishesDeliverectMaps;
-using POPsMiddleEast_RemotePayment.Helper;
-using POPsMiddleEast_RemotePayment.Main;
-using POPsMiddleEast_RegistrationHelpers.START.RegStatus.Helpers;
 using MoreLinq;
 
 namespace DorteRel.Common
@@ -435,7 +403,7 @@ namespace DorteRel.Common
                     // The receipt port comes from the R00 setting for the given POS, or for the
                     // current POS when posID is null.
                     var DocPrint = new DocumentPrinter(POSPrinterPort: string.Format("{0}", clsConfig.GetPORT("R00", posID ?? clsUtil.getposid())),
-                                            customPrintingEnum: CALDEFEN.clsPOSPrint.PRINTTYPE.HtmlConversion, new_Name: "R00");
+                                            customPrintingEnum: PRINTHILL.clsPOSPrint.PRINTTYPE.HtmlConversion, new_Name: "R00");
                     // Output precedence is: a bitmap, then the raw line list, then email when R00
                     // position 3 is "email", then the printer if its driver is found.
                     if (receiptType == ReceiptTypeEnum.Bitmap)

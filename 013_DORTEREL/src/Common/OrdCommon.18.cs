@@ -8,7 +8,6 @@ using PrintXP.POSPrinter;
 using System.Net.Http;
 using System.Web;
 using System.Net.Http.Headers;
-using DorteRel.DAL;
 using DorteRel.Helper;
 using Models.Enum;
 using Models;

@@ -20,11 +20,6 @@ namespace DorteRel.Common
         /// concatenation. Null passes through as null, and string.Format then renders it as an
         /// empty literal.
         /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// Appends the receipt footer to arr, in print order. Lines go straight into arr or through
         /// builder, which wraps the same list, so both paths interleave in call order. Each FORMAT

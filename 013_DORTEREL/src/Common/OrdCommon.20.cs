@@ -8,7 +8,7 @@ using Models;
 using System.Linq;
 using Models.Enum;
 using ZENMETOR.Util;
-using CALDEFEN;
+using PRINTHILL;
 using ZENMETOR;
 using PrintXP.POSPrinter;
 using System.Collections;

@@ -1,8 +1,6 @@
 using ZENMETOR.Util;
 using Models;
-using Models.Customer;
 using Models.Enum;
-using Models.Restaurant;
 using DorteRel.Helper;
 using System;
 using System.Collections;

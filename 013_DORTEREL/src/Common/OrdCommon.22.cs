@@ -3,7 +3,7 @@ using Models;
 using Models.Enum;
 using DorteRel.Helper;
 using NorsaBex.Helper;
-using CALDEFEN;
+using PRINTHILL;
 using PrintXP.POSPrinter;
 using System;
 using System.Collections;

@@ -4,15 +4,10 @@ using System.Linq;
 using System.Text;
 using Models;
 using ZENMETOR.Util;
-using InterfaceDisplay;
-using CALDEFEN;
 using PrintXP;
-using PointOfSalesClientWS;
 using System.Data;
 using System.IO;
 using System.Drawing.Imaging;
-using ePOSOneClass;
-using GlobalAccessWS;
 using System.Drawing.Text;
 using System.Web;
 
@@ -25,7 +20,6 @@ using Input = ZENMETOR.Util.Form_Input;
 using Laguage = Models.Enum;
 using System.Management;
 using System.Xml.Serialization;
-using PointOfSalesSoftware.AppObjects;
 using BarcodeLib;
 using DorteRel.Helper;
 
@@ -231,7 +225,7 @@ namespace DorteRel.Common
                                 // page at 140 by 210.
                                 SizeF defaultPaperSize = new SizeF(218f, 160f);
                                 SizeF labelSize = new SizeF(140f, 218f);
-                                PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", Configuration.GetPORT("K03")), (CALDEFEN.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT, "K03", defaultPaperSize, labelSize);
+                                PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", Configuration.GetPORT("K03")), (PRINTHILL.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT, "K03", defaultPaperSize, labelSize);
                                 prn.SetPageBreaker(140, 210);
                                 prn.PrintData(arrprint, 1);
                                 prn.Dispose();
@@ -337,7 +331,7 @@ namespace DorteRel.Common
             // Label and paper are both 226 by 151, so the page never needs to break.
             SizeF defaultPaperSize = new SizeF(226f, 151f);
             SizeF labelSize = new SizeF(226f, 151f);
-            PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", portName), (CALDEFEN.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT,
+            PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", portName), (PRINTHILL.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT,
                 "B00", defaultPaperSize, labelSize);
 
             // _numcopy copies are printed from one buffer.

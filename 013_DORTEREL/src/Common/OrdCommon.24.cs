@@ -9,21 +9,18 @@ using ZENMETOR.Util;
 
 
 
-using CALDEFEN;
-using Models.Data;
+using PRINTHILL;
 using System.IO;
 
 using Models;
 
 using DorteRel.Helper;
-using Models.Helper;
 using Models.Enum;
 using NorsaBex.Helper;
 using RenneRix;
 using HELPER = Models.Helper;
 using ENUM = Models.Enum;
 
-using EgyptEInvoice.Common;
 
 namespace DorteRel.Common
 {

@@ -12,7 +12,6 @@ using Models.Enum;
 using Models.CSharp;
 using ZENMETOR;
 using ZENMETOR.Util;
-using Models.Constants;
 using DorteRel.Common;
 using DorteRel.Helper;
 using DorteRel.Repositories;

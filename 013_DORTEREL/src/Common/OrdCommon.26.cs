@@ -1,4 +1,3 @@
-using PrintXP.POSPrinter.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,31 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Models.Enum;
 using BaseUtils;
-using Models.Response;
-using PrintXP.Devices.Thermal;
-using PrintXP.Devices.Thermal.NetworkPrinter;
-using PrintXP.Helpers;
-using PrintXP.Thermal;
 using DorteRel.Helper;
-using DorteRel.Masters;
-using DorteRel.Services.Abstract;
-using DorteRel.Services.Concrete;
-using DorteRel.Security_Manager;
-using PrintXP.POSPrinter.Commands;
-using HILLUSRESERVATIONCLIENT.HilReservationClient;
-using LiveCreditCardAPI.LiveCreditCardService;
-using MiddleEast_Certify.LiveCreditCardService;
-using Models.FormParams;
-using DorteRel.Helper.Formatter;
-using DorteRel.Helper.Sms;
 using Models;
-using static DorteRel.Services.Concrete.OrderService;
-using DorteRel.Services.Factory;
-using Models.Printing.General;
-using Services.Printing;
-using Services.Printing.General;
-using PrintXP.Helpers.Extensions;
-using static FuncsLib.TimeFunctions;
 using ZENMETOR.Util;
 
 namespace DorteRel.Common

@@ -14,13 +14,6 @@ namespace DorteRel.Common
 {
     public partial class OrdCommon
     {
-        /// <summary>
-        /// Seven columns in fixed order: barcode or sequence title, quantity, name, unit price, tax
-        /// code, tax amount and line total. Every string array passed to AddStringsInColumns below
-        /// must follow this order and length.
-        /// </summary>
-        private static IReadOnlyList<ColumnDefinitions> itemColsDef = new ColumnDefinitions[] { new ColumnDefinitions(10, "RECEIPTCONTENT", 15), new ColumnDefinitions(3, null, 2) { Padding = new Padding(0f, 0f, 3f, 0f, 0) }, new ColumnDefinitions(23, "RECEIPTCONTENT", 15), new ColumnDefinitions(9, "ALIGNLEFT", 8) { FormatStringArg = "#,##0.00" }, new ColumnDefinitions(9, "ALIGNLEFT", 8) { Padding = new Padding(3f, 0f, 0f, 0f, 0), FormatStringArg = "#,##0.00" }, new ColumnDefinitions(7, "ALIGNLEFT", 5) { Padding = new Padding(3f, 0f, 0f, 0f, 0), FormatStringArg = "#,##0.00" }, new ColumnDefinitions(10, "ALIGNLEFT", 8) { Padding = new Padding(3f, 0f, 3f, 0f, 0), FormatStringArg = "#,##0.00" } };
-        private static string indent = "    ";
 
         /// <summary>
         /// Appends the item section of an order to _arr. Table 1 holds item lines, table 2 the rows

@@ -1,14 +1,7 @@
-using Base.Model;
 using ZENMETOR.Util;
 using Models;
-using Models.Order;
-using NotificationServices.Managers;
-using NotificationServices.Model;
-using POPs.Server.BLInterface;
 using DorteRel.Helper;
-using DorteRel.Helper.WhatsApp;
 using RenneRix;
-using CALDEFEN.ClsSRVSales;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -205,7 +198,7 @@ namespace DorteRel.Common
             builder.AddRichString(text: "-");
             // The report always goes to the network printer configured under "R00". Dispose runs
             // only when PrintData returns, so an exception leaves the printer undisposed.
-            var printer = new PrintXP.POSPrinter.DocumentPrinter($"{clsConfig.GetPORT("R00")}", CALDEFEN.clsPOSPrint.PRINTTYPE.Network, "R00");
+            var printer = new PrintXP.POSPrinter.DocumentPrinter($"{clsConfig.GetPORT("R00")}", PRINTHILL.clsPOSPrint.PRINTTYPE.Network, "R00");
             printer.PrintData(AllLines);
             printer.Dispose();
         }
@@ -302,7 +295,7 @@ namespace DorteRel.Common
 
             builder.AddEmptyLine(2);
             builder.AddRichString(text: "-");
-            var printer = new PrintXP.POSPrinter.DocumentPrinter($"{clsConfig.GetPORT("R00")}", CALDEFEN.clsPOSPrint.PRINTTYPE.Network, "R00");
+            var printer = new PrintXP.POSPrinter.DocumentPrinter($"{clsConfig.GetPORT("R00")}", PRINTHILL.clsPOSPrint.PRINTTYPE.Network, "R00");
             printer.PrintData(AllLines);
             printer.Dispose();
         }

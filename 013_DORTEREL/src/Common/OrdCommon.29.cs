@@ -8,7 +8,7 @@ using System.Text;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Helper;
-using CALDEFEN;
+using PRINTHILL;
 using PrintXP.POSPrinter;
 using Alignment = DorteRel.Helper.Alignment;
 using DataBaseConnectivity = DorteRel.DataBaseConnectivity;

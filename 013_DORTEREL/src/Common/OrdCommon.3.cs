@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using CALDEFEN;
+using PRINTHILL;
 using PrintXP.POSPrinter;
 using DorteRel.Senders;
 using DorteRel.Helper;

@@ -7,18 +7,10 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ZENMETOR.UI;
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.FPrint;
-using Zenmetor.POPsMiddleCommon;
 using Models.Enum;
-using CALDEFEN.EthernetServer;
-using CALDEFEN.SDCard;
-using CALDEFEN;
-using CALDEFEN.USBCOMPort;
 using PrintXP.POSPrinter;
-using POPsWeb.Common;
 using Models.KitchenMemo;
 using Models.CSharp;
 using Models;
@@ -470,7 +462,7 @@ namespace DorteRel.Common
             {
                 // A new printer object is created and disposed for each ticket; every ticket goes
                 // to the same port.
-                DocumentPrinter dp = new DocumentPrinter($"{DocumentPrinter.GetKitchenPrintPort(_cukey)}", CALDEFEN.clsPOSPrint.PRINTTYPE.Noprint, "K00");
+                DocumentPrinter dp = new DocumentPrinter($"{DocumentPrinter.GetKitchenPrintPort(_cukey)}", PRINTHILL.clsPOSPrint.PRINTTYPE.Noprint, "K00");
 
                 // 출력
                 dp.PrintData(row);

@@ -7,11 +7,8 @@ using BaseUtils;
 using ZENMETOR.Util;
 using System.Data;
 using PrintXP.POSPrinter;
-using PrintXP.Drawers;
 using DorteRel.Helper;
 using System.Data.SqlTypes;
-using Models.Class.DeliveryJoint.Foodics;
-using Models.Class.HungerStation;
 
 namespace DorteRel.Common
 {

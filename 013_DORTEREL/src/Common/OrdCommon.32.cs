@@ -7,18 +7,8 @@ using ZENMETOR.Util;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Linq.Expressions;
-using Models.Responses.OrderReportInfoRes;
-using CreateKOT;
-using Models.Responses.OrderKdsInfoRes;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;
-using Models.Responses.TaxRes;
-using Models.Datas;
-using Models.Responses.GetOrderByParameter;
-using Models.Response.OrdersRes;
-using Models.Responses.ItemsHistoryRes;
-using EmailSeding;
-using DorteRel.DB;
 using Models.CSharp;
 
 namespace DorteRel.Common

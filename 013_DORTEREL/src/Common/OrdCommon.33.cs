@@ -5,42 +5,15 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Text;
 
-using DorteRel.Common.Constant;
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.Models.DeliveryService;
-using DorteRel.Models.Enum;
-using KangarooSoftwareClient.Models.SmartFrontContract;
-using KangarooSoftwareClient.Models.KangarooPOPsContract;
-using DorteRel.MiddleApp.ErrorHandling;
-using DorteRel.Models.AP;
-using DorteRel.Models.AR;
-using DorteRel.Models.Enum.Constant;
-using DorteRel.Models.Receipt;
-using DorteRel.Models.TransferLog;
 using UtilHill = ZENMETOR.Util;
 using UtilSB = ZENMETOR.Util.SecurityBasic;
-using DorteRel.Models.Epos;
-using PrintXP.POSPrinter.CTOS920c;
 using ZENMETOR.Util;
 using System.Windows.Forms;
 using Barcode = PrintXP.Barcode;
 using DorteRel.Common;
-using DorteRel.Models.AC;
-using DorteRel.Models.Epos.Delivery.KSGA;
-using DorteRel.Models.Epos.Delivery.KSL;
-using DorteRel.Models.Printing;
 using NorsaBex.Helper;
-using PrintXP.POSPrinter.DPRinter;
-using DorteRel.Models.Epos.Summary;
-using DorteRel.Models.Epos.Summary.DepositModules;
-using DorteRel.Models.Enum.JE;
-using DorteRel.Models.POS;
 using PrintXP.POSPrinter;
-using DorteRel.Models.ItemReport;
-using DorteRel.Models.Enum.Receipt;
-using DorteRel.Models.OrderNotification;
-using DorteRel.MiddleApp;
 
 namespace DorteRel.Common
 {

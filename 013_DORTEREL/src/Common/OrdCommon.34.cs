@@ -6,131 +6,39 @@ using ZENMETOR.Util;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
-using CALDEFEN;
 using System.Drawing.Imaging;
 using PayPlus;
 using System.Windows.Forms;
-using BELRETIA;
-using ZENMETOR.BusinessLogic.Keys;
-using ZENMETOR.BusinessLogic.CLIENTS;
-using ZENMETOR.BusinessLogic.Invoices;
 using ZENMETOR;
 using PrintXP.POSPrinter;
-using ZENMETOR.BusinessLogic.CLIENTS.Helpers;
-using VRYSERVICESCLIENT;
-using Models.Enums;
-using Models.TAXDepartment.Egypt;
 using Models.Enum;
 using Google.Apis.Auth.OAuth2;
-using ZENMETOR.BusinessLogic.INVENTORY;
 using Models;
 using NorsaBex.Helper;
-using ZENMETOR.BusinessLogic.Folder;
-using POPs.Models;
-using LoyaltyProgram;
-using LoyaltyProgram.Output;
-using POPsNetSales.Helpers;
 using DorteRel.Helper;
-using Kabab_Menu.Helper;
-using ZENMETOR.BusinessLogic.Doordash;
-using Models.CLIENTS;
-using BusinessLogic.LongStoryShort;
-using BusinessLogic.Helpers.LongStoryShort;
-using ePOS;
-using Models.TaxModel;
 using DorteRel;
-using RMDesktop;
-using DevExpress.Utils;
 using System.Runtime.CompilerServices;
-using RMDesktop.Models_Classes.R.Constants;
-using RMDesktop.Models_Classes.R.Models.Config;
-using RMDesktop.Models_Classes.R.Adapters;
-using RMDesktop.Models_Classes.R.Extensions;
-using RMDesktop.Models_Classes.R.KDSMonitoring;
-using static RMDesktop.Models_Classes.R.Constants.Groups;
-using RMDesktop.Models_Classes.R.Models.Tickets;
-using static POPs.Orders.Helpers.RMsg;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DorteRel.Models;
 using RestSharp;
 using Newtonsoft.Json;
-using Microsoft.VisualStudio.TestTools.UnitTesting;
-using RMDesktop.Kiosk;
-using DorteRel.Data;
-using Models.Enum.Print;
-using Models.LongStoryShort;
-using Models.Enum.Config;
-using Models.Access;
 using System.Xml.Serialization;
-using POPsNetSales;
-using Models.Orders;
 using DorteRel;
 using ZENMETOR;
-using POPs.Printing;
-using POPs.Orders;
-using POPs.Configuration;
 using ZENMETOR;
-using ZENMETOR.ConnectionMalls.StTropez;
-using InstoreAPIClient;
-using CustomerDisplayDLL;
-using Deliverect;
-using DevExpress.XtraEditors;
-using Deliverect.APIClient.Csharp.Standard.ExternalModels;
-using PopDeliveryClient;
-using Models.Settings;
-using BusinessLogic.Settings;
-using BusinessLogic.Settings.Manager;
-using CryptoCaching;
-using RMDesktop;
-using Helper;
 using System.Transactions;
-using RMDesktop.Models;
-using POPs.Printing.Helpers;
-using POPsStorybook;
-using Models.Hibernation;
-using POPs.Data;
-using DorteRel.Data.Repo;
 using System.Data.SqlClient;
-using DorteRel.Helper.Doordash;
-using Faker;
-using Models.Orders.InStoreOrder;
 using System.Collections.Generic;
-using DataLib;
 using System.Web.Hosting;
-using POPs.Models.Log.Entities;
-using POPs.Models.Log;
 using System.Data;
 using System.Data.SqlClient;
 using ZENMETOR.Util;
-using POS.Sqlite.Models;
-using POS.Sqlite;
-using DorteRel.Models.OnlineOrderModels;
 using System.Net.Http;
-using Models.Delivery;
-using Models.Configuration;
 using EInvoice;
-using POPsNetSales.Modals;
-using ExceptionHandling.EHelper;
-using Models.Callcenter;
-using BusinessLogic.Entities;
-using Framework.Log;
 using BaseUtils;
-using ZENMETOR.Data;
 using BaseUtils;
-using ZENMETOR.Services.ECR;
-using ZENMETOR.Services.Reservations;
 using System.Data.SqlClient;
-using Framework.Log;
-using ExceptionHandling.EHelper;
-using BusinessLogic;
 using System.Management;
-using PayAdapters.Adapters;
 using CredimaxECR;
 using static ZENMETOR.Util.clsConfig;
-using BusinessLogic.Keys;
-using POPsForm;
 using ZENMETOR.Util;
 using System.Drawing;
 using RegistrationHelpers;
@@ -145,11 +53,6 @@ namespace DorteRel.Common
         /// Doubles every single quote so the value can sit inside a single-quoted SQL string
         /// literal; a null input comes back as null.
         /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value?.Replace("'", "''");
-        }
-
         /// <summary>
         /// Builds the sales receipt, invoice or credit note for the closed order identified by
         /// _hdate and _hno. Depending on configuration it returns the output of MakeOrderBill2,
@@ -841,7 +744,7 @@ namespace DorteRel.Common
                     }
 
                     // All output goes through printer R00, whose port comes from config, over TCP.
-                    DocumentPrinter m_printerR00 = new DocumentPrinter(String.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.TCP, "R00");
+                    DocumentPrinter m_printerR00 = new DocumentPrinter(String.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.TCP, "R00");
                     Object result = null;
 
                     if (receiptType == ReceiptTypeEnum.Image)

@@ -470,7 +470,7 @@ namespace DorteRel.Common
 
                 // Each copy opens the R00 receipt port and releases it after PrintData, so the
                 // port is not held between copies.
-                PrintXP.POSPrinter.DocumentPrinter m_Printer = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.POS_PRINTERNORMAL, "R00");
+                PrintXP.POSPrinter.DocumentPrinter m_Printer = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.POS_PRINTERNORMAL, "R00");
                 m_Printer.PrintData(list, 1);
                 m_Printer.Dispose();
             }

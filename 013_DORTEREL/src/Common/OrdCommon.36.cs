@@ -14,20 +14,12 @@ using CredimaxECR;
 using RenneRix;
 using PrintXP.DotMatrix;
 using POPs;
-using EgyptianEInvoice.Helper;
-using Models.Receivable;
-using DorteRel.Serialization;
 using PhoneNumbers;
 using PrintXP.POSPrinter;
 using NorsaBex.Helper;
-using MRAEInvoice;
-using MRAEInvoice.Models;
-using EgyptEInvoice.Models;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Windows;
-using Models.EInvoiceCenter;
-using MenuTreeClientWS_v2;
 using POSPrinter = PrintXP.POSPrinter.DocumentPrinter;
 
 namespace DorteRel.Common
@@ -698,7 +690,7 @@ namespace DorteRel.Common
             // Printing always goes to the port set up for R00. The printer is disposed right after
             // one copy is printed. If PrintData throws, neither the printer nor the dataset is
             // disposed.
-            POSPrinter printer = new POSPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.PAYMENT, "R00");
+            POSPrinter printer = new POSPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.PAYMENT, "R00");
             printer.PrintData(content, 1);
             printer.Dispose();
             ds.Dispose();

@@ -3,11 +3,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using PPS;
 using static ZENMETOR.Util.clsConfig;
 using static ZENMETOR.Util.clsUtil;
 using static ZENMETOR.Util.clsDBProcess;
-using CALDEFEN;
 using PrintXP.POSPrinter;
 
 namespace DorteRel.Common
@@ -38,7 +36,7 @@ namespace DorteRel.Common
       ContentList.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(ZENMETOR.Util.clsConfig.getprintmsg("1523") + " :", _payinfo.dorgbal.ToString(cformat))));
       ContentList.Add(DocumentPrinter.GetContent("STR", "", ""));
 
-      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE._REPORT, "R00");
+      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE._REPORT, "R00");
       _docu.PrintData(ContentList);
       _docu.Dispose();
     }
@@ -277,7 +275,7 @@ namespace DorteRel.Common
         ContentList.Add(DocumentPrinter.GetContent("STR", "", ""));
         ContentList.Add(DocumentPrinter.GetContent("STR", "", ""));
 
-        DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE._REPORT, "R00");
+        DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE._REPORT, "R00");
         _docu.PrintData(ContentList);
         _docu.Dispose();
       }
@@ -308,7 +306,7 @@ namespace DorteRel.Common
       ContentList.Add(DocumentPrinter.GetContent("STR", "LINE1", ""));
       ContentList.Add(DocumentPrinter.GetContent("STR", "", ""));
 
-      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE._REPORT, "R00");
+      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE._REPORT, "R00");
       _docu.PrintData(ContentList);
       _docu.Dispose();
     }
@@ -344,7 +342,7 @@ namespace DorteRel.Common
 
 
       // The port comes from the current row, not from R00, so _curow must contain BAS_PT.
-      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", DocumentPrinter.GetKitchenPrintPort(_curow["BAS_PT"].ToString())), CALDEFEN.clsPOSPrint.PRINTTYPE._REPORT, "K00");
+      DocumentPrinter _docu = new DocumentPrinter(string.Format("{0}", DocumentPrinter.GetKitchenPrintPort(_curow["BAS_PT"].ToString())), PRINTHILL.clsPOSPrint.PRINTTYPE._REPORT, "K00");
       _docu.PrintData(ContentList);
       _docu.Dispose();
     }

@@ -1,25 +1,14 @@
 using ZENMETOR.Util;
-using KDS;
 using Models;
-using Models.AddOns;
-using Models.Common;
 using Models.CSharp;
 using Models.Enum;
-using Models.Info;
 using PayPlus;
-using Symefen.Models;
 using DorteRel.Common;
-using DorteRel.Model;
-using DorteRel.Model.Enum;
 using DorteRel.Properties;
-using DorteRel.Repositories.Logging;
 using PRINTHILL;
 using PrintXP;
 using PrintXP.POSPrinter;
 using DorteRel.Repositories;
-using DorteRel.Repositories.Assignment;
-using DorteRel.Repositories.Offers;
-using DorteRel.Repositories.Sales;
 using DorteRel.Services;
 using System;
 using System.Collections;
@@ -33,20 +22,13 @@ using System.Management;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using static DorteRel.Properties.ResourceMessages;
 using DorteRel.Helper;
-using DorteRel.Logging;
 using MenuTreeClientWs;
-using ZENMETOR.Common;
-using DorteRel.Http.POPsServices;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using BarcodeLib;
 using System.Xml.Serialization;
 using NorsaBex.Helper;
-using Models.Voucher;
-using Welnetec.Model.Plugin;
-using Karrom.Helpers;
 
 namespace DorteRel.Common
 {
@@ -115,11 +97,6 @@ namespace DorteRel.Common
             // different number than their own.
             var snoToPrint = GetSnoToPrint(curow, id, sqty, printTo, out var orginalSno);
             TryMargeSnoWithQty(itemIndexes, rows, curow, ref sqty, out strEmpty, out strEmpty2, printTo, orginalSno, snoToPrint);
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value?.Replace("'", "''");
         }
 
         /// <summary>

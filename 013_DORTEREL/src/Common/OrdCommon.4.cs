@@ -1,6 +1,5 @@
 using ZENMETOR;
 using ZENMETOR.Util;
-using DorteRel.Util;
 using System;
 using System.Collections;
 using System.Data;
@@ -698,19 +697,19 @@ namespace DorteRel.Common
             // printer name.
             if (portName.StartsWith(@"LPT"))
             {
-                prtData = new LPTPOSPrinter(portName.Trim(), CALDEFEN.clsPOSPrint.PRINTTYPE.R, _strLanguage);
+                prtData = new LPTPOSPrinter(portName.Trim(), PRINTHILL.clsPOSPrint.PRINTTYPE.R, _strLanguage);
             }
             else if (portName.StartsWith(@"COM"))
             {
-                prtData = new SerialPOSPrinter(portName.Trim(), iHPrintCopy, iHPRint, iHPrintParity, iHPrintHands, CALDEFEN.clsPOSPrint.PRINTTYPE.R, _strLanguage);
+                prtData = new SerialPOSPrinter(portName.Trim(), iHPrintCopy, iHPRint, iHPrintParity, iHPrintHands, PRINTHILL.clsPOSPrint.PRINTTYPE.R, _strLanguage);
             }
             else if (portName.StartsWith(@"\"))
             {
-                prtData = new CALDEFEN.clsPOSPrint(portName.Trim(), CALDEFEN.clsPOSPrint.PRINTTYPE.R, _strLanguage);
+                prtData = new PRINTHILL.clsPOSPrint(portName.Trim(), PRINTHILL.clsPOSPrint.PRINTTYPE.R, _strLanguage);
             }
             else
             {
-                prtData = new WinRawPrinter(portName.Trim(), CALDEFEN.clsPOSPrint.PRINTTYPE.R, _strLanguage);
+                prtData = new WinRawPrinter(portName.Trim(), PRINTHILL.clsPOSPrint.PRINTTYPE.R, _strLanguage);
             }
 
             try

@@ -1,17 +1,8 @@
 using ZENMETOR.Util;
-using Menutreeclientws;
-using Menutreeclientws.Models;
-using Models.Activiation;
 using Models;
 using Newtonsoft.Json;
-using DorteRel.Common.Order.Models;
-using DorteRel.Controllers;
 using DorteRel.Helper;
-using DorteRel.Models;
 using DorteRel.Pipe.WebApps;
-using DorteRel.Repositories.Db;
-using DorteRel.Repositories.Modifiers;
-using DorteRel.Repositories.Taxes;
 using DorteRel.Repositories;
 using PrintXP.Object;
 using PrintXP.POSPrinter;
@@ -26,7 +17,6 @@ using NorsaBex.Helper;
 using QRCoder;
 using StatementFormat = ZENMETOR.Util.StatementFormat;
 using static DorteRel.Helper.Util;
-using static DorteRel.ControllerHelper;
 using Models.CSharp;
 using Models.Enum;
 
@@ -156,6 +146,11 @@ namespace DorteRel.Common
         }
 
         private static string indent = "    ";
+        /// <summary>
+        /// Seven columns in fixed order: barcode or sequence title, quantity, name, unit price, tax
+        /// code, tax amount and line total. Every string array passed to AddStringsInColumns below
+        /// must follow this order and length.
+        /// </summary>
         private static IReadOnlyList<ColumnDefinitions> itemColsDef = new List<ColumnDefinitions>()
         {
             new ColumnDefinitions(ColumnDefinitions.WidthTypes.SharedAuto, StringAlignment.Near),

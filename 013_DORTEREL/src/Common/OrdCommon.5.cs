@@ -9,27 +9,14 @@ using System.Windows.Forms;
 using C1.C1Zip;
 using ZENMETOR.Util;
 using DorteRel.Common;
-using CARDAPI;
-using ZENMETOR.CL.Service;
-using ZENMETOR.CL;
-using TransactionsKey;
-using KeyboardListener;
-using OrderFR.KioskDeviceCollector;
-using OrderFR.POPsServiceCollector.NFCDevice;
 using RenneRix.Models;
 using System.Net.Http;
-using Ini;
-using POPsAdminAPI.Common;
-using EInvoice.EInvoiceCommon;
 using EInvoice;
 using Newtonsoft.Json;
 using PrintXP;
 using PrintXP.POSPrinter;
 using Newtonsoft.Json.Linq;
-using DorteRel.Controller;
 using DorteRel.Services;
-using DorteRel.Model;
-using DorteRel.Common.ePOSPrinterHelper;
 using RenneRix;
 
 namespace DorteRel.Common

@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using RenneRix;
 using DorteRel.Common;
-using DorteRel.Classes;
 using ZENMETOR.Util;
 
 namespace DorteRel.Common

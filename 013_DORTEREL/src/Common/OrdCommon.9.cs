@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using ZENMETOR.Util;
-using Sage.Peachtree.API;
 using System.Windows.Forms;
 using QRCoder;
 using Newtonsoft.Json;
@@ -13,7 +12,6 @@ using Models;
 using PhoneNumbers;
 using EInvoicePlugin = EInvoice.EInvoicePlugin;
 using PrintXP;
-using PayPlus.Models;
 
 namespace DorteRel.Common
 {

@@ -10,19 +10,15 @@ using System.Data.SqlClient;
 using ZENMETOR.DB;
 using System.ComponentModel;
 using ZENMETOR.Util;
-using POPs.common;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;
 using PrintXP.DotMatrix;
 using PrintXP.Object;
 using Models.Enum;
-using MyPrinter;
 using Models;
 using Models.CSharp;
-using static POPs.OrdMessage;
 using System.Net.NetworkInformation;
 using System.Linq;
-using Initializer;
 
 using EInvoice;
 using EInvoice.Models;
@@ -101,11 +97,6 @@ namespace DorteRel.Common
         /// Doubles single quotes so the value can be placed inside a '...' SQL literal. A null
         /// input stays null.
         /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public void init()
         {
             // The handler is detached before it is attached, so calling init more than once never

@@ -1,5 +1,4 @@
 using POPs;
-using DorteRel.Const;
 using DorteRel.Helper;
 using ZENMETOR.Util;
 using Models.CSharp;

@@ -1,4 +1,3 @@
-using ZENMETOR.Model.MR;
 using ZENMETOR.Util;
 using Models.Enum;
 using DorteRel.Common;

@@ -1,6 +1,6 @@
-using EygptEInvoice.EgyptModels.GetReceiptModels.GetReceiptsubmittions;
-using EygptEInvoice.EgyptModels.POPsSubmissionResponse;
-using EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
+using static EygptEInvoice.EgyptModels.GetReceiptModels.GetReceiptsubmittions;
+using static EygptEInvoice.EgyptModels.POPsSubmissionResponse;
+using static EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
 using ZENMETOR.Util;
 using Models.CSharp;
 using Models.EInvoice.KSA;

@@ -1,7 +1,5 @@
 using ApexSerialEcr;
-using ZENMETOR.Enums;
 using ZENMETOR.Util;
-using Models.DeviceTypes;
 using MR_EInvoice;
 using MR_EInvoice.Models;
 using MR_EInvoice.Models.Enums;

@@ -7,21 +7,15 @@ using System.Text;
 using System.Threading.Tasks;
 using BaseUtils;
 using ZENMETOR.Util;
-using Initializer;
-using InitXmlToMemory;
 using MenuTreeClientWs;
 using Models;
 using Models.CSharp;
 using Models.Enum;
 using Models.KitchenMemo;
-using Models.Loyalty.YelolaLoyaltyPlus;
-using Models.Order;
-using Models.Report.TaxScreen;
 using POPs;
 using DorteRel.Common;
 using DorteRel.Converters;
 using DorteRel.Exceptions;
-using DorteRel.Factories;
 using DorteRel.Repositories;
 
 namespace DorteRel.Helper

@@ -1,4 +1,3 @@
-using DorteRel.Models.Enum;
 using PrintXP.POSPrinter;
 using DorteRel.Exceptions;
 using ZENMETOR.Util;
@@ -23,7 +22,7 @@ namespace DorteRel.Helper
             {
                 using (var Printer = new DocumentPrinter(string.Format(@"{0}"
                     , clsConfig.GetPORT(portName))
-                    , CALDEFEN.clsPOSPrint.PRINTTYPE.RECEIPT
+                    , PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT
                     , PrintSizeEnumToString(printSize)))
                 {
                     // The printer is disposed even when PrintData throws.
@@ -45,7 +44,7 @@ namespace DorteRel.Helper
                 using (var Printer = new DocumentPrinter(
                     string.Format(@"{0}"
                     , printerName)
-                    , CALDEFEN.clsPOSPrint.PRINTTYPE.RECEIPT
+                    , PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT
                     , PrintSizeEnumToString(printSize)))
                 {
                     Printer.PrintData(data, cnt);

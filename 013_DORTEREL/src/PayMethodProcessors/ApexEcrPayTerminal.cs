@@ -2,7 +2,6 @@ using ApexSerialEcr;
 using ZENMETOR.Util;
 using System;
 using System.Threading.Tasks;
-using static ApexSerialEcr.ComPortSettings;
 
 namespace DorteRel.PayMethodProcessors
 {

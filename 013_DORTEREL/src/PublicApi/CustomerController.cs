@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using Models;
 using Models.IntegratorsDTOs;
-using DorteRel.DTOs;
 using DorteRel.Helper;
 using DorteRel.Services;
 

@@ -2,7 +2,6 @@ using ZENMETOR.Util;
 using Models.CSharp;
 using Models.IntegratorsDTOs;
 using Newtonsoft.Json;
-using DorteRel.BLL;
 using DorteRel.Repositories;
 using System;
 using System.Collections.Generic;

@@ -1,16 +1,11 @@
 using System.Text;
 using ZENMETOR.Util;
-using MenuTreeClientWs.Model;
 using Models;
 using Models.CSharp;
-using Models.DTOs;
 using Models.Enum;
 using Models.IntegratorsDTOs;
-using DorteRel.DTOs;
 using DorteRel.Helper;
 using DorteRel.Repositories;
-using DorteRel.Repositories.Dapper;
-using DorteRel.WCF;
 
 using System;
 using System.Collections.Generic;

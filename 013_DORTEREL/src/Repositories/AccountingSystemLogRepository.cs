@@ -1,6 +1,5 @@
 using DorteRel.Helper;
 using ZENMETOR.Util;
-using DorteRel.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

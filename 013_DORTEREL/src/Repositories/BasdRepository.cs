@@ -2,7 +2,6 @@ using ZENMETOR.Util;
 using Models.RawModels;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
-using DorteRel.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -11,8 +11,6 @@ using System.Linq;
 using GoogleDriveAPI;
 using Models;
 using System.Net.Http;
-using DorteRel.Http;
-using DorteRel.Integration;
 using System.Net.Http.Headers;
 
 namespace DorteRel.Repositories

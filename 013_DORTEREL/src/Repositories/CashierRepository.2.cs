@@ -6,11 +6,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using DorteRel.Common;
-using DorteRel.Printers;
 using ZENMETOR.Util;
-using ZENMETOR.APP;
 using System.Drawing;
-using DorteRel.Models;
 using DorteRel.Senders;
 
 namespace DorteRel.Repositories

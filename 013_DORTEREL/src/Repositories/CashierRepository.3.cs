@@ -1,9 +1,5 @@
 using PayPlus;
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.Repositories.Interface;
-using DorteRel.VM;
-using POPsDataLayer.Entity;
 using RenneRix;
 using PrintXP.POSPrinter;
 using System;
@@ -14,11 +10,7 @@ using System.Linq;
 using ZENMETOR;
 using ZENMETOR.Util;
 using System.Data.SqlClient;
-using POPsDataLayer.Base;
-using POPsLog.EFCore.Entity;
-using POPsDataLayer.Enum;
 using PRINTHILL;
-using System.Data.Entity;
 using System.Security.Cryptography.X509Certificates;
 
 namespace DorteRel.Repositories

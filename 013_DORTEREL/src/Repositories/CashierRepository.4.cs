@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using ZENMETOR.Util;
-using CALDEFEN;
+using PRINTHILL;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;
 using DocumentPrinter = PrintXP.POSPrinter.DocumentPrinter;

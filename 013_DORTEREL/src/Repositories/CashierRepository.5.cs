@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using DorteRel.Models;
 using static DorteRel.Helper.Util;
 using DorteRel.Common;
 using PrintXP.POSPrinter;
@@ -12,7 +11,6 @@ using Models.Enum;
 using ZENMETOR.Util;
 using DorteRel.Helper;
 using System.Data;
-using DorteRel.Models.Argument_Models;
 
 
 using RestSharp;
@@ -551,7 +549,7 @@ namespace DorteRel.Repositories
                 // id is used.
                 string printerName = string.IsNullOrWhiteSpace(printPosId) ? clsUtil.getposid() : printPosId;
                 // The DocumentPrinter is disposed after printing or after rendering the bitmap.
-                using (DocumentPrinter pd = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00", printerName)), CALDEFEN.clsPOSPrint.PRINTTYPE.EPOS, "R00"))
+                using (DocumentPrinter pd = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00", printerName)), PRINTHILL.clsPOSPrint.PRINTTYPE.EPOS, "R00"))
                 {
                     if (!getReceiptImage)
                     {

@@ -7,21 +7,10 @@ using System.Drawing;
 using System.Linq;
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.Models.HouseAccount;
-using DorteRel.Models.PaymentVoucher;
-using DorteRel.Models.PointOfSales.CashInOutModels;
-using DorteRel.Models.StaffBank;
-using DorteRel.Models.Vendor;
-using DorteRel.Models.VendorPayment;
-using DorteRel.Models.VoucherReceipt;
-using POPs2Tally;
 using LanguageSetting = DorteRel.Models.PointOfSales.CashInOutModels.LanguageSetting;
 using static DorteRel.Helper.Util;
 using PrintXP.POSPrinter;
 using System.Net.Http;
-using DorteRel.MiddlewareResponseModels;
-using DorteRel.Models.ParentChildBill;
-using DorteRel.Models.POSOnline;
 using static ZENMETOR.Util.clsConfig;
 
 namespace DorteRel.Repositories
@@ -257,7 +246,7 @@ namespace DorteRel.Repositories
                 list.Add(DocumentPrinter.GetContent("STR", "", ""));
                 // The printer object is disposed on both paths, after either the image or the
                 // print job is produced.
-                using (DocumentPrinter printer = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.USB, "R00"))
+                using (DocumentPrinter printer = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.USB, "R00"))
                 {
                     if (getReceiptImage)
                     {

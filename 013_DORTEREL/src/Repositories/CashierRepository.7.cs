@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.Models;
 using PayPlus;
 using System;
 using System.Data;

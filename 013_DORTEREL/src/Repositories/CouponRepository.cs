@@ -1,7 +1,5 @@
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.Models.Enum;
 using System;
 using System.Data;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using ZENMETOR.Model;
 using ZENMETOR.Util;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using Initializer;
 using Models;
 using Models.CSharp;
 using Models.IntegratorsDTOs;

@@ -1,6 +1,4 @@
 using ZENMETOR.Util;
-using DorteRel.Models.DeliveryProviders;
-using DorteRel.Models.Enum;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using Models.ServiceProvider;
 using DorteRel.Common;
 using DorteRel.Helper;
 using DorteRel.Repositories.Bundle;

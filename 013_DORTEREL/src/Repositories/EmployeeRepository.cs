@@ -4,7 +4,6 @@ using Models.CSharp;
 using Models.Enum;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
-using DorteRel.Resources;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,16 +1,13 @@
 using ZENMETOR.Util;
-using Initializer;
 using Models;
 using Models.Enum;
 using Newtonsoft.Json;
 using POPs;
-using DorteRel.Enums;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
 using DorteRel.Repositories.Bundle;
 using DorteRel.Services;
 using DorteRel.Services.Interfaces;
-using DorteRel.Shared;
 using System;
 using System.Collections;
 using System.Collections.Generic;

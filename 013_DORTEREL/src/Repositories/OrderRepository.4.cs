@@ -1,10 +1,7 @@
 using ZENMETOR.Util;
 using MenuTreeClientWs;
-using DorteRel.Classes;
-using DorteRel.Classes.EJournal;
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.Models.Enum;
 using DorteRel.Pipe.WebApps;
 using DorteRel.Repositories.Bundle;
 using DorteRel.Services;
@@ -15,10 +12,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Mail;
-using static DorteRel.Classes.EJournal.EJournalManager;
-using static DorteRel.Common.TwitterJsonParser;
-using static DorteRel.Common.UPC_Online;
-using static DorteRel.Constants.Constants;
 using Models = DorteRel.Models;
 
 using QueryOrderArgs = DorteRel.Repositories.Bundle.QueryOrderArgs;

@@ -11,8 +11,6 @@ using System.Data;
 using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
-using static Models.Enum.AcChargeTypeEnum;
-using ZENMETOR.Converters;
 
 namespace DorteRel.Repositories
 {
@@ -516,10 +514,5 @@ namespace DorteRel.Repositories
             // rows for that course.
             return dt.Rows.OfType<DataRow>().Where(x => !string.IsNullOrWhiteSpace(x["Course"]?.ToString())).ToDictionary(x => x["Course"].ToString(), y => y["NumberOfItems"]?.ToString().str2int32() ?? 0);
         }
-
-        /// <summary>
-        /// Doubles single quotes for use inside a quoted SQL literal; null passes through as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value) => value?.Replace("'", "''");
     }
 }

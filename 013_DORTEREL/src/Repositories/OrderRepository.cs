@@ -1,8 +1,6 @@
 using BaseUtils;
 using DorteRel.Repositories.Bundle;
 
-using DorteRel.Models;
-using DorteRel.Models.Enum;
 
 
 

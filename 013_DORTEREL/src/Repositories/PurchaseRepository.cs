@@ -8,15 +8,11 @@ using System.Text;
 using System.Data.SqlClient;
 using ZENMETOR.Util;
 using Models.RawModels;
-using RawModels;
 using Models;
 using Models.Enum;
-using DorteRel.Models.OPERTATING.Promotions;
 using RenneRix;
-using Models.API.Request;
 using System.Data.SqlTypes;
 using Models.OPERTATING.Operations;
-using DorteRel.Models.RawModels;
 
 namespace DorteRel.Repositories
 {

@@ -1,9 +1,7 @@
 using ZENMETOR.DB;
-using ZENMETOR.DB.Connection;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Helper;
-using DorteRel.Models;
 using QRCoder;
 using System;
 using System.Data;

@@ -6,9 +6,7 @@ using System.Text;
 
 using ZENMETOR;
 using ZENMETOR.Util;
-using frmMDI;
 using System.Data.SqlClient;
-using DorteRel.Models;
 using DorteRel.Helper;
 
 namespace DorteRel.Repositories

@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using Models.CSharp;
 using DorteRel.Helper;
-using DorteRel.Models;
 using System;
 using System.Data;
 using System.Text;

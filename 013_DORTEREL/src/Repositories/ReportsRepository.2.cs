@@ -1,8 +1,6 @@
 using BaseUtils;
 using System;
 using System.Data;
-using DorteRel.Models;
-using DorteRel.Models.Account;
 using DorteRel.Helper;
 using ZENMETOR.Util;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using ZENMETOR.Util;
 using Models.CSharp;
-using Models.Order;
 using DorteRel.Helper;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ using System.Linq;
 using System.Text;
 
 namespace DorteRel.Repositories {
-    public class ReportsRepository {
+    public partial class ReportsRepository {
         public static System.Data.DataSet REP_Audit_Accounting_Log(string from, string to, bool timeSelected = false) {
             StringBuilder SQL = new StringBuilder();
             DataSet ds = new DataSet();

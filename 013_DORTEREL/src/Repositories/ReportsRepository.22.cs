@@ -2,8 +2,6 @@ using ZENMETOR.Util;
 using Models.CSharp;
 using Models.Enum;
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.Utils;
 using System;
 using System.Data;
 using System.Data.SqlClient;

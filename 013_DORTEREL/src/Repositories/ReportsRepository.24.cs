@@ -8,7 +8,7 @@ using System.Text;
 
 namespace DorteRel.Repositories
 {
-    public class ReportsRepository
+    public partial class ReportsRepository
     {
         public static DataSet REP_SalesByEmployeeDetails(string from, string to, string EmployeeCode = null, bool timeSelected = false)
         {

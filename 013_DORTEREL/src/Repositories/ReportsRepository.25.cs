@@ -1,8 +1,5 @@
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.Models.Order;
-using DorteRel.Models.Table;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,7 +1,6 @@
 using System;
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Models;
 using System.Data;
 using System.Text;
 using static DorteRel.Helper.Util;

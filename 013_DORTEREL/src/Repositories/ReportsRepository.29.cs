@@ -7,7 +7,6 @@ using ZENMETOR.Util;
 using DorteRel.Helper;
 using Models;
 using Models.CSharp;
-using Models.Helpers;
 using GoogleDriveAPI;
 namespace DorteRel.Repositories
 {

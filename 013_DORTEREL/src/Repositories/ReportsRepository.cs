@@ -11,7 +11,7 @@ using Models;
 
 namespace DorteRel.Repositories
 {
-    public class ReportsRepository
+    public partial class ReportsRepository
     {
         public static void Do()
         {

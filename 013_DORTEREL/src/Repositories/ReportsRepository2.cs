@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Models;
 
 namespace DorteRel.Repositories
 {

@@ -1,12 +1,6 @@
 using DorteRel.Helper;
-using ZENMETOR.Forms.Restaurant;
-using ZENMETOR.Message;
 using ZENMETOR.Util;
-using ZENMETOR.UTIL;
 using Models.Enum;
-using DorteRel.ModelFromDrarara;
-using DorteRel.Models.Integrations;
-using DorteRel.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,28 +8,11 @@ using System.Linq;
 using System.Text;
 
 using Models;
-using DorteRel.Helpers.Models;
-using DorteRel.SalesLink.Mapping;
 using DorteRel.Services;
 using System.Net.Http;
-using DorteRel.Skytouch;
-using Models.DeliveryApp;
-using DorteRel.Connectors.Deliverect;
-using Models.BaseCustomerDisplay;
-using static DorteRel.Repositories.KOTRepository;
-using DorteRel.Summary;
-using DorteRel.SearchResult;
-using DorteRel.Services.PaymentServices;
-using DorteRel.Connectors.FoodPanda;
-using DorteRel.Services.RESTServices;
-using DorteRel.ResultModel;
-using static Models.JobTypes.HWPOS.ZatcaQRCode;
-using PrintXP.Data;
-using DorteRel.Connectors.JobOrders;
 using System.Transactions;
 using RenneRix;
 using System.Data.SqlClient;
-using Models.DynamicLinks;
 
 namespace DorteRel.Repositories
 {

@@ -2,7 +2,6 @@ using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
 using DorteRel.Common;
 using DorteRel.Converters;
 using DorteRel.Helper;

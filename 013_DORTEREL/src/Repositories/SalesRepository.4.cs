@@ -2,17 +2,9 @@ using System.Collections.Generic;
 using System;
 using Models;
 using Models.Enum;
-using Models.WebApi;
 using ZENMETOR.Util;
-using static Models.Enum.General;
 using System.Data;
 using System.Text;
-using DorteRel.Controllers;
-using Models.WebApi.PopsController;
-using davaXP.Model;
-using POPs.Rest.Models;
-using DorteRel.ServiceProvider;
-using Models.Attribute;
 using Models.CSharp;
 
 namespace DorteRel.Repositories

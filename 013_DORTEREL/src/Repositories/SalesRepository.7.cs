@@ -1,5 +1,5 @@
 using EygptEInvoice.EgyptModels.enums;
-using EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
+using static EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
 using ZENMETOR.Util;
 using Models;
 using Models.CSharp;

@@ -1,6 +1,4 @@
 using EInvoice.Models.KSAModels;
-using Initializer;
-using ModelsAPI.Menutree;
 using DorteRel.Common;
 using System.Data;
 using ZENMETOR.Util;
@@ -16,11 +14,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Models.Enum;
-using EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
-using Models.BLL.Payment;
-using Models.BLL;
+using static EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
 using Models.CSharp;
-using Models.Dynamic;
 
 namespace DorteRel.Repositories
 {
@@ -480,14 +475,5 @@ namespace DorteRel.Repositories
             return TaxValues.FromDataTableToTaxValues(dt);
         }
         #endregion
-
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal, for example
-        /// O'Neil becomes O''Neil. Null is returned unchanged.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value?.Replace("'", "''");
-        }
     }
 }

@@ -1,10 +1,7 @@
-using CommonSaleApplication;
-using CommonSaleApplication.util.JsonToObj;
 using ZENMETOR.Util;
 using Models;
 using Models.Data_Object;
 using Models.Enum;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
 using Newtonsoft.Json;
 using DorteRel.Helper;
 using DorteRel.Pipe.WebApps;
@@ -24,7 +21,7 @@ using static ZENMETOR.Util.clsUtil;
 
 namespace DorteRel.Repositories
 {
-    public class SalesRepository
+    public partial class SalesRepository
     {
         public const string DATETIME_FORMAT = "yyyy-MM-dd'T'HH:mm:ss'Z'";
 

@@ -13,8 +13,6 @@ using Models.OPERTATING.Operations;
 using DorteRel.Helper;
 using DorteRel.Exceptions;
 using System.Data.SqlClient;
-using DorteRel.Logic.Auth;
-using DorteRel.Controllers;
 using Models.RawModels;
 using System.IO;
 

@@ -1,7 +1,4 @@
-using DorteRel.Models.CSharp;
 using ZENMETOR.Util;
-using DorteRel.Models;
-using DorteRel.Models.Enum;
 using DorteRel.Helper;
 using System.Linq.Expressions;
 using System;

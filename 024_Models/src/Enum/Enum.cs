@@ -430,7 +430,8 @@ namespace Models.Enum
         Adjustment = 1,
         [Language("2437")]
         Dispose,
-        Other = 4, Purchase = 8, STLC = 16
+        Other = 4, Purchase = 8, STLC = 16,
+        BranchTransfer = 32, Wastage = 64
     }
 
     public enum HappyHourTypeEnum

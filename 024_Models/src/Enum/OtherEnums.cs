@@ -134,7 +134,8 @@ namespace Models.Enum
         TodayOnly,
         SpecificDate,
         Permanently,
-        DATE, EVER, TEMPORARY
+        DATE, EVER, TEMPORARY,
+        현영업일, 현영업일1회, 다음판매시
     }
 
     public enum PosTypeEnum

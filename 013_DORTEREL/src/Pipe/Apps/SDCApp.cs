@@ -1,7 +1,6 @@
 using DorteRel.Helper;
 using RenneRix;
 using RenneRix.Models;
-using static ZENMETOR.Util.clsReader;
 using System;
 using System.Net;
 using System.Threading.Tasks;

@@ -5,8 +5,6 @@ using Models.Enum;
 using POPs;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
-using DorteRel.Pipe.Client;
-using DorteRel.Pipe.Client.DataArgs;
 using DorteRel.Repositories;
 using DorteRel.Repositories.Bundle;
 using RenneRix;
@@ -19,7 +17,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
-using static DorteRel.Repositories.Bundle.InvoiceOrderStatusBundle;
 
 namespace DorteRel.Pipe.WebApps
 {

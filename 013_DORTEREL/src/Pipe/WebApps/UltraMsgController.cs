@@ -1,5 +1,3 @@
-using Models.DTO;
-using Models.DTO.Printing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DorteRel.Helper;

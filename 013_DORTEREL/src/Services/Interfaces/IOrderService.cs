@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using DorteRel.Models;
-using DorteRel.Models.DeliveryProviders;
 
 namespace DorteRel.Services.Interfaces
 {

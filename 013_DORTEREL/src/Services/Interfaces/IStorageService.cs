@@ -1,4 +1,3 @@
-using DorteRel.Models.Enum;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;

@@ -13,6 +13,7 @@ namespace Models.Fenravan.Enum
         OnDelivery,
         Completed,
         Rejected,
-        Cancelled
+        Cancelled,
+        Combined
     }
 }

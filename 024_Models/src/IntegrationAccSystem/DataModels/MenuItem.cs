@@ -33,7 +33,8 @@ namespace Models.IntegrationAccSystem.DataModels
 			InventoryItem,
 			ModifierItem,
 			Inventory, LinkedMenu, MadifierItem, Menu, MenuItem, Retail, Service, Standard, StandardItem,
-			StandardItemSubItem, StockItem
+			StandardItemSubItem, StockItem,
+			Combo
 		}
 	}
 }

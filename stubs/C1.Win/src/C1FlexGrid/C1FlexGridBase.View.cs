@@ -47,12 +47,10 @@ namespace C1.Win.C1FlexGrid
             Controls.Add(hbar);
         }
 
-        public ScrollBars ScrollBars
+        protected override void OnScrollBarsChanged()
         {
-            get { return scrollBars; }
-            set { scrollBars = value; Changed(); }
+            Changed();
         }
-        private ScrollBars scrollBars = ScrollBars.Both;
 
         public Control Editor { get { return editor; } }
 
@@ -152,8 +150,8 @@ namespace C1.Win.C1FlexGrid
             int totalHeight = 0, totalWidth = 0;
             foreach (var r in Rows.list) if (r.Visible) totalHeight += r.HeightDisplay;
             foreach (var c in Cols.list) if (c.Visible) totalWidth += c.WidthDisplay;
-            vbar.Visible = (scrollBars & ScrollBars.Vertical) != 0 && totalHeight > ClientSize.Height;
-            hbar.Visible = (scrollBars & ScrollBars.Horizontal) != 0 && totalWidth > DataArea.Width;
+            vbar.Visible = (ScrollBars & ScrollBars.Vertical) != 0 && totalHeight > ClientSize.Height;
+            hbar.Visible = (ScrollBars & ScrollBars.Horizontal) != 0 && totalWidth > DataArea.Width;
             if (topIndex > Math.Max(0, rows.Count - 1)) topIndex = Math.Max(0, rows.Count - 1);
             if (leftIndex > Math.Max(0, cols.Count - 1)) leftIndex = Math.Max(0, cols.Count - 1);
             if (vbar.Visible)
@@ -372,16 +370,19 @@ namespace C1.Win.C1FlexGrid
             var cols = ColLayout();
             bool highlight = HighLight == HighLightEnum.Always || (HighLight == HighLightEnum.WithFocus && ContainsFocus);
             bool tree = HasTree();
-            using (var linePen = new Pen(Color.FromArgb(208, 215, 229)))
-            {
-                foreach (var r in rows)
-                    foreach (var c in cols)
+            foreach (var r in rows)
+                foreach (var c in cols)
+                {
+                    var rect = new Rectangle(c.Item2, r.Value, c.Item3, Rows[r.Key].HeightDisplay);
+                    PaintCell(g, r.Key, c.Item1, rect, highlight && IsSelected(r.Key, c.Item1), tree);
+                    var border = StyleOf(r.Key, c.Item1).Border;
+                    if (border.Width <= 0) continue;
+                    using (var pen = new Pen(border.Color, border.Width))
                     {
-                        var rect = new Rectangle(c.Item2, r.Value, c.Item3, Rows[r.Key].HeightDisplay);
-                        PaintCell(g, r.Key, c.Item1, rect, highlight && IsSelected(r.Key, c.Item1), tree);
-                        g.DrawRectangle(linePen, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+                        if (border.Direction != BorderDirEnum.Horizontal) g.DrawLine(pen, rect.Right - 1, rect.Y, rect.Right - 1, rect.Bottom - 1);
+                        if (border.Direction != BorderDirEnum.Vertical) g.DrawLine(pen, rect.X, rect.Bottom - 1, rect.Right - 1, rect.Bottom - 1);
                     }
-            }
+                }
             if (FocusRect != FocusRectEnum.None && row >= Rows.Fixed && col >= 0 && row < Rows.Count && col < Cols.Count)
             {
                 var focus = GetCellRect(row, col);

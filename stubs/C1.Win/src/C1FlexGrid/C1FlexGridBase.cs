@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
 {
-    public partial class C1FlexGridBase : System.Windows.Forms.ScrollableControl, ISupportInitialize
+    public partial class C1FlexGridBase : C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl, ISupportInitialize
     {
         private readonly Dictionary<Row, Node> nodes = new Dictionary<Row, Node>();
         private readonly Dictionary<Tuple<Row, Column>, CellStyle> cellStyles = new Dictionary<Tuple<Row, Column>, CellStyle>();
@@ -54,7 +54,6 @@ namespace C1.Win.C1FlexGrid
         public bool AutoClipboard { get; set; }
         public bool AutoGenerateColumns { get; set; } = true;
         public bool AutoResize { get; set; }
-        public C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum BorderStyle { get; set; } = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.Fixed3D;
         public DropModeEnum DropMode { get; set; }
         public DragModeEnum DragMode { get; set; }
         public EditFlags EditOptions { get; set; }
@@ -412,6 +411,8 @@ namespace C1.Win.C1FlexGrid
             set { dataMember = value ?? string.Empty; Bind(); }
         }
 
+        internal IList BoundList { get { return boundList; } }
+
         private PropertyDescriptor BoundProperty(Row r, Column c)
         {
             if (r.dataItem == null || boundProps == null || c.Name == null) return null;
@@ -426,8 +427,8 @@ namespace C1.Win.C1FlexGrid
             boundProps = null;
             if (dataSource != null)
             {
-                boundList = ListBindingHelper.GetList(dataSource, dataMember) as IList;
-                boundProps = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                boundList = ListOf(dataSource, dataMember);
+                boundProps = PropertiesOf(boundList);
                 if (AutoGenerateColumns)
                 {
                     Cols.Count = Cols.Fixed;
@@ -443,6 +444,24 @@ namespace C1.Win.C1FlexGrid
                 if (bindingList != null) bindingList.ListChanged += OnListChanged;
             }
             LoadRows();
+        }
+
+        // The list a source stands for: a DataSet's table (by DataMember, else the first), a table's view, or the list itself.
+        private static IList ListOf(object source, string member)
+        {
+            var set = source as System.Data.DataSet;
+            if (set != null) source = member.Length > 0 ? set.Tables[member] : set.Tables[0];
+            var listSource = source as IListSource;
+            return listSource != null ? listSource.GetList() : source as IList;
+        }
+
+        private static PropertyDescriptorCollection PropertiesOf(IList list)
+        {
+            var typed = list as ITypedList;
+            if (typed != null) return typed.GetItemProperties(null);
+            if (list.Count > 0) return TypeDescriptor.GetProperties(list[0]);
+            var itemType = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : list.GetType().GetElementType();
+            return itemType != null ? TypeDescriptor.GetProperties(itemType) : PropertyDescriptorCollection.Empty;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)

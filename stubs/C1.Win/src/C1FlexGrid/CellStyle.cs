@@ -21,7 +21,10 @@ namespace C1.Win.C1FlexGrid
         {
             Name = name;
             BaseStyle = baseStyle;
+            Border = new CellBorder();
         }
+
+        public CellBorder Border { get; private set; }
 
         public string Name { get; internal set; }
 
@@ -67,15 +70,6 @@ namespace C1.Win.C1FlexGrid
         {
             get { return dataType ?? (BaseStyle != null ? BaseStyle.DataType : null); }
             set { dataType = value; Changed(); }
-        }
-
-        // A copy of this style that holds every value, for a style of its own.
-        internal CellStyle Flatten(string name)
-        {
-            var s = new CellStyle(name, null) { owner = owner };
-            s.backColor = BackColor; s.foreColor = ForeColor; s.font = Font; s.textAlign = TextAlign;
-            s.wordWrap = WordWrap; s.format = Format; s.dataType = DataType;
-            return s;
         }
 
         // Reads "Key:Value;" pairs, as a column's Style in ColumnInfo holds them.
@@ -145,6 +139,16 @@ namespace C1.Win.C1FlexGrid
         {
             if (owner != null && owner.grid != null) owner.grid.Invalidate();
         }
+    }
+
+    public enum BorderDirEnum { Both, Horizontal, Vertical }
+
+    // The lines drawn around a cell of the style.
+    public class CellBorder
+    {
+        public Color Color { get; set; } = Color.FromArgb(208, 215, 229);
+        public int Width { get; set; } = 1;
+        public BorderDirEnum Direction { get; set; }
     }
 
     public class CellStyleCollection : IEnumerable
@@ -223,6 +227,11 @@ namespace C1.Win.C1FlexGrid
         public void Remove(string name)
         {
             styles.Remove(name);
+        }
+
+        public void Remove(CellStyle style)
+        {
+            if (style.Name != null && this[style.Name] == style) styles.Remove(style.Name);
         }
 
         public IEnumerator GetEnumerator()

@@ -77,4 +77,28 @@ namespace C1.Win.C1FlexGrid
 namespace C1.Win.C1FlexGrid.Util.BaseControls
 {
     public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Flat, Single, XpThemes }
+
+    // The grid's base control: its border and which scroll bars it may show.
+    public class ScrollableControl : System.Windows.Forms.Control
+    {
+        private System.Windows.Forms.ScrollBars scrollBars = System.Windows.Forms.ScrollBars.Both;
+        private BorderStyleEnum borderStyle = BorderStyleEnum.Fixed3D;
+
+        public BorderStyleEnum BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; Invalidate(); }
+        }
+
+        public System.Windows.Forms.ScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set { scrollBars = value; OnScrollBarsChanged(); }
+        }
+
+        protected virtual void OnScrollBarsChanged()
+        {
+            Invalidate();
+        }
+    }
 }

@@ -5,9 +5,11 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
 {
-    public struct CellRange
+    public class CellRange
     {
         private C1FlexGridBase grid;
+
+        public CellRange() { }
         public int r1, c1, r2, c2;
 
         internal CellRange(C1FlexGridBase grid, int r1, int c1, int r2, int c2)

@@ -38,6 +38,31 @@ namespace C1.Win.C1FlexGrid
 
         public bool AllowMerging { get; set; }
 
+        public bool AllowDragging { get; set; } = true;
+
+        public bool AllowResizing { get; set; } = true;
+
+        public string ComboList { get; set; }
+
+        public System.Collections.IDictionary DataMap { get; set; }
+
+        public string EditMask { get; set; }
+
+        public System.Windows.Forms.Control Editor { get; set; }
+
+        public ImageAlignEnum ImageAlign { get; set; }
+
+        public ImageAlignEnum ImageAlignFixed { get; set; }
+
+        public bool ImageAndText { get; set; } = true;
+
+        public System.Collections.IDictionary ImageMap { get; set; }
+
+        public TextAlignEnum TextAlignFixed { get; set; } = TextAlignEnum.GeneralCenter;
+
+        // For a column, the text of its first fixed row; for a row, that of its first fixed column.
+        public abstract string Caption { get; set; }
+
         public bool AllowSorting { get; set; } = true;
 
         public CellStyle Style
@@ -116,6 +141,23 @@ namespace C1.Win.C1FlexGrid
 
         public bool Selected { get; set; }
 
+        public override string Caption
+        {
+            get { return grid.Cols.Fixed > 0 ? Convert.ToString(grid.GetData(Index, 0)) : string.Empty; }
+            set { if (grid.Cols.Fixed > 0) grid.SetData(Index, 0, value); }
+        }
+
+        // The row's place in the bound list; -1 when it is bound to none.
+        public int DataIndex
+        {
+            get { return dataItem == null || grid.BoundList == null ? -1 : grid.BoundList.IndexOf(dataItem); }
+        }
+
+        public void Move(int indexNew)
+        {
+            grid.Rows.Move(Index, indexNew);
+        }
+
         public bool IsNode
         {
             get { return isNode; }
@@ -154,7 +196,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         // The caption stands in the first fixed row.
-        public string Caption
+        public override string Caption
         {
             get { return caption ?? name ?? string.Empty; }
             set { caption = value; grid.Changed(); }
@@ -171,10 +213,6 @@ namespace C1.Win.C1FlexGrid
             get { return width < 0 ? grid.Cols.DefaultSize : width; }
             set { Width = value; }
         }
-
-        public ImageAlignEnum ImageAlign { get; set; }
-
-        public string ComboList { get; set; }
 
         public object this[int row]
         {
@@ -376,6 +414,12 @@ namespace C1.Win.C1FlexGrid
         public void Remove(int index)
         {
             list.RemoveAt(index);
+            grid.Changed();
+        }
+
+        public void Remove(Column col)
+        {
+            list.Remove(col);
             grid.Changed();
         }
     }

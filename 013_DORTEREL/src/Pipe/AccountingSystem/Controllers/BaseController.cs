@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataReaderCustomDataManager;
 using Models;
 using Models.CSharp;
 using Models.Enum;
@@ -14,16 +13,11 @@ using Models.IntegrationAccSystem.DataModels.Base;
 using Models.IntegrationAccSystem.DataModels.Other;
 using Models.IntegrationAccSystem.Enum;
 using Models.IntegrationAccSystem.ParametersEnum;
-using Models.IntegrationAccSystem.QueueingModels;
-using Models.IntegrationAccSystem.ReadingObjects.QBConRes;
 using Models.IntegrationAccSystem.SettingsModels;
 using DorteRel.CSharp;
 using DorteRel.Loggers;
-using DorteRel.NetFramework.IDataManagerCRUD;
 using DorteRel.Pipe.AccountingSystem.Controllers.Handler;
 using DorteRel.Services;
-using DorteRel.xPOS.Controllers;
-using DorteRel.xPOS.Controllers.BackendOperations;
 
 namespace DorteRel.Pipe.AccountingSystem.Controllers
 {

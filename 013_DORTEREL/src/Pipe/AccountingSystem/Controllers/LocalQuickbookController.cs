@@ -14,7 +14,6 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
     using DorteRel.Pipe.AccountingSystem.DataBuilders;
     using Models.IntegrationAccSystem.DataModels.Enum;
     using Microsoft.CSharp;
-    using Models.IntegrationAccSystem.PaymentMethodUsage;
     using ZENMETOR.Util;
     public class LocalQuickbookController : LocalBaseController
     {

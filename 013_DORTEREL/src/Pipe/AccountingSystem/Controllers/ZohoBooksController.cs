@@ -2,11 +2,7 @@ using ZENMETOR.Util;
 
 using Models;
 using Models.CSharp;
-using Models.DataModel;
-using Models.Entities;
 using Models.Enum;
-using Models.General;
-using Models.ICalculations;
 using Models.IntegrationAccSystem.DataModels;
 using Models.IntegrationAccSystem.DataModels.Base;
 using Models.IntegrationAccSystem.DataModels.Enum;

@@ -1,4 +1,3 @@
-using DorteRel.Models.DeliveryProviders;
 using System.Threading.Tasks;
 
 namespace DorteRel.Pipe.DeliveryProvider.Interfaces

@@ -1,4 +1,3 @@
-using LogicLayer;
 using Models.DeliveryProviders;
 using Models.DeliveryProviders.Parcel;
 using Models.Enum;

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using DorteRel.Helper;
 using DorteRel.Pipe.AccountingSystem;
 using DorteRel.Repositories;
-using Models.IntegrationAccSystem.Controllers;
 using Models.IntegrationAccSystem.DataModels;
 using Models.IntegrationAccSystem.Enum;
 using Models.IntegrationAccSystem.Exceptions;

@@ -1,10 +1,11 @@
+// Stand-in copy of an interop enumeration of the accounting program's COM server (Interop.PeachwServer),
+// moved here from 023_SagePrivoliaManagedCOM/src/Interop/PeachwServer with the server classes that take it.
 namespace Interop.PeachwServer
 {
 	using System.Runtime.InteropServices;
 	
 	/// <summary>
-	/// The interop type is matched by this GUID and name, so neither may change. The member values
-	/// must keep the COM numbering.
+	/// The member values must keep the COM numbering.
 	/// </summary>
 	public enum PeachwIEDateFilterOperation
 	{

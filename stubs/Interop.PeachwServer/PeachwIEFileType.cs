@@ -1,10 +1,9 @@
+// Stand-in copy of an interop enumeration of the accounting program's COM server (Interop.PeachwServer),
+// moved here from 023_SagePrivoliaManagedCOM/src/Interop/PeachwServer with the server classes that take it.
 namespace Interop.PeachwServer
 {
 	using System.Runtime.InteropServices;
 	
-	/// <summary>
-	/// The interop type is matched by this GUID and name, so neither may change.
-	/// </summary>
 	public enum PeachwIEFileType
 	{
 		peachwIEFileTypeCSV = 0,

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using Pager;
+using Xunit;
+
+namespace Pager.Tests
+{
+    /// <summary>
+    /// Under Mono the TE505NA transmitter cannot be made (System.IO.Ports' DiscardNull setter is not
+    /// implemented there, and ptys and plain files are refused), so these tests page with a
+    /// transmitter code that no transmitter answers to.
+    /// </summary>
+    public class PagerManagerTests
+    {
+        private class Terminal
+        {
+            public readonly BlockingCollection<Tuple<bool, string>> Messages = new BlockingCollection<Tuple<bool, string>>();
+            public readonly List<string> Queries = new List<string>();
+            public readonly PagerManager Manager;
+
+            public Terminal()
+            {
+                Manager = new PagerManager((ok, message) => Messages.Add(Tuple.Create(ok, message)), query => null, query =>
+                {
+                    Queries.Add(query);
+                    return new DataTable();
+                });
+            }
+
+            public Tuple<bool, string> Next()
+            {
+                Assert.True(Messages.TryTake(out var message, 15000), "no message");
+                return message;
+            }
+        }
+
+        /// <summary>
+        /// Both managers live in this process: the first listens on the remoting port, the second,
+        /// created last, is the one that pages for remote calls.
+        /// </summary>
+        [Fact]
+        public void PageIsForwardedToTheOtherTerminalAndItsRefusalReported()
+        {
+            var sender = new Terminal();
+            var receiver = new Terminal();
+            try
+            {
+                Assert.Equal(Tuple.Create(false, "Error while initializing remote pager transmitter"), receiver.Next());
+
+                sender.Manager.CallPager("5", "XX000");
+                Assert.Equal(Tuple.Create(false, "The pager is not recongized"), sender.Next());
+
+                sender.Manager.SendPagerRequestToPOS("127.0.0.1", "5", "XX000");
+                Assert.Equal(Tuple.Create(false, "Cannot send to pager due to error in remote side"), sender.Next());
+                Assert.Empty(receiver.Messages);
+                Assert.Empty(sender.Queries);
+                Assert.Empty(receiver.Queries);
+
+                sender.Manager.Dispose();
+                sender.Manager.SendPagerRequestToPOS("127.0.0.1", "5", "XX000");
+                Assert.False(sender.Next().Item1);
+            }
+            finally
+            {
+                sender.Manager.Dispose();
+                receiver.Manager.Dispose();
+            }
+        }
+    }
+}

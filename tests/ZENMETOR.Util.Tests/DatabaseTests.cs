@@ -1,0 +1,40 @@
+using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+using ZENMETOR.Util;
+
+namespace ZENMETOR.Util.Tests
+{
+    public class DatabaseTests
+    {
+        private static int ClosedPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        // Program.cs searches the network for the server on -2.
+        [Fact]
+        public void OpenDB_gives_minus_2_and_queries_fail_softly_when_the_server_is_unreachable()
+        {
+            clsDBProcess.SetConnectionString("127.0.0.1," + ClosedPort(), "POPSR", "sa", "x", 2);
+            try
+            {
+                Assert.Equal(-2, clsDBProcess.OpenDB());
+                Assert.False(cGlobal.TestConnection());
+                Assert.Equal(-1, clsDBProcess.DBSelect("SELECT 1", new DataTable()));
+                Assert.Equal("", clsDBProcess.DBSelect("SELECT 1"));
+                Assert.Null(clsDBProcess.DBSelectOneRow("SELECT 1"));
+                Assert.Equal(-1, clsDBProcess.DBExec("UPDATE BAS_D SET FILED1 = '1'"));
+            }
+            finally
+            {
+                clsDBProcess.FlasAsNotInitallized();
+            }
+        }
+    }
+}

@@ -116,6 +116,8 @@ namespace PrintXP.POSPrinter
                         string[] margins = Arg(e, 2).Split(',');
                         output.VerticalLine(Arg(e, 1) == "START", Number(margins[0]), Number(margins.Length > 1 ? margins[1] : ""));
                         break;
+                    // A roll has one page: the header prints once, and ON_NEXT_PAGE_DELEGATE
+                    // entries have no next page to act on.
                     case "BEGIN_HEADER":
                         if (e[1] is Func<int, List<object[]>> header)
                         {

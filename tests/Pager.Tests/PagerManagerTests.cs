@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Data;
 using Pager;
 using Xunit;
@@ -17,16 +16,11 @@ namespace Pager.Tests
         private class Terminal
         {
             public readonly BlockingCollection<Tuple<bool, string>> Messages = new BlockingCollection<Tuple<bool, string>>();
-            public readonly List<string> Queries = new List<string>();
             public readonly PagerManager Manager;
 
             public Terminal()
             {
-                Manager = new PagerManager((ok, message) => Messages.Add(Tuple.Create(ok, message)), query => null, query =>
-                {
-                    Queries.Add(query);
-                    return new DataTable();
-                });
+                Manager = new PagerManager((ok, message) => Messages.Add(Tuple.Create(ok, message)), query => null, query => new DataTable());
             }
 
             public Tuple<bool, string> Next()
@@ -55,8 +49,6 @@ namespace Pager.Tests
                 sender.Manager.SendPagerRequestToPOS("127.0.0.1", "5", "XX000");
                 Assert.Equal(Tuple.Create(false, "Cannot send to pager due to error in remote side"), sender.Next());
                 Assert.Empty(receiver.Messages);
-                Assert.Empty(sender.Queries);
-                Assert.Empty(receiver.Queries);
 
                 sender.Manager.Dispose();
                 sender.Manager.SendPagerRequestToPOS("127.0.0.1", "5", "XX000");

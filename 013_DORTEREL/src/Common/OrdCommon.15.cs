@@ -11,6 +11,7 @@ using Models.Enum;
 using POPs;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;
+using static Models.Order;
 
 namespace DorteRel.Common
 {

@@ -44,6 +44,7 @@ using System.Drawing;
 using RegistrationHelpers;
 using Models;
 using Models.Enum;
+using Deliverect;
 
 namespace DorteRel.Common
 {

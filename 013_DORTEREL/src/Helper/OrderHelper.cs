@@ -17,6 +17,7 @@ using DorteRel.Common;
 using DorteRel.Converters;
 using DorteRel.Exceptions;
 using DorteRel.Repositories;
+using static Models.Order;
 
 namespace DorteRel.Helper
 {

@@ -30,6 +30,7 @@ using DorteRel.Repositories.Bundle;
 using static DorteRel.Helper.OrderHelper;
 using static DorteRel.Repositories.OrdersIntegrationRepository;
 using MenutreeOrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
+using NorsaBex;
 
 namespace DorteRel.Repositories
 {

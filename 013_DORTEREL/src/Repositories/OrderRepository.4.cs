@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Mail;
-using Models = DorteRel.Models;
+using Models;
 
 using QueryOrderArgs = DorteRel.Repositories.Bundle.QueryOrderArgs;
 

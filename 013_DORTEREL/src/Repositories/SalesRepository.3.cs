@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using PhoneNumbers;
 using DorteRel.Pipe.AccountingSystem.Controllers;
 using System.Net.Http;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
 
 namespace DorteRel.Repositories
 {

@@ -2,7 +2,7 @@ using ZENMETOR.Util;
 using DorteRel.Helper;
 using System.Linq.Expressions;
 using System;
-using Models = DorteRel.Models;
+using Models;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

@@ -15,7 +15,7 @@ namespace Models.Enum
         Active,
         NonActive,
         Expired,
-        NotFound, OK
+        NotFound
     }
 
     public enum CategoryType

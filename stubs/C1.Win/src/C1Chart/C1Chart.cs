@@ -13,7 +13,7 @@ namespace C1.Win.C1Chart
     public enum LabelCompassEnum { At, North, NorthWest, East, West, Outside }
     public enum BorderStyleEnum { None, Solid, Dashed, Shadow, DropShadow }
 
-    public class C1Chart : Control
+    public class C1Chart : Control, System.ComponentModel.ISupportInitialize
     {
         private static readonly Color[] Palette =
         {
@@ -32,6 +32,10 @@ namespace C1.Win.C1Chart
         }
 
         public string PropBag { get; set; }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
         public Title Header { get; private set; }
         public Legend Legend { get; private set; }
         public Area ChartArea { get; private set; }

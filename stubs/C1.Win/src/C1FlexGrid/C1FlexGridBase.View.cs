@@ -13,6 +13,7 @@ namespace C1.Win.C1FlexGrid
     {
         private VScrollBar vbar;
         private HScrollBar hbar;
+        private bool vShown, hShown;
         private int topIndex, leftIndex;
         private Control editor;
         private int editRow = -1, editCol = -1;
@@ -74,10 +75,7 @@ namespace C1.Win.C1FlexGrid
 
         private List<int> ScrollRows()
         {
-            var list = new List<int>();
-            for (int i = Rows.Fixed + Rows.Frozen; i < Rows.Count; i++)
-                if (Rows[i].Visible && !HiddenByTree(i)) list.Add(i);
-            return list;
+            return ShownRows();
         }
 
         private List<int> ScrollCols()
@@ -92,13 +90,14 @@ namespace C1.Win.C1FlexGrid
         {
             get
             {
-                return new Rectangle(0, 0, ClientSize.Width - (vbar.Visible ? vbar.Width : 0), ClientSize.Height - (hbar.Visible ? hbar.Height : 0));
+                return new Rectangle(0, 0, ClientSize.Width - (vShown ? vbar.Width : 0), ClientSize.Height - (hShown ? hbar.Height : 0));
             }
         }
 
         // The rows on screen with their tops, fixed and frozen ones first.
         private List<KeyValuePair<int, int>> RowLayout()
         {
+            EnsureLayout();
             var result = new List<KeyValuePair<int, int>>();
             int y = 0, bottom = DataArea.Height;
             for (int i = 0; i < Math.Min(Rows.Fixed + Rows.Frozen, Rows.Count); i++)
@@ -115,6 +114,7 @@ namespace C1.Win.C1FlexGrid
         // The columns on screen with their lefts and widths; with ExtendLastCol the last one fills the width.
         private List<Tuple<int, int, int>> ColLayout()
         {
+            EnsureLayout();
             var result = new List<Tuple<int, int, int>>();
             int x = 0, right = DataArea.Width;
             for (int i = 0; i < Math.Min(Cols.Fixed + Cols.Frozen, Cols.Count); i++)
@@ -145,23 +145,26 @@ namespace C1.Win.C1FlexGrid
         internal void UpdateScrollBars()
         {
             if (vbar == null) return;
+            layoutDirty = false;
             var rows = ScrollRows();
             var cols = ScrollCols();
             int totalHeight = 0, totalWidth = 0;
             foreach (var r in Rows.list) if (r.Visible) totalHeight += r.HeightDisplay;
             foreach (var c in Cols.list) if (c.Visible) totalWidth += c.WidthDisplay;
-            vbar.Visible = (ScrollBars & ScrollBars.Vertical) != 0 && totalHeight > ClientSize.Height;
-            hbar.Visible = (ScrollBars & ScrollBars.Horizontal) != 0 && totalWidth > DataArea.Width;
+            vShown = (ScrollBars & ScrollBars.Vertical) != 0 && totalHeight > ClientSize.Height;
+            vbar.Visible = vShown;
+            hShown = (ScrollBars & ScrollBars.Horizontal) != 0 && totalWidth > DataArea.Width;
+            hbar.Visible = hShown;
             if (topIndex > Math.Max(0, rows.Count - 1)) topIndex = Math.Max(0, rows.Count - 1);
             if (leftIndex > Math.Max(0, cols.Count - 1)) leftIndex = Math.Max(0, cols.Count - 1);
-            if (vbar.Visible)
+            if (vShown)
             {
                 vbar.Maximum = Math.Max(0, rows.Count - 1);
                 vbar.LargeChange = RowsThatFit(rows, topIndex);
                 vbar.Value = Math.Min(topIndex, vbar.Maximum);
             }
             else topIndex = 0;
-            if (hbar.Visible)
+            if (hShown)
             {
                 hbar.Maximum = Math.Max(0, cols.Count - 1);
                 hbar.LargeChange = 1;
@@ -175,11 +178,11 @@ namespace C1.Win.C1FlexGrid
             var old = new CellRange(this, TopRow, LeftCol, BottomRow, RightCol);
             var rows = ScrollRows();
             topIndex = Math.Max(0, Math.Min(top, rows.Count - RowsThatFit(rows, Math.Max(0, rows.Count - 1))));
-            if (!vbar.Visible) topIndex = 0;
+            if (!vShown) topIndex = 0;
             leftIndex = Math.Max(0, Math.Min(left, ScrollCols().Count - 1));
-            if (!hbar.Visible) leftIndex = 0;
-            if (vbar.Visible) vbar.Value = Math.Min(topIndex, vbar.Maximum);
-            if (hbar.Visible) hbar.Value = Math.Min(leftIndex, hbar.Maximum);
+            if (!hShown) leftIndex = 0;
+            if (vShown) vbar.Value = Math.Min(topIndex, vbar.Maximum);
+            if (hShown) hbar.Value = Math.Min(leftIndex, hbar.Maximum);
             Invalidate();
             OnAfterScroll(new RangeEventArgs(old, new CellRange(this, TopRow, LeftCol, BottomRow, RightCol)));
         }
@@ -211,6 +214,7 @@ namespace C1.Win.C1FlexGrid
         public bool ShowCell(int row, int col)
         {
             if (!redraw || vbar == null) return false;
+            EnsureLayout();
             var rows = ScrollRows();
             int k = rows.IndexOf(row);
             if (k >= 0)
@@ -219,7 +223,7 @@ namespace C1.Win.C1FlexGrid
                 else
                 {
                     int fit = RowsThatFit(rows, topIndex);
-                    if (k >= topIndex + fit) ScrollTo(k - RowsThatFit(rows, k) + 1 < 0 ? 0 : FirstTopShowing(rows, k), leftIndex);
+                    if (k >= topIndex + fit) ScrollTo(FirstTopShowing(rows, k), leftIndex);
                 }
             }
             return true;
@@ -538,7 +542,7 @@ namespace C1.Win.C1FlexGrid
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (vbar.Visible) ScrollTo(topIndex - Math.Sign(e.Delta) * 3, leftIndex);
+            if (vShown) ScrollTo(topIndex - Math.Sign(e.Delta) * 3, leftIndex);
         }
 
         protected override void OnResize(EventArgs e)

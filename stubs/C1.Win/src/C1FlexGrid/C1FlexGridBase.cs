@@ -130,9 +130,17 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
+        // Rows, columns or cells changed: the scroll bars are fitted again before the next paint.
         internal void Changed()
         {
-            if (redraw) { UpdateScrollBars(); Invalidate(); }
+            layoutDirty = true;
+            if (redraw) Invalidate();
+        }
+        private bool layoutDirty = true;
+
+        private void EnsureLayout()
+        {
+            if (layoutDirty) UpdateScrollBars();
         }
 
         internal Node NodeOf(Row r)
@@ -194,7 +202,10 @@ namespace C1.Win.C1FlexGrid
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return false; }
             }
             var prop = BoundProperty(r, c);
-            if (prop != null && !r.values.ContainsKey(c))
+            var view = r.dataItem as System.Data.DataRowView;
+            if (view != null && prop != null && !r.values.ContainsKey(c))
+                view.Row[prop.Name] = value ?? DBNull.Value;
+            else if (prop != null && !r.values.ContainsKey(c))
                 prop.SetValue(r.dataItem, value ?? DBNull.Value);
             else if (row == 0 && Rows.Fixed > 0 && !r.values.ContainsKey(c))
                 c.caption = value == null ? null : value.ToString();
@@ -464,10 +475,33 @@ namespace C1.Win.C1FlexGrid
             return itemType != null ? TypeDescriptor.GetProperties(itemType) : PropertyDescriptorCollection.Empty;
         }
 
+        // An added item gets a row after that of the item before it, a deleted one loses its row; other changes reload.
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType != ListChangedType.ItemChanged) LoadRows();
-            else Invalidate();
+            switch (e.ListChangedType)
+            {
+                case ListChangedType.ItemChanged:
+                    Invalidate();
+                    break;
+                case ListChangedType.ItemAdded:
+                    var item = boundList[e.NewIndex];
+                    if (Rows.list.Any(r => r.dataItem == item)) break;
+                    var before = e.NewIndex > 0 ? boundList[e.NewIndex - 1] : null;
+                    int at = before == null ? Rows.Fixed : Rows.list.FindIndex(r => r.dataItem == before) + 1;
+                    if (before != null && at == 0) at = Rows.Count;
+                    Rows.list.Insert(at, new Row(this) { dataItem = item });
+                    Changed();
+                    break;
+                case ListChangedType.ItemDeleted:
+                    var items = new HashSet<object>(boundList.Cast<object>());
+                    Rows.list.RemoveAll(r => r.dataItem != null && !items.Contains(r.dataItem));
+                    if (row >= Rows.Count) row = rowSel = Rows.Count - 1;
+                    Changed();
+                    break;
+                default:
+                    LoadRows();
+                    break;
+            }
         }
 
         // One row a list item below the fixed rows; subtotal rows of a bound grid go.
@@ -538,19 +572,21 @@ namespace C1.Win.C1FlexGrid
             OnAfterCollapse(args);
         }
 
-        // Whether a collapsed node above hides the row.
-        internal bool HiddenByTree(int index)
+        // The scrollable rows on screen: visible, and under no collapsed node.
+        internal List<int> ShownRows()
         {
-            var r = Rows[index];
-            int level = r.isNode ? r.level : int.MaxValue;
-            for (int i = index - 1; i >= Rows.Fixed && level > int.MinValue; i--)
+            var list = new List<int>();
+            var open = new List<Row>();
+            for (int i = Rows.Fixed; i < Rows.Count; i++)
             {
-                var p = Rows[i];
-                if (!p.isNode || p.level >= level) continue;
-                if (p.collapsed) return true;
-                level = p.level;
+                var r = Rows[i];
+                if (r.isNode)
+                    while (open.Count > 0 && open[open.Count - 1].level >= r.level) open.RemoveAt(open.Count - 1);
+                bool hidden = open.Any(p => p.collapsed);
+                if (r.isNode) open.Add(r);
+                if (!hidden && r.Visible && i >= Rows.Fixed + Rows.Frozen) list.Add(i);
             }
-            return false;
+            return list;
         }
 
         public void Subtotal(AggregateEnum function)

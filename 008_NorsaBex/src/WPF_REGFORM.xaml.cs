@@ -1,6 +1,6 @@
-using BaseUtils;
 using POPsAuthService.Models;
 using NorsaBex.Helper;
+using POPsVersionConverterTool;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -176,7 +176,7 @@ namespace NorsaBex
                                 CurrentVersion = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetEntryAssembly().Location).ProductVersion,
                                 popsKeyType = ActiviationHelper.ConvertPOSTypeToLicenseFor(ActiviationHelper.GetPOSType(), _useExpress),
                                 deviceInfo = deviceInfo,
-                                MachineType = ZENMETOR.Util.clsUtil.IsDeviceServer() ? POPsGenerateKeyData.ForMachineTypeEnum.Server : POPsGenerateKeyData.ForMachineTypeEnum.Client
+                                MachineType = ZENMETOR.Util.clsUtil.IsDeviceServer() ? POPsGenerateKeyData.ForMachineTypeEnum.SERVER : POPsGenerateKeyData.ForMachineTypeEnum.CLIENT
                             };
                             if (live)
                             {

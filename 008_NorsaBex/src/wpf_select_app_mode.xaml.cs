@@ -5,7 +5,6 @@ using RegistrationHelpers;
 using POPsAuthService;
 using Newtonsoft.Json;
 using GeneralCertify;
-using POPsAuthService.Helpers;
 using NorsaBex.Helper;
 using GeneralCertify.Helpers;
 using POPsAuthService.Models;

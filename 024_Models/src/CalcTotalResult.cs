@@ -40,7 +40,7 @@ namespace Models
             ItemsNetSalesExcludingBillDiscount = netSalesExcludingBillDiscount;
             IsSurchargeInclusive = isSurchargeInclusive;
             TotalItemsOrginalAmount = grossSalesTaxIncluded;
-            TotalDiscountAmount = totalDiscount;
+            TotalDiscountAmount = roundedDiscount;
             TotalAmountWithoutTableCharge = totalAmountWithoutTableCharge;
             TotalCharges = totalCharges;
             ChargesTaxAmount = chargesTax;

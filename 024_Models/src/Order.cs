@@ -41,7 +41,8 @@ namespace Models
             GiftCard = 8,
             Advance, AppOrder, CALLCENTER, Call, DI, DP, DayClose, DeliveryOnly, GK, General, HD, InShop,
             Kiosk, ONLINE_PAYMENT, OT, PICKUP, POP, POPs, POS, PRODUCT, TA, Tables, Taxi_, Voucher, WEBORDER,
-            WO, WOUT
+            WO, WOUT,
+            DT, PI, UB, FD
         }
         /// <summary>
         /// This numbering does not match OrderTypeEnum, so convert through a mapping rather than a

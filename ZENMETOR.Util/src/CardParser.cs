@@ -115,7 +115,7 @@ namespace ZENMETOR.Util
             else
                 name = "";
             string company = name;
-            DataRow row = name == "" ? null : clsConfig.codevals("CP").FirstOrDefault(r =>
+            DataRow row = name == "" ? null : clsConfig.codevals("CP", false).FirstOrDefault(r =>
                 Convert.ToString(r["NAME"]).Trim().ToUpperInvariant().StartsWith(company));
             code = row == null ? "" : Convert.ToString(row["BASH_CODE"]).Trim() + Convert.ToString(row["BASD_CODE"]).Trim();
             return name;

@@ -1,4 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
 
 namespace ZENMETOR.Util
 {
@@ -42,9 +46,40 @@ namespace ZENMETOR.Util
             return clsDBProcess.DBSelect(sql, ds) == 0;
         }
 
+        public string SelectQuery(SqlCommand cmd)
+        {
+            return clsDBProcess.DBSelect(cmd);
+        }
+
+        public bool SelectQuery(SqlCommand cmd, DataTable dt)
+        {
+            return clsDBProcess.DBSelect(cmd, dt) == 0;
+        }
+
+        public bool SelectQuery(SqlCommand cmd, DataSet ds)
+        {
+            return clsDBProcess.DBSelect(cmd, ds) == 0;
+        }
+
         public bool ExecuteQuery(string sql)
         {
             return clsDBProcess.DBExec(sql, UseTransaction) == 0;
+        }
+
+        public bool ExecuteQuery(SqlCommand cmd)
+        {
+            return clsDBProcess.DBExec(cmd, UseTransaction) == 0;
+        }
+
+        /// <summary>Runs the statements of a list as one batch.</summary>
+        public bool ExecuteQuery(IEnumerable<string> sqls)
+        {
+            return ExecuteQuery(string.Join(System.Environment.NewLine, sqls));
+        }
+
+        public bool ExecuteQuery(ArrayList sqls)
+        {
+            return ExecuteQuery(sqls.Cast<object>().Select(o => System.Convert.ToString(o)));
         }
     }
 }

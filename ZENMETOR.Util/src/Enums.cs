@@ -8,6 +8,7 @@ namespace ZENMETOR.Util
     public enum BASQTY
     {
         QTY, AMT, COLUMN, INTEGER, PASSWORD, STRING,
+        MONEY_사용자에러 = AMT, 온원단위 = AMT, 정수단위 = QTY,
         PRICE = AMT, AMOUNT = AMT, FOR_PRICE = AMT, Amount = AMT, R_AMOUNT = AMT, IpgumAmt = AMT, RealQ2 = AMT, BASQTY2 = AMT,
         Price = AMT, TOTAL = AMT, MONEY1 = AMT, QAMOUT = AMT, ACTUAL = AMT, CUR = AMT, PriceOut = AMT, TWOPOINT = AMT, KW2 = AMT,
         MONEY_ = AMT, CURRENCY = AMT, DEC2 = AMT, ToPrice = AMT, Presision = AMT, OTHER = AMT, BAS_Price = AMT, BASPRICE = AMT,

@@ -6,6 +6,7 @@ namespace ZENMETOR.Util
         public enum GridFormatID
         {
             General, Integer, Number, Amount, DATETIME, DateNoTime, cBoolean,
+            정수_자릿점10 = Integer, 퀀티티 = Number,
             None = General, GRID_FORMAT_NAME = General, NOMAL_STRING = General, CATEGORY_CHAR10 = General,
             INTEGER = Integer, COUNT = Integer, CATEGORY_INT = Integer, FMT_VCOUNT = Integer, gridIntValue = Integer,
             Int_6_NONE_Format = Integer, Int_Hundred = Integer, PFI_INTEGER_BASIC = Integer, NumberPoint0 = Integer,

@@ -52,7 +52,7 @@ namespace ZENMETOR.Util
             return GetPosUnitFieldInfo(unitType, "PORT", posId);
         }
 
-        public static string GetPORTPROP(string unitType, string posId)
+        public static string GetPORTPROP(string unitType, string posId = null)
         {
             return GetPosUnitFieldInfo(unitType, "PORTPROPERTY", posId);
         }

@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using Models.CSharp;
 using Models.Enum;
 
 namespace ZENMETOR.Util
@@ -94,6 +96,17 @@ namespace ZENMETOR.Util
             return Message(id, CFLang);
         }
 
+        public static string getmsg(int id)
+        {
+            return getmsg(id.ToString());
+        }
+
+        /// <summary>The message named by the [Language] id of an enum member.</summary>
+        public static string getmsg(Enum value)
+        {
+            return getmsg(value.GetType().GetField(value.ToString())?.GetCustomAttribute<LanguageAttribute>()?.LanguageID);
+        }
+
         /// <summary>Message id in the receipt language.</summary>
         public static string getprintmsg(string id)
         {
@@ -175,6 +188,12 @@ namespace ZENMETOR.Util
             return Column(BasRow(hcode, dcode), "FILED" + field);
         }
 
+        /// <summary>FILED1 of the BAS_D row code.</summary>
+        public static string codevals(string code)
+        {
+            return codevals(code, 1);
+        }
+
         /// <summary>A named column (e.g. NAME, HIDE) of the BAS_D row code.</summary>
         public static string codevals(string code, string column)
         {
@@ -187,7 +206,7 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>The BAS_D rows of one BASH_CODE in BASD_CODE order; with onlyShown the hidden ones are left out.</summary>
-        public static DataRow[] codevals(string hcode, bool onlyShown = false)
+        public static DataRow[] codevals(string hcode, bool onlyShown)
         {
             if (!basData.Columns.Contains("BASH_CODE"))
                 return new DataRow[0];

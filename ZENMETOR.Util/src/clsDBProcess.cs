@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using POPsAuthService.Models;
@@ -222,11 +223,22 @@ namespace ZENMETOR.Util
             return DBSelect(new SqlCommand(sql), ds, Log, isClearDataSet, showmessage, suppress, doNotLock, runAsTransaction);
         }
 
-        /// <summary>Adds each row of sql to list as a string[] of its cells.</summary>
+        /// <summary>Fills ds with one table per query of the list, in order.</summary>
+        public static int DBSelect(ArrayList sqls, DataSet ds, bool Log = false, bool isClearDataSet = true, bool showmessage = false)
+        {
+            return DBSelect(string.Join(Environment.NewLine, sqls.Cast<object>()), ds, Log, isClearDataSet, showmessage);
+        }
+
         public static int DBSelect(string sql, ArrayList list, bool Log = false, bool isClearDataSet = true, bool showmessage = false)
         {
+            return DBSelect(new SqlCommand(sql), list, Log, isClearDataSet, showmessage);
+        }
+
+        /// <summary>Adds each row of cmd to list as a string[] of its cells.</summary>
+        public static int DBSelect(SqlCommand cmd, ArrayList list, bool Log = false, bool isClearDataSet = true, bool showmessage = false)
+        {
             DataTable dt = new DataTable();
-            int result = DBSelect(sql, dt, Log, true, showmessage);
+            int result = DBSelect(cmd, dt, Log, true, showmessage);
             if (isClearDataSet)
                 list.Clear();
             foreach (DataRow row in dt.Rows)

@@ -217,11 +217,59 @@ namespace ZENMETOR.Util
             return str2int32(readini(Path.Combine(m_path, "Version.ini"), "POS", "VERSION"));
         }
 
-        /// <summary>The database server's UTC time, or null when it can't be read.</summary>
+        private static DateTime? serverTimeUtc;
+        private static long serverTimeStamp;
+
+        /// <summary>Keeps the UTC time the licence server gave, against this process's own running clock.</summary>
+        public static void SetServerTime(DateTime utc)
+        {
+            serverTimeStamp = Stopwatch.GetTimestamp();
+            serverTimeUtc = utc;
+        }
+
+        /// <summary>
+        /// The licence server's time now: the time last given to SetServerTime plus the time run
+        /// since, which no change of the Windows clock moves; null when none was given.
+        /// </summary>
         public static DateTime? GetServerTime()
         {
-            DateTime time = str2datetime(clsDBProcess.DBSelect("SELECT CONVERT(VARCHAR(19), GETUTCDATE(), 120)"));
-            return time == DateTime.MinValue ? (DateTime?)null : time;
+            if (serverTimeUtc == null)
+                return null;
+            return serverTimeUtc.Value.AddSeconds((Stopwatch.GetTimestamp() - serverTimeStamp) / (double)Stopwatch.Frequency);
+        }
+
+        /// <summary>Asks Windows to rebuild a broken WMI repository (winmgmt /salvagerepository); failures are only logged.</summary>
+        public static void TryRepairWMI()
+        {
+            try
+            {
+                using (Process p = Process.Start(new ProcessStartInfo("winmgmt", "/salvagerepository") { UseShellExecute = false, CreateNoWindow = true }))
+                    p.WaitForExit(60000);
+            }
+            catch (Exception ex)
+            {
+                writeerrlog("TryRepairWMI : " + ex.Message);
+            }
+        }
+
+        /// <summary>Makes a Windows system restore point (WMI SystemRestore); failures are only logged.</summary>
+        public static void TryCreateRestorePoint()
+        {
+            try
+            {
+                using (System.Management.ManagementClass restore = new System.Management.ManagementClass(@"\\.\root\default", "SystemRestore", new System.Management.ObjectGetOptions()))
+                using (System.Management.ManagementBaseObject args = restore.GetMethodParameters("CreateRestorePoint"))
+                {
+                    args["Description"] = "POPs " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                    args["RestorePointType"] = 0;
+                    args["EventType"] = 100;
+                    restore.InvokeMethod("CreateRestorePoint", args, null);
+                }
+            }
+            catch (Exception ex)
+            {
+                writeerrlog("TryCreateRestorePoint : " + ex.Message);
+            }
         }
         #endregion
     }

@@ -126,6 +126,13 @@ namespace ZENMETOR.Util
         }
         #endregion
 
+        /// <summary>True in a beta build (compiled with BETA), which runs behind the beta login.</summary>
+#if BETA
+        public static readonly bool IsBeta = true;
+#else
+        public static readonly bool IsBeta = false;
+#endif
+
         #region POS and employee
         public static string getposid()
         {

@@ -149,6 +149,12 @@ namespace ZENMETOR.Util
             return ToSQLDatetime(date ?? DateTime.MinValue, withTime);
         }
 
+        /// <summary>A date text (see str2datetime) as SQL Server reads it.</summary>
+        public static string ToSQLDatetime(string date, bool withTime = true)
+        {
+            return ToSQLDatetime(str2datetime(date), withTime);
+        }
+
         /// <summary>Rounds to the price precision (BAS_D FM101 field 3) the way FM101 sets for halves.</summary>
         public static double clsRound(double value)
         {
@@ -171,6 +177,41 @@ namespace ZENMETOR.Util
             return Encoding.Default.GetByteCount(value ?? "");
         }
 
+        /// <summary>The text cut to at most width bytes (GetByteLen), never splitting a character.</summary>
+        public static string GetByteLen(string value, int width)
+        {
+            value = value ?? "";
+            int length = value.Length;
+            while (length > 0 && GetByteLen(value.Substring(0, length)) > width)
+                length--;
+            return value.Substring(0, length);
+        }
+
+        /// <summary>
+        /// The tax of one unit at price: type "1" adds rate percent to the price, "2" holds it inside
+        /// the price, any other type has none. baseAmount is the amount the tax is on; both are
+        /// rounded to precision decimals.
+        /// </summary>
+        public static void Gs_Tax_Cal(double price, double rate, string type, ref double baseAmount, ref double tax, int precision)
+        {
+            MidpointRounding rounding = clsConfig.GetMidpointRounding();
+            switch (type)
+            {
+                case "1":
+                    tax = Math.Round(price * rate / 100, precision, rounding);
+                    baseAmount = Math.Round(price, precision, rounding);
+                    break;
+                case "2":
+                    tax = Math.Round(price - price / (1 + rate / 100), precision, rounding);
+                    baseAmount = Math.Round(price - tax, precision, rounding);
+                    break;
+                default:
+                    tax = 0;
+                    baseAmount = Math.Round(price, precision, rounding);
+                    break;
+            }
+        }
+
         /// <summary>The price format, e.g. "#,##0.00" for two decimals.</summary>
         public static string GetPriceFormat()
         {
@@ -187,6 +228,11 @@ namespace ZENMETOR.Util
         public static bool IsNullOrEmpty(string value)
         {
             return string.IsNullOrEmpty(value?.Trim());
+        }
+
+        public static bool IsNullOrEmpty(string[] values)
+        {
+            return values == null || values.Length == 0;
         }
 
         public static string IsNullToString(object value)

@@ -4,7 +4,8 @@
 // that was set. XML records are kept whole, in the PAW_* layout the importing code writes and its
 // readers parse; CSV columns are kept by the field numbers of the import field list and exported by
 // those of the export field list. XML field lists are taken but not applied: every stored
-// field is exported. Any COM user and password are accepted, and no company uses passwords.
+// field is exported, so the CSV rows and the XML records of a kind are apart. Any COM user and
+// password are accepted, and no company uses passwords.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -194,6 +195,9 @@ namespace Interop.PeachwServer
                 foreach (XElement shipTos in root.Elements().Select(r => r.Element("ShipToAddresses")).Where(e => e != null))
                     while (shipTos.Elements("ShipToAddress").Count() < 20)
                         shipTos.Add(new XElement("ShipToAddress", new[] { "Line1", "Line2", "City", "State", "Zip", "Country" }.Select(n => new XElement(n, ""))));
+            // The program writes every element with an end tag, which the readers look for.
+            foreach (XElement empty in root.Descendants().Where(e => e.IsEmpty).ToList())
+                empty.Value = "";
             new XDocument(root).Save(_fileName);
         }
     }

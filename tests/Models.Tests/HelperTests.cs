@@ -142,6 +142,39 @@ namespace Models.Tests
         }
     }
 
+    public class FilterAndMemoTests
+    {
+        [Fact]
+        public void Filters_count_only_when_the_first_of_their_type_can_filter()
+        {
+            var filters = new QueryFilterCollection()
+                .AddFilter(new OrderTypeQueryFilter())
+                .AddFilter(new OrderTypeQueryFilter().AddType(Order.OrderTypeEnum.Delivery));
+
+            Assert.True(filters.ContainsFilterType<OrderTypeQueryFilter>());
+            Assert.False(filters.CanFilter<OrderTypeQueryFilter>());
+            Assert.False(filters.CanFilter<InvoiceNumberQueryFilter>());
+        }
+
+        [Fact]
+        public void Kitchen_memos_are_kept_once_per_code_and_counted_per_group()
+        {
+            var item = new Models.KitchenMemo.MenuItem("1", "0", "1", "I1", "Burger");
+            var memo = new Models.KitchenMemo.KitchenMemos("G1", "KM", "001", "No onion", true, false);
+
+            Assert.True(item.AddKitchenMemo(memo));
+            memo.GetKitchenMemo = "No onions";
+            Assert.True(item.AddKitchenMemo(memo));
+            item.AddKitchenMemo(new Models.KitchenMemo.KitchenMemos("G2", "KM", "002", "Extra cheese", true, false));
+
+            Assert.Equal(2, item.GetKitchenMemoCount);
+            Assert.Equal("No onions", item["KM001"].GetKitchenMemo);
+            Assert.Equal(1, item.GetCountInKitchenMemo("G1"));
+            Assert.True(item.RemoveKitchenMemo("KM002"));
+            Assert.False(item.RemoveKitchenMemo("KM002"));
+        }
+    }
+
     public class CountryTests
     {
         [Fact]

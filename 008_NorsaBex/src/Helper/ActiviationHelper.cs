@@ -5,7 +5,6 @@ using Models.Enum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using POPsAuthService.Models;
-using NorsaBex.SHARED;
 using RegistrationHelpers;
 using RegistrationHelpers.Attributes;
 using RegistrationHelpers.Models;
@@ -18,6 +17,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static POPsAuthService.Models.POPsGenerateKeyData;
+using EncryptDecrypt = RegistrationHelpers.EncryptDecrypt;
 using ExecuteDelegate = System.Action<string>;
 using SelectDelegate = System.Func<string, string>;
 

@@ -10,7 +10,7 @@ namespace NorsaBex.Helper
         /// Depth-first, pre-order walk of the visual tree, yielding every descendant of type T,
         /// including matches nested inside other matches; a null root yields nothing.
         /// </summary>
-        public static IEnumerable<T> FindVisualChildren<T>(DependencyObject depObj) where T : DependencyObject
+        public static IEnumerable<T> FindVisualChildren<T>(this DependencyObject depObj) where T : DependencyObject
         {
             if (depObj != null)
             {

@@ -98,7 +98,7 @@ namespace NorsaBex.Helper
             string res = Util.GetRequest(GetServiceURL() + "api/Pops?productKey='" + productKey + "'");
             // The raw reply is logged before deserializing, so a malformed body is still recorded
             // when JsonConvert throws.
-            HILLUS.Util.clsUtil.writeinfolog(res);
+            ZENMETOR.Util.clsUtil.writeinfolog(res);
             return JsonConvert.DeserializeObject<POPsData>(res);
         }
 

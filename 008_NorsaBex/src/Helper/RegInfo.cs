@@ -63,6 +63,13 @@ namespace NorsaBex.Helper
         Expired = 4,
         New = 5,
         ExpiredAllowExtend = 6,
-        BetaLoginSuccess = 7
+        BetaLoginSuccess = 7,
+        // Names the registration form and the receipts use for the same statuses.
+        Active = Full,
+        DEMO = Demo,
+        DEMO_ALL_ENABLED = Demo,
+        Beta = BetaLoginSuccess,
+        BETA = BetaLoginSuccess,
+        Betaversion = BetaLoginSuccess
     }
 }

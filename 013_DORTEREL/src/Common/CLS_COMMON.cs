@@ -1535,7 +1535,7 @@ namespace DorteRel.Common
                 }
             }
             //FO, SUSPEND (CHECK NO가 있어야지만 체크 가능)
-            else if (checkType != OrdCommon.TableCheckLockType.TableCode)
+            else if (checkType != OrdCommon.TableCheckLockType.Table)
             {
                 if (clsDBProcess.DBSelect(
                     " select b.name, a.pos_id, DATEDIFF(SECOND, LOCK_LASTUPDATE, GETDATE()) AS UPDATE_SINCE, b.POSTYPE " +

@@ -10,7 +10,6 @@ using PrintXP.POSPrinter;
 using Newtonsoft.Json.Linq;
 using System.Text;
 using Models;
-using BaseUtils;
 using DorteRel;
 using ZENMETOR.Util;
 

@@ -16,6 +16,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Web;
 using MoreLinq;
+using Models;
 
 namespace DorteRel.Common
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Models.Enum;
-using BaseUtils;
 using DorteRel.Helper;
 using Models;
 using ZENMETOR.Util;

@@ -11,8 +11,6 @@ using DorteRel.Helper;
 using PRINTHILL;
 using PrintXP.POSPrinter;
 using Alignment = DorteRel.Helper.Alignment;
-using DataBaseConnectivity = DorteRel.DataBaseConnectivity;
-using Logger = DorteRel.Helper.Logger;
 
 namespace DorteRel.Common
 {

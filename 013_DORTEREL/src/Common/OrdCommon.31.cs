@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Models.Enum;
-using BaseUtils;
 using ZENMETOR.Util;
 using System.Data;
 using PrintXP.POSPrinter;

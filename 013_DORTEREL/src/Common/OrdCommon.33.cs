@@ -14,6 +14,8 @@ using Barcode = PrintXP.Barcode;
 using DorteRel.Common;
 using NorsaBex.Helper;
 using PrintXP.POSPrinter;
+using Models;
+using Models.Enum;
 
 namespace DorteRel.Common
 {

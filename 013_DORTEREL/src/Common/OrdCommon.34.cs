@@ -33,8 +33,6 @@ using System.Data.SqlClient;
 using ZENMETOR.Util;
 using System.Net.Http;
 using EInvoice;
-using BaseUtils;
-using BaseUtils;
 using System.Data.SqlClient;
 using System.Management;
 using CredimaxECR;

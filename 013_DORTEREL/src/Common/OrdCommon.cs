@@ -7,7 +7,6 @@ using System.Timers;
 using POPs;
 using System.Data;
 using System.Data.SqlClient;
-using ZENMETOR.DB;
 using System.ComponentModel;
 using ZENMETOR.Util;
 using PrintXP.POSPrinter;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using BaseUtils;
 using ZENMETOR.Util;
 using MenuTreeClientWs;
 using Models;
@@ -18,6 +17,7 @@ using DorteRel.Converters;
 using DorteRel.Exceptions;
 using DorteRel.Repositories;
 using static Models.Order;
+using DORTEREL.SupportedApiFunctions.UpdateOrdersContent;
 
 namespace DorteRel.Helper
 {

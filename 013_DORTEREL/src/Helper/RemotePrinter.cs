@@ -1,6 +1,7 @@
 using PrintXP.POSPrinter;
 using DorteRel.Exceptions;
 using ZENMETOR.Util;
+using Models.Enum;
 
 namespace DorteRel.Helper
 {

@@ -9,6 +9,7 @@ using DorteRel.Common;
 using ZENMETOR.Util;
 using System.Drawing;
 using DorteRel.Senders;
+using Models;
 
 namespace DorteRel.Repositories
 {

@@ -12,6 +12,7 @@ using ZENMETOR.Util;
 using System.Data.SqlClient;
 using PRINTHILL;
 using System.Security.Cryptography.X509Certificates;
+using Models;
 
 namespace DorteRel.Repositories
 {

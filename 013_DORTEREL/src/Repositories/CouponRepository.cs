@@ -5,6 +5,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Models;
 
 namespace DorteRel.Repositories
 {

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using Models.DeliveryProviders;
+using Models.Enum;
 
 namespace DorteRel.Repositories
 {

@@ -14,7 +14,8 @@ using System.Linq;
 using System.Net.Mail;
 using Models;
 
-using QueryOrderArgs = DorteRel.Repositories.Bundle.QueryOrderArgs;
+using Models.Enum;
+using DORTEREL.SupportedApiFunctions.UpdateOrdersContent;
 
 namespace DorteRel.Repositories
 {

@@ -1,5 +1,5 @@
-using BaseUtils;
 using DorteRel.Repositories.Bundle;
+using Models;
 
 
 

@@ -6,6 +6,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Threading.Tasks;
+using OrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
 
 namespace DorteRel.Repositories
 {

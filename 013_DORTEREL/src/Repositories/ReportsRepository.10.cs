@@ -1,4 +1,3 @@
-using ZENMETOR.DB;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Helper;

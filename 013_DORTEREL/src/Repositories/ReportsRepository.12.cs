@@ -8,6 +8,7 @@ using ZENMETOR;
 using ZENMETOR.Util;
 using System.Data.SqlClient;
 using DorteRel.Helper;
+using Models;
 
 namespace DorteRel.Repositories
 {

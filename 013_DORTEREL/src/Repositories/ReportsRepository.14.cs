@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using static ZENMETOR.Util;
+using ZENMETOR.Util;
 
 namespace DorteRel.Repositories
 {

@@ -1,4 +1,3 @@
-using BaseUtils;
 using System;
 using System.Data;
 using DorteRel.Helper;

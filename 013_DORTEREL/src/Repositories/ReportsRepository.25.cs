@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using Models;
 namespace DorteRel.Repositories
 {
     public partial class ReportsRepository

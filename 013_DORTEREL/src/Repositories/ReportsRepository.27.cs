@@ -4,6 +4,7 @@ using DorteRel.Helper;
 using System.Data;
 using System.Text;
 using static DorteRel.Helper.Util;
+using Models;
 
 namespace DorteRel.Repositories
 {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using ZENMETOR.Util;
 using DorteRel.Helper;
+using Models;
 
 namespace DorteRel.Repositories
 {

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Models.Enum;
 
 namespace DorteRel.Repositories
 {

@@ -8,6 +8,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using WhatsAppStatus = Models.Enum.WhatsAppStatus;
 
 namespace DorteRel.Repositories
 {

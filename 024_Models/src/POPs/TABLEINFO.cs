@@ -10,6 +10,7 @@ namespace POPs
         public string CustomerCode;
         public string dcTypeName;
         public bool existingOrder;
+        public double OrderScreenSubTotal;
 
         public object Clone()
         {

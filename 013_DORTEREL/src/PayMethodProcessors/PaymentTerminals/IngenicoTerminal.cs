@@ -2,7 +2,6 @@ using ECRCommXLib;
 using ZENMETOR.Util;
 using System;
 using System.Threading.Tasks;
-using Util;
 
 namespace DorteRel.PayMethodProcessors.PaymentTerminals
 {

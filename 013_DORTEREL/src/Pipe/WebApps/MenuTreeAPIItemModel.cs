@@ -48,7 +48,7 @@ namespace DorteRel.Pipe.WebApps
     public class ResponseResult()
     {
         public bool Succedded { get; set; }
-        public Common.NoteType NoteType { get; set; }
+        public NoteType NoteType { get; set; }
         public string Notes { get; set; }
         public string Errors { get; set; }
         public MenuTreeAPIItemModel[] ItemList {  get; set; }

@@ -26,6 +26,7 @@ using Models.KitchenMemo;
 using Models.CSharp;
 using Order = Models.Fenravan.Order;
 using OrderItem = Models.Fenravan.OrderItem;
+using OrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
 
 namespace DorteRel.Pipe.WebApps
 {

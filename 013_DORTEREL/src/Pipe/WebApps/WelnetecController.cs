@@ -20,6 +20,7 @@ using ZENMETOR.Util;
 using System.IO;
 using System.Drawing;
 using OrderStatus = Welnetec.Models.Enum.OrderStatus;
+using Product = Welnetec.Models.Product;
 
 namespace DorteRel.Pipe.WebApps
 {

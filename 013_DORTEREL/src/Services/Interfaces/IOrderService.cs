@@ -1,4 +1,6 @@
 using System.Threading.Tasks;
+using Models;
+using Models.DeliveryProviders;
 
 namespace DorteRel.Services.Interfaces
 {

@@ -155,32 +155,44 @@ namespace C1.Win.C1FlexGrid
             vbar.Visible = vShown;
             hShown = (ScrollBars & ScrollBars.Horizontal) != 0 && totalWidth > DataArea.Width;
             hbar.Visible = hShown;
-            if (topIndex > Math.Max(0, rows.Count - 1)) topIndex = Math.Max(0, rows.Count - 1);
-            if (leftIndex > Math.Max(0, cols.Count - 1)) leftIndex = Math.Max(0, cols.Count - 1);
+            topIndex = Math.Min(topIndex, MaxTop(rows));
+            leftIndex = Math.Min(leftIndex, MaxLeft(cols));
             if (vShown)
             {
                 vbar.Maximum = Math.Max(0, rows.Count - 1);
                 vbar.LargeChange = RowsThatFit(rows, topIndex);
                 vbar.Value = Math.Min(topIndex, vbar.Maximum);
             }
-            else topIndex = 0;
             if (hShown)
             {
                 hbar.Maximum = Math.Max(0, cols.Count - 1);
                 hbar.LargeChange = 1;
                 hbar.Value = Math.Min(leftIndex, hbar.Maximum);
             }
-            else leftIndex = 0;
+        }
+
+        // The last top that still fills the screen: the one that shows the last row at the bottom.
+        private int MaxTop(List<int> rows)
+        {
+            return rows.Count == 0 ? 0 : FirstTopShowing(rows, rows.Count - 1);
+        }
+
+        // The last left column that still fills the width with the columns after it.
+        private int MaxLeft(List<int> cols)
+        {
+            int room = DataArea.Width;
+            for (int i = 0; i < Math.Min(Cols.Fixed + Cols.Frozen, Cols.Count); i++) if (Cols[i].Visible) room -= Cols[i].WidthDisplay;
+            int k = cols.Count;
+            while (k > 0 && room >= Cols[cols[k - 1]].WidthDisplay) room -= Cols[cols[--k]].WidthDisplay;
+            return Math.Min(k, Math.Max(0, cols.Count - 1));
         }
 
         private void ScrollTo(int top, int left)
         {
             var old = new CellRange(this, TopRow, LeftCol, BottomRow, RightCol);
             var rows = ScrollRows();
-            topIndex = Math.Max(0, Math.Min(top, rows.Count - RowsThatFit(rows, Math.Max(0, rows.Count - 1))));
-            if (!vShown) topIndex = 0;
-            leftIndex = Math.Max(0, Math.Min(left, ScrollCols().Count - 1));
-            if (!hShown) leftIndex = 0;
+            topIndex = Math.Max(0, Math.Min(top, MaxTop(rows)));
+            leftIndex = Math.Max(0, Math.Min(left, MaxLeft(ScrollCols())));
             if (vShown) vbar.Value = Math.Min(topIndex, vbar.Maximum);
             if (hShown) hbar.Value = Math.Min(leftIndex, hbar.Maximum);
             Invalidate();
@@ -329,8 +341,6 @@ namespace C1.Win.C1FlexGrid
                         : g.MeasureString(GetDataDisplay(row, c), style.Font);
                     height = Math.Max(height, (int)Math.Ceiling(size.Height) + 4);
                 }
-                if (Rows.MinSize > 0) height = Math.Max(height, Rows.MinSize);
-                if (Rows.MaxSize > 0) height = Math.Min(height, Rows.MaxSize);
                 Rows[row].Height = height;
             }
         }
@@ -374,10 +384,20 @@ namespace C1.Win.C1FlexGrid
             var cols = ColLayout();
             bool highlight = HighLight == HighLightEnum.Always || (HighLight == HighLightEnum.WithFocus && ContainsFocus);
             bool tree = HasTree();
+            var painted = new HashSet<Tuple<int, int>>();
             foreach (var r in rows)
                 foreach (var c in cols)
                 {
+                    if (painted.Contains(Tuple.Create(r.Key, c.Item1))) continue;
                     var rect = new Rectangle(c.Item2, r.Value, c.Item3, Rows[r.Key].HeightDisplay);
+                    var range = GetMergedRange(r.Key, c.Item1);
+                    if (!range.IsSingleCell)
+                        foreach (var mr in rows.Where(x => range.ContainsRow(x.Key)))
+                            foreach (var mc in cols.Where(x => x.Item1 >= range.LeftCol && x.Item1 <= range.RightCol))
+                            {
+                                painted.Add(Tuple.Create(mr.Key, mc.Item1));
+                                rect = Rectangle.Union(rect, new Rectangle(mc.Item2, mr.Value, mc.Item3, Rows[mr.Key].HeightDisplay));
+                            }
                     PaintCell(g, r.Key, c.Item1, rect, highlight && IsSelected(r.Key, c.Item1), tree);
                     var border = StyleOf(r.Key, c.Item1).Border;
                     if (border.Width <= 0) continue;
@@ -395,6 +415,47 @@ namespace C1.Win.C1FlexGrid
             if (BorderStyle != C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.None)
                 ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
             base.OnPaint(e);
+        }
+
+        // The cells drawn as one with this one: along a row that allows merging, or down a column that does,
+        // while they show the same text. RestrictCols merges down only where the columns to the left match too,
+        // RestrictRows along only where the rows above do; FixedOnly merges fixed cells alone.
+        public CellRange GetMergedRange(int row, int col)
+        {
+            var single = new CellRange(this, row, col, row, col);
+            if (AllowMerging == AllowMergingEnum.None || row < 0 || col < 0) return single;
+            bool isFixed = row < Rows.Fixed || col < Cols.Fixed;
+            if (AllowMerging == AllowMergingEnum.FixedOnly && !isFixed) return single;
+            var text = GetDataDisplay(row, col);
+            if (text.Length == 0) return single;
+            int r1 = row, r2 = row, c1 = col, c2 = col;
+            if (Rows[row].AllowMerging)
+            {
+                while (c1 > 0 && MergesAlong(row, c1 - 1, text, c1)) c1--;
+                while (c2 < Cols.Count - 1 && MergesAlong(row, c2 + 1, text, c2)) c2++;
+            }
+            else if (Cols[col].AllowMerging)
+            {
+                while (r1 > 0 && MergesDown(r1 - 1, col, text, r1)) r1--;
+                while (r2 < Rows.Count - 1 && MergesDown(r2 + 1, col, text, r2)) r2++;
+            }
+            return new CellRange(this, r1, c1, r2, c2);
+        }
+
+        private bool MergesAlong(int row, int col, string text, int neighbour)
+        {
+            if ((col < Cols.Fixed) != (neighbour < Cols.Fixed) || GetDataDisplay(row, col) != text) return false;
+            if (AllowMerging != AllowMergingEnum.RestrictRows) return true;
+            for (int r = 0; r < row; r++) if (GetDataDisplay(r, col) != GetDataDisplay(r, neighbour)) return false;
+            return true;
+        }
+
+        private bool MergesDown(int row, int col, string text, int neighbour)
+        {
+            if ((row < Rows.Fixed) != (neighbour < Rows.Fixed) || GetDataDisplay(row, col) != text) return false;
+            if (AllowMerging != AllowMergingEnum.RestrictCols) return true;
+            for (int c = 0; c < col; c++) if (GetDataDisplay(row, c) != GetDataDisplay(neighbour, c)) return false;
+            return true;
         }
 
         private void PaintCell(Graphics g, int row, int col, Rectangle rect, bool selected, bool tree)

@@ -292,7 +292,7 @@ namespace C1.Win.C1FlexGrid
             return new CellRange(this, row1, col1, row2, col2);
         }
 
-        // Adds a row; the items fill its cells from the first scrollable column on. A single string is split at tabs.
+        // Adds a row; the items fill its cells from the first column on. A single string is split at tabs.
         public Row AddItem(string item)
         {
             return AddItem(item.Split('\t'));
@@ -302,8 +302,8 @@ namespace C1.Win.C1FlexGrid
         {
             var r = Rows.Add();
             int i = r.Index;
-            for (int k = 0; k < items.Length && Cols.Fixed + k < Cols.Count; k++)
-                SetData(i, Cols.Fixed + k, items[k]);
+            for (int k = 0; k < items.Length && k < Cols.Count; k++)
+                SetData(i, k, items[k]);
             return r;
         }
 

@@ -214,7 +214,7 @@ namespace C1.Win.C1FlexGrid
         {
             CellStyle s;
             if (name != null && styles.TryGetValue(name, out s)) return s;
-            s = new CellStyle(name, basedOn) { owner = this };
+            s = new CellStyle(name, basedOn ?? Normal) { owner = this };
             if (name != null) styles[name] = s;
             return s;
         }

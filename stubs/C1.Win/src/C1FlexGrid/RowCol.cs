@@ -133,9 +133,10 @@ namespace C1.Win.C1FlexGrid
             set { height = value; grid.Changed(); }
         }
 
+        // The height on screen: its own or the default, kept within the collection's MinSize and MaxSize.
         public int HeightDisplay
         {
-            get { return height < 0 ? grid.Rows.DefaultSize : height; }
+            get { return grid.Rows.Fit(height < 0 ? grid.Rows.DefaultSize : height); }
             set { Height = value; }
         }
 
@@ -210,7 +211,7 @@ namespace C1.Win.C1FlexGrid
 
         public int WidthDisplay
         {
-            get { return width < 0 ? grid.Cols.DefaultSize : width; }
+            get { return grid.Cols.Fit(width < 0 ? grid.Cols.DefaultSize : width); }
             set { Width = value; }
         }
 
@@ -275,6 +276,12 @@ namespace C1.Win.C1FlexGrid
         public int MinSize { get; set; }
 
         public int MaxSize { get; set; }
+
+        internal int Fit(int size)
+        {
+            if (MaxSize > 0 && size > MaxSize) size = MaxSize;
+            return Math.Max(size, MinSize);
+        }
 
         public void RemoveRange(int index, int count)
         {
@@ -505,6 +512,8 @@ namespace C1.Win.C1FlexGrid
                     var node = this;
                     for (var p = GetNode(NodeTypeEnum.Parent); p != null; p = p.GetNode(NodeTypeEnum.Parent)) node = p;
                     return node;
+                case NodeTypeEnum.Data:
+                    return this;
                 case NodeTypeEnum.FirstChild:
                     return ChildNodes().FirstOrDefault();
                 case NodeTypeEnum.LastChild:
@@ -514,7 +523,7 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        // Adds a node one level down: as the first child, or after the last row below this node.
+        // Adds a node one level down: as the first child, or (child, last child, detail row) after the last row below this node.
         public Node AddNode(NodeTypeEnum type, object data)
         {
             return AddNode(type, data, null, null);

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Models.DeliveryProviders;
 
 namespace DorteRel.Pipe.DeliveryProvider.Interfaces
 {

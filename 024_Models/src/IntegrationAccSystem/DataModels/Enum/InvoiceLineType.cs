@@ -17,7 +17,7 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         /// <summary>
         /// RoundOff is used only for POPsAccountant.
         /// </summary>
-        RoundOff, //used for POPsAccountant,
+        RoundOff, //used for POPsAccountant
         DeliveryPerItem, DiscountOnAmount, DiscountPerItem, GratuityPerItem, Item, SurchargePerItem,
         TableChargePerItem, TaxLine
     }

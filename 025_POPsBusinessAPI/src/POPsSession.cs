@@ -65,11 +65,11 @@ namespace POPs.Business.API
                     throw new SessionException("POPs Restaurant POSGLOBAL.ini is not found");
 
                 string dbCfgPath = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)programFolder), @"POPs Restaurant\POPs_DB.dat");
-                string dbUid = ZENMETOR.Util.EncryptDecrypt.DecryptString(INI.Read(dbCfgPath, "POPs", "loginid"), "<encryption-key>");
-                string dbPassword = ZENMETOR.Util.EncryptDecrypt.DecryptString(INI.Read(dbCfgPath, "POPs", "loginpassword"), "<encryption-key>");
+                string dbUid = ZENMETOR.Util.EncryptDecrypt.DecryptString(ZENMETOR.Util.clsUtil.readini(dbCfgPath, "POPs", "loginid"), "<encryption-key>");
+                string dbPassword = ZENMETOR.Util.EncryptDecrypt.DecryptString(ZENMETOR.Util.clsUtil.readini(dbCfgPath, "POPs", "loginpassword"), "<encryption-key>");
 
                 DorteRel.Initializer.Init(
-                    new DorteRel.Initializer.ApiConfig(INI.Read(posGlobalPath, "DB", "DBIP"), dbUid, dbPassword),
+                    new DorteRel.Initializer.ApiConfig(ZENMETOR.Util.clsUtil.readini(posGlobalPath, "DB", "DBIP"), dbUid, dbPassword),
                     false,
                     new DorteRel.Common.OrdCommon(),
                     new DorteRel.Common.CommonucationCenter(),

@@ -95,6 +95,42 @@ namespace ZENMETOR.Util
         #endregion
 
         #region POS
+        /// <summary>
+        /// The buttons laid out on screen formType (BTNLOCATION FM main, FT table, ...) of this POS,
+        /// or of the shared layout '00' when this POS has none: BTNLOCATION's columns, the button's
+        /// BAS_D code (BAS_BTN), number (CODE), NAME and HIDE, and the NOTE as ServiceProviderCode.
+        /// Only buttons whose BAS_D HIDE is hide and, when given, of business type busiType and
+        /// button number code.
+        /// </summary>
+        public static DataRow[] GetBtnLayoutInfo(string formType, string busiType, string code, string hide)
+        {
+            SqlCommand cmd = new SqlCommand(
+                "DECLARE @POSID VARCHAR(2) = CASE WHEN EXISTS (SELECT 1 FROM BTNLOCATION WHERE POS_ID = @pos AND FORMTYPE = @form) THEN @pos ELSE '00' END;" +
+                " SELECT BL.FORMTYPE, BL.POS_ID, BL.BUSI_TYPE, BL.BAS_BTN, BL.LOCX, BL.LOCY, BL.LOCZ, BL.NOTE, BL.ENABLECHK," +
+                " CONVERT(VARCHAR, BD.BASD_CODE) AS CODE, BD.NAME, BD.HIDE, BL.NOTE AS ServiceProviderCode" +
+                " FROM BTNLOCATION BL INNER JOIN BAS_D BD ON BD.BASH_CODE + CONVERT(VARCHAR, BD.BASD_CODE) = BL.BAS_BTN" +
+                " WHERE BL.POS_ID = @POSID AND BL.FORMTYPE = @form AND BD.HIDE = @hide" +
+                " AND (@busi IS NULL OR BL.BUSI_TYPE = @busi) AND (@code IS NULL OR CONVERT(VARCHAR, BD.BASD_CODE) = @code)");
+            cmd.Parameters.AddWithValue("@pos", clsUtil.getposid());
+            cmd.Parameters.AddWithValue("@form", formType ?? "");
+            cmd.Parameters.AddWithValue("@hide", hide ?? "0");
+            cmd.Parameters.AddWithValue("@busi", (object)busiType ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@code", (object)code ?? DBNull.Value);
+            DataTable dt = new DataTable();
+            clsDBProcess.DBSelect(cmd, dt);
+            return dt.Select();
+        }
+
+        public static DataRow[] GetBtnLayoutInfo(string formType, string busiType, string hide)
+        {
+            return GetBtnLayoutInfo(formType, busiType, null, hide);
+        }
+
+        public static DataRow[] GetBtnLayoutInfo(string formType, string hide)
+        {
+            return GetBtnLayoutInfo(formType, null, null, hide);
+        }
+
         /// <summary>The type of this POS (or posId), POS.POSTYPE.</summary>
         public static PosTypeEnum GetPostype(string posId = null)
         {

@@ -188,6 +188,22 @@ namespace ZENMETOR.Util
         #endregion
 
         #region server
+        /// <summary>
+        /// The device server's product key, which the server keeps in BAS_D SR110 FILED1 for its
+        /// clients (a restore clears it, as it belongs to the installation).
+        /// </summary>
+        public static string GetServerKey()
+        {
+            return clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'SR' AND BASD_CODE = 110", true);
+        }
+
+        public static void SetServerKey(string key)
+        {
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("UPDATE BAS_D SET FILED1 = @key WHERE BASH_CODE = 'SR' AND BASD_CODE = 110");
+            cmd.Parameters.AddWithValue("@key", (object)key ?? DBNull.Value);
+            clsDBProcess.DBExec(cmd);
+        }
+
         private static string DBHost()
         {
             string dbip = readini("DB", "DBIP");

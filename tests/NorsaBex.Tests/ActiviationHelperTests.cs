@@ -36,7 +36,7 @@ namespace NorsaBex.Tests
         }
 
         [Fact]
-        public void A_registration_the_licence_service_refuses_leaves_the_product_unlicensed()
+        public async Task A_registration_the_licence_service_refuses_leaves_the_product_unlicensed()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -62,7 +62,7 @@ namespace NorsaBex.Tests
                 Util.SERVICE_URL = prefix;
                 var data = new POPsData { productKey = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE-FFFFF", bName = "shop", bPhone = "123" };
                 POPsPostBack pb = REST_Helper.Register(data);
-                server.Wait();
+                await server;
 
                 // The start-up dialog hands the service's answer to Register, as ShowRegDialog does.
                 typeof(ActiviationHelper).GetMethod("Register", BindingFlags.NonPublic | BindingFlags.Static)

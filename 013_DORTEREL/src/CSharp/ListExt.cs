@@ -28,7 +28,7 @@ namespace DorteRel.CSharp
         /// <param name="list">The list you want to search in</param>
         /// <param name="content">The value you want to search for</param>
         /// <returns>All indexes where the same content is found</returns>
-        internal static int[] FindAllIndexesOf(this List<POPsPipes.OrderModels.OrderItemContent> list, POPsPipes.OrderModels.OrderItemContent content)
+        internal static int[] FindAllIndexesOf(this List<DORTEREL.SupportedApiFunctions.UpdateOrdersContent.OrderItemContent> list, DORTEREL.SupportedApiFunctions.UpdateOrdersContent.OrderItemContent content)
         {
             var indexes = new List<int>();
             for(var i = 0; i < list.Count; i++)

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Order = DorteRel.Models.POS.Order;
 using static ZENMETOR.Util.clsUtil;
 using System.Text;
 using Newtonsoft.Json;

@@ -143,6 +143,25 @@ namespace DorteRel.PayMethodProcessors
             });
         }
 
+        /// <summary>
+        /// Asks once for the transactions of refNumber: paid when there is one, with the amount of
+        /// the last.
+        /// </summary>
+        public override async Task<Tuple<bool, double>> VaildatePayment(string refNumber)
+        {
+            using (var http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Add("X-ClientCode", _settings.MerchantID);
+                http.DefaultRequestHeaders.Add("X-UserName", _username);
+                http.DefaultRequestHeaders.Add("X-Password", _password);
+
+                var response = await http.PostAsync(_paymentInquiryUrl, CreateInquiryRequestMessage(new PaymentInqueryRequestMessage { RefNum = refNumber }));
+                response.EnsureSuccessStatusCode();
+                var last = JsonConvert.DeserializeObject<JToken>(await response.Content.ReadAsStringAsync())["PaymentInqueryResponseMessage"]?["TransactionList"]?.Last;
+                return Tuple.Create(last != null, last == null ? 0d : ZENMETOR.Util.clsUtil.str2float(last["Amount"]?.ToString()));
+            }
+        }
+
         private HttpContent CreateInquiryRequestMessage(PaymentInqueryRequestMessage obj)
         {
             StringBuilder sb = new StringBuilder();

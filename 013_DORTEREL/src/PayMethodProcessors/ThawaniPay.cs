@@ -181,6 +181,16 @@ namespace DorteRel.PayMethodProcessors
         }
 
         /// <summary>
+        /// The payment is valid when the transaction refNumber exists and was paid from this
+        /// check's phone; the amount is the one asked for.
+        /// </summary>
+        public override async Task<Tuple<bool, double>> VaildatePayment(string refNumber)
+        {
+            var invoice = await GetTransactionInvoiceNo(refNumber);
+            return Tuple.Create(!string.IsNullOrWhiteSpace(invoice), TransactionAmount);
+        }
+
+        /// <summary>
         /// Returns the invoice only when the transaction's phone matches; returns empty on mismatch
         /// or any error, and null once disposed.
         /// </summary>

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using DorteRel.Common;
 using DorteRel.Helper;
-using LanguageSetting = DorteRel.Models.PointOfSales.CashInOutModels.LanguageSetting;
 using static DorteRel.Helper.Util;
 using PrintXP.POSPrinter;
 using System.Net.Http;

@@ -185,7 +185,8 @@ namespace Models.Enum
         ListToMemory, LocalPrint, Logo, Matrix, NONE, Network, NoPrint, NoUsePrinter, None, OnlyHTML,
         OnlyScreen, PDF, POPsAPP, POSPrinter, PreviewOnly, Print, PrintModeScreen, PrintModeToPOS, PrintView,
         SALES, SAVING, ServerOnly, System, Text, Textile, ToPrintPdf, WIFI, WINDOWS, Web, XPS, XPrinter,
-        XpertPrinter
+        XpertPrinter,
+        XPOS
     }
 
     public enum PrintSizeEnum
@@ -197,7 +198,8 @@ namespace Models.Enum
         DefaultSize,// using default size of Printer Setup
         ReceiptSize,// using size of receipt (Printer setup row of Receipt type
         OrderSize,
-        KitchenSize
+        KitchenSize,
+        Normal, Small, X10, X100
     }
 
     public enum PrintTo
@@ -233,7 +235,8 @@ namespace Models.Enum
         NORMALWITHOUTTAX, None, Normal, Original, PREVIEW, PRINT, PRINT_FINAL, PrintReturn, PrintWithECR,
         Pulldoorfirstpay, Pulldoorsecondpay, REBILL, RECEIPT, REPRINT, Receipt, ReceiptForRefund,
         RevocationInvoice, SalesInvoice, Sales_Check, SettlePrint, SimporaryInvoice, VOID1, VOID1_1,
-        VatCreditNote, catTipAdjust, refounding, tendering
+        VatCreditNote, catTipAdjust, refounding, tendering,
+        PrePrint, Sold
     }
 
     public enum PrinterTypeEnum

@@ -43,6 +43,7 @@ namespace Models.Enum
         Catering, CloudApi, Counter, Deliveroo, Delivery, DiningTable, EMPTY, LOCAL, MIDDLE, MenuApp,
         MetaWhatsapp, Mobile_Web, MyPOPsCustomerOrdering, MyPOPsTablet, NONE, None, Online, POP,
         POPsOrderNow, POPsWeb, POPsWelnetec, POS, POSOrder, POSRES, PopsApp, PopsRestaurantPlus, PopsWPlus,
-        Pos, Store, TABLET, TOUCH, Talabat, Terminal, TootCart, UberEats, WEB, Waiter
+        Pos, Store, TABLET, TOUCH, Talabat, Terminal, TootCart, UberEats, WEB, Waiter,
+        MyPoPSApp, MyPopsDeliverectApp
     }
 }

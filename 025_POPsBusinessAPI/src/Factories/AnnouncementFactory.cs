@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DorteRel.Repositories;
 using Models.RawModels;
-using DorteRel.CommandParameters;
 using Models.Enum;
 using Models;
 

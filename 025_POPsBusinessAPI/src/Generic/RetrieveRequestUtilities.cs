@@ -293,9 +293,9 @@ namespace POPs.Business.API.Generic
                 sb.Append(" LIKE '%");
             else
                 sb.Append(" LIKE '");
-            // The right-hand side is written exactly as its own ToString returns it.
+            // The right-hand side's text goes inside the pattern's quotes, its own quotes doubled.
             if (this.RightHandSide is StringConstantFilterExpression)
-                sb.Append(this.RightHandSide.ToString());
+                sb.Append(((StringConstantFilterExpression)this.RightHandSide).Value.ToString().Replace("'", "''"));
 
             switch (this.SearchPattern)
             {

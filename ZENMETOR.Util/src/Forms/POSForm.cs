@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using RENRAVEL.CustomControl;
+
+namespace ZENMETOR.Util
+{
+    /// <summary>
+    /// The base of the suite's screens. When a screen loads, each control takes its caption in the
+    /// current language: a control with a LanguageID reads that message id, any other control a
+    /// numeric Tag; an unknown id leaves the designer text.
+    /// </summary>
+    public class POSForm : Form
+    {
+        /// <summary>Set by the screens that change data (the POS-side dialogs pass true).</summary>
+        protected readonly bool isChange;
+
+        /// <summary>Set by report screens: whether the screen may refresh and search its data.</summary>
+        public bool CanCallRefersh { get; set; }
+        public bool CanSearch { get; set; }
+
+        public POSForm() : this(false)
+        {
+        }
+
+        public POSForm(bool isChange)
+        {
+            this.isChange = isChange;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            ApplyLanguage(this.Controls);
+            base.OnLoad(e);
+        }
+
+        /// <summary>Gives every control under the collection its caption from clsConfig.getmsg.</summary>
+        public static void ApplyLanguage(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                string id = control is ILanguageChangable changable ? changable.LanguageID
+                    : control.Tag is string tag && int.TryParse(tag, out _) ? tag : null;
+                if (!string.IsNullOrEmpty(id))
+                {
+                    string text = clsConfig.getmsg(id);
+                    if (!string.IsNullOrEmpty(text))
+                        control.Text = text;
+                }
+                ApplyLanguage(control.Controls);
+            }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Reflection;
+using POPs.Business.API.Exceptions;
+using POPs.Business.API.Factories;
+using POPs.Business.API.Generic;
+using Xunit;
+
+namespace POPs.Business.API.Tests
+{
+    public class FilterExpressionTests
+    {
+        [Fact]
+        public void Filters_become_a_where_clause_over_the_column_names_with_quoted_values()
+        {
+            string where = FilterExpression.FiltersToWhereCluase(new FilterExpression[]
+            {
+                FilterExpression.Equal(FilterExpression.Property("Customer.LastName"), FilterExpression.Constant("O'Neil")),
+                FilterExpression.Contains(FilterExpression.Property("Customer.Phone"), FilterExpression.StringConstant("55'1")),
+                FilterExpression.AndAlso(
+                    FilterExpression.Equal(FilterExpression.Property("Item.CategoryCode"), FilterExpression.Constant(3)),
+                    FilterExpression.OrElse(
+                        FilterExpression.Equal(FilterExpression.Property("Item.Name"), FilterExpression.StringConstant("A")),
+                        FilterExpression.BeginsWith(FilterExpression.Property("Item.Name"), FilterExpression.StringConstant("B"))))
+            });
+
+            Assert.Equal("LASTNAME = 'O''Neil' AND PHONE LIKE '%55''1%' AND CATEGORY_CODE = '3' AND (NAME1 = 'A' OR NAME1 LIKE 'B%')", where);
+        }
+
+        [Fact]
+        public void A_property_with_no_column_or_an_unknown_class_is_refused()
+        {
+            Assert.Equal("Property not found", Assert.Throws<Exception>(() => FilterExpression.Property("Item.TaxInclude").ToString()).Message);
+            Assert.Equal("Class not found", Assert.Throws<Exception>(() => FilterExpression.Property("Dish.Name").ToString()).Message);
+        }
+    }
+
+    public class CloneTests
+    {
+        [Fact]
+        public void CloneFrom_makes_a_deep_copy_marked_new()
+        {
+            var factory = new CustomerFactory();
+            Customer original = factory.CreateNew();
+            original.IsNew = false;
+            original.CustomerCode = "C-7";
+            original.FirstName = "Ann";
+            original.HouseAccountLimit = 12.5m;
+            original.AddedDate = new DateTime(2024, 1, 2);
+
+            Customer copy = factory.CloneFrom(original);
+            copy.FirstName = "Bob";
+
+            Assert.NotSame(original, copy);
+            Assert.True(copy.IsNew);
+            Assert.False(original.IsNew);
+            Assert.Equal("C-7", copy.CustomerCode);
+            Assert.Equal(12.5m, copy.HouseAccountLimit);
+            Assert.Equal(new DateTime(2024, 1, 2), copy.AddedDate);
+            Assert.Equal("Ann", original.FirstName);
+        }
+    }
+
+    public class SessionTests
+    {
+        [Fact]
+        public void Open_refuses_when_the_program_is_not_installed()
+        {
+            var session = new POPsSession();
+
+            Assert.Equal("POPs Restaurant is not found", Assert.Throws<SessionException>(() => session.Open()).Message);
+            Assert.False(session.IsOpen);
+            Assert.Throws<Exception>(() => session.Factories.Customers);
+        }
+
+        [Fact]
+        public void Open_refuses_when_the_generic_api_licence_is_not_activated()
+        {
+            var session = new POPsSession();
+            // As though the program were found and its database reached: the licence check follows.
+            typeof(POPsSession).GetField("programFolder", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(session, (Environment.SpecialFolder?)Environment.SpecialFolder.ProgramFiles);
+            typeof(DorteRel.Initializer).GetProperty("Initialized").SetValue(null, true);
+
+            Assert.Equal("Please activate the API", Assert.Throws<Exception>(() => session.Open()).Message);
+            Assert.False(session.IsOpen);
+        }
+    }
+}

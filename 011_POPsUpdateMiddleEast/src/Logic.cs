@@ -20,8 +20,8 @@ namespace POPs_UpdateMiddleEast
 
         #region Fields
 
-        HTTP_Helper downloadManager;
-        VersionXML versionXml;
+        Classes.HTTP_Helper downloadManager;
+        Classes.VersionXML versionXml;
 
         int LocalVersion;
         int LastVersion;
@@ -38,7 +38,7 @@ namespace POPs_UpdateMiddleEast
         public event Action<string> StatusChanged;
         public void Init()
         {
-            downloadManager = new HTTP_Helper(App.HTTP_SERVER, App.HTTP_USERNAME, App.HTTP_PASSWORD);
+            downloadManager = new Classes.HTTP_Helper(App.HTTP_SERVER, App.HTTP_USERNAME, App.HTTP_PASSWORD);
             var xml = downloadManager.GetVersionsXML();
 
             if (xml.TrimStart().StartsWith("<!DOCTYPE html>"))
@@ -47,7 +47,7 @@ namespace POPs_UpdateMiddleEast
                 File.WriteAllText("cannot-update.html", xml);
                 Process.Start("cannot-update.html");
             }
-            versionXml = new VersionXML(xml);
+            versionXml = new Classes.VersionXML(xml);
             init = true;
         }
         #endregion

@@ -317,7 +317,7 @@ namespace POPs_UpdateMiddleEast
                     var data = new RenewSubscribe();
                     data.ShowDialog();
                 }
-                else if (arg1 == Logic.ErrorHandler.PosGlobalNotFound)
+                else if (arg1 == Logic.ErrorHandler.POSGLOBALNotFound)
                 {
                     MessageBox.Show("PosGlobal.ini is not found, Please launch POPs to create it", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 }

@@ -23,7 +23,7 @@ namespace POPs.Business.API.Tests
                         FilterExpression.BeginsWith(FilterExpression.Property("Item.Name"), FilterExpression.StringConstant("B"))))
             });
 
-            Assert.Equal("LASTNAME = 'O''Neil' AND PHONE LIKE '%55''1%' AND CATEGORY_CODE = '3' AND (NAME1 = 'A' OR NAME1 LIKE 'B%')", where);
+            Assert.Equal("LASTNAME = 'O''Neil' AND PHONE LIKE '%55''1%' AND (CATEGORY_CODE = '3') AND ((NAME1 = 'A') OR NAME1 LIKE 'B%')", where);
         }
 
         [Fact]

@@ -51,6 +51,21 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(2.3456, clsUtil.str2float("2.3456", false));
         }
 
+        // Type "1" adds the tax to the price, "2" holds it inside the price (split bills subtract it).
+        [Fact]
+        public void Unit_tax_is_added_held_inside_or_none_by_tax_type()
+        {
+            double baseAmount = 0, tax = 0;
+            clsUtil.Gs_Tax_Cal(10.0, 5, "1", ref baseAmount, ref tax, 2);
+            Assert.Equal(0.5, tax);
+            Assert.Equal(10.0, baseAmount);
+            clsUtil.Gs_Tax_Cal(10.5, 5, "2", ref baseAmount, ref tax, 2);
+            Assert.Equal(0.5, tax);
+            Assert.Equal(10.0, baseAmount);
+            clsUtil.Gs_Tax_Cal(10.0, 5, "0", ref baseAmount, ref tax, 2);
+            Assert.Equal(0, tax);
+        }
+
         [Fact]
         public void Flags_dates_and_sql_dates_convert()
         {

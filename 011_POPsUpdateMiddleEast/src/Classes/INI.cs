@@ -6,14 +6,9 @@ namespace POPs_UpdateMiddleEast.Classes
 {
     class INI
     {
-        [DllImport("kernel32.dll")]
-        private static extern uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, uint nSize, string lpFileName);
-
         public static string Read(string _inipath, string _section, string _key)
         {
-            StringBuilder temp = new StringBuilder(1024);
-            GetPrivateProfileString(_section, _key, "", temp, (uint)temp.Capacity, _inipath);
-            return temp.ToString();
+            return ZENMETOR.Util.clsUtil.readini(_inipath, _section, _key);
         }
 
         public static string[] ReadSection(string iniText, string section)

@@ -1,5 +1,5 @@
 using System;
-using Models.Enum;
+using Models;
 
 namespace DorteRel.Common
 {

@@ -6,8 +6,8 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
     using System.Threading.Tasks;
     using MediatR;
 
-    using POPsService.WebAPI.EnterpriseApi.DtoModels;
-    using POPsService.WebAPI.EnterpriseApi.Repositories;
+    using global::POPsService.WebAPI.EnterpriseApi.DtoModels;
+    using global::POPsService.WebAPI.EnterpriseApi.Repositories;
 
     /// <summary>
     /// All filters are optional; a null value is passed on as is.

@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using static Util;
+using static POPsService.WebAPI.EnterpriseApi.Util;
 using MediatR;
 
 namespace POPsService.WebAPI.EnterpriseApi.ApiModels

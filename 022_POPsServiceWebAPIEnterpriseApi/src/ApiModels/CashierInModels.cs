@@ -10,11 +10,11 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
     using System.Threading.Tasks;
     using MediatR;
 
-    using POPsService.WebAPI.EnterpriseApi.DtoModels;
-    using POPsService.WebAPI.EnterpriseApi.Exceptions;
-    using POPsService.WebAPI.EnterpriseApi.Repositories;
+    using global::POPsService.WebAPI.EnterpriseApi.DtoModels;
+    using global::POPsService.WebAPI.EnterpriseApi.Exceptions;
+    using global::POPsService.WebAPI.EnterpriseApi.Repositories;
     using Models;
-    using POPsService.WebAPI.EnterpriseApi.ApiModels.Shared;
+    using global::POPsService.WebAPI.EnterpriseApi.ApiModels.Shared;
 
     public class CashierInRequest : IRequest<CashierInResponse>
     {

@@ -1,7 +1,7 @@
 using MediatR;
 using Models;
 using Models.Enum;
-using Models.Order;
+using static Models.Order;
 using POPsService.WebAPI.EnterpriseApi.Repositories;
 using System.Threading;
 using System.Threading.Tasks;

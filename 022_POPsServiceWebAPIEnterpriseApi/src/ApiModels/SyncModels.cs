@@ -8,10 +8,12 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
 
     using MediatR;
 
-    using POPsService.WebAPI.EnterpriseApi.DtoModels;
-    using POPsService.WebAPI.EnterpriseApi.Repositories;
+    using global::POPsService.WebAPI.EnterpriseApi.DtoModels;
+    using global::POPsService.WebAPI.EnterpriseApi.Repositories;
 
     using Models;
+    using MeasurementUnit = global::POPsService.WebAPI.EnterpriseApi.DtoModels.MeasurementUnit;
+    using Templates = global::POPsService.WebAPI.EnterpriseApi.DtoModels.Templates;
 
     /// <summary>
     /// Builds the full snapshot a terminal needs after activation: staff, menu memos, tables,

@@ -6,8 +6,8 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
 
     using MediatR;
 
-    using POPsService.WebAPI.EnterpriseApi.DtoModels;
-    using POPsService.WebAPI.EnterpriseApi.Repositories;
+    using global::POPsService.WebAPI.EnterpriseApi.DtoModels;
+    using global::POPsService.WebAPI.EnterpriseApi.Repositories;
 
     /// <summary>
     /// PosID is carried on the request but the handler reads only TableGroupCode.

@@ -1,6 +1,6 @@
 using MediatR;
 using Models;
-using Models.Order;
+using static Models.Order;
 using DorteRel;
 using POPsService.WebAPI.EnterpriseApi.Attributes;
 using POPsService.WebAPI.EnterpriseApi.Repositories;

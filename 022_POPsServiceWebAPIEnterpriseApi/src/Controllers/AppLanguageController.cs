@@ -8,11 +8,9 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web.Http;
-using POPs = DorteRel.Manager.CommonManager;
 using System.IO;
 using Swashbuckle.Swagger.Annotations;
 using System.Net.Http;
-using DorteRel.Repository;
 
 namespace POPsService.WebAPI.EnterpriseApi.Controllers
 {

@@ -12,6 +12,7 @@ using Models.CSharp;
 using Models.Enum;
 using DorteRel.Helper;
 using Models;
+using KitchenMemo = Models.KitchenMemo;
 
 namespace POPsService.WebAPI.EnterpriseApi.Converters
 {

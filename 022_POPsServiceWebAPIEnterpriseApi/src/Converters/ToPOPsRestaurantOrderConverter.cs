@@ -1,6 +1,5 @@
 using Models;
 using POPs;
-using POPs.Classes.Interface.Order;
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using POPsService.WebAPI.EnterpriseApi.Repositories;
@@ -15,6 +14,7 @@ using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
 using Order = Models.Order;
 using OrderItem = Models.OrderItem;
 using OrderPayment = Models.OrderPayment;
+using KitchenMemo = Models.KitchenMemo;
 
 namespace POPsService.WebAPI.EnterpriseApi.Converters
 {

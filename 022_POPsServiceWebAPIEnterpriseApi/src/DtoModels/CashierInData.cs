@@ -1,4 +1,4 @@
-using POPsService.WebAPI.Models.Enum;
+using Models.Enum;
 using System;
 
 namespace POPsService.WebAPI.EnterpriseApi.DtoModels

@@ -1,6 +1,6 @@
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
-using POPsService.WebAPI.Models.Order;
+using static Models.Order;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
-using POPsService.WebAPI.Models.Order;
+using static Models.Order;
 using System;
 using System.Collections.Generic;
 

@@ -1,9 +1,10 @@
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
-using POPsService.WebAPI.Models;
-using POPsService.WebAPI.Models.Enum;
-using POPsService.WebAPI.Models.Order;
+using Models;
+using Models.Enum;
+using static Models.Order;
 using System;
 using System.Collections.Generic;
+using OrderPayment = POPsService.WebAPI.EnterpriseApi.ApiModels.OrderPayment;
 
 namespace POPsService.WebAPI.EnterpriseApi.DtoModels
 {

@@ -1,6 +1,7 @@
 using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
-using POPsService.WebAPI.Models.Enum;
-using POPsService.WebAPI.Models.Order;
+using Models;
+using Models.Enum;
+using static Models.Order;
 using System;
 using System.Collections.Generic;
 

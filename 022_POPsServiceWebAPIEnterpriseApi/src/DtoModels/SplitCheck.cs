@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using POPsService.WebAPI.Models.TipsSurcharge.Response;
 
 namespace POPsService.WebAPI.EnterpriseApi.DtoModels
 {

@@ -1,7 +1,6 @@
 using Owin;
 using POPsService.WebAPI;
 using POPsService.WebAPI.Filters;
-using POPsService.WebAPI.Results;
 using System.Net.Http;
 using System.Web.Http;
 

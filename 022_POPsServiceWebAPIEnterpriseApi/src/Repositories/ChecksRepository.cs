@@ -8,17 +8,17 @@ using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using Models.Order;
-using DorteRel.Enums;
+using static Models.Order;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.ApiModels.Shared;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
 using SourceType = POPsService.WebAPI.EnterpriseApi.DtoModels.Enums.SourceType;
+using OrderPayment = POPsService.WebAPI.EnterpriseApi.ApiModels.OrderPayment;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {

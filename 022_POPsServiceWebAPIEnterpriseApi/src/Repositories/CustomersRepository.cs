@@ -1,9 +1,8 @@
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.Order;
+using static Models.Order;
 using Newtonsoft.Json;
-using DorteRel.Entities;
 using DorteRel.Repositories;
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;

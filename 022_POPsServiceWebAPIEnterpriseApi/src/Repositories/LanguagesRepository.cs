@@ -1,7 +1,6 @@
 using Dapper;
 using ZENMETOR.Util;
 using Models.CSharp;
-using Models.Enterprise.NotMapped;
 using Newtonsoft.Json.Linq;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using RegistrationHelpers.Models;
@@ -11,6 +10,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using Language = POPsService.WebAPI.EnterpriseApi.DtoModels.Language;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {

@@ -1,14 +1,12 @@
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {
-    using POPsService.WebAPI.Models;
+    using global::Models;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using System.Text;
     using System.Threading.Tasks;
-    using POPsService.WebAPI.relatedZenmeTor;
-    using POPsService.WebAPI.EnterpriseApi.Models;
 
     public class OffersRepository : BaseRepository
     {

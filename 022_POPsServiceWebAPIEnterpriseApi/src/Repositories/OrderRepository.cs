@@ -5,12 +5,11 @@ using Dasync.Collections;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using Models.Extensions;
 
 using DorteRel.Common;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 using DorteRel.Repositories.Bundle;
 

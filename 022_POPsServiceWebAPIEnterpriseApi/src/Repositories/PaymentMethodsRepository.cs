@@ -14,6 +14,7 @@ using DorteRel.Repositories;
 using Models.Enum;
 using System.Drawing;
 using System.Linq;
+using OrderPayment = POPsService.WebAPI.EnterpriseApi.ApiModels.OrderPayment;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {
@@ -173,19 +174,19 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             switch (payment.Method)
             {
                 case PayMethod.Cash:
-                    return PaymentMethodsEnum.Cash;
+                    return PaymentMethodsEnum.CASH;
                 case PayMethod.Card:
                     return PaymentMethodsEnum.Card;
                 case PayMethod.ComplimentaryPayment:
-                    return PaymentMethodsEnum.Complimentary;
+                    return PaymentMethodsEnum.ComplimentaryPayment;
                 case PayMethod.HouseAccount:
                     return PaymentMethodsEnum.HouseAccount;
                 case PayMethod.Credit:
-                    return PaymentMethodsEnum.GiftCard;
+                    return PaymentMethodsEnum.GIFTCARD;
                 case PayMethod.Qlub:
-                    return PaymentMethodsEnum.QlubPay;
+                    return PaymentMethodsEnum.Qlub;
                 default:
-                    return PaymentMethodsEnum.Other;
+                    return PaymentMethodsEnum.OTHER;
             }
         }
 

@@ -1,7 +1,5 @@
 using ZENMETOR.Util;
-using SELREVEX.Common.Helpers;
-using SELREVEXUti.Initializer;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.Converters;

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Threading.Tasks;
 using ZENMETOR.Util;
-using POPsService.WebAPI.EnterpriseApi.ApiModels.Requests.Sales;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using System.Linq;
 

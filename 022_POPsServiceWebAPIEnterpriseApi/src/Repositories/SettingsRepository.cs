@@ -9,7 +9,6 @@ using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using POPsService.WebAPI.EnterpriseApi.DtoModels.Enums;
 using POPsService.WebAPI.EnterpriseApi.DtoModels.PrintTemplates;
-using POPsService.WebAPI.EnterpriseApi.DtoModels.Surcharge8;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,6 +16,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using Templates = POPsService.WebAPI.EnterpriseApi.DtoModels.Templates;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {

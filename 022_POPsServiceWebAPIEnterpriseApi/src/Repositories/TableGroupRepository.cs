@@ -1,5 +1,4 @@
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
-using POPsService.WebAPI.EnterpriseApi.ApiModels.Requests;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using System;
 using System.Collections.Generic;

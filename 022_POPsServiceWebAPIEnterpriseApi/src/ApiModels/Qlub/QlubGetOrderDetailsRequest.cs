@@ -1,8 +1,8 @@
 namespace POPsService.WebAPI.EnterpriseApi.ApiModels.Qlub
 {
-    using POPsService.WebAPI.EnterpriseApi.DtoModels;
-    using POPsService.WebAPI.EnterpriseApi.Exceptions;
-    using POPsService.WebAPI.EnterpriseApi.Repositories;
+    using global::POPsService.WebAPI.EnterpriseApi.DtoModels;
+    using global::POPsService.WebAPI.EnterpriseApi.Exceptions;
+    using global::POPsService.WebAPI.EnterpriseApi.Repositories;
 
     using System.ComponentModel.DataAnnotations;
     using System.Threading;

@@ -1,6 +1,3 @@
-using Models.Print;
-using Models.Print.POSTemplates;
-using POPsService.WebAPI.EnterpriseApi.Tools;
 using System.Linq;
 
 namespace POPsService.WebAPI.EnterpriseApi.DtoModels.PrintTemplates

@@ -1,3 +1,5 @@
+using MediatR;
+using MediatR.Registration;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;

@@ -10,6 +10,7 @@ using Models.IntegrationAccSystem.DataModels.Daftra.Enums;
 using Models.IntegrationAccSystem.DataModels.Other;
 using Models.IntegrationAccSystem.Enum;
 using Models.IntegrationAccSystem.SettingsModels;
+using Models.IntegrationAccSystem.ParametersEnum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DorteRel.Helper;

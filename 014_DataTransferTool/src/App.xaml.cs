@@ -11,7 +11,7 @@ using DorteRel.Common;
 using DorteRel.Helper;
 using DorteRel.Pipe.AccountingSystem;
 using Models.Enum;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration;
 
 namespace DataTransferTool
 {
@@ -87,7 +87,7 @@ namespace DataTransferTool
                         // This is set before the window is built, so clsUtil already holds the
                         // employee number during the sync.
                         LoggedEmployee = e.Args[4];
-                        var window = new SyncDataLoading(DateTime.Parse(e.Args[1]), DateTime.Parse(e.Args[2]), IntegrationFactory.GetIntegrationController((AccountingSystemEnum)int.Parse(e.Args[3])), true, syncType: (SyncTypeEnum)int.Parse(e.Args[5]));
+                        var window = new SyncDataLoading(DateTime.Parse(e.Args[1]), DateTime.Parse(e.Args[2]), IntegrationFactory.GetIntegrationController((AccountingSystemEnum)int.Parse(e.Args[3])), true, useRegDate: true, syncType: (SyncTypeEnum)int.Parse(e.Args[5]));
                         window.ShowDialog();
                     }
                     else

@@ -1,11 +1,13 @@
 using DataTransferTool.Helper;
 using DataTransferTool.OptionPages;
 using DataTransferTool.Page;
+using Models;
 using Models.Enum;
 using Models.IntegrationAccSystem.DataModels.Other;
 using Models.IntegrationAccSystem.Enum;
 using Models.IntegrationAccSystem.SettingsModels;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration;
 using DorteRel;
 using DorteRel.Helper;
 using DorteRel.Pipe.AccountingSystem;
@@ -231,8 +233,8 @@ namespace DataTransferTool
                 IntegrationFactory.GetIntegrationController(AccountingSystemEnum.Sage200Local) as LocalBaseController);
 
             // Zoho
-            Controllers.Add(AccountingSystemEnum.ZohoBook,
-               IntegrationFactory.GetIntegrationController(AccountingSystemEnum.ZohoBook) as CloudBaseController);
+            Controllers.Add(AccountingSystemEnum.ZohoBooks,
+               IntegrationFactory.GetIntegrationController(AccountingSystemEnum.ZohoBooks) as CloudBaseController);
 
             // Daftra
             Controllers.Add(AccountingSystemEnum.Daftra,
@@ -746,7 +748,7 @@ namespace DataTransferTool
                 // Compares the POS rounding with the decimal places the controller requires. For
                 // example, a POS at 2 places against a controller needing 3 prompts the user, and
                 // answering No cancels the sync.
-                if (Util.GetRound() != (int)SelectedController.DecimalFraction)
+                if (DorteRel.Helper.Util.GetRound() != (int)SelectedController.DecimalFraction)
                 {
                     if (MessageBox.Show($"The selected accounting system needs POPs to be set at ({(int)SelectedController.DecimalFraction}) Decimal Places\nDo you want to continue?",
                    "Notice", MessageBoxButton.YesNo, MessageBoxImage.Warning) != MessageBoxResult.Yes)
@@ -756,7 +758,7 @@ namespace DataTransferTool
 
             
 
-            if (SelectedController is LocalSage50Controller && FrameworkDetector.GetFrameworkVersionFromRegistry() < Version4Release.V4_7_1)
+            if (SelectedController is LocalSage50Controller && FrameworkDetector.GetFrameworkVersionFromRegistry() < FrameworkDetector.Version.DotNET_471)
             {
                 MessageBox.Show("The selected accounting system required .NET Framework 4.7.1 or later", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
@@ -768,7 +770,7 @@ namespace DataTransferTool
 
         private bool VaildationBeforeConfigureConnection()
         {
-            if (SelectedController is LocalSage50Controller && FrameworkDetector.GetFrameworkVersionFromRegistry() < Version4Release.V4_7_1)
+            if (SelectedController is LocalSage50Controller && FrameworkDetector.GetFrameworkVersionFromRegistry() < FrameworkDetector.Version.DotNET_471)
             {
                 MessageBox.Show("The selected accounting system required .NET Framework 4.7.1 or later", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
@@ -957,7 +959,7 @@ namespace DataTransferTool
                 //sync config
                 configPage.schedualPage.rdInstant.IsChecked = true;
 
-                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.Cashier))
+                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.CASHOUT))
                 {
                     configPage.schedualPage.rdCashierOut.IsChecked = true;
                 }
@@ -966,7 +968,7 @@ namespace DataTransferTool
                     configPage.schedualPage.rdCashierOut.IsChecked = false;
                 }
 
-                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.InvoiceWorkflow))
+                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.Invoice))
                 {
                     configPage.schedualPage.rdAfterInvoice.IsChecked = true;
                 }
@@ -1189,11 +1191,11 @@ namespace DataTransferTool
 
                 if (configPage.schedualPage.rdCashierOut.IsChecked == true)
                 {
-                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.Cashier);
+                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.CASHOUT);
                 }
                 if (configPage.schedualPage.rdAfterInvoice.IsChecked == true)
                 {
-                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.InvoiceWorkflow);
+                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.Invoice);
                 }
 
                 // Shutdown after sync can be true only when cashier-out sync is selected. In every

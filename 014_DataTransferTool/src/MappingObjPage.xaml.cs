@@ -5,7 +5,6 @@ using Models;
 using Models.Enum;
 using Models.IntegrationAccSystem;
 using Models.IntegrationAccSystem.Enum;
-using Models.POS_Main.Transaction;
 
 using DorteRel.CSharp;
 using DorteRel.Pipe.AccountingSystem.Controllers;
@@ -406,7 +405,7 @@ namespace DataTransferTool
                 mappingDisplayedTaxes.Add(new TaxCode(-1) { Name = "[Out of Scope | No Tax]" });
             }
 
-            mappingDisplayedTaxes.AddRange(TaxesRepository.GetTaxesAndTaxGroups(true, false).Where(x => x.TaxFlag == TaxFlag.Default && x.TaxRecordType == TaxRecordEnum.Tax).ToList());
+            mappingDisplayedTaxes.AddRange(TaxesRepository.GetTaxesAndTaxGroups(true, false).Where(x => x.TaxFlag == TaxFlag.Default && x.TaxRecordType == TaxRecordEnum.TaxItem).ToList());
 
 
             // The grid is built only on the first call. Later calls just rebind the lists, so tax
@@ -452,7 +451,7 @@ namespace DataTransferTool
 
             // Only gratuity-flagged tax records appear here. They are mapped against charges, not
             // taxes.
-            List<TaxCode> mappingDisplayedTaxes = TaxesRepository.GetTaxesAndTaxGroups(true, false).Where(x => x.TaxFlag == TaxFlag.Gratuity && x.TaxRecordType == TaxRecordEnum.Tax).ToList();
+            List<TaxCode> mappingDisplayedTaxes = TaxesRepository.GetTaxesAndTaxGroups(true, false).Where(x => x.TaxFlag == TaxFlag.Gratuity && x.TaxRecordType == TaxRecordEnum.TaxItem).ToList();
 
 
             if (taxesToppacoGrid.Children.Count == 0)

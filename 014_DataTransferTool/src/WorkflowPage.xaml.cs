@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Linq;
 using DorteRel.Pipe.AccountingSystem.Controllers;
 using DataTransferTool.Page.WorkFlowVisibilties;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
 using DataTransferTool.Helper;
 
 namespace DataTransferTool
@@ -57,29 +57,29 @@ namespace DataTransferTool
 
 
             this.saleWorkflow.List.Clear();
-            this.saleWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EInvoiceWorkflow.InvoicePayment).ToString(), "Invoice & Payment"));
+            this.saleWorkflow.List.Add(new Models.Entry(((int)InsertObjects.InvoiceAndPayment).ToString(), "Invoice & Payment"));
             this.saleWorkflow.SelectedValue = this.saleWorkflow.List.First();
 
             this.hwWorkflow.List.Clear();
-            this.hwWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EPaymentWorkflow.Payment).ToString(), "Payment"));
+            this.hwWorkflow.List.Add(new Models.Entry(((int)Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_HouseAccountConfiguration.InsertObjects.Payment).ToString(), "Payment"));
             this.hwWorkflow.SelectedValue = this.hwWorkflow.List.First();
 
 
             this.cashierInWorkflow.List.Clear();
-            this.cashierInWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EJournalEntryWorkflow.JournalEntry).ToString(), "Journal Entry"));
+            this.cashierInWorkflow.List.Add(new Models.Entry(((int)Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_CashierInConfiguration.InsertObjects.JournalEntry).ToString(), "Journal Entry"));
             this.cashierInWorkflow.SelectedValue = this.cashierInWorkflow.List.First();
 
 
             this.payintWorkflow.List.Clear();
-            this.payintWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EJournalEntryWorkflow.JournalEntry).ToString(), "Journal Entry"));
+            this.payintWorkflow.List.Add(new Models.Entry(((int)Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_PayInConfiguration.InsertObjects.JournalEntry).ToString(), "Journal Entry"));
             this.payintWorkflow.SelectedValue = this.payintWorkflow.List.First();
 
             this.payoutWorkflow.List.Clear();
-            this.payoutWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EJournalEntryWorkflow.JournalEntry).ToString(), "Journal Entry"));
+            this.payoutWorkflow.List.Add(new Models.Entry(((int)Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_PayOutConfiguration.InsertObjects.JournalEntry).ToString(), "Journal Entry"));
             this.payoutWorkflow.SelectedValue = this.payoutWorkflow.List.First();
 
             this.serviceProviderWorkflow.List.Clear();
-            this.serviceProviderWorkflow.List.Add(new Models.Entry(((int)WorkflowInvoiceConfiguration.EJournalEntryWorkflow.JournalEntry).ToString(), "Journal Entry"));
+            this.serviceProviderWorkflow.List.Add(new Models.Entry(((int)Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_ServiceProviderConfig.InsertObjects.JournalEntry).ToString(), "Journal Entry"));
             this.serviceProviderWorkflow.SelectedValue = this.serviceProviderWorkflow.List.First();
 
             // Branch items are cleared first so repeated calls do not append the branches again.

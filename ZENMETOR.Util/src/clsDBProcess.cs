@@ -161,6 +161,7 @@ namespace ZENMETOR.Util
                 connection.Open();
                 cmd.Connection = connection;
                 cmd.CommandTimeout = timeout;
+                cmd.Transaction = null;
                 if (!withTrans)
                     return work(cmd);
                 using (SqlTransaction tran = connection.BeginTransaction())

@@ -212,6 +212,53 @@ namespace ZENMETOR.Util
             }
         }
 
+        /// <summary>
+        /// The same for a menu item of a business type and size: when BAS_D CF109 FILED10 is 1 the
+        /// tax is on the item's own price (GetItemOrgPrice) plus its sub items' and modifiers'
+        /// (mPrice), as the split screen reckons it.
+        /// </summary>
+        public static void Gs_Tax_Cal(double price, double rate, string type, ref double baseAmount, ref double tax, int precision,
+            string busiType, string itemCode, string sizeCode, double mPrice, string[] subItems)
+        {
+            if (clsConfig.codevals("CF109", 10) == "1")
+            {
+                price = str2float(GetItemOrgPrice(itemCode, busiType, sizeCode), false) + mPrice;
+                foreach (string sub in subItems ?? new string[0])
+                    price += str2float(GetSubItemPrice(sub, busiType, sizeCode), false);
+            }
+            Gs_Tax_Cal(price, rate, type, ref baseAmount, ref tax, precision);
+        }
+
+        /// <summary>
+        /// An item's price for a business type (D dine-in, T/C quick serve, R delivery, others the
+        /// base price), from ITEM_SIZE when a size is given; a price left 0 falls back to the base price.
+        /// </summary>
+        public static string GetItemOrgPrice(string itemCode, string busiType, string sizeCode)
+        {
+            bool sized = !string.IsNullOrEmpty(sizeCode);
+            string column;
+            switch (busiType)
+            {
+                case "D": column = sized ? "DineIn" : "DINEINPRICE"; break;
+                case "T":
+                case "C": column = sized ? "QServe" : "QSERVEPRICE"; break;
+                case "R": column = sized ? "Delivery" : "DELIVERYPRICE"; break;
+                default: column = sized ? "Price" : "PRICE"; break;
+            }
+            string basePrice = sized ? "Price" : "PRICE";
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("SELECT CASE WHEN ISNULL(" + column + ", 0) = 0 THEN " + basePrice + " ELSE " + column + " END FROM "
+                + (sized ? "ITEM_SIZE WHERE ItemCode = @item AND SizeCode = @size" : "ITEM WHERE ITEM_CODE = @item"));
+            cmd.Parameters.AddWithValue("@item", itemCode ?? "");
+            cmd.Parameters.AddWithValue("@size", sizeCode ?? "");
+            return clsDBProcess.DBSelect(cmd);
+        }
+
+        /// <summary>The price of a sub item (itself an item) of a set, as GetItemOrgPrice.</summary>
+        public static string GetSubItemPrice(string itemCode, string busiType, string sizeCode)
+        {
+            return GetItemOrgPrice(itemCode, busiType, sizeCode);
+        }
+
         /// <summary>The price format, e.g. "#,##0.00" for two decimals.</summary>
         public static string GetPriceFormat()
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Models.Enum;
 using DorteRel.Helper;
 using Models;
+using PrintXP.POSPrinter;
 using ZENMETOR.Util;
 
 namespace DorteRel.Common

@@ -19,6 +19,7 @@ using Newtonsoft.Json;
 using DorteRel.Common;
 using DorteRel.Repositories;
 using RegistrationHelpers;
+using static DorteRel.Initializer;
 
 
 

@@ -86,7 +86,7 @@ namespace DorteRel.Helper
 
                 // Any status other than REPORTED is stored as NOT_REPORTED, so the invoice is
                 // picked up again by the next sync.
-                SalesRepository.ChangeEInvoiceReportingStatus((reportingResponse.reportingStatus == EInvoice.Models.KSAModels.ReportingStatusEnum.REPORTED ? ReportingStatusEnum.REPORTED : ReportingStatusEnum.NOT_REPORTED),
+                SalesRepository.ChangeEInvoiceReportingStatus((reportingResponse.reportingStatus == EInvoice.Models.KSAModels.ReportingStatusEnum.Reported ? ReportingStatusEnum.REPORTED : ReportingStatusEnum.NOT_REPORTED),
                                                               hdate, hno, xmlPath != null && File.Exists(xmlPath) ? xmlPath : null, null,
                                                               invoiceDescriber.Uuid, reportInvoiceByPOS,
                                                               reportingResponse != null ? JsonConvert.SerializeObject(reportingResponse) : null);
@@ -354,15 +354,15 @@ namespace DorteRel.Helper
                 switch (tax.Flag)
                 {
                     case Models.Enum.TaxFlag.ZERO_RATED:
-                        return TaxFlag.ZERO_RATED;
+                        return TaxFlag.ZeroRated;
                     case Models.Enum.TaxFlag.TAX_EXEMPT:
-                        return TaxFlag.OUT_OF_SCOPE;
+                        return TaxFlag.OutOfScope;
                     case Models.Enum.TaxFlag.NONE:
                         return TaxFlag.WITHOUT_VAT;
                     case Models.Enum.TaxFlag.OUT_OF_SCOPE:
-                        return TaxFlag.ZERO_RATED;
+                        return TaxFlag.ZeroRated;
                     default:
-                        return TaxFlag.ZERO_RATED;
+                        return TaxFlag.ZeroRated;
                 }
             }
 
@@ -378,15 +378,15 @@ namespace DorteRel.Helper
 
             if (taxes.Any((x) => x.SnapshotTaxId.ToString() == taxExemptId))
             {
-                return TaxFlag.OUT_OF_SCOPE;
+                return TaxFlag.OutOfScope;
             }
             else if (taxes.Any((x) => x.SnapshotRate > 0))
             {
-                return TaxFlag.ZERO_RATED;
+                return TaxFlag.ZeroRated;
             }
             else if (taxes.Any((x) => x.SnapshotRate == 0 && x.SnapshotTaxId.ToString() != taxExemptId))
             {
-                return TaxFlag.TAX_EXEMPT;
+                return TaxFlag.Exempt;
             }
             return TaxFlag.WITHOUT_VAT;
         }

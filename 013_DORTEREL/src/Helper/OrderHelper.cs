@@ -18,6 +18,7 @@ using DorteRel.Exceptions;
 using DorteRel.Repositories;
 using static Models.Order;
 using DORTEREL.SupportedApiFunctions.UpdateOrdersContent;
+using static DorteRel.Initializer;
 
 namespace DorteRel.Helper
 {

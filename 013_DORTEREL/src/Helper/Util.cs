@@ -1,10 +1,279 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using DorteRel.Repositories;
+using Models.Enum;
+using ZENMETOR.Util;
+
 namespace DorteRel.Helper
 {
     /// <summary>
-    /// Shared helpers of the business layer: SQL fragments, number and price formats, settings
-    /// look-ups, images and the e-invoicing switches.
+    /// Shared helpers of the business layer: SQL fragments, business dates, number and price
+    /// formats, settings look-ups, images and the e-invoicing switches.
     /// </summary>
     public static partial class Util
     {
+        #region SQL fragments
+
+        /// <summary>
+        /// The date filter of a report: "keyword hdateColumn BETWEEN 'yyyyMMdd' AND 'yyyyMMdd'" on
+        /// the business date, and, when a time was chosen, "AND regDateColumn BETWEEN" the two
+        /// moments. from and to are dates as the report screens give them (a date and time, or
+        /// yyyyMMdd). With inDynamicSql the quotes are doubled, for text put inside a quoted
+        /// @query string.
+        /// </summary>
+        public static string FromToClause(string keyword, string hdateColumn, string regDateColumn, string from, string to, bool timeSelected, bool inDynamicSql = false)
+        {
+            DateTime fromDate = ReportsRepository.ReportDateTime(from);
+            DateTime toDate = ReportsRepository.ReportDateTime(to);
+            string quote = inDynamicSql ? "''" : "'";
+
+            string clause = $"{keyword} {hdateColumn} BETWEEN {quote}{fromDate:yyyyMMdd}{quote} AND {quote}{toDate:yyyyMMdd}{quote}";
+            if (timeSelected)
+            {
+                clause += $" AND {regDateColumn} BETWEEN {quote}{fromDate:yyyy-MM-dd HH:mm:ss}{quote} AND {quote}{toDate:yyyy-MM-dd HH:mm:ss}{quote}";
+            }
+            return clause;
+        }
+
+        /// <summary>
+        /// value as a quoted SQL literal (N'...' with isNVarChar), or NULL when it is null or blank.
+        /// </summary>
+        public static string GetValueOrNULL(this string value, bool isNVarChar = false)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return "NULL";
+            }
+            return (isNVarChar ? "N'" : "'") + value.Replace("'", "''") + "'";
+        }
+
+        public static string GetValueOrNULL(object value, bool isNVarChar = false)
+        {
+            return GetValueOrNULL(value is DBNull ? null : Convert.ToString(value, CultureInfo.InvariantCulture), isNVarChar);
+        }
+
+        /// <summary>
+        /// value for a command parameter: DBNull when it is null.
+        /// </summary>
+        public static object GetCommandValueOrDBNULL(object value)
+        {
+            return value ?? DBNull.Value;
+        }
+
+        #endregion
+
+        #region Business dates and periods
+
+        /// <summary>
+        /// The time the business day starts, "HH:mm", from CF110 field 2 (HHmm).
+        /// </summary>
+        public static string GetOpenningTime()
+        {
+            string time = clsConfig.codevals("CF110", 2);
+            return time.Substring(0, 2) + ":" + time.Substring(2, 2);
+        }
+
+        /// <summary>
+        /// The current business date (yyyyMMdd), counted from the opening time.
+        /// </summary>
+        public static string GetHDate()
+        {
+            return clsDBProcess.DBSelect("SELECT dbo.F_HDATE(GETDATE(), '" + GetOpenningTime() + "')", true);
+        }
+
+        /// <summary>
+        /// "HH:mm" (or "HH:mm:ss") as a time of day.
+        /// </summary>
+        public static TimeSpan ParseTimeString(string time)
+        {
+            return TimeSpan.Parse(time, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The business-date column grouped by period: yyyyMM for a month, yyyy for a year, the
+        /// whole yyyyMMdd otherwise.
+        /// </summary>
+        public static string GetHdateColumnByPeriod(SelectedPeriodTabEnum? period, string hdateColumn)
+        {
+            switch (period)
+            {
+                case SelectedPeriodTabEnum.Month:
+                    return $"LEFT({hdateColumn}, 6)";
+                case SelectedPeriodTabEnum.Year:
+                    return $"LEFT({hdateColumn}, 4)";
+                default:
+                    return hdateColumn;
+            }
+        }
+
+        public static string GetHdateByPeriod(SelectedPeriodTabEnum? period, DateTime date)
+        {
+            return date.ToString(PeriodFormat(period), CultureInfo.InvariantCulture);
+        }
+
+        public static string GetWhereHdateColumnByPeriod(SelectedPeriodTabEnum? period, DateTime from, DateTime to, string hdateColumn)
+        {
+            return $"{GetHdateColumnByPeriod(period, hdateColumn)} BETWEEN '{GetHdateByPeriod(period, from)}' AND '{GetHdateByPeriod(period, to)}'";
+        }
+
+        /// <summary>
+        /// The first moment of a period written as GetHdateByPeriod writes it.
+        /// </summary>
+        public static DateTime GetDateTimePeriod(SelectedPeriodTabEnum? period, string value)
+        {
+            return DateTime.ParseExact(value, PeriodFormat(period), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Whole calendar months from from to to (January to March is 2).
+        /// </summary>
+        public static int GetMonthDifference(DateTime to, DateTime from)
+        {
+            return (to.Year - from.Year) * 12 + to.Month - from.Month;
+        }
+
+        private static string PeriodFormat(SelectedPeriodTabEnum? period)
+        {
+            switch (period)
+            {
+                case SelectedPeriodTabEnum.Month:
+                    return "yyyyMM";
+                case SelectedPeriodTabEnum.Year:
+                    return "yyyy";
+                default:
+                    return "yyyyMMdd";
+            }
+        }
+
+        #endregion
+
+        #region Numbers and formats
+
+        /// <summary>
+        /// Decimal places of prices (FM101 field 3).
+        /// </summary>
+        public static int Round
+        {
+            get { return clsConfig.GetPrecision("101"); }
+        }
+
+        public static int DeciamlPlaces
+        {
+            get { return Round; }
+        }
+
+        /// <summary>
+        /// True when tax is rounded on the bill total instead of on each line (CF178 field 13).
+        /// </summary>
+        public static bool HalfRounding
+        {
+            get { return clsConfig.codevals("CF178", 13) == "1"; }
+        }
+
+        /// <summary>
+        /// The price format (FM101); withThousands keeps the group separator, otherwise it is left
+        /// out, e.g. "#,##0.00" against "0.00".
+        /// </summary>
+        public static string GetPriceFormat(bool withThousands = false)
+        {
+            string format = clsUtil.GetPriceFormat();
+            return withThousands ? format : format.Replace("#,##", "").Replace(",", "");
+        }
+
+        /// <summary>
+        /// value written with the allowed digits of FM110, e.g. 0.010.
+        /// </summary>
+        public static string GetNumberByCurrentPrecision(double value)
+        {
+            string numberFormat = string.Empty;
+            clsConfig.getformat("110", ref numberFormat);
+            return value.ToString(numberFormat);
+        }
+
+        public static string GetNumberByCurrentPrecision(decimal value)
+        {
+            return GetNumberByCurrentPrecision((double)value);
+        }
+
+        public static string GetNumberByCurrentPrecision(this string value)
+        {
+            return GetNumberByCurrentPrecision(clsUtil.str2float(value, false));
+        }
+
+        public static string GetNumberByCurrentPrecision(object value)
+        {
+            return GetNumberByCurrentPrecision(clsUtil.str2float(value, false));
+        }
+
+        /// <summary>
+        /// The quantity format of a measurement unit (BAS_D UN row, FILED2), given as its code
+        /// ("UN3") or its number ("3"); the quantity format of FM110 when the unit has none.
+        /// </summary>
+        public static string GetUnitFormat(string unitCode)
+        {
+            string format = string.IsNullOrWhiteSpace(unitCode) ? null : clsConfig.codevals(UnitBasCode(unitCode), 2);
+            return string.IsNullOrWhiteSpace(format) ? GetQtyFormat() : format;
+        }
+
+        /// <summary>
+        /// The decimal places of a measurement unit (FILED4), those of FM110 when it has none.
+        /// </summary>
+        public static int GetUnitRound(string unitCode)
+        {
+            string digits = string.IsNullOrWhiteSpace(unitCode) ? null : clsConfig.codevals(UnitBasCode(unitCode), 4);
+            return string.IsNullOrWhiteSpace(digits) ? clsConfig.GetPrecision("110") : clsUtil.str2int32(digits);
+        }
+
+        private static string UnitBasCode(string unitCode)
+        {
+            return unitCode.StartsWith("UN", StringComparison.OrdinalIgnoreCase) ? unitCode : "UN" + unitCode;
+        }
+
+        /// <summary>
+        /// The quantity format (FM110); withThousands keeps the group separator.
+        /// </summary>
+        public static string GetQtyFormat(bool withThousands = false)
+        {
+            string format = string.Empty;
+            clsConfig.getformat("110", ref format);
+            return withThousands ? format : format.Replace("#,##", "").Replace(",", "");
+        }
+
+        #endregion
+
+        #region Receipt text
+
+        /// <summary>
+        /// A two-column receipt line (left|right) for the printer's ALIGNDOUBLE entry.
+        /// </summary>
+        public static string Str2Content(string left, string right)
+        {
+            return left + "|" + right;
+        }
+
+        /// <summary>
+        /// A three-column receipt line (name|count|amount) for the printer's ALIGNTRIPLE entry.
+        /// </summary>
+        public static string Str3Content(string first, string second, string third)
+        {
+            return first + "|" + second + "|" + third;
+        }
+
+        /// <summary>
+        /// Text that starts with a right-to-left (non-ASCII) character is reversed word by word, so
+        /// a printer that writes left to right shows it in reading order.
+        /// </summary>
+        public static string ReverseTextIfFirstTextIsNotASCII(string text)
+        {
+            if (string.IsNullOrEmpty(text) || text.TrimStart().FirstOrDefault() <= 127)
+            {
+                return text;
+            }
+            return string.Join(" ", text.Split(' ').Reverse());
+        }
+
+        #endregion
     }
 }

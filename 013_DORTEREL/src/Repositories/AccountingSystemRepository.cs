@@ -7,6 +7,7 @@ using DorteRel.Helper;
 using System;
 using System.Data;
 using System.Text;
+using Models.RawModels;
 
 namespace DorteRel.Repositories
 {

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Text;
 using CustomerAddress = Models.CustomerAddress;
 using RawModels = Models.RawModels;
+using static DorteRel.Initializer;
 
 namespace DorteRel.Repositories
 {

@@ -17,6 +17,8 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using ApiOrder = Models.Order;
+using static DorteRel.Initializer;
+using DORTEREL.SupportedApiFunctions.UpdateOrdersContent;
 
 namespace DorteRel.Repositories
 {

@@ -31,6 +31,7 @@ using static DorteRel.Helper.OrderHelper;
 using static DorteRel.Repositories.OrdersIntegrationRepository;
 using MenutreeOrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
 using NorsaBex;
+using static DorteRel.Initializer;
 
 namespace DorteRel.Repositories
 {

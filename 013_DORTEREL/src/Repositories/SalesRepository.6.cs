@@ -166,7 +166,7 @@ namespace DorteRel.Repositories
         {
             if (Helper.Util.IsKSAEInvoiceEnabled())
             {
-                if (Initializer.KSAEInvoice.SubscriptionStatus != EInvoice.Models.KSAModels.SubscriptionStatus.Active)
+                if (Initializer.KSAEInvoice.SubscriptionStatus != EInvoice.Models.KSAModels.SubscriptionStatus.Valid)
                 {
                     return;
                 }

@@ -1,5 +1,6 @@
 using ZENMETOR.Util;
 using Models;
+using Models.CSharp;
 using Models.Data_Object;
 using Models.Enum;
 using Newtonsoft.Json;

@@ -3,6 +3,7 @@ using DorteRel.Helper;
 using System.Linq.Expressions;
 using System;
 using Models;
+using Models.CSharp;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

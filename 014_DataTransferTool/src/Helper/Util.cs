@@ -57,7 +57,7 @@ namespace DataTransferTool.Helper
         /// <summary>
         /// Depth-first over the logical tree, yielding a match before its descendants.
         /// </summary>
-        public static IEnumerable<T> FindLogicalChildren<T>(DependencyObject depObj) where T : DependencyObject
+        public static IEnumerable<T> FindLogicalChildren<T>(this DependencyObject depObj) where T : DependencyObject
         {
             if (depObj != null)
             {

@@ -107,7 +107,7 @@ namespace DataTransferTool.OptionPages
                 }
                 if (dateTimeFrom.HasValue && dateTimeTO.HasValue)
                 {
-                    this.loading = new SyncDataLoading(dateTimeFrom.Value, dateTimeTO.Value);
+                    this.loading = new SyncDataLoading(dateTimeFrom.Value, dateTimeTO.Value, false, false, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration.SyncTypeEnum.Manual);
                     // Opened modally, so the settings are saved only after the sync window closes.
                     this.loading.ShowDialog();
                 }

@@ -1,5 +1,5 @@
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -75,8 +75,8 @@ namespace DataTransferTool.Page
 
         void SetVisibillity()
         {
-            grdUsername.Visibility = new LocalIntegrationOptionsVisibility.Username().DetermineVisibilty();
-            grdPassword.Visibility = new LocalIntegrationOptionsVisibility.Password().DetermineVisibilty();
+            grdUsername.Visibility = new OptionPages.LocalIntegrationOptionsVisibility.Username().DetermineVisibilty();
+            grdPassword.Visibility = new OptionPages.LocalIntegrationOptionsVisibility.Password().DetermineVisibilty();
         }
 
         public override void LoadData()

@@ -5,7 +5,7 @@ using Models.Enum;
 using Models.IntegrationAccSystem.DataModels.Other;
 using Models.IntegrationAccSystem.Exceptions;
 using Models.IntegrationAccSystem.Enum;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
+using static Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings;
 using DorteRel.CSharp;
 using DorteRel.Helper;
 using DorteRel.Pipe.AccountingSystem.Controllers;
@@ -196,7 +196,7 @@ namespace DataTransferTool.Windows
                 paymentToInsert = new List<SaleID>();
                 var operation = AccountingSystemLogRepository.GetPaymentLinkOfDoneInvoices(controller.SystemType, From, To, _useRegDate);
 
-                var syncToSummerySales = SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, syncToSummerySalesCase: true);
+                var syncToSummerySales = SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, onlyHouseAccount: true);
 
                 foreach (var check in checksInPOPs)
                 {
@@ -229,7 +229,7 @@ namespace DataTransferTool.Windows
 
                 if (paymentToInsert.Count > 0)
                 {
-                    AddToGrid(paymentToInsert.Select(o => o), AccountSystemLogOperationEnum.InsertPayment);
+                    AddToGrid(paymentToInsert.Select(o => o), AccountSystemLogOperationEnum.Payment);
                 }
             }
         }
@@ -256,7 +256,7 @@ namespace DataTransferTool.Windows
                     serviceProviderExpenseToInsert.Add(tenderID);
                 }
 
-                AddToGrid(serviceProviderExpenseToInsert, AccountSystemLogOperationEnum.InsertServiceProviderExpense);
+                AddToGrid(serviceProviderExpenseToInsert, AccountSystemLogOperationEnum.ServiceProviderExpense);
             }
         }
 
@@ -279,7 +279,7 @@ namespace DataTransferTool.Windows
                     summeryToInsert.Add(cashierID);
                 }
 
-                AddToGrid(summeryToInsert, AccountSystemLogOperationEnum.InsertSummery);
+                AddToGrid(summeryToInsert, AccountSystemLogOperationEnum.Summery);
             }
         }
 
@@ -311,10 +311,10 @@ namespace DataTransferTool.Windows
                 AddToGrid(cashToInsert.Where(x => x.CashType == '0'), AccountSystemLogOperationEnum.InsertCashieroutIn);
 
             if (controller.ConfigurationSettings.WorkFlowPayInConfig.DoInsert)
-                AddToGrid(cashToInsert.Where(x => x.CashType == '1'), AccountSystemLogOperationEnum.InsertPayIn);
+                AddToGrid(cashToInsert.Where(x => x.CashType == '1'), AccountSystemLogOperationEnum.PayIn);
 
             if (controller.ConfigurationSettings.WorkFlowPayOutConfig.DoInsert)
-                AddToGrid(cashToInsert.Where(x => x.CashType == '2'), AccountSystemLogOperationEnum.InsertPayOut);
+                AddToGrid(cashToInsert.Where(x => x.CashType == '2'), AccountSystemLogOperationEnum.PayOut);
         }
 
         private void TryAddHouseAccountPayments()
@@ -334,7 +334,7 @@ namespace DataTransferTool.Windows
                         housepaymentToInsert.Add(payment);
                 }
 
-                AddToGrid(housepaymentToInsert, AccountSystemLogOperationEnum.InsertHousePayment);
+                AddToGrid(housepaymentToInsert, AccountSystemLogOperationEnum.HouseAccountPayment);
             }
         }
 
@@ -347,16 +347,16 @@ namespace DataTransferTool.Windows
                     controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryEventStatrigy
                     && controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
                 checksInPOPs = new List<SaleID>();
-                checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, syncToSummerySalesCase: _insertHouseAccountInvoiceInSummeryJournalCase));
+                checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund))
-                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Refund, _useRegDate, syncToSummerySalesCase: _insertHouseAccountInvoiceInSummeryJournalCase));
+                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Refund, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.Void))
-                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Void, _useRegDate, syncToSummerySalesCase: _insertHouseAccountInvoiceInSummeryJournalCase));
+                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Void, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.InvoiceIsReopened))
-                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Reopened, _useRegDate, syncToSummerySalesCase: _insertHouseAccountInvoiceInSummeryJournalCase));
+                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Reopened, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 var operation = AccountingSystemLogRepository.GetSaleLinkOfDoneInvoices(controller.SystemType, From, To, _useRegDate);
 
@@ -399,10 +399,10 @@ namespace DataTransferTool.Windows
 
                 if (salesToInsert.Count > 0 || salesToVoid.Count > 0 || salesToRefund.Count > 0 || salesToChangePaymentsMethod.Count > 0)
                 {
-                    AddToGrid(salesToInsert.Select(o => o), AccountSystemLogOperationEnum.InsertInvoice);
+                    AddToGrid(salesToInsert.Select(o => o), AccountSystemLogOperationEnum.NewInvoice);
                     AddToGrid(salesToVoid.Select(o => o), AccountSystemLogOperationEnum.VoidInvoice);
                     AddToGrid(salesToRefund.Select(o => o), AccountSystemLogOperationEnum.RefundInvoice);
-                    AddToGrid(salesToChangePaymentsMethod.Select(o => o), AccountSystemLogOperationEnum.ChangeInvoicePaymentMethod);
+                    AddToGrid(salesToChangePaymentsMethod.Select(o => o), AccountSystemLogOperationEnum.ChangePaymentMethodInvoice);
                 }
             }
         }
@@ -630,11 +630,11 @@ namespace DataTransferTool.Windows
             controller.Connect();
             controller.UseManualOpenCloseConnection = true;
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertInvoice).ToArray(),
-                AccountSystemLogOperationEnum.InsertInvoice, controller.SupportParrallelInSyncInvoice);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.NewInvoice).ToArray(),
+                AccountSystemLogOperationEnum.NewInvoice, controller.SupportParrallelInSyncInvoice);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertPayment).ToArray(),
-                AccountSystemLogOperationEnum.InsertPayment, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.Payment).ToArray(),
+                AccountSystemLogOperationEnum.Payment, false);
 
             InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.RefundInvoice).ToArray(),
                 AccountSystemLogOperationEnum.RefundInvoice, controller.SupportParrallelInSyncInvoice);
@@ -642,26 +642,26 @@ namespace DataTransferTool.Windows
             InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.VoidInvoice).ToArray(),
                 AccountSystemLogOperationEnum.VoidInvoice, controller.SupportParrallelInSyncInvoice);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.ChangeInvoicePaymentMethod).ToArray(),
-                AccountSystemLogOperationEnum.ChangeInvoicePaymentMethod, controller.SupportParrallelInSyncInvoice);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.ChangePaymentMethodInvoice).ToArray(),
+                AccountSystemLogOperationEnum.ChangePaymentMethodInvoice, controller.SupportParrallelInSyncInvoice);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertHousePayment).ToArray(),
-                AccountSystemLogOperationEnum.InsertHousePayment, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.HouseAccountPayment).ToArray(),
+                AccountSystemLogOperationEnum.HouseAccountPayment, false);
 
             InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertCashieroutIn).ToArray(),
                 AccountSystemLogOperationEnum.InsertCashieroutIn, false);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertPayIn).ToArray(),
-                AccountSystemLogOperationEnum.InsertPayIn, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.PayIn).ToArray(),
+                AccountSystemLogOperationEnum.PayIn, false);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertPayOut).ToArray(),
-                AccountSystemLogOperationEnum.InsertPayOut, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.PayOut).ToArray(),
+                AccountSystemLogOperationEnum.PayOut, false);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertSummery).ToArray(),
-                AccountSystemLogOperationEnum.InsertSummery, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.Summery).ToArray(),
+                AccountSystemLogOperationEnum.Summery, false);
 
-            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.InsertServiceProviderExpense).ToArray(),
-                AccountSystemLogOperationEnum.InsertServiceProviderExpense, false);
+            InsertProcess(GridMapping.Keys.Where(o => o.Operation == AccountSystemLogOperationEnum.ServiceProviderExpense).ToArray(),
+                AccountSystemLogOperationEnum.ServiceProviderExpense, false);
 
             controller.UseManualOpenCloseConnection = false;
             controller.Disconnect();
@@ -764,19 +764,19 @@ namespace DataTransferTool.Windows
                 objToInsert.Status = AccountSystemLogStatusEnum.InProgress;
                 switch (operation)
                 {
-                    case AccountSystemLogOperationEnum.InsertInvoice:
+                    case AccountSystemLogOperationEnum.NewInvoice:
                         var saleID = (SaleID)GridMapping[objToInsert];
                         objectName = saleID.CheckLink;
                         objToInsert.Status = controller.InsertInvoice(saleID);
                         break;
-                    case AccountSystemLogOperationEnum.InsertPayment:
+                    case AccountSystemLogOperationEnum.Payment:
                         saleID = (SaleID)GridMapping[objToInsert];
                         objectName = saleID.CheckLink;
                         // "R" and "V" sales are flagged so the controller can handle payments for
                         // voids and refunds.
                         objToInsert.Status = controller.InsertPayments(saleID, saleID.SaleType == "R" || saleID.SaleType == "V");
                         break;
-                    case AccountSystemLogOperationEnum.ChangeInvoicePaymentMethod:
+                    case AccountSystemLogOperationEnum.ChangePaymentMethodInvoice:
                         saleID = (SaleID)GridMapping[objToInsert];
                         objectName = saleID.CheckLink;
                         // Several operations return nothing, so success is assumed whenever no
@@ -794,7 +794,7 @@ namespace DataTransferTool.Windows
                         objectName = saleID.CheckLink;
                         objToInsert.Status = controller.VoidInvoice(saleID);
                         break;
-                    case AccountSystemLogOperationEnum.InsertHousePayment:
+                    case AccountSystemLogOperationEnum.HouseAccountPayment:
                         var AcPayment = (HAPaymentID)GridMapping[objToInsert];
                         objectName = AcPayment.ToLocalRef();
                         controller.InsertHouseAccountsPayments(AcPayment);
@@ -806,25 +806,25 @@ namespace DataTransferTool.Windows
                         controller.InsertCashierIn(cashID);
                         objToInsert.Status = AccountSystemLogStatusEnum.Success;
                         break;
-                    case AccountSystemLogOperationEnum.InsertPayIn:
+                    case AccountSystemLogOperationEnum.PayIn:
                         cashID = (CashID)GridMapping[objToInsert];
                         objectName = cashID.ToCashLink();
                         controller.InsertPayIn(cashID);
                         objToInsert.Status = AccountSystemLogStatusEnum.Success;
                         break;
-                    case AccountSystemLogOperationEnum.InsertPayOut:
+                    case AccountSystemLogOperationEnum.PayOut:
                         cashID = (CashID)GridMapping[objToInsert];
                         objectName = cashID.ToCashLink();
                         controller.InsertPayOut(cashID);
                         objToInsert.Status = AccountSystemLogStatusEnum.Success;
                         break;
-                    case AccountSystemLogOperationEnum.InsertSummery:
+                    case AccountSystemLogOperationEnum.Summery:
                         var cashierID = (CashieroutID)GridMapping[objToInsert];
                         objectName = cashierID.ToCashierLink();
                         controller.InsertSummeryJournal(cashierID);
                         objToInsert.Status = AccountSystemLogStatusEnum.Success;
                         break;
-                    case AccountSystemLogOperationEnum.InsertServiceProviderExpense:
+                    case AccountSystemLogOperationEnum.ServiceProviderExpense:
                         var tender = (ServiceProviderTenderID)GridMapping[objToInsert];
                         objectName = tender.ToLink();
                         controller.InsertServiceProviderExpense(tender);
@@ -869,7 +869,7 @@ namespace DataTransferTool.Windows
             foreach (var sale in sales)
             {
                 var obj = SyncData.Where(o => o.RefObject == sale).FirstOrDefault();
-                if (obj != null && obj.CanInsert && !obj.Status.IsNoNeedToSync())
+                if (obj != null && obj.CanInsert && !AccountSystemLogStatusEnumHelper.IsNoNeedToSync(obj.Status))
                 {
                     GridMapping.Add(obj, sale);
                     totalToSync++;
@@ -965,7 +965,7 @@ namespace DataTransferTool.Windows
 
                     // Pay-out amounts are shown negated. This only changes the display text, not
                     // the CashID.
-                    if (operation == AccountSystemLogOperationEnum.InsertPayOut)
+                    if (operation == AccountSystemLogOperationEnum.PayOut)
                         obj.AmountDue = (clsUtil.str2decimal(obj.AmountDue) * -1m).ToString();
                 });
             }
@@ -986,7 +986,7 @@ namespace DataTransferTool.Windows
                         Status = AccountSystemLogStatusEnum.Pending,
                         CanInsert = true,
                         Operation = operation,
-                        Date = cash.CashierInTimestamp.ToShortDateString()
+                        Date = cash.CashierInTimestamp?.ToShortDateString()
                     };
 
                     SyncData.Add(obj);

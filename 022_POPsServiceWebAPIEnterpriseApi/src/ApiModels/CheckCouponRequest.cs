@@ -39,7 +39,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
         public async Task<CheckCouponResponse> Handle(CheckCouponRequest request, CancellationToken cancellationToken)
         {
             CouponStatus status = await offersRepository.GetCouponStatus(request.CouponNumber);
-            if(status == CouponStatus.Ok)
+            if(status == CouponStatus.Valid)
             {
                 // A second lookup by the same number fetches the coupon details.
                 Coupon coupon = await offersRepository.GetCoupon(request.CouponNumber);

@@ -113,6 +113,10 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
         /// </summary>
         [Description("Item Qty Is Not Valid")]
         InvalidQty = 44,
+        [Description("Device is already activated")]
+        Device_Already_Activated = 45,
+        [Description("Unexpected error")]
+        UnexpectedError = 46,
 
     }
 }

@@ -31,7 +31,9 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
             // A new HttpClient for each pull; it is disposed when the using block ends.
             using (var http = new HttpClient())
             {
-                var httpResponse = await http.GetAsync("http://203.0.113.10:41256/enterprise/AppLanguage");
+                // The central server is POPs_DB.dat [SERVICE] LANG_SERVER, 203.0.113.10 when unset.
+                var server = ZENMETOR.Util.clsUtil.getPOPsDatValue("SERVICE", "LANG_SERVER");
+                var httpResponse = await http.GetAsync("http://" + (string.IsNullOrWhiteSpace(server) ? "203.0.113.10" : server) + ":41256/enterprise/AppLanguage");
                 // Throws on a non-success status, so nothing is imported from a failed response.
                 httpResponse.EnsureSuccessStatusCode();
                 var centerResponse = await httpResponse.Content.ReadAsAsync<GetAllAppLanguagesResponse>();

@@ -30,7 +30,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
             // Only order records are handled; records of any other type are skipped.
             foreach (var record in request.Script.Records)
             {
-                if (record.RecordType == RecordTypeEnum.Order)
+                if (record.RecordType == PullRecord.PullEntityType.Order)
                 {
                     // Each order record overwrites Orders, so with several order records only the
                     // last result is kept.

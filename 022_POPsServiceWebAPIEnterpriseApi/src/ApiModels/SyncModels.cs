@@ -85,7 +85,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
         {
             // Clients older than the minimum supported version are refused before anything else,
             // so they never receive a payload shaped for newer terminals.
-            if (request.PosVersion < Constants.EnterpriseSupportedVersions.MinVersion)
+            if (request.PosVersion < EnterpriseApi.Constants.EnterpriseSupportedVersions.MinVersion)
             {
                 return EnterpriseResponse.CreateFailedResponse<SyncResponse>(FailedCodes.Client_Must_Update);
             }
@@ -105,7 +105,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
             {
                 // The same device already holding the activation gets a different code from
                 // another device holding this POS, so the terminal can tell the two cases apart.
-                return EnterpriseResponse.CreateFailedResponse<SyncResponse>(isSamePosDevice ? FailedCodes.Device_Already_Activated : FailedCodes.Pos_Already_Activated);
+                return EnterpriseResponse.CreateFailedResponse<SyncResponse>(isSamePosDevice ? FailedCodes.Device_Already_Activated : FailedCodes.POS_USED);
             }
 
 

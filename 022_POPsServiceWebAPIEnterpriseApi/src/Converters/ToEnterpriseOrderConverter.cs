@@ -41,7 +41,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Converters
             // Totals, taxes and bill discount values all come from this one calculation so the
             // record's amounts agree with one another.
             var calcTotalResult = OrderHelper.CalcTotal(POPsOrder);
-            var taxInfo = Util.GetTaxInfo(true);
+            var taxInfo = DorteRel.Helper.Util.GetTaxInfo(true);
 
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT FIRST_DATE, LAST_DATE, CUSTOMER_CODE  FROM ORDER_H H");
@@ -76,7 +76,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Converters
             DtoModels.Order order = new DtoModels.Order
             {
                 BillDiscountAmount = (decimal)calcTotalResult.TotalOrderDiscountByBill,
-                InvoiceLevelDiscountType = calcTotalResult.TotalOrderDiscountByBill != 0 ? (DtoModels.DiscountTypeEnum?)(calcTotalResult.IsPercentBillDiscount ? DtoModels.DiscountTypeEnum.Rate : DtoModels.DiscountTypeEnum.Value) : null,
+                InvoiceLevelDiscountType = calcTotalResult.TotalOrderDiscountByBill != 0 ? (DtoModels.DiscountTypeEnum?)(calcTotalResult.IsPercentBillDiscount ? DtoModels.DiscountTypeEnum.Percent : DtoModels.DiscountTypeEnum.Amount) : null,
 
                 CarNumber = POPsOrder.CarNumber.NullIfEmpty(),
                 CheckNumber = DtoModels.Extensions.ExtractCheckNo(orderCode),

@@ -23,6 +23,12 @@ namespace POPsService.WebAPI.EnterpriseApi.DtoModels
             return new Models.Order.OrderTypeEnum[] { OrderTypeEnum.Delivery, OrderTypeEnum.DriveThru };
 
         }
+
+        public static Models.Order.OrderTypeEnum[] GetQuickServeTypes()
+        {
+            return new Models.Order.OrderTypeEnum[] { OrderTypeEnum.QServeTakout, OrderTypeEnum.QServeEatin };
+        }
+
         public string OrderCode { get; set; }
         public string TableCode { get; set; }
         public string CustomerCode { get; set; }

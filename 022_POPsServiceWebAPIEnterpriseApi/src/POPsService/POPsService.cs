@@ -491,7 +491,7 @@ namespace POPsService
 		{
 			try
 			{
-				if (Util.IsKSAEInvoiceEnabled() && DorteRel.Initializer.KSAEInvoice.SubscriptionStatus == EInvoice.Models.KSAModels.SubscriptionStatus.Active)
+				if (Util.IsKSAEInvoiceEnabled() && DorteRel.Initializer.KSAEInvoice.SubscriptionStatus == EInvoice.Models.KSAModels.SubscriptionStatus.Valid)
 				{
 					await KSAEInvoiceUtils.SyncInvoices(ZENMETOR.Util.clsUtil.getposid());
 				}

@@ -332,7 +332,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 					clsOrdCommon.CASHOPEN_Immediate(payment.PosId, DorteRel.Helper.Util.GetTypesOfPaid(schkinfo.saledate, schkinfo.check_num));
 				}
 
-				var result = SalesRepository.InsertFinalPay(new List<SCHKINFO>
+				var result = DorteRel.Repositories.SalesRepository.InsertFinalPay(new List<SCHKINFO>
 				{
 					schkinfo
 				}, partialResult, SettleType.Order, OrderHelper.FromProcTypeToStrProcess(check.OrderType), isPartialPayment, clearTable: !(payment.ClearTable ?? IsClearTableEnabled()), print, true, payinfo, 0, "", (double)check.TotalAmount, receiptType, out List<KeyValuePair<string, string>> saledates, payment.PosId, payment.CashBox, pFlagPrint: payment.BringReceiptSlipAsImage?.Select(x => x.Width).ToArray());
@@ -484,7 +484,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 					Amount = Math.Abs(amount),
 					Change = Math.Abs(change),
 					PaidAmount = Math.Abs(paidAmount),
-					CardDetails = methodObj?.Method == POPsService.WebAPI.EnterpriseApi.DtoModels.Enums.PayMethod.Card ? new CardDetails
+					CardDetails = methodObj?.Method == global::POPsService.WebAPI.EnterpriseApi.DtoModels.Enums.PayMethod.Card ? new CardDetails
 					{
 						Last4Digits = last4Digits,
 						Approval = approveal,
@@ -548,7 +548,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
 		internal Task CancelPayment(string hdate, string hno, string sno, DateTimeOffset cancelledTimestamp, string cancelledByEmployeeId, string cancelledPosId, string cancelledCashbox)
 		{
-			SalesRepository.CancelPartialPayment(hdate, hno, sno, cancelledTimestamp.LocalDateTime, cancelledByEmployeeId, cancelledPosId, cancelledCashbox);
+			DorteRel.Repositories.SalesRepository.CancelPartialPayment(hdate, hno, sno, cancelledTimestamp.LocalDateTime, cancelledByEmployeeId, cancelledPosId, cancelledCashbox);
 			return Task.FromResult(0);
 		}
 	}

@@ -111,7 +111,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 Name = x["Name"].ToString(),
                 MiddleName = x["MiddleName"].ToString(),
                 FirstName = x["FirstName"].ToString(),
-                Gender = x["Gender"].ToString() == "Male" ? GenderEnum.Male : GenderEnum.Female,
+                Gender = x["Gender"].ToString() == "Male" ? GenderEnum.Male : GenderEnum.Femele,
                 Phone = x["Phone"].ToString(),
                 Mobile = x["Mobile"].ToString(),
                 CanReceiveSMS = x["CanReceiveSMS"].ToString() == "1",
@@ -495,7 +495,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                             var image = result.Item2[i] as Image;
                             if (image != null)
                             {
-                                request.BringReceiptSlipAsImage[i].ImageResponseAsBase64 = Convert.ToBase64String(image.ImageToByte());
+                                request.BringReceiptSlipAsImage[i].ImageResponseAsBase64 = Convert.ToBase64String(Util.ImageToByte(image));
                             }
                         }
                     }
@@ -507,7 +507,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             {
                 if (!string.IsNullOrWhiteSpace(saledate) && !string.IsNullOrWhiteSpace(check_num))
                 {
-                    OrderRepository.Delete(saledate, check_num);
+                    DorteRel.Repositories.OrderRepository.Delete(saledate, check_num);
                 }
                 throw ex;
             }

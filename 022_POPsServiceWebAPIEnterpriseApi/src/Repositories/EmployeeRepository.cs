@@ -74,14 +74,14 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     MSREmployeeCard = row["MSREmployeeCard"].ToString(),
                     Regempcode = row["Regempcode"].ToString(),
                     Regdate = DateTime.Parse(row["Regdate"].ToString()),
-                    SoftwareLanguage = (LanguageEnum)Enum.Parse(typeof(LanguageEnum), ZENMETOR.Util.Util.POPsLangToISO(row["SoftwareLanguage"].ToString())),
+                    SoftwareLanguage = (LanguageEnum)Enum.Parse(typeof(LanguageEnum), Util.POPsLangToISO(row["SoftwareLanguage"].ToString())),
                     MealType = (StaffMealType)clsUtil.str2int32(row["MealType"].ToString()),
                     DailyMeals = clsUtil.str2int32(row["DailyMeals"].ToString()),
                     MealPrice = clsUtil.str2decimal(row["MealPrice"].ToString()),
                     EmpRule = (EmpRuleEnum)clsUtil.str2int32(row["EmpRule"].ToString()),
                     Commission = clsUtil.str2decimal(row["Commission"].ToString()),
                     CommissionTarget = clsUtil.str2decimal(row["CommissionTarget"].ToString()),
-                    MenuLanguage = clsUtil.str2int32(row["MenuLanguage"].ToString()) == 0 ? LanguageEnum.ENG : LanguageEnum.Other,
+                    MenuLanguage = clsUtil.str2int32(row["MenuLanguage"].ToString()) == 0 ? LanguageEnum.en : LanguageEnum.ar,
                     IsAdministrator = row["IsAdministrator"].ToString() == "1",
                     IsSupervisor = row["IsSupervisor"].ToString() == "1",
                     LoginPassword = row["LoginPassword"].ToString(),
@@ -106,7 +106,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
         public Task UpdateLangagueAsync(string employeeCode, string softwareTargetLangauge, string menuTargetLangauge)
         {
             // softwareTargetLangauge >> ISO two letter 639-1 codes
-            softwareTargetLangauge = ZENMETOR.Util.Util.LangISOToPOPs(softwareTargetLangauge);
+            softwareTargetLangauge = Util.LangISOToPOPs(softwareTargetLangauge);
             // Only "en" or "eng", any case, maps to menu language 0; anything else becomes 1, and
             // a null argument throws.
             menuTargetLangauge = menuTargetLangauge.ToLower() == "en" || menuTargetLangauge.ToLower() == "eng" ? "0" : "1";

@@ -62,7 +62,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             StringBuilder query = new StringBuilder();
             foreach (System.Data.DataRow langRow in langData.Rows)
             {
-                query.AppendLine("INSERT INTO [EnterpriseLanguage] ([Key], [ENG], [ARA], [CreatedDate], [ModifiedDate]) VALUES (" + ZENMETOR.Util.Util.GetValueOrNULL(langRow["Key"]?.ToString()) + ", " + ZENMETOR.Util.Util.GetValueOrNULL(langRow["ENG"]?.ToString()) + " , " + ZENMETOR.Util.Util.GetValueOrNULL(langRow["ARA"]?.ToString()) + ", " + ZENMETOR.Util.Util.GetValueOrNULL(langRow["CreatedDate"]?.ToString()) + ", " + ZENMETOR.Util.Util.GetValueOrNULL(langRow["ModifiedDate"]?.ToString()) + ")");
+                query.AppendLine("INSERT INTO [EnterpriseLanguage] ([Key], [ENG], [ARA], [CreatedDate], [ModifiedDate]) VALUES (" + Util.GetValueOrNULL(langRow["Key"]?.ToString()) + ", " + Util.GetValueOrNULL(langRow["ENG"]?.ToString()) + " , " + Util.GetValueOrNULL(langRow["ARA"]?.ToString()) + ", " + Util.GetValueOrNULL(langRow["CreatedDate"]?.ToString()) + ", " + Util.GetValueOrNULL(langRow["ModifiedDate"]?.ToString()) + ")");
                 query.AppendLine("GO");
             }
             return Task.FromResult(query.ToString());

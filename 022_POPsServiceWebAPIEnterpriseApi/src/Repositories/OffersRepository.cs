@@ -33,10 +33,10 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
                 switch (ht.AmountType)
                 {
-                    case DorteRel.Models.Enum.AmountTypeEnum.Amount:
+                    case Models.Enum.AmountTypeEnum.Amount:
                         h.AmountType = DtoModels.Enums.HappyTimeAmountType.Amount;
                         break;
-                    case DorteRel.Models.Enum.AmountTypeEnum.Percentage:
+                    case Models.Enum.AmountTypeEnum.Percentage:
                         h.AmountType = DtoModels.Enums.HappyTimeAmountType.Percentage;
                         break;
                     default:
@@ -45,13 +45,13 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
                 switch (ht.PromotionType)
                 {
-                    case DorteRel.Models.Enum.HappyHourTypeEnum.Day:
+                    case Models.Enum.HappyHourTypeEnum.Day:
                         h.PromotionType = DtoModels.Enums.HappyTimeType.Day;
                         break;
-                    case DorteRel.Models.Enum.HappyHourTypeEnum.Range:
+                    case Models.Enum.HappyHourTypeEnum.Range:
                         h.PromotionType = DtoModels.Enums.HappyTimeType.Range;
                         break;
-                    case DorteRel.Models.Enum.HappyHourTypeEnum.Default:
+                    case Models.Enum.HappyHourTypeEnum.Default:
                         h.PromotionType = DtoModels.Enums.HappyTimeType.Default;
                         break;
                     default:
@@ -60,7 +60,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
                 
 
-                if (ht.PromotionType != DorteRel.Models.Enum.HappyHourTypeEnum.Default)
+                if (ht.PromotionType != Models.Enum.HappyHourTypeEnum.Default)
                 {
                     h.StartDate = ht.StartDate;
                     h.EndDate = ht.EndDate;

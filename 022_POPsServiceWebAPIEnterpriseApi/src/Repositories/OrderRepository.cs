@@ -30,6 +30,7 @@ using System.Threading.Tasks;
 using static POPsService.WebAPI.EnterpriseApi.DtoModels.Extensions;
 
 using Order = POPsService.WebAPI.EnterpriseApi.DtoModels.Order;
+using OrderPayment = Models.OrderPayment;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {
@@ -613,7 +614,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 {
                     // The clone keeps the header, table info and charges of the source order so
                     // CalcTotal prices this seat on its own; only its item list is replaced.
-                    var splittedOrder = Util.DeepClone(order);
+                    var splittedOrder = DorteRel.Helper.Util.DeepClone(order);
 
                     splittedOrder.OrderItems.Clear();
 

@@ -118,7 +118,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     using (FileStream fs = new FileStream(path, FileMode.Open))
                     {
                         var resizedImg = DorteRel.Helper.Util.ResizeImage(Image.FromStream(fs), 43);
-                        return Convert.ToBase64String(POPsService.Util.ImageToByte(resizedImg));
+                        return Convert.ToBase64String(Util.ImageToByte(resizedImg));
                     }
                 }
                 // Reached only when the path as given does not exist, so a relative path is
@@ -129,7 +129,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     using (FileStream fs = new FileStream(path, FileMode.Open))
                     {
                         var resizedImg = DorteRel.Helper.Util.ResizeImage(Image.FromStream(fs), 43);
-                        return Convert.ToBase64String(POPsService.Util.ImageToByte(resizedImg));
+                        return Convert.ToBase64String(Util.ImageToByte(resizedImg));
                     }
                 }
                 return null;
@@ -206,30 +206,30 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
         {
             if (paymentMethod.Method == PayMethod.Cash)
             {
-                SalesRepository.InsertCashPayment(payInfo, "3", sCHKINFO, false, posId, cashbox, employeeCode);
+                DorteRel.Repositories.SalesRepository.InsertCashPayment(payInfo, "3", sCHKINFO, false, posId, cashbox, employeeCode);
             }
             else if (paymentMethod.Method == PayMethod.Card)
             {
-                SalesRepository.InsertTerminalCardPayment(payInfo, sCHKINFO, posId, cashbox, employeeCode);
+                DorteRel.Repositories.SalesRepository.InsertTerminalCardPayment(payInfo, sCHKINFO, posId, cashbox, employeeCode);
             }
             else if (paymentMethod.Method == PayMethod.ComplimentaryPayment)
             {
-                SalesRepository.InsertComplimentaryPayment(payInfo, "3", sCHKINFO, posId, cashbox, employeeCode, isSale);
+                DorteRel.Repositories.SalesRepository.InsertComplimentaryPayment(payInfo, "3", sCHKINFO, posId, cashbox, employeeCode, isSale);
             }
             else if (paymentMethod.Method == PayMethod.HouseAccount)
             {
-                SalesRepository.InsertHouseAccountPayment(payInfo, sCHKINFO, posId, cashbox, employeeCode, isSale);
+                DorteRel.Repositories.SalesRepository.InsertHouseAccountPayment(payInfo, sCHKINFO, posId, cashbox, employeeCode, isSale);
             }
             else if (paymentMethod.Method == PayMethod.Credit)
             {
                 // Gift card payments need the customer's gift card number, looked up from the
                 // customer code before inserting.
                 string giftCardCode = CustomerRepository.GetCustomerGiftCardNo(cusomerCode);
-                SalesRepository.InsertGiftPayment(payInfo, "3", sCHKINFO, giftCardCode, posId, cashbox, employeeCode, isSale);
+                DorteRel.Repositories.SalesRepository.InsertGiftPayment(payInfo, "3", sCHKINFO, giftCardCode, posId, cashbox, employeeCode, isSale);
             }
             else if (paymentMethod.Method == PayMethod.Qlub)
             {
-                SalesRepository.InsertQlubPayment(payInfo, "3", sCHKINFO, false, posId, cashbox, employeeCode);
+                DorteRel.Repositories.SalesRepository.InsertQlubPayment(payInfo, "3", sCHKINFO, false, posId, cashbox, employeeCode);
             }
             else
             {

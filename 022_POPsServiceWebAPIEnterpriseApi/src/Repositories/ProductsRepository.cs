@@ -14,7 +14,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web.Http;
-using static NorsaBex.CertifyKL;
+using Order = POPsService.WebAPI.EnterpriseApi.DtoModels.Order;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {

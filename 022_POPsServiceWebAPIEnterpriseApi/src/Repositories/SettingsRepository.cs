@@ -17,6 +17,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Templates = POPsService.WebAPI.EnterpriseApi.DtoModels.Templates;
+using Parameter = POPsService.WebAPI.EnterpriseApi.DtoModels.Parameter;
 
 namespace POPsService.WebAPI.EnterpriseApi.Repositories
 {
@@ -136,14 +137,14 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     break;
             }
 
-            // PrintOption is OnBankOut only when the value is exactly "1". Every other value,
-            // including empty, means OnSettlement.
+            // PrintOption is AfterEachTender only when the value is exactly "1". Every other value,
+            // including empty, means AfterFinalTender.
             InvoiceTemplate invoiceTemplate = new InvoiceTemplate
             {
                 #region Common
                 Code = "INV-1",
                 Name = "Standard Invoice",
-                PrintOption = clsConfig.codevalsCF(120, 6) == "1" ? InvoicePrintOption.OnBankOut : InvoicePrintOption.OnSettlement,
+                PrintOption = clsConfig.codevalsCF(120, 6) == "1" ? InvoicePrintOption.AfterEachTender : InvoicePrintOption.AfterFinalTender,
                 PrintCount = clsUtil.str2int32(clsConfig.codevalsCF(120, 3)),
                 NumberOfCreditCardReceipts = clsUtil.str2int32(clsConfig.codevalsCF(120, 5)),
                 PrintAllOnStafBankOut = clsUtil.str2Bool(clsConfig.codevalsCF(159, 16)),
@@ -151,7 +152,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 #region Print header information
                 Header = new InvoiceHeader
                 {
-                    EmployeeType = clsConfig.codevalsCF(124, 7) == "1" ? InvoiceEmployeePrint.User : InvoiceEmployeePrint.Cashier,
+                    EmployeeType = clsConfig.codevalsCF(124, 7) == "1" ? InvoiceEmployeePrint.Server : InvoiceEmployeePrint.Cashier,
                     PrintLogo = clsUtil.str2Bool(clsConfig.codevalsCF(120, 1)),
                     PrintNumberOfGuests = clsUtil.str2Bool(clsConfig.codevalsCF(159, 3)),
                     PrintQServeType = clsConfig.codevalsCF(124, 11) != "1",
@@ -215,14 +216,14 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             {
                 Code = "CRN-1",
                 Name = "Standard Credit Note",
-                PrintOption = clsConfig.codevalsCF(120, 6) == "1" ? InvoicePrintOption.OnBankOut : InvoicePrintOption.OnSettlement,
+                PrintOption = clsConfig.codevalsCF(120, 6) == "1" ? InvoicePrintOption.AfterEachTender : InvoicePrintOption.AfterFinalTender,
                 PrintCount = clsUtil.str2int32(clsConfig.codevalsCF(120, 3)),
                 NumberOfCreditCardReceipts = clsUtil.str2int32(clsConfig.codevalsCF(120, 5)),
                 PrintAllOnStafBankOut = clsUtil.str2Bool(clsConfig.codevalsCF(159, 16)),
                 #region Print header information
                 Header = new InvoiceHeader
                 {
-                    EmployeeType = clsConfig.codevalsCF(124, 7) == "1" ? InvoiceEmployeePrint.User : InvoiceEmployeePrint.Cashier,
+                    EmployeeType = clsConfig.codevalsCF(124, 7) == "1" ? InvoiceEmployeePrint.Server : InvoiceEmployeePrint.Cashier,
                     PrintLogo = clsUtil.str2Bool(clsConfig.codevalsCF(120, 1)),
                     PrintNumberOfGuests = clsUtil.str2Bool(clsConfig.codevalsCF(159, 3)),
                     PrintQServeType = clsConfig.codevalsCF(124, 11) != "1",
@@ -286,7 +287,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             {
                 Code = "ORD-1",
                 Name = "Standard Customer Order",
-                DineInPrintOption = clsConfig.codevalsCF(121, 16) == "1" ? DineInOrderPrintOption.OnCancel : DineInOrderPrintOption.OnSaveOrder,
+                DineInPrintOption = clsConfig.codevalsCF(121, 16) == "1" ? DineInOrderPrintOption.WhenCheckOut : DineInOrderPrintOption.AfterPlaceOrder,
                 PrintCount = clsUtil.str2int32(clsConfig.codevalsCF(121, 3)),
                 PrintOnlyAmountDueAndBarcode = clsUtil.str2Bool(clsConfig.codevalsCF(160, 14)),
                 PrintUponCancellation = clsUtil.str2Bool(clsConfig.codevalsCF(160, 19)),

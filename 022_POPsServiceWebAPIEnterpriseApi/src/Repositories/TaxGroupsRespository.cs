@@ -13,7 +13,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
     {
         public Task<List<TaxGroup>> GetTaxesGroupsAsync()
         {
-            var taxInfo = Util.GetTaxInfo(true);
+            var taxInfo = DorteRel.Helper.Util.GetTaxInfo(true);
 
             return Task.FromResult(
                 taxInfo.TaxGroups.Select(x => new TaxGroup

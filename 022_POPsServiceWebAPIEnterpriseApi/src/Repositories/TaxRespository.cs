@@ -13,7 +13,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
     {
         public Task<List<Tax>> GetTaxesAsync()
         {
-            var taxes = Util.GetTaxInfo(true);
+            var taxes = DorteRel.Helper.Util.GetTaxInfo(true);
             return Task.FromResult(
                 taxes.TaxItems.Select(x => new Tax
                 {

@@ -101,6 +101,7 @@ namespace ZENMETOR.Util
             this.txtValue.Name = "txtValue";
             this.txtValue.KeyPress += new KeyPressEventHandler(this.txtValue_KeyPress);
             this.numPad.SetBounds(10, 110, 280, 240);
+            this.numPad.Name = "numPad";
             this.numPad.POSKeyPadClick += new U_BAS_NUMLOCK_N.POSKeyPadClickHandler(this.numPad_POSKeyPadClick);
             this.btnOK.SetBounds(10, 358, 135, 50);
             this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110");

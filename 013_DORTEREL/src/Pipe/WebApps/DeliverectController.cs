@@ -42,8 +42,8 @@ namespace DorteRel.Pipe.WebApps
         private const int PRICE_DIGITS = 2;
         private const int TAX_DIGITS = 3;
 
-        public const Deliverect.Enum.OrderStatus ACCEPT_STATE = Deliverect.Enum.OrderStatus._50_CONFIRMED;
-        public const Deliverect.Enum.OrderStatus REJECT_STATE = Deliverect.Enum.OrderStatus._110_REJECTED;
+        public const Deliverect.Enum.OrderStatus ACCEPT_STATE = Deliverect.Enum.OrderStatus.PREPARING;
+        public const Deliverect.Enum.OrderStatus REJECT_STATE = Deliverect.Enum.OrderStatus.CANCELED;
 
         #endregion // Static
 
@@ -114,10 +114,10 @@ namespace DorteRel.Pipe.WebApps
 
                 await lock_HandleOrders.WaitAsync();
                 string[] result = null;
-                if (order.status == Deliverect.Enum.OrderStatus._1_NEW ||
-                    order.status == Deliverect.Enum.OrderStatus._121_FAILED ||
-                    order.status == Deliverect.Enum.OrderStatus._120_ERROR ||
-                    order.status == Deliverect.Enum.OrderStatus._124_FAILED)
+                if (order.status == Deliverect.Enum.OrderStatus.PARSED ||
+                    order.status == Deliverect.Enum.OrderStatus.POS_RECEIVED_FAILED ||
+                    order.status == Deliverect.Enum.OrderStatus.FAILED ||
+                    order.status == Deliverect.Enum.OrderStatus.PARSE_FAILED)
                 {
                     if (OrderRepository.IsOrderExists(order._id, true))
                         return null;
@@ -144,7 +144,7 @@ namespace DorteRel.Pipe.WebApps
                             try
                             {
                                 await Task.Delay(5000);
-                                await ChangeStatus(order._id, Deliverect.Enum.OrderStatus._50_CONFIRMED, "", GetReceiptId(posOrderId.SaleDate, posOrderId.CheckNo));
+                                await ChangeStatus(order._id, Deliverect.Enum.OrderStatus.PREPARING, "", GetReceiptId(posOrderId.SaleDate, posOrderId.CheckNo));
                             }
                             catch (Exception ee)
                             {
@@ -155,7 +155,7 @@ namespace DorteRel.Pipe.WebApps
 
                     result = new string[] { posOrderId.SaleDate + posOrderId.CheckNo, posOrderId.SaleDate + posOrderId.CheckNo };
                 }
-                if (order.status == Deliverect.Enum.OrderStatus._100_DELETED)
+                if (order.status == Deliverect.Enum.OrderStatus.CANCEL)
                 {
                     var popsOrder = OrderRepository.GetOrderHSourceID(order._id);
 
@@ -175,7 +175,7 @@ namespace DorteRel.Pipe.WebApps
                     try
                     {
                         await Task.Delay(5000);
-                        await ChangeStatus(order._id, Deliverect.Enum.OrderStatus._121_FAILED, ee.Message);
+                        await ChangeStatus(order._id, Deliverect.Enum.OrderStatus.POS_RECEIVED_FAILED, ee.Message);
                     }
                     catch { }
                 });
@@ -361,7 +361,7 @@ namespace DorteRel.Pipe.WebApps
                     _ = Task.Run(async () =>
                     {
                         await Task.Delay(5000);
-                        await ChangeStatus(deliverectOrder._id, Deliverect.Enum.OrderStatus._121_FAILED, $"Invalid PLU ({string.Join(", ", unknownPLUs)})");
+                        await ChangeStatus(deliverectOrder._id, Deliverect.Enum.OrderStatus.POS_RECEIVED_FAILED, $"Invalid PLU ({string.Join(", ", unknownPLUs)})");
                     });
 
                     return null;
@@ -1373,7 +1373,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         if (string.IsNullOrWhiteSpace(order.SourceId)) continue;
 
-                        await ChangeStatus(order.SourceId, Deliverect.Enum.OrderStatus._90_READY, "", GetReceiptId(order.SaleDate, order.CheckNo));
+                        await ChangeStatus(order.SourceId, Deliverect.Enum.OrderStatus.FINALIZED, "", GetReceiptId(order.SaleDate, order.CheckNo));
                         OrderRepository.FinalizeTheOrder(order.SourceId);
                     }
                     catch { }
@@ -1386,7 +1386,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         if (string.IsNullOrWhiteSpace(sale.SourceId)) continue;
 
-                        await ChangeStatus(sale.SourceId, Deliverect.Enum.OrderStatus._90_READY, "", GetReceiptId(sale.CheckLink.Substring(0, 8), sale.CheckLink.Substring(8)));
+                        await ChangeStatus(sale.SourceId, Deliverect.Enum.OrderStatus.FINALIZED, "", GetReceiptId(sale.CheckLink.Substring(0, 8), sale.CheckLink.Substring(8)));
                         SalesRepository.FinalizeTheSale(sale.SourceId);
                     }
                     catch { }

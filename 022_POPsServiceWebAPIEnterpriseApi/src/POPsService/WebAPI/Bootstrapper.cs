@@ -61,8 +61,8 @@ namespace POPsService.WebAPI
             //register validation pipline
             services.AddTransient(typeof(IPipelineBehavior<,>), typeof(ValidationBehaviour<,>));
 
-            services.AddTransient(typeof(POPsService.WebAPI.EnterpriseApi.Converters.ToEnterpriseOrderConverter));
-            services.AddTransient(typeof(POPsService.WebAPI.EnterpriseApi.Converters.ToPOPsRestaurantOrderConverter));
+            services.AddTransient(typeof(global::POPsService.WebAPI.EnterpriseApi.Converters.ToEnterpriseOrderConverter));
+            services.AddTransient(typeof(global::POPsService.WebAPI.EnterpriseApi.Converters.ToPOPsRestaurantOrderConverter));
 
             ServiceProvider = services.BuildServiceProvider();
         }

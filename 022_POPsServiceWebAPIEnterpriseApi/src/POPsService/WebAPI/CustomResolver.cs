@@ -73,7 +73,7 @@ namespace POPsService.WebAPI
             }
             
             ServiceRegistrar.AddRequiredServices(services, serviceConfiguration);
-            ServiceRegistrar.AddMediatRClasses(services, assemblies, serviceConfiguration);
+            ServiceRegistrar.AddMediatRClasses(services, assemblies);
 
             return services;
         }

@@ -429,6 +429,14 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
         public BaseConnectionSettings ConnectionSettings { get; set; }
 
         /// <summary>
+        /// The connection settings as the type of this controller's system.
+        /// </summary>
+        public T GetConnectionSettings<T>() where T : BaseConnectionSettings
+        {
+            return (T)ConnectionSettings;
+        }
+
+        /// <summary>
         /// The total number of fraction to accepts, all syncObjects will round it to this valid
         /// fractions. If equals to null, it wil not affect.
         /// </summary>

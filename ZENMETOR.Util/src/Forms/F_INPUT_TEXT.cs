@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ZENMETOR.Util.BASE;
+
+namespace ZENMETOR.Util
+{
+    /// <summary>
+    /// Asks for a text under a title and a message given by message ids; the entry must pass the
+    /// caller's check (when one is given). Result holds it after OK and is null otherwise.
+    /// </summary>
+    public class F_INPUT_TEXT : POSForm
+    {
+        private readonly TextBox txtInput = new TextBox { Font = new Font("Tahoma", 14f), Name = "txtInput" };
+        private readonly Func<string, bool> validate;
+
+        public string Result { get; private set; }
+
+        public F_INPUT_TEXT(int titleId, int messageId, Func<string, bool> validate = null)
+        {
+            this.validate = validate;
+            this.Text = clsConfig.getmsg(titleId);
+            POSLabel lblMessage = new POSLabel { Text = clsConfig.getmsg(messageId), Bounds = new Rectangle(10, 10, 600, 30) };
+            this.txtInput.SetBounds(10, 45, 600, 30);
+            PBVirtualKeyboard keyboard = new PBVirtualKeyboard { Bounds = new Rectangle(10, 85, 600, 250), FocusedTextBox = this.txtInput };
+            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110"), Bounds = new Rectangle(390, 345, 105, 45), Name = "btnOK" };
+            btnOK.Click += new EventHandler(this.btnOK_Click);
+            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100"), Bounds = new Rectangle(505, 345, 105, 45), DialogResult = DialogResult.Cancel };
+            this.Controls.AddRange(new Control[] { lblMessage, this.txtInput, keyboard, btnOK, btnCancel });
+            this.AcceptButton = btnOK;
+            this.CancelButton = btnCancel;
+            this.ClientSize = new Size(620, 400);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MinimizeBox = this.MaximizeBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Name = "F_INPUT_TEXT";
+        }
+
+        public void SetAsPassword()
+        {
+            this.txtInput.PasswordChar = '*';
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string text = this.txtInput.Text;
+            if (validate != null && !validate(text))
+            {
+                this.txtInput.SelectAll();
+                this.txtInput.Focus();
+                return;
+            }
+            Result = text;
+            this.DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Web.Http;
+using MediatR;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Owin.Hosting;
+using Owin;
+using POPsService.WebAPI;
+using POPsService.WebAPI.EnterpriseApi.ApiModels;
+using Xunit;
+
+namespace POPsService.Tests
+{
+	/// <summary>
+	/// The Web API as the service configures it: Startup.Configuration builds the HttpConfiguration and
+	/// hands Web API's HttpServer to the app builder, which these tests call in memory.
+	/// </summary>
+	public class WebApiTests
+	{
+		private class AppBuilder : IAppBuilder
+		{
+			public HttpMessageHandler Server;
+
+			public IAppBuilder Use(object middleware, params object[] args)
+			{
+				Server = (HttpMessageHandler)middleware;
+				return this;
+			}
+		}
+
+		private static HttpServer Server()
+		{
+			var builder = new AppBuilder();
+			new Startup().Configuration(builder);
+			return (HttpServer)builder.Server;
+		}
+
+		private static HttpClient Client(HttpServer server = null)
+		{
+			return new HttpClient(server ?? Server()) { BaseAddress = new Uri("http://localhost/") };
+		}
+
+		[Fact]
+		public async Task EchoPingAnswers()
+		{
+			using (var client = Client())
+			{
+				var response = await client.GetAsync("enterprise/Echo/ping");
+				Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+			}
+		}
+
+		[Fact]
+		public async Task GetDateRefusesWrongBasicTokenAndAnswersTheRightOne()
+		{
+			// The token is the installation's own (a placeholder in the source): the test gives the
+			// filter of its own server one to check against.
+			var server = Server();
+			server.Configuration.EnsureInitialized();
+			var basicAuth = server.Configuration.Services.GetHttpControllerSelector().GetControllerMapping()["Commonucation"]
+				.GetFilters().OfType<BasicAuthAttribute>().Single();
+			typeof(BasicAuthAttribute).GetField("token", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(basicAuth, "Basic dGVzdA==");
+
+			using (var client = Client(server))
+			{
+				var wrong = new HttpRequestMessage(HttpMethod.Get, "api/GetDate");
+				wrong.Headers.Authorization = new AuthenticationHeaderValue("Basic", "d3Jvbmc=");
+				Assert.Equal(HttpStatusCode.Unauthorized, (await client.SendAsync(wrong)).StatusCode);
+
+				var right = new HttpRequestMessage(HttpMethod.Get, "api/GetDate");
+				right.Headers.Authorization = new AuthenticationHeaderValue("Basic", "dGVzdA==");
+				var response = await client.SendAsync(right);
+				Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+				Assert.Equal(DateTime.Now.ToShortDateString(), await response.Content.ReadAsAsync<string>());
+			}
+		}
+
+		[Fact]
+		public async Task EnterpriseRouteRefusesRequestWithoutToken()
+		{
+			using (var client = Client())
+			{
+				var response = await client.GetAsync("enterprise/Language");
+				Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+			}
+		}
+
+		[Fact]
+		public async Task ValidationMapsEmptyRequiredFieldToFailureCode()
+		{
+			Bootstrapper.RegisterDependencies();
+			var mediator = Bootstrapper.ServiceProvider.GetRequiredService<IMediator>();
+
+			var response = await mediator.Send(new CashierOutRequest { CashierInCode = " " });
+
+			Assert.Equal((int)FailedCodes.InputValuesIsMissingOrIncorrect, response.ResponseCode);
+		}
+
+		[Fact]
+		public async Task SelfHostServesRouteOverHttpOnLoopback()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+
+			using (WebApp.Start<Startup>("http://127.0.0.1:" + port))
+			using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(20) })
+			{
+				var response = await client.GetAsync("http://127.0.0.1:" + port + "/enterprise/Echo/ping");
+				Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+			}
+		}
+	}
+}

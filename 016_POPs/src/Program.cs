@@ -25,7 +25,6 @@ using System.Net.Security;
 using Models.Enum;
 using NorsaBex.Helper;
 using Newtonsoft.Json.Linq;
-using Models.GeneralData;
 using System.Collections.Generic;
 using System.Linq;
 using ZENMETOR.Util.BASE;
@@ -43,7 +42,6 @@ using GoogleDriveAPI.Models;
 using System.Collections.Concurrent;
 using System.Threading;
 using System.Threading.Tasks;
-using Models.EventCollection;
 using RenneRix.Models;
 using RenneRix;
 
@@ -1035,7 +1033,7 @@ namespace POPs
         }
 
         /// <summary>
-        /// Passes only for a Valid or ProccessDone status with a purchased licence or one whose
+        /// Passes only for a Full or Demo status with a purchased licence or one whose
         /// product days have not run out; every other result, or an exception, marks the service as
         /// stopped and exits.
         /// </summary>
@@ -1043,9 +1041,9 @@ namespace POPs
         {
             try
             {
-                ActiviationHelper.TryCert_MiddleEast(isAlreadyLoggedin: IsPOPsRunning);
+                ActiviationHelper.TryCert_MiddleEast(IsPOPsRunning: IsPOPsRunning);
                 KeyStatus? status = ActiviationHelper.VerfiyLicense();
-                if (status == KeyStatus.Valid || status == KeyStatus.ProccessDone)
+                if (status == KeyStatus.Full || status == KeyStatus.Demo)
                 {
                     if (ActiviationHelper.IsPurchase()
                         || ActiviationHelper.IsHaveProductDaysAndDoExpire(out int days))

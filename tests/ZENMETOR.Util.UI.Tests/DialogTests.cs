@@ -5,6 +5,9 @@ using Xunit;
 using ZENMETOR.Util;
 using ZENMETOR.Util.BASE;
 
+// WinForms runs one UI thread at a time under Mono: the tests take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZENMETOR.Util.UI.Tests
 {
     // The dialogs shown for real (under Xvfb); the test presses their buttons once they are up.

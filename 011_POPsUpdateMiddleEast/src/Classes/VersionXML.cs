@@ -12,7 +12,7 @@ namespace POPs_UpdateMiddleEast.Classes
 
         public VersionXML(string xmlString)
         {
-            var tempPath = Path.GetTempPath() + @"\xmlTemp.xml";
+            var tempPath = Path.Combine(Path.GetTempPath(), "xmlTemp.xml");
             File.WriteAllText(tempPath, xmlString);
             XmlDoc = new XmlDocument();
             XmlDoc.XmlResolver = null;

@@ -8,6 +8,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Linq.Expressions;
 using PrintXP.POSPrinter;
+using POSPrinter = PrintXP.POSPrinter;
 using DorteRel.Helper;
 using Models.CSharp;
 

@@ -20,6 +20,7 @@ using DorteRel.Common;
 using DorteRel.Repositories;
 using RegistrationHelpers;
 using static DorteRel.Initializer;
+using POPs_Enterprise_Forwarder.Models;
 
 
 

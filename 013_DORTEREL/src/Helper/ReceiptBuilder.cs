@@ -400,7 +400,7 @@ namespace DorteRel.Helper
         /// Returns null unless generateQrFile is set. In that case it returns a temp PNG path even
         /// if saving failed, because save errors are swallowed, so the file may not exist.
         /// </summary>
-        public string AddQRCode(string text, int size, Alignment alignment, bool generateQrFile = false)
+        public string AddQRCode(string text, int size, Alignment alignment = Alignment.Middle, bool generateQrFile = false)
         {
             string filePath = null;
             if (generateQrFile)
@@ -432,7 +432,7 @@ namespace DorteRel.Helper
         /// Same as the string overload, but the bytes are turned into base64 first and the QR code
         /// is built from that text.
         /// </summary>
-        public string AddQRCode(byte[] text, int size, Alignment alignment, bool generateQrFile = false)
+        public string AddQRCode(byte[] text, int size, Alignment alignment = Alignment.Middle, bool generateQrFile = false)
         {
             string filePath = null;
             if (generateQrFile)

@@ -91,9 +91,9 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// The result of func, or the default value when it throws.
+        /// The result of func, or fallback when it throws.
         /// </summary>
-        public static T TryProxy<T>(Func<T> func)
+        public static T TryProxy<T>(Func<T> func, T fallback = default(T))
         {
             try
             {
@@ -101,7 +101,7 @@ namespace DorteRel.Helper
             }
             catch
             {
-                return default(T);
+                return fallback;
             }
         }
 

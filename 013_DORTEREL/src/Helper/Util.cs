@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using DorteRel.Repositories;
@@ -23,7 +24,7 @@ namespace DorteRel.Helper
         /// yyyyMMdd). With inDynamicSql the quotes are doubled, for text put inside a quoted
         /// @query string.
         /// </summary>
-        public static string FromToClause(string keyword, string hdateColumn, string regDateColumn, string from, string to, bool timeSelected, bool inDynamicSql = false)
+        public static string FromToClause(string keyword, string hdateColumn, string regDateColumn, string from, string to, bool timeSelected = false, bool inDynamicSql = false)
         {
             DateTime fromDate = ReportsRepository.ReportDateTime(from);
             DateTime toDate = ReportsRepository.ReportDateTime(to);
@@ -38,20 +39,20 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// value as a quoted SQL literal (N'...' with isNVarChar), or NULL when it is null or blank.
+        /// value as a quoted SQL literal (N'...' with unicode), or NULL when it is null or blank.
         /// </summary>
-        public static string GetValueOrNULL(this string value, bool isNVarChar = false)
+        public static string GetValueOrNULL(this string value, bool unicode = false)
         {
             if (string.IsNullOrWhiteSpace(value))
             {
                 return "NULL";
             }
-            return (isNVarChar ? "N'" : "'") + value.Replace("'", "''") + "'";
+            return (unicode ? "N'" : "'") + value.Replace("'", "''") + "'";
         }
 
-        public static string GetValueOrNULL(object value, bool isNVarChar = false)
+        public static string GetValueOrNULL(object value, bool unicode = false)
         {
-            return GetValueOrNULL(value is DBNull ? null : Convert.ToString(value, CultureInfo.InvariantCulture), isNVarChar);
+            return GetValueOrNULL(value is DBNull ? null : Convert.ToString(value, CultureInfo.InvariantCulture), unicode);
         }
 
         /// <summary>
@@ -76,11 +77,17 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// The current business date (yyyyMMdd), counted from the opening time.
+        /// The business date (yyyyMMdd) of a moment, now when none is given, counted from the
+        /// opening time.
         /// </summary>
-        public static string GetHDate()
+        public static string GetHDate(DateTime? moment = null)
         {
-            return clsDBProcess.DBSelect("SELECT dbo.F_HDATE(GETDATE(), '" + GetOpenningTime() + "')", true);
+            using (var cmd = new SqlCommand("SELECT dbo.F_HDATE(@moment, @opening)"))
+            {
+                cmd.Parameters.AddWithValue("@moment", moment ?? DateTime.Now);
+                cmd.Parameters.AddWithValue("@opening", GetOpenningTime());
+                return clsDBProcess.DBSelect(cmd, true);
+            }
         }
 
         /// <summary>
@@ -262,16 +269,18 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// Text that starts with a right-to-left (non-ASCII) character is reversed word by word, so
-        /// a printer that writes left to right shows it in reading order.
+        /// The texts joined in order, or in reverse order when the first one starts with a
+        /// non-ASCII (right-to-left) letter, so "name", " : ", "5.00" stays readable on a
+        /// left-to-right printer either way.
         /// </summary>
-        public static string ReverseTextIfFirstTextIsNotASCII(string text)
+        public static string ReverseTextIfFirstTextIsNotASCII(params string[] texts)
         {
-            if (string.IsNullOrEmpty(text) || text.TrimStart().FirstOrDefault() <= 127)
+            if (texts == null || texts.Length == 0)
             {
-                return text;
+                return string.Empty;
             }
-            return string.Join(" ", text.Split(' ').Reverse());
+            bool rightToLeft = (texts[0] ?? string.Empty).TrimStart().FirstOrDefault() > 127;
+            return string.Concat(rightToLeft ? Enumerable.Reverse(texts) : texts);
         }
 
         #endregion

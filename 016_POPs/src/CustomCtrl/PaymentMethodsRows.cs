@@ -7,7 +7,6 @@ using ZENMETOR.Util;
 using System.Collections.Generic;
 using DorteRel.Repositories;
 using Models;
-using BaseUtils;
 
 namespace POPs.CustomCtrl
 {

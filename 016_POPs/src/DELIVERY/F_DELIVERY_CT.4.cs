@@ -8,16 +8,11 @@ using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using DorteRel;
 using Util = POPs.UTIL.PME_Common;
-using POPs.STYLE;
 using POPs.UTIL;
 using POPs.ORDER;
 using RENRAVEL.CustomControl;
-using POPs.OPERATING.Cashiering;
 using POPs.OPERATING.Operations;
-using POPs.MANAGEMENT.Managements;
 using DorteRel.Repositories;
-using POPs.PUBLIC;
-using DorteRel.Models;
 
 namespace POPs.DELIVERY
 {

@@ -14,7 +14,6 @@ using DorteRel.Repositories;
 using DorteRel.Helper;
 using POPs.UTIL;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.Forms;
 
 namespace POPs.DELIVERY
 {

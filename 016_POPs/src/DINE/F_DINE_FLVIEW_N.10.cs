@@ -6,16 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.UTIL;
 using ZENMETOR.Util;
-using ZENMETOR.UTIL;
 using DorteRel.Common;
-using POPs.DINE.Handler;
 using POPs.UTIL;
-using POPs.UTIL.Attributes;
 using System.Collections.Concurrent;
 using DorteRel;
-using POPs.DINE.Object;
 
 namespace POPs.DINE
 {

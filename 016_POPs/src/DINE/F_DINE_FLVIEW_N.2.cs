@@ -1,9 +1,7 @@
-using POPs.GOOGLESHEET;
 using DorteRel;
 
 namespace POPs.DINE
 {
-    using POPs.DINE.FORMS;
 
     using System;
     using System.Data;
@@ -17,11 +15,8 @@ namespace POPs.DINE
 
     using NPOI.SS.Formula.Functions;
 
-    using POPs.UI;
-    using PME;
     using DorteRel;
 
-    using PT13 = PME.PT13;
 
     public partial class F_DINE_FLVIEW_N : POSForm
     {

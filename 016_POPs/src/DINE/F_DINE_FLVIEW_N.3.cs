@@ -7,9 +7,7 @@ using System.Drawing.Drawing2D;
 
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.Utils.Log;
 using RENRAVEL.Utils;
-using ZENMETOR.Res;
 using System.IO;
 
 namespace POPs.DINE

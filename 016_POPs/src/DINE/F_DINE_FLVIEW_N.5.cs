@@ -1,5 +1,4 @@
-using HILLUS.classes;
-using HILLUS.Util;
+using ZENMETOR.Util;
 
 using POPs.CustomCtrl;
 
@@ -22,7 +21,7 @@ using DorteRel.Common;
 
 namespace POPs.DINE
 {
-    public partial class F_DINE_FLVIEW_N : HILLUS.Util.POSForm
+    public partial class F_DINE_FLVIEW_N : ZENMETOR.Util.POSForm
     {
         #region Private Methods
         /// <summary>
@@ -79,16 +78,16 @@ namespace POPs.DINE
             switch (btnTable.StateCode)
             {
                 case "0":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
                     fmsg.ShowDialog();
                     return;
                 case "1":
                 case "2":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("5057"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("5057"));
                     fmsg.ShowDialog();
                     return;
                 case "3":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE("Clear Table", clsConfig.getmsg("1338"), MsgBtn.btnOkNo);
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE("Clear Table", clsConfig.getmsg("1338"), MsgBtn.btnOkNo);
                     msg = fmsg.ShowDialog();
 
                     // The cancel button is enabled even when the update fails, because the failure
@@ -125,14 +124,14 @@ namespace POPs.DINE
             switch (btnTable.StateCode)
             {
                 case "0":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
                     fmsg.ShowDialog();
                     return;
 
                 case "1":
                     if (FN_TableCheck(btnTable, 3))
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1330"), clsConfig.getmsg("1331"), MsgBtn.btnOkNo);
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1330"), clsConfig.getmsg("1331"), MsgBtn.btnOkNo);
                         msg = fmsg.ShowDialog();
 
                         if (msg == DialogResult.OK)
@@ -152,12 +151,12 @@ namespace POPs.DINE
                     }
                     else
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1336"));
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1336"));
                         fmsg.ShowDialog();
                     }
                     break;
                 case "2":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1337"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1337"));
                     fmsg.ShowDialog();
                     break;
             }
@@ -175,17 +174,17 @@ namespace POPs.DINE
             switch (btnTable.StateCode)
             {
                 case "0":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
                     fmsg.ShowDialog();
                     return;
                 case "4":
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1337"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1337"));
                     fmsg.ShowDialog();
                     return;
                 default:
                     if (FN_TableCheck(btnTable, 3))
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1330"), clsConfig.getmsg("5828"), MsgBtn.btnOkNo);
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1330"), clsConfig.getmsg("5828"), MsgBtn.btnOkNo);
                         msg = fmsg.ShowDialog();
 
                         if (msg == DialogResult.OK)
@@ -235,7 +234,7 @@ namespace POPs.DINE
                     }
                     else
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1336"));
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1340"), clsConfig.getmsg("1336"));
                         fmsg.ShowDialog();
                     }
                     break;
@@ -279,20 +278,20 @@ namespace POPs.DINE
                             // An empty table (state "0") cannot start a new link.
                             if (btnTable.StateCode == "0")
                             {
-                                fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
+                                fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1246"));
                                 fmsg.ShowDialog();
                                 return;
                             }
 
                             if (FN_TableCheck(btnTable, 5))
                             {
-                                using (var message = new HILLUS.Util.F_BAS_MESSAGE("", "Combined Table cannot be linked"))
+                                using (var message = new ZENMETOR.Util.F_BAS_MESSAGE("", "Combined Table cannot be linked"))
                                     message.ShowDialog();
                                 return;
                             }
                             else
                             {
-                                fmsg = new HILLUS.Util.F_BAS_MESSAGE("Link Table", clsConfig.getmsg("1321"), MsgBtn.btnOkNo);
+                                fmsg = new ZENMETOR.Util.F_BAS_MESSAGE("Link Table", clsConfig.getmsg("1321"), MsgBtn.btnOkNo);
                                 DialogResult msg = fmsg.ShowDialog();
                                 if (msg == DialogResult.OK)
                                 {
@@ -319,7 +318,7 @@ namespace POPs.DINE
                         // path of FN_Link_Complete.
                         if (G_Link.LinkCode == btnTable.Code)
                         {
-                            fmsg = new HILLUS.Util.F_BAS_MESSAGE("UnLink Table", clsConfig.getmsg("1322"), MsgBtn.btnOkNo);
+                            fmsg = new ZENMETOR.Util.F_BAS_MESSAGE("UnLink Table", clsConfig.getmsg("1322"), MsgBtn.btnOkNo);
                             DialogResult msg = fmsg.ShowDialog();
                             if (msg == DialogResult.OK)
                             {
@@ -359,12 +358,12 @@ namespace POPs.DINE
                                 // active one.
                                 if (btnTable.Code == btnTable.Link)
                                 {
-                                    fmsg = new HILLUS.Util.F_BAS_MESSAGE("Link Table Error", clsConfig.getmsg("1582"));
+                                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE("Link Table Error", clsConfig.getmsg("1582"));
                                     fmsg.ShowDialog();
                                 }
                                 else
                                 {
-                                    fmsg = new HILLUS.Util.F_BAS_MESSAGE("Link Table", clsConfig.getmsg("1323"), MsgBtn.btnOkNo);
+                                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE("Link Table", clsConfig.getmsg("1323"), MsgBtn.btnOkNo);
                                     DialogResult msg = fmsg.ShowDialog();
                                     if (msg == DialogResult.OK)
                                     {
@@ -387,7 +386,7 @@ namespace POPs.DINE
                                 // combined.
                                 if (FN_TableCheck(btnTable, 5))
                                 {
-                                    using (var message = new HILLUS.Util.F_BAS_MESSAGE("", "Combined Table cannot be linked"))
+                                    using (var message = new ZENMETOR.Util.F_BAS_MESSAGE("", "Combined Table cannot be linked"))
                                         message.ShowDialog();
                                     return;
                                 }
@@ -408,14 +407,14 @@ namespace POPs.DINE
                 }
                 else if (btnTable.StateCode == "3")
                 {
-                    fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1332"));
+                    fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1332"));
                     fmsg.ShowDialog();
                     return;
                 }
             }
             else
             {
-                fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1333"));
+                fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1333"));
                 fmsg.ShowDialog();
             }
         }
@@ -432,7 +431,7 @@ namespace POPs.DINE
                     // A link head cannot be moved, either as the source or as the target.
                     if (btnTable.Code == btnTable.Link)
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1341"));
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1341"));
                         fmsg.ShowDialog();
                         return;
                     }
@@ -453,7 +452,7 @@ namespace POPs.DINE
                 case 2://이동 이동대상
                     if (btnTable.Code == btnTable.Link)
                     {
-                        fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1341"));
+                        fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1341"));
                         fmsg.ShowDialog();
                         return;
                     }

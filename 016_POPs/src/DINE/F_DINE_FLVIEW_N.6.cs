@@ -10,13 +10,8 @@ using PrinoVio;
 using DorteRel;
 using DorteRel.Repositories;
 using DorteRel.Common;
-using DorteRel.Logging;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1VSaver;
 using Models;
-using Models.MapToModel;
-using WelnetecClient;
-using WelnetecClient.Models;
 using Models.Enum;
 using C1.Win.C1Schedule;
 

@@ -8,28 +8,15 @@ using System.Linq;
 using System.Security.Authentication;
 using System.Text;
 using System.Windows.Forms;
-using POP.BackOffice;
 using POP.ETC;
-using POP.Model;
 using POPs.CustomCtrl;
 using DorteRel.Common;
 using ZENMETOR.Util;
-using POSLink;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Labels;
-using RENRAVEL.CustomControl.Maintenance;
 using RENRAVEL.CustomControl.Panels;
-using RENRAVEL.CustomControl.Pictures;
-using POSLink.Model;
-using POSLink.POSTransaction;
-using POSLink.Semi.Helper;
-using POSLink.Semi.Model;
-using POSLink.Semi.POSTransaction;
 using DorteRel.Repositories;
-using DorteRel.Models;
 using FontStyle = System.Drawing.FontStyle;
-using Migration = DorteRel.Common.CLS_COMMON.Migration;
 
 namespace POPs.DINE
 {

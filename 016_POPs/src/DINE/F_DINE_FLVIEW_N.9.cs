@@ -10,22 +10,14 @@ using System.Windows;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models;
-using POPs.Models;
 using DorteRel.Common;
-using DorteRel.Common.OrdCommon;
+using static DorteRel.Common.OrdCommon;
 using DorteRel.Helper;
-using DorteRel.Interface;
-using RenneRix.DataOperate.OrdCommon;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.DBManager;
 using POP;
 using RENRAVEL.Utils;
-using POPs.ADMIN;
-using POPs.Printer;
 using POPs.UTIL;
-using POPs.Models.ENUM;
 using static POPs.UTIL.PME_Common;
-using DorteRel.ServiceCommon;
 using PeriodEnum = Models.Enum.PeriodEnum;
 
 namespace POPs.DINE

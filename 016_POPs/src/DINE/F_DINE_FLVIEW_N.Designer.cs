@@ -18,10 +18,10 @@ namespace POPs.DINE
 			this.btnGroupPageDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.btnGroupPageUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.panel3 = new System.Windows.Forms.Panel();
-			this.pTable = new HILLUS.Util.POSPanel();
+			this.pTable = new ZENMETOR.Util.POSPanel();
 			this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-			this.tlpTableGroup = new HILLUS.Util.POSTableLayoutPanel();
+			this.tlpTableGroup = new ZENMETOR.Util.POSTableLayoutPanel();
 			this.rdoGroup5 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
 			this.rdoGroup4 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
 			this.rdoGroup3 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
@@ -29,42 +29,42 @@ namespace POPs.DINE
 			this.rdoGroup1 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
 			this.rdoGroup0 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
 			this.panel8 = new System.Windows.Forms.Panel();
-			this.lblMessage = new HILLUS.Util.POSLabel();
+			this.lblMessage = new ZENMETOR.Util.POSLabel();
 			this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
 			this.btnCancel = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-			this.label7 = new HILLUS.Util.POSLabel();
+			this.label7 = new ZENMETOR.Util.POSLabel();
 			this.chkFilter = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-			this.label6 = new HILLUS.Util.POSLabel();
+			this.label6 = new ZENMETOR.Util.POSLabel();
 			this.chkTableTender = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-			this.label5 = new HILLUS.Util.POSLabel();
+			this.label5 = new ZENMETOR.Util.POSLabel();
 			this.chkCusorder = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-			this.posClock1 = new HILLUS.Util.POSClock();
-			this.posLabel1 = new HILLUS.Util.POSLabel();
+			this.posClock1 = new ZENMETOR.Util.POSClock();
+			this.posLabel1 = new ZENMETOR.Util.POSLabel();
 			this.chkFire = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-			this.label2 = new HILLUS.Util.POSLabel();
+			this.label2 = new ZENMETOR.Util.POSLabel();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
-			this.label4 = new HILLUS.Util.POSLabel();
-			this.label3 = new HILLUS.Util.POSLabel();
-			this.label1 = new HILLUS.Util.POSLabel();
-			this.pnlFunction = new HILLUS.Util.POSPanel();
+			this.label4 = new ZENMETOR.Util.POSLabel();
+			this.label3 = new ZENMETOR.Util.POSLabel();
+			this.label1 = new ZENMETOR.Util.POSLabel();
+			this.pnlFunction = new ZENMETOR.Util.POSPanel();
 			this.tlpTableFunction = new System.Windows.Forms.TableLayoutPanel();
-			this.pTender = new HILLUS.Util.POSPanel();
+			this.pTender = new ZENMETOR.Util.POSPanel();
 			this.btnMenuListUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.btnMenuListDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.pbsLinePanel1 = new RENRAVEL.CustomControl.Panels.PBSLinePanel();
-			this.label8 = new HILLUS.Util.POSLabel();
+			this.label8 = new ZENMETOR.Util.POSLabel();
 			this.btnCloseMenu = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-			this.grdMenu = new HILLUS.Util.POSGrid();
-			this.lbTitle = new HILLUS.Util.POSLabel();
-			this.lbAdTitle = new HILLUS.Util.POSLabel();
-			this.lbAmount = new HILLUS.Util.POSLabel();
+			this.grdMenu = new ZENMETOR.Util.POSGrid();
+			this.lbTitle = new ZENMETOR.Util.POSLabel();
+			this.lbAdTitle = new ZENMETOR.Util.POSLabel();
+			this.lbAmount = new ZENMETOR.Util.POSLabel();
 			this.btnCard = new POPs.CustomCtrl.MainSideButton();
 			this.btnCheck = new POPs.CustomCtrl.MainSideButton();
 			this.btnGift = new POPs.CustomCtrl.MainSideButton();
 			this.btnCash = new POPs.CustomCtrl.MainSideButton();
 			this.btnCard2 = new POPs.CustomCtrl.MainSideButton();
 			this.btnHouse = new POPs.CustomCtrl.MainSideButton();
-			this.pFilter = new HILLUS.Util.POSPanel();
+			this.pFilter = new ZENMETOR.Util.POSPanel();
 			this.chkFilter8 = new POPs.CustomCtrl.MainSideCheckedButton();
 			this.chkFilter7 = new POPs.CustomCtrl.MainSideCheckedButton();
 			this.btnFilter6 = new POPs.CustomCtrl.MainSideCheckedButton();
@@ -74,7 +74,7 @@ namespace POPs.DINE
 			this.chkFilter2 = new POPs.CustomCtrl.MainSideCheckedButton();
 			this.chkFilter3 = new POPs.CustomCtrl.MainSideCheckedButton();
 			this.chkFilter4 = new POPs.CustomCtrl.MainSideCheckedButton();
-			this.posLabelGroupPage = new HILLUS.Util.POSLabel();
+			this.posLabelGroupPage = new ZENMETOR.Util.POSLabel();
 			this.panel1.SuspendLayout();
 			this.panel3.SuspendLayout();
 			this.pTable.SuspendLayout();
@@ -114,16 +114,16 @@ namespace POPs.DINE
 			// btnGroupPageDown
 			// 
 			this.btnGroupPageDown.BackColor = System.Drawing.Color.Transparent;
-			this.btnGroupPageDown.BackgroundImage = global::NResource._1btnON_116x58;
+			this.btnGroupPageDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnGroupPageDown.DisableForeColor = System.Drawing.Color.White;
-			this.btnGroupPageDown.DisableImage = global::NResource._1btnOFF_116x58;
+			this.btnGroupPageDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnGroupPageDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
 			this.btnGroupPageDown.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.btnGroupPageDown.LanguageID = "";
 			this.btnGroupPageDown.Location = new System.Drawing.Point(701, 10);
 			this.btnGroupPageDown.Margin = new System.Windows.Forms.Padding(0);
 			this.btnGroupPageDown.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnGroupPageDown.MouseDownImage = global::NResource._1btnCLICK_116x58;
+			this.btnGroupPageDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnGroupPageDown.Name = "btnGroupPageDown";
 			this.btnGroupPageDown.Size = new System.Drawing.Size(42, 42);
 			this.btnGroupPageDown.TabIndex = 24;
@@ -134,16 +134,16 @@ namespace POPs.DINE
 			// btnGroupPageUp
 			// 
 			this.btnGroupPageUp.BackColor = System.Drawing.Color.Transparent;
-			this.btnGroupPageUp.BackgroundImage = global::NResource._1btnON_116x58;
+			this.btnGroupPageUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnGroupPageUp.DisableForeColor = System.Drawing.Color.White;
-			this.btnGroupPageUp.DisableImage = global::NResource._1btnOFF_116x58;
+			this.btnGroupPageUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnGroupPageUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
 			this.btnGroupPageUp.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.btnGroupPageUp.LanguageID = "";
 			this.btnGroupPageUp.Location = new System.Drawing.Point(655, 10);
 			this.btnGroupPageUp.Margin = new System.Windows.Forms.Padding(0);
 			this.btnGroupPageUp.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnGroupPageUp.MouseDownImage = global::NResource._1btnCLICK_116x58;
+			this.btnGroupPageUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnGroupPageUp.Name = "btnGroupPageUp";
 			this.btnGroupPageUp.Size = new System.Drawing.Size(42, 42);
 			this.btnGroupPageUp.TabIndex = 23;
@@ -163,7 +163,7 @@ namespace POPs.DINE
 			// pTable
 			// 
 			this.pTable.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
-			this.pTable.BackgroundImage = global::NResource.defaultBack;
+			this.pTable.BackgroundImage = global::POPs.NResource.defaultBack;
 			this.pTable.ColumnsPerRow = 0;
 			this.pTable.Controls.Add(this.btnDown);
 			this.pTable.Controls.Add(this.btnUp);
@@ -178,16 +178,16 @@ namespace POPs.DINE
 			// btnDown
 			// 
 			this.btnDown.BackColor = System.Drawing.Color.Transparent;
-			this.btnDown.BackgroundImage = global::NResource._1btnON_116x58;
+			this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnDown.DisableForeColor = System.Drawing.Color.White;
-			this.btnDown.DisableImage = global::NResource._1btnOFF_116x58;
+			this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
 			this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.btnDown.LanguageID = "";
 			this.btnDown.Location = new System.Drawing.Point(649, 593);
 			this.btnDown.Margin = new System.Windows.Forms.Padding(0);
 			this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnDown.MouseDownImage = global::NResource._1btnCLICK_116x58;
+			this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnDown.Name = "btnDown";
 			this.btnDown.Size = new System.Drawing.Size(69, 45);
 			this.btnDown.TabIndex = 4;
@@ -198,16 +198,16 @@ namespace POPs.DINE
 			// btnUp
 			// 
 			this.btnUp.BackColor = System.Drawing.Color.Transparent;
-			this.btnUp.BackgroundImage = global::NResource._1btnON_116x58;
+			this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnUp.DisableForeColor = System.Drawing.Color.White;
-			this.btnUp.DisableImage = global::NResource._1btnOFF_116x58;
+			this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
 			this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.btnUp.LanguageID = "";
 			this.btnUp.Location = new System.Drawing.Point(570, 593);
 			this.btnUp.Margin = new System.Windows.Forms.Padding(0);
 			this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnUp.MouseDownImage = global::NResource._1btnCLICK_116x58;
+			this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnUp.Name = "btnUp";
 			this.btnUp.Size = new System.Drawing.Size(69, 45);
 			this.btnUp.TabIndex = 5;
@@ -820,13 +820,13 @@ namespace POPs.DINE
 			this.btnCard.CenterIconY = 8;
 			this.btnCard.DisableBackgroundImage = null;
 			this.btnCard.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnCard.DisableIconImage = global::IconResource._04_table_icon_card_small_die;
+			this.btnCard.DisableIconImage = global::POPs.IconResource._04_table_icon_card_small_die;
 			this.btnCard.DownBackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCard.DownBackgroundImage")));
 			this.btnCard.DownForeColor = System.Drawing.Color.White;
-			this.btnCard.DownIconImage = global::IconResource._04_table_icon_card_small_on;
+			this.btnCard.DownIconImage = global::POPs.IconResource._04_table_icon_card_small_on;
 			this.btnCard.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnCard.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnCard.IconImage = global::IconResource._04_table_icon_card_small_off;
+			this.btnCard.IconImage = global::POPs.IconResource._04_table_icon_card_small_off;
 			this.btnCard.LanguageID = "1460";
 			this.btnCard.Location = new System.Drawing.Point(0, 444);
 			this.btnCard.Margin = new System.Windows.Forms.Padding(0);
@@ -856,13 +856,13 @@ namespace POPs.DINE
 			this.btnCheck.CenterIconY = 8;
 			this.btnCheck.DisableBackgroundImage = null;
 			this.btnCheck.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnCheck.DisableIconImage = global::IconResource._04_table_icon_cheque_small_die;
+			this.btnCheck.DisableIconImage = global::POPs.IconResource._04_table_icon_cheque_small_die;
 			this.btnCheck.DownBackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCheck.DownBackgroundImage")));
 			this.btnCheck.DownForeColor = System.Drawing.Color.White;
-			this.btnCheck.DownIconImage = global::IconResource._04_table_icon_cheque_small_on;
+			this.btnCheck.DownIconImage = global::POPs.IconResource._04_table_icon_cheque_small_on;
 			this.btnCheck.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnCheck.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnCheck.IconImage = global::IconResource._04_table_icon_cheque_small_off;
+			this.btnCheck.IconImage = global::POPs.IconResource._04_table_icon_cheque_small_off;
 			this.btnCheck.LanguageID = "1586";
 			this.btnCheck.Location = new System.Drawing.Point(0, 497);
 			this.btnCheck.Margin = new System.Windows.Forms.Padding(0);
@@ -892,13 +892,13 @@ namespace POPs.DINE
 			this.btnGift.CenterIconY = 8;
 			this.btnGift.DisableBackgroundImage = null;
 			this.btnGift.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnGift.DisableIconImage = global::IconResource._04_table_icon_giftcard_small_die;
+			this.btnGift.DisableIconImage = global::POPs.IconResource._04_table_icon_giftcard_small_die;
 			this.btnGift.DownBackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnGift.DownBackgroundImage")));
 			this.btnGift.DownForeColor = System.Drawing.Color.White;
-			this.btnGift.DownIconImage = global::IconResource._04_table_icon_giftcard_small_on;
+			this.btnGift.DownIconImage = global::POPs.IconResource._04_table_icon_giftcard_small_on;
 			this.btnGift.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnGift.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnGift.IconImage = global::IconResource._04_table_icon_giftcard_small_off;
+			this.btnGift.IconImage = global::POPs.IconResource._04_table_icon_giftcard_small_off;
 			this.btnGift.LanguageID = "1735";
 			this.btnGift.Location = new System.Drawing.Point(0, 550);
 			this.btnGift.Margin = new System.Windows.Forms.Padding(0);
@@ -929,13 +929,13 @@ namespace POPs.DINE
 			this.btnCash.CenterIconY = 8;
 			this.btnCash.DisableBackgroundImage = null;
 			this.btnCash.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnCash.DisableIconImage = global::IconResource._04_table_icon_cash_small_die;
+			this.btnCash.DisableIconImage = global::POPs.IconResource._04_table_icon_cash_small_die;
 			this.btnCash.DownBackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCash.DownBackgroundImage")));
 			this.btnCash.DownForeColor = System.Drawing.Color.White;
-			this.btnCash.DownIconImage = global::IconResource._04_table_icon_cash_small_on;
+			this.btnCash.DownIconImage = global::POPs.IconResource._04_table_icon_cash_small_on;
 			this.btnCash.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnCash.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnCash.IconImage = global::IconResource._04_table_icon_cash_small_off;
+			this.btnCash.IconImage = global::POPs.IconResource._04_table_icon_cash_small_off;
 			this.btnCash.LanguageID = "1584";
 			this.btnCash.Location = new System.Drawing.Point(0, 391);
 			this.btnCash.Margin = new System.Windows.Forms.Padding(0);
@@ -965,13 +965,13 @@ namespace POPs.DINE
 			this.btnCard2.CenterIconY = 8;
 			this.btnCard2.DisableBackgroundImage = null;
 			this.btnCard2.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnCard2.DisableIconImage = global::IconResource._04_table_icon_credit_small_die;
+			this.btnCard2.DisableIconImage = global::POPs.IconResource._04_table_icon_credit_small_die;
 			this.btnCard2.DownBackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCard2.DownBackgroundImage")));
 			this.btnCard2.DownForeColor = System.Drawing.Color.White;
-			this.btnCard2.DownIconImage = global::IconResource._04_table_icon_credit_small_on;
+			this.btnCard2.DownIconImage = global::POPs.IconResource._04_table_icon_credit_small_on;
 			this.btnCard2.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnCard2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnCard2.IconImage = global::IconResource._04_table_icon_credit_small_off;
+			this.btnCard2.IconImage = global::POPs.IconResource._04_table_icon_credit_small_off;
 			this.btnCard2.LanguageID = "1642";
 			this.btnCard2.Location = new System.Drawing.Point(0, 603);
 			this.btnCard2.Margin = new System.Windows.Forms.Padding(0);
@@ -996,19 +996,19 @@ namespace POPs.DINE
 			// btnHouse
 			// 
 			this.btnHouse.BackColor = System.Drawing.Color.Transparent;
-			this.btnHouse.BackgroundImage = global::NResource.tablesidebottom_off;
+			this.btnHouse.BackgroundImage = global::POPs.NResource.tablesidebottom_off;
 			this.btnHouse.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnHouse.CenterIconX = 10;
 			this.btnHouse.CenterIconY = 11;
 			this.btnHouse.DisableBackgroundImage = null;
 			this.btnHouse.DisableForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-			this.btnHouse.DisableIconImage = global::IconResource._04_table_icon_credit02_small_die;
-			this.btnHouse.DownBackgroundImage = global::NResource.tablesidebottom_on;
+			this.btnHouse.DisableIconImage = global::POPs.IconResource._04_table_icon_credit02_small_die;
+			this.btnHouse.DownBackgroundImage = global::POPs.NResource.tablesidebottom_on;
 			this.btnHouse.DownForeColor = System.Drawing.Color.White;
-			this.btnHouse.DownIconImage = global::IconResource._04_table_icon_credit02_small_on;
+			this.btnHouse.DownIconImage = global::POPs.IconResource._04_table_icon_credit02_small_on;
 			this.btnHouse.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnHouse.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.btnHouse.IconImage = global::IconResource._04_table_icon_credit02_small_off;
+			this.btnHouse.IconImage = global::POPs.IconResource._04_table_icon_credit02_small_off;
 			this.btnHouse.LanguageID = "1644";
 			this.btnHouse.Location = new System.Drawing.Point(0, 656);
 			this.btnHouse.Margin = new System.Windows.Forms.Padding(0);
@@ -1054,14 +1054,14 @@ namespace POPs.DINE
 			// chkFilter8
 			// 
 			this.chkFilter8.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter8.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter8.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter8.CenterIconX = 10;
 			this.chkFilter8.CenterIconY = 11;
 			this.chkFilter8.Checked = false;
-			this.chkFilter8.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter8.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter8.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter8.CheckedIconImage = global::IconResource._04_table_icon_room_small_on;
+			this.chkFilter8.CheckedIconImage = global::POPs.IconResource._04_table_icon_room_small_on;
 			this.chkFilter8.DisableBackgroundImage = null;
 			this.chkFilter8.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter8.DisableIconImage = null;
@@ -1069,7 +1069,7 @@ namespace POPs.DINE
 			this.chkFilter8.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter8.DownIconImage = null;
 			this.chkFilter8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter8.IconImage = global::IconResource._04_table_icon_room_small_off;
+			this.chkFilter8.IconImage = global::POPs.IconResource._04_table_icon_room_small_off;
 			this.chkFilter8.LanguageID = "7524";
 			this.chkFilter8.Location = new System.Drawing.Point(0, 479);
 			this.chkFilter8.Margin_IconText = 10;
@@ -1092,14 +1092,14 @@ namespace POPs.DINE
 			// chkFilter7
 			// 
 			this.chkFilter7.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter7.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter7.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter7.CenterIconX = 10;
 			this.chkFilter7.CenterIconY = 11;
 			this.chkFilter7.Checked = false;
-			this.chkFilter7.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter7.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter7.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter7.CheckedIconImage = global::IconResource._04_table_icon_room_small_on;
+			this.chkFilter7.CheckedIconImage = global::POPs.IconResource._04_table_icon_room_small_on;
 			this.chkFilter7.DisableBackgroundImage = null;
 			this.chkFilter7.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter7.DisableIconImage = null;
@@ -1107,7 +1107,7 @@ namespace POPs.DINE
 			this.chkFilter7.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter7.DownIconImage = null;
 			this.chkFilter7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter7.IconImage = global::IconResource._04_table_icon_room_small_off;
+			this.chkFilter7.IconImage = global::POPs.IconResource._04_table_icon_room_small_off;
 			this.chkFilter7.LanguageID = "1937";
 			this.chkFilter7.Location = new System.Drawing.Point(0, 420);
 			this.chkFilter7.Margin_IconText = 10;
@@ -1130,14 +1130,14 @@ namespace POPs.DINE
 			// btnFilter6
 			// 
 			this.btnFilter6.BackColor = System.Drawing.Color.Transparent;
-			this.btnFilter6.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.btnFilter6.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.btnFilter6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnFilter6.CenterIconX = 10;
 			this.btnFilter6.CenterIconY = 11;
 			this.btnFilter6.Checked = false;
-			this.btnFilter6.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.btnFilter6.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.btnFilter6.CheckedForeColor = System.Drawing.Color.White;
-			this.btnFilter6.CheckedIconImage = global::IconResource._04_table_icon_room_small_on;
+			this.btnFilter6.CheckedIconImage = global::POPs.IconResource._04_table_icon_room_small_on;
 			this.btnFilter6.DisableBackgroundImage = null;
 			this.btnFilter6.DisableForeColor = System.Drawing.Color.Red;
 			this.btnFilter6.DisableIconImage = null;
@@ -1145,7 +1145,7 @@ namespace POPs.DINE
 			this.btnFilter6.DownForeColor = System.Drawing.Color.Black;
 			this.btnFilter6.DownIconImage = null;
 			this.btnFilter6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnFilter6.IconImage = global::IconResource._04_table_icon_room_small_off;
+			this.btnFilter6.IconImage = global::POPs.IconResource._04_table_icon_room_small_off;
 			this.btnFilter6.LanguageID = "1550";
 			this.btnFilter6.Location = new System.Drawing.Point(0, 361);
 			this.btnFilter6.Margin_IconText = 10;
@@ -1168,14 +1168,14 @@ namespace POPs.DINE
 			// btnFilter5
 			// 
 			this.btnFilter5.BackColor = System.Drawing.Color.Transparent;
-			this.btnFilter5.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.btnFilter5.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.btnFilter5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnFilter5.CenterIconX = 10;
 			this.btnFilter5.CenterIconY = 11;
 			this.btnFilter5.Checked = false;
-			this.btnFilter5.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.btnFilter5.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.btnFilter5.CheckedForeColor = System.Drawing.Color.White;
-			this.btnFilter5.CheckedIconImage = global::IconResource._04_table_icon_room_small_on;
+			this.btnFilter5.CheckedIconImage = global::POPs.IconResource._04_table_icon_room_small_on;
 			this.btnFilter5.DisableBackgroundImage = null;
 			this.btnFilter5.DisableForeColor = System.Drawing.Color.Red;
 			this.btnFilter5.DisableIconImage = null;
@@ -1183,7 +1183,7 @@ namespace POPs.DINE
 			this.btnFilter5.DownForeColor = System.Drawing.Color.Black;
 			this.btnFilter5.DownIconImage = null;
 			this.btnFilter5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnFilter5.IconImage = global::IconResource._04_table_icon_room_small_off;
+			this.btnFilter5.IconImage = global::POPs.IconResource._04_table_icon_room_small_off;
 			this.btnFilter5.LanguageID = "7257";
 			this.btnFilter5.Location = new System.Drawing.Point(0, 302);
 			this.btnFilter5.Margin_IconText = 10;
@@ -1206,22 +1206,22 @@ namespace POPs.DINE
 			// btnFilter0
 			// 
 			this.btnFilter0.BackColor = System.Drawing.Color.Transparent;
-			this.btnFilter0.BackgroundImage = global::NResource.tablesidetop_off;
+			this.btnFilter0.BackgroundImage = global::POPs.NResource.tablesidetop_off;
 			this.btnFilter0.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.btnFilter0.CenterIconX = 10;
 			this.btnFilter0.CenterIconY = 17;
 			this.btnFilter0.Checked = false;
-			this.btnFilter0.CheckedBackgroundImage = global::NResource.tablesidetop_on;
+			this.btnFilter0.CheckedBackgroundImage = global::POPs.NResource.tablesidetop_on;
 			this.btnFilter0.CheckedForeColor = System.Drawing.Color.White;
-			this.btnFilter0.CheckedIconImage = global::IconResource._04_table_icon_totalguest_small_on;
+			this.btnFilter0.CheckedIconImage = global::POPs.IconResource._04_table_icon_totalguest_small_on;
 			this.btnFilter0.DisableBackgroundImage = null;
 			this.btnFilter0.DisableForeColor = System.Drawing.Color.DimGray;
 			this.btnFilter0.DisableIconImage = null;
-			this.btnFilter0.DownBackgroundImage = global::NResource.tablesidetop_on;
+			this.btnFilter0.DownBackgroundImage = global::POPs.NResource.tablesidetop_on;
 			this.btnFilter0.DownForeColor = System.Drawing.Color.White;
-			this.btnFilter0.DownIconImage = global::IconResource._04_table_icon_totalguest_small_on;
+			this.btnFilter0.DownIconImage = global::POPs.IconResource._04_table_icon_totalguest_small_on;
 			this.btnFilter0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnFilter0.IconImage = global::IconResource._04_table_icon_totalguest_small_off;
+			this.btnFilter0.IconImage = global::POPs.IconResource._04_table_icon_totalguest_small_off;
 			this.btnFilter0.LanguageID = "";
 			this.btnFilter0.Location = new System.Drawing.Point(0, 2);
 			this.btnFilter0.Margin_IconText = 10;
@@ -1244,14 +1244,14 @@ namespace POPs.DINE
 			// chkFilter1
 			// 
 			this.chkFilter1.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter1.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter1.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter1.CenterIconX = 10;
 			this.chkFilter1.CenterIconY = 11;
 			this.chkFilter1.Checked = false;
-			this.chkFilter1.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter1.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter1.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter1.CheckedIconImage = global::IconResource._04_table_icon_smoking_small_on;
+			this.chkFilter1.CheckedIconImage = global::POPs.IconResource._04_table_icon_smoking_small_on;
 			this.chkFilter1.DisableBackgroundImage = null;
 			this.chkFilter1.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter1.DisableIconImage = null;
@@ -1259,7 +1259,7 @@ namespace POPs.DINE
 			this.chkFilter1.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter1.DownIconImage = null;
 			this.chkFilter1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter1.IconImage = global::IconResource._04_table_icon_smoking_small_off;
+			this.chkFilter1.IconImage = global::POPs.IconResource._04_table_icon_smoking_small_off;
 			this.chkFilter1.LanguageID = "";
 			this.chkFilter1.Location = new System.Drawing.Point(0, 66);
 			this.chkFilter1.Margin_IconText = 10;
@@ -1282,14 +1282,14 @@ namespace POPs.DINE
 			// chkFilter2
 			// 
 			this.chkFilter2.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter2.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter2.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter2.CenterIconX = 10;
 			this.chkFilter2.CenterIconY = 11;
 			this.chkFilter2.Checked = false;
-			this.chkFilter2.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter2.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter2.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter2.CheckedIconImage = global::IconResource._04_table_icon_window_small_on;
+			this.chkFilter2.CheckedIconImage = global::POPs.IconResource._04_table_icon_window_small_on;
 			this.chkFilter2.DisableBackgroundImage = null;
 			this.chkFilter2.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter2.DisableIconImage = null;
@@ -1297,7 +1297,7 @@ namespace POPs.DINE
 			this.chkFilter2.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter2.DownIconImage = null;
 			this.chkFilter2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter2.IconImage = global::IconResource._04_table_icon_window_small_off;
+			this.chkFilter2.IconImage = global::POPs.IconResource._04_table_icon_window_small_off;
 			this.chkFilter2.LanguageID = "";
 			this.chkFilter2.Location = new System.Drawing.Point(0, 125);
 			this.chkFilter2.Margin_IconText = 10;
@@ -1320,14 +1320,14 @@ namespace POPs.DINE
 			// chkFilter3
 			// 
 			this.chkFilter3.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter3.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter3.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter3.CenterIconX = 10;
 			this.chkFilter3.CenterIconY = 11;
 			this.chkFilter3.Checked = false;
-			this.chkFilter3.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter3.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter3.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter3.CheckedIconImage = global::IconResource._04_table_icon_booth_small_on;
+			this.chkFilter3.CheckedIconImage = global::POPs.IconResource._04_table_icon_booth_small_on;
 			this.chkFilter3.DisableBackgroundImage = null;
 			this.chkFilter3.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter3.DisableIconImage = null;
@@ -1335,7 +1335,7 @@ namespace POPs.DINE
 			this.chkFilter3.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter3.DownIconImage = null;
 			this.chkFilter3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter3.IconImage = global::IconResource._04_table_icon_booth_small_off;
+			this.chkFilter3.IconImage = global::POPs.IconResource._04_table_icon_booth_small_off;
 			this.chkFilter3.LanguageID = "";
 			this.chkFilter3.Location = new System.Drawing.Point(0, 184);
 			this.chkFilter3.Margin_IconText = 10;
@@ -1358,14 +1358,14 @@ namespace POPs.DINE
 			// chkFilter4
 			// 
 			this.chkFilter4.BackColor = System.Drawing.Color.Transparent;
-			this.chkFilter4.BackgroundImage = global::NResource.tablesidemiddle_off;
+			this.chkFilter4.BackgroundImage = global::POPs.NResource.tablesidemiddle_off;
 			this.chkFilter4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.chkFilter4.CenterIconX = 10;
 			this.chkFilter4.CenterIconY = 11;
 			this.chkFilter4.Checked = false;
-			this.chkFilter4.CheckedBackgroundImage = global::NResource.tablesidemiddle_on;
+			this.chkFilter4.CheckedBackgroundImage = global::POPs.NResource.tablesidemiddle_on;
 			this.chkFilter4.CheckedForeColor = System.Drawing.Color.White;
-			this.chkFilter4.CheckedIconImage = global::IconResource._04_table_icon_room_small_on;
+			this.chkFilter4.CheckedIconImage = global::POPs.IconResource._04_table_icon_room_small_on;
 			this.chkFilter4.DisableBackgroundImage = null;
 			this.chkFilter4.DisableForeColor = System.Drawing.Color.Red;
 			this.chkFilter4.DisableIconImage = null;
@@ -1373,7 +1373,7 @@ namespace POPs.DINE
 			this.chkFilter4.DownForeColor = System.Drawing.Color.Black;
 			this.chkFilter4.DownIconImage = null;
 			this.chkFilter4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.chkFilter4.IconImage = global::IconResource._04_table_icon_room_small_off;
+			this.chkFilter4.IconImage = global::POPs.IconResource._04_table_icon_room_small_off;
 			this.chkFilter4.LanguageID = "";
 			this.chkFilter4.Location = new System.Drawing.Point(0, 243);
 			this.chkFilter4.Margin_IconText = 10;

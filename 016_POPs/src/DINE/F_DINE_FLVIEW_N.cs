@@ -8,17 +8,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using GARRATOR.Util;
-using POPs.POSLINK;
 using POPs.UTIL;
 using DorteRel.Common;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Grids.Views;
 using System.Collections;
 using System.Collections.Concurrent;
 using Keys = System.Windows.Forms.Keys;
 using RENRAVEL.CustomControl.Buttons;
-using DorteRel.Repositories.POSInterface;
 using Timer = System.Windows.Forms.Timer;
 
 namespace POPs.DINE

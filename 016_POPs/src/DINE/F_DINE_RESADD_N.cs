@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Repositories;
-using DorteRel.DataAccess;
 using POP.ETC;
 using POPs.Settle;
 using System.Data.SqlClient;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using HILLUS.Util;
-using HILLUS.Util.BASE;
+using ZENMETOR.Util;
+using ZENMETOR.Util.BASE;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 

@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using HILLUS.Util;
-using HILLUS.Util.BASE;
+using ZENMETOR.Util;
+using ZENMETOR.Util.BASE;
 using POPs.UTIL;
 
 namespace POPs.ETC
@@ -25,7 +25,7 @@ namespace POPs.ETC
         #region Events
         private void btnKeyboard_Click(object sender, EventArgs e)
         {
-            HILLUS.Util.clsConfig.RunOSK(HILLUS.Util.clsConfig.OSKType.SIP);
+            ZENMETOR.Util.clsConfig.RunOSK(ZENMETOR.Util.clsConfig.OSKType.SIP);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

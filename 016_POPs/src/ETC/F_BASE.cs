@@ -1,5 +1,5 @@
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using RENRAVEL.CustomControl.Buttons;
@@ -429,7 +429,7 @@ namespace POPs.ETC
                     {
                         var colName = colIndex.Key;
                         int colOrdinal = colIndex.Value;
-                        var val = rows.Sum(row => HILLUS.Util.clsUtil.str2float(row[colOrdinal]));
+                        var val = rows.Sum(row => ZENMETOR.Util.clsUtil.str2float(row[colOrdinal]));
                         sum += val;
                         // For a specific receipt every column is written, even zeros; for a
                         // date-only row zero sums are skipped so the cell stays empty instead of
@@ -448,7 +448,7 @@ namespace POPs.ETC
                     {
                         var colName = colIndex.Key;
                         int colOrdinal = colIndex.Value;
-                        var val = HILLUS.Util.clsUtil.str2float(row[colOrdinal]);
+                        var val = ZENMETOR.Util.clsUtil.str2float(row[colOrdinal]);
                         sum += val;
                         item[colName.Replace(" ", "")] = DorteRel.Helper.Util.GetNumberByCurrentPrecision(val.ToString(), true);
                     }
@@ -479,7 +479,7 @@ namespace POPs.ETC
                                                                 .Where(m => m.ColumnName != "HDATE" && m.ColumnName != "HNO"))
                 {
                     var colName = pyCol.ColumnName;
-                    var val = HILLUS.Util.clsUtil.str2float(mainRow[colName]);
+                    var val = ZENMETOR.Util.clsUtil.str2float(mainRow[colName]);
                     sum += val;
                     item[colName.Replace(" ", "")] = DorteRel.Helper.Util.GetNumberByCurrentPrecision(val.ToString(), true);
                 }
@@ -491,7 +491,7 @@ namespace POPs.ETC
                                                          .Where(m => m.ColumnName != "HDATE" && m.ColumnName != "HNO"))
                 {
                     var colName = pyCol.ColumnName;
-                    var val = totalForDateRows.Sum(m => HILLUS.Util.clsUtil.str2float(m[colName]));
+                    var val = totalForDateRows.Sum(m => ZENMETOR.Util.clsUtil.str2float(m[colName]));
                     sum += val;
                     // Zero day totals are left blank, unlike the single-row path above, which
                     // writes every column.
@@ -540,19 +540,19 @@ namespace POPs.ETC
         #region 리소스
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnRefresh;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-        protected HILLUS.Util.POSPanel pnTop;
-        private HILLUS.Util.POSLabel label4;
+        protected ZENMETOR.Util.POSPanel pnTop;
+        private ZENMETOR.Util.POSLabel label4;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnTo;
-        protected HILLUS.Util.POSLabel lbTo;
+        protected ZENMETOR.Util.POSLabel lbTo;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnFrom;
-        protected HILLUS.Util.POSLabel lbFrom;
+        protected ZENMETOR.Util.POSLabel lbFrom;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnPrint;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnExcel;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-        protected HILLUS.Util.POSPanel pnRight;
+        protected ZENMETOR.Util.POSPanel pnRight;
         protected System.Windows.Forms.Panel pnKeyboard;
-        protected HILLUS.Util.POSLabel lblLine;
+        protected ZENMETOR.Util.POSLabel lblLine;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
         protected RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton chkGraphicChart;
         protected RENRAVEL.CustomControl.Buttons.PBBImgButton btnSendEmail;
@@ -572,16 +572,16 @@ namespace POPs.ETC
             this.chkGraphicChart = new RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton();
             this.btnSendEmail = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSelectColumns = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.pnTop = new HILLUS.Util.POSPanel();
-            this.label4 = new HILLUS.Util.POSLabel();
+            this.pnTop = new ZENMETOR.Util.POSPanel();
+            this.label4 = new ZENMETOR.Util.POSLabel();
             this.btnTo = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lbTo = new HILLUS.Util.POSLabel();
+            this.lbTo = new ZENMETOR.Util.POSLabel();
             this.btnFrom = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lbFrom = new HILLUS.Util.POSLabel();
-            this.pnRight = new HILLUS.Util.POSPanel();
+            this.lbFrom = new ZENMETOR.Util.POSLabel();
+            this.pnRight = new ZENMETOR.Util.POSPanel();
             this.pnKeyboard = new System.Windows.Forms.Panel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
             flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             flowLayoutPanel1.SuspendLayout();

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using POPs.UTIL;
-using RENRAVEL.Controls;
 
 namespace POPs.ETC
 {
@@ -30,7 +29,7 @@ namespace POPs.ETC
         public static extern bool ReleaseCapture();
 
         private System.ComponentModel.IContainer components = null;
-        protected HILLUS.Util.POSLabel lblMessage;
+        protected ZENMETOR.Util.POSLabel lblMessage;
 
         #region MovForm property
         protected MoveFormCabability MoveForm { get; private set; }
@@ -218,7 +217,7 @@ namespace POPs.ETC
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_BASE_MenuTree_Notification));
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.SuspendLayout();
             // 
             // lblMessage

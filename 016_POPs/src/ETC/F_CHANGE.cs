@@ -1,11 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POP;
 using System.Drawing.Drawing2D;
 using Models;
-using ProgressODoom;
 using RENRAVEL.CustomControl.Buttons;
 
 namespace POPs.ETC

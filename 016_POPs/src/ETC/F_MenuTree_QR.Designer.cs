@@ -1,4 +1,4 @@
-using NResource = POPs.SOURCECODE.Properties.Resources;
+using NResource = POPs.NResource;
 
 namespace POPs.ETC
 {

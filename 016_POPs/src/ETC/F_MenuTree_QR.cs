@@ -14,11 +14,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using NResource = POPs.SOURCECODE.Properties.Resources;
+using NResource = POPs.NResource;
 
 using DorteRel.Repositories;
 using DorteRel.Helper;
-using POPPay.MENUTREE;
 using DorteRel.Pipe.WebApps;
 
 namespace POPs.ETC

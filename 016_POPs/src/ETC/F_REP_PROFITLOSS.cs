@@ -2,8 +2,6 @@ using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models;
 using RENRAVEL.CustomControl;
-using DorteRel.BLL;
-using DorteRel.Functions;
 using DorteRel.Repositories;
 using System;
 using System.Data;

@@ -1,6 +1,6 @@
 namespace POPs.ETC
 {
-    using HILLUS.Util;
+    using ZENMETOR.Util;
     using POPs.ORDER;
     using RENRAVEL.CustomControl.Buttons;
     using RENRAVEL.CustomControl.CheckedButtons;
@@ -218,7 +218,7 @@ namespace POPs.ETC
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(POPs.ETC.F_SELECT_HOLETIME_ORDERS));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnNext = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnPrev = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnDone = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
@@ -244,17 +244,17 @@ namespace POPs.ETC
             this.btnSel3 = new RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton();
             this.btnSel2 = new RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton();
             this.btnSel1 = new RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton();
-            this.posPanel9 = new HILLUS.Util.POSPanel();
-            this.posPanel8 = new HILLUS.Util.POSPanel();
-            this.posPanel4 = new HILLUS.Util.POSPanel();
-            this.posPanel5 = new HILLUS.Util.POSPanel();
-            this.posPanel6 = new HILLUS.Util.POSPanel();
-            this.posPanel7 = new HILLUS.Util.POSPanel();
-            this.pnlCenterTop = new HILLUS.Util.POSPanel();
-            this.posPanel3 = new HILLUS.Util.POSPanel();
-            this.posPanel2 = new HILLUS.Util.POSPanel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
-            this.lblTitle = new HILLUS.Util.POSLabel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             this.tpButtons.SuspendLayout();
             this.posPanel4.SuspendLayout();

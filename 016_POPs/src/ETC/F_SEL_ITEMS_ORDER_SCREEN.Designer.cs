@@ -276,9 +276,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup0.AllowDrop = true;
             this.chkMenuGroup0.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup0.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup0.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup0.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup0.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup0.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup0.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup0.LanguageID = "";
@@ -299,9 +299,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup1.AllowDrop = true;
             this.chkMenuGroup1.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup1.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup1.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup1.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup1.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup1.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup1.LanguageID = "";
@@ -322,9 +322,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup2.AllowDrop = true;
             this.chkMenuGroup2.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup2.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup2.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup2.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup2.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup2.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup2.LanguageID = "";
@@ -345,9 +345,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup3.AllowDrop = true;
             this.chkMenuGroup3.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup3.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup3.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup3.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup3.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup3.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup3.LanguageID = "";
@@ -368,9 +368,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup4.AllowDrop = true;
             this.chkMenuGroup4.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup4.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup4.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup4.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup4.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup4.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup4.LanguageID = "";
@@ -391,9 +391,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup5.AllowDrop = true;
             this.chkMenuGroup5.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup5.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup5.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup5.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup5.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup5.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup5.LanguageID = "";
@@ -414,9 +414,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup6.AllowDrop = true;
             this.chkMenuGroup6.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup6.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup6.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup6.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup6.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup6.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup6.LanguageID = "";
@@ -437,9 +437,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup7.AllowDrop = true;
             this.chkMenuGroup7.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup7.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup7.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup7.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup7.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup7.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup7.LanguageID = "";
@@ -460,9 +460,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup8.AllowDrop = true;
             this.chkMenuGroup8.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup8.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup8.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup8.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup8.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup8.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup8.LanguageID = "";
@@ -483,9 +483,9 @@ namespace POPs.ETC
             // 
             this.chkMenuGroup9.AllowDrop = true;
             this.chkMenuGroup9.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup9.BackgroundImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup9.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup9.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup9.CheckedImage = global::POPs.ETC.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup9.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup9.LanguageID = "";

@@ -8,7 +8,6 @@ using Models;
 using Models.Enum;
 using POPs.OPERATING.Settings;
 using RENRAVEL.CustomControl.CheckedButtons;
-using BaseUtils;
 using System.Linq;
 
 namespace POPs.ETC

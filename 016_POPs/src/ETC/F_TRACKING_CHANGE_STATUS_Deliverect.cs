@@ -1,5 +1,5 @@
 using Deliverect.Enum;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using System;
 using System.ComponentModel;

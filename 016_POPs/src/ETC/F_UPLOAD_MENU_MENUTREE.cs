@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using POPs.Properties;
-using BaseUtils;
-using Models.OrderTable;
-using DbUtils;
-using Models.CommonType;
 using POPs.Payment;
-using Models.POPs;
-using POSLink;
 
 
 namespace POPs.ETC

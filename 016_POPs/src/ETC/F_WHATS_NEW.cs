@@ -1,6 +1,5 @@
 using ZENMETOR.Util;
 using POPs.ETC.UserControls;
-using POPs.Logic;
 using POPs.UTIL;
 using RegistrationHelpers.Models;
 using System;

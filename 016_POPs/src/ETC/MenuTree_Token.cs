@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace POPs.ETC
 {
-    public class MenuTree_Token : HILLUS.Util.POSForm
+    public class MenuTree_Token : ZENMETOR.Util.POSForm
     {
         public enum ConnectionGeneration
         {
@@ -18,21 +18,21 @@ namespace POPs.ETC
 
         private System.ComponentModel.IContainer components;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel lblTitle;
-        protected HILLUS.Util.POSLabel lblLine;
+        private ZENMETOR.Util.POSLabel lblTitle;
+        protected ZENMETOR.Util.POSLabel lblLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnEnter;
         private System.Windows.Forms.TextBox txtInput;
-        private HILLUS.Util.POSPanel posPanel11;
+        private ZENMETOR.Util.POSPanel posPanel11;
         private System.Windows.Forms.PictureBox pictureBox2;
-        private HILLUS.Util.POSPanel posPanel13;
-        private HILLUS.Util.POSPanel posPanel12;
-        private HILLUS.Util.POSLabel lblMessage;
+        private ZENMETOR.Util.POSPanel posPanel13;
+        private ZENMETOR.Util.POSPanel posPanel12;
+        private ZENMETOR.Util.POSLabel lblMessage;
         private System.Windows.Forms.Panel pnlSecurity;
         private System.Windows.Forms.Label lblNotSupported;
-        private HILLUS.Util.POSLabel label6;
-        private HILLUS.Util.POSLabel label5;
+        private ZENMETOR.Util.POSLabel label6;
+        private ZENMETOR.Util.POSLabel label5;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton rdoV2;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton rdoV1;
 
@@ -151,7 +151,7 @@ namespace POPs.ETC
 
         private void btnKeyboard_Click(object sender, EventArgs e)
         {
-            HILLUS.Util.clsConfig.RunOSK(HILLUS.Util.clsConfig.OSKType.Default);
+            ZENMETOR.Util.clsConfig.RunOSK(ZENMETOR.Util.clsConfig.OSKType.Default);
         }
 
         private void btnEnter_Click(object sender, EventArgs e)
@@ -204,24 +204,24 @@ namespace POPs.ETC
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MenuTree_Token));
-            this.lblTitle = new HILLUS.Util.POSLabel();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.pnlSecurity = new System.Windows.Forms.Panel();
             this.lblNotSupported = new System.Windows.Forms.Label();
-            this.label6 = new HILLUS.Util.POSLabel();
-            this.label5 = new HILLUS.Util.POSLabel();
+            this.label6 = new ZENMETOR.Util.POSLabel();
+            this.label5 = new ZENMETOR.Util.POSLabel();
             this.rdoV2 = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
             this.rdoV1 = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
             this.txtInput = new System.Windows.Forms.TextBox();
             this.btnEnter = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.posPanel13 = new HILLUS.Util.POSPanel();
-            this.posPanel12 = new HILLUS.Util.POSPanel();
+            this.posPanel13 = new ZENMETOR.Util.POSPanel();
+            this.posPanel12 = new ZENMETOR.Util.POSPanel();
             this.pnlCenter.SuspendLayout();
             this.pnlSecurity.SuspendLayout();
             this.posPanel11.SuspendLayout();

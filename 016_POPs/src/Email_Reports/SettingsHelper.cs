@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.Windows.Forms;
 using System.Data.SqlClient;

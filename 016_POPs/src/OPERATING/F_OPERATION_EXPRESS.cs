@@ -13,7 +13,6 @@ using RenneRix.Models;
 using Models.Interface;
 using Models.Enum;
 using NorsaBex.Helper;
-using ZENMETOR.Models;
 
 
 namespace POPs.OPERATING

@@ -3,37 +3,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using CrystalDecisions.Shared;
-using POPs.POS.BRANETO;
 using System.ComponentModel;
-using BaseUtils;
-using POPs.POS.BRANETO.Managements;
-using POPsRestaurant.Settings;
-using POPs.POS.BRANETO.Automation;
-using Models.EFood;
-using POPs.POS.BRANETO.Templates;
-using POPsRestaurant.AboutUs;
-using Utilities;
 using Models.Deliverect;
-using POPsRestaurant.TabletsManager;
-using Models.Carrefour;
-using POPsRestaurant.ChargesManagement;
 using Models;
-using Models.BusinessRestaruant;
-using WelnetecModels;
-using EmailsUtils;
-using Models.Welnetec;
-using POPsRestaurant.DriverPortal;
-using POPsRestaurant.WebSocket;
-using POPsRestaurant.Welnetec;
-using POPsRestaurant.BranchConfiguration;
-using POPsRestaurant.PaymentTracking;
-using POPsRestaurant.POS_GS;
-using AccessTracking;
-using POPsRestaurant.LoyaltyManagement;
 using Models.Interface;
-using POPsRestaurant.Catering.CateringOrders;
-using POPsRestaurant.Managements.StopSales;
 
 namespace POPs.OPERATING
 {

@@ -17,7 +17,7 @@ namespace POPs.OPERATING
             this.btnSmsSettings.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnSmsSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSmsSettings.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSmsSettings.Image = global::POPs.OPERATING.IconResource.Icon_EMailSender;
+            this.btnSmsSettings.Image = global::POPs.IconResource.Icon_EMailSender;
             this.btnSmsSettings.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSmsSettings.LanguageID = "6200";
             this.btnSmsSettings.Location = new System.Drawing.Point(635, 98);
@@ -39,7 +39,7 @@ namespace POPs.OPERATING
             this.btnTare.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnTare.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnTare.ForeColor = System.Drawing.Color.DimGray;
-            this.btnTare.Image = global::POPs.OPERATING.IconResource.Icon_Tare;
+            this.btnTare.Image = global::POPs.IconResource.Icon_Tare;
             this.btnTare.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTare.LanguageID = "2073";
             this.btnTare.Location = new System.Drawing.Point(20, 171);
@@ -61,7 +61,7 @@ namespace POPs.OPERATING
             this.btnKitchenMemoGrp.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnKitchenMemoGrp.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnKitchenMemoGrp.ForeColor = System.Drawing.Color.DimGray;
-            this.btnKitchenMemoGrp.Image = global::POPs.OPERATING.IconResource.Icon_Kitchen_Memo_Group;
+            this.btnKitchenMemoGrp.Image = global::POPs.IconResource.Icon_Kitchen_Memo_Group;
             this.btnKitchenMemoGrp.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnKitchenMemoGrp.LanguageID = "1943";
             this.btnKitchenMemoGrp.Location = new System.Drawing.Point(225, 171);
@@ -83,7 +83,7 @@ namespace POPs.OPERATING
             this.btnKitchenMemo.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnKitchenMemo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnKitchenMemo.ForeColor = System.Drawing.Color.DimGray;
-            this.btnKitchenMemo.Image = global::POPs.OPERATING.IconResource.Icon_Kitchen_Memo;
+            this.btnKitchenMemo.Image = global::POPs.IconResource.Icon_Kitchen_Memo;
             this.btnKitchenMemo.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnKitchenMemo.LanguageID = "1023";
             this.btnKitchenMemo.Location = new System.Drawing.Point(430, 171);
@@ -105,7 +105,7 @@ namespace POPs.OPERATING
             this.btnKitchenPrinter.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnKitchenPrinter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnKitchenPrinter.ForeColor = System.Drawing.Color.DimGray;
-            this.btnKitchenPrinter.Image = global::POPs.OPERATING.IconResource.Icon_Kitchen_Printer;
+            this.btnKitchenPrinter.Image = global::POPs.IconResource.Icon_Kitchen_Printer;
             this.btnKitchenPrinter.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnKitchenPrinter.LanguageID = "1126";
             this.btnKitchenPrinter.Location = new System.Drawing.Point(635, 171);
@@ -127,7 +127,7 @@ namespace POPs.OPERATING
             this.btnPacksUnits.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnPacksUnits.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPacksUnits.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPacksUnits.Image = global::POPs.OPERATING.IconResource.Icon_Scale;
+            this.btnPacksUnits.Image = global::POPs.IconResource.Icon_Scale;
             this.btnPacksUnits.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPacksUnits.LanguageID = "6659";
             this.btnPacksUnits.Location = new System.Drawing.Point(20, 244);
@@ -149,7 +149,7 @@ namespace POPs.OPERATING
             this.btnForeignCurrencies.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnForeignCurrencies.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnForeignCurrencies.ForeColor = System.Drawing.Color.DimGray;
-            this.btnForeignCurrencies.Image = global::POPs.OPERATING.IconResource.Icon_Cash_Unit;
+            this.btnForeignCurrencies.Image = global::POPs.IconResource.Icon_Cash_Unit;
             this.btnForeignCurrencies.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnForeignCurrencies.LanguageID = "6698";
             this.btnForeignCurrencies.Location = new System.Drawing.Point(225, 244);
@@ -171,7 +171,7 @@ namespace POPs.OPERATING
             this.btnASI.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnASI.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnASI.ForeColor = System.Drawing.Color.DimGray;
-            this.btnASI.Image = global::POPs.OPERATING.IconResource.icons8_accounting_43;
+            this.btnASI.Image = global::POPs.IconResource.icons8_accounting_43;
             this.btnASI.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnASI.LanguageID = "6447";
             this.btnASI.Location = new System.Drawing.Point(430, 244);
@@ -193,7 +193,7 @@ namespace POPs.OPERATING
             this.btnMenuTreeSettings.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnMenuTreeSettings.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnMenuTreeSettings.ForeColor = System.Drawing.Color.DimGray;
-            this.btnMenuTreeSettings.Image = global::POPs.OPERATING.IconResource.MenuTree_Icon;
+            this.btnMenuTreeSettings.Image = global::POPs.IconResource.MenuTree_Icon;
             this.btnMenuTreeSettings.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnMenuTreeSettings.LanguageID = "7879";
             this.btnMenuTreeSettings.Location = new System.Drawing.Point(635, 244);
@@ -215,7 +215,7 @@ namespace POPs.OPERATING
             this.btnDeliveryProviders.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnDeliveryProviders.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDeliveryProviders.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDeliveryProviders.Image = global::POPs.OPERATING.IconResource.BL117_img;
+            this.btnDeliveryProviders.Image = global::POPs.IconResource.BL117_img;
             this.btnDeliveryProviders.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDeliveryProviders.LanguageID = "8645";
             this.btnDeliveryProviders.Location = new System.Drawing.Point(20, 317);
@@ -237,7 +237,7 @@ namespace POPs.OPERATING
             this.btnProcessor.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnProcessor.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnProcessor.ForeColor = System.Drawing.Color.DimGray;
-            this.btnProcessor.Image = global::POPs.OPERATING.IconResource.Icon_Credit_Card_Company;
+            this.btnProcessor.Image = global::POPs.IconResource.Icon_Credit_Card_Company;
             this.btnProcessor.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnProcessor.LanguageID = "5665";
             this.btnProcessor.Location = new System.Drawing.Point(225, 317);
@@ -259,7 +259,7 @@ namespace POPs.OPERATING
             this.btnEInvoiceSetupEgpyt.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnEInvoiceSetupEgpyt.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnEInvoiceSetupEgpyt.ForeColor = System.Drawing.Color.DimGray;
-            this.btnEInvoiceSetupEgpyt.Image = global::POPs.OPERATING.IconResource.order_tracking;
+            this.btnEInvoiceSetupEgpyt.Image = global::POPs.IconResource.order_tracking;
             this.btnEInvoiceSetupEgpyt.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnEInvoiceSetupEgpyt.LanguageID = "8691";
             this.btnEInvoiceSetupEgpyt.Location = new System.Drawing.Point(430, 317);
@@ -282,7 +282,7 @@ namespace POPs.OPERATING
             this.btnEInvoiceSetupMRA.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnEInvoiceSetupMRA.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnEInvoiceSetupMRA.ForeColor = System.Drawing.Color.DimGray;
-            this.btnEInvoiceSetupMRA.Image = global::POPs.OPERATING.IconResource.mra_logo__1_;
+            this.btnEInvoiceSetupMRA.Image = global::POPs.IconResource.mra_logo__1_;
             this.btnEInvoiceSetupMRA.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnEInvoiceSetupMRA.LanguageID = "9023";
             this.btnEInvoiceSetupMRA.Location = new System.Drawing.Point(635, 317);
@@ -305,7 +305,7 @@ namespace POPs.OPERATING
             this.btnStoreSetting.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnStoreSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnStoreSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnStoreSetting.Image = global::POPs.OPERATING.IconResource.Icon_Store;
+            this.btnStoreSetting.Image = global::POPs.IconResource.Icon_Store;
             this.btnStoreSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnStoreSetting.LanguageID = "1090";
             this.btnStoreSetting.Location = new System.Drawing.Point(15, 25);
@@ -327,7 +327,7 @@ namespace POPs.OPERATING
             this.btnStoreOperation.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnStoreOperation.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnStoreOperation.ForeColor = System.Drawing.Color.DimGray;
-            this.btnStoreOperation.Image = global::POPs.OPERATING.IconResource.Icon_Store_Operation;
+            this.btnStoreOperation.Image = global::POPs.IconResource.Icon_Store_Operation;
             this.btnStoreOperation.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnStoreOperation.LanguageID = "1361";
             this.btnStoreOperation.Location = new System.Drawing.Point(220, 25);
@@ -349,7 +349,7 @@ namespace POPs.OPERATING
             this.btnTaxSetting.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnTaxSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnTaxSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnTaxSetting.Image = global::POPs.OPERATING.IconResource.Icon_Tax_Define;
+            this.btnTaxSetting.Image = global::POPs.IconResource.Icon_Tax_Define;
             this.btnTaxSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTaxSetting.LanguageID = "1373";
             this.btnTaxSetting.Location = new System.Drawing.Point(425, 25);
@@ -371,7 +371,7 @@ namespace POPs.OPERATING
             this.btnPrintSetting.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnPrintSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPrintSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPrintSetting.Image = global::POPs.OPERATING.IconResource.Icon_Print_Options;
+            this.btnPrintSetting.Image = global::POPs.IconResource.Icon_Print_Options;
             this.btnPrintSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPrintSetting.LanguageID = "1364";
             this.btnPrintSetting.Location = new System.Drawing.Point(630, 25);
@@ -393,7 +393,7 @@ namespace POPs.OPERATING
             this.btnDefaultLang.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnDefaultLang.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDefaultLang.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDefaultLang.Image = global::POPs.OPERATING.IconResource.Icon_Language;
+            this.btnDefaultLang.Image = global::POPs.IconResource.Icon_Language;
             this.btnDefaultLang.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDefaultLang.LanguageID = "5692";
             this.btnDefaultLang.Location = new System.Drawing.Point(15, 98);
@@ -415,7 +415,7 @@ namespace POPs.OPERATING
             this.btnUserDefined.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnUserDefined.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnUserDefined.ForeColor = System.Drawing.Color.DimGray;
-            this.btnUserDefined.Image = global::POPs.OPERATING.IconResource.Icon_User_Defined_Language;
+            this.btnUserDefined.Image = global::POPs.IconResource.Icon_User_Defined_Language;
             this.btnUserDefined.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnUserDefined.LanguageID = "5793";
             this.btnUserDefined.Location = new System.Drawing.Point(220, 98);
@@ -437,7 +437,7 @@ namespace POPs.OPERATING
             this.btnSurcharge.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnSurcharge.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSurcharge.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSurcharge.Image = global::POPs.OPERATING.IconResource.Icon_Surcharge;
+            this.btnSurcharge.Image = global::POPs.IconResource.Icon_Surcharge;
             this.btnSurcharge.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSurcharge.LanguageID = "1376";
             this.btnSurcharge.Location = new System.Drawing.Point(425, 98);
@@ -459,7 +459,7 @@ namespace POPs.OPERATING
             this.btnTip.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnTip.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnTip.ForeColor = System.Drawing.Color.DimGray;
-            this.btnTip.Image = global::POPs.OPERATING.IconResource.Icon_Tip;
+            this.btnTip.Image = global::POPs.IconResource.Icon_Tip;
             this.btnTip.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTip.LanguageID = "5257";
             this.btnTip.Location = new System.Drawing.Point(630, 98);
@@ -481,7 +481,7 @@ namespace POPs.OPERATING
             this.btnBusinessHours.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnBusinessHours.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnBusinessHours.ForeColor = System.Drawing.Color.DimGray;
-            this.btnBusinessHours.Image = global::POPs.OPERATING.IconResource.Icon_Business_Hours;
+            this.btnBusinessHours.Image = global::POPs.IconResource.Icon_Business_Hours;
             this.btnBusinessHours.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnBusinessHours.LanguageID = "5679";
             this.btnBusinessHours.Location = new System.Drawing.Point(15, 171);
@@ -503,7 +503,7 @@ namespace POPs.OPERATING
             this.btnCashDrawer.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnCashDrawer.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCashDrawer.ForeColor = System.Drawing.Color.DimGray;
-            this.btnCashDrawer.Image = global::POPs.OPERATING.IconResource.Icon_Cash_Drawer_Informat;
+            this.btnCashDrawer.Image = global::POPs.IconResource.Icon_Cash_Drawer_Informat;
             this.btnCashDrawer.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnCashDrawer.LanguageID = "1694";
             this.btnCashDrawer.Location = new System.Drawing.Point(220, 171);
@@ -525,7 +525,7 @@ namespace POPs.OPERATING
             this.btnPointSet.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnPointSet.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPointSet.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPointSet.Image = global::POPs.OPERATING.IconResource.Icon_Membership_Accumulation_Ratio;
+            this.btnPointSet.Image = global::POPs.IconResource.Icon_Membership_Accumulation_Ratio;
             this.btnPointSet.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPointSet.LanguageID = "1688";
             this.btnPointSet.Location = new System.Drawing.Point(425, 171);
@@ -547,7 +547,7 @@ namespace POPs.OPERATING
             this.btnPayrollCalculation.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnPayrollCalculation.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPayrollCalculation.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPayrollCalculation.Image = global::POPs.OPERATING.IconResource.Icon_Payroll_Calculation;
+            this.btnPayrollCalculation.Image = global::POPs.IconResource.Icon_Payroll_Calculation;
             this.btnPayrollCalculation.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPayrollCalculation.LanguageID = "2131";
             this.btnPayrollCalculation.Location = new System.Drawing.Point(630, 171);
@@ -569,7 +569,7 @@ namespace POPs.OPERATING
             this.btnUserDefine.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnUserDefine.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnUserDefine.ForeColor = System.Drawing.Color.DimGray;
-            this.btnUserDefine.Image = global::POPs.OPERATING.IconResource.Icon_User_Defined_Format;
+            this.btnUserDefine.Image = global::POPs.IconResource.Icon_User_Defined_Format;
             this.btnUserDefine.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnUserDefine.LanguageID = "5790";
             this.btnUserDefine.Location = new System.Drawing.Point(15, 244);
@@ -591,7 +591,7 @@ namespace POPs.OPERATING
             this.btnCityDefinitions.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnCityDefinitions.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCityDefinitions.ForeColor = System.Drawing.Color.DimGray;
-            this.btnCityDefinitions.Image = global::POPs.OPERATING.IconResource.Icon_city;
+            this.btnCityDefinitions.Image = global::POPs.IconResource.Icon_city;
             this.btnCityDefinitions.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnCityDefinitions.LanguageID = "7832";
             this.btnCityDefinitions.Location = new System.Drawing.Point(220, 244);
@@ -635,7 +635,7 @@ namespace POPs.OPERATING
             this.btnBackupSetting.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnBackupSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnBackupSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnBackupSetting.Image = global::POPs.OPERATING.IconResource.Icon_Backup_Setting;
+            this.btnBackupSetting.Image = global::POPs.IconResource.Icon_Backup_Setting;
             this.btnBackupSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnBackupSetting.LanguageID = "5746";
             this.btnBackupSetting.Location = new System.Drawing.Point(630, 244);
@@ -657,7 +657,7 @@ namespace POPs.OPERATING
             this.btnSendReports.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnSendReports.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSendReports.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSendReports.Image = global::POPs.OPERATING.IconResource.Webp_net_resizeimage;
+            this.btnSendReports.Image = global::POPs.IconResource.Webp_net_resizeimage;
             this.btnSendReports.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSendReports.LanguageID = "6074";
             this.btnSendReports.Location = new System.Drawing.Point(15, 317);
@@ -679,7 +679,7 @@ namespace POPs.OPERATING
             this.btnDeliveryCharge.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnDeliveryCharge.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDeliveryCharge.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDeliveryCharge.Image = global::POPs.OPERATING.IconResource.deliverty;
+            this.btnDeliveryCharge.Image = global::POPs.IconResource.deliverty;
             this.btnDeliveryCharge.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDeliveryCharge.LanguageID = "6098";
             this.btnDeliveryCharge.Location = new System.Drawing.Point(220, 317);
@@ -701,7 +701,7 @@ namespace POPs.OPERATING
             this.btnServiceProvider.BaseColor = System.Drawing.Color.FromArgb(237,237,237);
             this.btnServiceProvider.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnServiceProvider.ForeColor = System.Drawing.Color.DimGray;
-            this.btnServiceProvider.Image = global::POPs.OPERATING.IconResource.mic;
+            this.btnServiceProvider.Image = global::POPs.IconResource.mic;
             this.btnServiceProvider.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnServiceProvider.LanguageID = "6099";
             this.btnServiceProvider.Location = new System.Drawing.Point(425, 317);

@@ -10,20 +10,16 @@ using ZENMETOR.Util;
 using POPs.OPERATING.Operations;
 using PrinoVio;
 using POPs.OPERATING.Reports;
-using POPs.REPORT;
 using C1.Win.C1Command;
 using DorteRel.Common;
 using RENRAVEL.CustomControl;
-using WelnetecClient.AndroidAppFiles;
 using DorteRel.Helper;
 using POPs.OPERATING.Settings;
 using DorteRel.Repositories;
 using NorsaBex.Helper;
 using Models.Interface;
-using DatabaseHelper.ProductionDbSet;
 using DorteRel;
 
-using DatabaseHelper.Class.Repository.DbManager;
 
 
 #endregion

@@ -2,7 +2,7 @@ namespace POPs.OPERATING {
     using System;
     
     
-    public partial class F_OPERATION_N3 : HILLUS.Util.POSForm, Models.Interface.ISettingsRefreshable {
+    public partial class F_OPERATION_N3 : ZENMETOR.Util.POSForm, Models.Interface.ISettingsRefreshable {
         
         private void InitializeComponentPart6() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_OPERATION_N3));
@@ -14,7 +14,7 @@ namespace POPs.OPERATING {
             this.btnHelpRequest.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnHelpRequest.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnHelpRequest.ForeColor = System.Drawing.Color.DimGray;
-            this.btnHelpRequest.Image = global::POPs.OPERATING.IconResource.Icon_Caller_ID;
+            this.btnHelpRequest.Image = global::POPs.IconResource.Icon_Caller_ID;
             this.btnHelpRequest.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnHelpRequest.LanguageID = "6873";
             this.btnHelpRequest.Location = new System.Drawing.Point(630, 317);
@@ -34,7 +34,7 @@ namespace POPs.OPERATING {
             this.btnEwallet.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnEwallet.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnEwallet.ForeColor = System.Drawing.Color.DimGray;
-            this.btnEwallet.Image = global::POPs.OPERATING.IconResource.icon_wallet;
+            this.btnEwallet.Image = global::POPs.IconResource.icon_wallet;
             this.btnEwallet.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnEwallet.LanguageID = "6916";
             this.btnEwallet.Location = new System.Drawing.Point(15, 390);
@@ -55,7 +55,7 @@ namespace POPs.OPERATING {
             this.btnBackupRestore.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnBackupRestore.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnBackupRestore.ForeColor = System.Drawing.Color.DimGray;
-            this.btnBackupRestore.Image = global::POPs.OPERATING.IconResource.Icon_Backup_Restore;
+            this.btnBackupRestore.Image = global::POPs.IconResource.Icon_Backup_Restore;
             this.btnBackupRestore.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnBackupRestore.LanguageID = "5750";
             this.btnBackupRestore.Location = new System.Drawing.Point(220, 390);
@@ -75,7 +75,7 @@ namespace POPs.OPERATING {
             this.btnDataInitailize.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnDataInitailize.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDataInitailize.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDataInitailize.Image = global::POPs.OPERATING.IconResource.Icon_Data_Initailize;
+            this.btnDataInitailize.Image = global::POPs.IconResource.Icon_Data_Initailize;
             this.btnDataInitailize.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDataInitailize.LanguageID = "1853";
             this.btnDataInitailize.Location = new System.Drawing.Point(425, 390);
@@ -95,7 +95,7 @@ namespace POPs.OPERATING {
             this.btnUpdateSoftware.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnUpdateSoftware.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnUpdateSoftware.ForeColor = System.Drawing.Color.DimGray;
-            this.btnUpdateSoftware.Image = global::POPs.OPERATING.IconResource.update_software;
+            this.btnUpdateSoftware.Image = global::POPs.IconResource.update_software;
             this.btnUpdateSoftware.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnUpdateSoftware.LanguageID = "6115";
             this.btnUpdateSoftware.Location = new System.Drawing.Point(630, 390);
@@ -115,7 +115,7 @@ namespace POPs.OPERATING {
             this.btnRegMenu.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnRegMenu.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnRegMenu.ForeColor = System.Drawing.Color.DimGray;
-            this.btnRegMenu.Image = global::POPs.OPERATING.IconResource.Icon_Order_Screen;
+            this.btnRegMenu.Image = global::POPs.IconResource.Icon_Order_Screen;
             this.btnRegMenu.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnRegMenu.LanguageID = "2038";
             this.btnRegMenu.Location = new System.Drawing.Point(20, 25);
@@ -135,7 +135,7 @@ namespace POPs.OPERATING {
             this.btnButtonLayout.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnButtonLayout.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnButtonLayout.ForeColor = System.Drawing.Color.DimGray;
-            this.btnButtonLayout.Image = global::POPs.OPERATING.IconResource.Icon_Function_Button_Screen;
+            this.btnButtonLayout.Image = global::POPs.IconResource.Icon_Function_Button_Screen;
             this.btnButtonLayout.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnButtonLayout.LanguageID = "5687";
             this.btnButtonLayout.Location = new System.Drawing.Point(225, 25);
@@ -155,7 +155,7 @@ namespace POPs.OPERATING {
             this.btnFontColor.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnFontColor.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnFontColor.ForeColor = System.Drawing.Color.DimGray;
-            this.btnFontColor.Image = global::POPs.OPERATING.IconResource.Icon_Menu_Font_Color;
+            this.btnFontColor.Image = global::POPs.IconResource.Icon_Menu_Font_Color;
             this.btnFontColor.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnFontColor.LanguageID = "5688";
             this.btnFontColor.Location = new System.Drawing.Point(430, 25);
@@ -175,7 +175,7 @@ namespace POPs.OPERATING {
             this.btnPayInDesign.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPayInDesign.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPayInDesign.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPayInDesign.Image = global::POPs.OPERATING.IconResource.BL106_small_off;
+            this.btnPayInDesign.Image = global::POPs.IconResource.BL106_small_off;
             this.btnPayInDesign.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPayInDesign.LanguageID = "6196";
             this.btnPayInDesign.Location = new System.Drawing.Point(635, 25);
@@ -195,7 +195,7 @@ namespace POPs.OPERATING {
             this.btnPayOutDesign.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPayOutDesign.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPayOutDesign.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPayOutDesign.Image = global::POPs.OPERATING.IconResource.BL107_small_off;
+            this.btnPayOutDesign.Image = global::POPs.IconResource.BL107_small_off;
             this.btnPayOutDesign.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPayOutDesign.LanguageID = "6197";
             this.btnPayOutDesign.Location = new System.Drawing.Point(20, 98);
@@ -215,7 +215,7 @@ namespace POPs.OPERATING {
             this.btnTableDesign.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnTableDesign.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnTableDesign.ForeColor = System.Drawing.Color.DimGray;
-            this.btnTableDesign.Image = global::POPs.OPERATING.IconResource.Icon_Table_Design;
+            this.btnTableDesign.Image = global::POPs.IconResource.Icon_Table_Design;
             this.btnTableDesign.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTableDesign.LanguageID = "1176";
             this.btnTableDesign.Location = new System.Drawing.Point(225, 98);
@@ -235,7 +235,7 @@ namespace POPs.OPERATING {
             this.btnTableLocation.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnTableLocation.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnTableLocation.ForeColor = System.Drawing.Color.DimGray;
-            this.btnTableLocation.Image = global::POPs.OPERATING.IconResource.Icon_Table_Screen;
+            this.btnTableLocation.Image = global::POPs.IconResource.Icon_Table_Screen;
             this.btnTableLocation.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnTableLocation.LanguageID = "2037";
             this.btnTableLocation.Location = new System.Drawing.Point(430, 98);
@@ -255,7 +255,7 @@ namespace POPs.OPERATING {
             this.btnFuncButtonsText.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnFuncButtonsText.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnFuncButtonsText.ForeColor = System.Drawing.Color.DimGray;
-            this.btnFuncButtonsText.Image = global::POPs.OPERATING.IconResource.Gears;
+            this.btnFuncButtonsText.Image = global::POPs.IconResource.Gears;
             this.btnFuncButtonsText.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnFuncButtonsText.LanguageID = "6292";
             this.btnFuncButtonsText.Location = new System.Drawing.Point(635, 98);
@@ -275,7 +275,7 @@ namespace POPs.OPERATING {
             this.btnMainScreenButtonsIcons.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnMainScreenButtonsIcons.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnMainScreenButtonsIcons.ForeColor = System.Drawing.Color.DimGray;
-            this.btnMainScreenButtonsIcons.Image = global::POPs.OPERATING.IconResource.Icon_Function_Button_Screen;
+            this.btnMainScreenButtonsIcons.Image = global::POPs.IconResource.Icon_Function_Button_Screen;
             this.btnMainScreenButtonsIcons.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnMainScreenButtonsIcons.LanguageID = "5687";
             this.btnMainScreenButtonsIcons.Location = new System.Drawing.Point(20, 171);
@@ -296,7 +296,7 @@ namespace POPs.OPERATING {
             this.btnBasicSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnBasicSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnBasicSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnBasicSetting.Image = global::POPs.OPERATING.IconResource.Icon_POS_Info;
+            this.btnBasicSetting.Image = global::POPs.IconResource.Icon_POS_Info;
             this.btnBasicSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnBasicSetting.LanguageID = "1452";
             this.btnBasicSetting.Location = new System.Drawing.Point(15, 68);
@@ -316,7 +316,7 @@ namespace POPs.OPERATING {
             this.btnPrinterSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPrinterSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPrinterSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPrinterSetting.Image = global::POPs.OPERATING.IconResource.Icon_Printer;
+            this.btnPrinterSetting.Image = global::POPs.IconResource.Icon_Printer;
             this.btnPrinterSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPrinterSetting.LanguageID = "1457";
             this.btnPrinterSetting.Location = new System.Drawing.Point(220, 68);
@@ -336,7 +336,7 @@ namespace POPs.OPERATING {
             this.btnOrderTypePrinters.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnOrderTypePrinters.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnOrderTypePrinters.ForeColor = System.Drawing.Color.DimGray;
-            this.btnOrderTypePrinters.Image = global::POPs.OPERATING.IconResource.Icon_Printer;
+            this.btnOrderTypePrinters.Image = global::POPs.IconResource.Icon_Printer;
             this.btnOrderTypePrinters.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnOrderTypePrinters.LanguageID = "6607";
             this.btnOrderTypePrinters.Location = new System.Drawing.Point(425, 68);
@@ -356,7 +356,7 @@ namespace POPs.OPERATING {
             this.btnCDPSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnCDPSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCDPSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnCDPSetting.Image = global::POPs.OPERATING.IconResource.Icon_Customer_Dusplay;
+            this.btnCDPSetting.Image = global::POPs.IconResource.Icon_Customer_Dusplay;
             this.btnCDPSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnCDPSetting.LanguageID = "1458";
             this.btnCDPSetting.Location = new System.Drawing.Point(630, 68);
@@ -376,7 +376,7 @@ namespace POPs.OPERATING {
             this.btnMSRSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnMSRSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnMSRSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnMSRSetting.Image = global::POPs.OPERATING.IconResource.Icon_MSR;
+            this.btnMSRSetting.Image = global::POPs.IconResource.Icon_MSR;
             this.btnMSRSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnMSRSetting.LanguageID = "1459";
             this.btnMSRSetting.Location = new System.Drawing.Point(15, 141);
@@ -396,7 +396,7 @@ namespace POPs.OPERATING {
             this.btnPagerSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPagerSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPagerSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPagerSetting.Image = global::POPs.OPERATING.IconResource.Icon_Pager;
+            this.btnPagerSetting.Image = global::POPs.IconResource.Icon_Pager;
             this.btnPagerSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPagerSetting.LanguageID = "5388";
             this.btnPagerSetting.Location = new System.Drawing.Point(220, 141);
@@ -416,7 +416,7 @@ namespace POPs.OPERATING {
             this.btnCIDSetting.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnCIDSetting.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCIDSetting.ForeColor = System.Drawing.Color.DimGray;
-            this.btnCIDSetting.Image = global::POPs.OPERATING.IconResource.Icon_Caller_ID;
+            this.btnCIDSetting.Image = global::POPs.IconResource.Icon_Caller_ID;
             this.btnCIDSetting.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnCIDSetting.LanguageID = "1494";
             this.btnCIDSetting.Location = new System.Drawing.Point(425, 141);
@@ -436,7 +436,7 @@ namespace POPs.OPERATING {
             this.btnScale.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnScale.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnScale.ForeColor = System.Drawing.Color.DimGray;
-            this.btnScale.Image = global::POPs.OPERATING.IconResource.Icon_Weight_Scale;
+            this.btnScale.Image = global::POPs.IconResource.Icon_Weight_Scale;
             this.btnScale.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnScale.LanguageID = "1491";
             this.btnScale.Location = new System.Drawing.Point(630, 141);
@@ -456,7 +456,7 @@ namespace POPs.OPERATING {
             this.btnPBX.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPBX.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPBX.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPBX.Image = global::POPs.OPERATING.IconResource.icons8_router;
+            this.btnPBX.Image = global::POPs.IconResource.icons8_router;
             this.btnPBX.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPBX.LanguageID = "6124";
             this.btnPBX.Location = new System.Drawing.Point(15, 214);
@@ -476,7 +476,7 @@ namespace POPs.OPERATING {
             this.btnCustomPrint.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnCustomPrint.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCustomPrint.ForeColor = System.Drawing.Color.DimGray;
-            this.btnCustomPrint.Image = global::POPs.OPERATING.IconResource.Icon_Printer;
+            this.btnCustomPrint.Image = global::POPs.IconResource.Icon_Printer;
             this.btnCustomPrint.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnCustomPrint.LanguageID = "6280";
             this.btnCustomPrint.Location = new System.Drawing.Point(220, 214);
@@ -517,7 +517,7 @@ namespace POPs.OPERATING {
             this.btnPaymentTerminal.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPaymentTerminal.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPaymentTerminal.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPaymentTerminal.Image = global::POPs.OPERATING.IconResource.pos_terminal;
+            this.btnPaymentTerminal.Image = global::POPs.IconResource.pos_terminal;
             this.btnPaymentTerminal.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPaymentTerminal.LanguageID = "8005";
             this.btnPaymentTerminal.Location = new System.Drawing.Point(630, 214);
@@ -537,7 +537,7 @@ namespace POPs.OPERATING {
             this.btnBranches.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnBranches.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnBranches.ForeColor = System.Drawing.Color.DimGray;
-            this.btnBranches.Image = global::POPs.OPERATING.IconResource.icon_branch;
+            this.btnBranches.Image = global::POPs.IconResource.icon_branch;
             this.btnBranches.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnBranches.LanguageID = "6145";
             this.btnBranches.Location = new System.Drawing.Point(15, 287);
@@ -558,7 +558,7 @@ namespace POPs.OPERATING {
             this.btnPOSAdd.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPOSAdd.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPOSAdd.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPOSAdd.Image = global::POPs.OPERATING.IconResource.Icon_POS_Setting;
+            this.btnPOSAdd.Image = global::POPs.IconResource.Icon_POS_Setting;
             this.btnPOSAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPOSAdd.LanguageID = "2343";
             this.btnPOSAdd.Location = new System.Drawing.Point(15, 403);
@@ -578,7 +578,7 @@ namespace POPs.OPERATING {
             this.btnPOSClientLicense.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnPOSClientLicense.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnPOSClientLicense.ForeColor = System.Drawing.Color.DimGray;
-            this.btnPOSClientLicense.Image = global::POPs.OPERATING.IconResource.Icon_Training_Mode;
+            this.btnPOSClientLicense.Image = global::POPs.IconResource.Icon_Training_Mode;
             this.btnPOSClientLicense.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnPOSClientLicense.LanguageID = "6351";
             this.btnPOSClientLicense.Location = new System.Drawing.Point(220, 403);
@@ -598,7 +598,7 @@ namespace POPs.OPERATING {
             this.btnSecurityLevelList.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnSecurityLevelList.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSecurityLevelList.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSecurityLevelList.Image = global::POPs.OPERATING.IconResource.Icon_Security_Level;
+            this.btnSecurityLevelList.Image = global::POPs.IconResource.Icon_Security_Level;
             this.btnSecurityLevelList.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSecurityLevelList.LanguageID = "1844";
             this.btnSecurityLevelList.Location = new System.Drawing.Point(20, 25);
@@ -618,7 +618,7 @@ namespace POPs.OPERATING {
             this.btnSecurityTasks.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnSecurityTasks.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSecurityTasks.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSecurityTasks.Image = global::POPs.OPERATING.IconResource.Icon_Tasks_for_security;
+            this.btnSecurityTasks.Image = global::POPs.IconResource.Icon_Tasks_for_security;
             this.btnSecurityTasks.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSecurityTasks.LanguageID = "5754";
             this.btnSecurityTasks.Location = new System.Drawing.Point(225, 25);
@@ -638,7 +638,7 @@ namespace POPs.OPERATING {
             this.btnSecurityLevel.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnSecurityLevel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSecurityLevel.ForeColor = System.Drawing.Color.DimGray;
-            this.btnSecurityLevel.Image = global::POPs.OPERATING.IconResource.Icon_Security_Level_by_Group;
+            this.btnSecurityLevel.Image = global::POPs.IconResource.Icon_Security_Level_by_Group;
             this.btnSecurityLevel.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnSecurityLevel.LanguageID = "5755";
             this.btnSecurityLevel.Location = new System.Drawing.Point(430, 25);

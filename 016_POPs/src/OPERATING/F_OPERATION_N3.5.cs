@@ -5,42 +5,16 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using POPs.LICENSE;
-using POPs.CENTER;
-using POPs.SETTING;
 using POPs.UTIL;
-using POPs.EMPLOYEE;
-using POPs.CUSTOMER;
-using POPs.REPORT;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
-using DataControl;
 using DatabaseHelper;
-using POPs.SECURITY;
-using POPs.INVENTORY;
-using POPs.VENDOR;
 using C1.Win.C1Chart;
-using POPs.BILL;
-using POPs.ENT;
-using POPs.WAITER;
 using Models.Interface;
 using Models;
-using Main;
-using POPs.SETTING.Marketplace_Setting;
 using C1.Win.C1FlexGrid.Util;
-using POPs.OPERATING.SETTING.ScheduleNotification;
-using POPs.OPERATING.SETTING.PageSettingForm;
 using RENRAVEL.CustomControl;
 using RENRAVEL;
-using POPs.OPERATING.SETTING.Authentication;
-using POSPODLib;
-using DevBandraRest.Web;
 
-using C1.Win.C1TouchToolKit.Core;
 using System.Xml.Serialization;
-using EventHook;
-using POPs.APP.Invoices;
 
 
 namespace POPs.OPERATING

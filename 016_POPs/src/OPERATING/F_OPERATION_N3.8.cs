@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using POPsRestaurant;
 
 namespace POPs.OPERATING
 {
@@ -25,7 +24,7 @@ namespace POPs.OPERATING
             this.btnEmployeeSecurity.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnEmployeeSecurity.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnEmployeeSecurity.ForeColor = System.Drawing.Color.DimGray;
-            this.btnEmployeeSecurity.Image = global::POPsRestaurant.IconResource.Icon_Security_Level_by_Employee;
+            this.btnEmployeeSecurity.Image = global::POPs.IconResource.Icon_Security_Level_by_Employee;
             this.btnEmployeeSecurity.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnEmployeeSecurity.LanguageID = "5756";
             this.btnEmployeeSecurity.Location = new System.Drawing.Point(635, 25);
@@ -47,7 +46,7 @@ namespace POPs.OPERATING
             this.btnAdminPassword.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnAdminPassword.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnAdminPassword.ForeColor = System.Drawing.Color.DimGray;
-            this.btnAdminPassword.Image = global::POPsRestaurant.IconResource.Icon_Security_Password;
+            this.btnAdminPassword.Image = global::POPs.IconResource.Icon_Security_Password;
             this.btnAdminPassword.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnAdminPassword.LanguageID = "5984";
             this.btnAdminPassword.Location = new System.Drawing.Point(20, 98);
@@ -70,7 +69,7 @@ namespace POPs.OPERATING
             this.btnDataInitVerfiyMethod.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnDataInitVerfiyMethod.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDataInitVerfiyMethod.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDataInitVerfiyMethod.Image = global::POPsRestaurant.IconResource.Icon_Security_Password;
+            this.btnDataInitVerfiyMethod.Image = global::POPs.IconResource.Icon_Security_Password;
             this.btnDataInitVerfiyMethod.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDataInitVerfiyMethod.LanguageID = "7701";
             this.btnDataInitVerfiyMethod.Location = new System.Drawing.Point(225, 98);
@@ -513,7 +512,7 @@ namespace POPs.OPERATING
             this.mkBtnBhElectorincStatSystem.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkBtnBhElectorincStatSystem.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkBtnBhElectorincStatSystem.ForeColor = System.Drawing.Color.DimGray;
-            this.mkBtnBhElectorincStatSystem.Image = global::POPsRestaurant.IconResource.bahrainetourism;
+            this.mkBtnBhElectorincStatSystem.Image = global::POPs.IconResource.bahrainetourism;
             this.mkBtnBhElectorincStatSystem.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkBtnBhElectorincStatSystem.LanguageID = "8473";
             this.mkBtnBhElectorincStatSystem.Location = new System.Drawing.Point(20, 25);
@@ -535,7 +534,7 @@ namespace POPs.OPERATING
             this.mkZatchButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkZatchButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkZatchButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkZatchButton.Image = global::POPsRestaurant.IconResource.zatca;
+            this.mkZatchButton.Image = global::POPs.IconResource.zatca;
             this.mkZatchButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkZatchButton.LanguageID = "8863";
             this.mkZatchButton.Location = new System.Drawing.Point(225, 25);
@@ -557,7 +556,7 @@ namespace POPs.OPERATING
             this.pbImgButton8.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.pbImgButton8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.pbImgButton8.ForeColor = System.Drawing.Color.DimGray;
-            this.pbImgButton8.Image = global::POPsRestaurant.IconResource.eygpt;
+            this.pbImgButton8.Image = global::POPs.IconResource.eygpt;
             this.pbImgButton8.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.pbImgButton8.LanguageID = "8836";
             this.pbImgButton8.Location = new System.Drawing.Point(430, 25);
@@ -578,7 +577,7 @@ namespace POPs.OPERATING
             this.pbImgButton2.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.pbImgButton2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.pbImgButton2.ForeColor = System.Drawing.Color.DimGray;
-            this.pbImgButton2.Image = global::POPsRestaurant.IconResource.Emaar_Properties_Logo_On;
+            this.pbImgButton2.Image = global::POPs.IconResource.Emaar_Properties_Logo_On;
             this.pbImgButton2.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.pbImgButton2.LanguageID = "8837";
             this.pbImgButton2.Location = new System.Drawing.Point(635, 25);
@@ -688,7 +687,7 @@ namespace POPs.OPERATING
             this.mkBenefitButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkBenefitButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkBenefitButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkBenefitButton.Image = global::POPsRestaurant.MarketPlace.mk_benefitpay;
+            this.mkBenefitButton.Image = global::POPs.MarketPlace.mk_benefitpay;
             this.mkBenefitButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkBenefitButton.LanguageID = "6872";
             this.mkBenefitButton.Location = new System.Drawing.Point(20, 25);
@@ -709,7 +708,7 @@ namespace POPs.OPERATING
             this.mkAFsButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkAFsButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkAFsButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkAFsButton.Image = global::POPsRestaurant.MarketPlace.mk_afs;
+            this.mkAFsButton.Image = global::POPs.MarketPlace.mk_afs;
             this.mkAFsButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkAFsButton.LanguageID = "8842";
             this.mkAFsButton.Location = new System.Drawing.Point(225, 25);
@@ -730,7 +729,7 @@ namespace POPs.OPERATING
             this.mkMadaButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkMadaButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkMadaButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkMadaButton.Image = global::POPsRestaurant.MarketPlace.mk_mada;
+            this.mkMadaButton.Image = global::POPs.MarketPlace.mk_mada;
             this.mkMadaButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkMadaButton.LanguageID = "8843";
             this.mkMadaButton.Location = new System.Drawing.Point(430, 25);
@@ -751,7 +750,7 @@ namespace POPs.OPERATING
             this.mkIngenco.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkIngenco.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkIngenco.ForeColor = System.Drawing.Color.DimGray;
-            this.mkIngenco.Image = global::POPsRestaurant.MarketPlace.mk_ingeneco;
+            this.mkIngenco.Image = global::POPs.MarketPlace.mk_ingeneco;
             this.mkIngenco.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkIngenco.LanguageID = "8844";
             this.mkIngenco.Location = new System.Drawing.Point(635, 25);
@@ -772,7 +771,7 @@ namespace POPs.OPERATING
             this.mkStcPayButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkStcPayButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkStcPayButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkStcPayButton.Image = global::POPsRestaurant.MarketPlace.mk_stcpay;
+            this.mkStcPayButton.Image = global::POPs.MarketPlace.mk_stcpay;
             this.mkStcPayButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkStcPayButton.LanguageID = "8841";
             this.mkStcPayButton.Location = new System.Drawing.Point(20, 98);
@@ -794,7 +793,7 @@ namespace POPs.OPERATING
             this.mkMuscatBankButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkMuscatBankButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkMuscatBankButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkMuscatBankButton.Image = global::POPsRestaurant.MarketPlace.mk_mascat_bank;
+            this.mkMuscatBankButton.Image = global::POPs.MarketPlace.mk_mascat_bank;
             this.mkMuscatBankButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkMuscatBankButton.LanguageID = "8846";
             this.mkMuscatBankButton.Location = new System.Drawing.Point(225, 98);
@@ -814,7 +813,7 @@ namespace POPs.OPERATING
             this.mkPayTabsButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkPayTabsButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkPayTabsButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkPayTabsButton.Image = global::POPsRestaurant.MarketPlace.mk_paytabs;
+            this.mkPayTabsButton.Image = global::POPs.MarketPlace.mk_paytabs;
             this.mkPayTabsButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkPayTabsButton.LanguageID = "8848";
             this.mkPayTabsButton.Location = new System.Drawing.Point(430, 98);
@@ -835,7 +834,7 @@ namespace POPs.OPERATING
             this.mkTabsButton.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.mkTabsButton.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.mkTabsButton.ForeColor = System.Drawing.Color.DimGray;
-            this.mkTabsButton.Image = global::POPsRestaurant.MarketPlace.mk_tab_paymentmethod;
+            this.mkTabsButton.Image = global::POPs.MarketPlace.mk_tab_paymentmethod;
             this.mkTabsButton.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.mkTabsButton.LanguageID = "8862";
         }

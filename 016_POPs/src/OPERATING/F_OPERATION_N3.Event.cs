@@ -1,16 +1,11 @@
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using POPs.BASE;
-using POPs.BASE.CategoriesSetting;
 using PrinoVio;
-using POPs.MenuTree;
 using POPs.OPERATING.Codes;
 using POPs.OPERATING.Operations;
 using POPs.OPERATING.Settings;
-using POPs.Report;
 using POPs.Settle;
-using POPs.Settle.Vendors;
 using POPs.UTIL;
 using DorteRel;
 using DorteRel.Common;
@@ -20,7 +15,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using RenneRix.Models;
-using POPSBANK.Utils.Helpers;
 using System.Drawing.Imaging;
 
 namespace POPs.OPERATING

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ZENMETOR.Report;
 using RENRAVEL.CustomControl.Buttons;
 using System.Resources;
 using System.Media;

@@ -25,13 +25,13 @@ namespace POPs.OPERATING {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_OPER_RESEND_N));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.posGrid1 = new HILLUS.Util.POSGrid();
-            this.posLabel3 = new HILLUS.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
+            this.posLabel3 = new ZENMETOR.Util.POSLabel();
             this.btnSel = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.cmbBranches = new HILLUS.Util.POSComboBox();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.cmbBranches = new ZENMETOR.Util.POSComboBox();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.posGrid1)).BeginInit();
             this.SuspendLayout();
@@ -124,16 +124,16 @@ namespace POPs.OPERATING {
             // 
             this.btnSel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSel.BackColor = System.Drawing.Color.Transparent;
-            this.btnSel.BackgroundImage = global::POPs.OPERATING.NResource.btnOn;
+            this.btnSel.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnSel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSel.DisableForeColor = System.Drawing.Color.White;
-            this.btnSel.DisableImage = global::POPs.OPERATING.NResource.btnOff;
+            this.btnSel.DisableImage = global::POPs.NResource.btnOff;
             this.btnSel.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.btnSel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSel.LanguageID = "1125";
             this.btnSel.Location = new System.Drawing.Point(321, 161);
             this.btnSel.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSel.MouseDownImage = global::POPs.OPERATING.NResource.btnClick;
+            this.btnSel.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnSel.Name = "btnSel";
             this.btnSel.Size = new System.Drawing.Size(96, 61);
             this.btnSel.TabIndex = 17;
@@ -193,12 +193,12 @@ namespace POPs.OPERATING {
         #endregion
 
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSComboBox cmbBranches;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSComboBox cmbBranches;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSel;
-        private HILLUS.Util.POSLabel posLabel3;
-        private HILLUS.Util.POSGrid posGrid1;
-        private HILLUS.Util.POSLabel posLabel1;
+        private ZENMETOR.Util.POSLabel posLabel3;
+        private ZENMETOR.Util.POSGrid posGrid1;
+        private ZENMETOR.Util.POSLabel posLabel1;
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using POPs.UTIL;
 using C1.Win.C1FlexGrid;

@@ -1,4 +1,3 @@
-using DTO;
 
 namespace POPs.OPERATING
 {

@@ -8,7 +8,6 @@ using Models;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using POPs.OPERATING.OPS;
 using POPs.UTIL;
 using DorteRel.Helper;
 using System;

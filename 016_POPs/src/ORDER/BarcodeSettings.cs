@@ -1,6 +1,4 @@
 using POPs.OPERATING.Codes;
-using POPs.OPERATING.Codes.Printers.ItemLabel;
-using DorteRel.Class;
 
 namespace POPs.ORDER
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ProgressODoom;
-using ZENMETOR.DB;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.Panels;

@@ -155,13 +155,13 @@ namespace POPs.ORDER
             // btnTo
             // 
             this.btnTo.BackColor = System.Drawing.Color.Transparent;
-            this.btnTo.BackgroundImage = global::POPSRestaurant.NResource.btnCal_on;
+            this.btnTo.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnTo.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnTo.DisableImage = global::POPSRestaurant.NResource.btnCal_off;
+            this.btnTo.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnTo.LanguageID = "";
             this.btnTo.Location = new System.Drawing.Point(356, 2);
             this.btnTo.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTo.MouseDownImage = global::POPSRestaurant.NResource.btnCal_click;
+            this.btnTo.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnTo.Name = "btnTo";
             this.btnTo.Size = new System.Drawing.Size(58, 58);
             this.btnTo.TabIndex = 456;
@@ -182,13 +182,13 @@ namespace POPs.ORDER
             // btnFrom
             // 
             this.btnFrom.BackColor = System.Drawing.Color.Transparent;
-            this.btnFrom.BackgroundImage = global::POPSRestaurant.NResource.btnCal_on;
+            this.btnFrom.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnFrom.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFrom.DisableImage = global::POPSRestaurant.NResource.btnCal_off;
+            this.btnFrom.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnFrom.LanguageID = "";
             this.btnFrom.Location = new System.Drawing.Point(131, 2);
             this.btnFrom.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFrom.MouseDownImage = global::POPSRestaurant.NResource.btnCal_click;
+            this.btnFrom.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Size = new System.Drawing.Size(58, 58);
             this.btnFrom.TabIndex = 453;
@@ -209,16 +209,16 @@ namespace POPs.ORDER
             // btnTender
             // 
             this.btnTender.BackColor = System.Drawing.Color.Transparent;
-            this.btnTender.BackgroundImage = global::POPSRestaurant.NResource.btnOn;
+            this.btnTender.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnTender.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTender.DisableForeColor = System.Drawing.Color.White;
-            this.btnTender.DisableImage = global::POPSRestaurant.NResource.btnOff;
+            this.btnTender.DisableImage = global::POPs.NResource.btnOff;
             this.btnTender.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnTender.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnTender.LanguageID = "1598";
             this.btnTender.Location = new System.Drawing.Point(447, 636);
             this.btnTender.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTender.MouseDownImage = global::POPSRestaurant.NResource.btnClick;
+            this.btnTender.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnTender.Name = "btnTender";
             this.btnTender.Size = new System.Drawing.Size(133, 61);
             this.btnTender.TabIndex = 20057;
@@ -229,16 +229,16 @@ namespace POPs.ORDER
             // btnPrintCustomerOrder
             // 
             this.btnPrintCustomerOrder.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintCustomerOrder.BackgroundImage = global::POPSRestaurant.NResource.btnOn;
+            this.btnPrintCustomerOrder.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnPrintCustomerOrder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintCustomerOrder.DisableForeColor = System.Drawing.Color.White;
-            this.btnPrintCustomerOrder.DisableImage = global::POPSRestaurant.NResource.btnOff;
+            this.btnPrintCustomerOrder.DisableImage = global::POPs.NResource.btnOff;
             this.btnPrintCustomerOrder.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPrintCustomerOrder.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPrintCustomerOrder.LanguageID = "7735";
             this.btnPrintCustomerOrder.Location = new System.Drawing.Point(302, 636);
             this.btnPrintCustomerOrder.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrintCustomerOrder.MouseDownImage = global::POPSRestaurant.NResource.btnClick;
+            this.btnPrintCustomerOrder.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnPrintCustomerOrder.Name = "btnPrintCustomerOrder";
             this.btnPrintCustomerOrder.Size = new System.Drawing.Size(133, 61);
             this.btnPrintCustomerOrder.TabIndex = 20056;
@@ -250,16 +250,16 @@ namespace POPs.ORDER
             // 
             this.btbSelectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btbSelectAll.BackColor = System.Drawing.Color.Transparent;
-            this.btbSelectAll.BackgroundImage = global::POPSRestaurant.NResource.btnOn;
+            this.btbSelectAll.BackgroundImage = global::POPs.NResource.btnOn;
             this.btbSelectAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btbSelectAll.DisableForeColor = System.Drawing.Color.White;
-            this.btbSelectAll.DisableImage = global::POPSRestaurant.NResource.btnOff;
+            this.btbSelectAll.DisableImage = global::POPs.NResource.btnOff;
             this.btbSelectAll.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btbSelectAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btbSelectAll.LanguageID = "2213";
             this.btbSelectAll.Location = new System.Drawing.Point(874, 20);
             this.btbSelectAll.MouseDownForeColor = System.Drawing.Color.White;
-            this.btbSelectAll.MouseDownImage = global::POPSRestaurant.NResource.btnClick;
+            this.btbSelectAll.MouseDownImage = global::POPs.NResource.btnClick;
             this.btbSelectAll.Name = "btbSelectAll";
             this.btbSelectAll.Size = new System.Drawing.Size(113, 33);
             this.btbSelectAll.TabIndex = 20055;
@@ -271,16 +271,16 @@ namespace POPs.ORDER
             // 
             this.btbunSelectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btbunSelectAll.BackColor = System.Drawing.Color.Transparent;
-            this.btbunSelectAll.BackgroundImage = global::POPSRestaurant.NResource.btnOn;
+            this.btbunSelectAll.BackgroundImage = global::POPs.NResource.btnOn;
             this.btbunSelectAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btbunSelectAll.DisableForeColor = System.Drawing.Color.White;
-            this.btbunSelectAll.DisableImage = global::POPSRestaurant.NResource.btnOff;
+            this.btbunSelectAll.DisableImage = global::POPs.NResource.btnOff;
             this.btbunSelectAll.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btbunSelectAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btbunSelectAll.LanguageID = "5311";
             this.btbunSelectAll.Location = new System.Drawing.Point(874, 59);
             this.btbunSelectAll.MouseDownForeColor = System.Drawing.Color.White;
-            this.btbunSelectAll.MouseDownImage = global::POPSRestaurant.NResource.btnClick;
+            this.btbunSelectAll.MouseDownImage = global::POPs.NResource.btnClick;
             this.btbunSelectAll.Name = "btbunSelectAll";
             this.btbunSelectAll.Size = new System.Drawing.Size(113, 33);
             this.btbunSelectAll.TabIndex = 20054;
@@ -291,13 +291,13 @@ namespace POPs.ORDER
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPSRestaurant.NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::POPSRestaurant.NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(23, 637);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPSRestaurant.NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 61);
             this.btnUp.TabIndex = 20052;
@@ -307,13 +307,13 @@ namespace POPs.ORDER
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPSRestaurant.NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::POPSRestaurant.NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(87, 637);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPSRestaurant.NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 61);
             this.btnDown.TabIndex = 20053;
@@ -323,16 +323,16 @@ namespace POPs.ORDER
             // btnPrintKitchen
             // 
             this.btnPrintKitchen.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintKitchen.BackgroundImage = global::POPSRestaurant.NResource.btnOn;
+            this.btnPrintKitchen.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnPrintKitchen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintKitchen.DisableForeColor = System.Drawing.Color.White;
-            this.btnPrintKitchen.DisableImage = global::POPSRestaurant.NResource.btnOff;
+            this.btnPrintKitchen.DisableImage = global::POPs.NResource.btnOff;
             this.btnPrintKitchen.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPrintKitchen.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPrintKitchen.LanguageID = "7734";
             this.btnPrintKitchen.Location = new System.Drawing.Point(157, 636);
             this.btnPrintKitchen.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrintKitchen.MouseDownImage = global::POPSRestaurant.NResource.btnClick;
+            this.btnPrintKitchen.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnPrintKitchen.Name = "btnPrintKitchen";
             this.btnPrintKitchen.Size = new System.Drawing.Size(133, 61);
             this.btnPrintKitchen.TabIndex = 443;

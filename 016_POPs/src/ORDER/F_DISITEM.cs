@@ -1,4 +1,3 @@
-using BaseUtils;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models;

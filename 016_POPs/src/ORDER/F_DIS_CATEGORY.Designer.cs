@@ -98,16 +98,16 @@ namespace POPs.ORDER
             // pbButton1
             // 
             this.pbButton1.BackColor = System.Drawing.Color.Transparent;
-            this.pbButton1.BackgroundImage = global::NResource.btnOn;
+            this.pbButton1.BackgroundImage = global::POPs.NResource.btnOn;
             this.pbButton1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbButton1.DisableForeColor = System.Drawing.Color.White;
-            this.pbButton1.DisableImage = global::NResource.btnOff;
+            this.pbButton1.DisableImage = global::POPs.NResource.btnOff;
             this.pbButton1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbButton1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.pbButton1.LanguageID = "";
             this.pbButton1.Location = new System.Drawing.Point(577, 558);
             this.pbButton1.MouseDownForeColor = System.Drawing.Color.White;
-            this.pbButton1.MouseDownImage = global::NResource.btnClick;
+            this.pbButton1.MouseDownImage = global::POPs.NResource.btnClick;
             this.pbButton1.Name = "pbButton1";
             this.pbButton1.Size = new System.Drawing.Size(105, 78);
             this.pbButton1.TabIndex = 220;
@@ -118,16 +118,16 @@ namespace POPs.ORDER
             // btnNext
             // 
             this.btnNext.BackColor = System.Drawing.Color.White;
-            this.btnNext.BackgroundImage = global::NResource.btnRight_on_116x58;
+            this.btnNext.BackgroundImage = global::POPs.NResource.btnRight_on_116x58;
             this.btnNext.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNext.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnNext.DisableImage = global::NResource.btnRight_off_116x58;
+            this.btnNext.DisableImage = global::POPs.NResource.btnRight_off_116x58;
             this.btnNext.Enabled = false;
             this.btnNext.ForeColor = System.Drawing.Color.DimGray;
             this.btnNext.LanguageID = "";
             this.btnNext.Location = new System.Drawing.Point(127, 558);
             this.btnNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNext.MouseDownImage = global::NResource.btnRight_click_116x58;
+            this.btnNext.MouseDownImage = global::POPs.NResource.btnRight_click_116x58;
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(105, 78);
             this.btnNext.TabIndex = 219;
@@ -137,16 +137,16 @@ namespace POPs.ORDER
             // btnPrev
             // 
             this.btnPrev.BackColor = System.Drawing.Color.White;
-            this.btnPrev.BackgroundImage = global::NResource.btnLeft_on_116x58;
+            this.btnPrev.BackgroundImage = global::POPs.NResource.btnLeft_on_116x58;
             this.btnPrev.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrev.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnPrev.DisableImage = global::NResource.btnLeft_off_116x58;
+            this.btnPrev.DisableImage = global::POPs.NResource.btnLeft_off_116x58;
             this.btnPrev.Enabled = false;
             this.btnPrev.ForeColor = System.Drawing.Color.DimGray;
             this.btnPrev.LanguageID = "";
             this.btnPrev.Location = new System.Drawing.Point(17, 558);
             this.btnPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrev.MouseDownImage = global::NResource.btnLeft_click_116x58;
+            this.btnPrev.MouseDownImage = global::POPs.NResource.btnLeft_click_116x58;
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(105, 78);
             this.btnPrev.TabIndex = 218;

@@ -193,13 +193,13 @@ namespace POPs.ORDER
             // btnRefresh
             // 
             this.btnRefresh.BackColor = System.Drawing.Color.Transparent;
-            this.btnRefresh.BackgroundImage = global::NResource.btnRefresh_on;
+            this.btnRefresh.BackgroundImage = global::POPs.NResource.btnRefresh_on;
             this.btnRefresh.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnRefresh.DisableImage = global::NResource.btnRefresh_off;
+            this.btnRefresh.DisableImage = global::POPs.NResource.btnRefresh_off;
             this.btnRefresh.LanguageID = "";
             this.btnRefresh.Location = new System.Drawing.Point(876, 12);
             this.btnRefresh.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRefresh.MouseDownImage = global::NResource.btnRefresh_click;
+            this.btnRefresh.MouseDownImage = global::POPs.NResource.btnRefresh_click;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(58, 58);
             this.btnRefresh.TabIndex = 409;
@@ -210,13 +210,13 @@ namespace POPs.ORDER
             // btnPrintRightNow
             // 
             this.btnPrintRightNow.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintRightNow.BackgroundImage = global::NResource.btnPrint_on;
+            this.btnPrintRightNow.BackgroundImage = global::POPs.NResource.btnPrint_on;
             this.btnPrintRightNow.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnPrintRightNow.DisableImage = global::NResource.btnPrint_off;
+            this.btnPrintRightNow.DisableImage = global::POPs.NResource.btnPrint_off;
             this.btnPrintRightNow.LanguageID = "";
             this.btnPrintRightNow.Location = new System.Drawing.Point(940, 12);
             this.btnPrintRightNow.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrintRightNow.MouseDownImage = global::NResource.btnPrint_click;
+            this.btnPrintRightNow.MouseDownImage = global::POPs.NResource.btnPrint_click;
             this.btnPrintRightNow.Name = "btnPrintRightNow";
             this.btnPrintRightNow.Size = new System.Drawing.Size(58, 58);
             this.btnPrintRightNow.TabIndex = 408;
@@ -226,16 +226,16 @@ namespace POPs.ORDER
             // btnTimeChange
             // 
             this.btnTimeChange.BackColor = System.Drawing.Color.Transparent;
-            this.btnTimeChange.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnTimeChange.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnTimeChange.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTimeChange.DisableForeColor = System.Drawing.Color.White;
-            this.btnTimeChange.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnTimeChange.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnTimeChange.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnTimeChange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnTimeChange.LanguageID = "5264";
             this.btnTimeChange.Location = new System.Drawing.Point(883, 400);
             this.btnTimeChange.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTimeChange.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnTimeChange.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnTimeChange.Name = "btnTimeChange";
             this.btnTimeChange.Size = new System.Drawing.Size(116, 58);
             this.btnTimeChange.TabIndex = 407;
@@ -246,13 +246,13 @@ namespace POPs.ORDER
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(821, 400);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 58);
             this.btnDown.TabIndex = 359;
@@ -262,13 +262,13 @@ namespace POPs.ORDER
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(758, 400);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 58);
             this.btnUp.TabIndex = 358;
@@ -278,13 +278,13 @@ namespace POPs.ORDER
             // btngrdDown
             // 
             this.btngrdDown.BackColor = System.Drawing.Color.Transparent;
-            this.btngrdDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btngrdDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btngrdDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btngrdDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btngrdDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btngrdDown.LanguageID = "";
             this.btngrdDown.Location = new System.Drawing.Point(758, 633);
             this.btngrdDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btngrdDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btngrdDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btngrdDown.Name = "btngrdDown";
             this.btngrdDown.Size = new System.Drawing.Size(116, 58);
             this.btngrdDown.TabIndex = 357;
@@ -294,13 +294,13 @@ namespace POPs.ORDER
             // btngrdUp
             // 
             this.btngrdUp.BackColor = System.Drawing.Color.Transparent;
-            this.btngrdUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btngrdUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btngrdUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btngrdUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btngrdUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btngrdUp.LanguageID = "";
             this.btngrdUp.Location = new System.Drawing.Point(758, 569);
             this.btngrdUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btngrdUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btngrdUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btngrdUp.Name = "btngrdUp";
             this.btngrdUp.Size = new System.Drawing.Size(116, 58);
             this.btngrdUp.TabIndex = 356;

@@ -162,13 +162,13 @@ namespace POPs.ORDER
             // btnKGNext
             // 
             this.btnKGNext.BackColor = System.Drawing.Color.White;
-            this.btnKGNext.BackgroundImage = global::POPs.ORDER.NResource.btnDown_on_116x58;
+            this.btnKGNext.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnKGNext.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnKGNext.DisableImage = global::POPs.ORDER.NResource.btnDown_off_116x58;
+            this.btnKGNext.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnKGNext.LanguageID = "";
             this.btnKGNext.Location = new System.Drawing.Point(14, 644);
             this.btnKGNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnKGNext.MouseDownImage = global::POPs.ORDER.NResource.btnDown_click_116x58;
+            this.btnKGNext.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnKGNext.Name = "btnKGNext";
             this.btnKGNext.Size = new System.Drawing.Size(149, 55);
             this.btnKGNext.TabIndex = 220;
@@ -178,13 +178,13 @@ namespace POPs.ORDER
             // btnKGPrev
             // 
             this.btnKGPrev.BackColor = System.Drawing.Color.White;
-            this.btnKGPrev.BackgroundImage = global::POPs.ORDER.NResource.btnUp_on_116x58;
+            this.btnKGPrev.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnKGPrev.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnKGPrev.DisableImage = global::POPs.ORDER.NResource.btnUp_off_116x58;
+            this.btnKGPrev.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnKGPrev.LanguageID = "";
             this.btnKGPrev.Location = new System.Drawing.Point(14, 587);
             this.btnKGPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnKGPrev.MouseDownImage = global::POPs.ORDER.NResource.btnUp_click_116x58;
+            this.btnKGPrev.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnKGPrev.Name = "btnKGPrev";
             this.btnKGPrev.Size = new System.Drawing.Size(149, 55);
             this.btnKGPrev.TabIndex = 219;
@@ -566,14 +566,14 @@ namespace POPs.ORDER
             // btnFinish
             // 
             this.btnFinish.BackColor = System.Drawing.Color.Transparent;
-            this.btnFinish.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnFinish.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnFinish.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFinish.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+            this.btnFinish.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnFinish.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnFinish.LanguageID = "1587";
             this.btnFinish.Location = new System.Drawing.Point(640, 587);
             this.btnFinish.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFinish.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnFinish.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(155, 112);
             this.btnFinish.TabIndex = 256;
@@ -584,14 +584,14 @@ namespace POPs.ORDER
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnClear.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnClear.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnClear.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+            this.btnClear.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnClear.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClear.LanguageID = "6137";
             this.btnClear.Location = new System.Drawing.Point(483, 587);
             this.btnClear.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClear.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnClear.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(155, 112);
             this.btnClear.TabIndex = 255;
@@ -602,13 +602,13 @@ namespace POPs.ORDER
             // btnALLShow
             // 
             this.btnALLShow.BackColor = System.Drawing.Color.Transparent;
-            this.btnALLShow.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnALLShow.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnALLShow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnALLShow.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(139)))), ((int)(((byte)(167)))), ((int)(((byte)(250)))));
             this.btnALLShow.Checked = false;
             this.btnALLShow.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(103)))), ((int)(((byte)(139)))), ((int)(((byte)(248)))));
             this.btnALLShow.CheckedForeColor = System.Drawing.Color.White;
-            this.btnALLShow.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnALLShow.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnALLShow.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.btnALLShow.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnALLShow.LanguageID = "";
@@ -626,13 +626,13 @@ namespace POPs.ORDER
             // btnCustomInput
             // 
             this.btnCustomInput.BackColor = System.Drawing.Color.Transparent;
-            this.btnCustomInput.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnCustomInput.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnCustomInput.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCustomInput.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(139)))), ((int)(((byte)(167)))), ((int)(((byte)(250)))));
             this.btnCustomInput.Checked = false;
             this.btnCustomInput.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(103)))), ((int)(((byte)(139)))), ((int)(((byte)(248)))));
             this.btnCustomInput.CheckedForeColor = System.Drawing.Color.White;
-            this.btnCustomInput.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnCustomInput.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnCustomInput.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.btnCustomInput.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnCustomInput.LanguageID = "5446";
@@ -649,14 +649,14 @@ namespace POPs.ORDER
             // btnDelete
             // 
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::POPs.ORDER.NResource.btnDel_on;
+            this.btnDelete.BackgroundImage = global::POPs.NResource.btnDel_on;
             this.btnDelete.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDelete.DisableImage = global::POPs.ORDER.NResource.btnDel_die;
+            this.btnDelete.DisableImage = global::POPs.NResource.btnDel_die;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnDelete.LanguageID = "";
             this.btnDelete.Location = new System.Drawing.Point(805, 641);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::POPs.ORDER.NResource.btnDel_Click;
+            this.btnDelete.MouseDownImage = global::POPs.NResource.btnDel_Click;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(58, 58);
             this.btnDelete.TabIndex = 367;
@@ -666,13 +666,13 @@ namespace POPs.ORDER
             // btnGridMemoDown
             // 
             this.btnGridMemoDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnGridMemoDown.BackgroundImage = global::POPs.ORDER.NResource.btnDown_on_png;
+            this.btnGridMemoDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnGridMemoDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnGridMemoDown.DisableImage = global::POPs.ORDER.NResource.btnDown_off_png;
+            this.btnGridMemoDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnGridMemoDown.LanguageID = "";
             this.btnGridMemoDown.Location = new System.Drawing.Point(942, 641);
             this.btnGridMemoDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnGridMemoDown.MouseDownImage = global::POPs.ORDER.NResource.btnDown_click;
+            this.btnGridMemoDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnGridMemoDown.Name = "btnGridMemoDown";
             this.btnGridMemoDown.Size = new System.Drawing.Size(58, 58);
             this.btnGridMemoDown.TabIndex = 368;
@@ -682,13 +682,13 @@ namespace POPs.ORDER
             // btnGridMemoRowUp
             // 
             this.btnGridMemoRowUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnGridMemoRowUp.BackgroundImage = global::POPs.ORDER.NResource.btnUp_on;
+            this.btnGridMemoRowUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnGridMemoRowUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnGridMemoRowUp.DisableImage = global::POPs.ORDER.NResource.btnUp_off;
+            this.btnGridMemoRowUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnGridMemoRowUp.LanguageID = "";
             this.btnGridMemoRowUp.Location = new System.Drawing.Point(878, 641);
             this.btnGridMemoRowUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnGridMemoRowUp.MouseDownImage = global::POPs.ORDER.NResource.btnUp_click;
+            this.btnGridMemoRowUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnGridMemoRowUp.Name = "btnGridMemoRowUp";
             this.btnGridMemoRowUp.Size = new System.Drawing.Size(58, 58);
             this.btnGridMemoRowUp.TabIndex = 366;
@@ -753,13 +753,13 @@ namespace POPs.ORDER
             // btnGridDown
             // 
             this.btnGridDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnGridDown.BackgroundImage = global::POPs.ORDER.NResource.btnDown_on_png;
+            this.btnGridDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnGridDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnGridDown.DisableImage = global::POPs.ORDER.NResource.btnDown_off_png;
+            this.btnGridDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnGridDown.LanguageID = "";
             this.btnGridDown.Location = new System.Drawing.Point(942, 284);
             this.btnGridDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnGridDown.MouseDownImage = global::POPs.ORDER.NResource.btnDown_click;
+            this.btnGridDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnGridDown.Name = "btnGridDown";
             this.btnGridDown.Size = new System.Drawing.Size(58, 58);
             this.btnGridDown.TabIndex = 365;
@@ -769,13 +769,13 @@ namespace POPs.ORDER
             // btnGridRowUp
             // 
             this.btnGridRowUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnGridRowUp.BackgroundImage = global::POPs.ORDER.NResource.btnUp_on;
+            this.btnGridRowUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnGridRowUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnGridRowUp.DisableImage = global::POPs.ORDER.NResource.btnUp_off;
+            this.btnGridRowUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnGridRowUp.LanguageID = "";
             this.btnGridRowUp.Location = new System.Drawing.Point(878, 284);
             this.btnGridRowUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnGridRowUp.MouseDownImage = global::POPs.ORDER.NResource.btnUp_click;
+            this.btnGridRowUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnGridRowUp.Name = "btnGridRowUp";
             this.btnGridRowUp.Size = new System.Drawing.Size(58, 58);
             this.btnGridRowUp.TabIndex = 364;
@@ -900,14 +900,14 @@ namespace POPs.ORDER
             // btnKMPrev
             // 
             this.btnKMPrev.BackColor = System.Drawing.Color.White;
-            this.btnKMPrev.BackgroundImage = global::POPs.ORDER.NResource.btnLeft_on_116x58;
+            this.btnKMPrev.BackgroundImage = global::POPs.NResource.btnLeft_on_116x58;
             this.btnKMPrev.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnKMPrev.DisableImage = global::POPs.ORDER.NResource.btnLeft_off_116x58;
+            this.btnKMPrev.DisableImage = global::POPs.NResource.btnLeft_off_116x58;
             this.btnKMPrev.ForeColor = System.Drawing.Color.DimGray;
             this.btnKMPrev.LanguageID = "";
             this.btnKMPrev.Location = new System.Drawing.Point(318, 495);
             this.btnKMPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnKMPrev.MouseDownImage = global::POPs.ORDER.NResource.btnLeft_click_116x58;
+            this.btnKMPrev.MouseDownImage = global::POPs.NResource.btnLeft_click_116x58;
             this.btnKMPrev.Name = "btnKMPrev";
             this.btnKMPrev.Size = new System.Drawing.Size(155, 68);
             this.btnKMPrev.TabIndex = 370;
@@ -951,14 +951,14 @@ namespace POPs.ORDER
             // btnKMNext
             // 
             this.btnKMNext.BackColor = System.Drawing.Color.White;
-            this.btnKMNext.BackgroundImage = global::POPs.ORDER.NResource.btnRight_on_116x58;
+            this.btnKMNext.BackgroundImage = global::POPs.NResource.btnRight_on_116x58;
             this.btnKMNext.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnKMNext.DisableImage = global::POPs.ORDER.NResource.btnRight_off_116x58;
+            this.btnKMNext.DisableImage = global::POPs.NResource.btnRight_off_116x58;
             this.btnKMNext.ForeColor = System.Drawing.Color.DimGray;
             this.btnKMNext.LanguageID = "";
             this.btnKMNext.Location = new System.Drawing.Point(475, 495);
             this.btnKMNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnKMNext.MouseDownImage = global::POPs.ORDER.NResource.btnRight_click_116x58;
+            this.btnKMNext.MouseDownImage = global::POPs.NResource.btnRight_click_116x58;
             this.btnKMNext.Name = "btnKMNext";
             this.btnKMNext.Size = new System.Drawing.Size(155, 68);
             this.btnKMNext.TabIndex = 369;

@@ -367,13 +367,13 @@ namespace POPs.ORDER
 			// btnDown
 			// 
 			this.btnDown.BackColor = System.Drawing.Color.Transparent;
-			this.btnDown.BackgroundImage = global::POPs.ORDER.NResource.btnDown_on_png;
+			this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
 			this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-			this.btnDown.DisableImage = global::POPs.ORDER.NResource.btnDown_off_png;
+			this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
 			this.btnDown.LanguageID = "";
 			this.btnDown.Location = new System.Drawing.Point(743, 425);
 			this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnDown.MouseDownImage = global::POPs.ORDER.NResource.btnDown_click;
+			this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
 			this.btnDown.Name = "btnDown";
 			this.btnDown.Size = new System.Drawing.Size(58, 58);
 			this.btnDown.TabIndex = 479;
@@ -383,13 +383,13 @@ namespace POPs.ORDER
 			// btnUp
 			// 
 			this.btnUp.BackColor = System.Drawing.Color.Transparent;
-			this.btnUp.BackgroundImage = global::POPs.ORDER.NResource.btnUp_on;
+			this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
 			this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-			this.btnUp.DisableImage = global::POPs.ORDER.NResource.btnUp_off;
+			this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
 			this.btnUp.LanguageID = "";
 			this.btnUp.Location = new System.Drawing.Point(743, 361);
 			this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnUp.MouseDownImage = global::POPs.ORDER.NResource.btnUp_click;
+			this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
 			this.btnUp.Name = "btnUp";
 			this.btnUp.Size = new System.Drawing.Size(58, 58);
 			this.btnUp.TabIndex = 478;
@@ -399,13 +399,13 @@ namespace POPs.ORDER
 			// btnPrint
 			// 
 			this.btnPrint.BackColor = System.Drawing.Color.Transparent;
-			this.btnPrint.BackgroundImage = global::POPs.ORDER.NResource.btnPrint_on;
+			this.btnPrint.BackgroundImage = global::POPs.NResource.btnPrint_on;
 			this.btnPrint.DisableForeColor = System.Drawing.Color.DimGray;
-			this.btnPrint.DisableImage = global::POPs.ORDER.NResource.btnPrint_off;
+			this.btnPrint.DisableImage = global::POPs.NResource.btnPrint_off;
 			this.btnPrint.LanguageID = "";
 			this.btnPrint.Location = new System.Drawing.Point(743, 77);
 			this.btnPrint.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnPrint.MouseDownImage = global::POPs.ORDER.NResource.btnPrint_click;
+			this.btnPrint.MouseDownImage = global::POPs.NResource.btnPrint_click;
 			this.btnPrint.Name = "btnPrint";
 			this.btnPrint.Size = new System.Drawing.Size(58, 58);
 			this.btnPrint.TabIndex = 477;
@@ -415,16 +415,16 @@ namespace POPs.ORDER
 			// btnUndo
 			// 
 			this.btnUndo.BackColor = System.Drawing.Color.Transparent;
-			this.btnUndo.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+			this.btnUndo.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnUndo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnUndo.DisableForeColor = System.Drawing.Color.White;
-			this.btnUndo.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+			this.btnUndo.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnUndo.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
 			this.btnUndo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
 			this.btnUndo.LanguageID = "5312";
 			this.btnUndo.Location = new System.Drawing.Point(257, 13);
 			this.btnUndo.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnUndo.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+			this.btnUndo.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnUndo.Name = "btnUndo";
 			this.btnUndo.Size = new System.Drawing.Size(116, 58);
 			this.btnUndo.TabIndex = 481;
@@ -435,16 +435,16 @@ namespace POPs.ORDER
 			// btnUnSelAll
 			// 
 			this.btnUnSelAll.BackColor = System.Drawing.Color.Transparent;
-			this.btnUnSelAll.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+			this.btnUnSelAll.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnUnSelAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnUnSelAll.DisableForeColor = System.Drawing.Color.White;
-			this.btnUnSelAll.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+			this.btnUnSelAll.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnUnSelAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
 			this.btnUnSelAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
 			this.btnUnSelAll.LanguageID = "5311";
 			this.btnUnSelAll.Location = new System.Drawing.Point(135, 13);
 			this.btnUnSelAll.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnUnSelAll.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+			this.btnUnSelAll.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnUnSelAll.Name = "btnUnSelAll";
 			this.btnUnSelAll.Size = new System.Drawing.Size(116, 58);
 			this.btnUnSelAll.TabIndex = 480;
@@ -455,16 +455,16 @@ namespace POPs.ORDER
 			// btnSelAll
 			// 
 			this.btnSelAll.BackColor = System.Drawing.Color.Transparent;
-			this.btnSelAll.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+			this.btnSelAll.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnSelAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnSelAll.DisableForeColor = System.Drawing.Color.White;
-			this.btnSelAll.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+			this.btnSelAll.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnSelAll.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
 			this.btnSelAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
 			this.btnSelAll.LanguageID = "2213";
 			this.btnSelAll.Location = new System.Drawing.Point(13, 13);
 			this.btnSelAll.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnSelAll.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+			this.btnSelAll.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnSelAll.Name = "btnSelAll";
 			this.btnSelAll.Size = new System.Drawing.Size(116, 58);
 			this.btnSelAll.TabIndex = 475;
@@ -573,11 +573,11 @@ namespace POPs.ORDER
 			this.btnRushOrder.BackColor = System.Drawing.Color.Transparent;
 			this.btnRushOrder.Checked = true;
 			this.btnRushOrder.CheckedBackgroundImage = null;
-			this.btnRushOrder.CheckedIcon = global::POPs.ORDER.NResource.ChkBtn_on;
+			this.btnRushOrder.CheckedIcon = global::POPs.NResource.ChkBtn_on;
 			this.btnRushOrder.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.btnRushOrder.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnRushOrder.ForeColor = System.Drawing.Color.Navy;
-			this.btnRushOrder.Icon = global::POPs.ORDER.NResource.ChkBtn_off;
+			this.btnRushOrder.Icon = global::POPs.NResource.ChkBtn_off;
 			this.btnRushOrder.LanguageID = "5482";
 			this.btnRushOrder.Location = new System.Drawing.Point(592, 43);
 			this.btnRushOrder.Name = "btnRushOrder";

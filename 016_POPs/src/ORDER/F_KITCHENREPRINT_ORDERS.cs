@@ -1,7 +1,7 @@
 namespace POPs.ORDER
 {
     using C1.Win.C1FlexGrid;
-    using HILLUS.Util;
+    using ZENMETOR.Util;
     using RENRAVEL.CustomControl.Buttons;
     using System;
     using System.Collections.Generic;
@@ -17,28 +17,28 @@ namespace POPs.ORDER
     /// has no data rows left, returning Abort on load, OK after printing, or Cancel from the close
     /// button.
     /// </summary>
-    public class F_KITCHENREPRINT_ORDERS : HILLUS.Util.POSForm
+    public class F_KITCHENREPRINT_ORDERS : ZENMETOR.Util.POSForm
     {
         private bool selectAll = false;
 
         private IContainer components;
-        private HILLUS.Util.POSGrid grdMenus;
-        private HILLUS.Util.POSLabel lbl_FTitle;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdMenus;
+        private ZENMETOR.Util.POSLabel lbl_FTitle;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBIconButton pbIconButton1;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnPrint;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-        private HILLUS.Util.POSPanel pnlCenterTop;
-        private HILLUS.Util.POSPanel posPanel3;
-        private HILLUS.Util.POSPanel posPanel2;
-        private HILLUS.Util.POSPanel posPanel1;
-        private HILLUS.Util.POSPanel posPanel4;
-        private HILLUS.Util.POSPanel posPanel5;
-        private HILLUS.Util.POSPanel posPanel6;
-        private HILLUS.Util.POSPanel posPanel7;
-        private HILLUS.Util.POSPanel posPanel8;
-        private HILLUS.Util.POSPanel posPanel9;
+        private ZENMETOR.Util.POSPanel pnlCenterTop;
+        private ZENMETOR.Util.POSPanel posPanel3;
+        private ZENMETOR.Util.POSPanel posPanel2;
+        private ZENMETOR.Util.POSPanel posPanel1;
+        private ZENMETOR.Util.POSPanel posPanel4;
+        private ZENMETOR.Util.POSPanel posPanel5;
+        private ZENMETOR.Util.POSPanel posPanel6;
+        private ZENMETOR.Util.POSPanel posPanel7;
+        private ZENMETOR.Util.POSPanel posPanel8;
+        private ZENMETOR.Util.POSPanel posPanel9;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnCancelAll;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnService;
         private System.Windows.Forms.Timer timer1;
@@ -284,19 +284,19 @@ namespace POPs.ORDER
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_KITCHENREPRINT_ORDERS));
-            this.grdMenus = new HILLUS.Util.POSGrid();
-            this.lbl_FTitle = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posPanel9 = new HILLUS.Util.POSPanel();
-            this.posPanel8 = new HILLUS.Util.POSPanel();
-            this.posPanel4 = new HILLUS.Util.POSPanel();
-            this.posPanel5 = new HILLUS.Util.POSPanel();
-            this.posPanel6 = new HILLUS.Util.POSPanel();
-            this.posPanel7 = new HILLUS.Util.POSPanel();
-            this.pnlCenterTop = new HILLUS.Util.POSPanel();
-            this.posPanel3 = new HILLUS.Util.POSPanel();
-            this.posPanel2 = new HILLUS.Util.POSPanel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
+            this.grdMenus = new ZENMETOR.Util.POSGrid();
+            this.lbl_FTitle = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.pbIconButton1 = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.btnPrint = new RENRAVEL.CustomControl.Buttons.PBBImgButton();

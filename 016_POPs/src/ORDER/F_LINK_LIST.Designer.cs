@@ -102,14 +102,14 @@ public partial class F_LINK_LIST
 		// btnDOWN3
 		// 
 		this.btnDOWN3.BackColor = System.Drawing.Color.Transparent;
-		this.btnDOWN3.BackgroundImage = global::NResource.btnDown_on_116x58;
+		this.btnDOWN3.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
 		this.btnDOWN3.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnDOWN3.DisableImage = global::NResource.btnDown_off_116x58;
+		this.btnDOWN3.DisableImage = global::POPs.NResource.btnDown_off_116x58;
 		this.btnDOWN3.LanguageID = "";
 		this.btnDOWN3.Location = new System.Drawing.Point(739, 622);
 		this.btnDOWN3.Margin = new System.Windows.Forms.Padding(0);
 		this.btnDOWN3.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnDOWN3.MouseDownImage = global::NResource.btnDown_click_116x58;
+		this.btnDOWN3.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
 		this.btnDOWN3.Name = "btnDOWN3";
 		this.btnDOWN3.Size = new System.Drawing.Size(116, 58);
 		this.btnDOWN3.TabIndex = 464;
@@ -119,14 +119,14 @@ public partial class F_LINK_LIST
 		// btnUP3
 		// 
 		this.btnUP3.BackColor = System.Drawing.Color.Transparent;
-		this.btnUP3.BackgroundImage = global::NResource.btnUp_on_116x58;
+		this.btnUP3.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
 		this.btnUP3.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnUP3.DisableImage = global::NResource.btnUp_off_116x58;
+		this.btnUP3.DisableImage = global::POPs.NResource.btnUp_off_116x58;
 		this.btnUP3.LanguageID = "";
 		this.btnUP3.Location = new System.Drawing.Point(575, 622);
 		this.btnUP3.Margin = new System.Windows.Forms.Padding(0);
 		this.btnUP3.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnUP3.MouseDownImage = global::NResource.btnUp_click_116x58;
+		this.btnUP3.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
 		this.btnUP3.Name = "btnUP3";
 		this.btnUP3.Size = new System.Drawing.Size(116, 58);
 		this.btnUP3.TabIndex = 463;
@@ -136,14 +136,14 @@ public partial class F_LINK_LIST
 		// btnDOWN2
 		// 
 		this.btnDOWN2.BackColor = System.Drawing.Color.Transparent;
-		this.btnDOWN2.BackgroundImage = global::NResource.btnDown_on_116x58;
+		this.btnDOWN2.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
 		this.btnDOWN2.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnDOWN2.DisableImage = global::NResource.btnDown_off_116x58;
+		this.btnDOWN2.DisableImage = global::POPs.NResource.btnDown_off_116x58;
 		this.btnDOWN2.LanguageID = "";
 		this.btnDOWN2.Location = new System.Drawing.Point(454, 622);
 		this.btnDOWN2.Margin = new System.Windows.Forms.Padding(0);
 		this.btnDOWN2.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnDOWN2.MouseDownImage = global::NResource.btnDown_click_116x58;
+		this.btnDOWN2.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
 		this.btnDOWN2.Name = "btnDOWN2";
 		this.btnDOWN2.Size = new System.Drawing.Size(116, 58);
 		this.btnDOWN2.TabIndex = 462;
@@ -153,14 +153,14 @@ public partial class F_LINK_LIST
 		// btnUP2
 		// 
 		this.btnUP2.BackColor = System.Drawing.Color.Transparent;
-		this.btnUP2.BackgroundImage = global::NResource.btnUp_on_116x58;
+		this.btnUP2.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
 		this.btnUP2.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnUP2.DisableImage = global::NResource.btnUp_off_116x58;
+		this.btnUP2.DisableImage = global::POPs.NResource.btnUp_off_116x58;
 		this.btnUP2.LanguageID = "";
 		this.btnUP2.Location = new System.Drawing.Point(289, 622);
 		this.btnUP2.Margin = new System.Windows.Forms.Padding(0);
 		this.btnUP2.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnUP2.MouseDownImage = global::NResource.btnUp_click_116x58;
+		this.btnUP2.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
 		this.btnUP2.Name = "btnUP2";
 		this.btnUP2.Size = new System.Drawing.Size(116, 58);
 		this.btnUP2.TabIndex = 461;
@@ -170,14 +170,14 @@ public partial class F_LINK_LIST
 		// btnDOWN1
 		// 
 		this.btnDOWN1.BackColor = System.Drawing.Color.Transparent;
-		this.btnDOWN1.BackgroundImage = global::NResource.btnDown_on_116x58;
+		this.btnDOWN1.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
 		this.btnDOWN1.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnDOWN1.DisableImage = global::NResource.btnDown_off_116x58;
+		this.btnDOWN1.DisableImage = global::POPs.NResource.btnDown_off_116x58;
 		this.btnDOWN1.LanguageID = "";
 		this.btnDOWN1.Location = new System.Drawing.Point(167, 622);
 		this.btnDOWN1.Margin = new System.Windows.Forms.Padding(0);
 		this.btnDOWN1.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnDOWN1.MouseDownImage = global::NResource.btnDown_click_116x58;
+		this.btnDOWN1.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
 		this.btnDOWN1.Name = "btnDOWN1";
 		this.btnDOWN1.Size = new System.Drawing.Size(116, 58);
 		this.btnDOWN1.TabIndex = 460;
@@ -187,14 +187,14 @@ public partial class F_LINK_LIST
 		// btnUP1
 		// 
 		this.btnUP1.BackColor = System.Drawing.Color.Transparent;
-		this.btnUP1.BackgroundImage = global::NResource.btnUp_on_116x58;
+		this.btnUP1.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
 		this.btnUP1.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnUP1.DisableImage = global::NResource.btnUp_off_116x58;
+		this.btnUP1.DisableImage = global::POPs.NResource.btnUp_off_116x58;
 		this.btnUP1.LanguageID = "";
 		this.btnUP1.Location = new System.Drawing.Point(2, 622);
 		this.btnUP1.Margin = new System.Windows.Forms.Padding(0);
 		this.btnUP1.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnUP1.MouseDownImage = global::NResource.btnUp_click_116x58;
+		this.btnUP1.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
 		this.btnUP1.Name = "btnUP1";
 		this.btnUP1.Size = new System.Drawing.Size(116, 58);
 		this.btnUP1.TabIndex = 459;
@@ -397,14 +397,14 @@ public partial class F_LINK_LIST
 		// btnNext
 		// 
 		this.btnNext.BackColor = System.Drawing.Color.Transparent;
-		this.btnNext.BackgroundImage = global::NResource.btnRight_on_116x58;
+		this.btnNext.BackgroundImage = global::POPs.NResource.btnRight_on_116x58;
 		this.btnNext.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnNext.DisableImage = global::NResource.btnRight_off_116x58;
+		this.btnNext.DisableImage = global::POPs.NResource.btnRight_off_116x58;
 		this.btnNext.LanguageID = "";
 		this.btnNext.Location = new System.Drawing.Point(880, 147);
 		this.btnNext.Margin = new System.Windows.Forms.Padding(0);
 		this.btnNext.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnNext.MouseDownImage = global::NResource.btnRight_click_116x58;
+		this.btnNext.MouseDownImage = global::POPs.NResource.btnRight_click_116x58;
 		this.btnNext.Name = "btnNext";
 		this.btnNext.Size = new System.Drawing.Size(116, 58);
 		this.btnNext.TabIndex = 20043;
@@ -414,14 +414,14 @@ public partial class F_LINK_LIST
 		// btnPrev
 		// 
 		this.btnPrev.BackColor = System.Drawing.Color.Transparent;
-		this.btnPrev.BackgroundImage = global::NResource.btnLeft_on_116x58;
+		this.btnPrev.BackgroundImage = global::POPs.NResource.btnLeft_on_116x58;
 		this.btnPrev.DisableForeColor = System.Drawing.Color.DimGray;
-		this.btnPrev.DisableImage = global::NResource.btnLeft_off_116x58;
+		this.btnPrev.DisableImage = global::POPs.NResource.btnLeft_off_116x58;
 		this.btnPrev.LanguageID = "";
 		this.btnPrev.Location = new System.Drawing.Point(880, 85);
 		this.btnPrev.Margin = new System.Windows.Forms.Padding(0);
 		this.btnPrev.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnPrev.MouseDownImage = global::NResource.btnLeft_click_116x58;
+		this.btnPrev.MouseDownImage = global::POPs.NResource.btnLeft_click_116x58;
 		this.btnPrev.Name = "btnPrev";
 		this.btnPrev.Size = new System.Drawing.Size(116, 58);
 		this.btnPrev.TabIndex = 20042;
@@ -432,16 +432,16 @@ public partial class F_LINK_LIST
 		// 
 		this.btnSave.Anchor = AnchorStyles.None;
 		this.btnSave.BackColor = System.Drawing.Color.Transparent;
-		this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+		this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 		this.btnSave.BackgroundImageLayout = ImageLayout.Stretch;
 		this.btnSave.DisableForeColor = System.Drawing.Color.White;
-		this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+		this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 		this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
 		this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
 		this.btnSave.LanguageID = "2299";
 		this.btnSave.Location = new System.Drawing.Point(880, 23);
 		this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-		this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+		this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 		this.btnSave.Name = "btnSave";
 		this.btnSave.Size = new System.Drawing.Size(116, 58);
 		this.btnSave.TabIndex = 20041;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using ZENMETOR.DB;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Repositories;

@@ -1,7 +1,4 @@
-using HILLUS.Util;
-using RENRAVEL.Main;
-using RENRAVEL.Models;
-using RENRAVEL.Util;
+using ZENMETOR.Util;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,7 +6,6 @@ using System.Windows.Forms;
 using static POPs.ETC.F_WHATS_NEW;
 using POPs.CustomCtrl;
 using System.Data.SqlClient;
-using RENRAVEL.Warehouse.Events;
 using System.Net.Mime;
 
 namespace POPs.ORDER
@@ -126,7 +122,7 @@ namespace POPs.ORDER
             this.btnRating = new POPs.CustomCtrl.MainSideButton();
             this.btnCert = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pbRoundControlPanel1.SuspendLayout();
             this.pnlRating.SuspendLayout();

@@ -1,17 +1,13 @@
 #define CustomDraw
 #define GroupByLNO
-using CommonLib;
-using CustomControl;
 using ZENMETOR.Util;
-using ZENMETOR.Util.CheckedButtons;
 using Models;
 using POPs.DINE;
-using POPs.DINE.F_DINE_FLVIEW_N;
+using static POPs.DINE.F_DINE_FLVIEW_N;
 using POPs.UTIL;
 using DorteRel.Common;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.CheckedButtons;
-using Program;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Containers;
 using ZENMETOR.Util;
 
 

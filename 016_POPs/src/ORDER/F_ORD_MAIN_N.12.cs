@@ -1,22 +1,15 @@
 using C1.Win.C1FlexGrid;
-using DatabaseHelper.Context;
-using DatabaseHelper.Model;
-using DatabaseHelper.Queries;
 using EInvoice.Models;
-using EInvoice.Models.POS;
 using ZENMETOR.Util;
-using Welnetec.Context;
 using Welnetec.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using POPs.CustomCtrl;
 using PrinoVio;
-using POPs.POS;
-using POPs.Report.SalesReport;
 using POPs.UTIL;
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Pipe;
 using DorteRel.Pipe.WebApps;
 using DorteRel.Repositories;
@@ -31,7 +24,6 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using XTransaction.Helpers;
 using static DorteRel.Common.CLS_COMMON;
 
 namespace POPs.ORDER

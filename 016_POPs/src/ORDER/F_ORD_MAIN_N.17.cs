@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1TouchToolKit;
 
 using POPs;
 using POPs.ORDER;
@@ -19,23 +18,13 @@ using ZENMETOR.Util;
 
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.MessageAPI;
-using DorteRel.Models;
 using DorteRel.Repositories;
 using DorteRel.Services;
-using DorteRel.LocalAPI;
-using POPs.Common.PGAutostart;
-using DorteRel.LocalAPI.Delivery;
 using System.Web;
-using POPs.Common;
-using DorteRel.Services.Delivery.Providers;
-using POPs.Settings;
-using POPs.DeliverySettings;
 using System.Data.SqlClient;
 
 using Models;
 using Models.Enum;
-using POPs.Common.Entity;
 using POPs.DELIVERY;
 using System.Text;
 

@@ -2,29 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using WEIGHTSCALES;
 using ZENMETOR.Util;
 using POPs.UTIL;
-using POPS.ORDER;
 using System.Drawing;
-using POPs.CRM;
-using DorteRel.DAL;
 using DorteRel.Helper;
-using DorteRel.Model;
 using DorteRel.Services;
 using System.Linq;
 using DorteRel;
 using System.Collections.Concurrent;
 using System.Net.Http;
-using DorteRel.PaymentGateway;
-using DorteRel.DTO;
 using static POPs.ORDER.F_ORD_SIZE;
 using static POPs.ORDER.WeightScannedSettings;
 using System.Media;
-using System.Threading.Tasks.Schedulers;
-using POPs.ONLINE.Models;
-using POPsMiddleEast;
-using Models.VM;
 
 namespace POPs.ORDER
 {

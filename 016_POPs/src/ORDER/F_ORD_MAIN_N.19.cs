@@ -5,27 +5,16 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using DatabaseHelper.Provider;
 using GoogleDriveAPI;
 using ZENMETOR.Util;
 using Microsoft.Win32;
 using Models;
 using Models.CSharp;
-using Models.DataModel;
 using Models.Enum;
 using DorteRel.Helper;
-using POPsRestaurant.DataLayer;
-using POPsRestaurant.DataLayer.Setup.MenuCategory;
-using POPsRestaurant.DataLayer.Tables.BAS_D;
-using POPsRestaurant.DataLayer.Tables.BAS_H;
-using POPsRestaurant.DataLayer.Tables.PD1;
-using POPsRestaurant.DataLayer.Tables.POP;
-using POPsRestaurant.DataLayer.Tables.POP_PBD;
 using POPs.UTIL;
-using Models.OrderClasses;
 using GeneralCertify;
 using DorteRel.Common;
-using DorteRel.Models;
 
 namespace POPs.ORDER
 {

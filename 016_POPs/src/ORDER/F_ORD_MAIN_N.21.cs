@@ -4,23 +4,13 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
 using POPs;
-using POPs.LIB.GEN;
 using POPs.CustomCtrl;
-using POPs.ORDER.PROMO;
-using RENRAVEL.BaseUtils;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.Models;
-using RENRAVEL.Saver;
-using RENRAVEL.Utils.EGeneratorOrders;
-using RENRAVEL.Utils.EInvoiceLog;
-using POSLink;
 using PrintXP;
 using Newtonsoft.Json;
 using System.Management;
 using System.Security.Policy;
 using System.Web;
-using WMPLib;
-using static POPs.ORDER.OrderWipe;
 using GeneralCertify;
 
 namespace POPs.ORDER

@@ -1,4 +1,3 @@
-using BaseUtils;
 using DatabaseHelper;
 using DorteRel.Helper;
 using DorteRel.Repositories;

@@ -5,14 +5,12 @@ using DorteRel.Common;
 using DorteRel.Repositories;
 using System;
 using System.Collections.Generic;
-using ZENMETOR.Classes;
 using ZENMETOR.Util;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DorteRel.Helper;
-using DorteRel.Model;
 
 #endregion
 

@@ -214,9 +214,9 @@ namespace POPs.ORDER
             // chkMenuGroup0
             // 
             this.chkMenuGroup0.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup0.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup0.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup0.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup0.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup0.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup0.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup0.LanguageID = "";
@@ -233,9 +233,9 @@ namespace POPs.ORDER
             // chkMenuGroup1
             // 
             this.chkMenuGroup1.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup1.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup1.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup1.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup1.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup1.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup1.LanguageID = "";
@@ -252,9 +252,9 @@ namespace POPs.ORDER
             // chkMenuGroup2
             // 
             this.chkMenuGroup2.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup2.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup2.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup2.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup2.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup2.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup2.LanguageID = "";
@@ -271,9 +271,9 @@ namespace POPs.ORDER
             // chkMenuGroup3
             // 
             this.chkMenuGroup3.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup3.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup3.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup3.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup3.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup3.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup3.LanguageID = "";
@@ -290,9 +290,9 @@ namespace POPs.ORDER
             // chkMenuGroup4
             // 
             this.chkMenuGroup4.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup4.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup4.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup4.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup4.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup4.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup4.LanguageID = "";
@@ -309,9 +309,9 @@ namespace POPs.ORDER
             // chkMenuGroup5
             // 
             this.chkMenuGroup5.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup5.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup5.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup5.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup5.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup5.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup5.LanguageID = "";
@@ -328,9 +328,9 @@ namespace POPs.ORDER
             // chkMenuGroup6
             // 
             this.chkMenuGroup6.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup6.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup6.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup6.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup6.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup6.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup6.LanguageID = "";
@@ -347,9 +347,9 @@ namespace POPs.ORDER
             // chkMenuGroup7
             // 
             this.chkMenuGroup7.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup7.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup7.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup7.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup7.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup7.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup7.LanguageID = "";
@@ -366,9 +366,9 @@ namespace POPs.ORDER
             // chkMenuGroup8
             // 
             this.chkMenuGroup8.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup8.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup8.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup8.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup8.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup8.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup8.LanguageID = "";
@@ -385,9 +385,9 @@ namespace POPs.ORDER
             // chkMenuGroup9
             // 
             this.chkMenuGroup9.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup9.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup9.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup9.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup9.CheckedImage = global::POPs.ORDER.OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup9.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup9.LanguageID = "";
@@ -450,14 +450,14 @@ namespace POPs.ORDER
             // btnFunctionUp
             // 
             this.btnFunctionUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnFunctionUp.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_right01_off;
+            this.btnFunctionUp.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_right01_off;
             this.btnFunctionUp.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnFunctionUp.DisableImage = null;
             this.btnFunctionUp.LanguageID = "";
             this.btnFunctionUp.Location = new System.Drawing.Point(945, 685);
             this.btnFunctionUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnFunctionUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFunctionUp.MouseDownImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_right01_on;
+            this.btnFunctionUp.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_right01_on;
             this.btnFunctionUp.Name = "btnFunctionUp";
             this.btnFunctionUp.Size = new System.Drawing.Size(66, 82);
             this.btnFunctionUp.TabIndex = 97;
@@ -467,14 +467,14 @@ namespace POPs.ORDER
             // btnFunctionDown
             // 
             this.btnFunctionDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnFunctionDown.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_left01_off;
+            this.btnFunctionDown.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_left01_off;
             this.btnFunctionDown.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnFunctionDown.DisableImage = null;
             this.btnFunctionDown.LanguageID = "";
             this.btnFunctionDown.Location = new System.Drawing.Point(11, 685);
             this.btnFunctionDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnFunctionDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFunctionDown.MouseDownImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_left01_on;
+            this.btnFunctionDown.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_left01_on;
             this.btnFunctionDown.Name = "btnFunctionDown";
             this.btnFunctionDown.Size = new System.Drawing.Size(65, 82);
             this.btnFunctionDown.TabIndex = 96;
@@ -548,10 +548,10 @@ namespace POPs.ORDER
             this.btnQuickServe.DisableIconImage = null;
             this.btnQuickServe.DownBackgroundImage = null;
             this.btnQuickServe.DownForeColor = System.Drawing.Color.White;
-            this.btnQuickServe.DownIconImage = global::POPs.ORDER.IconResource._04_table_icon_booth_small_on;
+            this.btnQuickServe.DownIconImage = global::POPs.IconResource._04_table_icon_booth_small_on;
             this.btnQuickServe.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.btnQuickServe.ForeColor = System.Drawing.Color.White;
-            this.btnQuickServe.IconImage = global::POPs.ORDER.IconResource._04_table_icon_booth_small_on;
+            this.btnQuickServe.IconImage = global::POPs.IconResource._04_table_icon_booth_small_on;
             this.btnQuickServe.LanguageID = "";
             this.btnQuickServe.Location = new System.Drawing.Point(492, -2);
             this.btnQuickServe.Margin_IconText = ((ushort)(4));
@@ -582,10 +582,10 @@ namespace POPs.ORDER
             this.btnOrderList.DisableIconImage = null;
             this.btnOrderList.DownBackgroundImage = null;
             this.btnOrderList.DownForeColor = System.Drawing.Color.White;
-            this.btnOrderList.DownIconImage = global::POPs.ORDER.IconResource.BL103_small_on;
+            this.btnOrderList.DownIconImage = global::POPs.IconResource.BL103_small_on;
             this.btnOrderList.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnOrderList.ForeColor = System.Drawing.Color.White;
-            this.btnOrderList.IconImage = global::POPs.ORDER.IconResource.BL103_small_on;
+            this.btnOrderList.IconImage = global::POPs.IconResource.BL103_small_on;
             this.btnOrderList.LanguageID = "6018";
             this.btnOrderList.Location = new System.Drawing.Point(656, -1);
             this.btnOrderList.Margin_IconText = ((ushort)(4));
@@ -617,10 +617,10 @@ namespace POPs.ORDER
             this.btnSettings.DisableIconImage = null;
             this.btnSettings.DownBackgroundImage = null;
             this.btnSettings.DownForeColor = System.Drawing.Color.White;
-            this.btnSettings.DownIconImage = global::POPs.ORDER.IconResource.settings;
+            this.btnSettings.DownIconImage = global::POPs.IconResource.settings;
             this.btnSettings.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.btnSettings.ForeColor = System.Drawing.Color.White;
-            this.btnSettings.IconImage = global::POPs.ORDER.IconResource.settings;
+            this.btnSettings.IconImage = global::POPs.IconResource.settings;
             this.btnSettings.LanguageID = "1089";
             this.btnSettings.Location = new System.Drawing.Point(491, -2);
             this.btnSettings.Margin_IconText = ((ushort)(4));
@@ -663,10 +663,10 @@ namespace POPs.ORDER
             this.btnCashierInOut.DisableIconImage = null;
             this.btnCashierInOut.DownBackgroundImage = null;
             this.btnCashierInOut.DownForeColor = System.Drawing.Color.White;
-            this.btnCashierInOut.DownIconImage = global::POPs.ORDER.IconResource.CashierInDown;
+            this.btnCashierInOut.DownIconImage = global::POPs.IconResource.CashierInDown;
             this.btnCashierInOut.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.btnCashierInOut.ForeColor = System.Drawing.Color.White;
-            this.btnCashierInOut.IconImage = global::POPs.ORDER.IconResource.CashierIn;
+            this.btnCashierInOut.IconImage = global::POPs.IconResource.CashierIn;
             this.btnCashierInOut.LanguageID = "1347";
             this.btnCashierInOut.Location = new System.Drawing.Point(-8, 2);
             this.btnCashierInOut.Margin_IconText = ((ushort)(4));
@@ -698,10 +698,10 @@ namespace POPs.ORDER
             this.safeModeButton.DisableIconImage = null;
             this.safeModeButton.DownBackgroundImage = null;
             this.safeModeButton.DownForeColor = System.Drawing.Color.White;
-            this.safeModeButton.DownIconImage = global::POPs.ORDER.IconResource.seriveProivder2;
+            this.safeModeButton.DownIconImage = global::POPs.IconResource.seriveProivder2;
             this.safeModeButton.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.safeModeButton.ForeColor = System.Drawing.Color.White;
-            this.safeModeButton.IconImage = global::POPs.ORDER.IconResource._lock;
+            this.safeModeButton.IconImage = global::POPs.IconResource._lock;
             this.safeModeButton.LanguageID = "5132";
             this.safeModeButton.Location = new System.Drawing.Point(83, -2);
             this.safeModeButton.Margin_IconText = ((ushort)(1));
@@ -733,10 +733,10 @@ namespace POPs.ORDER
             this.btnServiceProvider.DisableIconImage = null;
             this.btnServiceProvider.DownBackgroundImage = null;
             this.btnServiceProvider.DownForeColor = System.Drawing.Color.White;
-            this.btnServiceProvider.DownIconImage = global::POPs.ORDER.IconResource.seriveProivder2;
+            this.btnServiceProvider.DownIconImage = global::POPs.IconResource.seriveProivder2;
             this.btnServiceProvider.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.btnServiceProvider.ForeColor = System.Drawing.Color.White;
-            this.btnServiceProvider.IconImage = global::POPs.ORDER.IconResource.seriveProivder2;
+            this.btnServiceProvider.IconImage = global::POPs.IconResource.seriveProivder2;
             this.btnServiceProvider.LanguageID = "6099";
             this.btnServiceProvider.Location = new System.Drawing.Point(-8, 2);
             this.btnServiceProvider.Margin_IconText = ((ushort)(4));
@@ -806,10 +806,10 @@ namespace POPs.ORDER
             this.chkKitchen.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("chkKitchen.BackgroundImage")));
             this.chkKitchen.Checked = true;
             this.chkKitchen.CheckedBackgroundImage = ((System.Drawing.Image)(resources.GetObject("chkKitchen.CheckedBackgroundImage")));
-            this.chkKitchen.CheckedIcon = global::POPs.ORDER.IconResource._04_table_icon_PRINT_small_on;
+            this.chkKitchen.CheckedIcon = global::POPs.IconResource._04_table_icon_PRINT_small_on;
             this.chkKitchen.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkKitchen.DisableImage = null;
-            this.chkKitchen.Icon = global::POPs.ORDER.IconResource._04_table_icon_PRINT_small_die;
+            this.chkKitchen.Icon = global::POPs.IconResource._04_table_icon_PRINT_small_die;
             this.chkKitchen.LanguageID = "";
             this.chkKitchen.Location = new System.Drawing.Point(915, 0);
             this.chkKitchen.Margin = new System.Windows.Forms.Padding(0);
@@ -867,13 +867,13 @@ namespace POPs.ORDER
             this.btnKitchenMemo.CenterIconY = 4;
             this.btnKitchenMemo.DisableBackgroundImage = null;
             this.btnKitchenMemo.DisableForeColor = System.Drawing.Color.Red;
-            this.btnKitchenMemo.DisableIconImage = global::POPs.ORDER.IconResource._00_common_icon_kitchenmemo_die;
+            this.btnKitchenMemo.DisableIconImage = global::POPs.IconResource._00_common_icon_kitchenmemo_die;
             this.btnKitchenMemo.DownBackgroundImage = null;
             this.btnKitchenMemo.DownForeColor = System.Drawing.Color.White;
-            this.btnKitchenMemo.DownIconImage = global::POPs.ORDER.IconResource._00_common_icon_kitchenmemo;
+            this.btnKitchenMemo.DownIconImage = global::POPs.IconResource._00_common_icon_kitchenmemo;
             this.btnKitchenMemo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnKitchenMemo.ForeColor = System.Drawing.Color.White;
-            this.btnKitchenMemo.IconImage = global::POPs.ORDER.IconResource._00_common_icon_kitchenmemo;
+            this.btnKitchenMemo.IconImage = global::POPs.IconResource._00_common_icon_kitchenmemo;
             this.btnKitchenMemo.LanguageID = "";
             this.btnKitchenMemo.Location = new System.Drawing.Point(597, -1);
             this.btnKitchenMemo.Margin_IconText = ((ushort)(5));
@@ -1034,13 +1034,13 @@ namespace POPs.ORDER
             this.btnServer.CenterIconY = 5;
             this.btnServer.DisableBackgroundImage = null;
             this.btnServer.DisableForeColor = System.Drawing.Color.Red;
-            this.btnServer.DisableIconImage = global::POPs.ORDER.IconResource._00_common_icon_Sophie_die;
+            this.btnServer.DisableIconImage = global::POPs.IconResource._00_common_icon_Sophie_die;
             this.btnServer.DownBackgroundImage = null;
             this.btnServer.DownForeColor = System.Drawing.Color.White;
-            this.btnServer.DownIconImage = global::POPs.ORDER.IconResource._00_common_icon_Sophie;
+            this.btnServer.DownIconImage = global::POPs.IconResource._00_common_icon_Sophie;
             this.btnServer.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.btnServer.ForeColor = System.Drawing.Color.White;
-            this.btnServer.IconImage = global::POPs.ORDER.IconResource._00_common_icon_Sophie;
+            this.btnServer.IconImage = global::POPs.IconResource._00_common_icon_Sophie;
             this.btnServer.LanguageID = "5255";
             this.btnServer.Location = new System.Drawing.Point(652, -1);
             this.btnServer.Margin_IconText = ((ushort)(4));
@@ -1068,13 +1068,13 @@ namespace POPs.ORDER
             this.btnGuest.CenterIconY = 6;
             this.btnGuest.DisableBackgroundImage = null;
             this.btnGuest.DisableForeColor = System.Drawing.Color.Red;
-            this.btnGuest.DisableIconImage = global::POPs.ORDER.IconResource._00_common_icon_guest_die;
+            this.btnGuest.DisableIconImage = global::POPs.IconResource._00_common_icon_guest_die;
             this.btnGuest.DownBackgroundImage = null;
             this.btnGuest.DownForeColor = System.Drawing.Color.White;
-            this.btnGuest.DownIconImage = global::POPs.ORDER.IconResource._00_common_icon_guest;
+            this.btnGuest.DownIconImage = global::POPs.IconResource._00_common_icon_guest;
             this.btnGuest.Font = new System.Drawing.Font("Tahoma", 7.25F, System.Drawing.FontStyle.Bold);
             this.btnGuest.ForeColor = System.Drawing.Color.White;
-            this.btnGuest.IconImage = global::POPs.ORDER.IconResource._00_common_icon_guest;
+            this.btnGuest.IconImage = global::POPs.IconResource._00_common_icon_guest;
             this.btnGuest.LanguageID = "";
             this.btnGuest.Location = new System.Drawing.Point(762, -2);
             this.btnGuest.Margin_IconText = ((ushort)(0));
@@ -1157,16 +1157,16 @@ namespace POPs.ORDER
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(142, 449);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(135, 31);
             this.btnDown.TabIndex = 96;
@@ -1177,16 +1177,16 @@ namespace POPs.ORDER
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPs.ORDER.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(4, 449);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(135, 31);
             this.btnUp.TabIndex = 95;
@@ -1263,7 +1263,7 @@ namespace POPs.ORDER
             // pbImgCheckedButton2
             // 
             this.pbImgCheckedButton2.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgCheckedButton2.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_03_off;
+            this.pbImgCheckedButton2.BackgroundImage = global::POPs.OrderResource._05_order_btn_03_off;
             this.pbImgCheckedButton2.Checked = false;
             this.pbImgCheckedButton2.CheckedForeColor = System.Drawing.Color.White;
             this.pbImgCheckedButton2.CheckedImage = ((System.Drawing.Image)(resources.GetObject("pbImgCheckedButton2.CheckedImage")));
@@ -1980,13 +1980,13 @@ namespace POPs.ORDER
             // btnClearCustomer
             // 
             this.btnClearCustomer.BackColor = System.Drawing.Color.Transparent;
-            this.btnClearCustomer.BackgroundImage = global::POPs.ORDER.OrderResource.customer_clear_off;
+            this.btnClearCustomer.BackgroundImage = global::POPs.OrderResource.customer_clear_off;
             this.btnClearCustomer.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnClearCustomer.DisableImage = null;
             this.btnClearCustomer.LanguageID = "";
             this.btnClearCustomer.Location = new System.Drawing.Point(141, 6);
             this.btnClearCustomer.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClearCustomer.MouseDownImage = global::POPs.ORDER.OrderResource.customer_clear_on;
+            this.btnClearCustomer.MouseDownImage = global::POPs.OrderResource.customer_clear_on;
             this.btnClearCustomer.Name = "btnClearCustomer";
             this.btnClearCustomer.Size = new System.Drawing.Size(68, 71);
             this.btnClearCustomer.TabIndex = 2;
@@ -1996,13 +1996,13 @@ namespace POPs.ORDER
             // btnRecentOrder
             // 
             this.btnRecentOrder.BackColor = System.Drawing.Color.Transparent;
-            this.btnRecentOrder.BackgroundImage = global::POPs.ORDER.OrderResource.customer_history_off;
+            this.btnRecentOrder.BackgroundImage = global::POPs.OrderResource.customer_history_off;
             this.btnRecentOrder.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnRecentOrder.DisableImage = null;
             this.btnRecentOrder.LanguageID = "";
             this.btnRecentOrder.Location = new System.Drawing.Point(72, 6);
             this.btnRecentOrder.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRecentOrder.MouseDownImage = global::POPs.ORDER.OrderResource.customer_history_on;
+            this.btnRecentOrder.MouseDownImage = global::POPs.OrderResource.customer_history_on;
             this.btnRecentOrder.Name = "btnRecentOrder";
             this.btnRecentOrder.Size = new System.Drawing.Size(68, 71);
             this.btnRecentOrder.TabIndex = 1;
@@ -2012,7 +2012,7 @@ namespace POPs.ORDER
             // btnSelectCustomer
             // 
             this.btnSelectCustomer.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelectCustomer.BackgroundImage = global::POPs.ORDER.OrderResource.customer_select_off;
+            this.btnSelectCustomer.BackgroundImage = global::POPs.OrderResource.customer_select_off;
             this.btnSelectCustomer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnSelectCustomer.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnSelectCustomer.DisableImage = null;
@@ -2021,7 +2021,7 @@ namespace POPs.ORDER
             this.btnSelectCustomer.LanguageID = "";
             this.btnSelectCustomer.Location = new System.Drawing.Point(3, 6);
             this.btnSelectCustomer.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelectCustomer.MouseDownImage = global::POPs.ORDER.OrderResource.customer_select_on;
+            this.btnSelectCustomer.MouseDownImage = global::POPs.OrderResource.customer_select_on;
             this.btnSelectCustomer.Name = "btnSelectCustomer";
             this.btnSelectCustomer.Size = new System.Drawing.Size(68, 71);
             this.btnSelectCustomer.TabIndex = 0;
@@ -2031,14 +2031,14 @@ namespace POPs.ORDER
             // btnSubGroupPrev
             // 
             this.btnSubGroupPrev.BackColor = System.Drawing.Color.Transparent;
-            this.btnSubGroupPrev.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_top01_off2;
+            this.btnSubGroupPrev.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_top01_off2;
             this.btnSubGroupPrev.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnSubGroupPrev.DisableImage = null;
             this.btnSubGroupPrev.LanguageID = "";
             this.btnSubGroupPrev.Location = new System.Drawing.Point(0, 0);
             this.btnSubGroupPrev.Margin = new System.Windows.Forms.Padding(0);
             this.btnSubGroupPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSubGroupPrev.MouseDownImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_top01_on2;
+            this.btnSubGroupPrev.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_top01_on2;
             this.btnSubGroupPrev.Name = "btnSubGroupPrev";
             this.btnSubGroupPrev.Size = new System.Drawing.Size(159, 51);
             this.btnSubGroupPrev.TabIndex = 204;
@@ -2083,9 +2083,9 @@ namespace POPs.ORDER
             // chkSubGroup0
             // 
             this.chkSubGroup0.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup0.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup0.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup0.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup0.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup0.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup0.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup0.LanguageID = "";
@@ -2101,9 +2101,9 @@ namespace POPs.ORDER
             // chkSubGroup1
             // 
             this.chkSubGroup1.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup1.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup1.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup1.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup1.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup1.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup1.LanguageID = "";
@@ -2119,9 +2119,9 @@ namespace POPs.ORDER
             // chkSubGroup2
             // 
             this.chkSubGroup2.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup2.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup2.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup2.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup2.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup2.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup2.LanguageID = "";
@@ -2137,9 +2137,9 @@ namespace POPs.ORDER
             // chkSubGroup3
             // 
             this.chkSubGroup3.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup3.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup3.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup3.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup3.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup3.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup3.LanguageID = "";
@@ -2155,9 +2155,9 @@ namespace POPs.ORDER
             // chkSubGroup4
             // 
             this.chkSubGroup4.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup4.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup4.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup4.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup4.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup4.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup4.LanguageID = "";
@@ -2173,9 +2173,9 @@ namespace POPs.ORDER
             // chkSubGroup5
             // 
             this.chkSubGroup5.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup5.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup5.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup5.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup5.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup5.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup5.LanguageID = "";
@@ -2191,9 +2191,9 @@ namespace POPs.ORDER
             // chkSubGroup6
             // 
             this.chkSubGroup6.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup6.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup6.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup6.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup6.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup6.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup6.LanguageID = "";
@@ -2209,9 +2209,9 @@ namespace POPs.ORDER
             // chkSubGroup7
             // 
             this.chkSubGroup7.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup7.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup7.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup7.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup7.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup7.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup7.LanguageID = "";
@@ -2227,9 +2227,9 @@ namespace POPs.ORDER
             // chkSubGroup8
             // 
             this.chkSubGroup8.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup8.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup8.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup8.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup8.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup8.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup8.LanguageID = "";
@@ -2245,9 +2245,9 @@ namespace POPs.ORDER
             // chkSubGroup9
             // 
             this.chkSubGroup9.BackColor = System.Drawing.Color.Transparent;
-            this.chkSubGroup9.BackgroundImage = global::POPs.ORDER.OrderResource.SubCategoryBackgroundImage;
+            this.chkSubGroup9.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.chkSubGroup9.CheckedForeColor = System.Drawing.Color.White;
-            this.chkSubGroup9.CheckedImage = global::POPs.ORDER.OrderResource.SubCategoryCheckedImage;
+            this.chkSubGroup9.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.chkSubGroup9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubGroup9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkSubGroup9.LanguageID = "";
@@ -2263,14 +2263,14 @@ namespace POPs.ORDER
             // btnSubGroupNext
             // 
             this.btnSubGroupNext.BackColor = System.Drawing.Color.Transparent;
-            this.btnSubGroupNext.BackgroundImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_down01_off2;
+            this.btnSubGroupNext.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_down01_off2;
             this.btnSubGroupNext.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnSubGroupNext.DisableImage = null;
             this.btnSubGroupNext.LanguageID = "";
             this.btnSubGroupNext.Location = new System.Drawing.Point(-5, 585);
             this.btnSubGroupNext.Margin = new System.Windows.Forms.Padding(0);
             this.btnSubGroupNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSubGroupNext.MouseDownImage = global::POPs.ORDER.OrderResource._05_order_btn_scroll_down01_on2;
+            this.btnSubGroupNext.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_down01_on2;
             this.btnSubGroupNext.Name = "btnSubGroupNext";
             this.btnSubGroupNext.Size = new System.Drawing.Size(159, 58);
             this.btnSubGroupNext.TabIndex = 206;

@@ -159,10 +159,10 @@ namespace POPs.ORDER
             // btnADDTYPE20
             // 
             this.btnADDTYPE20.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE20.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE20.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE20.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE20.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE20.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE20.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE20.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE20.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE20.LanguageID = "";
@@ -179,10 +179,10 @@ namespace POPs.ORDER
             // btnADDTYPE19
             // 
             this.btnADDTYPE19.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE19.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE19.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE19.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE19.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE19.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE19.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE19.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE19.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE19.LanguageID = "";
@@ -199,10 +199,10 @@ namespace POPs.ORDER
             // btnADDTYPE18
             // 
             this.btnADDTYPE18.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE18.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE18.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE18.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE18.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE18.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE18.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE18.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE18.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE18.LanguageID = "";
@@ -219,10 +219,10 @@ namespace POPs.ORDER
             // btnADDTYPE17
             // 
             this.btnADDTYPE17.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE17.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE17.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE17.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE17.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE17.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE17.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE17.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE17.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE17.LanguageID = "";
@@ -239,10 +239,10 @@ namespace POPs.ORDER
             // btnADDTYPE16
             // 
             this.btnADDTYPE16.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE16.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE16.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE16.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE16.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE16.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE16.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE16.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE16.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE16.LanguageID = "";
@@ -259,10 +259,10 @@ namespace POPs.ORDER
             // btnADDTYPE15
             // 
             this.btnADDTYPE15.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE15.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE15.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE15.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE15.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE15.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE15.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE15.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE15.LanguageID = "";
@@ -279,10 +279,10 @@ namespace POPs.ORDER
             // btnADDTYPE14
             // 
             this.btnADDTYPE14.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE14.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE14.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE14.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE14.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE14.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE14.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE14.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE14.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE14.LanguageID = "";
@@ -299,10 +299,10 @@ namespace POPs.ORDER
             // btnADDTYPE13
             // 
             this.btnADDTYPE13.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE13.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE13.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE13.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE13.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE13.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE13.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE13.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE13.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE13.LanguageID = "";
@@ -319,10 +319,10 @@ namespace POPs.ORDER
             // btnADDTYPE12
             // 
             this.btnADDTYPE12.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE12.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE12.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE12.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE12.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE12.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE12.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE12.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE12.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE12.LanguageID = "";
@@ -339,10 +339,10 @@ namespace POPs.ORDER
             // btnADDTYPE11
             // 
             this.btnADDTYPE11.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE11.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE11.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE11.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE11.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE11.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE11.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE11.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE11.LanguageID = "";
@@ -359,10 +359,10 @@ namespace POPs.ORDER
             // btnADDTYPE10
             // 
             this.btnADDTYPE10.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE10.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE10.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE10.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE10.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE10.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE10.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE10.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE10.LanguageID = "";
@@ -379,10 +379,10 @@ namespace POPs.ORDER
             // btnADDTYPE9
             // 
             this.btnADDTYPE9.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE9.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE9.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE9.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE9.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE9.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE9.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE9.LanguageID = "";
@@ -399,10 +399,10 @@ namespace POPs.ORDER
             // btnADDTYPE8
             // 
             this.btnADDTYPE8.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE8.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE8.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE8.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE8.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE8.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE8.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE8.LanguageID = "";
@@ -419,10 +419,10 @@ namespace POPs.ORDER
             // btnADDTYPE7
             // 
             this.btnADDTYPE7.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE7.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE7.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE7.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE7.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE7.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE7.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE7.LanguageID = "";
@@ -439,10 +439,10 @@ namespace POPs.ORDER
             // btnADDTYPE6
             // 
             this.btnADDTYPE6.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE6.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE6.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE6.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE6.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE6.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE6.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE6.LanguageID = "";
@@ -459,10 +459,10 @@ namespace POPs.ORDER
             // btnADDTYPE5
             // 
             this.btnADDTYPE5.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE5.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE5.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE5.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE5.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE5.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE5.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE5.LanguageID = "";
@@ -479,10 +479,10 @@ namespace POPs.ORDER
             // btnADDTYPE4
             // 
             this.btnADDTYPE4.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE4.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE4.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE4.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE4.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE4.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE4.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE4.LanguageID = "";
@@ -499,10 +499,10 @@ namespace POPs.ORDER
             // btnADDTYPE3
             // 
             this.btnADDTYPE3.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE3.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE3.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE3.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE3.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE3.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE3.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE3.LanguageID = "";
@@ -519,10 +519,10 @@ namespace POPs.ORDER
             // btnADDTYPE2
             // 
             this.btnADDTYPE2.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE2.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE2.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE2.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE2.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE2.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE2.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE2.LanguageID = "";
@@ -539,10 +539,10 @@ namespace POPs.ORDER
             // btnADDTYPE1
             // 
             this.btnADDTYPE1.BackColor = System.Drawing.Color.Transparent;
-            this.btnADDTYPE1.BackgroundImage = global::POPs.ORDER.NResource._1btnON_116x58;
+            this.btnADDTYPE1.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnADDTYPE1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnADDTYPE1.CheckedForeColor = System.Drawing.Color.White;
-            this.btnADDTYPE1.CheckedImage = global::POPs.ORDER.NResource._1btnCLICK_116x58;
+            this.btnADDTYPE1.CheckedImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnADDTYPE1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnADDTYPE1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(73)))), ((int)(((byte)(73)))));
             this.btnADDTYPE1.LanguageID = "";
@@ -559,13 +559,13 @@ namespace POPs.ORDER
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.ORDER.NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPs.ORDER.NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(600, 181);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.ORDER.NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 58);
             this.btnDown.TabIndex = 410;
@@ -575,13 +575,13 @@ namespace POPs.ORDER
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.ORDER.NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPs.ORDER.NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(600, 121);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.ORDER.NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 58);
             this.btnUp.TabIndex = 409;

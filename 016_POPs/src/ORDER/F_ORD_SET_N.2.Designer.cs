@@ -171,16 +171,16 @@ namespace POPs.ORDER
             // btnDeleteComboMenu
             // 
             this.btnDeleteComboMenu.BackColor = System.Drawing.Color.Transparent;
-            this.btnDeleteComboMenu.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnDeleteComboMenu.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnDeleteComboMenu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDeleteComboMenu.DisableForeColor = System.Drawing.Color.White;
-            this.btnDeleteComboMenu.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnDeleteComboMenu.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnDeleteComboMenu.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnDeleteComboMenu.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDeleteComboMenu.LanguageID = "";
             this.btnDeleteComboMenu.Location = new System.Drawing.Point(3, 3);
             this.btnDeleteComboMenu.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDeleteComboMenu.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnDeleteComboMenu.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnDeleteComboMenu.Name = "btnDeleteComboMenu";
             this.btnDeleteComboMenu.Size = new System.Drawing.Size(140, 58);
             this.btnDeleteComboMenu.TabIndex = 223;
@@ -191,16 +191,16 @@ namespace POPs.ORDER
             // btnSearch
             // 
             this.btnSearch.BackColor = System.Drawing.Color.Transparent;
-            this.btnSearch.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnSearch.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSearch.DisableForeColor = System.Drawing.Color.White;
-            this.btnSearch.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnSearch.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSearch.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSearch.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSearch.LanguageID = "5360";
             this.btnSearch.Location = new System.Drawing.Point(3, 65);
             this.btnSearch.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSearch.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnSearch.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(141, 58);
             this.btnSearch.TabIndex = 221;
@@ -212,16 +212,16 @@ namespace POPs.ORDER
             // btnFinish
             // 
             this.btnFinish.BackColor = System.Drawing.Color.Transparent;
-            this.btnFinish.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnFinish.DisableForeColor = System.Drawing.Color.White;
-            this.btnFinish.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnFinish.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnFinish.LanguageID = "";
             this.btnFinish.Location = new System.Drawing.Point(151, 65);
             this.btnFinish.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFinish.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(140, 58);
             this.btnFinish.TabIndex = 220;
@@ -232,16 +232,16 @@ namespace POPs.ORDER
             // btnPriceChange
             // 
             this.btnPriceChange.BackColor = System.Drawing.Color.Transparent;
-            this.btnPriceChange.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnPriceChange.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceChange.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPriceChange.DisableForeColor = System.Drawing.Color.White;
-            this.btnPriceChange.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnPriceChange.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceChange.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPriceChange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPriceChange.LanguageID = "";
             this.btnPriceChange.Location = new System.Drawing.Point(150, 3);
             this.btnPriceChange.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPriceChange.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnPriceChange.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceChange.Name = "btnPriceChange";
             this.btnPriceChange.Size = new System.Drawing.Size(141, 58);
             this.btnPriceChange.TabIndex = 219;
@@ -252,12 +252,12 @@ namespace POPs.ORDER
             // btnAddSame
             // 
             this.btnAddSame.BackColor = System.Drawing.Color.Transparent;
-            this.btnAddSame.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnAddSame.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnAddSame.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddSame.Checked = false;
             this.btnAddSame.CheckedBaseColor = System.Drawing.Color.RoyalBlue;
             this.btnAddSame.CheckedForeColor = System.Drawing.Color.White;
-            this.btnAddSame.CheckedImage = global::OrderResource.graybuttonimage;
+            this.btnAddSame.CheckedImage = global::POPs.OrderResource.graybuttonimage;
             this.btnAddSame.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.btnAddSame.Enabled = false;
             this.btnAddSame.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -857,16 +857,16 @@ namespace POPs.ORDER
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(862, 531);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(144, 45);
             this.btnDown.TabIndex = 224;
@@ -877,16 +877,16 @@ namespace POPs.ORDER
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(715, 531);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(144, 45);
             this.btnUp.TabIndex = 223;
@@ -1411,17 +1411,17 @@ namespace POPs.ORDER
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.Transparent;
-            this.btnOK.BackgroundImage = global::OrderResource._05_order_btn_02_on;
+            this.btnOK.BackgroundImage = global::POPs.OrderResource._05_order_btn_02_on;
             this.btnOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnOK.DisableForeColor = System.Drawing.Color.White;
-            this.btnOK.DisableImage = global::OrderResource._05_order_btn_02_die;
+            this.btnOK.DisableImage = global::POPs.OrderResource._05_order_btn_02_die;
             this.btnOK.Enabled = false;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 12.75F, System.Drawing.FontStyle.Bold);
             this.btnOK.ForeColor = System.Drawing.Color.White;
             this.btnOK.LanguageID = "2251";
             this.btnOK.Location = new System.Drawing.Point(715, 461);
             this.btnOK.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnOK.MouseDownImage = global::OrderResource._05_order_btn_02_off;
+            this.btnOK.MouseDownImage = global::POPs.OrderResource._05_order_btn_02_off;
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(290, 64);
             this.btnOK.TabIndex = 226;
@@ -1486,13 +1486,13 @@ namespace POPs.ORDER
             this.pbKitmemo.CenterIconY = 4;
             this.pbKitmemo.DisableBackgroundImage = null;
             this.pbKitmemo.DisableForeColor = System.Drawing.Color.Red;
-            this.pbKitmemo.DisableIconImage = global::IconResource._00_common_icon_kitchenmemo_die;
+            this.pbKitmemo.DisableIconImage = global::POPs.IconResource._00_common_icon_kitchenmemo_die;
             this.pbKitmemo.DownBackgroundImage = null;
             this.pbKitmemo.DownForeColor = System.Drawing.Color.White;
-            this.pbKitmemo.DownIconImage = global::IconResource._00_common_icon_kitchenmemo;
+            this.pbKitmemo.DownIconImage = global::POPs.IconResource._00_common_icon_kitchenmemo;
             this.pbKitmemo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbKitmemo.ForeColor = System.Drawing.Color.White;
-            this.pbKitmemo.IconImage = global::IconResource._00_common_icon_kitchenmemo;
+            this.pbKitmemo.IconImage = global::POPs.IconResource._00_common_icon_kitchenmemo;
             this.pbKitmemo.LanguageID = "";
             this.pbKitmemo.Location = new System.Drawing.Point(794, 2);
             this.pbKitmemo.Margin_IconText = 5;

@@ -12,7 +12,6 @@ using Models;
 using Models.CSharp;
 using Models.KitchenMemo;
 using POPs.CustomCtrl;
-using POPs.Extension;
 using PrinoVio;
 using POPs.UTIL;
 using DorteRel.Helper;

@@ -149,16 +149,16 @@ namespace POPs.ORDER
             this.btnFinish.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)));
             this.btnFinish.BackColor = System.Drawing.Color.Transparent;
-            this.btnFinish.BackgroundImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnFinish.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnFinish.DisableForeColor = System.Drawing.Color.White;
-            this.btnFinish.DisableImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnFinish.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnFinish.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnFinish.LanguageID = "1587";
             this.btnFinish.Location = new System.Drawing.Point(171, 3);
             this.btnFinish.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFinish.MouseDownImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnFinish.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(140, 58);
             this.btnFinish.TabIndex = 220;
@@ -171,16 +171,16 @@ namespace POPs.ORDER
             this.btnPriceExchange.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)));
             this.btnPriceExchange.BackColor = System.Drawing.Color.Transparent;
-            this.btnPriceExchange.BackgroundImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnPriceExchange.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceExchange.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPriceExchange.DisableForeColor = System.Drawing.Color.White;
-            this.btnPriceExchange.DisableImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnPriceExchange.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceExchange.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPriceExchange.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPriceExchange.LanguageID = "1697";
             this.btnPriceExchange.Location = new System.Drawing.Point(3, 3);
             this.btnPriceExchange.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPriceExchange.MouseDownImage = global::POPs.ORDER.OrderResource.graybuttonimage;
+            this.btnPriceExchange.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnPriceExchange.Name = "btnPriceExchange";
             this.btnPriceExchange.Size = new System.Drawing.Size(141, 58);
             this.btnPriceExchange.TabIndex = 219;
@@ -498,16 +498,16 @@ namespace POPs.ORDER
             this.btnNext.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnNext.BackColor = System.Drawing.Color.Transparent;
-            this.btnNext.BackgroundImage = global::POPs.ORDER.NResource.btnRight_on_116x58;
+            this.btnNext.BackgroundImage = global::POPs.NResource.btnRight_on_116x58;
             this.btnNext.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNext.DisableForeColor = System.Drawing.Color.White;
-            this.btnNext.DisableImage = global::POPs.ORDER.NResource.btnRight_off_116x58;
+            this.btnNext.DisableImage = global::POPs.NResource.btnRight_off_116x58;
             this.btnNext.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnNext.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNext.LanguageID = "";
             this.btnNext.Location = new System.Drawing.Point(395, 298);
             this.btnNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNext.MouseDownImage = global::POPs.ORDER.NResource.btnRight_click_116x58;
+            this.btnNext.MouseDownImage = global::POPs.NResource.btnRight_click_116x58;
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(110, 58);
             this.btnNext.TabIndex = 20069;
@@ -519,16 +519,16 @@ namespace POPs.ORDER
             this.btnPrev.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnPrev.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrev.BackgroundImage = global::POPs.ORDER.NResource.btnLeft_on_116x58;
+            this.btnPrev.BackgroundImage = global::POPs.NResource.btnLeft_on_116x58;
             this.btnPrev.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrev.DisableForeColor = System.Drawing.Color.White;
-            this.btnPrev.DisableImage = global::POPs.ORDER.NResource.btnLeft_off_116x58;
+            this.btnPrev.DisableImage = global::POPs.NResource.btnLeft_off_116x58;
             this.btnPrev.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnPrev.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPrev.LanguageID = "";
             this.btnPrev.Location = new System.Drawing.Point(279, 298);
             this.btnPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrev.MouseDownImage = global::POPs.ORDER.NResource.btnLeft_click_116x58;
+            this.btnPrev.MouseDownImage = global::POPs.NResource.btnLeft_click_116x58;
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(110, 58);
             this.btnPrev.TabIndex = 20068;

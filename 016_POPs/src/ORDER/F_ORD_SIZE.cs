@@ -9,7 +9,6 @@ using ZENMETOR.Util;
 using System.Web;
 using DorteRel.Common;
 using DorteRel.Helper;
-using POPs.UTIL.InformationMsg;
 
 namespace POPs.ORDER
 {

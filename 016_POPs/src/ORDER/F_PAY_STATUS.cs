@@ -2,7 +2,6 @@ using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using POPs.UTIL;
-using RENRAVEL.CustomControl.Consts.Common;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Windows.Forms;
-using ZENMETOR.Db;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 

@@ -8,12 +8,10 @@ using System.Windows.Forms;
 
 using ZENMETOR.Util;
 
-using POS.BL;
 
 using POPs.UTIL;
 
 using DorteRel.Common;
-using POPs.Language;
 
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.CheckedButtons;

@@ -1,7 +1,7 @@
 namespace POPs.ORDER
 {
     using ZENMETOR.Util;
-    using Models.Order;
+    using static Models.Order;
     using RENRAVEL.CustomControl.Buttons;
     using RENRAVEL.Utils.StyleUtil;
     using System;
@@ -522,7 +522,7 @@ namespace POPs.ORDER
             this.posLabel3.Text = "Catering";
             this.posLabel3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             base.AutoScaleMode = AutoScaleMode.None;
-            this.BackgroundImage = POPs.ORDER.O_Resource._17_operation_box_02_bg;
+            this.BackgroundImage = global::POPs.O_Resource._17_operation_box_02_bg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             base.ClientSize = new System.Drawing.Size(0x278, 0x1e5);
             base.Controls.Add(this.btnCancel);

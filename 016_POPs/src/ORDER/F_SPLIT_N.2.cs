@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using HILLUS.Util;
-using Program;
+using ZENMETOR.Util;
 using Models;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.GroupBoxs;
@@ -576,7 +575,7 @@ namespace POPs.ORDER
 			double tax = 0.0;
 			double tax2 = 0.0;
 			double tax3 = 0.0;
-		    HILLUS.Util.clsConfig.TAXINFOS taxinfo = clsConfig.getTaxinfo();
+		    ZENMETOR.Util.clsConfig.TAXINFOS taxinfo = clsConfig.getTaxinfo();
 			string[] subMenus = null;
 			if (cItem.SubMenu != null){
 				subMenus = (from m in cItem.SubMenu.Values

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Labels;
-using RENRAVEL.CustomControl.ViewControls.Components;
-using RENRAVEL.CustomControl.ViewControls;
 
 namespace POPs.ORDER
 {

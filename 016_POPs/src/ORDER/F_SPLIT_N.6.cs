@@ -1,7 +1,5 @@
-using ZENMETOR.UI.Grid;
 using ZENMETOR.Util;
 using Models;
-using POPs.SITE;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -16,7 +16,6 @@ using DorteRel.Helper;
 using DorteRel.Common;
 using PrinoVio;
 using Models.Enum;
-using DorteRel.Managers;
 
 namespace POPs.ORDER
 {

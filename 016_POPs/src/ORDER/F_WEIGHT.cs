@@ -128,26 +128,26 @@ namespace POPs.ORDER
                         {
                             if (ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00")).StartsWith("CAS"))
                             {
-                                ttt = new CASWeightScale(CALDEFEN.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
+                                ttt = new CASWeightScale(PRINTHILL.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
                                      ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00"))),
                                      UnitType, 50);
                             }
                             else if (ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00")).Equals("AB6702") ||
                                      ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00")).Equals("AB6710"))
                             {
-                                ttt = new AveryWeightScale(CALDEFEN.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
+                                ttt = new AveryWeightScale(PRINTHILL.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
                                      ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00"))),
                                      UnitType, 50);
                             }
                             else if (ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00")).Equals("AB6712"))
                             {
-                                ttt = new AveryWeightScale_6712(CALDEFEN.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
+                                ttt = new AveryWeightScale_6712(PRINTHILL.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
                                      ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00"))),
                                      UnitType, 50);
                             }
                             else if (ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00")).ToLower().Contains("radwag"))
                             {
-                                ttt = new RadWagWeightScale(CALDEFEN.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
+                                ttt = new RadWagWeightScale(PRINTHILL.clsPOSScale.GetSerialPortSetting(ZENMETOR.Util.clsConfig.GetPORT("W00"),
                                      ZENMETOR.Util.clsConfig.codeval(ZENMETOR.Util.clsConfig.GetMODEL("W00"))),
                                      UnitType, 50);
                             }

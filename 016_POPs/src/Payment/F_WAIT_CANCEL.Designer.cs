@@ -36,7 +36,7 @@ namespace POPs.Payment
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCancel.BackgroundImage = POPs.Payment.IconResource.HollowCancel;
+            this.btnCancel.BackgroundImage = global::POPs.IconResource.HollowCancel;
             this.btnCancel.Icon = null;
             this.btnCancel.LanguageID = "";
             this.btnCancel.Location = new System.Drawing.Point(494, 12);

@@ -1,8 +1,7 @@
 using ZENMETOR.Util;
 using Models;
-using Models.Customers;
+using static Models.Customers;
 using POPs.UTIL;
-using DorteRel.MyGlobal;
 using DorteRel.Repositories;
 using DorteRel.Services;
 using NorsaBex.Helper;

@@ -6,7 +6,6 @@ using DorteRel;
 using DorteRel.Repositories;
 using DorteRel.Services;
 using POPs.UTIL;
-using POPs.UTIL.Models;
 using Models;
 using System.Text.RegularExpressions;
 using NorsaBex.Helper;

@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using ZENMETOR.Util.BASE;
-using POPs.Program;
+using static POPs.Program;
 using RENRAVEL.CustomControl;
 
 namespace PrinoVio

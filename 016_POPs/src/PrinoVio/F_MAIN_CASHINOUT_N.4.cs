@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
-using POPs.Program;
+using static POPs.Program;
 using DorteRel.Common;
 
 namespace PrinoVio

@@ -1,12 +1,7 @@
-using ZENMETOR.Data;
 using ZENMETOR.Util;
-using ZENMETOR.WIN;
 using Models;
 using Newtonsoft.Json;
 using DorteRel.Helper;
-using DorteRel.POS.Main.Order;
-using DorteRel.Print;
-using DorteRel.POS.Check;
 using PRINTHILL;
 using PrintXP.POSPrinter;
 using System;
@@ -18,13 +13,8 @@ using System.Management;
 using System.Text;
 using System.Timers;
 using System.Windows.Forms;
-using DorteRel.POS.RDS;
-using DorteRel.POS.Main.Menu;
-using DorteRel.POS.Main.RT;
 using DorteRel.Common;
-using POPs.Program;
-using DorteRel.Table;
-using DorteRel.POS.Member;
+using static POPs.Program;
 
 namespace PrinoVio
 {

@@ -6,7 +6,6 @@ using Models.CSharp;
 using Models.Enum;
 using POPs.UTIL;
 using DorteRel;
-using DorteRel.Caller;
 using DorteRel.Common;
 using DorteRel.Helper;
 using DorteRel.Repositories;

@@ -14,8 +14,6 @@ using Models.Enum;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.GroupBoxs;
-using POPs.Common;
-using POPs.Common.Extensions;
 using POPs.UTIL;
 using DorteRel.Repositories;
 

@@ -1,22 +1,16 @@
-using EventHook.Hooks;
 using ZENMETOR.Util;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Models;
 using Newtonsoft.Json;
-using POPs.Backup;
-using POPs.Main.Controls;
 using POPs.UTIL;
 using DorteRel;
-using DorteRel.Http;
 using RENRAVEL.CustomControl.GroupBoxs;
-using POSLink;
 using System;
 using System.Data;
 using System.Linq;
 using System.Net.WebSockets;
 using System.Windows.Forms;
-using Utilities;
 
 namespace PrinoVio
 {

@@ -2,7 +2,7 @@ using POPs;
 using POPs.UTIL;
 using Models;
 using System;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.GroupBoxs;
 using System.Linq;
 using System.Windows.Forms;

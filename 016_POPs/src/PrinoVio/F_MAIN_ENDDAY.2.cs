@@ -1,24 +1,11 @@
 using System;
 using System.Text;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1TouchUI;
-using ZENMETOR.Win;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid.Util;
-using PrinoVio.Utils;
-using PrinoVio.Extentions;
-using PrinoVio.DTO;
-using POPs.COMMON.Service.Proxy;
-using POPs.COMMON.Service.Interface;
-using POPs.COMMON.Constant;
-using POPs.Loyalty.Common;
 using DorteRel;
-using DorteRel.Models.DorteRel.Promo;
-using POPs.Common.ClassUtils;
-using POPsPopup;
-using RENRAVEL.CustomControl.Business;
 
 namespace PrinoVio {
     public partial class F_MAIN_ENDDAY : POSForm {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl;
-using SelteBex.DBAccess;
 using Models;
 
 namespace PrinoVio

@@ -8,17 +8,11 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using RENRAVEL.CustomControl.CheckedButtons;
 using DorteRel.Helper;
-using DorteRel.Initializer;
-using DorteRel.Utility.Models;
+using static DorteRel.Initializer;
 using DorteRel.Common;
-using DorteRel.POSLink;
 using DorteRel.Repositories;
 using Models;
-using Models.Enums;
 using ZENMETOR.Util;
-using ZENMETOR.Util.POSCodeDomManager.Generator;
-using ZENMETOR.Data;
-using PrinoVio.BackupCenter;
 
 namespace PrinoVio
 {

@@ -3,11 +3,7 @@ namespace PrinoVio
     using ZENMETOR.Util;
     using RENRAVEL.CustomControl;
     using RENRAVEL.CustomControl.CheckedButtons;
-    using RENRAVEL.CustomControl.Inputs;
-    using RENRAVEL.CustomControl.Labels;
     using RENRAVEL.CustomControl.Panels;
-    using RENRAVEL.CustomControl.TableLayout;
-    using RENRAVEL.CustomControl.Tables;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -9,12 +9,10 @@ using DorteRel;
 using DorteRel.Common;
 using DorteRel.Repositories;
 using ZENMETOR.Util;
-using POPs.Util;
 using Models;
 using Models.Enum;
 using PrintXP;
 using POPs.UTIL;
-using POPs.ACTION;
 
 namespace PrinoVio
 {

@@ -1,31 +1,20 @@
 #region
 
-using CallerID.MiddleEast;
 using Deliverect;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Pager;
-using Pager.Entities;
-using POPs.ADMINISTRATOR;
 using POPs.DELIVERY;
 using POPs.DINE;
-using POPs.Entities;
-using POPs.EventConnection;
 using PrinoVio;
 using POPs.OPERATING;
 using POPs.OPERATING.Operations;
 using POPs.ORDER;
-using POPs.Program;
-using POPs.RESERVATION;
-using POPs.RESERVATION.Waiting;
+using static POPs.Program;
 using POPs.Settle;
-using POPs.TABLE;
-using POPs.USERLIST;
 using POPs.UTIL;
 using DorteRel.Common;
 using DorteRel.Repositories;
-using POPsRestaurant;
 using NorsaBex.Helper;
-using ProjectPOS.EvnoNex;
 using System;
 using System.Collections;
 using System.Data;

@@ -9,7 +9,7 @@ using POPs.Settle;
 using POPs.OPERATING;
 using POPs.UTIL;
 using ZENMETOR.Util;
-using POPs.Program;
+using static POPs.Program;
 using ZENMETOR;
 using DorteRel.Common;
 using Models;

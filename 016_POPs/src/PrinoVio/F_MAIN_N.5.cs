@@ -10,25 +10,17 @@ using ZENMETOR.Util;
 using CallerID;
 using POPs.DELIVERY;
 using POPs.DINE;
-using POPs.Program;
+using static POPs.Program;
 using DorteRel.Common;
 using System.IO.Ports;
-using Models.ABIERP.ModelsERP.Product;
 using POPs.UTIL;
-using Models.RENRAVEL;
 using System.IO;
 using RENRAVEL.Utils.SQLBackup;
 using RENRAVEL.CustomControl.CheckedButtons;
-using POSLink;
-using Models.Domain._2356727214.Models;
-using ZENMETOR.Models.ABIERP.ModelsERP.Purchase;
-using Models.ABIERP.ModelsERP.Order;
 using Models.CSharp;
 using System.Threading;
 using System.Threading.Tasks;
-using NES;
 using POPs.Settle;
-using POPs.ABIERP;
 
 #endregion
 namespace PrinoVio

@@ -2,7 +2,7 @@ namespace PrinoVio
 {
     using DatabaseHelper.Helper;
     using Models.CSharp;
-    using POPs.Program;
+    using static POPs.Program;
     using POPs.Settle;
     using POPs.UTIL;
     using DorteRel.Helper;

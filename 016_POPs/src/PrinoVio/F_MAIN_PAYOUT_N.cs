@@ -8,7 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.Program;
+using static POPs.Program;
 using DorteRel.Common;
 using POPs.ETC;
 using System.Data.SqlClient;
@@ -18,7 +18,6 @@ using Models.Enum;
 using DorteRel.Repositories;
 using DorteRel.Helper;
 using POPs.UTIL;
-using Context.Service;
 using Models.CSharp;
 using Models;
 

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using DorteRel.Common;
 using DorteRel.Helper;
-using POPs.Program;
+using static POPs.Program;
 
 namespace PrinoVio
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using POPs.Settle;
 using ZENMETOR.Util;
-using POPs.Program;
+using static POPs.Program;
 using Models.Enum;
 using DorteRel.Common;
 using DorteRel.Repositories;

@@ -1,13 +1,10 @@
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration;
 using Models.Interface;
-using PayPlus;
 using POP.ETC;
-using POPs.Order;
 using POPs.ORDER;
-using POPs.Program;
+using static POPs.Program;
 using POPs.Settle;
 using POPs.UTIL;
 using DorteRel.Common;

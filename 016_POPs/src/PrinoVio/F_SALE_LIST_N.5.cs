@@ -13,38 +13,28 @@ using C1.Win.C1FlexGrid;
 
 using Deliverect;
 
-using EgyptEInvoice;
 
 using EInvoice;
 
-using ZENMETOR.Property;
 using ZENMETOR.Util;
 
 using Models;
-using Models.Certification;
 using Models.CSharp;
 using Models.Enum;
-using Models.Etc;
 using Models.IntegrationAccSystem.SettingsModels;
 
 using POPs.ETC;
-using POPs.Program;
-using POPs.Recall;
+using static POPs.Program;
 using POPs.Settle;
 using POPs.UTIL;
 
 using DorteRel;
 using DorteRel.Common;
-using DorteRel.Factory;
 using DorteRel.Helper;
-using DorteRel.Initializer;
-using DorteRel.Pos.Ordering;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
-using DorteRel.Repositories.RestaurantSettingsMenu;
 
-using POPSBANK.Utils;
 
-using PPYP;
 
 using RegistrationHelpers;
 

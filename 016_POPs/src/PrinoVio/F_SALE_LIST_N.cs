@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using DorteRel.Common;
 using C1.Win.C1FlexGrid;
 using RENRAVEL.CustomControl.Buttons;
@@ -77,7 +77,7 @@ namespace PrinoVio
             this.txtCardNo.Focus();
         }
 
-        HILLUS.Util.F_BAS_MESSAGE fmsg;
+        ZENMETOR.Util.F_BAS_MESSAGE fmsg;
         DorteRel.Common.CLS_COMMON cmm = new DorteRel.Common.CLS_COMMON();
         DataTable dtRefund = new DataTable();
         DataSet dsDetail = new DataSet();
@@ -86,7 +86,7 @@ namespace PrinoVio
         string refundGift = "";
         string GiftAmt = "0";
         double RemainBalance;
-        string vncode = HILLUS.Util.clsConfig.codevals("CF144", 1);
+        string vncode = ZENMETOR.Util.clsConfig.codevals("CF144", 1);
 
         private void FN_Sale_Load()
         {
@@ -112,8 +112,8 @@ namespace PrinoVio
             // those into one row per receipt. The temp table is then read back in the same order.
             sbQuery.AppendLine("INTO #TMP FROM (");
             sbQuery.AppendLine("SELECT SH.REG_DATE");
-            sbQuery.AppendLine(", CASE WHEN SH.BUSI_TYPE = 'R' THEN N'" + HILLUS.Util.clsConfig.getmsg("1137") + "' WHEN SH.BUSI_TYPE = 'C' THEN N'" + HILLUS.Util.clsConfig.getmsg("1136") + "'");
-            sbQuery.AppendLine("WHEN SH.BUSI_TYPE = 'A' THEN N'" + HILLUS.Util.clsConfig.getmsg("6660") + "' WHEN SH.BUSI_TYPE = 'E' THEN N'" + HILLUS.Util.clsConfig.getmsg("5451") + "' WHEN SH.BUSI_TYPE='T' THEN N'" + HILLUS.Util.clsConfig.getmsg("5452") + "' ELSE TAB.NAME END AS NAME");
+            sbQuery.AppendLine(", CASE WHEN SH.BUSI_TYPE = 'R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN SH.BUSI_TYPE = 'C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "'");
+            sbQuery.AppendLine("WHEN SH.BUSI_TYPE = 'A' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("6660") + "' WHEN SH.BUSI_TYPE = 'E' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5451") + "' WHEN SH.BUSI_TYPE='T' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5452") + "' ELSE TAB.NAME END AS NAME");
             sbQuery.AppendLine(", SH.PERSON, SH.DC_AMT, SH.TAMT, SH.TIP_AMT, SA.PAY_TYPE ");
             sbQuery.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY100' THEN SA.APPAMT END) AS CASH ");
             sbQuery.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY101' THEN SA.APPAMT END) AS CARD ");
@@ -338,8 +338,8 @@ namespace PrinoVio
                     // These locals hide the vncode field and read CF143 instead of CF144. A
                     // refunded receipt can be fully cancelled again only when CF143 gives VN103
                     // and option 16 is "1".
-                    string usecontinue = HILLUS.Util.clsConfig.codevals("CF143", 16);
-                    string vncode = HILLUS.Util.clsConfig.codevals("CF143", 1);
+                    string usecontinue = ZENMETOR.Util.clsConfig.codevals("CF143", 16);
+                    string vncode = ZENMETOR.Util.clsConfig.codevals("CF143", 1);
 
                     // Part cancel and approval change stay disabled for every voided or refunded
                     // receipt.
@@ -444,7 +444,7 @@ namespace PrinoVio
             // result, shows the message and stops the cancel.
             if (code_tip != "0")
             {
-                using (HILLUS.Util.F_BAS_MESSAGE fmsg = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1588"), clsConfig.getmsg("5920")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1588"), clsConfig.getmsg("5920")))
                 {
                     fmsg.ShowDialog();
                 }
@@ -454,7 +454,7 @@ namespace PrinoVio
                 // Salelist 이용 거래 > 현금 거래의 경우 현금시재에 대해 체크한다.
                 if (!DorteRel.Common.CLS_COMMON.Cashier_check())
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE fmsg1 = new HILLUS.Util.F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5245")))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE fmsg1 = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5245")))
                     {
                         fmsg1.ShowDialog();
                     }
@@ -499,7 +499,7 @@ namespace PrinoVio
         }
         
 
-        HILLUS.Util.CardParser m_cp = new HILLUS.Util.CardParser();
+        ZENMETOR.Util.CardParser m_cp = new ZENMETOR.Util.CardParser();
         string m_regempcode = string.Empty;
         DataSet m_ds = new DataSet();
         ArrayList m_retsql = new ArrayList();

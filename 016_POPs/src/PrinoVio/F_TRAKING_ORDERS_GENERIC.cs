@@ -5,7 +5,7 @@ using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using Models.Order;
+using static Models.Order;
 using POPs.UTIL;
 using DorteRel.CSharp;
 using DorteRel.Exceptions;

@@ -1,7 +1,4 @@
 using RENRAVEL.Utils;
-using RENRAVEL.Utils.Control;
-using RENRAVEL.Utils.DesignUtil;
-using RENRAVEL.Utils.UI;
 namespace PrinoVio
 {
     partial class F_WALLET_BROWSER

@@ -1,7 +1,5 @@
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.Utils.Control;
-using RENRAVEL.Utils.DesignUtil;
 using RENRAVEL.Utils;
 using System;
 using System.Linq;

@@ -1,7 +1,7 @@
 namespace POPs.Settle
 {
-    using HILLUS.Util;
-    using HILLUS.Util.BASE;
+    using ZENMETOR.Util;
+    using ZENMETOR.Util.BASE;
     using Models;
     using PrintXP.POSPrinter;
     using System;
@@ -26,12 +26,12 @@ namespace POPs.Settle
         #region Control 선언부
         private IContainer components;
 
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSLabel posLabel7;
-        private HILLUS.Util.POSLabel posLabel4;
-        private HILLUS.Util.POSLabel lblOrgbal;
-        private HILLUS.Util.POSLabel posLabel2;
-        private HILLUS.Util.POSLabel posLabel1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel posLabel7;
+        private ZENMETOR.Util.POSLabel posLabel4;
+        private ZENMETOR.Util.POSLabel lblOrgbal;
+        private ZENMETOR.Util.POSLabel posLabel2;
+        private ZENMETOR.Util.POSLabel posLabel1;
         private U_BAS_NUMLOCK_N u_BAS_NUMLOCK_N1;
         private POSPanel posPanel9;
         private POSPanel posPanel8;
@@ -346,39 +346,39 @@ namespace POPs.Settle
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CALC_BENEFIT_N));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.cmbCurrency = new HILLUS.Util.POSComboBox();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.cmbCurrency = new ZENMETOR.Util.POSComboBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.tbQrAmount = new HILLUS.Util.POSMaskEdit();
+            this.tbQrAmount = new ZENMETOR.Util.POSMaskEdit();
             this.qrImageBox = new System.Windows.Forms.PictureBox();
-            this.txtRECV = new HILLUS.Util.POSMaskEdit();
-            this.posLabel7 = new HILLUS.Util.POSLabel();
-            this.posLabel4 = new HILLUS.Util.POSLabel();
-            this.lblOrgbal = new HILLUS.Util.POSLabel();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.u_BAS_NUMLOCK_N1 = new HILLUS.Util.BASE.U_BAS_NUMLOCK_N();
-            this.posPanel9 = new HILLUS.Util.POSPanel();
-            this.posPanel8 = new HILLUS.Util.POSPanel();
-            this.posPanel4 = new HILLUS.Util.POSPanel();
-            this.posPanel5 = new HILLUS.Util.POSPanel();
-            this.posPanel6 = new HILLUS.Util.POSPanel();
-            this.posPanel7 = new HILLUS.Util.POSPanel();
-            this.pnlCenterTop = new HILLUS.Util.POSPanel();
-            this.posPanel3 = new HILLUS.Util.POSPanel();
-            this.posPanel2 = new HILLUS.Util.POSPanel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
+            this.txtRECV = new ZENMETOR.Util.POSMaskEdit();
+            this.posLabel7 = new ZENMETOR.Util.POSLabel();
+            this.posLabel4 = new ZENMETOR.Util.POSLabel();
+            this.lblOrgbal = new ZENMETOR.Util.POSLabel();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.u_BAS_NUMLOCK_N1 = new ZENMETOR.Util.BASE.U_BAS_NUMLOCK_N();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.chkSimpleReceipt = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.posPanel13 = new HILLUS.Util.POSPanel();
-            this.posPanel12 = new HILLUS.Util.POSPanel();
+            this.posPanel13 = new ZENMETOR.Util.POSPanel();
+            this.posPanel12 = new ZENMETOR.Util.POSPanel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.qrImageBox)).BeginInit();
@@ -454,7 +454,7 @@ namespace POPs.Settle
             this.tbQrAmount.FORMATSTRING = null;
             this.tbQrAmount.Location = new System.Drawing.Point(0, 272);
             this.tbQrAmount.Margin = new System.Windows.Forms.Padding(0);
-            this.tbQrAmount.Masked = HILLUS.Util.POSMaskEdit.PMask.None;
+            this.tbQrAmount.Masked = ZENMETOR.Util.POSMaskEdit.PMask.None;
             this.tbQrAmount.MaxLength = 18;
             this.tbQrAmount.Name = "tbQrAmount";
             this.tbQrAmount.NoEnter = false;
@@ -484,7 +484,7 @@ namespace POPs.Settle
             this.txtRECV.FORMATSTRING = null;
             this.txtRECV.HideSelection = false;
             this.txtRECV.Location = new System.Drawing.Point(245, 50);
-            this.txtRECV.Masked = HILLUS.Util.POSMaskEdit.PMask.Price;
+            this.txtRECV.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Price;
             this.txtRECV.MaxLength = 18;
             this.txtRECV.Name = "txtRECV";
             this.txtRECV.NoEnter = false;
@@ -553,7 +553,7 @@ namespace POPs.Settle
             this.u_BAS_NUMLOCK_N1.Size = new System.Drawing.Size(253, 327);
             this.u_BAS_NUMLOCK_N1.TabIndex = 5;
             this.u_BAS_NUMLOCK_N1.TabStop = false;
-            this.u_BAS_NUMLOCK_N1.POSKeyPadClick += new HILLUS.Util.BASE.U_BAS_NUMLOCK_N.POSKeyPadClickHandler(this.u_BAS_NUMLOCK_N1_POSKeyPadClick);
+            this.u_BAS_NUMLOCK_N1.POSKeyPadClick += new ZENMETOR.Util.BASE.U_BAS_NUMLOCK_N.POSKeyPadClickHandler(this.u_BAS_NUMLOCK_N1_POSKeyPadClick);
             // 
             // posPanel9
             // 

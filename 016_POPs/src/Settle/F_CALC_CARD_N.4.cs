@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using POPS.UTIL;
-using POPS.Settle;
 using ZENMETOR.Util;
-using ZENMETOR.Phone;
-using DB_AFC;
 
 namespace POPs.Settle
 {

@@ -5,24 +5,15 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Models;
-using ZENMETOR.Enums;
 
 using ZENMETOR.Util;
-using RegistrationHelper;
 using System.Xml;
 using System.Threading;
 using System.Collections;
 
 using EInvoice.Models;
 using System.Data.SqlClient;
-using OutSideServices;
-using PayPlus;
-using static Models.ConstantCodes.ConstantCodes;
-using Models.ConstantCodes;
 using EInvoice;
-using ZenmetorOutSideServices;
-using Deliverect.Models.Settings;
-using ClassPOSLib;
 
 namespace POPs.Settle
 {

@@ -105,16 +105,16 @@ namespace POPs.Settle
             // 
             this.btnExpiryDate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnExpiryDate.BackColor = System.Drawing.Color.Transparent;
-            this.btnExpiryDate.BackgroundImage = global::NResource.btnCal_on;
+            this.btnExpiryDate.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnExpiryDate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnExpiryDate.DisableForeColor = System.Drawing.Color.White;
-            this.btnExpiryDate.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnExpiryDate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnExpiryDate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnExpiryDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnExpiryDate.LanguageID = "";
             this.btnExpiryDate.Location = new System.Drawing.Point(184, 341);
             this.btnExpiryDate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnExpiryDate.MouseDownImage = global::NResource.btnCal_click;
+            this.btnExpiryDate.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnExpiryDate.Name = "btnExpiryDate";
             this.btnExpiryDate.Size = new System.Drawing.Size(25, 25);
             this.btnExpiryDate.TabIndex = 20111;
@@ -126,16 +126,16 @@ namespace POPs.Settle
             // 
             this.btnStartDate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnStartDate.BackColor = System.Drawing.Color.Transparent;
-            this.btnStartDate.BackgroundImage = global::NResource.btnCal_on;
+            this.btnStartDate.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnStartDate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnStartDate.DisableForeColor = System.Drawing.Color.White;
-            this.btnStartDate.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnStartDate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnStartDate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnStartDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnStartDate.LanguageID = "";
             this.btnStartDate.Location = new System.Drawing.Point(185, 284);
             this.btnStartDate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnStartDate.MouseDownImage = global::NResource.btnCal_click;
+            this.btnStartDate.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnStartDate.Name = "btnStartDate";
             this.btnStartDate.Size = new System.Drawing.Size(25, 25);
             this.btnStartDate.TabIndex = 20110;

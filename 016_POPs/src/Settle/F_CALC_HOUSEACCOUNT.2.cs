@@ -9,7 +9,6 @@ using ZENMETOR.Util;
 using Models;
 using POPs.CustomCtrl;
 using DorteRel.Helper;
-using POPik.Utility;
 using POP = DorteRel.Helper;
 using PrintXP.POSPrinter;
 
@@ -403,7 +402,7 @@ namespace POPs.Settle
                         // mode is not OnlyHTML. Otherwise the data is built but not printed.
                         if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                         {
-                            DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
+                            DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
                             m_DocPrint.PrintData(SendData, 1);
                             m_DocPrint.Dispose();
                         }
@@ -429,7 +428,7 @@ namespace POPs.Settle
 
                         if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                         {
-                            DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
+                            DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
                             m_DocPrint.PrintData(SendData, 1);
                             m_DocPrint.Dispose();
                         }

@@ -6,9 +6,7 @@ using Models;
 using Models.Enum;
 using Newtonsoft.Json;
 using DorteRel.Common;
-using PayPlus;
 using POPs;
-using Com.Saver;
 
 
 

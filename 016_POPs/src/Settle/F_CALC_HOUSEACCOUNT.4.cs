@@ -1,13 +1,11 @@
-using ZENMETOR.MsgConfig;
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using DorteRel.Common;
 using DorteRel.Helper;
 using NorsaBex.Helper;
-using NorsaBex.Printing;
 using PrintXP.POSPrinter;
-using CALDEFEN;
+using PRINTHILL;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -80,7 +78,7 @@ namespace POPs.Settle
             // The demo banner turns reverse printing on and then off again. The closing
             // PRTF(REVR,0) must stay last, or every later line of the receipt would print
             // reversed.
-            if (ActiviationHelper.GetInfo(true).Type == KeyStatus.IsDemo)
+            if (ActiviationHelper.GetInfo(true).Type == KeyStatus.Demo)
             {
                 string strFormatPQ40 = "REVR";
 
@@ -295,7 +293,7 @@ namespace POPs.Settle
         lsPrintCommand.AddRange(DirectPrintFooter(_cupayinfo, _strTarget, PRTMAXWITH));
 
         //Print Output
-        DocumentPrinter dp = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.RECEIPT, "R00");
+        DocumentPrinter dp = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT, "R00");
 
         // Dispose runs only if PrintData returns; an exception here skips it.
         dp.PrintData(lsPrintCommand, 1);
@@ -430,7 +428,7 @@ namespace POPs.Settle
         lsPrintCommand.AddRange(DirectPrintFooter(_sPayInfo, _strTarget, PRTMAXWITH));
 
         //Print Output
-        DocumentPrinter dp = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.RECEIPT, "R00");
+        DocumentPrinter dp = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT, "R00");
 
         dp.PrintData(lsPrintCommand, 1);
         dp.Dispose();

@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using hl.dbmgr;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 
 using System.Data.SqlClient;
-using POP.ASPOS;
 using PrintXP;
 
 namespace POPs.Settle {

@@ -1,18 +1,18 @@
 namespace POPs.Settle
 {
-	public partial class F_CALC_HOUSEACCOUNT : HILLUS.Util.POSForm
+	public partial class F_CALC_HOUSEACCOUNT : ZENMETOR.Util.POSForm
 	{
 		public RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-		private HILLUS.Util.POSLabel posLabel3;
-		private HILLUS.Util.POSLabel posLabel2;
-		private HILLUS.Util.POSLabel posLabel1;
+		private ZENMETOR.Util.POSLabel posLabel3;
+		private ZENMETOR.Util.POSLabel posLabel2;
+		private ZENMETOR.Util.POSLabel posLabel1;
 
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(POPs.Settle.F_CALC_HOUSEACCOUNT));
-			this.posPanel6 = new HILLUS.Util.POSPanel();
-			this.lbl_FCaption = new HILLUS.Util.POSLabel();
-			this.pnlCenter = new HILLUS.Util.POSPanel();
+			this.posPanel6 = new ZENMETOR.Util.POSPanel();
+			this.lbl_FCaption = new ZENMETOR.Util.POSLabel();
+			this.pnlCenter = new ZENMETOR.Util.POSPanel();
 			this.btnPrint = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
 			this.btnDebitCard = new POPs.CustomCtrl.MainSideButton();
 			this.btnPrepayed9 = new POPs.CustomCtrl.SettlePrepayButton();
@@ -28,37 +28,37 @@ namespace POPs.Settle
 			this.btnTerminalCardInput = new POPs.CustomCtrl.MainSideButton();
 			this.btnCreditCard = new POPs.CustomCtrl.MainSideButton();
 			this.btnCash = new POPs.CustomCtrl.MainSideButton();
-			this.label6 = new HILLUS.Util.POSLabel();
-			this.label5 = new HILLUS.Util.POSLabel();
-			this.label4 = new HILLUS.Util.POSLabel();
-			this.label2 = new HILLUS.Util.POSLabel();
-			this.label1 = new HILLUS.Util.POSLabel();
+			this.label6 = new ZENMETOR.Util.POSLabel();
+			this.label5 = new ZENMETOR.Util.POSLabel();
+			this.label4 = new ZENMETOR.Util.POSLabel();
+			this.label2 = new ZENMETOR.Util.POSLabel();
+			this.label1 = new ZENMETOR.Util.POSLabel();
 			this.btnSearchCustomer = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-			this.posPanel10 = new HILLUS.Util.POSPanel();
-			this.posLabel7 = new HILLUS.Util.POSLabel();
-			this.posLabel4 = new HILLUS.Util.POSLabel();
-			this.posLabel5 = new HILLUS.Util.POSLabel();
-			this.lblCustomerPoint = new HILLUS.Util.POSLabel();
-			this.lblCustomerName = new HILLUS.Util.POSLabel();
-			this.lblVisitedCnt = new HILLUS.Util.POSLabel();
-			this.lblLastVisitDate = new HILLUS.Util.POSLabel();
-			this.txt2 = new HILLUS.Util.POSMaskEdit();
-			this.txt1 = new HILLUS.Util.POSMaskEdit();
-			this.txt0 = new HILLUS.Util.POSMaskEdit();
-			this.posLabel3 = new HILLUS.Util.POSLabel();
-			this.posLabel2 = new HILLUS.Util.POSLabel();
-			this.posLabel1 = new HILLUS.Util.POSLabel();
-			this.label3 = new HILLUS.Util.POSLabel();
-			this.grdHistory = new HILLUS.Util.POSGrid();
-			this.posPanel9 = new HILLUS.Util.POSPanel();
-			this.posPanel8 = new HILLUS.Util.POSPanel();
-			this.posPanel4 = new HILLUS.Util.POSPanel();
-			this.posPanel5 = new HILLUS.Util.POSPanel();
-			this.posPanel7 = new HILLUS.Util.POSPanel();
-			this.pnlCenterTop = new HILLUS.Util.POSPanel();
-			this.posPanel3 = new HILLUS.Util.POSPanel();
-			this.posPanel2 = new HILLUS.Util.POSPanel();
-			this.posPanel1 = new HILLUS.Util.POSPanel();
+			this.posPanel10 = new ZENMETOR.Util.POSPanel();
+			this.posLabel7 = new ZENMETOR.Util.POSLabel();
+			this.posLabel4 = new ZENMETOR.Util.POSLabel();
+			this.posLabel5 = new ZENMETOR.Util.POSLabel();
+			this.lblCustomerPoint = new ZENMETOR.Util.POSLabel();
+			this.lblCustomerName = new ZENMETOR.Util.POSLabel();
+			this.lblVisitedCnt = new ZENMETOR.Util.POSLabel();
+			this.lblLastVisitDate = new ZENMETOR.Util.POSLabel();
+			this.txt2 = new ZENMETOR.Util.POSMaskEdit();
+			this.txt1 = new ZENMETOR.Util.POSMaskEdit();
+			this.txt0 = new ZENMETOR.Util.POSMaskEdit();
+			this.posLabel3 = new ZENMETOR.Util.POSLabel();
+			this.posLabel2 = new ZENMETOR.Util.POSLabel();
+			this.posLabel1 = new ZENMETOR.Util.POSLabel();
+			this.label3 = new ZENMETOR.Util.POSLabel();
+			this.grdHistory = new ZENMETOR.Util.POSGrid();
+			this.posPanel9 = new ZENMETOR.Util.POSPanel();
+			this.posPanel8 = new ZENMETOR.Util.POSPanel();
+			this.posPanel4 = new ZENMETOR.Util.POSPanel();
+			this.posPanel5 = new ZENMETOR.Util.POSPanel();
+			this.posPanel7 = new ZENMETOR.Util.POSPanel();
+			this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+			this.posPanel3 = new ZENMETOR.Util.POSPanel();
+			this.posPanel2 = new ZENMETOR.Util.POSPanel();
+			this.posPanel1 = new ZENMETOR.Util.POSPanel();
 			this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
 			this.pnlCenter.SuspendLayout();
 			this.posPanel10.SuspendLayout();
@@ -746,7 +746,7 @@ namespace POPs.Settle
             this.txt2.FORMATSTRING = null;
             this.txt2.HideSelection = false;
             this.txt2.Location = new System.Drawing.Point(695, 654);
-            this.txt2.Masked = HILLUS.Util.POSMaskEdit.PMask.Numeric;
+            this.txt2.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Numeric;
             this.txt2.MaxLength = 64;
             this.txt2.Name = "txt2";
             this.txt2.NoEnter = false;
@@ -766,7 +766,7 @@ namespace POPs.Settle
             this.txt1.FORMATSTRING = null;
             this.txt1.HideSelection = false;
             this.txt1.Location = new System.Drawing.Point(482, 666);
-            this.txt1.Masked = HILLUS.Util.POSMaskEdit.PMask.Numeric;
+            this.txt1.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Numeric;
             this.txt1.MaxLength = 64;
             this.txt1.Name = "txt1";
             this.txt1.NoEnter = false;
@@ -786,7 +786,7 @@ namespace POPs.Settle
             this.txt0.FORMATSTRING = null;
             this.txt0.HideSelection = false;
             this.txt0.Location = new System.Drawing.Point(482, 621);
-            this.txt0.Masked = HILLUS.Util.POSMaskEdit.PMask.Numeric;
+            this.txt0.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Numeric;
             this.txt0.MaxLength = 64;
             this.txt0.Name = "txt0";
             this.txt0.NoEnter = false;

@@ -1,12 +1,9 @@
 using ZENMETOR.Util;
-using POP.Common;
 using POPs.CustomCtrl;
 using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using ZENMETOR.Util.FuncEtc;
-using ZENMETOR.Util.GlobalData;
 
 namespace POPs.Settle
 {

@@ -801,16 +801,16 @@ namespace POPs.Settle
             // btnConfirm
             // 
             this.btnConfirm.BackColor = System.Drawing.Color.Transparent;
-            this.btnConfirm.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnConfirm.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnConfirm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnConfirm.DisableForeColor = System.Drawing.Color.White;
-            this.btnConfirm.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnConfirm.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnConfirm.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnConfirm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnConfirm.LanguageID = "1720";
             this.btnConfirm.Location = new System.Drawing.Point(280, 164);
             this.btnConfirm.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnConfirm.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnConfirm.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnConfirm.Name = "btnConfirm";
             this.btnConfirm.Size = new System.Drawing.Size(132, 62);
             this.btnConfirm.TabIndex = 336;

@@ -1,16 +1,9 @@
 namespace POPs.Settle
 {
     using C1.Win.C1FlexGrid;
-    using ZENMETOR.Common;
     using ZENMETOR.Util;
     using Models;
-    using POPs.Common;
-    using POPs.Data;
-    using POPs.Global;
-    using POPs.Printing;
     using DorteRel.Common;
-    using DorteRel.MEaaS;
-    using PayPlus;
     using RENRAVEL.CustomControl.Buttons;
     using RENRAVEL.CustomControl.CheckedButtons;
     using PrintXP;
@@ -20,10 +13,6 @@ namespace POPs.Settle
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using static DorteRel.Common.OrdCommon;
-    using DorteRel.KSA;
-    using DorteRel.KSA.Helpers;
-    using DorteRel.KSA.Model;
-    using DorteRel.KSA.Enums;
 
     public partial class F_CALC_MAIN2 : POSForm
     {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DorteRel.Common;
 using DorteRel.Properties;
 using ZENMETOR.Util;
-using ZenmetorAccountAPI;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.CheckedButtons;
 using Models.Enum;
@@ -11,29 +10,12 @@ using Models;
 using DorteRel.Helper;
 using PrintXP.POSPrinter;
 using DorteRel;
-using OrderMenus;
 using Newtonsoft.Json;
-using Models.CustomerModels;
-using DorteRel.Mida;
 using POPs.Settle;
 using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.WinForms;
-using DorteRel.Presto;
-using static DorteRel.Common.WelnetecHelper;
-using GeneralCertify.UtilityBase;
 using GeneralCertify;
-using static DorteRel.Common.EInvoice;
-using PAYPLUS;
-using DorteRel.Smiles;
 using Newtonsoft.Json.Serialization;
-using static DorteRel.ZomatoHelper;
-using POS_BBQ;
-using DorteRel.NetworkService;
-using DorteRel.DockYard_Tech;
-using InitializeSystem.ConfigClasses;
-using DorteRel.Klubi.KlubiModels;
-using DorteRel.Payment;
-using DorteRel.Saudi;
 
 
 namespace POPs.Settle

@@ -6,12 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Deliverect.Models;
 using ZENMETOR.Util;
-using WelnetecClient;
 using Models;
-using Models.POPs;
-using POPs.Cache;
 using POPs.CustomCtrl;
-using POPs.Enums;
 using POPs.UTIL;
 
 namespace POPs.Settle

@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using PrintXP.POSPrinter;
 using System.Windows.Forms;

@@ -1,9 +1,5 @@
-using BILLPRINTOPT = POPs.Settle.BILLPRINTOPT;
-using BILLTYPE = POPs.Settle.BILLTYPE;
+using BILLPRINTOPT = POPs.BILLPRINTOPT;
 
-using CASHTYPE = POPs.Settle.CASHTYPE;
-using DISCDIV = POPs.Settle.DISCDIV;
-using DISCMODE = POPs.Settle.DISCMODE;
 
 using POPs.CustomCtrl;
 using POPs.Settle;
@@ -11,7 +7,6 @@ using POPs.Settle;
 using POPs.UTIL;
 
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.CheckButtons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.GroupBoxs;
 
@@ -21,7 +16,6 @@ using System.Windows.Forms;
 using Models;
 using ZENMETOR.Util;
 using Models.Enum;
-using POPs.PME_COMMON;
 using DorteRel.Repositories;
 
 namespace POPs.Settle {

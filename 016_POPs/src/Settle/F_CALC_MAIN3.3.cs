@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using DorteRel.Repositories;
@@ -128,7 +128,7 @@ namespace POPs.Settle
             sql.AppendLine(",  " + "@NEWSNO" + " ");
             sql.AppendLine(", '" + clsUtil.getposid() + "'");
             sql.AppendLine(", '" + "1" + "'");
-            sql.AppendLine(", '" + HILLUS.Util.clsConfig.getcashboxcode() + "'");
+            sql.AppendLine(", '" + ZENMETOR.Util.clsConfig.getcashboxcode() + "'");
             sql.AppendLine(", '" + "PY101" + "'");
             // Amounts are written with a plain ToString, so the decimal separator follows the
             // current culture.
@@ -255,7 +255,7 @@ namespace POPs.Settle
                         "appamt,amt,vat," + Environment.NewLine +
                         "reg_empcode,reg_date,apptype,idstr,appno, CASH_PAID, CASH_CHANGE) values " + Environment.NewLine +
                         "('" + m_recno.Substring(0, 8) + "','" + m_recno.Substring(8, 4) + "',@newsno," + Environment.NewLine +
-                        "'" + clsUtil.getposid() + "','" + HILLUS.Util.clsConfig.getcashboxcode() + "','PY102', '1'," + Environment.NewLine +
+                        "'" + clsUtil.getposid() + "','" + ZENMETOR.Util.clsConfig.getcashboxcode() + "','PY102', '1'," + Environment.NewLine +
                         res.dpayed.ToString() + "," + res.dpayed.ToString() + ",0," + Environment.NewLine +
                         "'" + m_regempcode + "',getdate(),'3','" + EscapeSql(res.strcardno) + "','" + EscapeSql(res.strappno) + "', 0, 0)");
 
@@ -326,7 +326,7 @@ namespace POPs.Settle
                         "appamt,amt,vat," + Environment.NewLine +
                         "reg_empcode,reg_date,apptype,idstr, CASH_PAID, CASH_CHANGE) values " + Environment.NewLine +
                         "('" + m_recno.Substring(0, 8) + "','" + m_recno.Substring(8, 4) + "',@newsno," + Environment.NewLine +
-                        "'" + clsUtil.getposid() + "','" + HILLUS.Util.clsConfig.getcashboxcode() + "','PY103', '1'," + Environment.NewLine +
+                        "'" + clsUtil.getposid() + "','" + ZENMETOR.Util.clsConfig.getcashboxcode() + "','PY103', '1'," + Environment.NewLine +
                         res.dpayed.ToString() + "," + res.dpayed.ToString() + ",0," + Environment.NewLine +
                         "'" + m_regempcode + "',getdate(),'3','" + EscapeSql(settle.getGiftNum()) + "', 0, 0)");
 
@@ -433,7 +433,7 @@ namespace POPs.Settle
                         "appamt,amt,vat," + Environment.NewLine +
                         "reg_empcode,reg_date,apptype,cardcompany_code,cardcompany_name,pay_gubun, CASH_PAID, CASH_CHANGE, IDSTR, APPNO) values " + Environment.NewLine +
                         "('" + m_recno.Substring(0, 8) + "','" + m_recno.Substring(8, 4) + "',@newsno," + Environment.NewLine +
-                        "'" + clsUtil.getposid() + "','" + HILLUS.Util.clsConfig.getcashboxcode() + "','PY101'," + Environment.NewLine +
+                        "'" + clsUtil.getposid() + "','" + ZENMETOR.Util.clsConfig.getcashboxcode() + "','PY101'," + Environment.NewLine +
                         res.dpayed.ToString() + "," + res.dpayed.ToString() + ",0," + Environment.NewLine +
                         "'" + m_regempcode + "',getdate(),'3','" + EscapeSql(res.strcodeCP) + "','" + EscapeSql(res.strcpname) + "','1', 0, 0, " + Environment.NewLine +
                         DorteRel.Helper.Util.GetValueOrNULL(res.strcardno, false) + ", " + DorteRel.Helper.Util.GetValueOrNULL(res.strappno, false) +

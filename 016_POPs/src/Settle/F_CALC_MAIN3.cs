@@ -8,31 +8,22 @@ using System.Text;
 using System.Windows.Forms;
 using POPs;
 using POPs.CustomCtrl;
-using POPs.MQTT_CloudService;
 using POPs.UTIL;
 using DorteRel.Helper;
 using PrintXP;
 using ZENMETOR.Util;
-using NResource = Models.Properties.Resources;
-using NResourceEnglish = POPs.Settle.Properties.Resources_en;
+using NResource = POPs.NResource;
 
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Viewer;
 
-using POSLink;
 
 using Models.Enum;
 using GlobalUTIL = ZENMETOR.Util;
 using RENRAVEL.CustomControl.GroupBoxs;
 using System.Windows.Forms.VisualStyles;
 using System.Web;
-using MqttClientNetFramework;
-using AxWMPLib;
 using System.Drawing.Printing;
-using static POPs.PaymentMethods.PaymentMethodListModel;
-using POPs.PaymentMethods.Models;
-using static POPs.F_OutstandingTabControl;
 using System.Linq.Expressions;
 
 namespace POPs.Settle

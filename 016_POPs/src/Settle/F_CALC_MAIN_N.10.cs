@@ -6,15 +6,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using Backup.BRMergeStation;
 using PrintXP.POSPrinter;
-using PrintXP.POSPrinter.POSParam;
 using DorteRel.Helper;
-using DorteRel.Components.MRManual;
-using Program;
 
-using RC = Models.RESULTCODE;
-using DorteRel.Components;
 using Models.Enum;
 using Models;
 using Models.CSharp;
@@ -24,9 +18,6 @@ using DorteRel.Repositories;
 using DorteRel.Repositories.Bundle;
 using DorteRel.Common;
 using System.Windows.Threading;
-using DorteRel.Endpoints.Models.Welnetec;
-using DorteRel.Endpoints.Models;
-using DorteRel.Components.EInvoice.ETAEG;
 
 namespace POPs.Settle
 {

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.Model;
-using POPs.Reservation;
 using DorteRel;
-using DorteRel.Printers;
 using DorteRel.Repositories;
 using DataRow = System.Data.DataRow;
 

@@ -1,17 +1,10 @@
 #define ACTIVE
 using C1.Win.C1Command;
-using ColorConverter;
-using CommonDB;
-using DataBaseA;
 using ZENMETOR.Util;
-using NTLIB;
 using POPs.CustomCtrl;
-using POPs.Models;
 using POPs.UTIL;
-using DorteRel.Models;
 using DorteRel.Pipe.WebApps;
 using DorteRel.Repositories;
-using DorteRel.Repositories.DBA;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,12 +1,10 @@
 using POPs.UTIL;
 
-using C1.Util;
 using System;
 using System.CodeDom;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Deployment.Application;
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
@@ -15,33 +13,17 @@ using System.Text;
 
 using ZENMETOR.Util;
 
-using TALRIVIK.WIN.VALID;
 
-using POPs.COMM;
 
-using POPsFDController;
 
-using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
 using DorteRel.Repositories;
-using DorteRel.Models;
-using POPMobilePayment;
-using static POPs.ECR.Files.EPS_Form;
-using TALRIVIK.WIN;
 using Models;
 using System.Runtime.InteropServices;
-using PPOSFW.Utilities;
 using RENRAVEL.Utils.SQLBackup;
-using DorteRel.Helpers;
-using PrintXP.Models;
-using PX6WILib;
-using TALRIVIK.Net.BatchUploadInfo;
 using DorteRel;
-using DorteRel.Data;
-using DorteRel.Interfaces;
 using EInvoice.Models;
 using QRCoder;
-using POPs.Settle.Helpers;
 
 namespace POPs.Settle
 {

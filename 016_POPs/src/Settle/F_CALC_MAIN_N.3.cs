@@ -11,22 +11,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Data;
 using POPs.UTIL;
-using POPsData.EF;
-using static POPs.DALC.Repository.BillRepository;
 using System.ComponentModel.Design;
-using DorteRel.Certify;
-using POPs.Entity;
 using Newtonsoft.Json;
-using POPs.DALC.Entity.Bill;
-using POPs.DALC.Repository;
-using POPs.DALC;
-using static DorteRel.Certify.TipMexAPI;
 using System.Security.Cryptography;
-using POPs.Sales;
 using Models.Enum;
-using Models.CertifyModels;
-using IWshRuntimeLibrary;
-using DorteRel.Containers;
 using RenneRix;
 
 namespace POPs.Settle

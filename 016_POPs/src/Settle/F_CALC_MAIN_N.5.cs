@@ -1,12 +1,10 @@
 using ZENMETOR.Util;
 
-using POPs.SCREEN;
 using POPs.UTIL;
 
 using Models.Enum;
 
 using DorteRel.Repositories;
-using DorteRel.Service;
 
 using System;
 using System.Data;

@@ -1,13 +1,9 @@
-using BaseUtils;
 using C1.Win.C1FlexGrid;
 using DatabaseHelper;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using POPs.Caller;
-using POPs.Report;
 using DorteRel.Repositories;
-using POPsRestaurant.Settlement.CustomerType;
 using RegistrationHelpers;
 using System;
 using System.Data;
@@ -18,12 +14,10 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using POPs.UTIL;
-using POSLink;
-using POPsRestaurant.Pager;
 
 namespace POPs.Settle
 {
-    partial class F_CALC_MAIN_N : HILLUS.Util.POSForm
+    partial class F_CALC_MAIN_N : ZENMETOR.Util.POSForm
 	{
         #region "5.1. Credit Card "
 
@@ -84,7 +78,7 @@ namespace POPs.Settle
                 }
                 catch (Exception ex)
                 {
-                    HILLUS.Util.clsUtil.writeerrlog("[Credit Card Error] : " + ex.ToString() + System.Environment.NewLine, true);
+                    ZENMETOR.Util.clsUtil.writeerrlog("[Credit Card Error] : " + ex.ToString() + System.Environment.NewLine, true);
                     return;
                 }
                 // The check list is emptied here because the print and final-pay steps below reuse

@@ -4,25 +4,19 @@ using System.Data.SqlClient;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using Newtonsoft.Json;
-using DorteRel.Models;
 using DorteRel.Repositories;
-using static DorteRel.Utility.util;
-using static DorteRel.Utility.Common;
 using C1.Win.C1Command;
-using Models.Extended;
 using POPs.UTIL;
-using DorteRel.Models.Grubtech;
-using DorteRel.CloudModels;
 using static Models.DateExtensions;
 
 
 namespace POPs.Settle
 {
-    public partial class F_CALC_MAIN_N : HILLUS.Util.POSForm
+    public partial class F_CALC_MAIN_N : ZENMETOR.Util.POSForm
     {
 
         private BILLPRINTOPT m_billprtopt;
@@ -37,15 +31,15 @@ namespace POPs.Settle
         public string AuthorizedEmpCode { get; set; }
 
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkRepceipt;
-        private HILLUS.Util.POSMaskEdit txtBAL1;
-        private HILLUS.Util.POSMaskEdit txtTOTALRECV1;
-        private HILLUS.Util.POSMaskEdit txtTOTALDUE1;
-        private HILLUS.Util.POSMaskEdit txtGRAT1;
-        private HILLUS.Util.POSMaskEdit txtDeliveryCharge;
-        private HILLUS.Util.POSMaskEdit txtTAXALL1;
-        private HILLUS.Util.POSMaskEdit txtTotalAmt1;
-        private HILLUS.Util.POSMaskEdit txtSurcharge;
-        private HILLUS.Util.POSMaskEdit txtDC_ALL1;
+        private ZENMETOR.Util.POSMaskEdit txtBAL1;
+        private ZENMETOR.Util.POSMaskEdit txtTOTALRECV1;
+        private ZENMETOR.Util.POSMaskEdit txtTOTALDUE1;
+        private ZENMETOR.Util.POSMaskEdit txtGRAT1;
+        private ZENMETOR.Util.POSMaskEdit txtDeliveryCharge;
+        private ZENMETOR.Util.POSMaskEdit txtTAXALL1;
+        private ZENMETOR.Util.POSMaskEdit txtTotalAmt1;
+        private ZENMETOR.Util.POSMaskEdit txtSurcharge;
+        private ZENMETOR.Util.POSMaskEdit txtDC_ALL1;
         public static string m_customercode;
 
         void ProcessSettle_Check()

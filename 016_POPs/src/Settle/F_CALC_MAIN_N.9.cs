@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using TC.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,11 +16,9 @@ using DorteRel.Helper;
 using System.Text;
 using DorteRel.Repositories;
 using Models.Fenravan.Enum;
-using Models.Constants;
+using static Models.Constants;
 using Models.Fenravan;
 using Models.Enum;
-using POPs.Helper;
-using TC;
 using UTIL = POPs.UTIL;
 
 namespace POPs.Settle

@@ -389,7 +389,7 @@ namespace POPs.Settle
 			this.tlpSattleNext.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Stretch;
 			this.tlpSattleNext.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.tlpSattleNext.ForeColor = global::System.Drawing.Color.White;
-			this.tlpSattleNext.Icon = global::POPs.Settle.NResource.down_arrow;
+			this.tlpSattleNext.Icon = global::POPs.NResource.down_arrow;
 			this.tlpSattleNext.LanguageID = "";
 			this.tlpSattleNext.Location = new global::System.Drawing.Point(1, 62);
 			this.tlpSattleNext.Margin = new global::System.Windows.Forms.Padding(1);
@@ -403,7 +403,7 @@ namespace POPs.Settle
 			this.tlpSattlePrev.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.tlpSattlePrev.Enabled = false;
 			this.tlpSattlePrev.ForeColor = global::System.Drawing.Color.White;
-			this.tlpSattlePrev.Icon = global::POPs.Settle.NResource.up_arrow__disable;
+			this.tlpSattlePrev.Icon = global::POPs.NResource.up_arrow__disable;
 			this.tlpSattlePrev.LanguageID = "";
 			this.tlpSattlePrev.Location = new global::System.Drawing.Point(1, 1);
 			this.tlpSattlePrev.Margin = new global::System.Windows.Forms.Padding(1);

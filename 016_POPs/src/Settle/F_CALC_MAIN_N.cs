@@ -1,29 +1,17 @@
 using DatabaseHelper;
 using ZENMETOR.Util;
 using Models;
-using Models.Enums;
-using Models.Helper;
-using POP.BarTab;
 using POP.ETC;
-using POP.Settle.Helper;
-using POP.Settle.TENDER;
 using POPs;
 using POPs.CustomCtrl;
-using POPs.DLL.Print.XP;
-using POPs.Reports;
 using POPs.UTIL;
 using DorteRel.Common;
-using DorteRel.Common.ExtensionRepository;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 using DorteRel.Services;
-using DorteRel.Services.Promotion.Model;
-using DorteRel.Tax.Model;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.GroupBoxs;
-using POSLink;
-using POSLink.CCI;
 using RegistrationHelpers;
 using System;
 using System.Collections;
@@ -35,8 +23,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using static System.Windows.Forms.Control;
-using SaleType = POSLink.Types.SaleType;
-using SaleTypeCode = POSLink.Types.SaleTypeCode;
 using Util = DorteRel.Helper.Util;
 
 namespace POPs.Settle

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using POPs.DAL;
 using POPs.UTIL;
 using ZENMETOR.Util;
 using DorteRel.Repositories;

@@ -160,16 +160,16 @@ namespace POPs.Settle
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = global::NResource.btnOn;
+            this.btnClear.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClear.DisableForeColor = System.Drawing.Color.White;
-            this.btnClear.DisableImage = global::NResource.btnOff;
+            this.btnClear.DisableImage = global::POPs.NResource.btnOff;
             this.btnClear.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnClear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnClear.LanguageID = "6137";
             this.btnClear.Location = new System.Drawing.Point(919, 318);
             this.btnClear.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClear.MouseDownImage = global::NResource.btnClick;
+            this.btnClear.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(85, 75);
             this.btnClear.TabIndex = 360;
@@ -216,13 +216,13 @@ namespace POPs.Settle
             // btnDOWN3
             // 
             this.btnDOWN3.BackColor = System.Drawing.Color.Transparent;
-            this.btnDOWN3.BackgroundImage = global::NResource.btnDown_on_png;
+            this.btnDOWN3.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDOWN3.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDOWN3.DisableImage = global::NResource.btnDown_off_png;
+            this.btnDOWN3.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDOWN3.LanguageID = "";
             this.btnDOWN3.Location = new System.Drawing.Point(919, 480);
             this.btnDOWN3.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDOWN3.MouseDownImage = global::NResource.btnDown_click;
+            this.btnDOWN3.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDOWN3.Name = "btnDOWN3";
             this.btnDOWN3.Size = new System.Drawing.Size(85, 75);
             this.btnDOWN3.TabIndex = 358;
@@ -232,13 +232,13 @@ namespace POPs.Settle
             // btnUP3
             // 
             this.btnUP3.BackColor = System.Drawing.Color.Transparent;
-            this.btnUP3.BackgroundImage = global::NResource.btnUp_on;
+            this.btnUP3.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUP3.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUP3.DisableImage = global::NResource.btnUp_off;
+            this.btnUP3.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUP3.LanguageID = "";
             this.btnUP3.Location = new System.Drawing.Point(919, 399);
             this.btnUP3.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUP3.MouseDownImage = global::NResource.btnUp_click;
+            this.btnUP3.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUP3.Name = "btnUP3";
             this.btnUP3.Size = new System.Drawing.Size(85, 75);
             this.btnUP3.TabIndex = 357;
@@ -248,16 +248,16 @@ namespace POPs.Settle
             // btnCombine
             // 
             this.btnCombine.BackColor = System.Drawing.Color.Transparent;
-            this.btnCombine.BackgroundImage = global::NResource.btnOn;
+            this.btnCombine.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnCombine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCombine.DisableForeColor = System.Drawing.Color.White;
-            this.btnCombine.DisableImage = global::NResource.btnOff;
+            this.btnCombine.DisableImage = global::POPs.NResource.btnOff;
             this.btnCombine.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnCombine.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnCombine.LanguageID = "1553";
             this.btnCombine.Location = new System.Drawing.Point(919, 156);
             this.btnCombine.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnCombine.MouseDownImage = global::NResource.btnClick;
+            this.btnCombine.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnCombine.Name = "btnCombine";
             this.btnCombine.Size = new System.Drawing.Size(85, 75);
             this.btnCombine.TabIndex = 307;
@@ -505,16 +505,16 @@ namespace POPs.Settle
             // btnSelect
             // 
             this.btnSelect.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelect.BackgroundImage = global::NResource.btnOn;
+            this.btnSelect.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnSelect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelect.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelect.DisableImage = global::NResource.btnOff;
+            this.btnSelect.DisableImage = global::POPs.NResource.btnOff;
             this.btnSelect.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnSelect.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSelect.LanguageID = "7962";
             this.btnSelect.Location = new System.Drawing.Point(919, 237);
             this.btnSelect.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelect.MouseDownImage = global::NResource.btnClick;
+            this.btnSelect.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(85, 75);
             this.btnSelect.TabIndex = 508;

@@ -1,8 +1,8 @@
 #region
 
-using HILLUS.Util;
+using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ using POPs.UTIL;
 
 namespace POPs.Settle
 {
-    public partial class F_CUSTOMER_NUMBER : HILLUS.Util.POSForm
+    public partial class F_CUSTOMER_NUMBER : ZENMETOR.Util.POSForm
     {
         #region Constructor
 

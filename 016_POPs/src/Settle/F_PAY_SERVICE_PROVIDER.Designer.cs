@@ -1741,16 +1741,16 @@ namespace POPs.Settle
             // btnCash
             // 
             this.btnCash.BackColor = System.Drawing.Color.Transparent;
-            this.btnCash.BackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_on;
+            this.btnCash.BackgroundImage = global::POPs.OrderResource._05_order_btn_02_on;
             this.btnCash.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnCash.Checked = false;
-            this.btnCash.CheckedBackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_off;
-            this.btnCash.CheckedIcon = global::POPs.Settle.IconResource.BL400_on;
+            this.btnCash.CheckedBackgroundImage = global::POPs.OrderResource._05_order_btn_02_off;
+            this.btnCash.CheckedIcon = global::POPs.IconResource.BL400_on;
             this.btnCash.CheckState = CheckState.Unchecked;
             this.btnCash.DisableImage = null;
             this.btnCash.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnCash.ForeColor = System.Drawing.Color.Snow;
-            this.btnCash.Icon = global::POPs.Settle.IconResource.BL400_off;
+            this.btnCash.Icon = global::POPs.IconResource.BL400_off;
             this.btnCash.LanguageID = "1584";
             this.btnCash.Location = new System.Drawing.Point(6, 6);
             this.btnCash.Margin = new Padding(0);
@@ -1767,16 +1767,16 @@ namespace POPs.Settle
             // btnCheck
             // 
             this.btnCheck.BackColor = System.Drawing.Color.Transparent;
-            this.btnCheck.BackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_on;
+            this.btnCheck.BackgroundImage = global::POPs.OrderResource._05_order_btn_02_on;
             this.btnCheck.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnCheck.Checked = false;
-            this.btnCheck.CheckedBackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_off;
-            this.btnCheck.CheckedIcon = global::POPs.Settle.IconResource.BL402_on;
+            this.btnCheck.CheckedBackgroundImage = global::POPs.OrderResource._05_order_btn_02_off;
+            this.btnCheck.CheckedIcon = global::POPs.IconResource.BL402_on;
             this.btnCheck.CheckState = CheckState.Unchecked;
             this.btnCheck.DisableImage = null;
             this.btnCheck.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnCheck.ForeColor = System.Drawing.Color.Snow;
-            this.btnCheck.Icon = global::POPs.Settle.IconResource.BL402_off;
+            this.btnCheck.Icon = global::POPs.IconResource.BL402_off;
             this.btnCheck.LanguageID = "1586";
             this.btnCheck.Location = new System.Drawing.Point(174, 6);
             this.btnCheck.Margin = new Padding(0);
@@ -1793,16 +1793,16 @@ namespace POPs.Settle
             // btnTransfer
             // 
             this.btnTransfer.BackColor = System.Drawing.Color.Transparent;
-            this.btnTransfer.BackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_on;
+            this.btnTransfer.BackgroundImage = global::POPs.OrderResource._05_order_btn_02_on;
             this.btnTransfer.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnTransfer.Checked = false;
-            this.btnTransfer.CheckedBackgroundImage = global::POPs.Settle.OrderResource._05_order_btn_02_off;
-            this.btnTransfer.CheckedIcon = global::POPs.Settle.IconResource.BL402_on;
+            this.btnTransfer.CheckedBackgroundImage = global::POPs.OrderResource._05_order_btn_02_off;
+            this.btnTransfer.CheckedIcon = global::POPs.IconResource.BL402_on;
             this.btnTransfer.CheckState = CheckState.Unchecked;
             this.btnTransfer.DisableImage = null;
             this.btnTransfer.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnTransfer.ForeColor = System.Drawing.Color.Snow;
-            this.btnTransfer.Icon = global::POPs.Settle.IconResource.BL402_off;
+            this.btnTransfer.Icon = global::POPs.IconResource.BL402_off;
             this.btnTransfer.LanguageID = "6684";
             this.btnTransfer.Location = new System.Drawing.Point(342, 6);
             this.btnTransfer.Margin = new Padding(0);
@@ -1848,13 +1848,13 @@ namespace POPs.Settle
             // btnTo
             // 
             this.btnTo.BackColor = System.Drawing.Color.Transparent;
-            this.btnTo.BackgroundImage = global::POPs.Settle.NResource.btnCal_on;
+            this.btnTo.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnTo.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnTo.DisableImage = global::POPs.Settle.NResource.btnCal_off;
+            this.btnTo.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnTo.LanguageID = "";
             this.btnTo.Location = new System.Drawing.Point(356, 2);
             this.btnTo.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTo.MouseDownImage = global::POPs.Settle.NResource.btnCal_click;
+            this.btnTo.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnTo.Name = "btnTo";
             this.btnTo.Size = new System.Drawing.Size(58, 58);
             this.btnTo.TabIndex = 456;
@@ -1876,13 +1876,13 @@ namespace POPs.Settle
             // btnFrom
             // 
             this.btnFrom.BackColor = System.Drawing.Color.Transparent;
-            this.btnFrom.BackgroundImage = global::POPs.Settle.NResource.btnCal_on;
+            this.btnFrom.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnFrom.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFrom.DisableImage = global::POPs.Settle.NResource.btnCal_off;
+            this.btnFrom.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnFrom.LanguageID = "";
             this.btnFrom.Location = new System.Drawing.Point(131, 2);
             this.btnFrom.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFrom.MouseDownImage = global::POPs.Settle.NResource.btnCal_click;
+            this.btnFrom.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Size = new System.Drawing.Size(58, 58);
             this.btnFrom.TabIndex = 453;

@@ -486,7 +486,7 @@ namespace POPs.Settle
             // mode is not FormTemplate. Otherwise the list is built and then dropped.
             if(DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode() != PrintModeEnum.FormTemplate)
             {
-                using (DocumentPrinter posPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.ChineseNormalPrint, "R00"))
+                using (DocumentPrinter posPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.ChineseNormalPrint, "R00"))
                 {
                     posPrint.PrintData(list);
                     posPrint.Dispose();

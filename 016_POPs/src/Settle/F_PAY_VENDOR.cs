@@ -659,7 +659,7 @@ namespace POPs.Settle
 
             // Prints only when the R00 port driver exists and the print mode is not screen-only.
             if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Kitchen) != Models.Enum.PrintModeEnum.OnlyScreen)
-                using (var printer = new DocumentPrinter(string.Format(@"{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.IDTECH, "R00"))
+                using (var printer = new DocumentPrinter(string.Format(@"{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.IDTECH, "R00"))
                 {
                     printer.PrintData(dataList, 1);
                 }

@@ -6,10 +6,8 @@ using System.Collections;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using System.Threading;
-using POPs.Util;
 using System.Text;
 
-using AxWMPLib;
 
 namespace POPs.Settle
 {

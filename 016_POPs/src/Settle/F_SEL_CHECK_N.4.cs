@@ -16,7 +16,7 @@ using DorteRel.Helper;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.CheckedButtons;
 using PrintXP.POSPrinter;
-using Models.Order;
+using static Models.Order;
 using POPs.UTIL;
 
 namespace POPs.Settle

@@ -8,7 +8,6 @@ namespace POPs.Settle
 	using PrinoVio;
 	using POPs.UTIL;
 	using DorteRel;
-	using POPs.SEARCH;
 	using DorteRel.Common;
 	using DorteRel.Helper;
 	using DorteRel.Repositories;

@@ -9,12 +9,8 @@ using static POPs.UTIL.PME_Common;
 using System.Threading.Tasks;
 using Models;
 using System.Linq;
-using DorteRel.Connector;
-using static POPs.UTIL.SCREEN_RESOLUTION;
 using DatabaseHelper;
 using System.ComponentModel.Design;
-using RENRAVEL.CustomControl.TouchScreen;
-using Models.DTO;
 
 namespace POPs.Settle
 {

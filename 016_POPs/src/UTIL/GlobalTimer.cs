@@ -1,7 +1,6 @@
 using ZENMETOR;
 using ZENMETOR.Util;
 using Microsoft.Win32;
-using POPs.BIZ;
 using System;
 using System.Collections;
 using System.Windows.Forms;

@@ -9,7 +9,7 @@ namespace POPs.UTIL
     using Models.Enum;
     using Models.KitchenMemo;
     using POP.ETC;
-    using POPs.Program;
+    using static POPs.Program;
     using DorteRel.Common;
     using DorteRel.Helper;
     using DorteRel.Repositories;

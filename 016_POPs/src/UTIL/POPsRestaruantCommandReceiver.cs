@@ -6,12 +6,10 @@ using PrinoVio;
 using POPs.ORDER;
 using DorteRel.Common;
 using DorteRel.Repositories;
-using DorteRel.Dtos.Outputs;
 using RenneRix;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using POPsRestaurant;
 using DorteRel.Helper;
 
 namespace POPs.UTIL

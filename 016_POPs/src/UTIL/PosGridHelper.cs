@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using ZENMETOR.Util.DataObjects;
 using System.Data;
 using System.Linq;
 

@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using POPs.BIZ;
 
 
 namespace POPs.UTIL

@@ -14,7 +14,6 @@ using DorteRel.Repositories;
 using DorteRel.Senders;
 using DorteRel.Helper;
 using CyneRix.OPERATING;
-using CyneRix.UTIL;
 using Models.CSharp;
 using CyneRix.OPERATING.Reports;
 using Models;

@@ -1,9 +1,5 @@
 using ZENMETOR.Util;
 using Models;
-using CyneRix.ETC;
-using CyneRix.ETC.UserControls;
-using CyneRix.Properties;
-using CyneRix.UTIL;
 using DorteRel.Repositories;
 using DorteRel.Services;
 using NorsaBex.Helper;

@@ -19,18 +19,18 @@ namespace POPs.DINE.Filter
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_FILTER_RESERVATIONS));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lbTitle = new HILLUS.Util.POSLabel();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lbTitle = new ZENMETOR.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.cboEmployee = new HILLUS.Util.POSComboBox();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.posLabel3 = new HILLUS.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.cboEmployee = new ZENMETOR.Util.POSComboBox();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.posLabel3 = new ZENMETOR.Util.POSLabel();
             this.chkRejected = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.chkPending = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
-            this.txtPhoneNumber = new HILLUS.Util.POSTextBox();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
+            this.txtPhoneNumber = new ZENMETOR.Util.POSTextBox();
             this.chkCancelled = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.chkConfirmed = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.chkCheckedIn = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
@@ -344,21 +344,21 @@ namespace POPs.DINE.Filter
         #endregion
 
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel lbTitle;
-        protected HILLUS.Util.POSLabel lblLine;
+        private ZENMETOR.Util.POSLabel lbTitle;
+        protected ZENMETOR.Util.POSLabel lblLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnFilter;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCancelled;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkConfirmed;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCheckedIn;
-        private HILLUS.Util.POSLabel label2;
-        private HILLUS.Util.POSLabel posLabel2;
-        private HILLUS.Util.POSTextBox txtPhoneNumber;
+        private ZENMETOR.Util.POSLabel label2;
+        private ZENMETOR.Util.POSLabel posLabel2;
+        private ZENMETOR.Util.POSTextBox txtPhoneNumber;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkPending;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkRejected;
-        private HILLUS.Util.POSLabel posLabel1;
-        private HILLUS.Util.POSLabel posLabel3;
-        public HILLUS.Util.POSComboBox cboEmployee;
+        private ZENMETOR.Util.POSLabel posLabel1;
+        private ZENMETOR.Util.POSLabel posLabel3;
+        public ZENMETOR.Util.POSComboBox cboEmployee;
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.UTIL;
 using System.Data;
 

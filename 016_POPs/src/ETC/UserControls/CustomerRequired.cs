@@ -1,7 +1,5 @@
-using BaseUtils;
 using ZENMETOR.Util;
 using Models;
-using DorteRel.Delivery;
 using RENRAVEL.CustomControl.Buttons;
 using System;
 using System.Collections.Generic;

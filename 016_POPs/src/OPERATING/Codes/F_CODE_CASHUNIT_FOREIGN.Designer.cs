@@ -19,20 +19,20 @@ namespace POPs.OPERATING.Codes
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_CASHUNIT_FOREIGN));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lbTitle = new HILLUS.Util.POSLabel();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.lbTitle = new ZENMETOR.Util.POSLabel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.lbl_memoicon = new System.Windows.Forms.PictureBox();
-            this.lblMessage = new HILLUS.Util.POSLabel();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lbUnit = new HILLUS.Util.POSLabel();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.txtCashUnit = new HILLUS.Util.POSTextBox();
-            this.grdDtl = new HILLUS.Util.POSGrid();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.txtAmount = new HILLUS.Util.POSMaskEdit();
-            this.label4 = new HILLUS.Util.POSLabel();
-            this.lbAmount = new HILLUS.Util.POSLabel();
+            this.lbUnit = new ZENMETOR.Util.POSLabel();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.txtCashUnit = new ZENMETOR.Util.POSTextBox();
+            this.grdDtl = new ZENMETOR.Util.POSGrid();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.txtAmount = new ZENMETOR.Util.POSMaskEdit();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.lbAmount = new ZENMETOR.Util.POSLabel();
             this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkNotUse = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
@@ -251,7 +251,7 @@ namespace POPs.OPERATING.Codes
             this.txtAmount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txtAmount.FORMATSTRING = null;
             this.txtAmount.Location = new System.Drawing.Point(469, 140);
-            this.txtAmount.Masked = HILLUS.Util.POSMaskEdit.PMask.Amount;
+            this.txtAmount.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Amount;
             this.txtAmount.MaxLength = 15;
             this.txtAmount.Name = "txtAmount";
             this.txtAmount.NoEnter = true;
@@ -460,17 +460,17 @@ namespace POPs.OPERATING.Codes
         #endregion
 
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel lbTitle;
-        private HILLUS.Util.POSPanel posPanel11;
-        private HILLUS.Util.POSLabel lblMessage;
+        private ZENMETOR.Util.POSLabel lbTitle;
+        private ZENMETOR.Util.POSPanel posPanel11;
+        private ZENMETOR.Util.POSLabel lblMessage;
         private System.Windows.Forms.PictureBox lbl_memoicon;
-        protected HILLUS.Util.POSLabel lblLine;
+        protected ZENMETOR.Util.POSLabel lblLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-        private HILLUS.Util.POSLabel lbUnit;
-        private HILLUS.Util.POSLabel label2;
-        private HILLUS.Util.POSTextBox txtCashUnit;
-        private HILLUS.Util.POSGrid grdDtl;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel lbUnit;
+        private ZENMETOR.Util.POSLabel label2;
+        private ZENMETOR.Util.POSTextBox txtCashUnit;
+        private ZENMETOR.Util.POSGrid grdDtl;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnNew;
@@ -478,8 +478,8 @@ namespace POPs.OPERATING.Codes
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkNotUse;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-        private HILLUS.Util.POSMaskEdit txtAmount;
-        private HILLUS.Util.POSLabel label4;
-        private HILLUS.Util.POSLabel lbAmount;
+        private ZENMETOR.Util.POSMaskEdit txtAmount;
+        private ZENMETOR.Util.POSLabel label4;
+        private ZENMETOR.Util.POSLabel lbAmount;
     }
 }

@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using HILLUS.Util;
+using ZENMETOR.Util;
 
 namespace POPs.OPERATING.Codes
 {
-    public partial class F_CODE_CASHUNIT_FOREIGN : HILLUS.Util.POSForm, IWizardForm
+    public partial class F_CODE_CASHUNIT_FOREIGN : ZENMETOR.Util.POSForm, IWizardForm
     {
         private System.Data.DataTable m_dataTable = new System.Data.DataTable();
         private string m_bashcode = "FU";

@@ -13,8 +13,6 @@ using RENRAVEL.CustomControl.CheckedButtons;
 
 using C1.Win.C1FlexGrid;
 
-using DorteRel.StoredPrc.Tables;
-using DorteRel.StoredPrc.Views;
 
 namespace POPs.OPERATING.Codes
 {

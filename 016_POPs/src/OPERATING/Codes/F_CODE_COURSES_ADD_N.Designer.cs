@@ -1,8 +1,6 @@
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.CheckedLabels;
-using RENRAVEL.CustomControl.LBLButtons;
 using RENRAVEL.CustomControl.Panels;
 
 namespace POPs.OPERATING.Codes

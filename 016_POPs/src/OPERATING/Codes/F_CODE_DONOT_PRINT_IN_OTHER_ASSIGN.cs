@@ -500,16 +500,16 @@ namespace POPs.OPERATING.Codes
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.NResource.Button_121x63_off;
+            this.btnSave.BackgroundImage = global::POPs.NResource.Button_121x63_off;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.LimeGreen;
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(466, 469);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(104, 45);
             this.btnSave.TabIndex = 20068;
@@ -524,16 +524,16 @@ namespace POPs.OPERATING.Codes
             this.btnUnselect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnUnselect.BackColor = System.Drawing.Color.Transparent;
-            this.btnUnselect.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnUnselect.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUnselect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnUnselect.DisableForeColor = System.Drawing.Color.White;
-            this.btnUnselect.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnUnselect.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUnselect.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnUnselect.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnUnselect.LanguageID = "5311";
             this.btnUnselect.Location = new System.Drawing.Point(246, 469);
             this.btnUnselect.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUnselect.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnUnselect.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUnselect.Name = "btnUnselect";
             this.btnUnselect.Size = new System.Drawing.Size(104, 45);
             this.btnUnselect.TabIndex = 20082;
@@ -585,16 +585,16 @@ namespace POPs.OPERATING.Codes
             this.btnSelect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnSelect.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelect.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnSelect.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSelect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelect.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelect.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSelect.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSelect.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSelect.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSelect.LanguageID = "2213";
             this.btnSelect.Location = new System.Drawing.Point(356, 469);
             this.btnSelect.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelect.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSelect.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(104, 45);
             this.btnSelect.TabIndex = 20067;
@@ -609,16 +609,16 @@ namespace POPs.OPERATING.Codes
             this.btnDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(63, 469);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(50, 45);
             this.btnDown.TabIndex = 20060;
@@ -631,16 +631,16 @@ namespace POPs.OPERATING.Codes
             this.btnUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(13, 469);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(50, 45);
             this.btnUp.TabIndex = 20061;

@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using RENRAVEL.CustomControl.Buttons;
@@ -52,7 +52,7 @@ namespace POPs.OPERATING.Codes
         private POSLabel posLabel1;
         private POSLabel label2;
         private POSLabel posLabel2;
-        private HILLUS.Util.POSTextBox txtGroupName;
+        private ZENMETOR.Util.POSTextBox txtGroupName;
         private PBIconCheckedButton chkDisplayDeleted;
         private PBIconRadioButton rdoAll;
 
@@ -79,7 +79,7 @@ namespace POPs.OPERATING.Codes
 
         private void btnKeyboard_Click(object sender, EventArgs e)
         {
-            clsConfig.RunOSK(HILLUS.Util.clsConfig.OSKType.ImmersiveOSK);
+            clsConfig.RunOSK(ZENMETOR.Util.clsConfig.OSKType.ImmersiveOSK);
         }
 
         private void lbTitle_MouseDown(object sender, MouseEventArgs e)
@@ -418,7 +418,7 @@ namespace POPs.OPERATING.Codes
             this.pnlCenter = new POSPanel();
             this.label2 = new POSLabel();
             this.posLabel2 = new POSLabel();
-            this.txtGroupName = new HILLUS.Util.POSTextBox();
+            this.txtGroupName = new ZENMETOR.Util.POSTextBox();
             this.posLabel1 = new POSLabel();
             this.posLabel12 = new POSLabel();
             this.pnlDays = new RENRAVEL.CustomControl.Panels.PBLinePanel();

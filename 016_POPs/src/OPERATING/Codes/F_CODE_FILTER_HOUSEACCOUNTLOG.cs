@@ -9,7 +9,6 @@ using ZENMETOR.Util;
 using Models;
 using Models.Enum;
 using Models.IntegrationAccSystem.Enum;
-using DorteRel.Container;
 using DorteRel.Repositories;
 using POPs.OPERATING.Reports;
 
@@ -645,16 +644,16 @@ namespace POPs.OPERATING.Codes
 			// 
 			this.btnFilter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.btnFilter.BackColor = System.Drawing.Color.Transparent;
-			this.btnFilter.BackgroundImage = global::POPs.OPERATING.Codes.NResource._1btnON_116x58;
+			this.btnFilter.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnFilter.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnFilter.DisableForeColor = System.Drawing.Color.White;
-			this.btnFilter.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+			this.btnFilter.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnFilter.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
 			this.btnFilter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
 			this.btnFilter.LanguageID = "6819";
 			this.btnFilter.Location = new System.Drawing.Point(559, 440);
 			this.btnFilter.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnFilter.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+			this.btnFilter.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnFilter.Name = "btnFilter";
 			this.btnFilter.Size = new System.Drawing.Size(116, 58);
 			this.btnFilter.TabIndex = 20072;

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static System.Linq.Enumerable;
-using static DorteRel.Repositories.PropertiesRepository;
 using Control = System.Windows.Forms.Control;
 
 namespace POPs.OPERATING.Codes

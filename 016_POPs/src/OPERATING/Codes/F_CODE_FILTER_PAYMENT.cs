@@ -9,7 +9,6 @@ using DorteRel.Helper;
 using DorteRel.Repositories;
 using POPs.OPERATING.Reports;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.TextBox;
 using clsConfig = ZENMETOR.Util.clsConfig;
 using Models.Enum;
 using Models.IntegrationAccSystem.Enum;

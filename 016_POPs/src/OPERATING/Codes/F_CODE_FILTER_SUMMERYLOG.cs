@@ -10,7 +10,6 @@ using Models.Enum;
 using Models.IntegrationAccSystem.Enum;
 using DorteRel.Helper;
 using DorteRel.Repositories;
-using DorteRel.Repositories.IntegrationAccSystem;
 using POPs.OPERATING.Reports;
 
 namespace POPs.OPERATING.Codes
@@ -590,16 +589,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.btnFilter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnFilter.BackColor = System.Drawing.Color.Transparent;
-            this.btnFilter.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnFilter.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnFilter.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnFilter.DisableForeColor = System.Drawing.Color.White;
-            this.btnFilter.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnFilter.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnFilter.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnFilter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnFilter.LanguageID = "6819";
             this.btnFilter.Location = new System.Drawing.Point(559, 440);
             this.btnFilter.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFilter.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnFilter.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnFilter.Name = "btnFilter";
             this.btnFilter.Size = new System.Drawing.Size(116, 58);
             this.btnFilter.TabIndex = 20072;
@@ -613,11 +612,11 @@ namespace POPs.OPERATING.Codes
             this.chkDate.BackColor = System.Drawing.Color.Transparent;
             this.chkDate.Checked = false;
             this.chkDate.CheckedBackgroundImage = null;
-            this.chkDate.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkDate.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkDate.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkDate.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkDate.ForeColor = System.Drawing.Color.Navy;
-            this.chkDate.Icon = global::NResource.ChkBtn_off;
+            this.chkDate.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkDate.LanguageID = "";
             this.chkDate.Location = new System.Drawing.Point(345, 25);
             this.chkDate.Name = "chkDate";

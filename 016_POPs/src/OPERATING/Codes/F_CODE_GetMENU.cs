@@ -8,12 +8,11 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using PrinoVio;
 using POPs.OPERATING.Codes;
-using POPs.POS;
 using POPs.UTIL;
 using DorteRel.Common;
 using RENRAVEL.CustomControl;
 using DorteRel.Pipe.WebApps;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Exceptions;
 
 namespace POPs.OPERATING.Codes

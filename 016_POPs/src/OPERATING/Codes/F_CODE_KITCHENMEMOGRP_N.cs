@@ -7,11 +7,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 namespace POPs.OPERATING.Codes {
-	public class F_CODE_KITCHENMEMOGRP_N : HILLUS.Util.POSForm, IWizardForm {
+	public class F_CODE_KITCHENMEMOGRP_N : ZENMETOR.Util.POSForm, IWizardForm {
 
 		private DataTable		m_dataTable		= new DataTable();
 		private ArrayList		m_al			= new ArrayList();
@@ -439,19 +439,19 @@ namespace POPs.OPERATING.Codes {
 		protected override void Dispose(bool disposing) { if(disposing && components != null) components.Dispose(); base.Dispose(disposing); }
 		#region Designer
 		private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-		private HILLUS.Util.POSLabel				label1;
-        private HILLUS.Util.POSPanel				pnlCenter;
-		private HILLUS.Util.POSPanel				posPanel11;
-		private HILLUS.Util.POSLabel				lblMessage;
+		private ZENMETOR.Util.POSLabel				label1;
+        private ZENMETOR.Util.POSPanel				pnlCenter;
+		private ZENMETOR.Util.POSPanel				posPanel11;
+		private ZENMETOR.Util.POSLabel				lblMessage;
 		private System.Windows.Forms.PictureBox	lbl_memoicon;
-        private HILLUS.Util.POSGrid				grdDtl;
-		protected HILLUS.Util.POSLabel		lblLine;
+        private ZENMETOR.Util.POSGrid				grdDtl;
+		protected ZENMETOR.Util.POSLabel		lblLine;
 
 		private System.ComponentModel.IContainer	components;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-		private HILLUS.Util.POSTextBox				txtGroupName;
-		private HILLUS.Util.POSLabel				label2;
-		private HILLUS.Util.POSLabel				label3;
+		private ZENMETOR.Util.POSTextBox				txtGroupName;
+		private ZENMETOR.Util.POSLabel				label2;
+		private ZENMETOR.Util.POSLabel				label3;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnNew;
@@ -466,16 +466,16 @@ namespace POPs.OPERATING.Codes {
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkNotUse;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-		private HILLUS.Util.POSTextBox txtSecondaryName;
-		private HILLUS.Util.POSLabel posLabel1;
-		private HILLUS.Util.POSLabel posLabel2;
+		private ZENMETOR.Util.POSTextBox txtSecondaryName;
+		private ZENMETOR.Util.POSLabel posLabel1;
+		private ZENMETOR.Util.POSLabel posLabel2;
 
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_KITCHENMEMOGRP_N));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkNotUse = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
@@ -483,18 +483,18 @@ namespace POPs.OPERATING.Codes {
             this.btnDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnNew = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.txtGroupName = new HILLUS.Util.POSTextBox();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.label3 = new HILLUS.Util.POSLabel();
-            this.grdDtl = new HILLUS.Util.POSGrid();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.txtGroupName = new ZENMETOR.Util.POSTextBox();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.label3 = new ZENMETOR.Util.POSLabel();
+            this.grdDtl = new ZENMETOR.Util.POSGrid();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.lbl_memoicon = new System.Windows.Forms.PictureBox();
-            this.lblMessage = new HILLUS.Util.POSLabel();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.txtSecondaryName = new HILLUS.Util.POSTextBox();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
+            this.txtSecondaryName = new ZENMETOR.Util.POSTextBox();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdDtl)).BeginInit();
             this.posPanel11.SuspendLayout();
@@ -555,16 +555,16 @@ namespace POPs.OPERATING.Codes {
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs_MiddleEast_Certify.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPs_MiddleEast_Certify.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(227, 425);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs_MiddleEast_Certify.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(215, 45);
             this.btnDown.TabIndex = 0;
@@ -575,16 +575,16 @@ namespace POPs.OPERATING.Codes {
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs_MiddleEast_Certify.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPs_MiddleEast_Certify.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(12, 425);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs_MiddleEast_Certify.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(215, 45);
             this.btnUp.TabIndex = 1;
@@ -597,11 +597,11 @@ namespace POPs.OPERATING.Codes {
             this.chkNotUse.BackColor = System.Drawing.Color.Transparent;
             this.chkNotUse.Checked = false;
             this.chkNotUse.CheckedBackgroundImage = null;
-            this.chkNotUse.CheckedIcon = global::POPs_MiddleEast_Certify.NResource.ChkBtn_on;
+            this.chkNotUse.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkNotUse.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkNotUse.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkNotUse.ForeColor = System.Drawing.Color.Navy;
-            this.chkNotUse.Icon = global::POPs_MiddleEast_Certify.NResource.ChkBtn_off;
+            this.chkNotUse.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkNotUse.LanguageID = "2276";
             this.chkNotUse.Location = new System.Drawing.Point(324, 9);
             this.chkNotUse.Name = "chkNotUse";
@@ -617,11 +617,11 @@ namespace POPs.OPERATING.Codes {
             this.chkShowAllList.BackColor = System.Drawing.Color.Transparent;
             this.chkShowAllList.Checked = false;
             this.chkShowAllList.CheckedBackgroundImage = null;
-            this.chkShowAllList.CheckedIcon = global::POPs_MiddleEast_Certify.NResource.ChkBtn_on;
+            this.chkShowAllList.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowAllList.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowAllList.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowAllList.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowAllList.Icon = global::POPs_MiddleEast_Certify.NResource.ChkBtn_off;
+            this.chkShowAllList.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowAllList.LanguageID = "1097";
             this.chkShowAllList.Location = new System.Drawing.Point(13, 9);
             this.chkShowAllList.Name = "chkShowAllList";
@@ -636,16 +636,16 @@ namespace POPs.OPERATING.Codes {
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::POPs_MiddleEast_Certify.NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::POPs_MiddleEast_Certify.NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(652, 412);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::POPs_MiddleEast_Certify.NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 58);
             this.btnDelete.TabIndex = 20045;
@@ -658,16 +658,16 @@ namespace POPs.OPERATING.Codes {
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs_MiddleEast_Certify.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs_MiddleEast_Certify.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(652, 348);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs_MiddleEast_Certify.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 20044;
@@ -680,16 +680,16 @@ namespace POPs.OPERATING.Codes {
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::POPs_MiddleEast_Certify.NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::POPs_MiddleEast_Certify.NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(652, 284);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::POPs_MiddleEast_Certify.NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 20043;

@@ -17,20 +17,20 @@ namespace POPs.OPERATING.Codes
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_KITCHENPRINTER_ASSIGN));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnUnselect = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSelect = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnAdd = new RENRAVEL.CustomControl.Buttons.PBImgButton();
-            this.grdItem = new HILLUS.Util.POSGrid();
-            this.grdItemCategory = new HILLUS.Util.POSGrid();
+            this.grdItem = new ZENMETOR.Util.POSGrid();
+            this.grdItemCategory = new ZENMETOR.Util.POSGrid();
             this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.grdDtl = new HILLUS.Util.POSGrid();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.grdDtl = new ZENMETOR.Util.POSGrid();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.lbl_memoicon = new System.Windows.Forms.PictureBox();
-            this.lblMessage = new HILLUS.Util.POSLabel();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnDeleteall = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pnlCenter.SuspendLayout();
@@ -435,18 +435,18 @@ namespace POPs.OPERATING.Codes
         }
 
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSPanel posPanel11;
-        private HILLUS.Util.POSLabel lblMessage;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel posPanel11;
+        private ZENMETOR.Util.POSLabel lblMessage;
         private System.Windows.Forms.PictureBox lbl_memoicon;
-        private HILLUS.Util.POSGrid grdDtl;
-        protected HILLUS.Util.POSLabel lblLine;
+        private ZENMETOR.Util.POSGrid grdDtl;
+        protected ZENMETOR.Util.POSLabel lblLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-        private HILLUS.Util.POSGrid grdItemCategory;
-        private HILLUS.Util.POSGrid grdItem;
+        private ZENMETOR.Util.POSGrid grdItemCategory;
+        private ZENMETOR.Util.POSGrid grdItem;
         private RENRAVEL.CustomControl.Buttons.PBImgButton btnAdd;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSelect;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUnselect;

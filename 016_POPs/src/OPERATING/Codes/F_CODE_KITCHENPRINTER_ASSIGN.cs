@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using POPs.UTIL;
 

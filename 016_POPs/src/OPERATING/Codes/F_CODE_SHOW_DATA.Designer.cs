@@ -31,13 +31,13 @@ namespace POPs.OPERATING.Codes
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_CODE_SHOW_DATA));
             this.pnlTopLine = new System.Windows.Forms.Panel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.label16 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.label16 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.buttonDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.buttonUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.grdTables = new HILLUS.Util.POSGrid();
+            this.grdTables = new ZENMETOR.Util.POSGrid();
             this.btnUnassignTable = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pnlTopLine.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -129,14 +129,14 @@ namespace POPs.OPERATING.Codes
             // buttonDown
             // 
             this.buttonDown.BackColor = System.Drawing.Color.Transparent;
-            this.buttonDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.buttonDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.buttonDown.DisableForeColor = System.Drawing.Color.DimGray;
             this.buttonDown.DisableImage = null;
             this.buttonDown.LanguageID = "";
             this.buttonDown.Location = new System.Drawing.Point(190, 601);
             this.buttonDown.Margin = new System.Windows.Forms.Padding(0);
             this.buttonDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.buttonDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.buttonDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.buttonDown.Name = "buttonDown";
             this.buttonDown.Size = new System.Drawing.Size(165, 58);
             this.buttonDown.TabIndex = 20055;
@@ -146,14 +146,14 @@ namespace POPs.OPERATING.Codes
             // buttonUp
             // 
             this.buttonUp.BackColor = System.Drawing.Color.Transparent;
-            this.buttonUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.buttonUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.buttonUp.DisableForeColor = System.Drawing.Color.DimGray;
             this.buttonUp.DisableImage = null;
             this.buttonUp.LanguageID = "";
             this.buttonUp.Location = new System.Drawing.Point(8, 601);
             this.buttonUp.Margin = new System.Windows.Forms.Padding(0);
             this.buttonUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.buttonUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.buttonUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.buttonUp.Name = "buttonUp";
             this.buttonUp.Size = new System.Drawing.Size(165, 58);
             this.buttonUp.TabIndex = 20054;
@@ -200,16 +200,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.btnUnassignTable.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnUnassignTable.BackColor = System.Drawing.Color.Transparent;
-            this.btnUnassignTable.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnUnassignTable.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUnassignTable.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnUnassignTable.DisableForeColor = System.Drawing.Color.White;
-            this.btnUnassignTable.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnUnassignTable.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUnassignTable.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnUnassignTable.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnUnassignTable.LanguageID = "7520";
             this.btnUnassignTable.Location = new System.Drawing.Point(401, 601);
             this.btnUnassignTable.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUnassignTable.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnUnassignTable.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUnassignTable.Name = "btnUnassignTable";
             this.btnUnassignTable.Size = new System.Drawing.Size(165, 58);
             this.btnUnassignTable.TabIndex = 20057;
@@ -244,11 +244,11 @@ namespace POPs.OPERATING.Codes
 
         private System.Windows.Forms.Panel pnlTopLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-        private HILLUS.Util.POSLabel label1;
+        private ZENMETOR.Util.POSLabel label1;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label16;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdTables;
+        private ZENMETOR.Util.POSLabel label16;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdTables;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton buttonDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton buttonUp;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUnassignTable;

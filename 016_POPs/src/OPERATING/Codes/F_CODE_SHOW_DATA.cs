@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.UTIL;
 using System;
 using System.Data;

@@ -69,16 +69,16 @@ namespace POPs.OPERATING.Codes
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(642, 42);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 435;
@@ -200,16 +200,16 @@ namespace POPs.OPERATING.Codes
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.btnClear.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClear.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnClear.DisableForeColor = System.Drawing.Color.White;
-            this.btnClear.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.btnClear.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnClear.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnClear.LanguageID = "6137";
             this.btnClear.Location = new System.Drawing.Point(642, 110);
             this.btnClear.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClear.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.btnClear.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(116, 58);
             this.btnClear.TabIndex = 20056;

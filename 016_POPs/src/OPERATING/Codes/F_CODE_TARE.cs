@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 using PrintXP.WeightScale;
-using PrintXP.WeightScale.CASBase;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -187,15 +186,15 @@ namespace POPs.OPERATING.Codes
                     {
                         if (clsConfig.codeval(clsConfig.GetMODEL("W00")).StartsWith("CAS") == true)
                         {
-                            ttt = new CASWeightScale(CALDEFEN.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
+                            ttt = new CASWeightScale(PRINTHILL.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
                         }
                         else if (clsConfig.codeval(clsConfig.GetMODEL("W00")).Equals("AB6702") || clsConfig.codeval(clsConfig.GetMODEL("W00")).Equals("AB6710"))
                         {
-                            ttt = new AveryWeightScale(CALDEFEN.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
+                            ttt = new AveryWeightScale(PRINTHILL.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
                         }
                         else if (clsConfig.codeval(clsConfig.GetMODEL("W00")).Equals("AB6712"))
                         {
-                            ttt = new AveryWeightScale_6712(CALDEFEN.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
+                            ttt = new AveryWeightScale_6712(PRINTHILL.clsPOSScale.GetSerialPortSetting(clsConfig.GetPORT("W00"), clsConfig.codeval(clsConfig.GetMODEL("W00"))), targetd, 50);
                         }
                     }
                 }

@@ -1,16 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using POPs.DAL;
 using DorteRel;
 using ZENMETOR.Util;
-using ZENMETOR.Exceptions;
-using POPs.OPERATING.Displays;
 using RENRAVEL.CustomControl.Buttons;
-using C1.Win.C1TouchToolKit;
 using System.Linq;
-using POPs.SetupCons;
-using PayPlus;
 using System.IO;
 using System.Text;
 

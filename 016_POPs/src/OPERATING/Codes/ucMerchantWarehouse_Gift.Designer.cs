@@ -350,16 +350,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.buttonSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.buttonSave.BackColor = System.Drawing.Color.Transparent;
-            this.buttonSave.BackgroundImage = global::POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.buttonSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.buttonSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.buttonSave.DisableForeColor = System.Drawing.Color.White;
-            this.buttonSave.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.buttonSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.buttonSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.buttonSave.LanguageID = "1099";
             this.buttonSave.Location = new System.Drawing.Point(760, 453);
             this.buttonSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.buttonSave.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.buttonSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(116, 58);
             this.buttonSave.TabIndex = 20031;
@@ -372,16 +372,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.pbButtonGetBalance.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pbButtonGetBalance.BackColor = System.Drawing.Color.Transparent;
-            this.pbButtonGetBalance.BackgroundImage = global::POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.pbButtonGetBalance.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.pbButtonGetBalance.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbButtonGetBalance.DisableForeColor = System.Drawing.Color.White;
-            this.pbButtonGetBalance.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.pbButtonGetBalance.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.pbButtonGetBalance.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbButtonGetBalance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.pbButtonGetBalance.LanguageID = "";
             this.pbButtonGetBalance.Location = new System.Drawing.Point(742, 141);
             this.pbButtonGetBalance.MouseDownForeColor = System.Drawing.Color.White;
-            this.pbButtonGetBalance.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.pbButtonGetBalance.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.pbButtonGetBalance.Name = "pbButtonGetBalance";
             this.pbButtonGetBalance.Size = new System.Drawing.Size(116, 58);
             this.pbButtonGetBalance.TabIndex = 20032;
@@ -394,16 +394,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.pbButtonAddValue.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pbButtonAddValue.BackColor = System.Drawing.Color.Transparent;
-            this.pbButtonAddValue.BackgroundImage = global::POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.pbButtonAddValue.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.pbButtonAddValue.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbButtonAddValue.DisableForeColor = System.Drawing.Color.White;
-            this.pbButtonAddValue.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.pbButtonAddValue.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.pbButtonAddValue.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbButtonAddValue.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.pbButtonAddValue.LanguageID = "";
             this.pbButtonAddValue.Location = new System.Drawing.Point(742, 76);
             this.pbButtonAddValue.MouseDownForeColor = System.Drawing.Color.White;
-            this.pbButtonAddValue.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.pbButtonAddValue.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.pbButtonAddValue.Name = "pbButtonAddValue";
             this.pbButtonAddValue.Size = new System.Drawing.Size(116, 58);
             this.pbButtonAddValue.TabIndex = 20033;
@@ -416,16 +416,16 @@ namespace POPs.OPERATING.Codes
             // 
             this.pbButtonActive.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pbButtonActive.BackColor = System.Drawing.Color.Transparent;
-            this.pbButtonActive.BackgroundImage = global::POPs.OPERATING.Codes.NResource._1btnON_116x58;
+            this.pbButtonActive.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.pbButtonActive.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbButtonActive.DisableForeColor = System.Drawing.Color.White;
-            this.pbButtonActive.DisableImage = global::POPs.OPERATING.Codes.NResource._1btnOFF_116x58;
+            this.pbButtonActive.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.pbButtonActive.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbButtonActive.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.pbButtonActive.LanguageID = "";
             this.pbButtonActive.Location = new System.Drawing.Point(742, 12);
             this.pbButtonActive.MouseDownForeColor = System.Drawing.Color.White;
-            this.pbButtonActive.MouseDownImage = global::POPs.OPERATING.Codes.NResource._1btnCLICK_116x58;
+            this.pbButtonActive.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.pbButtonActive.Name = "pbButtonActive";
             this.pbButtonActive.Size = new System.Drawing.Size(116, 58);
             this.pbButtonActive.TabIndex = 20034;

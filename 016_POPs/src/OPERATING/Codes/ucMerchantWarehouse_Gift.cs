@@ -5,7 +5,6 @@ using ZENMETOR.Util;
 
 using Models;
 
-using PayPlus;
 
 using POPs.OPERATING;
 using POPs.OPERATING.Codes;

@@ -28,8 +28,8 @@ namespace POPs.OPERATING.Codes
         private Label label14;
         private Label label15;
         public CheckBox checkBoxProcessor;
-        public HILLUS.Util.POSMaskEdit textBoxIP;
-        public HILLUS.Util.POSMaskEdit textBoxTCPPort;
+        public ZENMETOR.Util.POSMaskEdit textBoxIP;
+        public ZENMETOR.Util.POSMaskEdit textBoxTCPPort;
         private Label label22;
         private Label label23;
         private Label label21;
@@ -69,12 +69,12 @@ namespace POPs.OPERATING.Codes
 
             PrecidiaInputData _data = new PrecidiaInputData();
 
-            string strEmvProcessor = HILLUS.Util.clsDBProcess.DBSelect("select filed1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
+            string strEmvProcessor = ZENMETOR.Util.clsDBProcess.DBSelect("select filed1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
             
 
             ArrayList ar = new ArrayList();
 
-            HILLUS.Util.clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7 from bas_d where bash_code = 'VN' and basd_code = '101'", ar, true, false);
+            ZENMETOR.Util.clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7 from bas_d where bash_code = 'VN' and basd_code = '101'", ar, true, false);
 
             if (ar.Count != 0)
             {
@@ -140,7 +140,7 @@ namespace POPs.OPERATING.Codes
         {
             if (this.textBoxIP.Text.Trim() == "" || this.textBoxTCPPort.Text.Trim() == "")
             {
-                using (HILLUS.Util.F_BAS_MESSAGE _message = new HILLUS.Util.F_BAS_MESSAGE("Information", "Fill out the blanks."))
+                using (ZENMETOR.Util.F_BAS_MESSAGE _message = new ZENMETOR.Util.F_BAS_MESSAGE("Information", "Fill out the blanks."))
                 {
                     _message.ShowDialog();
                 }
@@ -190,11 +190,11 @@ namespace POPs.OPERATING.Codes
 
                 // CF/143 is read before anything is written. This tells the save whether this
                 // terminal was the default processor before the change.
-                string strEmvProcessor = HILLUS.Util.clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = '143'", true);
+                string strEmvProcessor = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = '143'", true);
 
                 // A count of "0" means the row does not exist yet and must be inserted rather than
                 // updated.
-                string strCount = HILLUS.Util.clsDBProcess.DBSelect("select count(*) " + Environment.NewLine +
+                string strCount = ZENMETOR.Util.clsDBProcess.DBSelect("select count(*) " + Environment.NewLine +
                                                                     "from bas_d " + Environment.NewLine +
                                                                     "where bash_code = 'VN' and basd_code = '101'", true);
 
@@ -202,14 +202,14 @@ namespace POPs.OPERATING.Codes
 
                 if (result == true)
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE _message = new HILLUS.Util.F_BAS_MESSAGE(HILLUS.Util.clsConfig.getmsg("1000"), "Contents were successfully saved !!!"))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE _message = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1000"), "Contents were successfully saved !!!"))
                     {
                         _message.ShowDialog();
                     }
                 }
                 else
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE _message = new HILLUS.Util.F_BAS_MESSAGE(HILLUS.Util.clsConfig.getmsg("1001"), HILLUS.Util.clsConfig.getmsg("5638")))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE _message = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1001"), ZENMETOR.Util.clsConfig.getmsg("5638")))
                     {
                         _message.ShowDialog();
                     }
@@ -261,7 +261,7 @@ namespace POPs.OPERATING.Codes
                           "filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null " +
                           "where bash_code = 'CF' and basd_code = '143'";
                     
-                    HILLUS.Util.clsDBProcess.DBExec(sql, true, false);
+                    ZENMETOR.Util.clsDBProcess.DBExec(sql, true, false);
 
 
                 }
@@ -270,7 +270,7 @@ namespace POPs.OPERATING.Codes
                     sql = "update bas_d set filed1 = null, filed2 = null, filed3 = null, filed4 = null, filed5 = null, filed6 = null, filed7 = null, filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null " +
                           "where bash_code = 'CF' and basd_code = '143'";
                     
-                    HILLUS.Util.clsDBProcess.DBExec(sql, true, false);
+                    ZENMETOR.Util.clsDBProcess.DBExec(sql, true, false);
 
                 }
 
@@ -290,7 +290,7 @@ namespace POPs.OPERATING.Codes
                 // enough to open the summary.
                 if (this.textBoxIP.Text.Trim() == "" || this.textBoxTCPPort.Text.Trim() == "")
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE _message = new HILLUS.Util.F_BAS_MESSAGE("Information", "Please enter IP address and port number."))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE _message = new ZENMETOR.Util.F_BAS_MESSAGE("Information", "Please enter IP address and port number."))
                     {
                         _message.ShowDialog();
                     }
@@ -305,7 +305,7 @@ namespace POPs.OPERATING.Codes
             }
             catch (Exception ex)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE _message = new HILLUS.Util.F_BAS_MESSAGE(HILLUS.Util.clsConfig.getmsg("1001"), ex.Message))
+                using (ZENMETOR.Util.F_BAS_MESSAGE _message = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1001"), ex.Message))
                 {
                     _message.ShowDialog();
                 }
@@ -438,8 +438,8 @@ namespace POPs.OPERATING.Codes
             this.label10 = new Label();
             this.cbMacAddress = new ComboBox();
             this.btnGetMac = new Button();
-            this.textBoxTCPPort = new HILLUS.Util.POSMaskEdit();
-            this.textBoxIP = new HILLUS.Util.POSMaskEdit();
+            this.textBoxTCPPort = new ZENMETOR.Util.POSMaskEdit();
+            this.textBoxIP = new ZENMETOR.Util.POSMaskEdit();
             this.btnBatchSummary = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.buttonSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.panel2.SuspendLayout();
@@ -791,7 +791,7 @@ namespace POPs.OPERATING.Codes
             this.textBoxTCPPort.Font = new System.Drawing.Font("Tahoma", 14.5F, FontStyle.Bold);
             this.textBoxTCPPort.FORMATSTRING = null;
             this.textBoxTCPPort.Location = new System.Drawing.Point(153, 127);
-            this.textBoxTCPPort.Masked = HILLUS.Util.POSMaskEdit.PMask.TEXT;
+            this.textBoxTCPPort.Masked = ZENMETOR.Util.POSMaskEdit.PMask.TEXT;
             this.textBoxTCPPort.MaxLength = 20;
             this.textBoxTCPPort.Name = "textBoxTCPPort";
             this.textBoxTCPPort.NoEnter = false;
@@ -805,7 +805,7 @@ namespace POPs.OPERATING.Codes
             this.textBoxIP.Font = new System.Drawing.Font("Tahoma", 14.5F, FontStyle.Bold);
             this.textBoxIP.FORMATSTRING = null;
             this.textBoxIP.Location = new System.Drawing.Point(153, 90);
-            this.textBoxIP.Masked = HILLUS.Util.POSMaskEdit.PMask.TEXT;
+            this.textBoxIP.Masked = ZENMETOR.Util.POSMaskEdit.PMask.TEXT;
             this.textBoxIP.MaxLength = 50;
             this.textBoxIP.Name = "textBoxIP";
             this.textBoxIP.NoEnter = false;

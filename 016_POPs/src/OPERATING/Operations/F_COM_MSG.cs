@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using DorteRel.Common;
 using RENRAVEL.CustomControl.Buttons;
 

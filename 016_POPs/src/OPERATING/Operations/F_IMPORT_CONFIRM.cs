@@ -413,14 +413,14 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(988, 104);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(116, 58);
             this.btnDown.TabIndex = 20048;
@@ -430,14 +430,14 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(988, 43);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(116, 58);
             this.btnUp.TabIndex = 20047;
@@ -448,16 +448,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(988, 508);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 20046;
@@ -470,16 +470,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCancel.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnCancel.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCancel.DisableForeColor = System.Drawing.Color.White;
-            this.btnCancel.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnCancel.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnCancel.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnCancel.LanguageID = "1100";
             this.btnCancel.Location = new System.Drawing.Point(988, 444);
             this.btnCancel.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnCancel.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnCancel.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(116, 58);
             this.btnCancel.TabIndex = 20045;

@@ -28,31 +28,31 @@ namespace POPs.OPERATING.Operations
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_OPER_EMAIL));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnAttatchFile = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.lblAttatchFile = new HILLUS.Util.POSLabel();
-            this.txtAttatchFile = new HILLUS.Util.POSTextBox();
+            this.lblAttatchFile = new ZENMETOR.Util.POSLabel();
+            this.txtAttatchFile = new ZENMETOR.Util.POSTextBox();
             this.chkAnniversary = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.chkBirthday = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.cbGroup = new HILLUS.Util.POSComboBox();
-            this.lblEmailSubject = new HILLUS.Util.POSLabel();
-            this.txtEmailSubject = new HILLUS.Util.POSTextBox();
-            this.txtMessage = new HILLUS.Util.POSLabel();
+            this.cbGroup = new ZENMETOR.Util.POSComboBox();
+            this.lblEmailSubject = new ZENMETOR.Util.POSLabel();
+            this.txtEmailSubject = new ZENMETOR.Util.POSTextBox();
+            this.txtMessage = new ZENMETOR.Util.POSLabel();
             this.btnShowMail = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkCustomerNameUse = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.txtEmailMessage = new HILLUS.Util.POSTextBox();
-            this.grdList = new HILLUS.Util.POSGrid();
+            this.txtEmailMessage = new ZENMETOR.Util.POSTextBox();
+            this.grdList = new ZENMETOR.Util.POSGrid();
             this.btnSend = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.eMailBrowser = new System.Windows.Forms.WebBrowser();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.pbIconButton1 = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pnlTopLine = new System.Windows.Forms.Panel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdList)).BeginInit();
             this.posPanel1.SuspendLayout();
@@ -93,16 +93,16 @@ namespace POPs.OPERATING.Operations
             // btnAttatchFile
             // 
             this.btnAttatchFile.BackColor = System.Drawing.Color.Transparent;
-            this.btnAttatchFile.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnAttatchFile.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnAttatchFile.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAttatchFile.DisableForeColor = System.Drawing.Color.White;
-            this.btnAttatchFile.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnAttatchFile.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnAttatchFile.Font = new System.Drawing.Font("Tahoma", 11.75F, System.Drawing.FontStyle.Bold);
             this.btnAttatchFile.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnAttatchFile.LanguageID = "";
             this.btnAttatchFile.Location = new System.Drawing.Point(714, 551);
             this.btnAttatchFile.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnAttatchFile.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnAttatchFile.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnAttatchFile.Name = "btnAttatchFile";
             this.btnAttatchFile.Size = new System.Drawing.Size(85, 26);
             this.btnAttatchFile.TabIndex = 505;
@@ -140,12 +140,12 @@ namespace POPs.OPERATING.Operations
             this.chkAnniversary.BackColor = System.Drawing.Color.Transparent;
             this.chkAnniversary.Checked = false;
             this.chkAnniversary.CheckedBackgroundImage = null;
-            this.chkAnniversary.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkAnniversary.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkAnniversary.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkAnniversary.DisableImage = null;
             this.chkAnniversary.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkAnniversary.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.chkAnniversary.Icon = global::NResource.ChkBtn_off;
+            this.chkAnniversary.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkAnniversary.LanguageID = "1316";
             this.chkAnniversary.Location = new System.Drawing.Point(641, 8);
             this.chkAnniversary.Name = "chkAnniversary";
@@ -161,12 +161,12 @@ namespace POPs.OPERATING.Operations
             this.chkBirthday.BackColor = System.Drawing.Color.Transparent;
             this.chkBirthday.Checked = false;
             this.chkBirthday.CheckedBackgroundImage = null;
-            this.chkBirthday.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkBirthday.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkBirthday.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkBirthday.DisableImage = null;
             this.chkBirthday.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkBirthday.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.chkBirthday.Icon = global::NResource.ChkBtn_off;
+            this.chkBirthday.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkBirthday.LanguageID = "5879";
             this.chkBirthday.Location = new System.Drawing.Point(393, 8);
             this.chkBirthday.Name = "chkBirthday";
@@ -235,16 +235,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnShowMail.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnShowMail.BackColor = System.Drawing.Color.Transparent;
-            this.btnShowMail.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnShowMail.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnShowMail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnShowMail.DisableForeColor = System.Drawing.Color.White;
-            this.btnShowMail.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnShowMail.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnShowMail.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnShowMail.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnShowMail.LanguageID = "5085";
             this.btnShowMail.Location = new System.Drawing.Point(873, 452);
             this.btnShowMail.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnShowMail.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnShowMail.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnShowMail.Name = "btnShowMail";
             this.btnShowMail.Size = new System.Drawing.Size(116, 58);
             this.btnShowMail.TabIndex = 482;
@@ -258,12 +258,12 @@ namespace POPs.OPERATING.Operations
             this.chkCustomerNameUse.BackColor = System.Drawing.Color.Transparent;
             this.chkCustomerNameUse.Checked = false;
             this.chkCustomerNameUse.CheckedBackgroundImage = null;
-            this.chkCustomerNameUse.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkCustomerNameUse.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkCustomerNameUse.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkCustomerNameUse.DisableImage = null;
             this.chkCustomerNameUse.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCustomerNameUse.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.chkCustomerNameUse.Icon = global::NResource.ChkBtn_off;
+            this.chkCustomerNameUse.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkCustomerNameUse.LanguageID = "5882";
             this.chkCustomerNameUse.Location = new System.Drawing.Point(654, 364);
             this.chkCustomerNameUse.Name = "chkCustomerNameUse";
@@ -277,16 +277,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(873, 580);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 477;
@@ -345,16 +345,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSend.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSend.BackColor = System.Drawing.Color.Transparent;
-            this.btnSend.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSend.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSend.DisableForeColor = System.Drawing.Color.White;
-            this.btnSend.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSend.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSend.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSend.LanguageID = "5157";
             this.btnSend.Location = new System.Drawing.Point(873, 516);
             this.btnSend.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSend.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSend.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(116, 58);
             this.btnSend.TabIndex = 469;
@@ -507,30 +507,30 @@ namespace POPs.OPERATING.Operations
 
         #endregion
 
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBIconButton pbIconButton1;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSend;
-        private HILLUS.Util.POSGrid grdList;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSLabel txtMessage;
+        private ZENMETOR.Util.POSGrid grdList;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSLabel txtMessage;
         private System.Windows.Forms.WebBrowser eMailBrowser;
-        private HILLUS.Util.POSTextBox txtEmailMessage;
+        private ZENMETOR.Util.POSTextBox txtEmailMessage;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCustomerNameUse;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnShowMail;
-        private HILLUS.Util.POSLabel lblEmailSubject;
-        private HILLUS.Util.POSTextBox txtEmailSubject;
-        private HILLUS.Util.POSComboBox cbGroup;
+        private ZENMETOR.Util.POSLabel lblEmailSubject;
+        private ZENMETOR.Util.POSTextBox txtEmailSubject;
+        private ZENMETOR.Util.POSComboBox cbGroup;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkBirthday;
-        private HILLUS.Util.POSPanel posPanel1;
-        private HILLUS.Util.POSLabel lblMessage;
+        private ZENMETOR.Util.POSPanel posPanel1;
+        private ZENMETOR.Util.POSLabel lblMessage;
         private System.Windows.Forms.PictureBox pictureBox2;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkAnniversary;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnAttatchFile;
-        private HILLUS.Util.POSLabel lblAttatchFile;
-        private HILLUS.Util.POSTextBox txtAttatchFile;
+        private ZENMETOR.Util.POSLabel lblAttatchFile;
+        private ZENMETOR.Util.POSTextBox txtAttatchFile;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
     }
 }

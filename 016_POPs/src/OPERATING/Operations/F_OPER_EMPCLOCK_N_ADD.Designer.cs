@@ -326,16 +326,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(650, 469);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 470;
@@ -346,16 +346,16 @@ namespace POPs.OPERATING.Operations
             // btnSelEmployee
             // 
             this.btnSelEmployee.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelEmployee.BackgroundImage = global::NResource.btnOn;
+            this.btnSelEmployee.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnSelEmployee.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelEmployee.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelEmployee.DisableImage = global::NResource.btnOff;
+            this.btnSelEmployee.DisableImage = global::POPs.NResource.btnOff;
             this.btnSelEmployee.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold);
             this.btnSelEmployee.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSelEmployee.LanguageID = "";
             this.btnSelEmployee.Location = new System.Drawing.Point(275, 106);
             this.btnSelEmployee.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelEmployee.MouseDownImage = global::NResource.btnClick;
+            this.btnSelEmployee.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnSelEmployee.Name = "btnSelEmployee";
             this.btnSelEmployee.Size = new System.Drawing.Size(97, 36);
             this.btnSelEmployee.TabIndex = 443;

@@ -5,8 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using POPs.FO_MAIN.CheckPlan;
-using POPs.FO_MAIN.Util;
 using RENRAVEL.CustomControl;
 using System.Data.SqlClient;
 using RENRAVEL.CustomControl.Buttons;

@@ -176,16 +176,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnImport.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnImport.BackColor = System.Drawing.Color.Transparent;
-            this.btnImport.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnImport.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnImport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnImport.DisableForeColor = System.Drawing.Color.White;
-            this.btnImport.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnImport.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnImport.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnImport.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnImport.LanguageID = "2069";
             this.btnImport.Location = new System.Drawing.Point(738, 70);
             this.btnImport.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnImport.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnImport.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new System.Drawing.Size(120, 31);
             this.btnImport.TabIndex = 20047;
@@ -198,16 +198,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnExport.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnExport.BackColor = System.Drawing.Color.Transparent;
-            this.btnExport.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnExport.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnExport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnExport.DisableForeColor = System.Drawing.Color.White;
-            this.btnExport.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnExport.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnExport.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnExport.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnExport.LanguageID = "2222";
             this.btnExport.Location = new System.Drawing.Point(874, 71);
             this.btnExport.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnExport.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnExport.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(120, 31);
             this.btnExport.TabIndex = 20046;
@@ -220,16 +220,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnTemplate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnTemplate.BackColor = System.Drawing.Color.Transparent;
-            this.btnTemplate.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnTemplate.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnTemplate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTemplate.DisableForeColor = System.Drawing.Color.White;
-            this.btnTemplate.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnTemplate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnTemplate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnTemplate.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnTemplate.LanguageID = "6207";
             this.btnTemplate.Location = new System.Drawing.Point(599, 72);
             this.btnTemplate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTemplate.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnTemplate.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnTemplate.Name = "btnTemplate";
             this.btnTemplate.Size = new System.Drawing.Size(120, 31);
             this.btnTemplate.TabIndex = 20045;
@@ -242,16 +242,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnJobGroup.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnJobGroup.BackColor = System.Drawing.Color.Transparent;
-            this.btnJobGroup.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnJobGroup.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnJobGroup.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnJobGroup.DisableForeColor = System.Drawing.Color.White;
-            this.btnJobGroup.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnJobGroup.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnJobGroup.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnJobGroup.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnJobGroup.LanguageID = "7355";
             this.btnJobGroup.Location = new System.Drawing.Point(318, 31);
             this.btnJobGroup.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnJobGroup.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnJobGroup.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnJobGroup.Name = "btnJobGroup";
             this.btnJobGroup.Size = new System.Drawing.Size(161, 31);
             this.btnJobGroup.TabIndex = 20044;
@@ -264,16 +264,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnSearch.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSearch.BackColor = System.Drawing.Color.Transparent;
-            this.btnSearch.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnSearch.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSearch.DisableForeColor = System.Drawing.Color.White;
-            this.btnSearch.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSearch.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSearch.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSearch.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSearch.LanguageID = "1518";
             this.btnSearch.Location = new System.Drawing.Point(890, 30);
             this.btnSearch.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSearch.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSearch.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(104, 31);
             this.btnSearch.TabIndex = 20043;
@@ -317,16 +317,16 @@ namespace POPs.OPERATING.Operations {
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(307, 645);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(275, 45);
             this.btnDown.TabIndex = 0;
@@ -337,16 +337,16 @@ namespace POPs.OPERATING.Operations {
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(30, 645);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(275, 45);
             this.btnUp.TabIndex = 1;
@@ -358,16 +358,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(879, 631);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 58);
             this.btnDelete.TabIndex = 20039;
@@ -380,16 +380,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(742, 631);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 20038;
@@ -402,16 +402,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(600, 631);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 20037;
@@ -425,12 +425,12 @@ namespace POPs.OPERATING.Operations {
             this.chkShowAllList.BackColor = System.Drawing.Color.Transparent;
             this.chkShowAllList.Checked = false;
             this.chkShowAllList.CheckedBackgroundImage = null;
-            this.chkShowAllList.CheckedIcon = global::POPs.OPERATING.NResource.ChkBtn_on;
+            this.chkShowAllList.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowAllList.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowAllList.DisableImage = null;
             this.chkShowAllList.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.chkShowAllList.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowAllList.Icon = global::POPs.OPERATING.NResource.ChkBtn_off;
+            this.chkShowAllList.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowAllList.LanguageID = "1097";
             this.chkShowAllList.Location = new System.Drawing.Point(428, 70);
             this.chkShowAllList.Name = "chkShowAllList";
@@ -701,16 +701,16 @@ namespace POPs.OPERATING.Operations {
             // btnAvailable
             // 
             this.btnAvailable.BackColor = System.Drawing.Color.Transparent;
-            this.btnAvailable.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnAvailable.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnAvailable.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAvailable.DisableForeColor = System.Drawing.Color.White;
-            this.btnAvailable.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnAvailable.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnAvailable.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnAvailable.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnAvailable.LanguageID = "";
             this.btnAvailable.Location = new System.Drawing.Point(152, 28);
             this.btnAvailable.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnAvailable.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnAvailable.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnAvailable.Name = "btnAvailable";
             this.btnAvailable.Size = new System.Drawing.Size(116, 32);
             this.btnAvailable.TabIndex = 20066;
@@ -949,12 +949,12 @@ namespace POPs.OPERATING.Operations {
             this.chkNotUse.BackColor = System.Drawing.Color.Transparent;
             this.chkNotUse.Checked = false;
             this.chkNotUse.CheckedBackgroundImage = null;
-            this.chkNotUse.CheckedIcon = global::POPs.OPERATING.NResource.ChkBtn_on;
+            this.chkNotUse.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkNotUse.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkNotUse.DisableImage = null;
             this.chkNotUse.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.chkNotUse.ForeColor = System.Drawing.Color.Navy;
-            this.chkNotUse.Icon = global::POPs.OPERATING.NResource.ChkBtn_off;
+            this.chkNotUse.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkNotUse.LanguageID = "2276";
             this.chkNotUse.Location = new System.Drawing.Point(268, 3);
             this.chkNotUse.Name = "chkNotUse";
@@ -1038,12 +1038,12 @@ namespace POPs.OPERATING.Operations {
             this.chkAdmin.BackColor = System.Drawing.Color.Transparent;
             this.chkAdmin.Checked = false;
             this.chkAdmin.CheckedBackgroundImage = null;
-            this.chkAdmin.CheckedIcon = global::POPs.OPERATING.NResource.ChkBtn_on;
+            this.chkAdmin.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkAdmin.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkAdmin.DisableImage = null;
             this.chkAdmin.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.chkAdmin.ForeColor = System.Drawing.Color.Navy;
-            this.chkAdmin.Icon = global::POPs.OPERATING.NResource.ChkBtn_off;
+            this.chkAdmin.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkAdmin.LanguageID = "7589";
             this.chkAdmin.Location = new System.Drawing.Point(21, 66);
             this.chkAdmin.Name = "chkAdmin";
@@ -1058,10 +1058,10 @@ namespace POPs.OPERATING.Operations {
             this.rdoSecondary.BackColor = System.Drawing.Color.Transparent;
             this.rdoSecondary.CheckedBackgroundImage = null;
             this.rdoSecondary.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoSecondary.CheckedIcon = global::POPs.OPERATING.NResource.Radio_on;
+            this.rdoSecondary.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoSecondary.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.rdoSecondary.ForeColor = System.Drawing.Color.Navy;
-            this.rdoSecondary.Icon = global::POPs.OPERATING.NResource.Radio_off;
+            this.rdoSecondary.Icon = global::POPs.NResource.Radio_off;
             this.rdoSecondary.LanguageID = "7494";
             this.rdoSecondary.Location = new System.Drawing.Point(231, 250);
             this.rdoSecondary.Name = "rdoSecondary";
@@ -1103,10 +1103,10 @@ namespace POPs.OPERATING.Operations {
             this.rdoPrimary.Checked = true;
             this.rdoPrimary.CheckedBackgroundImage = null;
             this.rdoPrimary.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoPrimary.CheckedIcon = global::POPs.OPERATING.NResource.Radio_on;
+            this.rdoPrimary.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoPrimary.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.rdoPrimary.ForeColor = System.Drawing.Color.Navy;
-            this.rdoPrimary.Icon = global::POPs.OPERATING.NResource.Radio_off;
+            this.rdoPrimary.Icon = global::POPs.NResource.Radio_off;
             this.rdoPrimary.LanguageID = "7493";
             this.rdoPrimary.Location = new System.Drawing.Point(22, 250);
             this.rdoPrimary.Name = "rdoPrimary";

@@ -682,10 +682,10 @@ namespace POPs.OPERATING.Operations
             this.chkExpense.BackColor = System.Drawing.Color.Transparent;
             this.chkExpense.Checked = false;
             this.chkExpense.CheckedBackgroundImage = null;
-            this.chkExpense.CheckedIcon = global::POPs.UTIL.NResource.ChkBtn_on;
+            this.chkExpense.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkExpense.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkExpense.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkExpense.Icon = global::POPs.UTIL.NResource.ChkBtn_off;
+            this.chkExpense.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkExpense.LanguageID = "6593";
             this.chkExpense.Location = new System.Drawing.Point(39, 472);
             this.chkExpense.Name = "chkExpense";
@@ -843,16 +843,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.UTIL.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.UTIL.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(816, 223);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.UTIL.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 503;

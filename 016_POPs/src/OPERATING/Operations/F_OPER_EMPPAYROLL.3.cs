@@ -1,17 +1,10 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using HILLUS.Util;
-using POS.BaseUtils;
+using ZENMETOR.Util;
 using Models;
-using RENRAVEL.Utils.CUSTOM.REPORT;
 using C1.Win.C1FlexGrid;
 using DorteRel;
-using DorteRel.Enums.Menus;
-using DorteRel.Enums.POS;
-using DorteRel.Models.Employee.Menus.EmployeePayroll;
-using DorteRel.Enums.Menus.MenusDetail;
-using DorteRel.Models.Employee.Menus.EmployeePayroll.Master;
 using C1.Win.C1FlexGrid.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 

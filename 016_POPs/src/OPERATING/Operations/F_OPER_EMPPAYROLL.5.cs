@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.OPERATING.TimeCard;
 
 namespace POPs.OPERATING.Operations
 {

@@ -1,9 +1,6 @@
 using ZENMETOR;
-using ZENMETOR.POP.EPOP_LOCAL_030;
 using ZENMETOR.Util;
 using Microsoft.VisualBasic;
-using POPs.Model;
-using Saver;
 using System;
 using System.Windows.Forms;
 

@@ -188,12 +188,12 @@ namespace POPs.OPERATING.Operations
             this.ckbUseScheduleBreak.BackColor = System.Drawing.Color.Transparent;
             this.ckbUseScheduleBreak.Checked = false;
             this.ckbUseScheduleBreak.CheckedBackgroundImage = null;
-            this.ckbUseScheduleBreak.CheckedIcon = global::NResource.ChkBtn_on;
+            this.ckbUseScheduleBreak.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.ckbUseScheduleBreak.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.ckbUseScheduleBreak.Enabled = false;
             this.ckbUseScheduleBreak.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.ckbUseScheduleBreak.ForeColor = System.Drawing.Color.Gray;
-            this.ckbUseScheduleBreak.Icon = global::NResource.ChkBtn_off;
+            this.ckbUseScheduleBreak.Icon = global::POPs.NResource.ChkBtn_off;
             this.ckbUseScheduleBreak.LanguageID = "2135";
             this.ckbUseScheduleBreak.Location = new System.Drawing.Point(3, 3);
             this.ckbUseScheduleBreak.Name = "ckbUseScheduleBreak";
@@ -208,12 +208,12 @@ namespace POPs.OPERATING.Operations
             this.ckbDailyOT.BackColor = System.Drawing.Color.Transparent;
             this.ckbDailyOT.Checked = false;
             this.ckbDailyOT.CheckedBackgroundImage = null;
-            this.ckbDailyOT.CheckedIcon = global::NResource.ChkBtn_on;
+            this.ckbDailyOT.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.ckbDailyOT.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.ckbDailyOT.Enabled = false;
             this.ckbDailyOT.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.ckbDailyOT.ForeColor = System.Drawing.Color.Gray;
-            this.ckbDailyOT.Icon = global::NResource.ChkBtn_off;
+            this.ckbDailyOT.Icon = global::POPs.NResource.ChkBtn_off;
             this.ckbDailyOT.LanguageID = "2137";
             this.ckbDailyOT.Location = new System.Drawing.Point(116, 3);
             this.ckbDailyOT.Name = "ckbDailyOT";
@@ -228,12 +228,12 @@ namespace POPs.OPERATING.Operations
             this.ckbDoubleAfter12thHour.BackColor = System.Drawing.Color.Transparent;
             this.ckbDoubleAfter12thHour.Checked = false;
             this.ckbDoubleAfter12thHour.CheckedBackgroundImage = null;
-            this.ckbDoubleAfter12thHour.CheckedIcon = global::NResource.ChkBtn_on;
+            this.ckbDoubleAfter12thHour.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.ckbDoubleAfter12thHour.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.ckbDoubleAfter12thHour.Enabled = false;
             this.ckbDoubleAfter12thHour.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.ckbDoubleAfter12thHour.ForeColor = System.Drawing.Color.Gray;
-            this.ckbDoubleAfter12thHour.Icon = global::NResource.ChkBtn_off;
+            this.ckbDoubleAfter12thHour.Icon = global::POPs.NResource.ChkBtn_off;
             this.ckbDoubleAfter12thHour.LanguageID = "2138";
             this.ckbDoubleAfter12thHour.Location = new System.Drawing.Point(3, 56);
             this.ckbDoubleAfter12thHour.Name = "ckbDoubleAfter12thHour";
@@ -248,12 +248,12 @@ namespace POPs.OPERATING.Operations
             this.ckb7thOTDT.BackColor = System.Drawing.Color.Transparent;
             this.ckb7thOTDT.Checked = false;
             this.ckb7thOTDT.CheckedBackgroundImage = null;
-            this.ckb7thOTDT.CheckedIcon = global::NResource.ChkBtn_on;
+            this.ckb7thOTDT.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.ckb7thOTDT.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.ckb7thOTDT.Enabled = false;
             this.ckb7thOTDT.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.ckb7thOTDT.ForeColor = System.Drawing.Color.Gray;
-            this.ckb7thOTDT.Icon = global::NResource.ChkBtn_off;
+            this.ckb7thOTDT.Icon = global::POPs.NResource.ChkBtn_off;
             this.ckb7thOTDT.LanguageID = "2139";
             this.ckb7thOTDT.Location = new System.Drawing.Point(144, 56);
             this.ckb7thOTDT.Name = "ckb7thOTDT";
@@ -266,13 +266,13 @@ namespace POPs.OPERATING.Operations
             // btnPayClose
             // 
             this.btnPayClose.BackColor = System.Drawing.Color.Transparent;
-            this.btnPayClose.BackgroundImage = global::NResource.btnPay_on;
+            this.btnPayClose.BackgroundImage = global::POPs.NResource.btnPay_on;
             this.btnPayClose.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnPayClose.DisableImage = global::NResource.btnPay_die;
+            this.btnPayClose.DisableImage = global::POPs.NResource.btnPay_die;
             this.btnPayClose.LanguageID = "";
             this.btnPayClose.Location = new System.Drawing.Point(945, 238);
             this.btnPayClose.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPayClose.MouseDownImage = global::NResource.btnPay_Click;
+            this.btnPayClose.MouseDownImage = global::POPs.NResource.btnPay_Click;
             this.btnPayClose.Name = "btnPayClose";
             this.btnPayClose.Size = new System.Drawing.Size(58, 58);
             this.btnPayClose.TabIndex = 472;
@@ -284,11 +284,11 @@ namespace POPs.OPERATING.Operations
             this.ckbSeeHistory.BackColor = System.Drawing.Color.Transparent;
             this.ckbSeeHistory.Checked = false;
             this.ckbSeeHistory.CheckedBackgroundImage = null;
-            this.ckbSeeHistory.CheckedIcon = global::NResource.ChkBtn_on;
+            this.ckbSeeHistory.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.ckbSeeHistory.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.ckbSeeHistory.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ckbSeeHistory.ForeColor = System.Drawing.Color.OrangeRed;
-            this.ckbSeeHistory.Icon = global::NResource.ChkBtn_off;
+            this.ckbSeeHistory.Icon = global::POPs.NResource.ChkBtn_off;
             this.ckbSeeHistory.LanguageID = "2078";
             this.ckbSeeHistory.Location = new System.Drawing.Point(7, 81);
             this.ckbSeeHistory.Name = "ckbSeeHistory";
@@ -302,13 +302,13 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(945, 175);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 57);
             this.btnDown.TabIndex = 467;
@@ -318,13 +318,13 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(945, 112);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 57);
             this.btnUp.TabIndex = 466;
@@ -334,13 +334,13 @@ namespace POPs.OPERATING.Operations
             // btnExcel
             // 
             this.btnExcel.BackColor = System.Drawing.Color.Transparent;
-            this.btnExcel.BackgroundImage = global::NResource.btnExcel_on;
+            this.btnExcel.BackgroundImage = global::POPs.NResource.btnExcel_on;
             this.btnExcel.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnExcel.DisableImage = global::NResource.btnExcel_off;
+            this.btnExcel.DisableImage = global::POPs.NResource.btnExcel_off;
             this.btnExcel.LanguageID = "";
             this.btnExcel.Location = new System.Drawing.Point(945, 302);
             this.btnExcel.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnExcel.MouseDownImage = global::NResource.btnExcel_click;
+            this.btnExcel.MouseDownImage = global::POPs.NResource.btnExcel_click;
             this.btnExcel.Name = "btnExcel";
             this.btnExcel.Size = new System.Drawing.Size(58, 58);
             this.btnExcel.TabIndex = 455;
@@ -395,13 +395,13 @@ namespace POPs.OPERATING.Operations
             // btnTo
             // 
             this.btnTo.BackColor = System.Drawing.Color.Transparent;
-            this.btnTo.BackgroundImage = global::NResource.btnCal_on;
+            this.btnTo.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnTo.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnTo.DisableImage = global::NResource.btnCal_off;
+            this.btnTo.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnTo.LanguageID = "";
             this.btnTo.Location = new System.Drawing.Point(369, 17);
             this.btnTo.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTo.MouseDownImage = global::NResource.btnCal_click;
+            this.btnTo.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnTo.Name = "btnTo";
             this.btnTo.Size = new System.Drawing.Size(58, 58);
             this.btnTo.TabIndex = 451;
@@ -421,13 +421,13 @@ namespace POPs.OPERATING.Operations
             // btnFrom
             // 
             this.btnFrom.BackColor = System.Drawing.Color.Transparent;
-            this.btnFrom.BackgroundImage = global::NResource.btnCal_on;
+            this.btnFrom.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnFrom.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFrom.DisableImage = global::NResource.btnCal_off;
+            this.btnFrom.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnFrom.LanguageID = "";
             this.btnFrom.Location = new System.Drawing.Point(145, 17);
             this.btnFrom.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFrom.MouseDownImage = global::NResource.btnCal_click;
+            this.btnFrom.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Size = new System.Drawing.Size(58, 58);
             this.btnFrom.TabIndex = 448;

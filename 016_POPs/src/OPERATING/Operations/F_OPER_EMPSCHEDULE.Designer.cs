@@ -26,32 +26,32 @@ namespace POPs.OPERATING.Operations {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_OPER_EMPSCHEDULE));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnNew = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.grdSchedule = new HILLUS.Util.POSGrid();
+            this.grdSchedule = new ZENMETOR.Util.POSGrid();
             this.btnDown = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnUp = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkPay = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.picBreakEnd = new HILLUS.Util.POSDTPicker();
-            this.picBreakStart = new HILLUS.Util.POSDTPicker();
-            this.picSchEnd = new HILLUS.Util.POSDTPicker();
-            this.picSchStart = new HILLUS.Util.POSDTPicker();
-            this.cboWeek = new HILLUS.Util.POSComboBox();
-            this.lbBreak = new HILLUS.Util.POSLabel();
-            this.lbBPoint = new HILLUS.Util.POSLabel();
-            this.lbSchedule = new HILLUS.Util.POSLabel();
-            this.lbSPoint = new HILLUS.Util.POSLabel();
-            this.grdBreak = new HILLUS.Util.POSGrid();
-            this.grdList = new HILLUS.Util.POSGrid();
-            this.lbEmployee = new HILLUS.Util.POSLabel();
-            this.lbEPoint = new HILLUS.Util.POSLabel();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.picBreakEnd = new ZENMETOR.Util.POSDTPicker();
+            this.picBreakStart = new ZENMETOR.Util.POSDTPicker();
+            this.picSchEnd = new ZENMETOR.Util.POSDTPicker();
+            this.picSchStart = new ZENMETOR.Util.POSDTPicker();
+            this.cboWeek = new ZENMETOR.Util.POSComboBox();
+            this.lbBreak = new ZENMETOR.Util.POSLabel();
+            this.lbBPoint = new ZENMETOR.Util.POSLabel();
+            this.lbSchedule = new ZENMETOR.Util.POSLabel();
+            this.lbSPoint = new ZENMETOR.Util.POSLabel();
+            this.grdBreak = new ZENMETOR.Util.POSGrid();
+            this.grdList = new ZENMETOR.Util.POSGrid();
+            this.lbEmployee = new ZENMETOR.Util.POSLabel();
+            this.lbEPoint = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdSchedule)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdBreak)).BeginInit();
@@ -94,16 +94,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::POPs.OPERATING.Operations.NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::POPs.OPERATING.Operations.NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(881, 639);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::POPs.OPERATING.Operations.NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 58);
             this.btnDelete.TabIndex = 20042;
@@ -116,16 +116,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.Operations.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.Operations.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(759, 639);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.Operations.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 20041;
@@ -138,16 +138,16 @@ namespace POPs.OPERATING.Operations {
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::POPs.OPERATING.Operations.NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::POPs.OPERATING.Operations.NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(637, 639);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::POPs.OPERATING.Operations.NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 20040;
@@ -198,14 +198,14 @@ namespace POPs.OPERATING.Operations {
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.OPERATING.Operations.NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::POPs.OPERATING.Operations.NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(148, 639);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.OPERATING.Operations.NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(116, 58);
             this.btnDown.TabIndex = 458;
@@ -215,14 +215,14 @@ namespace POPs.OPERATING.Operations {
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.OPERATING.Operations.NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::POPs.OPERATING.Operations.NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(24, 639);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.OPERATING.Operations.NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(116, 58);
             this.btnUp.TabIndex = 457;
@@ -234,11 +234,11 @@ namespace POPs.OPERATING.Operations {
             this.chkPay.BackColor = System.Drawing.Color.Transparent;
             this.chkPay.Checked = false;
             this.chkPay.CheckedBackgroundImage = null;
-            this.chkPay.CheckedIcon = global::POPs.OPERATING.Operations.NResource.ChkBtn_on;
+            this.chkPay.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkPay.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkPay.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkPay.ForeColor = System.Drawing.Color.Navy;
-            this.chkPay.Icon = global::POPs.OPERATING.Operations.NResource.ChkBtn_off;
+            this.chkPay.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkPay.LanguageID = "5150";
             this.chkPay.Location = new System.Drawing.Point(823, 332);
             this.chkPay.Name = "chkPay";
@@ -549,32 +549,32 @@ namespace POPs.OPERATING.Operations {
         }
 
         #endregion
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdList;
-        private HILLUS.Util.POSLabel lbEmployee;
-        private HILLUS.Util.POSLabel lbEPoint;
-        private HILLUS.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdList;
+        private ZENMETOR.Util.POSLabel lbEmployee;
+        private ZENMETOR.Util.POSLabel lbEPoint;
+        private ZENMETOR.Util.POSLabel label1;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSGrid grdBreak;
-        private HILLUS.Util.POSLabel lbBreak;
-        private HILLUS.Util.POSLabel lbBPoint;
-        private HILLUS.Util.POSLabel lbSchedule;
-        private HILLUS.Util.POSLabel lbSPoint;
-        private HILLUS.Util.POSDTPicker picSchEnd;
-        private HILLUS.Util.POSDTPicker picSchStart;
-        private HILLUS.Util.POSComboBox cboWeek;
-        private HILLUS.Util.POSDTPicker picBreakEnd;
-        private HILLUS.Util.POSDTPicker picBreakStart;
+        private ZENMETOR.Util.POSGrid grdBreak;
+        private ZENMETOR.Util.POSLabel lbBreak;
+        private ZENMETOR.Util.POSLabel lbBPoint;
+        private ZENMETOR.Util.POSLabel lbSchedule;
+        private ZENMETOR.Util.POSLabel lbSPoint;
+        private ZENMETOR.Util.POSDTPicker picSchEnd;
+        private ZENMETOR.Util.POSDTPicker picSchStart;
+        private ZENMETOR.Util.POSComboBox cboWeek;
+        private ZENMETOR.Util.POSDTPicker picBreakEnd;
+        private ZENMETOR.Util.POSDTPicker picBreakStart;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkPay;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp;
-        private HILLUS.Util.POSGrid grdSchedule;
+        private ZENMETOR.Util.POSGrid grdSchedule;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnNew;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
     }
 }
 

@@ -10,7 +10,7 @@ using C1.Win.C1FlexGrid;
 
 namespace POPs.OPERATING.Operations
 {
-    public partial class F_OPER_EMPSCHEDULE : HILLUS.Util.POSForm
+    public partial class F_OPER_EMPSCHEDULE : ZENMETOR.Util.POSForm
     {
         /// <summary>
         /// Index of the grid that has focus: 0 none, 1 employee list, 2 schedule, 3 break. Save,
@@ -118,7 +118,7 @@ namespace POPs.OPERATING.Operations
             }
             else
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5638")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5638")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -179,13 +179,13 @@ namespace POPs.OPERATING.Operations
                 // WEEKTYPE '0'..'6' maps to the localised day names, in the same order as the
                 // cboWeek items. Quotes in a translated name are escaped before it goes into the
                 // literal.
-                mQuery.AppendLine(string.Format("        (CASE ESD.WEEKTYPE WHEN '0' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1213"))));
-                mQuery.AppendLine(string.Format("                           WHEN '1' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1207"))));
-                mQuery.AppendLine(string.Format("                           WHEN '2' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1208"))));
-                mQuery.AppendLine(string.Format("                           WHEN '3' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1209"))));
-                mQuery.AppendLine(string.Format("                           WHEN '4' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1210"))));
-                mQuery.AppendLine(string.Format("                           WHEN '5' THEN '{0}'  ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1211"))));
-                mQuery.AppendLine(string.Format("                           WHEN '6' THEN '{0}' END) AS WEEK, ", SqlEscape(HILLUS.Util.clsConfig.getmsg("1212"))));
+                mQuery.AppendLine(string.Format("        (CASE ESD.WEEKTYPE WHEN '0' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1213"))));
+                mQuery.AppendLine(string.Format("                           WHEN '1' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1207"))));
+                mQuery.AppendLine(string.Format("                           WHEN '2' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1208"))));
+                mQuery.AppendLine(string.Format("                           WHEN '3' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1209"))));
+                mQuery.AppendLine(string.Format("                           WHEN '4' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1210"))));
+                mQuery.AppendLine(string.Format("                           WHEN '5' THEN '{0}'  ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1211"))));
+                mQuery.AppendLine(string.Format("                           WHEN '6' THEN '{0}' END) AS WEEK, ", SqlEscape(ZENMETOR.Util.clsConfig.getmsg("1212"))));
                 // Times are stored as four-character HHmm text. LEFT/RIGHT turn "0930" into
                 // "09:30".
                 mQuery.AppendLine("        LEFT(ESD.START_TIME,2) + ':' + RIGHT(ESD.START_TIME,2) AS CLOCKIN, ");
@@ -213,7 +213,7 @@ namespace POPs.OPERATING.Operations
                 }
                 else
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5638")))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5638")))
                     {
                         MsgFrm.ShowDialog();
                     }
@@ -266,7 +266,7 @@ namespace POPs.OPERATING.Operations
                 }
                 else
                 {
-                    using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5638")))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5638")))
                     {
                         MsgFrm.ShowDialog();
                     }
@@ -412,14 +412,14 @@ namespace POPs.OPERATING.Operations
 
             if (mSuccess)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("1000")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("1000")))
                 {
                     MsgFrm.ShowDialog();
                 }
             }
             else
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5638")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5638")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -441,7 +441,7 @@ namespace POPs.OPERATING.Operations
             // them.
             if (string.IsNullOrEmpty(this.empCode) || string.IsNullOrEmpty(this.empWeek) || string.IsNullOrEmpty(this.empSNO) || this.grdSchedule.Row < 0)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5171")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5171")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -451,7 +451,7 @@ namespace POPs.OPERATING.Operations
 
             if (this.picBreakStart.Value > this.picBreakEnd.Value)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("1543")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("1543")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -464,7 +464,7 @@ namespace POPs.OPERATING.Operations
             // the containment test.
             if (this.picBreakStart.Value < Convert.ToDateTime(dr["CLOCKIN"].ToString()) || this.picBreakEnd.Value > Convert.ToDateTime(dr["CLOCKOUT"].ToString()))
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5177")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5177")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -493,7 +493,7 @@ namespace POPs.OPERATING.Operations
                 
             if (Convert.ToInt32(cGlobal.GetDBManager("COMMON").SelectQuery(mQuery.ToString())) > 0)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5172")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5172")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -512,7 +512,7 @@ namespace POPs.OPERATING.Operations
 
             if (string.IsNullOrEmpty(this.empCode))
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("1848")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("1848")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -522,7 +522,7 @@ namespace POPs.OPERATING.Operations
 
             if(this.picSchStart.Value > this.picSchEnd.Value)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("1848")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("1848")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -548,7 +548,7 @@ namespace POPs.OPERATING.Operations
 
             if (Convert.ToInt32(cGlobal.GetDBManager("COMMON").SelectQuery(mQuery.ToString())) > 0)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5172")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5172")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -610,7 +610,7 @@ namespace POPs.OPERATING.Operations
             mQuery.AppendLine("UPDATE EMPLOYEE_SCHEDULE  ");
             mQuery.AppendLine(string.Format("SET START_TIME = '{0}' ", SqlEscape(_sTime)));
             mQuery.AppendLine(string.Format("    , END_TIME = '{0}' ", SqlEscape(_eTime)));
-            mQuery.AppendLine(string.Format("    , REG_EMPCODE = '{0}' ", SqlEscape(HILLUS.Util.clsUtil.getempno())));
+            mQuery.AppendLine(string.Format("    , REG_EMPCODE = '{0}' ", SqlEscape(ZENMETOR.Util.clsUtil.getempno())));
             mQuery.AppendLine(string.Format("    , REG_DATE = GETDATE() "));
             mQuery.AppendLine(string.Format("WHERE EMPLOYEE_CODE = '{0}' ", SqlEscape(this.empCode)));
             mQuery.AppendLine(string.Format("  AND WEEKTYPE  = '{0}' ", SqlEscape(this.empWeek)));
@@ -634,7 +634,7 @@ namespace POPs.OPERATING.Operations
             mQuery.Append(string.Format(" ,ISNULL(MAX(SNO), 0) + 1 "));
             mQuery.Append(string.Format(" ,'{0}' ", SqlEscape(_sTime)));
             mQuery.Append(string.Format(" ,'{0}' ", SqlEscape(_eTime)));
-            mQuery.Append(string.Format(" ,'{0}' ", SqlEscape(HILLUS.Util.clsUtil.getempno())));
+            mQuery.Append(string.Format(" ,'{0}' ", SqlEscape(ZENMETOR.Util.clsUtil.getempno())));
             mQuery.AppendLine(" ,GETDATE()  ");
             mQuery.AppendLine("FROM EMPLOYEE_SCHEDULE  ");
             mQuery.AppendLine(string.Format("WHERE EMPLOYEE_CODE = '{0}'  ", SqlEscape(this.empCode)));
@@ -654,7 +654,7 @@ namespace POPs.OPERATING.Operations
 
                     if (string.IsNullOrEmpty(this.empCode) || string.IsNullOrEmpty(this.empWeek) || string.IsNullOrEmpty(this.empSNO))
                     {
-                        using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5171")))
+                        using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5171")))
                         {
                             MsgFrm.ShowDialog();
                         }
@@ -665,14 +665,14 @@ namespace POPs.OPERATING.Operations
                     // first.
                     if (this.CheckFindBreakTime())
                     {
-                        using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5864")))
+                        using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5864")))
                         {
                             MsgFrm.ShowDialog();
                         }
                         return;
                     }
 
-                    using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(HILLUS.Util.clsConfig.getmsg("1160"), HILLUS.Util.clsConfig.getmsg("5038"), HILLUS.Util.MsgBtn.YESNO))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1160"), ZENMETOR.Util.clsConfig.getmsg("5038"), ZENMETOR.Util.MsgBtn.YESNO))
                     {
                         // On this YES/NO dialog, "yes" comes back as DialogResult.OK.
                         if (MsgFrm.ShowDialog() == DialogResult.OK)
@@ -686,14 +686,14 @@ namespace POPs.OPERATING.Operations
 
                     if (string.IsNullOrEmpty(this.empCode) || string.IsNullOrEmpty(this.empWeek) || string.IsNullOrEmpty(this.empSNO) || string.IsNullOrEmpty(this.empBKNO))
                     {
-                        using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(string.Empty, HILLUS.Util.clsConfig.getmsg("5171")))
+                        using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(string.Empty, ZENMETOR.Util.clsConfig.getmsg("5171")))
                         {
                             MsgFrm.ShowDialog();
                         }
                         return;
                     }
 
-                    using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE(HILLUS.Util.clsConfig.getmsg("1160"), HILLUS.Util.clsConfig.getmsg("5038"), HILLUS.Util.MsgBtn.YESNO))
+                    using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1160"), ZENMETOR.Util.clsConfig.getmsg("5038"), ZENMETOR.Util.MsgBtn.YESNO))
                     {
                         if (MsgFrm.ShowDialog() == DialogResult.OK)
                         {
@@ -707,7 +707,7 @@ namespace POPs.OPERATING.Operations
 
             if (this.mSuccess)
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE("DELETE", HILLUS.Util.clsConfig.getmsg("5174")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE("DELETE", ZENMETOR.Util.clsConfig.getmsg("5174")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -716,7 +716,7 @@ namespace POPs.OPERATING.Operations
             }
             else
             {
-                using (HILLUS.Util.F_BAS_MESSAGE MsgFrm = new HILLUS.Util.F_BAS_MESSAGE("DELETE", HILLUS.Util.clsConfig.getmsg("5175")))
+                using (ZENMETOR.Util.F_BAS_MESSAGE MsgFrm = new ZENMETOR.Util.F_BAS_MESSAGE("DELETE", ZENMETOR.Util.clsConfig.getmsg("5175")))
                 {
                     MsgFrm.ShowDialog();
                 }
@@ -840,10 +840,10 @@ namespace POPs.OPERATING.Operations
                     this.chkPay.Checked = false;
                     // Pickers start at the current time of day, rounded through the short time
                     // string.
-                    this.picSchStart.Value = HILLUS.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
-                    this.picSchEnd.Value = HILLUS.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
-                    this.picBreakStart.Value = HILLUS.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
-                    this.picBreakEnd.Value = HILLUS.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
+                    this.picSchStart.Value = ZENMETOR.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
+                    this.picSchEnd.Value = ZENMETOR.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
+                    this.picBreakStart.Value = ZENMETOR.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
+                    this.picBreakEnd.Value = ZENMETOR.Util.clsUtil.str2dt(DateTime.Now.ToShortTimeString());
                     this.cboWeek.SelectedIndex = 0;
                     this.grdList.Row = -1;
                     this.grdSchedule.Row = -1;
@@ -998,7 +998,7 @@ namespace POPs.OPERATING.Operations
 
         private void btnKeyboard_Click(object sender, EventArgs e)
         {
-            HILLUS.Util.clsConfig.RunOSK();
+            ZENMETOR.Util.clsConfig.RunOSK();
         }
     }
 }

@@ -4,7 +4,6 @@ using POPs.ETC;
 using POP.ETC;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Grid;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -15,7 +14,6 @@ using POPs.Settle;
 using DorteRel.Repositories;
 using Models;
 using Models.Enum;
-using DorteRel.Domain.Common;
 
 namespace POPs.OPERATING.Operations
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using BaseUtils;
 using RENRAVEL.CustomControl.Buttons;
 using ZENMETOR.Util;
 using System.Windows.Forms;
@@ -93,14 +92,14 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(888, 125);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(116, 58);
             this.btnDown.TabIndex = 481;
@@ -110,14 +109,14 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(888, 61);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(116, 58);
             this.btnUp.TabIndex = 480;
@@ -127,16 +126,16 @@ namespace POPs.OPERATING.Operations
             // btnNew
             // 
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.DimGray;
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(888, 508);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 477;
@@ -147,16 +146,16 @@ namespace POPs.OPERATING.Operations
             // btnChange
             // 
             this.btnChange.BackColor = System.Drawing.Color.Transparent;
-            this.btnChange.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnChange.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnChange.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnChange.DisableForeColor = System.Drawing.Color.White;
-            this.btnChange.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnChange.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnChange.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnChange.ForeColor = System.Drawing.Color.DimGray;
             this.btnChange.LanguageID = "5031";
             this.btnChange.Location = new System.Drawing.Point(888, 572);
             this.btnChange.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnChange.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnChange.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnChange.Name = "btnChange";
             this.btnChange.Size = new System.Drawing.Size(116, 58);
             this.btnChange.TabIndex = 478;
@@ -167,16 +166,16 @@ namespace POPs.OPERATING.Operations
             // btnDelete
             // 
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.DimGray;
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(888, 636);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 58);
             this.btnDelete.TabIndex = 479;
@@ -273,14 +272,14 @@ namespace POPs.OPERATING.Operations
             // btnTo
             // 
             this.btnTo.BackColor = System.Drawing.Color.Transparent;
-            this.btnTo.BackgroundImage = global::NResource.btnCal_on;
+            this.btnTo.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnTo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTo.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnTo.DisableImage = global::NResource.btnCal_off;
+            this.btnTo.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnTo.LanguageID = "";
             this.btnTo.Location = new System.Drawing.Point(449, 18);
             this.btnTo.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTo.MouseDownImage = global::NResource.btnCal_click;
+            this.btnTo.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnTo.Name = "btnTo";
             this.btnTo.Size = new System.Drawing.Size(42, 40);
             this.btnTo.TabIndex = 368;
@@ -321,14 +320,14 @@ namespace POPs.OPERATING.Operations
             // btnFrom
             // 
             this.btnFrom.BackColor = System.Drawing.Color.Transparent;
-            this.btnFrom.BackgroundImage = global::NResource.btnCal_on;
+            this.btnFrom.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnFrom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnFrom.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFrom.DisableImage = global::NResource.btnCal_off;
+            this.btnFrom.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnFrom.LanguageID = "";
             this.btnFrom.Location = new System.Drawing.Point(269, 18);
             this.btnFrom.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFrom.MouseDownImage = global::NResource.btnCal_click;
+            this.btnFrom.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Size = new System.Drawing.Size(42, 40);
             this.btnFrom.TabIndex = 364;

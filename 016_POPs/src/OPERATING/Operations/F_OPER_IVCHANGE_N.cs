@@ -899,16 +899,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(888, 92);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 44);
             this.btnDelete.TabIndex = 496;
@@ -920,14 +920,14 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(888, 203);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(116, 58);
             this.btnDown.TabIndex = 494;
@@ -937,14 +937,14 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(888, 139);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(116, 58);
             this.btnUp.TabIndex = 493;
@@ -955,16 +955,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(888, 635);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 492;
@@ -1162,13 +1162,13 @@ namespace POPs.OPERATING.Operations
             // btnDate
             // 
             this.btnDate.BackColor = System.Drawing.Color.Transparent;
-            this.btnDate.BackgroundImage = global::NResource.btnCal_on;
+            this.btnDate.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnDate.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDate.DisableImage = global::NResource.btnCal_off;
+            this.btnDate.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnDate.LanguageID = "";
             this.btnDate.Location = new System.Drawing.Point(257, 53);
             this.btnDate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDate.MouseDownImage = global::NResource.btnCal_click;
+            this.btnDate.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnDate.Name = "btnDate";
             this.btnDate.Size = new System.Drawing.Size(42, 40);
             this.btnDate.TabIndex = 362;
@@ -1246,14 +1246,14 @@ namespace POPs.OPERATING.Operations
             // btnGetReason
             // 
             this.btnGetReason.BackColor = System.Drawing.Color.Transparent;
-            this.btnGetReason.BackgroundImage = global::NResource.btnRefresh_on;
+            this.btnGetReason.BackgroundImage = global::POPs.NResource.btnRefresh_on;
             this.btnGetReason.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnGetReason.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnGetReason.DisableImage = global::NResource.btnRefresh_off;
+            this.btnGetReason.DisableImage = global::POPs.NResource.btnRefresh_off;
             this.btnGetReason.LanguageID = "";
             this.btnGetReason.Location = new System.Drawing.Point(661, 92);
             this.btnGetReason.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnGetReason.MouseDownImage = global::NResource.btnRefresh_click;
+            this.btnGetReason.MouseDownImage = global::POPs.NResource.btnRefresh_click;
             this.btnGetReason.Name = "btnGetReason";
             this.btnGetReason.Size = new System.Drawing.Size(42, 40);
             this.btnGetReason.TabIndex = 501;

@@ -12,10 +12,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models.CSharp;
-using POPs.OPERATING.Common;
-using POPs.SystemAdmin.Operations.DataAccess;
 using POPs.UTIL;
-using POPs.UTIL.Extentions;
 using static DorteRel.Repositories.CustomerRepository;
 
 namespace POPs.OPERATING.Operations

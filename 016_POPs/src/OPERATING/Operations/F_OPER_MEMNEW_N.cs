@@ -19,7 +19,6 @@ using DorteRel.Helper;
 using DorteRel.Common;
 using Models;
 using POP.ETC;
-using POP.UTIL;
 
 namespace POPs.OPERATING.Operations
 {

@@ -152,16 +152,16 @@ namespace POPs.OPERATING.Operations
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnClear.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClear.DisableForeColor = System.Drawing.Color.White;
-            this.btnClear.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnClear.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnClear.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.btnClear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnClear.LanguageID = "6137";
             this.btnClear.Location = new System.Drawing.Point(177, 101);
             this.btnClear.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClear.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnClear.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(67, 30);
             this.btnClear.TabIndex = 504;
@@ -173,16 +173,16 @@ namespace POPs.OPERATING.Operations
             // btnSearch
             // 
             this.btnSearch.BackColor = System.Drawing.Color.Transparent;
-            this.btnSearch.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnSearch.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSearch.DisableForeColor = System.Drawing.Color.White;
-            this.btnSearch.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSearch.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSearch.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold);
             this.btnSearch.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSearch.LanguageID = "";
             this.btnSearch.Location = new System.Drawing.Point(177, 68);
             this.btnSearch.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSearch.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSearch.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(67, 30);
             this.btnSearch.TabIndex = 503;
@@ -226,13 +226,13 @@ namespace POPs.OPERATING.Operations
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.NResource.btnSave_on;
+            this.btnSave.BackgroundImage = global::POPs.NResource.btnSave_on;
             this.btnSave.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnSave.DisableImage = global::POPs.OPERATING.NResource.btnSave_off;
+            this.btnSave.DisableImage = global::POPs.NResource.btnSave_off;
             this.btnSave.LanguageID = "";
             this.btnSave.Location = new System.Drawing.Point(935, 263);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.NResource.btnSave_click;
+            this.btnSave.MouseDownImage = global::POPs.NResource.btnSave_click;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(58, 58);
             this.btnSave.TabIndex = 500;
@@ -242,13 +242,13 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPs.OPERATING.NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::POPs.OPERATING.NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(935, 200);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPs.OPERATING.NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 57);
             this.btnDown.TabIndex = 499;
@@ -258,13 +258,13 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPs.OPERATING.NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::POPs.OPERATING.NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(935, 137);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPs.OPERATING.NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 57);
             this.btnUp.TabIndex = 498;
@@ -340,10 +340,10 @@ namespace POPs.OPERATING.Operations
             this.rdoAddPoints.Checked = true;
             this.rdoAddPoints.CheckedBackgroundImage = null;
             this.rdoAddPoints.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoAddPoints.CheckedIcon = global::POPs.OPERATING.NResource.Radio_on;
+            this.rdoAddPoints.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoAddPoints.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoAddPoints.ForeColor = System.Drawing.Color.Navy;
-            this.rdoAddPoints.Icon = global::POPs.OPERATING.NResource.Radio_off;
+            this.rdoAddPoints.Icon = global::POPs.NResource.Radio_off;
             this.rdoAddPoints.LanguageID = "2104";
             this.rdoAddPoints.Location = new System.Drawing.Point(3, 3);
             this.rdoAddPoints.Name = "rdoAddPoints";
@@ -361,10 +361,10 @@ namespace POPs.OPERATING.Operations
             this.rdoChangeAll.BackColor = System.Drawing.Color.Transparent;
             this.rdoChangeAll.CheckedBackgroundImage = null;
             this.rdoChangeAll.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoChangeAll.CheckedIcon = global::POPs.OPERATING.NResource.Radio_on;
+            this.rdoChangeAll.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoChangeAll.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoChangeAll.ForeColor = System.Drawing.Color.Navy;
-            this.rdoChangeAll.Icon = global::POPs.OPERATING.NResource.Radio_off;
+            this.rdoChangeAll.Icon = global::POPs.NResource.Radio_off;
             this.rdoChangeAll.LanguageID = "2206";
             this.rdoChangeAll.Location = new System.Drawing.Point(367, 3);
             this.rdoChangeAll.Name = "rdoChangeAll";
@@ -382,10 +382,10 @@ namespace POPs.OPERATING.Operations
             this.rdoRedeemPoints.BackColor = System.Drawing.Color.Transparent;
             this.rdoRedeemPoints.CheckedBackgroundImage = null;
             this.rdoRedeemPoints.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoRedeemPoints.CheckedIcon = global::POPs.OPERATING.NResource.Radio_on;
+            this.rdoRedeemPoints.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoRedeemPoints.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoRedeemPoints.ForeColor = System.Drawing.Color.Navy;
-            this.rdoRedeemPoints.Icon = global::POPs.OPERATING.NResource.Radio_off;
+            this.rdoRedeemPoints.Icon = global::POPs.NResource.Radio_off;
             this.rdoRedeemPoints.LanguageID = "2105";
             this.rdoRedeemPoints.Location = new System.Drawing.Point(189, 3);
             this.rdoRedeemPoints.Name = "rdoRedeemPoints";
@@ -580,16 +580,16 @@ namespace POPs.OPERATING.Operations
             // btnsynctocloud
             // 
             this.btnsynctocloud.BackColor = System.Drawing.Color.Transparent;
-            this.btnsynctocloud.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnsynctocloud.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnsynctocloud.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnsynctocloud.DisableForeColor = System.Drawing.Color.White;
-            this.btnsynctocloud.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnsynctocloud.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnsynctocloud.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.btnsynctocloud.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnsynctocloud.LanguageID = "9179";
             this.btnsynctocloud.Location = new System.Drawing.Point(935, 327);
             this.btnsynctocloud.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnsynctocloud.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnsynctocloud.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnsynctocloud.Name = "btnsynctocloud";
             this.btnsynctocloud.Size = new System.Drawing.Size(58, 54);
             this.btnsynctocloud.TabIndex = 505;

@@ -101,12 +101,12 @@ namespace POPs.OPERATING.Operations
             this.chkShowAllItems.BackColor    = System.Drawing.Color.Transparent;
             this.chkShowAllItems.Checked      = false;
             this.chkShowAllItems.CheckedBackgroundImage = null;
-            this.chkShowAllItems.CheckedIcon  = global::NResource.ChkBtn_on;
+            this.chkShowAllItems.CheckedIcon  = global::POPs.NResource.ChkBtn_on;
             this.chkShowAllItems.CheckState   = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowAllItems.DisableImage = null;
             this.chkShowAllItems.Font         = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowAllItems.ForeColor    = System.Drawing.Color.Navy;
-            this.chkShowAllItems.Icon         = global::NResource.ChkBtn_off;
+            this.chkShowAllItems.Icon         = global::POPs.NResource.ChkBtn_off;
             this.chkShowAllItems.LanguageID   = "8788";
             this.chkShowAllItems.Location     = new System.Drawing.Point(17, 48);
             this.chkShowAllItems.Name         = "chkShowAllItems";
@@ -171,14 +171,14 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(888, 140);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(116, 58);
             this.btnDown.TabIndex = 494;
@@ -188,14 +188,14 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(888, 76);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(116, 58);
             this.btnUp.TabIndex = 493;
@@ -206,16 +206,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(888, 635);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 492;
@@ -298,16 +298,16 @@ namespace POPs.OPERATING.Operations
             // btnVendor
             // 
             this.btnVendor.BackColor = System.Drawing.Color.Transparent;
-            this.btnVendor.BackgroundImage = global::NResource.btnOn;
+            this.btnVendor.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnVendor.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnVendor.DisableForeColor = System.Drawing.Color.White;
-            this.btnVendor.DisableImage = global::NResource.btnOff;
+            this.btnVendor.DisableImage = global::POPs.NResource.btnOff;
             this.btnVendor.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnVendor.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnVendor.LanguageID = "";
             this.btnVendor.Location = new System.Drawing.Point(373, 15);
             this.btnVendor.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnVendor.MouseDownImage = global::NResource.btnClick;
+            this.btnVendor.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnVendor.Name = "btnVendor";
             this.btnVendor.Size = new System.Drawing.Size(42, 31);
             this.btnVendor.TabIndex = 445;

@@ -10,7 +10,6 @@ using ZENMETOR.Util;
 using POPs.CustomCtrl;
 using POPs.OPERATING.Settings.UserControls;
 using DorteRel.Repositories;
-using DorteRel.Repositories.RawRepo;
 
 namespace POPs.OPERATING.Operations
 {

@@ -9,9 +9,6 @@ using ZENMETOR.Util.BASE;
 using DorteRel.Common;
 using POPs.UTIL;
 using RENRAVEL.CustomControl.Buttons;
-using ZenmeTor;
-using DorteRel.Authentication;
-using LGSUtil;
 
 
 namespace POPs.OPERATING.Operations

@@ -936,16 +936,16 @@ namespace POPs.OPERATING.Operations
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(893, 235);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(80, 80);
             this.btnDown.TabIndex = 0;
@@ -956,16 +956,16 @@ namespace POPs.OPERATING.Operations
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(893, 145);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(80, 80);
             this.btnUp.TabIndex = 1;
@@ -978,12 +978,12 @@ namespace POPs.OPERATING.Operations
             this.chkShowAllList.BackColor = System.Drawing.Color.Transparent;
             this.chkShowAllList.Checked = false;
             this.chkShowAllList.CheckedBackgroundImage = null;
-            this.chkShowAllList.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkShowAllList.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowAllList.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowAllList.DisableImage = null;
             this.chkShowAllList.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.chkShowAllList.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowAllList.Icon = global::NResource.ChkBtn_off;
+            this.chkShowAllList.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowAllList.LanguageID = "1097";
             this.chkShowAllList.Location = new System.Drawing.Point(281, 13);
             this.chkShowAllList.Name = "chkShowAllList";
@@ -998,16 +998,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnToggle.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnToggle.BackColor = System.Drawing.Color.Transparent;
-            this.btnToggle.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnToggle.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnToggle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnToggle.DisableForeColor = System.Drawing.Color.White;
-            this.btnToggle.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnToggle.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnToggle.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnToggle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnToggle.LanguageID = "1160";
             this.btnToggle.Location = new System.Drawing.Point(875, 424);
             this.btnToggle.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnToggle.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnToggle.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnToggle.Name = "btnToggle";
             this.btnToggle.Size = new System.Drawing.Size(116, 58);
             this.btnToggle.TabIndex = 20045;
@@ -1020,16 +1020,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(875, 360);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 20043;
@@ -1158,16 +1158,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnTemplate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnTemplate.BackColor = System.Drawing.Color.Transparent;
-            this.btnTemplate.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnTemplate.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnTemplate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTemplate.DisableForeColor = System.Drawing.Color.White;
-            this.btnTemplate.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnTemplate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnTemplate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnTemplate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnTemplate.LanguageID = "6207";
             this.btnTemplate.Location = new System.Drawing.Point(875, 10);
             this.btnTemplate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTemplate.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnTemplate.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnTemplate.Name = "btnTemplate";
             this.btnTemplate.Size = new System.Drawing.Size(120, 31);
             this.btnTemplate.TabIndex = 20054;
@@ -1180,16 +1180,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnImport.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnImport.BackColor = System.Drawing.Color.Transparent;
-            this.btnImport.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnImport.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnImport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnImport.DisableForeColor = System.Drawing.Color.White;
-            this.btnImport.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnImport.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnImport.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnImport.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnImport.LanguageID = "2069";
             this.btnImport.Location = new System.Drawing.Point(875, 49);
             this.btnImport.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnImport.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnImport.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new System.Drawing.Size(120, 31);
             this.btnImport.TabIndex = 20055;
@@ -1202,16 +1202,16 @@ namespace POPs.OPERATING.Operations
             // 
             this.btnExport.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnExport.BackColor = System.Drawing.Color.Transparent;
-            this.btnExport.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnExport.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnExport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnExport.DisableForeColor = System.Drawing.Color.White;
-            this.btnExport.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnExport.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnExport.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnExport.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnExport.LanguageID = "2222";
             this.btnExport.Location = new System.Drawing.Point(875, 88);
             this.btnExport.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnExport.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnExport.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(120, 31);
             this.btnExport.TabIndex = 20056;

@@ -1,7 +1,6 @@
 using System;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using RENRAVEL.Main.Neptune;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using POPs.OPERATING.Common;
 using POPs.OPERATING.Operations;
 using DorteRel.Common;
 using DorteRel.Repositories;

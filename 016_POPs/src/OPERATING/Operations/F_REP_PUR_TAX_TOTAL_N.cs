@@ -9,7 +9,6 @@ using PrintXP.POSPrinter;
 using PRINTHILL;
 using DorteRel.Repositories;
 using DorteRel.Common;
-using DorteRel.Classes;
 using DorteRel;
 
 namespace POPs.OPERATING.Operations

@@ -18,12 +18,12 @@ namespace POPs.OPERATING.Operations
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_SALES_TAX_TOTAL));
-            this.label4 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.grdProduct = new HILLUS.Util.POSGrid();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.grdProduct = new ZENMETOR.Util.POSGrid();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -163,11 +163,11 @@ namespace POPs.OPERATING.Operations
 
         #endregion
 
-        private HILLUS.Util.POSLabel label4;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel label4;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
-        private HILLUS.Util.POSGrid grdProduct;
+        private ZENMETOR.Util.POSLabel label17;
+        private ZENMETOR.Util.POSGrid grdProduct;
     }
 }

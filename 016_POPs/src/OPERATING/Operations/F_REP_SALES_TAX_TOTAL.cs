@@ -5,17 +5,14 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using HILLUS.Util;
-using POPs.COMM;
+using ZENMETOR.Util;
 using POPs.ETC;
 using PRINTHILL;
-using RENRAVEL.STTL.COM;
 using C1.Win.C1Chart;
 using POPs.OPERATING.Reports;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 using PrintXP.POSPrinter;
-using PrintXP.POSPrinter.Base;
 
 namespace POPs.OPERATING.Operations
 {

@@ -16,8 +16,6 @@ using DorteRel.Repositories;
 using RENRAVEL.CustomControl.Buttons;
 using PrintXP.POSPrinter;
 using PRINTHILL;
-using DorteRel.Constants;
-using DorteRel.Models;
 
 namespace POPs.OPERATING.Operations
 {

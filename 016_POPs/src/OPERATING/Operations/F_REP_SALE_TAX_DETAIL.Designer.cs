@@ -24,25 +24,25 @@ namespace POPs.OPERATING.Operations {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_SALE_TAX_DETAIL));
-            this.label4 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posGrid1 = new HILLUS.Util.POSGrid();
-            this.posLabel4 = new HILLUS.Util.POSLabel();
-            this.posLabel5 = new HILLUS.Util.POSLabel();
-            this.tbRef = new HILLUS.Util.POSTextBox();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
+            this.posLabel4 = new ZENMETOR.Util.POSLabel();
+            this.posLabel5 = new ZENMETOR.Util.POSLabel();
+            this.tbRef = new ZENMETOR.Util.POSTextBox();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.grdHeader = new HILLUS.Util.POSGrid();
-            this.grdDetail = new HILLUS.Util.POSGrid();
+            this.grdHeader = new ZENMETOR.Util.POSGrid();
+            this.grdDetail = new ZENMETOR.Util.POSGrid();
             this.pnlTicket = new System.Windows.Forms.Panel();
-            this.tbTicketNo = new HILLUS.Util.POSTextBox();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
-            this.posLabel3 = new HILLUS.Util.POSLabel();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.txtInvNo = new HILLUS.Util.POSTextBox();
+            this.tbTicketNo = new ZENMETOR.Util.POSTextBox();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel3 = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.txtInvNo = new ZENMETOR.Util.POSTextBox();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -464,24 +464,24 @@ namespace POPs.OPERATING.Operations {
 
         #endregion
 
-        private HILLUS.Util.POSLabel label4;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel label4;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
-        private HILLUS.Util.POSLabel posLabel1;
-        private HILLUS.Util.POSTextBox txtInvNo;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSGrid grdHeader;
+        private ZENMETOR.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel posLabel1;
+        private ZENMETOR.Util.POSTextBox txtInvNo;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSGrid grdHeader;
         private System.Windows.Forms.Panel pnlTicket;
-        private HILLUS.Util.POSTextBox tbTicketNo;
-        private HILLUS.Util.POSLabel posLabel2;
-        private HILLUS.Util.POSLabel posLabel3;
+        private ZENMETOR.Util.POSTextBox tbTicketNo;
+        private ZENMETOR.Util.POSLabel posLabel2;
+        private ZENMETOR.Util.POSLabel posLabel3;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private HILLUS.Util.POSGrid grdDetail;
-        private HILLUS.Util.POSLabel posLabel4;
-        private HILLUS.Util.POSLabel posLabel5;
-        private HILLUS.Util.POSTextBox tbRef;
-        public HILLUS.Util.POSGrid posGrid1;
+        private ZENMETOR.Util.POSGrid grdDetail;
+        private ZENMETOR.Util.POSLabel posLabel4;
+        private ZENMETOR.Util.POSLabel posLabel5;
+        private ZENMETOR.Util.POSTextBox tbRef;
+        public ZENMETOR.Util.POSGrid posGrid1;
     }
 }

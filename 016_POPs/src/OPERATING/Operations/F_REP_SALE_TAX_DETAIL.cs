@@ -1,11 +1,10 @@
-using DorteRel.Interface;
 using POPs.UTIL;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
 using POPs.OPERATING.Reports;
 using Models;
@@ -25,7 +24,7 @@ namespace POPs.OPERATING.Operations {
             strformat_price = "";
             InitializeComponent();
 
-            HILLUS.Util.clsConfig.getformat("101", ref strformat_price);
+            ZENMETOR.Util.clsConfig.getformat("101", ref strformat_price);
 
             pnlCenter.SendToBack();
 
@@ -54,7 +53,7 @@ namespace POPs.OPERATING.Operations {
                 // Resetting to one row keeps only the fixed header row. Each filter change reloads
                 // the grid from the start instead of adding to earlier results.
                 grdHeader.Rows.Count = 1;
-                if (HILLUS.Util.clsConfig.codevals("CF159", 1) == "1") {
+                if (ZENMETOR.Util.clsConfig.codevals("CF159", 1) == "1") {
                     pnlTicket.Visible = true;
                     grdHeader.Cols["TicketNumber"].Visible = true;
                 } else {
@@ -92,7 +91,7 @@ namespace POPs.OPERATING.Operations {
 
                     var r = grdHeader.Rows.Add();
                     r.Style = grdHeader.Styles["GrandTotal"];
-                    r["Date"] = HILLUS.Util.clsConfig.getmsg("1645");
+                    r["Date"] = ZENMETOR.Util.clsConfig.getmsg("1645");
 
                     // The grand-total row sums the raw DataTable values, not the formatted grid
                     // cells, so the totals are not affected by the rounding applied to each row by
@@ -157,7 +156,7 @@ namespace POPs.OPERATING.Operations {
         }
         private void btnExcel_MouseClick(object sender, MouseEventArgs e) {
 
-            MenuUtil.SaveGridToFiles(CreateExportGrid(), clsConfig.getmsg("6286") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, HILLUS.Util.clsConfig.getmsg("1079"), lbFrom.Text, lbTo.Text);
+            MenuUtil.SaveGridToFiles(CreateExportGrid(), clsConfig.getmsg("6286") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, ZENMETOR.Util.clsConfig.getmsg("1079"), lbFrom.Text, lbTo.Text);
 
         }
 

@@ -7,12 +7,8 @@ using System.Data;
 using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
 
-using DorteRel.Basket;
 using DorteRel.Repositories;
-using DorteRel.Database;
 using DorteRel.Common;
-using POPs.ECRINTEGRATION;
-using POPs.ECRINTEGRATION.Aloha;
 using C1.Win.C1FlexGrid.Util;
 using System.Management;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using POPs.ETC;
 using POPs.OPERATING.Reports;
 using ZENMETOR.Util;
-using CALDEFEN;
+using PRINTHILL;
 using PrintXP.POSPrinter;
 using DorteRel.Helper;
 using DorteRel.Repositories;

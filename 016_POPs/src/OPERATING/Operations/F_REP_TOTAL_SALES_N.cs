@@ -2,12 +2,9 @@ using ZENMETOR.Util;
 using POPs.CustomCtrl;
 using POPs.ETC;
 using POPs.OPERATING.Codes;
-using POPs.OPERATING.Class;
-using POPs.OPERATING.Print;
 using POPs.OPERATING.Reports;
 using POPs.UTIL;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1TouchToolKit;
 using PrintXP.POSPrinter;
 using DorteRel.Repositories;
 using System;
@@ -477,7 +474,7 @@ namespace POPs.OPERATING.Operations
 				_al.Add(DocumentPrinter.GetContent("STR", "", ""));
                 // The printer is created only after the whole document is built. A failure before
                 // this point means no job is sent, and the catch hides the error.
-                docprint = new DocumentPrinter($"{ZENMETOR.Util.clsConfig.GetPORT("R00")}", CALDEFEN.clsPOSPrint.PRINTTYPE.WINXP, "R00");
+                docprint = new DocumentPrinter($"{ZENMETOR.Util.clsConfig.GetPORT("R00")}", PRINTHILL.clsPOSPrint.PRINTTYPE.WINXP, "R00");
 
 				docprint.PrintData(_al, 1);
 				docprint.Dispose();

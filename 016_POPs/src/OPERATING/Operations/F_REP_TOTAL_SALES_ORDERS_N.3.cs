@@ -1,6 +1,5 @@
 #region Using Directives
 
-using POPs.OPERATING.DataManager;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,24 +7,12 @@ using System.Linq;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Free;
-using POPs.OPERATING.Image;
 using DorteRel.Helper;
-using POPs.OPERATING.DataManager.DataClass;
 using PrintXP.POSPrinter;
 using Models.Enum;
-using RENRAVEL.POPsRestaurant.Host;
-using APIHelper = POPs.OPERATING.DataManager.APIHelper;
 using Models;
-using Models.Database;
-using Models.Database.Dynamic;
 using RenneRix;
 using DorteRel;
-using DorteRel.PaymentModules.PayPal;
-using DorteRel.PaymentModules.Connekt;
-using DorteRel.PaymentModules.Sense.Entity;
-using DorteRel.PaymentModules.OmanNet.Entity;
-using DorteRel.PaymentModules;
 using QRCoder;
 #endregion
 

@@ -1,6 +1,5 @@
 namespace POPs.OPERATING.Operations
 {
-	using POPs.COMMON.CRTOUCH;
 	using RENRAVEL.CustomControl;
 
 	public partial class F_REP_TOTAL_SALES_ORDERS_N : POPs.ETC.F_BASE

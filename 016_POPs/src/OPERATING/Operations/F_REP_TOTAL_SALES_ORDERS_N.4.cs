@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using static Models.PrintDocumentHelperA4;
 
 namespace POPs.OPERATING.Operations
 {
@@ -173,7 +172,7 @@ namespace POPs.OPERATING.Operations
 
                 // The port name is looked up once for each print; the string.Format call only
                 // turns the result into a string.
-                PrintXP.POSPrinter.DocumentPrinter Doc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PrintXP.POSPrinter.DocumentPrinter.PRINTTYPE.PRINTER, "R00");
+                PrintXP.POSPrinter.DocumentPrinter Doc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.PRINTER, "R00");
                 Doc.PrintData(printData, 1);
                 Doc.Dispose();
             }
@@ -285,7 +284,7 @@ namespace POPs.OPERATING.Operations
 
                     // Output always goes to the device configured as R00; CheckPrintDriver in the
                     // click handler checks that same port first.
-                    PrintXP.POSPrinter.DocumentPrinter Doc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PrintXP.POSPrinter.DocumentPrinter.PRINTTYPE.PRINTER, "R00");
+                    PrintXP.POSPrinter.DocumentPrinter Doc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.PRINTER, "R00");
                     Doc.PrintData(printData, 1);
                     // Dispose is called only after PrintData returns. If PrintData throws, the
                     // catch logs the error and the printer object is left undisposed.

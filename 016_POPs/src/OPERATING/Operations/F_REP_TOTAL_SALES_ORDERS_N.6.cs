@@ -1,13 +1,6 @@
 using System.Drawing;
 using Microsoft.CSharp.RuntimeBinder;
-using PAC.Misc;
 using POPs.ETC;
-using POS.SALE;
-using RENRAVEL.ETC;
-using RENRAVEL.LIBRARY;
-using RENRAVEL.SM;
-using RENRAVEL.SM.STORE_FRONT_CLIENT;
-using RENRAVEL.UTIL;
 using System.Windows.Forms;
 
 

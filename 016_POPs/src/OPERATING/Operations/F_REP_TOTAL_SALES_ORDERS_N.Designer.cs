@@ -1,25 +1,10 @@
 using System;
 using System.Windows.Forms;
-using POS_Clover_New.All_Forms._Checks__And__operations;
 using POPs.ETC;
-using Reports.Export.PDF;
 using POPs.OPERATING.Codes;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using BaseClasses.UTILITIES;
 using POPs.OPERATING.Operations;
-using POPs.OPERATING.Operations_OLD;
-using POPs.OPERATING.Groupings;
-using POS_Clover_New;
-using POPs.ETC.BasesFORM;
-using POPs.ETC.ECR;
-using POPs.OPERATING.Voucher;
 using Models;
 using Models.Enum;
-using POPs.ETC.Commissary;
-using POPs.ETC.GeneralNotes;
-using POS_Clover_New.All_Classes.Operation_Function;
-using POPs.ETC.QR;
 namespace POPs.OPERATING.Operations
 {
     public partial class F_REP_TOTAL_SALES_ORDERS_N : F_BASE

@@ -1,13 +1,6 @@
 using ZENMETOR.Util;
-using ZENMETOR.Util.Model;
 using Models;
-using POPs.Common;
-using POPs.Common.Comm;
-using POPs.Common.Constants;
-using POPs.Common.Enums;
 using POPs.OPERATING.Codes;
-using POPs.OPERATING.Comm;
-using POPs.OPERATING.Properties;
 using POPs.OPERATING.Reports;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;

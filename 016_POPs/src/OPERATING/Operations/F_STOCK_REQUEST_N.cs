@@ -7,22 +7,14 @@ using System.Text;
 using System.Data;
 using POPs.UTIL;
 using DorteRel.Repositories;
-using com.popspos.model.dto;
 using DorteRel.Senders;
 using Models;
 using System.Collections.Generic;
 using Models.CSharp;
 using System.Net.Mail;
-using Models.Email;
-using DorteRel.AzureApi.IRService.Models;
 using System.Linq;
-using Models.Interfaces;
-using POPs.REPORTING;
 using System.Data.SqlClient;
-using DorteRel.Databases;
-using CrystalDecisions.CrystalReports.Engine;
 using Newtonsoft.Json;
-using com.popspos.service.impl;
 
 namespace POPs.OPERATING.Operations
 {

@@ -1,19 +1,11 @@
-using HILLUS.Util;
-using Models.Common;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl;
 using DorteRel;
 using System.Windows.Forms;
-using DorteRel.DB;
-using DorteRel.Classes;
-using DorteRel.CLS;
-using DorteRel.CLS.Report;
-using DorteRel.DAO_HELPERS;
-using POPs.Login.Controls;
-using POSDesign.POS_Pub;
 
 namespace POPs.OPERATING.Reports
 {
-    public partial class F_MAIN_ENDOFSHIFT : HILLUS.Util.POSForm
+    public partial class F_MAIN_ENDOFSHIFT : ZENMETOR.Util.POSForm
     {
         static DorteRel.Common.CLS_COMMON cmm = new DorteRel.Common.CLS_COMMON();
         /// <summary>

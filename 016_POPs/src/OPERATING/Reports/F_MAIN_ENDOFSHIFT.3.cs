@@ -5,14 +5,9 @@ using ZENMETOR;
 using ZENMETOR.Util;
 using POPs;
 using POPs.UTIL;
-using POPs.POS.Models;
 using C1.Win.C1FlexGrid;
-using POPs.Models;
-using POPs.Models.IModels;
-using DorteRel.Models;
 using DorteRel.Repositories;
 using DorteRel.Helper;
-using Models.POS;
 
 namespace POPs.OPERATING.Reports
 {

@@ -1,17 +1,14 @@
 using System;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.OPERATING.Operating;
 
 using DorteRel.Common;
-using Saver;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using System.Media;
 
 
 using System.Web;
 using System.Linq;
-using RENRAVEL.BaseUtils;
 using DorteRel.Repositories;
 using Models;
 

@@ -1,17 +1,14 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseUtils;
 using C1.Win.C1Command;
 using C1.Win.C1Input;
 using DatabaseHelper;
 using ZENMETOR;
-using ZENMETOR.Control;
 using ZENMETOR.Util;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json.Linq;
 using POPs.CustomCtrl;
-using POPs.STOCK;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;

@@ -1,4 +1,3 @@
-using RENRAVEL.Common;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -6,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using POSADMIN;
 using RenneRix;
 using Models;
 using ZENMETOR.Util;

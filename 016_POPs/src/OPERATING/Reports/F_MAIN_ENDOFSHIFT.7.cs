@@ -1,24 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using BaseUtils;
 using C1.Win.C1FlexGrid;
-using ZENMETOR.Data;
-using ZENMETOR.Logic;
 using ZENMETOR.Util;
-using DorteRel.POSPrinter;
-using DorteRel.POSPrinter.DriverInterface;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.PagingTable;
-using RENRAVEL.CustomControl.WholeControl;
-using RENRAVEL.PBExport;
-using POPs.DRAWER;
-using POPs.MENU;
-using POPs.ROOM;
-using POPs.SALES;
-using POPs.SHIFTINFO;
-using RENRAVEL.GiftCard;
-using POSDaoConnection.ShiftData;
-using POSPrintWizard;
 
 namespace POPs.OPERATING.Reports
 {

@@ -1,15 +1,4 @@
-using GALDEVEX.BaseUtils;
-using GALDEVEX.Models.Auth;
-using GALDEVEX.Models.POSCore;
-using GALDEVEX.Models.Report;
-using POPs.CORE.Util.MISC;
-using POPs.OPERATING.Transactions.Function;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Visuals;
-using RENRAVEL.CustomControl.Visuals.Core;
-using RENRAVEL.DataIND;
-using RENRAVEL.LanguageLoader;
-using RENRAVEL.VOUCHER.Transactions.Function;
 using PrintXP;
 using System;
 using System.Drawing.Printing;
@@ -124,12 +113,12 @@ namespace POPs.OPERATING.Reports
             this.chkDPartialPaid.BackColor = System.Drawing.Color.Transparent;
             this.chkDPartialPaid.Checked = true;
             this.chkDPartialPaid.CheckedBackgroundImage = null;
-            this.chkDPartialPaid.CheckedIcon = global::POPs.CORE.Util.MISC.NResource.ChkBtn_on;
+            this.chkDPartialPaid.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkDPartialPaid.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkDPartialPaid.DisableImage = null;
             this.chkDPartialPaid.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.chkDPartialPaid.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.chkDPartialPaid.Icon = global::POPs.CORE.Util.MISC.NResource.ChkBtn_off;
+            this.chkDPartialPaid.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkDPartialPaid.LanguageID = "";
             this.chkDPartialPaid.Location = new System.Drawing.Point(6, 7);
             this.chkDPartialPaid.Name = "chkDPartialPaid";
@@ -407,12 +396,12 @@ namespace POPs.OPERATING.Reports
             this.chkEOtherActivity.BackColor = System.Drawing.Color.Transparent;
             this.chkEOtherActivity.Checked = true;
             this.chkEOtherActivity.CheckedBackgroundImage = null;
-            this.chkEOtherActivity.CheckedIcon = global::POPs.CORE.Util.MISC.NResource.ChkBtn_on;
+            this.chkEOtherActivity.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkEOtherActivity.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkEOtherActivity.DisableImage = null;
             this.chkEOtherActivity.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.chkEOtherActivity.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.chkEOtherActivity.Icon = global::POPs.CORE.Util.MISC.NResource.ChkBtn_off;
+            this.chkEOtherActivity.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkEOtherActivity.LanguageID = "";
             this.chkEOtherActivity.Location = new System.Drawing.Point(8, 8);
             this.chkEOtherActivity.Name = "chkEOtherActivity";
@@ -653,7 +642,7 @@ namespace POPs.OPERATING.Reports
             this.chkFGiftCardSummary.BackColor = System.Drawing.Color.Transparent;
             this.chkFGiftCardSummary.Checked = true;
             this.chkFGiftCardSummary.CheckedBackgroundImage = null;
-            this.chkFGiftCardSummary.CheckedIcon = global::POPs.CORE.Util.MISC.NResource.ChkBtn_on;
+            this.chkFGiftCardSummary.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkFGiftCardSummary.CheckState = System.Windows.Forms.CheckState.Checked;
         }
     }

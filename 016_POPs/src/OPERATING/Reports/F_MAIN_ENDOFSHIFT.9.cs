@@ -2,39 +2,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPSForms;
-using RENRAVEL.Printer;
-using POPSRas;
 using ZENMETOR;
-using BaseSupport;
-using POPsSystem.CaptainOrder;
-using VisaNetLink;
-using SharedServicesLink;
-using Zenmetor;
-using HPTERMINALLib;
-using POPSLINK;
-using POPS.FP.CLASS.Belsaria;
-using POPsProtector;
 using POPs.OPERATING;
-using POPs.OPERATING.Delivery;
-using POPs.OPERATING.Drive;
-using POPs.OPERATING.OnlineOrder;
 using System.Data.SqlClient;
-using PrinoVio.Tour;
-using POPsSettings;
-using POPSPrinter;
-using POPS_Settings;
-using POPsWebSocket;
-using POPsShiftReport;
-using DatabaseHelper.Telemetry;
 using POPs;
-using DatabaseHelper.Types.TelemetryTypes;
-using DatabaseHelper.Tokens;
 
-using  POPsServices.OrderHelpers.Shared;
-using POPsServices.OrderHelpers.Takeaway;
-using POPsServices.OrderHelpers.Shared.Builders;
-using POPsServices.OrderHelpers.Shared.Validators;
 #pragma warning disable 0168
 #pragma warning disable 3021
 #pragma warning disable 0108

@@ -14,7 +14,7 @@ namespace POPs.OPERATING.Reports
             chkFGiftCardSummary.DisableImage = null;
             chkFGiftCardSummary.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             chkFGiftCardSummary.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            chkFGiftCardSummary.Icon = global::POPS.Resources.NResource.ChkBtn_off;
+            chkFGiftCardSummary.Icon = global::POPs.NResource.ChkBtn_off;
             chkFGiftCardSummary.LanguageID = "";
             chkFGiftCardSummary.Location = new System.Drawing.Point(5, 6);
             chkFGiftCardSummary.Name = "chkFGiftCardSummary";
@@ -279,12 +279,12 @@ namespace POPs.OPERATING.Reports
             this.chkGHouseAccountSummary.BackColor = System.Drawing.Color.Transparent;
             this.chkGHouseAccountSummary.Checked = true;
             this.chkGHouseAccountSummary.CheckedBackgroundImage = null;
-            this.chkGHouseAccountSummary.CheckedIcon = global::POPS.Resources.NResource.ChkBtn_on;
+            this.chkGHouseAccountSummary.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkGHouseAccountSummary.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkGHouseAccountSummary.DisableImage = null;
             this.chkGHouseAccountSummary.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.chkGHouseAccountSummary.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.chkGHouseAccountSummary.Icon = global::POPS.Resources.NResource.ChkBtn_off;
+            this.chkGHouseAccountSummary.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkGHouseAccountSummary.LanguageID = "";
             this.chkGHouseAccountSummary.Location = new System.Drawing.Point(11, 7);
             this.chkGHouseAccountSummary.Name = "chkGHouseAccountSummary";

@@ -503,7 +503,7 @@ namespace POPs.OPERATING.Reports
             arPrintData.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ""));
 
             // The printer is created per print job and disposed right after the data is sent.
-            PrintXP.POSPrinter.DocumentPrinter prnt = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.PORTPRINT, "R00");
+            PrintXP.POSPrinter.DocumentPrinter prnt = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.PORTPRINT, "R00");
             prnt.PrintData(arPrintData, 1);
             prnt.Dispose();
 

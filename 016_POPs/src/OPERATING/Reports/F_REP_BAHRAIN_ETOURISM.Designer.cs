@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.ETC;
 
 namespace POPs.OPERATING.Reports
@@ -41,11 +41,11 @@ namespace POPs.OPERATING.Reports
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_BAHRAIN_ETOURISM));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lblTitle = new HILLUS.Util.POSLabel();
-            this.grdReport = new HILLUS.Util.POSGrid();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).BeginInit();

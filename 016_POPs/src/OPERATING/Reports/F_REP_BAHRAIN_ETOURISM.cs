@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.ETC;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
@@ -9,7 +9,6 @@ using DorteRel.Repositories;
 using C1.Win.C1FlexGrid;
 using System.Resources;
 using System.Linq;
-using POPs.ETC.Reports;
 
 namespace POPs.OPERATING.Reports
 {

@@ -14,7 +14,7 @@ using RENRAVEL.CustomControl.Buttons;
 using System.Linq;
 
 using POP.ETC;
-using PRINTHILL.clsPOSPrint;
+using static PRINTHILL.clsPOSPrint;
 using Models.Enum;
 using DorteRel.Helper;
 using PrintXP.POSPrinter;

@@ -16,15 +16,15 @@ namespace POPs.OPERATING.Reports
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_CASHINOUT_N));
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.label8 = new HILLUS.Util.POSLabel();
-            this.label9 = new HILLUS.Util.POSLabel();
-            this.grdReport = new HILLUS.Util.POSGrid();
-            this.cmbSTATUS = new HILLUS.Util.POSComboBox();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.label8 = new ZENMETOR.Util.POSLabel();
+            this.label9 = new ZENMETOR.Util.POSLabel();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
+            this.cmbSTATUS = new ZENMETOR.Util.POSComboBox();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -252,14 +252,14 @@ namespace POPs.OPERATING.Reports
             this.PerformLayout();
         }
 
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdReport;
-        private HILLUS.Util.POSComboBox cmbSTATUS;
-        private HILLUS.Util.POSLabel label8;
-        private HILLUS.Util.POSLabel label9;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdReport;
+        private ZENMETOR.Util.POSComboBox cmbSTATUS;
+        private ZENMETOR.Util.POSLabel label8;
+        private ZENMETOR.Util.POSLabel label9;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
     }
 }

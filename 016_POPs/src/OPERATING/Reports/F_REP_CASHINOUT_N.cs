@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
 using DorteRel.Repositories;
 using System.Data;

@@ -774,14 +774,14 @@ namespace POPs.OPERATING.Reports
             // btnRight
             // 
             this.btnRight.BackColor = System.Drawing.Color.Transparent;
-            this.btnRight.BackgroundImage = global::POPs.OPERATING.Reports.NResource.btnRight_on;
+            this.btnRight.BackgroundImage = global::POPs.NResource.btnRight_on;
             this.btnRight.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnRight.DisableImage = global::POPs.OPERATING.Reports.NResource.btnRight_off;
+            this.btnRight.DisableImage = global::POPs.NResource.btnRight_off;
             this.btnRight.LanguageID = "";
             this.btnRight.Location = new System.Drawing.Point(940, 638);
             this.btnRight.Margin = new System.Windows.Forms.Padding(0);
             this.btnRight.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRight.MouseDownImage = global::POPs.OPERATING.Reports.NResource.btnRight_click;
+            this.btnRight.MouseDownImage = global::POPs.NResource.btnRight_click;
             this.btnRight.Name = "btnRight";
             this.btnRight.Size = new System.Drawing.Size(58, 58);
             this.btnRight.TabIndex = 20021;
@@ -791,14 +791,14 @@ namespace POPs.OPERATING.Reports
             // btnLeft
             // 
             this.btnLeft.BackColor = System.Drawing.Color.Transparent;
-            this.btnLeft.BackgroundImage = global::POPs.OPERATING.Reports.NResource.btnLeft_on;
+            this.btnLeft.BackgroundImage = global::POPs.NResource.btnLeft_on;
             this.btnLeft.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnLeft.DisableImage = global::POPs.OPERATING.Reports.NResource.btnLeft_off;
+            this.btnLeft.DisableImage = global::POPs.NResource.btnLeft_off;
             this.btnLeft.LanguageID = "";
             this.btnLeft.Location = new System.Drawing.Point(940, 580);
             this.btnLeft.Margin = new System.Windows.Forms.Padding(0);
             this.btnLeft.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnLeft.MouseDownImage = global::POPs.OPERATING.Reports.NResource.btnLeft_click;
+            this.btnLeft.MouseDownImage = global::POPs.NResource.btnLeft_click;
             this.btnLeft.Name = "btnLeft";
             this.btnLeft.Size = new System.Drawing.Size(58, 58);
             this.btnLeft.TabIndex = 20020;
@@ -810,12 +810,12 @@ namespace POPs.OPERATING.Reports
             this.chkSubmenu.BackColor = System.Drawing.Color.Transparent;
             this.chkSubmenu.Checked = false;
             this.chkSubmenu.CheckedBackgroundImage = null;
-            this.chkSubmenu.CheckedIcon = global::POPs.OPERATING.Reports.NResource.ChkBtn_on;
+            this.chkSubmenu.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkSubmenu.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkSubmenu.DisableImage = null;
             this.chkSubmenu.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubmenu.ForeColor = System.Drawing.Color.Navy;
-            this.chkSubmenu.Icon = global::POPs.OPERATING.Reports.NResource.ChkBtn_off;
+            this.chkSubmenu.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkSubmenu.LanguageID = "5926";
             this.chkSubmenu.Location = new System.Drawing.Point(764, 25);
             this.chkSubmenu.Name = "chkSubmenu";

@@ -9,7 +9,6 @@ using POPs.ETC;
 using POPs.UTIL;
 using DorteRel.Common;
 using DorteRel.Helper;
-using DorteRel.Modules;
 using DorteRel.Repositories;
 
 namespace POPs.OPERATING.Reports

@@ -9,13 +9,11 @@ using System.Windows.Forms;
 /// <summary>
 /// 손님별 판매정보 리포트 
 /// </summary>
-using ZENMETOR.BizBase;
 using ZENMETOR.Util;
 using POPs.OPERATING;
 using POPs.UTIL;
 using C1.Win.C1FlexGrid;
 using POPs.ETC;
-using DorteRel.Common.Helpers;
 using DorteRel.Common;
 using DorteRel.Repositories;
 using Models;

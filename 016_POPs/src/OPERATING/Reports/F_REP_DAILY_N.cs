@@ -2,20 +2,15 @@
 
 using C1.Win.C1FlexGrid;
 using DatabaseHelper;
-using GooglePrintLibrary;
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.GeneralSetting;
-using PayPlus_Certify;
 using POPs.ETC;
 using POPs.OPERATING;
 using POPs.UTIL;
 using DorteRel;
-using DorteRel.Registration;
 using RenneRix;
 using RENRAVEL.CustomControl;
-using POSPaymentLib;
 using PrintXP;
 using System;
 using System.Collections;
@@ -25,7 +20,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static POPs.ETC.Std;
 
 #endregion Using Directives
 

@@ -2,7 +2,6 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using ZENMETOR.Util;
 using POPs.ETC;
-using DorteRel.Models;
 using DorteRel.Repositories;
 using System;
 using System.ComponentModel;

@@ -30,21 +30,21 @@ namespace POPs.OPERATING.Reports
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_DELIVERY));
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.grdDetail = new HILLUS.Util.POSGrid();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.txtInvNo = new HILLUS.Util.POSTextBox();
-            this.label28 = new HILLUS.Util.POSLabel();
-            this.label29 = new HILLUS.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.grdDetail = new ZENMETOR.Util.POSGrid();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.txtInvNo = new ZENMETOR.Util.POSTextBox();
+            this.label28 = new ZENMETOR.Util.POSLabel();
+            this.label29 = new ZENMETOR.Util.POSLabel();
             this.btnDown2 = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnUp2 = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnEmployee = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.txtEmployeeName = new System.Windows.Forms.TextBox();
-            this.grdDelivery = new HILLUS.Util.POSGrid();
+            this.grdDelivery = new ZENMETOR.Util.POSGrid();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -430,20 +430,20 @@ namespace POPs.OPERATING.Reports
         #endregion
 
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdDelivery;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdDelivery;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnEmployee;
         private System.Windows.Forms.TextBox txtEmployeeName;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDown2;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnUp2;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
-        private HILLUS.Util.POSLabel label28;
-        private HILLUS.Util.POSLabel label29;
-        private HILLUS.Util.POSLabel label2;
-        private HILLUS.Util.POSLabel posLabel1;
-        private HILLUS.Util.POSTextBox txtInvNo;
-        public HILLUS.Util.POSGrid grdDetail;
+        private ZENMETOR.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label28;
+        private ZENMETOR.Util.POSLabel label29;
+        private ZENMETOR.Util.POSLabel label2;
+        private ZENMETOR.Util.POSLabel posLabel1;
+        private ZENMETOR.Util.POSTextBox txtInvNo;
+        public ZENMETOR.Util.POSGrid grdDetail;
     }
 }

@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models.CSharp;
 using POP.ETC;
 using POPs.ETC;
@@ -107,18 +107,18 @@ namespace POPs.OPERATING.Reports
             this.grdDelivery.Cols["TicketNumber"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
             this.grdDelivery.Cols["TicketNumber"].Visible = (clsConfig.codevals("CF159", 1) == "1");
             this.grdDelivery.Cols["HDATE"].Format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-            this.grdDelivery.Cols["RECEIPT_NO"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
-            this.grdDelivery.Cols["TicketNumber"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
-            this.grdDelivery.Cols["OrderType"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
-            this.grdDelivery.Cols["AMT"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["DEL_CHARGE"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["DelChargeTax"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["DelChargeInclVat"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["Surcharge"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["Tax"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["TAMT"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_PRICE);
-            this.grdDelivery.Cols["NAME"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
-            this.grdDelivery.Cols["CashierName"].Format = grdDelivery.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
+            this.grdDelivery.Cols["RECEIPT_NO"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
+            this.grdDelivery.Cols["TicketNumber"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
+            this.grdDelivery.Cols["OrderType"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
+            this.grdDelivery.Cols["AMT"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["DEL_CHARGE"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["DelChargeTax"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["DelChargeInclVat"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["Surcharge"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["Tax"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["TAMT"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_PRICE);
+            this.grdDelivery.Cols["NAME"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
+            this.grdDelivery.Cols["CashierName"].Format = grdDelivery.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.PFI_INTEGER_BASIC);
             this.grdDelivery.Cols["CreatedDate"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
             this.grdDelivery.Cols["SattlementDate"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
 
@@ -229,11 +229,11 @@ namespace POPs.OPERATING.Reports
                 row["Menu"] = drData["Menu"].ToString();
                 row["SizeName"] = drData["SIZE"]?.ToString() ?? "";
                 row["Qty"] = clsUtil.str2float(drData["Qty"].ToString(), false).ToString(DorteRel.Helper.Util.GetUnitFormat(unit));
-                row["UnitPrice"] = cmm.FN_Qty_Display(drData["SPRICE"].ToString(), HILLUS.Util.BASQTY.PRICE, false);
+                row["UnitPrice"] = cmm.FN_Qty_Display(drData["SPRICE"].ToString(), ZENMETOR.Util.BASQTY.PRICE, false);
                 // A zero discount leaves the cell empty instead of printing 0.
-                if (clsUtil.str2float(drData["ItemDiscount"]?.ToString(), false) != 0) row["ItemDiscount"] = cmm.FN_Qty_Display(drData["ItemDiscount"]?.ToString(), HILLUS.Util.BASQTY.PRICE, false);
+                if (clsUtil.str2float(drData["ItemDiscount"]?.ToString(), false) != 0) row["ItemDiscount"] = cmm.FN_Qty_Display(drData["ItemDiscount"]?.ToString(), ZENMETOR.Util.BASQTY.PRICE, false);
                 row["Tax"] = clsUtil.str2float(drData["TAX"]?.ToString(), false).ToString(PME_Common.PriceFormat);
-                row["Amount"] = cmm.FN_Qty_Display(drData["AMT"]?.ToString(), HILLUS.Util.BASQTY.PRICE, false);
+                row["Amount"] = cmm.FN_Qty_Display(drData["AMT"]?.ToString(), ZENMETOR.Util.BASQTY.PRICE, false);
             }
 
             // The total line is added only when the order has items, so an empty result leaves
@@ -248,10 +248,10 @@ namespace POPs.OPERATING.Reports
                 // Qty is summed as a plain number without the unit format, because rows with
                 // different units can be mixed here.
                 row["Qty"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(m["Qty"].ToString(), false));
-                row["UnitPrice"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["SPRICE"].ToString(), HILLUS.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
-                row["ItemDiscount"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["ItemDiscount"].ToString(), HILLUS.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
+                row["UnitPrice"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["SPRICE"].ToString(), ZENMETOR.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
+                row["ItemDiscount"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["ItemDiscount"].ToString(), ZENMETOR.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
                 row["Tax"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(m["TAX"].ToString(), false)).ToString(PME_Common.PriceFormat);
-                row["Amount"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), HILLUS.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
+                row["Amount"] = dataTable.Rows.OfType<DataRow>().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), ZENMETOR.Util.BASQTY.PRICE, false), false)).ToString(PME_Common.PriceFormat);
                 row.Style = this.footerStyle["TotalDetails"];
             }
         }

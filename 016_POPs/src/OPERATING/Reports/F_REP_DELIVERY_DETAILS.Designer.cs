@@ -234,16 +234,16 @@ namespace POPs.OPERATING.Reports
             // btnEmployee
             // 
             this.btnEmployee.BackColor = System.Drawing.Color.Transparent;
-            this.btnEmployee.BackgroundImage = global::POpsRestaurant.NResource._1btnON_116x58;
+            this.btnEmployee.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnEmployee.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEmployee.DisableForeColor = System.Drawing.Color.White;
-            this.btnEmployee.DisableImage = global::POpsRestaurant.NResource._1btnOFF_116x58;
+            this.btnEmployee.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnEmployee.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnEmployee.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnEmployee.LanguageID = "1650";
             this.btnEmployee.Location = new System.Drawing.Point(816, 9);
             this.btnEmployee.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnEmployee.MouseDownImage = global::POpsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnEmployee.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnEmployee.Name = "btnEmployee";
             this.btnEmployee.Size = new System.Drawing.Size(116, 58);
             this.btnEmployee.TabIndex = 2;

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models;
-using POPs.CCG;
-using POPs.ENTITY;
 using POPs.ETC;
 using POPs.OPERATING.Codes;
 using DorteRel.Common;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models;
-using Models.Order;
+using static Models.Order;
 
 namespace POPs.OPERATING.Reports
 {

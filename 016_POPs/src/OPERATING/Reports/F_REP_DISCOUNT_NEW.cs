@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using POPs.ETC;
 using POPs.UTIL;
-using POPs.OPERATING.Common;
 using ZENMETOR.Util;
-using POPs.SETTING;
 using System.Drawing;
-using POPs.OPERATING.Forms;
 
 namespace POPs.OPERATING.Reports
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using POPs.ETC;
 using ZENMETOR.Util;
-using HLUtil;
 using C1.Win.C1FlexGrid;
 using System.Linq;
 

@@ -281,7 +281,7 @@ namespace POPs.OPERATING.Reports
             PrintList.Add(DocumentPrinter.GetContent("STR", "", clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString()));
             PrintList.Add(DocumentPrinter.GetContent("STR", "", ""));
 
-            DocumentPrinter pd = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.POSPRINTER, "R00");
+            DocumentPrinter pd = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.POSPRINTER, "R00");
             pd.PrintData(PrintList);
             // The printer is disposed only after PrintData returns normally. It is not in a using
             // block.

@@ -4,13 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using ZENMETOR.Forms;
 using ZENMETOR.Util;
-using POPs.ALL.F_LOGIN;
 using POPs.ETC;
-using POPs.OPERATING.F_POSTING_DATA;
-using POPs.DORTEREL.Values;
-using RENRAVEL.Utils.Message;
 
 namespace POPs.OPERATING.Reports
 {

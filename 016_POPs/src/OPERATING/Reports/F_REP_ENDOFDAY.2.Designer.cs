@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using System.Drawing;
 using System.Windows.Forms;
-using NPOS.Resources;
 using RENRAVEL.CustomControl.Panels;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
@@ -393,7 +392,7 @@ namespace POPs.OPERATING.Reports
             this.btnDetailSalesReport.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnDetailSalesReport.Font = new Font("Tahoma", 9.0F, FontStyle.Bold);
             this.btnDetailSalesReport.ForeColor = System.Drawing.Color.DimGray;
-            this.btnDetailSalesReport.Image = global::POPs.OPERATING.Properties.IconResource.Icon_Detail_sales_report;
+            this.btnDetailSalesReport.Image = global::POPs.IconResource.Icon_Detail_sales_report;
             this.btnDetailSalesReport.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnDetailSalesReport.LanguageID = "1079";
             this.btnDetailSalesReport.Location = new System.Drawing.Point(340, 5);

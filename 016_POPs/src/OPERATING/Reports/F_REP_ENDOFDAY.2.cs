@@ -1,7 +1,6 @@
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.CustomCtrl;
-using POPs.RUNTIMEENV;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 using PrintXP.POSPrinter;

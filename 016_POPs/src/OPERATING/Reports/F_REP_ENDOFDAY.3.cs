@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DorteRel;
 using Models;
 using DorteRel.Repositories;
-using testPOPS;
 using RENRAVEL.CustomControl.CheckedButtons;
 using ZENMETOR.Util;
 using DorteRel.Helper;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using PBBase;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.CheckedButtons;

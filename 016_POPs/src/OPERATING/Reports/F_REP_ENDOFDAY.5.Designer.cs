@@ -232,12 +232,12 @@ namespace POPs.OPERATING.Reports
             this.chkJStaffBankDetails.BackColor = System.Drawing.Color.Transparent;
             this.chkJStaffBankDetails.Checked = true;
             this.chkJStaffBankDetails.CheckedBackgroundImage = null;
-            this.chkJStaffBankDetails.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkJStaffBankDetails.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkJStaffBankDetails.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkJStaffBankDetails.DisableImage = null;
             this.chkJStaffBankDetails.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.chkJStaffBankDetails.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.chkJStaffBankDetails.Icon = global::NResource.ChkBtn_off;
+            this.chkJStaffBankDetails.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkJStaffBankDetails.LanguageID = "";
             this.chkJStaffBankDetails.Location = new System.Drawing.Point(2, 5);
             this.chkJStaffBankDetails.Name = "chkJStaffBankDetails";
@@ -460,13 +460,13 @@ namespace POPs.OPERATING.Reports
             // btnPrint
             // 
             this.btnPrint.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrint.BackgroundImage = global::NResource.btnPrint_on;
+            this.btnPrint.BackgroundImage = global::POPs.NResource.btnPrint_on;
             this.btnPrint.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnPrint.DisableImage = global::NResource.btnPrint_off;
+            this.btnPrint.DisableImage = global::POPs.NResource.btnPrint_off;
             this.btnPrint.LanguageID = "";
             this.btnPrint.Location = new System.Drawing.Point(266, 5);
             this.btnPrint.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrint.MouseDownImage = global::NResource.btnPrint_click;
+            this.btnPrint.MouseDownImage = global::POPs.NResource.btnPrint_click;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(58, 58);
             this.btnPrint.TabIndex = 341;
@@ -476,13 +476,13 @@ namespace POPs.OPERATING.Reports
             // btnFrom
             // 
             this.btnFrom.BackColor = System.Drawing.Color.Transparent;
-            this.btnFrom.BackgroundImage = global::NResource.btnCal_on;
+            this.btnFrom.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnFrom.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnFrom.DisableImage = global::NResource.btnCal_off;
+            this.btnFrom.DisableImage = global::POPs.NResource.btnCal_off;
             this.btnFrom.LanguageID = "";
             this.btnFrom.Location = new System.Drawing.Point(192, 5);
             this.btnFrom.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFrom.MouseDownImage = global::NResource.btnCal_click;
+            this.btnFrom.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnFrom.Name = "btnFrom";
             this.btnFrom.Size = new System.Drawing.Size(58, 58);
             this.btnFrom.TabIndex = 340;

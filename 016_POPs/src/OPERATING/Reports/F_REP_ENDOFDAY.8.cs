@@ -3,20 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DatabaseHelper;
-using ZENMETOR.Extensions.POPsRestaurant;
-using ZENMETOR.Services;
 using ZENMETOR.Util;
-using POPs.ADMINISTRATION.Master;
-using POPs.Database;
-using POPs.DATABASEBMS.Master;
-using POPs.OPERATING.Billing;
-using POPs.OPERATING.Procurement;
-using POPs.UTILITY.Administration;
-using POPs.UTILITY.ESCPrint;
-using POPs.UTILITY.Transactions;
-using DorteRel.Interface;
-using ZENMETOR.Extensions.PrintDocument;
-using static DorteRel.ClassList.Network.Service;
 
 namespace POPs.OPERATING.Reports
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models;
 using DorteRel.Repositories;
-using DorteRel.Functions;
-using Saver.PrintXP;
 
 namespace POPs.OPERATING.Reports
 {

@@ -1,4 +1,3 @@
-using POPs.MODELS.Common.Reports;
 using DorteRel.Common;
 using System;
 using System.Linq;

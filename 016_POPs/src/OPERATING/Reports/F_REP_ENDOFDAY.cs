@@ -7,12 +7,9 @@ using POPs.UTIL;
 using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
-using POPs.FORMULA;
 using System.Globalization;
-using HPOS.HOMEDELIVERY.DH;
 using Models;
 using RenneRix;
-using RENRAVEL.ModalForms;
 using Deliverect;
 
 namespace POPs.OPERATING.Reports

@@ -2,7 +2,6 @@ using C1.Win.C1FlexGrid;
 using ZENMETOR;
 using ZENMETOR.Util;
 using Models.Enum;
-using POPs.Models;
 using DorteRel.Common;
 using DorteRel.Repositories;
 using System;

@@ -3,10 +3,7 @@ using C1.Win.C1FlexGrid.Util;
 using ZENMETOR.Util;
 using Microsoft.VisualBasic;
 using Models.Enum;
-using POPs.Data.Entity;
-using DorteRel.Client;
 using DorteRel.Common;
-using DorteRel.Helpers;
 using DorteRel.Repositories;
 using System;
 using System.Collections.Generic;
@@ -14,9 +11,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DorteRel.Models.Responses;
 using System.IO.Compression;
-using POPs.OPERATING.DataTransfer;
 
 namespace POPs.OPERATING.Reports
 {

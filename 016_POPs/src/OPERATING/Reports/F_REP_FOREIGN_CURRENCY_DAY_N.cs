@@ -1,21 +1,15 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
-using DorteRel.Models.Currency;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using POPs.UTIL;
-using POPs.OPERATING.CurrencyRates;
-using POPs.EXCALIBUR.FBM;
 using System.Text;
 using System.Data.SqlClient;
 using POPs.ETC;
-using POPs.ETC.DataQuery;
-using POSLink.POPs;
-using POSLink.POPs.DTO;
 
 namespace POPs.OPERATING.Reports
 {

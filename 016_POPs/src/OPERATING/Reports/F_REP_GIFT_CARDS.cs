@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using POS.Util;
 using ZENMETOR.Util;
 using POPs.OPERATING.Codes;
 using POPs.UTIL;
@@ -13,7 +12,7 @@ using C1.Win.C1FlexGrid;
 using Models;
 using DorteRel.Repositories;
 using DorteRel.Helper;
-using Models.Order;
+using static Models.Order;
 using FilterDetailSales = POPs.OPERATING.Codes.F_CODE_FILTER_DETAIL_SALES_RPT.FilterDetailSales;
 
 namespace POPs.OPERATING.Reports

@@ -1,7 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Chart;
-using C1.Win.C1TouchToolKit;
-using ZENMETOR.UDE;
 using ZENMETOR.Util;
 using DorteRel.Repositories;
 using DorteRel.Common;
@@ -10,8 +8,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using POPsRestaurant;
-using POPsRestaurant.util;
 using System.Data.SqlClient;
 using System.Text;
 

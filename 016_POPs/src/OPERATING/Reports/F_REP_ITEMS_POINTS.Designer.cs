@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using HILLUS.Util;
-using POPs.SYSTEM;
+using ZENMETOR.Util;
 using POPs.ETC;
-using POPs.PARAMETER;
 using POPs.UTIL;
 using C1.Win.C1FlexGrid;
 
@@ -41,14 +39,14 @@ namespace POPs.OPERATING.Reports
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_ITEMS_POINTS));
 
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posGrid1 = new HILLUS.Util.POSGrid();
-            this.grdHeader = new HILLUS.Util.POSGrid();
-            this.grdDetail = new HILLUS.Util.POSGrid();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
+            this.grdHeader = new ZENMETOR.Util.POSGrid();
+            this.grdDetail = new ZENMETOR.Util.POSGrid();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using HILLUS.Util;
-using POPs.SYSTEM;
+using ZENMETOR.Util;
 using POPs.ETC;
-using POPs.PARAMETER;
 using POPs.UTIL;
 using C1.Win.C1FlexGrid;
 using DorteRel.Repositories;
@@ -63,10 +61,10 @@ namespace POPs.OPERATING.Reports
                 // previous range.
                 grdDetail.Rows.Count = 1;
 
-                grdHeader.Cols["Reward Point"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
-                grdHeader.Cols["Used Points"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
-                grdHeader.Cols["Qty Sold"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
-                grdHeader.Cols["Total Amount"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
+                grdHeader.Cols["Reward Point"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
+                grdHeader.Cols["Used Points"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
+                grdHeader.Cols["Qty Sold"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
+                grdHeader.Cols["Total Amount"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
 
                 System.Data.DataTable dt = ReportsRepository.REP_ITEMS_POINTS_Header(lbFrom.Text, lbTo.Text, TimeSelected);
                 foreach (System.Data.DataRow Row in dt.Rows)
@@ -92,10 +90,10 @@ namespace POPs.OPERATING.Reports
                 grdHeader.Subtotal(AggregateEnum.Clear);
                 // Group column 0 with Sum gives one grand total row below the data, since every
                 // row is summed under the same level.
-                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Reward Point", HILLUS.Util.clsConfig.getmsg("1585"));
-                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Used Points", HILLUS.Util.clsConfig.getmsg("1585"));
-                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Qty Sold", HILLUS.Util.clsConfig.getmsg("1585"));
-                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Total Amount", HILLUS.Util.clsConfig.getmsg("1585"));
+                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Reward Point", ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Used Points", ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Qty Sold", ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdHeader.Subtotal(AggregateEnum.Sum, 0, "", "Total Amount", ZENMETOR.Util.clsConfig.getmsg("1585"));
             }
             catch (Exception ex)
             {
@@ -111,9 +109,9 @@ namespace POPs.OPERATING.Reports
             // subtotal rows added by LoadGrid have no UserData and clear the detail grid instead.
             if (grdHeader.Row > 0 && grdHeader.Rows.Count > grdHeader.Row && grdHeader.Rows[grdHeader.Row].UserData != null)
             {
-                grdDetail.Cols["Point Price"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
-                grdDetail.Cols["Point Rewards"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
-                grdDetail.Cols["Amount"].Format = grdHeader.SetGrid_ColFormat(HILLUS.Util.POSGrid.GridFormatID.퀀티티);
+                grdDetail.Cols["Point Price"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
+                grdDetail.Cols["Point Rewards"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
+                grdDetail.Cols["Amount"].Format = grdHeader.SetGrid_ColFormat(ZENMETOR.Util.POSGrid.GridFormatID.퀀티티);
 
                 grdDetail.Rows.Count = 1;
 
@@ -134,9 +132,9 @@ namespace POPs.OPERATING.Reports
                 grdDetail.SubtotalPosition = SubtotalPositionEnum.BelowData;
 
                 grdDetail.Subtotal(AggregateEnum.Clear);
-                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Point Price", HILLUS.Util.clsConfig.getmsg("1585"));
-                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Point Rewards", HILLUS.Util.clsConfig.getmsg("1585"));
-                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Amount", HILLUS.Util.clsConfig.getmsg("1585"));
+                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Point Price", ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Point Rewards", ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdDetail.Subtotal(AggregateEnum.Sum, 0, "", "Amount", ZENMETOR.Util.clsConfig.getmsg("1585"));
             }
             else
             {

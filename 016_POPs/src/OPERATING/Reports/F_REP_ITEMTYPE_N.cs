@@ -5,15 +5,12 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Models.Authentication;
-using Models.GridColumns.Picks.ReportsColumns;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using PRINTHILL;
 using POPs.ETC;
 using POPs.UTIL;
 using PrintXP.POSPrinter;
 using DorteRel.Common;
-using DorteRel.Constants;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 
@@ -85,7 +82,7 @@ namespace POPs.OPERATING.Reports
             // "/" in the report title is replaced by "_" because the title is used in the
             // attachment file name. The minute-precision timestamp keeps names distinct between
             // runs.
-            ReportEmailButton.OpenEmailDialog(HILLUS.Util.clsConfig.getmsg("1876").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), this.grdReport, HILLUS.Util.clsConfig.getmsg("1876"), lbFrom.Text, lbTo.Text, true);
+            ReportEmailButton.OpenEmailDialog(ZENMETOR.Util.clsConfig.getmsg("1876").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), this.grdReport, ZENMETOR.Util.clsConfig.getmsg("1876"), lbFrom.Text, lbTo.Text, true);
         }
 
 
@@ -114,7 +111,7 @@ namespace POPs.OPERATING.Reports
         }
         private void btnExcel_MouseClick(object sender, MouseEventArgs e)
         {
-            MenuUtil.SaveGridToFiles(grdReport, HILLUS.Util.clsConfig.getmsg("1876") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, HILLUS.Util.clsConfig.getmsg("1876"), lbFrom.Text, lbTo.Text, true);
+            MenuUtil.SaveGridToFiles(grdReport, ZENMETOR.Util.clsConfig.getmsg("1876") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, ZENMETOR.Util.clsConfig.getmsg("1876"), lbFrom.Text, lbTo.Text, true);
         }
 
 
@@ -179,10 +176,10 @@ namespace POPs.OPERATING.Reports
                 grdReport.Subtotal(AggregateEnum.Clear);
                 // These subtotals group on column 0 at tree level 0 and sum columns 3 to 6, one
                 // call per column. The caption is the group value followed by message 1585.
-                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 3, "{0} " + HILLUS.Util.clsConfig.getmsg("1585"));
-                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 4, "{0} " + HILLUS.Util.clsConfig.getmsg("1585"));
-                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 5, "{0} " + HILLUS.Util.clsConfig.getmsg("1585"));
-                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 6, "{0} " + HILLUS.Util.clsConfig.getmsg("1585"));
+                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 3, "{0} " + ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 4, "{0} " + ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 5, "{0} " + ZENMETOR.Util.clsConfig.getmsg("1585"));
+                grdReport.Subtotal(AggregateEnum.Sum, 0, 0, 0, 6, "{0} " + ZENMETOR.Util.clsConfig.getmsg("1585"));
 
                 for (int i = grdReport.Rows.Fixed + 1; i < grdReport.Rows.Count; i++)
                 {
@@ -258,8 +255,8 @@ namespace POPs.OPERATING.Reports
             }
             this.chartItemCategory.Header.Visible = true;
             this.chartItemCategory.Legend.Visible = true;
-            this.chartItemCategory.Legend.Text = HILLUS.Util.clsConfig.getmsg("6478");
-            chartItemCategory.Header.Text = HILLUS.Util.clsConfig.getmsg("1876");
+            this.chartItemCategory.Legend.Text = ZENMETOR.Util.clsConfig.getmsg("6478");
+            chartItemCategory.Header.Text = ZENMETOR.Util.clsConfig.getmsg("1876");
         }
         #endregion
 
@@ -295,19 +292,19 @@ namespace POPs.OPERATING.Reports
                 var receiptBuilder = new ReceiptBuilder<DocumentPrinter>(printDataList);
                 receiptBuilder.AddHeader();
                 receiptBuilder.AddEmptyLine();
-                receiptBuilder.AddRichString(HILLUS.Util.clsConfig.getmsg("1876"), null, 3, Alignment.Centre);
+                receiptBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("1876"), null, 3, Alignment.Centre);
                 receiptBuilder.AddEmptyLine();
 
                 // With no rows in table 1, no range, body or footer is built and the printer is
                 // never opened.
                 if (ds.Tables[1].Rows.Count > 0)
                 {
-                    receiptBuilder.AddRichString($"{HILLUS.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, Alignment.Centre);
                     receiptBuilder.AddEmptyLine();
 
-                    string language = HILLUS.Util.clsConfig.GeteEmployeeLang();
+                    string language = ZENMETOR.Util.clsConfig.GeteEmployeeLang();
 
-                    receiptBuilder.AddDoubleAlignmentRichString(InsertSpace(HILLUS.Util.clsConfig.getprintmsg("1344"), HILLUS.Util.clsConfig.getprintmsg("1014"), 10), InsertSpace(HILLUS.Util.clsConfig.getprintmsg("1523"), HILLUS.Util.clsConfig.getprintmsg("1887"), 10), 1);
+                    receiptBuilder.AddDoubleAlignmentRichString(InsertSpace(ZENMETOR.Util.clsConfig.getprintmsg("1344"), ZENMETOR.Util.clsConfig.getprintmsg("1014"), 10), InsertSpace(ZENMETOR.Util.clsConfig.getprintmsg("1523"), ZENMETOR.Util.clsConfig.getprintmsg("1887"), 10), 1);
                     receiptBuilder.AddLine();
 
                     for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
@@ -318,7 +315,7 @@ namespace POPs.OPERATING.Reports
 
                     receiptBuilder.AddDobuleLine();
 
-                    receiptBuilder.AddRichString($"{HILLUS.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, Alignment.Centre);
                     receiptBuilder.AddEmptyLine();
 
                     // The receipt goes to the port configured for "R00" and is built as a form.
@@ -360,7 +357,7 @@ namespace POPs.OPERATING.Reports
             // message 1320 and leaves the grid unchanged.
             if (DateTime.Compare(DateTime.Parse(lbFrom.Text), DateTime.Parse(lbTo.Text)) > 0)
             {
-                using (F_BAS_MESSAGE F_BAS_MESSAGE = new F_BAS_MESSAGE("Error", HILLUS.Util.clsConfig.getmsg("1320")))
+                using (F_BAS_MESSAGE F_BAS_MESSAGE = new F_BAS_MESSAGE("Error", ZENMETOR.Util.clsConfig.getmsg("1320")))
                 {
                     F_BAS_MESSAGE.ShowDialog();
                 }
@@ -430,34 +427,34 @@ namespace POPs.OPERATING.Reports
 
         #region Designer Generated
 
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdReport;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdReport;
         private C1.Win.C1Chart.C1Chart chartItemCategory;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkSubmenu;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
         private ComboBox cboCategory;
-        private HILLUS.Util.POSLabel label28;
-        private HILLUS.Util.POSLabel label29;
+        private ZENMETOR.Util.POSLabel label28;
+        private ZENMETOR.Util.POSLabel label29;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton cboSoldOnly;
 
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_ITEMTYPE_N));
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.cboSoldOnly = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.cboCategory = new System.Windows.Forms.ComboBox();
-            this.label28 = new HILLUS.Util.POSLabel();
-            this.label29 = new HILLUS.Util.POSLabel();
+            this.label28 = new ZENMETOR.Util.POSLabel();
+            this.label29 = new ZENMETOR.Util.POSLabel();
             this.chkSubmenu = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.grdReport = new HILLUS.Util.POSGrid();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
             this.chartItemCategory = new C1.Win.C1Chart.C1Chart();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();

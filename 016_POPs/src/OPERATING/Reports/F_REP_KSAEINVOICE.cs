@@ -1,7 +1,7 @@
 namespace POPs.OPERATING.Reports
 {
   using C1.Win.C1FlexGrid;
-  using HILLUS.Util;
+  using ZENMETOR.Util;
   using Models.EInvoice.KSA;
   using Newtonsoft.Json;
   using POPs.ETC;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using DorteRel;
-using DorteRel.Entities;
 using ZENMETOR.Util;
 using POPs.UTIL;
 using POPs.ETC;

@@ -145,10 +145,10 @@ namespace POPs.OPERATING.Reports
             // btnSend
             // 
             this.btnSend.BackColor = System.Drawing.Color.Transparent;
-            this.btnSend.BackgroundImage = global::POPsRestaurant.Properties.NResource._1btnON_116x58;
+            this.btnSend.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSend.DisableForeColor = System.Drawing.Color.White;
-            this.btnSend.DisableImage = global::POPsRestaurant.Properties.NResource._1btnOFF_116x58;
+            this.btnSend.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSend.Enabled = false;
             this.btnSend.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSend.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
@@ -156,7 +156,7 @@ namespace POPs.OPERATING.Reports
             this.btnSend.Location = new System.Drawing.Point(937, 639);
             this.btnSend.Margin = new System.Windows.Forms.Padding(0);
             this.btnSend.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSend.MouseDownImage = global::POPsRestaurant.Properties.NResource._1btnCLICK_116x58;
+            this.btnSend.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(65, 58);
             this.btnSend.TabIndex = 20084;
@@ -209,12 +209,12 @@ namespace POPs.OPERATING.Reports
             this.chkNotReportedOnly.BackColor = System.Drawing.Color.Transparent;
             this.chkNotReportedOnly.Checked = false;
             this.chkNotReportedOnly.CheckedBackgroundImage = null;
-            this.chkNotReportedOnly.CheckedIcon = global::POPsRestaurant.Properties.NResource.ChkBtn_on;
+            this.chkNotReportedOnly.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkNotReportedOnly.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkNotReportedOnly.DisableImage = null;
             this.chkNotReportedOnly.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkNotReportedOnly.ForeColor = System.Drawing.Color.Navy;
-            this.chkNotReportedOnly.Icon = global::POPsRestaurant.Properties.NResource.ChkBtn_off;
+            this.chkNotReportedOnly.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkNotReportedOnly.LanguageID = "8612";
             this.chkNotReportedOnly.Location = new System.Drawing.Point(448, 25);
             this.chkNotReportedOnly.Name = "chkNotReportedOnly";

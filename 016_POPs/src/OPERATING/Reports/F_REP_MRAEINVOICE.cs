@@ -7,7 +7,6 @@ using C1.Win.C1FlexGrid;
 using Models.EInvoice.KSA;
 using POPs;
 using POPs.ETC;
-using POPs.ETC.Repository;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.Buttons;

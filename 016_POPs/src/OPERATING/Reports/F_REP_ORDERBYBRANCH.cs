@@ -6,7 +6,7 @@ using POPs.ETC;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Chart;
 using DorteRel.Common;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models.Enum;
 using POPs.UTIL;
 
@@ -15,13 +15,13 @@ namespace POPs.OPERATING.Reports
     public class F_REP_ORDERBYBRANCH : F_BASE
     {
         private System.ComponentModel.IContainer components;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
         private C1.Win.C1Chart.C1Chart chartItemCategory;
-        private HILLUS.Util.POSGrid grdReport;
+        private ZENMETOR.Util.POSGrid grdReport;
         private DataSet dsResult = new DataSet();
         CLS_COMMON cmm = new CLS_COMMON();
         public F_REP_ORDERBYBRANCH()
@@ -340,13 +340,13 @@ namespace POPs.OPERATING.Reports
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_ORDERBYBRANCH));
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.grdReport = new HILLUS.Util.POSGrid();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
             this.chartItemCategory = new C1.Win.C1Chart.C1Chart();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();

@@ -1,7 +1,6 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using DorteRel.Helper;
-using DorteRel.Models;
 using DorteRel.Repositories;
 using DorteRel.Services;
 using POPs.ETC;

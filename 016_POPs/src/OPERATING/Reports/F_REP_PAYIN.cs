@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using POPs.UTIL;
 using ZENMETOR.Util;
-using Saver;
-using POPs.POSM;
 using DorteRel.Repositories;
 using DatabaseHelper;
 

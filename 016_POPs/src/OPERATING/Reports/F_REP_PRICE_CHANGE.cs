@@ -3,17 +3,13 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using POPs.OPERATING.Codes;
 using System.Data;
-using POPs.OPERATING.Control;
 using C1.Win.C1FlexGrid;
 using System.Linq;
 using DorteRel.Repositories;
 using POPs.ETC;
-using POPs.Message;
-using static POPs.OPERATING.Codes.F_CODE_FILTER_PRICE_CHANGE_RPT;
 using POPs.UTIL;
 using Models;
-using Models.Order;
-using POPs.OPERATING.POP;
+using static Models.Order;
 
 namespace POPs.OPERATING.Reports
 {

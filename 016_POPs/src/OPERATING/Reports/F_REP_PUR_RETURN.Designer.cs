@@ -270,14 +270,14 @@ namespace POPs.OPERATING.Reports
             // btnRight
             // 
             this.btnRight.BackColor = System.Drawing.Color.Transparent;
-            this.btnRight.BackgroundImage = global::POPs.OPERATING.NResource.btnRight_on;
+            this.btnRight.BackgroundImage = global::POPs.NResource.btnRight_on;
             this.btnRight.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnRight.DisableImage = global::POPs.OPERATING.NResource.btnRight_off;
+            this.btnRight.DisableImage = global::POPs.NResource.btnRight_off;
             this.btnRight.LanguageID = "";
             this.btnRight.Location = new System.Drawing.Point(940, 638);
             this.btnRight.Margin = new System.Windows.Forms.Padding(0);
             this.btnRight.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRight.MouseDownImage = global::POPs.OPERATING.NResource.btnRight_click;
+            this.btnRight.MouseDownImage = global::POPs.NResource.btnRight_click;
             this.btnRight.Name = "btnRight";
             this.btnRight.Size = new System.Drawing.Size(58, 58);
             this.btnRight.TabIndex = 20021;
@@ -287,14 +287,14 @@ namespace POPs.OPERATING.Reports
             // btnLeft
             // 
             this.btnLeft.BackColor = System.Drawing.Color.Transparent;
-            this.btnLeft.BackgroundImage = global::POPs.OPERATING.NResource.btnLeft_on;
+            this.btnLeft.BackgroundImage = global::POPs.NResource.btnLeft_on;
             this.btnLeft.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnLeft.DisableImage = global::POPs.OPERATING.NResource.btnLeft_off;
+            this.btnLeft.DisableImage = global::POPs.NResource.btnLeft_off;
             this.btnLeft.LanguageID = "";
             this.btnLeft.Location = new System.Drawing.Point(940, 580);
             this.btnLeft.Margin = new System.Windows.Forms.Padding(0);
             this.btnLeft.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnLeft.MouseDownImage = global::POPs.OPERATING.NResource.btnLeft_click;
+            this.btnLeft.MouseDownImage = global::POPs.NResource.btnLeft_click;
             this.btnLeft.Name = "btnLeft";
             this.btnLeft.Size = new System.Drawing.Size(58, 58);
             this.btnLeft.TabIndex = 20020;

@@ -2,12 +2,11 @@
 namespace POPs.OPERATING.Reports
 {
     using C1.Win.C1FlexGrid;
-    using HILLUS.Util;
+    using ZENMETOR.Util;
     using Models.CSharp;
     using Models.Enum;
     using POPs.ETC;
     using POPs.OPERATING.Codes;
-    using POPs.OPERATING.Reports.NewReports;
     using POPs.UTIL;
     using DorteRel.Repositories;
     using RENRAVEL.CustomControl.Buttons;
@@ -403,16 +402,16 @@ namespace POPs.OPERATING.Reports
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_REJECTED_ORDERS_N));
-            this.lblTitle = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posGrid1 = new HILLUS.Util.POSGrid();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
             this.btnRight = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnLeft = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.pnlGrids = new HILLUS.Util.POSPanel();
-            this.grdHeader = new HILLUS.Util.POSGrid();
+            this.pnlGrids = new ZENMETOR.Util.POSPanel();
+            this.grdHeader = new ZENMETOR.Util.POSGrid();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();
@@ -702,15 +701,15 @@ namespace POPs.OPERATING.Reports
 		private readonly string endDate;
 
 		System.Data.DataTable _dataTable = new System.Data.DataTable();
-        private HILLUS.Util.POSLabel lblTitle;
-        private HILLUS.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel lblTitle;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private PBIconButton btnClose;
         private System.Windows.Forms.Panel pnlTopLine;
-        private HILLUS.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label17;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnRight;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnLeft;
-        public HILLUS.Util.POSGrid posGrid1;
-        private HILLUS.Util.POSPanel pnlGrids;
-        public HILLUS.Util.POSGrid grdHeader;
+        public ZENMETOR.Util.POSGrid posGrid1;
+        private ZENMETOR.Util.POSPanel pnlGrids;
+        public ZENMETOR.Util.POSGrid grdHeader;
     }
 }

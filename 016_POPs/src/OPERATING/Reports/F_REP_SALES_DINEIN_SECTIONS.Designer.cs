@@ -211,16 +211,16 @@ namespace POPs.OPERATING.Reports
             // btnSelectTablesGroup
             // 
             this.btnSelectTablesGroup.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelectTablesGroup.BackgroundImage = global::POP.Properties.NResource._1btnON_116x58;
+            this.btnSelectTablesGroup.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSelectTablesGroup.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelectTablesGroup.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelectTablesGroup.DisableImage = global::POP.Properties.NResource._1btnOFF_116x58;
+            this.btnSelectTablesGroup.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSelectTablesGroup.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSelectTablesGroup.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSelectTablesGroup.LanguageID = "6767";
             this.btnSelectTablesGroup.Location = new System.Drawing.Point(816, 9);
             this.btnSelectTablesGroup.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelectTablesGroup.MouseDownImage = global::POP.Properties.NResource._1btnCLICK_116x58;
+            this.btnSelectTablesGroup.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSelectTablesGroup.Name = "btnSelectTablesGroup";
             this.btnSelectTablesGroup.Size = new System.Drawing.Size(116, 58);
             this.btnSelectTablesGroup.TabIndex = 477;

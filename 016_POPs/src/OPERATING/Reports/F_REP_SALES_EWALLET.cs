@@ -11,8 +11,6 @@ using POPs.ETC;
 using POPs.UTIL;
 
 using DorteRel.Common;
-using DorteRel.Document;
-using DorteRel.Helper.Extension;
 using DorteRel.Repositories;
 
 using System;

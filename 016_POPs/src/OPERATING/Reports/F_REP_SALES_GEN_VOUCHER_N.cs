@@ -1,5 +1,5 @@
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using POPs.ETC;
 using POPs.UTIL;
@@ -434,26 +434,26 @@ namespace POPs.OPERATING.Reports
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_SALES_GEN_VOUCHER_N));
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.posLabel4 = new HILLUS.Util.POSLabel();
-            this.posLabel5 = new HILLUS.Util.POSLabel();
-            this.txtRefNo = new HILLUS.Util.POSTextBox();
-            this.posGrid1 = new HILLUS.Util.POSGrid();
-            this.grdDetail = new HILLUS.Util.POSGrid();
-            this.grdHeader = new HILLUS.Util.POSGrid();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posLabel4 = new ZENMETOR.Util.POSLabel();
+            this.posLabel5 = new ZENMETOR.Util.POSLabel();
+            this.txtRefNo = new ZENMETOR.Util.POSTextBox();
+            this.posGrid1 = new ZENMETOR.Util.POSGrid();
+            this.grdDetail = new ZENMETOR.Util.POSGrid();
+            this.grdHeader = new ZENMETOR.Util.POSGrid();
             this.pnlTicket = new System.Windows.Forms.Panel();
-            this.tbTicketNo = new HILLUS.Util.POSTextBox();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
-            this.posLabel3 = new HILLUS.Util.POSLabel();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.txtInvNo = new HILLUS.Util.POSTextBox();
+            this.tbTicketNo = new ZENMETOR.Util.POSTextBox();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel3 = new ZENMETOR.Util.POSLabel();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.txtInvNo = new ZENMETOR.Util.POSTextBox();
             this.btnRight = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnLeft = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pnlTopLine = new System.Windows.Forms.Panel();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlCenter.SuspendLayout();

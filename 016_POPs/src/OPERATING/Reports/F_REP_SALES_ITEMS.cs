@@ -2,7 +2,6 @@
 
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using ZENMETOR.Util.Common_Helper;
 using POPs.ETC;
 using POPs.OPERATING.Codes;
 using DorteRel.Helper;

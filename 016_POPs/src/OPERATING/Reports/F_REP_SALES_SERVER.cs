@@ -419,7 +419,7 @@ namespace POPs.OPERATING.Reports
             contents.Add(GetContent("STR", "", ""));
             #endregion
 
-            DocumentPrinter p = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.WINDOWSPRINTER, "R00");
+            DocumentPrinter p = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.WINDOWSPRINTER, "R00");
             // Dispose is not reached if PrintData throws.
             p.PrintData(contents, 1);
             p.Dispose();

@@ -685,7 +685,7 @@ namespace POPs.OPERATING.Reports
 
             // The printer is opened on the port configured for R00 and is disposed once the data
             // is sent.
-            using (DocumentPrinter printer = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), CALDEFEN.clsPOSPrint.PRINTTYPE.STAR, "R00"))
+            using (DocumentPrinter printer = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.STAR, "R00"))
             {
                 printer.PrintData(printData); //1:성공 , 0 : 실패
             }

@@ -10,8 +10,6 @@ using C1.Win.C1FlexGrid;
 using POP.ETC;
 using POPs.ETC;
 using POPs.UTIL;
-using POPs.OPERATING.Main;
-using RPT_REGISTERED;
 using DorteRel.Repositories;
 using Models;
 

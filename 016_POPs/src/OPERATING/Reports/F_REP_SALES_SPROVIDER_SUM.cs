@@ -445,16 +445,16 @@ namespace POPs.OPERATING.Reports
             // btnEmployee
             // 
             this.btnEmployee.BackColor = System.Drawing.Color.Transparent;
-            this.btnEmployee.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnEmployee.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnEmployee.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEmployee.DisableForeColor = System.Drawing.Color.White;
-            this.btnEmployee.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnEmployee.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnEmployee.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnEmployee.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnEmployee.LanguageID = "6100";
             this.btnEmployee.Location = new System.Drawing.Point(816, 9);
             this.btnEmployee.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnEmployee.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnEmployee.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnEmployee.Name = "btnEmployee";
             this.btnEmployee.Size = new System.Drawing.Size(182, 58);
             this.btnEmployee.TabIndex = 477;

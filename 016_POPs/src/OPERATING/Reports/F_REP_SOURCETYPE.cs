@@ -1,6 +1,4 @@
 using DorteRel.Helper;
-using DorteRel.Models;
-using DorteRel.POP_Perf;
 using DorteRel.Repositories;
 using DorteRel.Services;
 using System;
@@ -10,13 +8,9 @@ using System.Windows.Forms;
 using C1.Win.C1Chart;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using RENRAVEL.Utils.Excel;
-using DorteRel.Common.CA;
 using POPs.UTIL;
 using Models.Enum;
 using Newtonsoft.Json;
-using DorteRel.Controllers;
-using POSPops;
 
 namespace POPs.OPERATING.Reports
 {

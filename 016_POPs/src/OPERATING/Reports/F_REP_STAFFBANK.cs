@@ -9,7 +9,6 @@ using ZENMETOR.Util;
 using POPs.ETC;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Tabs;
 
 namespace POPs.OPERATING.Reports;
 

@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using Models;
 using Newtonsoft.Json;
-using POPs.OPERATING.Class;
 using System;
 using System.Data;
 using System.Linq;

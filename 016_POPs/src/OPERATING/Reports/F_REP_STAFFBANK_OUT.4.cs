@@ -4,11 +4,9 @@ using RENRAVEL.CustomControl.CheckedButtons;
 using System.Data.SqlClient;
 using System.Data;
 using RENRAVEL.CustomControl;
-using POS_Front.ClassCode.ReportModels;
 using ZENMETOR.Util;
 using Models;
 using System.Linq;
-using POS_Front.Controller;
 
 namespace POPs.OPERATING.Reports
 {

@@ -8,12 +8,8 @@ using ZENMETOR;
 using ZENMETOR.Util;
 
 using RENRAVEL.CustomControl;
-using RENRAVEL.CustomControl.Linkage;
 
 using C1.Win.C1Input;
-using C1.Win.C1TouchToolKit;
-using BaseUtils;
-using BaseUtils.Classes;
 using Models;
 
 namespace POPs.OPERATING.Reports

@@ -332,16 +332,16 @@ namespace POPs.OPERATING.Reports
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.BackColor = System.Drawing.Color.Transparent;
-            this.btnOK.BackgroundImage = global::POPsRestaurant.NResource.btnOn;
+            this.btnOK.BackgroundImage = global::POPs.NResource.btnOn;
             this.btnOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnOK.DisableForeColor = System.Drawing.Color.White;
-            this.btnOK.DisableImage = global::POPsRestaurant.NResource.btnOff;
+            this.btnOK.DisableImage = global::POPs.NResource.btnOff;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnOK.ForeColor = System.Drawing.Color.DimGray;
             this.btnOK.LanguageID = "5110";
             this.btnOK.Location = new System.Drawing.Point(482, 581);
             this.btnOK.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnOK.MouseDownImage = global::POPsRestaurant.NResource.btnClick;
+            this.btnOK.MouseDownImage = global::POPs.NResource.btnClick;
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(97, 48);
             this.btnOK.TabIndex = 20059;

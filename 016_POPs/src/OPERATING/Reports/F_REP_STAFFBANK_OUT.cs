@@ -1,6 +1,5 @@
 using ZENMETOR.Util;
 using DorteRel.Repositories;
-using DorteRel.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,14 +5,14 @@ namespace POPs.OPERATING.Reports
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlTopLine;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label17;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSGrid grdReport;
+        private ZENMETOR.Util.POSLabel label17;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSGrid grdReport;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnEmployee;
         private System.Windows.Forms.TextBox txtEmployeeName;
-        private HILLUS.Util.POSLabel label28;
-        private HILLUS.Util.POSLabel label29;
+        private ZENMETOR.Util.POSLabel label28;
+        private ZENMETOR.Util.POSLabel label29;
 
         protected override void Dispose(bool disposing)
         {
@@ -28,14 +28,14 @@ namespace POPs.OPERATING.Reports
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_REP_STAFF_MEAL));
             this.pnlTopLine = new System.Windows.Forms.Panel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.label17 = new HILLUS.Util.POSLabel();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.grdReport = new HILLUS.Util.POSGrid();
+            this.label17 = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.grdReport = new ZENMETOR.Util.POSGrid();
             this.btnEmployee = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.txtEmployeeName = new System.Windows.Forms.TextBox();
-            this.label28 = new HILLUS.Util.POSLabel();
-            this.label29 = new HILLUS.Util.POSLabel();
+            this.label28 = new ZENMETOR.Util.POSLabel();
+            this.label29 = new ZENMETOR.Util.POSLabel();
             this.pnTop.SuspendLayout();
             this.pnKeyboard.SuspendLayout();
             this.pnlTopLine.SuspendLayout();

@@ -8,18 +8,14 @@ using System.Drawing;
 using PrintXP.POSPrinter;
 using C1.Win.C1FlexGrid;
 
-using HILLUS.Util;
+using ZENMETOR.Util;
 using PRINTHILL;
 
 using POPs.OPERATING.Reports;
 using POPs.UTIL;
 using DorteRel.Helper;
 
-using DorteRel.Helper.Extensions;
-using CrystalDecisions.CrystalReports.Engine;
 using POPs.ETC;
-using CrystalDecisions.Shared;
-using CrystalDecisions;
 
 namespace POPs.OPERATING.Reports
 {

@@ -7,11 +7,8 @@ using System.Linq;
 using ZENMETOR.Util;
 using POPs.ETC;
 using POPs.UTIL;
-using POPs.REPORTS;
-using POPs.REPORTS.Sale;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using DorteRel.Models;
 using DorteRel.Repositories;
 
 namespace POPs.OPERATING.Reports

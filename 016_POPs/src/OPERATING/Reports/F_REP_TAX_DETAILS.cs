@@ -1,33 +1,25 @@
 using C1.Win.C1FlexGrid;
 using CheckComboBox;
-using ZENMETOR.IO;
 using ZENMETOR.Util;
-using MOU.DAL.Common;
 using Models;
 using Models.Enum;
 using POPs.ETC;
-using POPs.FACTORY;
-using POPs.Models;
 using POPs.UTIL;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.FlexGrid;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Linq;
-using Ref = MOU.DAL.Common.Reference;
 using RENRAVEL.Utils;
 using System.Text;
-using RPT_VENDPURCHASE = MOU.DAL.Common.Report.RPT_VENDPURCHASE;
 using DorteRel.Helper;
 using Path = System.IO.Path;
 using FontStyle = System.Drawing.FontStyle;
-using HorizontalAlignment = C1.Win.C1FlexGrid.HorizontalAlignmentEnum;
-using MenuUtil = POPs.UTIL.MenuUtil;
+using MenuUtil = POPs.OPERATING.MenuUtil;
 
 namespace POPs.OPERATING.Reports
 {

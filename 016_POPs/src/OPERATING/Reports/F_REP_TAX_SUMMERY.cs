@@ -10,8 +10,6 @@ using System.Drawing;
 using Models;
 using ZENMETOR.Util;
 using System.Data.SqlClient;
-using POPs.OPERATING.POSMenu;
-using CheckComboBox;
 
 namespace POPs.OPERATING.Reports
 {

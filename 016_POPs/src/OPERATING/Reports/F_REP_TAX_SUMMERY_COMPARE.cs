@@ -13,7 +13,6 @@ using POPs.ETC;
 using C1.Win.C1FlexGrid;
 using Models;
 using DorteRel.Helper;
-using DorteRel.Modules;
 using DorteRel.Repositories;
 namespace POPs.OPERATING.Reports
 {
@@ -388,12 +387,12 @@ namespace POPs.OPERATING.Reports
             this.chkPayoutTax.BackColor = System.Drawing.Color.Transparent;
             this.chkPayoutTax.Checked = true;
             this.chkPayoutTax.CheckedBackgroundImage = null;
-            this.chkPayoutTax.CheckedIcon = global::POPs.UTIL.NResource.ChkBtn_on;
+            this.chkPayoutTax.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkPayoutTax.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkPayoutTax.DisableImage = null;
             this.chkPayoutTax.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkPayoutTax.ForeColor = System.Drawing.Color.Navy;
-            this.chkPayoutTax.Icon = global::POPs.UTIL.NResource.ChkBtn_off;
+            this.chkPayoutTax.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkPayoutTax.LanguageID = "8132";
             this.chkPayoutTax.Location = new System.Drawing.Point(445, 25);
             this.chkPayoutTax.Name = "chkPayoutTax";

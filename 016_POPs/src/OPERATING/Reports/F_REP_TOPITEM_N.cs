@@ -8,7 +8,6 @@ using POPs.ETC;
 using DorteRel.Helper;
 using DorteRel.Repositories;
 using Models;
-using DorteRel.POS.BCL;
 using C1.Win.C1FlexGrid;
 using Models.Enum;
 
@@ -393,7 +392,7 @@ namespace POPs.OPERATING.Reports
                     rBuilder.AddEmptyLine();
                     // Prints on the printer configured under "R00". The document printer is
                     // released once the data is sent.
-                    var _printDoc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), default(CALDEFEN.clsPOSPrint.PRINTTYPE), "R00");
+                    var _printDoc = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), default(PRINTHILL.clsPOSPrint.PRINTTYPE), "R00");
                     _printDoc.PrintData(PrintList, 1);
                     _printDoc.Dispose();
                 }

@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using POPs.ETC;
 using POPs.UTIL;
-using POPs.WinControls.Dialog;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System;
@@ -10,8 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using POPs.AutoTester;
-using POPs.ReportExport;
 using Models;
 using DorteRel.Common;
 using DorteRel.Helper;
@@ -583,14 +580,14 @@ namespace POPs.OPERATING.Reports
             // btnRight
             // 
             this.btnRight.BackColor = System.Drawing.Color.Transparent;
-            this.btnRight.BackgroundImage = global::NResource.btnRight_on;
+            this.btnRight.BackgroundImage = global::POPs.NResource.btnRight_on;
             this.btnRight.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnRight.DisableImage = global::NResource.btnRight_off;
+            this.btnRight.DisableImage = global::POPs.NResource.btnRight_off;
             this.btnRight.LanguageID = "";
             this.btnRight.Location = new System.Drawing.Point(940, 638);
             this.btnRight.Margin = new System.Windows.Forms.Padding(0);
             this.btnRight.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRight.MouseDownImage = global::NResource.btnRight_click;
+            this.btnRight.MouseDownImage = global::POPs.NResource.btnRight_click;
             this.btnRight.Name = "btnRight";
             this.btnRight.Size = new System.Drawing.Size(58, 58);
             this.btnRight.TabIndex = 20021;
@@ -600,14 +597,14 @@ namespace POPs.OPERATING.Reports
             // btnLeft
             // 
             this.btnLeft.BackColor = System.Drawing.Color.Transparent;
-            this.btnLeft.BackgroundImage = global::NResource.btnLeft_on;
+            this.btnLeft.BackgroundImage = global::POPs.NResource.btnLeft_on;
             this.btnLeft.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnLeft.DisableImage = global::NResource.btnLeft_off;
+            this.btnLeft.DisableImage = global::POPs.NResource.btnLeft_off;
             this.btnLeft.LanguageID = "";
             this.btnLeft.Location = new System.Drawing.Point(940, 580);
             this.btnLeft.Margin = new System.Windows.Forms.Padding(0);
             this.btnLeft.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnLeft.MouseDownImage = global::NResource.btnLeft_click;
+            this.btnLeft.MouseDownImage = global::POPs.NResource.btnLeft_click;
             this.btnLeft.Name = "btnLeft";
             this.btnLeft.Size = new System.Drawing.Size(58, 58);
             this.btnLeft.TabIndex = 20020;
@@ -619,12 +616,12 @@ namespace POPs.OPERATING.Reports
             this.chkSubmenu.BackColor = System.Drawing.Color.Transparent;
             this.chkSubmenu.Checked = false;
             this.chkSubmenu.CheckedBackgroundImage = null;
-            this.chkSubmenu.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkSubmenu.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkSubmenu.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkSubmenu.DisableImage = null;
             this.chkSubmenu.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSubmenu.ForeColor = System.Drawing.Color.Navy;
-            this.chkSubmenu.Icon = global::NResource.ChkBtn_off;
+            this.chkSubmenu.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkSubmenu.LanguageID = "5926";
             this.chkSubmenu.Location = new System.Drawing.Point(760, 25);
             this.chkSubmenu.Name = "chkSubmenu";

@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using C1.Win.C1FlexGrid;
 
-using ZENMETOR.Custom;
 using ZENMETOR.Util;
-using ZENMETOR.Data;
 
-using POPs.DEFINE;
 using POPs.ETC;
 using POPs.UTIL;
 using POPs.OPERATING.Operations;

@@ -2,32 +2,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl.Buttons;
-using BaseUtils;
-using POPs.Utilties.User;
-using POPs.OPERATING.CashDrawer;
 using System.Runtime.InteropServices;
-using POPs.OPERATING.BackOffice;
-using POPs.OPERATING.Properties;
-using POPsGeneral;
-using DorteRel.Shortcuts;
-using DorteRel.Server;
-using Saver;
-using DorteRel.Networks;
-using Models.Accounting;
-using DorteRel.Accounting;
 using Microsoft.Win32;
-using PointOfPurchaseConfigration;
-using Models.Menu;
 using POPs.OPERATING;
 using POPs;
-using PosExpenseInvoice;
 using DorteRel;
 using GeneralCertify;
-using PathNet;
-using Models.Inventory;
-using ECRCommunication;
-using DorteRel.Ordering;
-using CredimaxECR;
 
 namespace POPs.OPERATING.Reports
 {

@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using C1.Win.C1Chart;
-using POS_Core.Resources;
-using POS_Core.Resources.Icons_Package;
-using POS_Core.UserControls.Reports;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.Containers;
-using POS_Core;
 
 namespace POPs.OPERATING.Reports
 {

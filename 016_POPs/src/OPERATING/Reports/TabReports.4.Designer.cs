@@ -2,28 +2,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using POPs.BASE.Reports;
-using POPs.LOCALE;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.Utils;
-using RENRAVEL.Utils.Database;
-using BaseUtils;
-using BaseUtils.PrintFilters;
 using DatabaseHelper;
-using HOSTManager;
 using Models;
-using Models.Branch;
-using Models.Common;
-using Models.Company;
-using Models.Items;
-using Models.Management;
-using Models.ModelUtilities.PreparationFilter;
-using Models.Order;
-using Models.Transactions;
-using Models.UserSetup;
-using POPs.BASE.Models;
+using static Models.Order;
 using DorteRel;
-using StockManager;
 
 namespace POPs.OPERATING.Reports
 {

@@ -2,8 +2,6 @@
 
 using POPs.OPERATING.Operations;
 using ZENMETOR.Util;
-using POPs.Forms.Reports;
-using POPs.OPERATING.Operations.Stock;
 using DorteRel.Common;
 using System;
 using System.Linq;

@@ -90,7 +90,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel144
             // 
-            this.panel144.BackgroundImage = global::O_Resource.operation_box_center_top;
+            this.panel144.BackgroundImage = global::POPs.O_Resource.operation_box_center_top;
             this.panel144.Controls.Add(this.flowLayoutPanel15);
             this.panel144.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel144.Location = new System.Drawing.Point(5, 0);
@@ -142,7 +142,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel145
             // 
-            this.panel145.BackgroundImage = global::O_Resource.operation_box_right_top;
+            this.panel145.BackgroundImage = global::POPs.O_Resource.operation_box_right_top;
             this.panel145.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel145.Location = new System.Drawing.Point(859, 0);
             this.panel145.Margin = new System.Windows.Forms.Padding(0);
@@ -152,7 +152,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel146
             // 
-            this.panel146.BackgroundImage = global::O_Resource.operation_box_left_top;
+            this.panel146.BackgroundImage = global::POPs.O_Resource.operation_box_left_top;
             this.panel146.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel146.Location = new System.Drawing.Point(0, 0);
             this.panel146.Margin = new System.Windows.Forms.Padding(0);
@@ -185,7 +185,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel149
             // 
-            this.panel149.BackgroundImage = global::O_Resource.operation_box_center_bottom;
+            this.panel149.BackgroundImage = global::POPs.O_Resource.operation_box_center_bottom;
             this.panel149.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel149.Location = new System.Drawing.Point(5, 0);
             this.panel149.Margin = new System.Windows.Forms.Padding(0);
@@ -195,7 +195,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel150
             // 
-            this.panel150.BackgroundImage = global::O_Resource.operation_box_right_bottom;
+            this.panel150.BackgroundImage = global::POPs.O_Resource.operation_box_right_bottom;
             this.panel150.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel150.Location = new System.Drawing.Point(859, 0);
             this.panel150.Name = "panel150";
@@ -204,7 +204,7 @@ namespace POPs.OPERATING.Reports
             // 
             // panel151
             // 
-            this.panel151.BackgroundImage = global::O_Resource.operation_box_left_bottom;
+            this.panel151.BackgroundImage = global::POPs.O_Resource.operation_box_left_bottom;
             this.panel151.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel151.Location = new System.Drawing.Point(0, 0);
             this.panel151.Margin = new System.Windows.Forms.Padding(0);
@@ -231,7 +231,7 @@ namespace POPs.OPERATING.Reports
             this.btnVendorPayment.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnVendorPayment.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnVendorPayment.ForeColor = System.Drawing.Color.DimGray;
-            this.btnVendorPayment.Image = global::IconResource.Icon_Vendor_Group;
+            this.btnVendorPayment.Image = global::POPs.IconResource.Icon_Vendor_Group;
             this.btnVendorPayment.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnVendorPayment.LanguageID = "7290";
             this.btnVendorPayment.Location = new System.Drawing.Point(3, 3);
@@ -250,7 +250,7 @@ namespace POPs.OPERATING.Reports
             this.btnVendorGroup.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnVendorGroup.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnVendorGroup.ForeColor = System.Drawing.Color.DimGray;
-            this.btnVendorGroup.Image = global::IconResource.Icon_Vendor_Group;
+            this.btnVendorGroup.Image = global::POPs.IconResource.Icon_Vendor_Group;
             this.btnVendorGroup.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnVendorGroup.LanguageID = "1028";
             this.btnVendorGroup.Location = new System.Drawing.Point(204, 3);
@@ -269,7 +269,7 @@ namespace POPs.OPERATING.Reports
             this.btnVendorManager.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(237)))), ((int)(((byte)(237)))));
             this.btnVendorManager.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnVendorManager.ForeColor = System.Drawing.Color.DimGray;
-            this.btnVendorManager.Image = global::IconResource.Icon_Vendor_Manager;
+            this.btnVendorManager.Image = global::POPs.IconResource.Icon_Vendor_Manager;
             this.btnVendorManager.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnVendorManager.LanguageID = "1260";
             this.btnVendorManager.Location = new System.Drawing.Point(405, 3);

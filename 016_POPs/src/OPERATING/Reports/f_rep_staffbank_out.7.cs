@@ -1,15 +1,9 @@
 #define POS
 using ZENMETOR.Util;
-using POPs.Util;
-using POPs.OPERATING.Util;
-using POPs.FINANCE.Util;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using ZENMETOR.RENRAVELReports;
-using POPs.COMMON.Util.UI;
 
-using POPs.FINANCE.Report;
 
 namespace POPs.OPERATING.Reports
 {

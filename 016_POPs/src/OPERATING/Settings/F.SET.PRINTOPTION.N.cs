@@ -1,19 +1,13 @@
-using POPs.OPERATING.Properties;
-using ZENMETOR.SYSTEM.Service;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using System.IO.Ports;
-using RENRAVEL.CustomControl.ETC.UsbSerial;
 using C1.Win.C1FlexGrid;
-using ePowerBankControl;
-using RENRAVEL.CustomControl.ETC.RichComboBox;
-using RENRAVEL.CustomControl.ETC.FlexGrid;
+using static RENRAVEL.CustomControl.ETC.RichComboBox;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.ETC;
-using RENRAVEL.CustomControl.ComboButtons;
 using POPs.OPERATING;
 
 namespace POPs.OPERATING.Settings

@@ -10,14 +10,12 @@ using System.Text;
 
 using System.Windows.Forms;
 using System.Threading;
-using POPs.DATA;
 
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 using DorteRel.Repositories;
-using static Models.Enum;
-using DorteRel.Utility;
+using Models.Enum;
 using Models;
 
 namespace POPs.OPERATING.Settings

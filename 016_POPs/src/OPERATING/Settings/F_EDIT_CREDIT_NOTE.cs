@@ -1,10 +1,8 @@
 using ZENMETOR.Util;
 using Models;
-using POPs.NResources.Default;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using POPs.WINDOWS.clsUtil;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

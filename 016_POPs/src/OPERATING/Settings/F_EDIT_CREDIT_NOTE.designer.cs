@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.NResources.Default;
 using RENRAVEL.CustomControl.Buttons;
 
 namespace POPs.OPERATING.Settings

@@ -8,7 +8,7 @@ using Models.CSharp;
 using POPs.UTIL;
 
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 
 using NorsaBex.Helper;

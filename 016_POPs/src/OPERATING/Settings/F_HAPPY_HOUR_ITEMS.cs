@@ -12,7 +12,7 @@ using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.Order;
+using static Models.Order;
 using POPs.OPERATING;
 using POPs.UTIL;
 using DorteRel.Repositories;

@@ -1,13 +1,9 @@
 using C1.Win.C1FlexGrid;
-using ZENMETOR.BackJob;
-using ZENMETOR.Entity;
-using ZENMETOR.Print;
 using ZENMETOR.Util;
 using Newtonsoft.Json;
 using POPs.CustomCtrl;
 using POPs.OPERATING.Settings.UserControls;
 using POPs.Properties;
-using POPs.REPORT;
 using POPs.UTIL;
 using DorteRel.Helper;
 using RENRAVEL.CustomControl.ETC;

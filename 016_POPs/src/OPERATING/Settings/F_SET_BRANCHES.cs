@@ -1,9 +1,8 @@
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Newtonsoft.Json;
 using DorteRel;
 using DorteRel.Common;
-using DorteRel.Impl;
 using NorsaBex;
 using NorsaBex.Helper;
 using RegistrationHelpers;
@@ -15,7 +14,7 @@ using System.Windows.Forms;
 
 namespace POPs.OPERATING.Settings
 {
-    public partial class F_SET_BRANCHES : HILLUS.Util.POSForm
+    public partial class F_SET_BRANCHES : ZENMETOR.Util.POSForm
     {
         private CellStyle m_hideStyle;
         public F_SET_BRANCHES()

@@ -2,11 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using DorteRel.Misc;
-using CrystalDecisions.Shared;
 using System.Drawing.Drawing2D;
-using RENRAVEL.CustomControl.VirtualClvDisplay;
-using RENRAVEL.CustomControl.LineDisplay;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.GroupBoxs;
 

@@ -1,9 +1,7 @@
 namespace POPs.OPERATING.Settings
 {
-    using ZENMETOR.POS.Control;
     using ZENMETOR.Util;
     using POPs;
-    using POPs.Constant;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -1,8 +1,6 @@
 using C1.Win.C1Command;
 using ZENMETOR.Util;
-using POPS.BUSINESS.TEXT;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.Controls;
 using RENRAVEL.Utils;
 using System.Collections.Generic;
 using System.Drawing;

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using RENRAVEL.CustomControl.Buttons;
-using POPs.APP.Common;
 using ZENMETOR.Util;
 using POPs.OPERATING.Settings;
-using ZENMETOR.DBHelper;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.Data.SqlClient;
 

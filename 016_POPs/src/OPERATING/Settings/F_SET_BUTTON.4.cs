@@ -6,11 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using DorteRel;
-using DorteRel.Enum;
-using DorteRel.Local;
-using DorteRel.Local.MST;
 using POPs.OPERATING;
-using POPs.OPERATING.TABLESETUPREQUEST;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

@@ -1,7 +1,6 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.Controls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -483,7 +483,7 @@ namespace POPs.OPERATING.Settings
             this.tlpPagging.Size = new System.Drawing.Size(143, 109);
             this.tlpPagging.TabIndex = 32;
             this.tlpSattleNext.BackColor = System.Drawing.Color.Transparent;
-            this.tlpSattleNext.BackgroundImage = global::NResource.NextDisabled2;
+            this.tlpSattleNext.BackgroundImage = global::POPs.NResource.NextDisabled2;
             this.tlpSattleNext.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.tlpSattleNext.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpSattleNext.ForeColor = System.Drawing.Color.White;
@@ -497,7 +497,7 @@ namespace POPs.OPERATING.Settings
             this.tlpSattleNext.Text = "pbLineRadioButton155";
             this.tlpSattleNext.Click += new System.EventHandler(this.tlpSattleNext_Click);
             this.tlpSattlePrev.BackColor = System.Drawing.Color.Gainsboro;
-            this.tlpSattlePrev.BackgroundImage = global::NResource.PrevDisabled3;
+            this.tlpSattlePrev.BackgroundImage = global::POPs.NResource.PrevDisabled3;
             this.tlpSattlePrev.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpSattlePrev.Enabled = false;
             this.tlpSattlePrev.ForeColor = System.Drawing.Color.White;

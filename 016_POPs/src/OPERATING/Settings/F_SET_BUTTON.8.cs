@@ -5,17 +5,11 @@ using System.Drawing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using C1.Win.C1Input;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.Panels;
-using POPs.Transaction;
 using RENRAVEL.Utils;
-using RENRAVEL.WIN.Util;
-using RENRAVEL.Util;
-using RENRAVEL.Cm.CautionCode;
-using POPs.DBV.SettingsBase;
 using System.Resources;
-using BaseUtils;
 using Drawing2D = System.Drawing.Drawing2D;
 
 

@@ -246,7 +246,7 @@ namespace POPs.OPERATING.Settings
             // tlpSattleDelNext
             // 
             this.tlpSattleDelNext.BackColor = System.Drawing.Color.Transparent;
-            this.tlpSattleDelNext.BackgroundImage = global::NResource.NextDisabled2;
+            this.tlpSattleDelNext.BackgroundImage = global::POPs.NResource.NextDisabled2;
             this.tlpSattleDelNext.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.tlpSattleDelNext.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpSattleDelNext.ForeColor = System.Drawing.Color.White;
@@ -263,7 +263,7 @@ namespace POPs.OPERATING.Settings
             // tlpSattleDelPrev
             // 
             this.tlpSattleDelPrev.BackColor = System.Drawing.Color.Gainsboro;
-            this.tlpSattleDelPrev.BackgroundImage = global::NResource.PrevDisabled3;
+            this.tlpSattleDelPrev.BackgroundImage = global::POPs.NResource.PrevDisabled3;
             this.tlpSattleDelPrev.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpSattleDelPrev.Enabled = false;
             this.tlpSattleDelPrev.ForeColor = System.Drawing.Color.White;

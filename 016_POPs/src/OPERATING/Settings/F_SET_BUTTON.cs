@@ -1,10 +1,4 @@
-using BaseUtils;
 using ZENMETOR.Util;
-using POPs.Business;
-using POPsRestaurant.Business;
-using POPsRestaurant.Business.DB;
-using POPsRestaurant.Business.VO;
-using POPsRestaurant.OPERATING;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 
 namespace POPs.OPERATING.Settings
@@ -15,7 +15,7 @@ namespace POPs.OPERATING.Settings
     /// Cash drawer settings screen. It works alone as a dialog or as a wizard step, and reads and
     /// writes one BAS_D row keyed by m_bashcode/m_basdcode.
     /// </summary>
-    public class F_SET_CASHDRAWER_N : HILLUS.Util.POSForm, POPsRestaurant.IWizardForm
+    public class F_SET_CASHDRAWER_N : ZENMETOR.Util.POSForm, POPsRestaurant.IWizardForm
     {
         DataTable m_dataTable = new DataTable();
         string m_Posid = clsUtil.getposid().ToString();
@@ -26,20 +26,20 @@ namespace POPs.OPERATING.Settings
 
         private System.ComponentModel.IContainer components = null;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSPanel posPanel11;
-        private HILLUS.Util.POSLabel lblMessage;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel posPanel11;
+        private ZENMETOR.Util.POSLabel lblMessage;
         private System.Windows.Forms.PictureBox lbl_memoicon;
         private RENRAVEL.CustomControl.Panels.PBLineTextPanel pbPanel;
-        private HILLUS.Util.POSMaskEdit mskCashBoxPassword;
+        private ZENMETOR.Util.POSMaskEdit mskCashBoxPassword;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCheckPayCashBox;
-        private HILLUS.Util.POSLabel label5;
+        private ZENMETOR.Util.POSLabel label5;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCardPayCashBox;
-        private HILLUS.Util.POSLabel label4;
-        private HILLUS.Util.POSLabel label2;
-        private HILLUS.Util.POSLabel label3;
-        protected HILLUS.Util.POSLabel lblLine;
+        private ZENMETOR.Util.POSLabel label4;
+        private ZENMETOR.Util.POSLabel label2;
+        private ZENMETOR.Util.POSLabel label3;
+        protected ZENMETOR.Util.POSLabel lblLine;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
 
@@ -251,22 +251,22 @@ namespace POPs.OPERATING.Settings
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SET_CASHDRAWER_N));
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pbPanel = new RENRAVEL.CustomControl.Panels.PBLineTextPanel();
-            this.mskCashBoxPassword = new HILLUS.Util.POSMaskEdit();
+            this.mskCashBoxPassword = new ZENMETOR.Util.POSMaskEdit();
             this.chkCheckPayCashBox = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.label5 = new HILLUS.Util.POSLabel();
+            this.label5 = new ZENMETOR.Util.POSLabel();
             this.chkCardPayCashBox = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.label4 = new HILLUS.Util.POSLabel();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.label3 = new HILLUS.Util.POSLabel();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.label3 = new ZENMETOR.Util.POSLabel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.lbl_memoicon = new System.Windows.Forms.PictureBox();
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lblLine = new HILLUS.Util.POSLabel();
+            this.lblLine = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pnlCenter.SuspendLayout();
             this.pbPanel.SuspendLayout();
@@ -345,7 +345,7 @@ namespace POPs.OPERATING.Settings
             this.mskCashBoxPassword.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold);
             this.mskCashBoxPassword.FORMATSTRING = null;
             this.mskCashBoxPassword.Location = new System.Drawing.Point(316, 55);
-            this.mskCashBoxPassword.Masked = HILLUS.Util.POSMaskEdit.PMask.Numeric;
+            this.mskCashBoxPassword.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Numeric;
             this.mskCashBoxPassword.MaxLength = 4;
             this.mskCashBoxPassword.Name = "mskCashBoxPassword";
             this.mskCashBoxPassword.NoEnter = false;

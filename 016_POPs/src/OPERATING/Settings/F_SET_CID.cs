@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using RENRAVEL.Properties;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BaseUtils;
 using POPs.UTIL;
 using ZENMETOR.Util;
 using POPs.CustomCtrl;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models.CSharp;
-using POPs.BUSINESS;
 using POPs.CustomCtrl;
 using POPs.OPERATING.Settings.UserControls;
 using DorteRel.Repositories;

@@ -10,7 +10,6 @@ using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models.CSharp;
 using POPs.UTIL;
-using DorteRel.Extensions;
 using DorteRel.Repositories;
 
 

@@ -1,8 +1,5 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using POPs.BIZLOGIC;
-using POPs.DB;
-using POPs.DEF;
 using POPs.UTIL;
 using System;
 using System.ComponentModel;

@@ -10,13 +10,8 @@ using System.Drawing;
 using Models;
 using CustomLinePanels = RENRAVEL.CustomControl.Panels;
 using CustomControls = RENRAVEL.CustomControl;
-using RestServices = RenneRix.RestServices;
 using System.Xml.Serialization;
-using DorteRel.Helper.Models;
 using POPs.OPERATING.Settings.UserControls;
-using DorteRel.Helper.Models.Json;
-using DorteRel.Helper.Models.Database;
-using POPs.BLogic.Services;
 
 namespace POPs.OPERATING.Settings
 {

@@ -5,7 +5,6 @@ namespace POPs.OPERATING.Settings
     using RENRAVEL.CustomControl.Buttons;
     using RENRAVEL.CustomControl.CheckedButtons;
     using RENRAVEL.CustomControl.ETC;
-    using RENRAVEL.CustomControl.Labels;
     using RENRAVEL.CustomControl.Panels;
     using System;
     using System.ComponentModel;
@@ -341,16 +340,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnReset.BackColor = System.Drawing.Color.Transparent;
-            this.btnReset.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnReset.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnReset.DisableForeColor = System.Drawing.Color.White;
-            this.btnReset.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnReset.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnReset.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnReset.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnReset.LanguageID = "6084";
             this.btnReset.Location = new System.Drawing.Point(3, 3);
             this.btnReset.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnReset.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnReset.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(136, 47);
             this.btnReset.TabIndex = 20070;
@@ -612,16 +611,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnHideModifier.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnHideModifier.BackColor = System.Drawing.Color.Transparent;
-            this.btnHideModifier.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnHideModifier.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnHideModifier.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnHideModifier.DisableForeColor = System.Drawing.Color.White;
-            this.btnHideModifier.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnHideModifier.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnHideModifier.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnHideModifier.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnHideModifier.LanguageID = "7544";
             this.btnHideModifier.Location = new System.Drawing.Point(149, 3);
             this.btnHideModifier.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnHideModifier.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnHideModifier.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnHideModifier.Name = "btnHideModifier";
             this.btnHideModifier.Size = new System.Drawing.Size(136, 47);
             this.btnHideModifier.TabIndex = 20074;
@@ -634,16 +633,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnBack.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnBack.BackColor = System.Drawing.Color.Transparent;
-            this.btnBack.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnBack.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnBack.DisableForeColor = System.Drawing.Color.White;
-            this.btnBack.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnBack.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnBack.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnBack.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnBack.LanguageID = "6850";
             this.btnBack.Location = new System.Drawing.Point(3, 102);
             this.btnBack.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnBack.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnBack.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(136, 47);
             this.btnBack.TabIndex = 20073;
@@ -655,16 +654,16 @@ namespace POPs.OPERATING.Settings
             // btnFinish
             // 
             this.btnFinish.BackColor = System.Drawing.Color.Transparent;
-            this.btnFinish.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnFinish.DisableForeColor = System.Drawing.Color.White;
-            this.btnFinish.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnFinish.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnFinish.LanguageID = "1587";
             this.btnFinish.Location = new System.Drawing.Point(149, 102);
             this.btnFinish.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnFinish.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnFinish.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(136, 47);
             this.btnFinish.TabIndex = 20072;
@@ -676,16 +675,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnResetAll.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnResetAll.BackColor = System.Drawing.Color.Transparent;
-            this.btnResetAll.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnResetAll.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnResetAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnResetAll.DisableForeColor = System.Drawing.Color.White;
-            this.btnResetAll.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnResetAll.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnResetAll.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnResetAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnResetAll.LanguageID = "2214";
             this.btnResetAll.Location = new System.Drawing.Point(3, 52);
             this.btnResetAll.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnResetAll.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnResetAll.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnResetAll.Name = "btnResetAll";
             this.btnResetAll.Size = new System.Drawing.Size(136, 47);
             this.btnResetAll.TabIndex = 20071;
@@ -697,16 +696,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnSave.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnSave.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(149, 52);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnSave.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(136, 47);
             this.btnSave.TabIndex = 220;
@@ -749,7 +748,7 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnPrevAddType.AllowDrop = true;
             this.btnPrevAddType.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrevAddType.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnPrevAddType.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnPrevAddType.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnPrevAddType.DisableImage = null;
             this.btnPrevAddType.Font = new System.Drawing.Font("Tahoma", 13.875F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -757,7 +756,7 @@ namespace POPs.OPERATING.Settings
             this.btnPrevAddType.LanguageID = "";
             this.btnPrevAddType.Location = new System.Drawing.Point(619, 48);
             this.btnPrevAddType.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrevAddType.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnPrevAddType.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnPrevAddType.Name = "btnPrevAddType";
             this.btnPrevAddType.Size = new System.Drawing.Size(87, 52);
             this.btnPrevAddType.TabIndex = 0;
@@ -1961,7 +1960,7 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnNextAddType.AllowDrop = true;
             this.btnNextAddType.BackColor = System.Drawing.Color.Transparent;
-            this.btnNextAddType.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnNextAddType.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnNextAddType.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnNextAddType.DisableImage = null;
             this.btnNextAddType.Font = new System.Drawing.Font("Tahoma", 13.875F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1969,7 +1968,7 @@ namespace POPs.OPERATING.Settings
             this.btnNextAddType.LanguageID = "";
             this.btnNextAddType.Location = new System.Drawing.Point(619, 644);
             this.btnNextAddType.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNextAddType.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnNextAddType.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnNextAddType.Name = "btnNextAddType";
             this.btnNextAddType.Size = new System.Drawing.Size(87, 52);
             this.btnNextAddType.TabIndex = 215;
@@ -1978,7 +1977,7 @@ namespace POPs.OPERATING.Settings
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::O_Resource._17_operation_box_02_btn_bg;
+            this.panel1.BackgroundImage = global::POPs.O_Resource._17_operation_box_02_btn_bg;
             this.panel1.Controls.Add(this.btnKeyboard);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.btnClose);

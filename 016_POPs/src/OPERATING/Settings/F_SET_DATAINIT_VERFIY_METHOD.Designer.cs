@@ -80,10 +80,10 @@ namespace POPs.OPERATING.Settings
             this.rdoEmail.Checked = true;
             this.rdoEmail.CheckedBackgroundImage = null;
             this.rdoEmail.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoEmail.CheckedIcon = global::POPs.UTIL.NResource.Radio_on;
+            this.rdoEmail.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoEmail.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.rdoEmail.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoEmail.Icon = global::POPs.UTIL.NResource.Radio_off;
+            this.rdoEmail.Icon = global::POPs.NResource.Radio_off;
             this.rdoEmail.LanguageID = "7703";
             this.rdoEmail.Location = new System.Drawing.Point(43, 60);
             this.rdoEmail.Name = "rdoEmail";
@@ -101,10 +101,10 @@ namespace POPs.OPERATING.Settings
             this.rdoAdmin.BackColor = System.Drawing.Color.Transparent;
             this.rdoAdmin.CheckedBackgroundImage = null;
             this.rdoAdmin.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoAdmin.CheckedIcon = global::POPs.UTIL.NResource.Radio_on;
+            this.rdoAdmin.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoAdmin.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.rdoAdmin.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoAdmin.Icon = global::POPs.UTIL.NResource.Radio_off;
+            this.rdoAdmin.Icon = global::POPs.NResource.Radio_off;
             this.rdoAdmin.LanguageID = "7702";
             this.rdoAdmin.Location = new System.Drawing.Point(269, 60);
             this.rdoAdmin.Name = "rdoAdmin";
@@ -142,16 +142,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.UTIL.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.UTIL.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(429, 143);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.UTIL.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 411;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using POPs.UTIL;
 using DorteRel.Repositories;
-using POPs.UTIL.Common;
 using System.Threading.Tasks;
 using System.Text;
 using System.IO;
@@ -16,7 +15,6 @@ using DorteRel;
 using NorsaBex.Helper;
 using Models.Enum;
 using DorteRel.Helper;
-using DorteRel.DBUpdate;
 using RENRAVEL.CustomControl.CheckedButtons;
 using static ZENMETOR.Util.Common.MintainDatabase;
 

@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using DorteRel;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using RENRAVEL.CustomControl.Panels;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.Grid;
 using System.IO.Ports;
 
 namespace POPs.OPERATING.Settings
@@ -73,11 +72,11 @@ namespace POPs.OPERATING.Settings
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("SELECT POSMODEL,PORT,STR1,STR2,STR3,STR4,STR5,STR6, PORTPROPERTY ");
             sb.AppendLine("FROM POSUNIT ");
-            sb.AppendLine("WHERE UNITTYPE = 'C00' AND POS_ID = '" + HILLUS.Util.clsUtil.getposid() + "' ");
+            sb.AppendLine("WHERE UNITTYPE = 'C00' AND POS_ID = '" + ZENMETOR.Util.clsUtil.getposid() + "' ");
 
             sb.AppendLine("SELECT POSMODEL,PORT,STR1,STR2,STR3,STR4,STR5,STR6  ");
             sb.AppendLine("FROM POSUNIT	");
-            sb.AppendLine("WHERE UNITTYPE = 'C01' AND POS_ID = '" + HILLUS.Util.clsUtil.getposid() + "' ");
+            sb.AppendLine("WHERE UNITTYPE = 'C01' AND POS_ID = '" + ZENMETOR.Util.clsUtil.getposid() + "' ");
 
             DataSet ds = new DataSet();
 
@@ -472,7 +471,7 @@ namespace POPs.OPERATING.Settings
 
             // The argument order must match the {n} placeholders above. Quotes are doubled in
             // free-text values so they cannot end the SQL string literal.
-            string query2 = string.Format(sb.ToString(), new object[] { HILLUS.Util.clsUtil.getposid() ,_screenoption, EscapeSql(_scrolloption), EscapeSql(txtScrollText.Text.Trim()), _order, EscapeSql(txtWidth.Text.Trim()), EscapeSql(txtHeight.Text.Trim()) });
+            string query2 = string.Format(sb.ToString(), new object[] { ZENMETOR.Util.clsUtil.getposid() ,_screenoption, EscapeSql(_scrolloption), EscapeSql(txtScrollText.Text.Trim()), _order, EscapeSql(txtWidth.Text.Trim()), EscapeSql(txtHeight.Text.Trim()) });
 
             updateList.Add(query2);
 
@@ -550,7 +549,7 @@ namespace POPs.OPERATING.Settings
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("SELECT UNITTYPE,POSMODEL,PORT,STR1,STR2,STR3,STR4,STR5,STR6, PORTPROPERTY ");
                 sb.AppendLine("FROM POSUNIT ");
-                sb.AppendLine("WHERE UNITTYPE = 'C00' AND POS_ID = '" + HILLUS.Util.clsUtil.getposid() + "' ");
+                sb.AppendLine("WHERE UNITTYPE = 'C00' AND POS_ID = '" + ZENMETOR.Util.clsUtil.getposid() + "' ");
 
                 DataTable dt = new DataTable();
                 if (cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), dt) == true)
@@ -628,7 +627,7 @@ namespace POPs.OPERATING.Settings
         private bool LocalPropertySave(StringBuilder _sbProperty, string _unitType)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("UPDATE POSUNIT SET PORTPROPERTY = '" + _sbProperty + "' WHERE POS_ID = '" + HILLUS.Util.clsUtil.getposid() + "' AND UNITTYPE = '" + _unitType + "'");
+            sb.AppendLine("UPDATE POSUNIT SET PORTPROPERTY = '" + _sbProperty + "' WHERE POS_ID = '" + ZENMETOR.Util.clsUtil.getposid() + "' AND UNITTYPE = '" + _unitType + "'");
             // The in-memory copy is updated before the query runs, so it changes even if the
             // database write fails.
             this.mUpdateSerialPortSetting = _sbProperty.ToString();

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using POPsAuthService.Models;
 using POPs.UTIL;
-using DorteRel.Helpers;
-using ZENMETOR.BussinessCore;
 using ZENMETOR;
 using ZENMETOR.Util;
 using NorsaBex.Helper;

@@ -559,16 +559,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSelect.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSelect.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelect.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSelect.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSelect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelect.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelect.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSelect.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSelect.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSelect.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSelect.LanguageID = "1125";
             this.btnSelect.Location = new System.Drawing.Point(928, 485);
             this.btnSelect.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelect.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSelect.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(78, 62);
             this.btnSelect.TabIndex = 20110;
@@ -581,11 +581,11 @@ namespace POPs.OPERATING.Settings
             // btnFilter
             // 
             this.btnFilter.BackColor = System.Drawing.Color.Transparent;
-            this.btnFilter.BackgroundImage = global::NResource.btnFilter;
+            this.btnFilter.BackgroundImage = global::POPs.NResource.btnFilter;
             this.btnFilter.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnFilter.BaseColor = System.Drawing.Color.Transparent;
             this.btnFilter.Checked = false;
-            this.btnFilter.CheckedBackgroundImage = global::NResource.btnFilter_clicked;
+            this.btnFilter.CheckedBackgroundImage = global::POPs.NResource.btnFilter_clicked;
             this.btnFilter.CheckedBaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(61)))), ((int)(((byte)(94)))), ((int)(((byte)(189)))));
             this.btnFilter.CheckedIcon = null;
             this.btnFilter.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -617,17 +617,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Enabled = false;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(928, 417);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(78, 62);
             this.btnDelete.TabIndex = 20072;
@@ -653,17 +653,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnEdit.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnEdit.BackColor = System.Drawing.Color.Transparent;
-            this.btnEdit.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnEdit.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnEdit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEdit.DisableForeColor = System.Drawing.Color.White;
-            this.btnEdit.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnEdit.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnEdit.Enabled = false;
             this.btnEdit.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnEdit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnEdit.LanguageID = "1007";
             this.btnEdit.Location = new System.Drawing.Point(928, 349);
             this.btnEdit.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnEdit.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnEdit.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(78, 62);
             this.btnEdit.TabIndex = 20071;
@@ -739,16 +739,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNew.LanguageID = "1098";
             this.btnNew.Location = new System.Drawing.Point(928, 281);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(78, 62);
             this.btnNew.TabIndex = 20044;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using Models.Order;
+using static Models.Order;
 using POPs.OPERATING.Settings.UserControls;
 using POPs.UTIL;
 using RENRAVEL.CustomControl.CheckedButtons;

@@ -69,16 +69,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(477, 337);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 410;
@@ -194,10 +194,10 @@ namespace POPs.OPERATING.Settings
             this.rdoWindowsKeyboard.BackColor = System.Drawing.Color.Transparent;
             this.rdoWindowsKeyboard.CheckedBackgroundImage = null;
             this.rdoWindowsKeyboard.CheckedForeColor = System.Drawing.Color.OrangeRed;
-            this.rdoWindowsKeyboard.CheckedIcon = global::NResource.Radio_on;
+            this.rdoWindowsKeyboard.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoWindowsKeyboard.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoWindowsKeyboard.ForeColor = System.Drawing.Color.LightSalmon;
-            this.rdoWindowsKeyboard.Icon = global::NResource.Radio_off;
+            this.rdoWindowsKeyboard.Icon = global::POPs.NResource.Radio_off;
             this.rdoWindowsKeyboard.LanguageID = "5959";
             this.rdoWindowsKeyboard.Location = new System.Drawing.Point(253, 32);
             this.rdoWindowsKeyboard.Name = "rdoWindowsKeyboard";
@@ -215,10 +215,10 @@ namespace POPs.OPERATING.Settings
             this.rdoPopsKeyboard.Checked = true;
             this.rdoPopsKeyboard.CheckedBackgroundImage = null;
             this.rdoPopsKeyboard.CheckedForeColor = System.Drawing.Color.OrangeRed;
-            this.rdoPopsKeyboard.CheckedIcon = global::NResource.Radio_on;
+            this.rdoPopsKeyboard.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoPopsKeyboard.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoPopsKeyboard.ForeColor = System.Drawing.Color.LightSalmon;
-            this.rdoPopsKeyboard.Icon = global::NResource.Radio_off;
+            this.rdoPopsKeyboard.Icon = global::POPs.NResource.Radio_off;
             this.rdoPopsKeyboard.LanguageID = "5958";
             this.rdoPopsKeyboard.Location = new System.Drawing.Point(18, 32);
             this.rdoPopsKeyboard.Name = "rdoPopsKeyboard";

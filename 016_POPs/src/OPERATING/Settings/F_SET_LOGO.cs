@@ -1,5 +1,3 @@
-using RenraVel.CU.CD_POPS.Utils;
-using RENRAVEL.Framework.Util;
 using ZENMETOR.Util;
 using System;
 using System.ComponentModel;
@@ -546,16 +544,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSave.LanguageID = ("1099");
             this.btnSave.Location = new System.Drawing.Point(651, 474);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 411;
@@ -578,10 +576,10 @@ namespace POPs.OPERATING.Settings
             this.rdoFullScreenLogo.Checked = true;
             this.rdoFullScreenLogo.CheckedBackgroundImage = null;
             this.rdoFullScreenLogo.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoFullScreenLogo.CheckedIcon = POPs.OPERATING.NResource.Radio_on;
+            this.rdoFullScreenLogo.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoFullScreenLogo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoFullScreenLogo.ForeColor = System.Drawing.Color.Navy;
-            this.rdoFullScreenLogo.Icon = POPs.OPERATING.NResource.Radio_off;
+            this.rdoFullScreenLogo.Icon = global::POPs.NResource.Radio_off;
             this.rdoFullScreenLogo.LanguageID = "5901";
             this.rdoFullScreenLogo.Location = new System.Drawing.Point(10, 5);
             this.rdoFullScreenLogo.Name = "rdoFullScreenLogo";
@@ -600,10 +598,10 @@ namespace POPs.OPERATING.Settings
             this.rdoImageLogoOnly.BackColor = System.Drawing.Color.Transparent;
             this.rdoImageLogoOnly.CheckedBackgroundImage = null;
             this.rdoImageLogoOnly.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoImageLogoOnly.CheckedIcon = POPs.OPERATING.NResource.Radio_on;
+            this.rdoImageLogoOnly.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoImageLogoOnly.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoImageLogoOnly.ForeColor = System.Drawing.Color.Navy;
-            this.rdoImageLogoOnly.Icon = POPs.OPERATING.NResource.Radio_off;
+            this.rdoImageLogoOnly.Icon = global::POPs.NResource.Radio_off;
             this.rdoImageLogoOnly.LanguageID = "5902";
             this.rdoImageLogoOnly.Location = new System.Drawing.Point(255, 5);
             this.rdoImageLogoOnly.Name = "rdoImageLogoOnly";
@@ -1010,16 +1008,16 @@ namespace POPs.OPERATING.Settings
             // btnImageFile
             // 
             this.btnImageFile.BackColor = System.Drawing.Color.Transparent;
-            this.btnImageFile.BackgroundImage = global::POPs.OPERATING.NResource._1btnON_116x58;
+            this.btnImageFile.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnImageFile.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnImageFile.DisableForeColor = System.Drawing.Color.White;
-            this.btnImageFile.DisableImage = global::POPs.OPERATING.NResource._1btnOFF_116x58;
+            this.btnImageFile.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnImageFile.Font = new System.Drawing.Font("Tahoma", 11.75F, System.Drawing.FontStyle.Bold);
             this.btnImageFile.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnImageFile.LanguageID = "";
             this.btnImageFile.Location = new System.Drawing.Point(502, 55);
             this.btnImageFile.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnImageFile.MouseDownImage = global::POPs.OPERATING.NResource._1btnCLICK_116x58;
+            this.btnImageFile.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnImageFile.Name = "btnImageFile";
             this.btnImageFile.Size = new System.Drawing.Size(97, 31);
             this.btnImageFile.TabIndex = 3;

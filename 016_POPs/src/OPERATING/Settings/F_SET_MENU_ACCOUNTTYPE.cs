@@ -891,16 +891,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnNew.BackColor = System.Drawing.Color.Transparent;
-            this.btnNew.BackgroundImage = POPsRestaurant.NResource._1btnON_116x58;
+            this.btnNew.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNew.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnNew.DisableForeColor = System.Drawing.Color.White;
-            this.btnNew.DisableImage = POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnNew.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNew.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNew.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNew.LanguageID = "1660";
             this.btnNew.Location = new System.Drawing.Point(658, 338);
             this.btnNew.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNew.MouseDownImage = POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnNew.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(116, 58);
             this.btnNew.TabIndex = 20034;
@@ -912,16 +912,16 @@ namespace POPs.OPERATING.Settings
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = POPsRestaurant.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(223, 416);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(210, 45);
             this.btnDown.TabIndex = 0;
@@ -932,16 +932,16 @@ namespace POPs.OPERATING.Settings
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = POPsRestaurant.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(13, 416);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(210, 45);
             this.btnUp.TabIndex = 1;
@@ -953,17 +953,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = POPsRestaurant.NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Enabled = false;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(658, 273);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(116, 58);
             this.btnDelete.TabIndex = 20028;
@@ -977,16 +977,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = POPsRestaurant.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(658, 403);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 20027;
@@ -1000,12 +1000,12 @@ namespace POPs.OPERATING.Settings
             this.chkShowAllList.BackColor = System.Drawing.Color.Transparent;
             this.chkShowAllList.Checked = false;
             this.chkShowAllList.CheckedBackgroundImage = null;
-            this.chkShowAllList.CheckedIcon = POPsRestaurant.NResource.ChkBtn_on;
+            this.chkShowAllList.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowAllList.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowAllList.DisableImage = null;
             this.chkShowAllList.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowAllList.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowAllList.Icon = POPsRestaurant.NResource.ChkBtn_off;
+            this.chkShowAllList.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowAllList.LanguageID = "1097";
             this.chkShowAllList.Location = new System.Drawing.Point(13, 5);
             this.chkShowAllList.Name = "chkShowAllList";
@@ -1021,13 +1021,13 @@ namespace POPs.OPERATING.Settings
             this.chkHide.BackColor = System.Drawing.Color.Transparent;
             this.chkHide.Checked = false;
             this.chkHide.CheckedBackgroundImage = null;
-            this.chkHide.CheckedIcon = POPsRestaurant.NResource.ChkBtn_on;
+            this.chkHide.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkHide.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkHide.DisableImage = null;
             this.chkHide.Enabled = false;
             this.chkHide.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkHide.ForeColor = System.Drawing.Color.Navy;
-            this.chkHide.Icon = POPsRestaurant.NResource.ChkBtn_off;
+            this.chkHide.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkHide.LanguageID = "2276";
             this.chkHide.Location = new System.Drawing.Point(310, 7);
             this.chkHide.Name = "chkHide";

@@ -1,4 +1,3 @@
-using POPs.OPERATING.FrontEnd;
 
 namespace POPs.OPERATING.Settings
 {

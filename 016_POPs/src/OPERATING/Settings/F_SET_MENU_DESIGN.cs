@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models.Enum;
-using POPs.OPERATING.FrontEnd;
 using Models.CSharp;
 using System.Data.SqlClient;
 using DorteRel;

@@ -11,7 +11,6 @@ using ZENMETOR.Util;
 using Models.CSharp;
 using POPs.OPERATING.Codes;
 using DorteRel.Common;
-using DorteRel.Managers;
 
 #endregion
 

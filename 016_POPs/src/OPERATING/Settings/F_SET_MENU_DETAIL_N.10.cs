@@ -4,20 +4,13 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using ZENMETOR.InternalAppRestrictionControl;
 using POPs.UTIL;
-using POPs.MASTER;
 using System.Text;
 using DorteRel.Helper;
-using DorteRel.Models;
 using DorteRel.Repositories;
-using POPs.OPERATING.RESTAURANT.GUESTCHEQUE;
 using System.Linq;
-using POPs.OPERATING.RESTAURANT;
 using System.Drawing.Printing;
-using POPs.OPERATING.TABLEMANAGEMENT;
 using RENRAVEL.CustomControl.ETC;
-using POPs.UTIL.Litemode;
 
 namespace POPs.OPERATING.Settings
 {

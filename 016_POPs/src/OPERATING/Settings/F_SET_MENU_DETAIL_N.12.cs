@@ -6,20 +6,8 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using POS.DataUtil;
-using PopsServices;
-using POS.DataAccessLayer.GenericTablesModels;
-using POSAccounting;
 using RENRAVEL.CustomControl;
-using RenraVel.POSConnect;
-using POS.DataAccessLayer;
 using ZENMETOR.Util;
-using HCSecurity;
-using Microsoft.Deployment.Application;
-using POSGiftCards;
-using DeliverectLib;
-using POPsPromo;
-using POPsSettingsTilesLib;
 
 
 namespace POPs.OPERATING.Settings
@@ -37,13 +25,13 @@ namespace POPs.OPERATING.Settings
             // btnNewSize
             // 
             this.btnNewSize.DisableForeColor = System.Drawing.Color.White;
-            this.btnNewSize.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNewSize.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNewSize.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNewSize.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNewSize.LanguageID = "6714";
             this.btnNewSize.Location = new System.Drawing.Point(12, 9);
             this.btnNewSize.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNewSize.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNewSize.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNewSize.Name = "btnNewSize";
             this.btnNewSize.Size = new System.Drawing.Size(119, 50);
             this.btnNewSize.TabIndex = 37;
@@ -124,16 +112,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnWeightUnSelectAll.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.btnWeightUnSelectAll.BackColor = System.Drawing.Color.Transparent;
-            this.btnWeightUnSelectAll.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnWeightUnSelectAll.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnWeightUnSelectAll.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnWeightUnSelectAll.DisableForeColor = System.Drawing.Color.White;
-            this.btnWeightUnSelectAll.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnWeightUnSelectAll.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnWeightUnSelectAll.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnWeightUnSelectAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnWeightUnSelectAll.LanguageID = "5311";
             this.btnWeightUnSelectAll.Location = new System.Drawing.Point(254, 9);
             this.btnWeightUnSelectAll.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnWeightUnSelectAll.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnWeightUnSelectAll.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnWeightUnSelectAll.Name = "btnWeightUnSelectAll";
             this.btnWeightUnSelectAll.Size = new System.Drawing.Size(90, 50);
             this.btnWeightUnSelectAll.TabIndex = 42;
@@ -146,16 +134,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnWeightSelectAll.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.btnWeightSelectAll.BackColor = System.Drawing.Color.Transparent;
-            this.btnWeightSelectAll.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnWeightSelectAll.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnWeightSelectAll.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnWeightSelectAll.DisableForeColor = System.Drawing.Color.White;
-            this.btnWeightSelectAll.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnWeightSelectAll.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnWeightSelectAll.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnWeightSelectAll.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnWeightSelectAll.LanguageID = "2213";
             this.btnWeightSelectAll.Location = new System.Drawing.Point(160, 9);
             this.btnWeightSelectAll.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnWeightSelectAll.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnWeightSelectAll.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnWeightSelectAll.Name = "btnWeightSelectAll";
             this.btnWeightSelectAll.Size = new System.Drawing.Size(88, 50);
             this.btnWeightSelectAll.TabIndex = 41;
@@ -169,16 +157,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnWeightMoveDown.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.btnWeightMoveDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnWeightMoveDown.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnWeightMoveDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnWeightMoveDown.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnWeightMoveDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnWeightMoveDown.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnWeightMoveDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnWeightMoveDown.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnWeightMoveDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnWeightMoveDown.LanguageID = "7948";
             this.btnWeightMoveDown.Location = new System.Drawing.Point(477, 9);
             this.btnWeightMoveDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnWeightMoveDown.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnWeightMoveDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnWeightMoveDown.Name = "btnWeightMoveDown";
             this.btnWeightMoveDown.Size = new System.Drawing.Size(95, 50);
             this.btnWeightMoveDown.TabIndex = 40;
@@ -191,16 +179,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnWeightMoveUp.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
             this.btnWeightMoveUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnWeightMoveUp.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnWeightMoveUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnWeightMoveUp.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnWeightMoveUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnWeightMoveUp.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnWeightMoveUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnWeightMoveUp.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnWeightMoveUp.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnWeightMoveUp.LanguageID = "7947";
             this.btnWeightMoveUp.Location = new System.Drawing.Point(376, 9);
             this.btnWeightMoveUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnWeightMoveUp.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnWeightMoveUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnWeightMoveUp.Name = "btnWeightMoveUp";
             this.btnWeightMoveUp.Size = new System.Drawing.Size(95, 50);
             this.btnWeightMoveUp.TabIndex = 39;
@@ -212,16 +200,16 @@ namespace POPs.OPERATING.Settings
             // btnNewWeight
             // 
             this.btnNewWeight.BackColor = System.Drawing.Color.Transparent;
-            this.btnNewWeight.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnNewWeight.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNewWeight.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnNewWeight.DisableForeColor = System.Drawing.Color.White;
-            this.btnNewWeight.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNewWeight.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNewWeight.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNewWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNewWeight.LanguageID = "9110";
             this.btnNewWeight.Location = new System.Drawing.Point(11, 9);
             this.btnNewWeight.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNewWeight.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNewWeight.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNewWeight.Name = "btnNewWeight";
             this.btnNewWeight.Size = new System.Drawing.Size(119, 50);
             this.btnNewWeight.TabIndex = 37;
@@ -508,16 +496,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnNewHappyTime.Anchor = AnchorStyles.Left;
             this.btnNewHappyTime.BackColor = System.Drawing.Color.Transparent;
-            this.btnNewHappyTime.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnNewHappyTime.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnNewHappyTime.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnNewHappyTime.DisableForeColor = System.Drawing.Color.White;
-            this.btnNewHappyTime.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnNewHappyTime.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnNewHappyTime.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnNewHappyTime.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnNewHappyTime.LanguageID = "7937";
             this.btnNewHappyTime.Location = new System.Drawing.Point(3, 3);
             this.btnNewHappyTime.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNewHappyTime.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnNewHappyTime.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnNewHappyTime.Name = "btnNewHappyTime";
             this.btnNewHappyTime.Size = new System.Drawing.Size(135, 55);
             this.btnNewHappyTime.TabIndex = 39;

@@ -9,12 +9,8 @@ using ZENMETOR.Util;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.ComponentModel;
 using DorteRel.Helper;
-using DorteRel.Command;
-using Models.Common;
-using NorsaBex.Models;
 using Models;
 using Models.Enum;
-using Models.MenuSale;
 using C1.Win.C1FlexGrid;
 
 namespace POPs.OPERATING.Settings

@@ -7,20 +7,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models;
 using Models.Enum;
-using PosAPIHelper;
 using Newtonsoft.Json;
 using Models.CSharp;
 using DorteRel.Repositories;
-using DorteRel.Repositories.Inventory;
 using DorteRel.Services;
-using POSServices.Helper;
-using POSServices.Main;
-using POSServices.Models;
-using POSServices.RequestParameter;
-using POSServices.Util.DataStore;
 using DorteRel.Helper;
 using EygptEInvoice.EgyptModels.enums;
 using System.Runtime.CompilerServices;
@@ -28,48 +21,13 @@ using System.Runtime.CompilerServices;
 
 namespace POPs.OPERATING.Settings
 {
-    using Deliverect.LocalPOS.Models;
-    using Deliverect.LocalPOS.Services;
-    using ExtensionMethod;
     using POPs.OPERATING.Settings.UserControls;
-    using POPs.OPERATING.Settings.UserControls.RecipeFilterDatePopup;
-    using POPs.OPERATING.Settings.UserControls.RecipeSizePopup;
-    using POPs.OPERATING.Settings.UserControls.SizePopup;
     using POPs.UTIL;
-    using POPs.WATCH.OPERATING.DataStore;
     using DorteRel;
-    using DorteRel.APIs;
-    using DorteRel.APIs.DISH;
-    using DorteRel.APIs.PluApi;
-    using DorteRel.DISH;
     using DorteRel.Helper;
-    using DorteRel.MinistryOfIncomeIntegration;
-    using DorteRel.Models;
-    using DorteRel.Models.Inventory;
-    using DorteRel.Models.Order;
-    using DorteRel.Services.BestDeal;
     using RENRAVEL.CustomControl.CheckedButtons;
-    using POSS.DTO;
-    using POSS.Helper;
-    using POSS.Model;
-    using POSS.POS;
-    using POSS.POS_COMMAND;
-    using POSS.RESTAURANT;
-    using POSS.Util;
-    using Saver.BusinessLogic;
-    using Saver.RestApi.Helpers;
-    using Saver.Util;
-    using SDM;
-    using SDM.Bill;
-    using SDM.SOAP;
-    using TaxesApi;
-    using ServiceProviderIntegrationAPI;
     using mqtt_broker;
-    using ServiceProviderIntegrationAPI.Helper;
-    using ServiceProviderIntegrationAPI.Helper.ClientAPI;
     using DateTimePicker = System.Windows.Forms.DateTimePicker;
-    using PE_Interface;
-    using HILLUS.Util.Permission;
 
 
     public partial class F_SET_MENU_DETAIL_N : POSForm
@@ -441,11 +399,11 @@ namespace POPs.OPERATING.Settings
                 cboAccountClass.SelectedValue = dr["ACCOUNT_CODE"].ToString();
 
                 chkSaleCommision.Checked = dr["Commision"]?.ToString() == "1" ? true : false;
-                txtCommisionRate.Text = (HILLUS.Util.clsUtil.str2float(dr["CommisionRate"]?.ToString(), false)).ToString("f3");
+                txtCommisionRate.Text = (ZENMETOR.Util.clsUtil.str2float(dr["CommisionRate"]?.ToString(), false)).ToString("f3");
 
                 // The quantity format string comes from the item's unit code, so decimal places
                 // follow the unit.
-                txtQty.Text = (HILLUS.Util.clsUtil.str2float(dr["QTY"]?.ToString(), false)).ToString(clsConfig.codevals(dr["UNIT"]?.ToString(), 2));
+                txtQty.Text = (ZENMETOR.Util.clsUtil.str2float(dr["QTY"]?.ToString(), false)).ToString(clsConfig.codevals(dr["UNIT"]?.ToString(), 2));
 
                 txtMinimumPrice.setvalue(clsUtil.str2float(dr["MinimumPrice"], false));
                 tbDeliverectPLU.Text = dr["Deliverect_PLU"]?.ToString();
@@ -461,7 +419,7 @@ namespace POPs.OPERATING.Settings
 
                 // A missing or unparsable voucherType becomes 0. If that maps to neither case, the
                 // voucher radios keep their previous state.
-                CalculateBy type = (CalculateBy)HILLUS.Util.clsUtil.str2int32(dr["voucherType"]);
+                CalculateBy type = (CalculateBy)ZENMETOR.Util.clsUtil.str2int32(dr["voucherType"]);
                 switch (type)
                 {
                     case CalculateBy.Percentage:
@@ -471,9 +429,9 @@ namespace POPs.OPERATING.Settings
                         rdoVoucherAmt.Checked = true;
                         break;
                 }
-                txtVoucher.Text = (HILLUS.Util.clsUtil.str2float(dr["voucher"], false)).ToString(PME_Common.PriceFormat);
+                txtVoucher.Text = (ZENMETOR.Util.clsUtil.str2float(dr["voucher"], false)).ToString(PME_Common.PriceFormat);
 
-                txtCalories.Text = HILLUS.Util.clsUtil.str2int32(dr["Calories"]).ToString();
+                txtCalories.Text = ZENMETOR.Util.clsUtil.str2int32(dr["Calories"]).ToString();
                 ItemCode = dr["ITEM_CODE"]?.ToString();
                 LoadTareInfo(dr["ITEM_CODE"].ToString());
                 LoadPrinter(dr["ITEM_CODE"].ToString());

@@ -1,11 +1,10 @@
 using C1.Win.C1FlexGrid;
-using EygptEInvoice.EgyptModels.CodeModel;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models.CSharp;
 using Models.Enum;
 using POPs.UTIL;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Repositories;
 using System;
 using System.Collections;
@@ -18,7 +17,7 @@ using System.Windows.Forms;
 
 namespace POPs.OPERATING.Settings
 {
-    public partial class F_SET_MENU_DETAIL_N : HILLUS.Util.POSForm
+    public partial class F_SET_MENU_DETAIL_N : ZENMETOR.Util.POSForm
     {
         #region Recipe
         /// <summary>

@@ -1,21 +1,13 @@
 using C1.Win.C1FlexGrid;
-using CheckComboBox;
 using DatabaseHelper;
 using ZENMETOR.Util;
 using Models.CSharp;
 using Models.Enum;
-using POP.Common;
 using DorteRel.Helper;
-using DorteRel.Resources;
-using POPs.OPERATING.Purchase;
 using POPs.OPERATING.Settings.UserControls;
 using POPs.UTIL;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.GridProcess;
-using POSLink.Common.Model;
-using POSLink.Common.Util;
-using POSLink.Data;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -24,11 +16,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using System.Windows.Forms;
-using TYPE_REPORT = POPs.OPERATING.Report.TYPE_REPORT;
-using static COM_DBPROCESS;
-using Models.GaiaResource;
-using Models.Join;
-using DorteRel.Resources.Resources;
 
 namespace POPs.OPERATING.Settings
 {

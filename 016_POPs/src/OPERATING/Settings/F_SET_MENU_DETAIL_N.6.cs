@@ -9,7 +9,6 @@ using POPs.CustomCtrl;
 using Models;
 using Models.CSharp;
 using Models.Enum;
-using POPs.CustomCtrl.Events;
 
 namespace POPs.OPERATING.Settings
 {

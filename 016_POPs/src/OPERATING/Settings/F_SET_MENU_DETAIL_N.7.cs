@@ -3,7 +3,6 @@ using ZENMETOR.Util;
 using Models.CSharp;
 using Models.Enum;
 using Newtonsoft.Json;
-using POPs.OPERATING.ClientApp.CartOrder.ServiceMethods;
 using POPs.UTIL;
 using System;
 using System.ComponentModel;

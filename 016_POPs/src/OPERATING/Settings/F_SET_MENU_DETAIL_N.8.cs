@@ -14,7 +14,6 @@ using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Input;
 using ZENMETOR.Util;
 using POPs.CustomCtrl;
-using POPs.GENERAL;
 using PrinoVio;
 using POPs.UTIL;
 using RENRAVEL.CustomControl;

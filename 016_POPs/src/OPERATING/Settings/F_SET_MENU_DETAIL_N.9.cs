@@ -6,13 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1TouchToolKit;
 
 using ZENMETOR.Util;
 using Models.CSharp;
 using POPs.UTIL;
 using DorteRel.Repositories;
-using POPsRestaurant.Properties;
 
 namespace POPs.OPERATING.Settings
 {

@@ -1,5 +1,4 @@
-using HILLUS.Util;
-using POPs.OPERATING.Settings.Compree;
+using ZENMETOR.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using POPs.App;
 using DorteRel.Helper;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using System.Windows.Forms;
 using System.Text;      
 using ZENMETOR.Util;
 using Models;    
-using Models.Order;
+using static Models.Order;
 using RENRAVEL.CustomControl;
 using C1.Win.C1FlexGrid;
 

@@ -1,7 +1,6 @@
 using ZENMETOR.Util;
 using Models;
 using POPs.UTIL;
-using DorteRel.Helper.DataAccess;
 using DorteRel.Helper;
 using RENRAVEL.CustomControl.Buttons;
 using System;

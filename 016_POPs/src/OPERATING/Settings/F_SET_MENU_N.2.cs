@@ -1,6 +1,3 @@
-using Models.FoodPanda;
-using POPs.Define;
-using POPs.GoogleDrive.Service;
 using RegistrationHelpers;
 using System;
 using System.Data;

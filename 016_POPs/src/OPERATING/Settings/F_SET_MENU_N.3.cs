@@ -11,13 +11,8 @@ using ZENMETOR.Util;
 using System.Drawing.Drawing2D;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.Label;
 using C1.Win.C1FlexGrid;
-using DorteRel.Enums;
-using DorteRel.Utilities;
-using DorteRel.Models;
 using DorteRel.Repositories;
-using DorteRel.Helpers;
 
 namespace POPs.OPERATING.Settings
 { 

@@ -1,8 +1,5 @@
-using ZENMETOR.CF;
-using ZENMETOR.GUI.Common;
 using ZENMETOR.Util;
 using Models.CSharp;
-using Models.Q_;
 using POPs.UTIL;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System;

@@ -14,7 +14,6 @@ namespace POPs.OPERATING.Settings
     using ZENMETOR.Util;
     using Models;
     using Models.Enum;
-    using POPs.DBHelper;
     using POPs.UTIL;
     using RENRAVEL.CustomControl.CheckedButtons;
     #endregion

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using HILLUS.Util;
+using ZENMETOR.Util;
 
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
@@ -12,7 +12,7 @@ using RENRAVEL.CustomControl.GroupBoxs;
 
 namespace POPs.OPERATING.Settings
 {
-    public partial class F_SET_MENU_N : HILLUS.Util.POSForm
+    public partial class F_SET_MENU_N : ZENMETOR.Util.POSForm
     {
         private void InitializeComponent()
         {
@@ -20,46 +20,46 @@ namespace POPs.OPERATING.Settings
             this.panel8 = new System.Windows.Forms.Panel();
             this.cboMenuTypes = new System.Windows.Forms.ComboBox();
             this.cboPosList = new System.Windows.Forms.ComboBox();
-            this.cboBusinessTime = new HILLUS.Util.POSComboBox();
-            this.pageLabel = new HILLUS.Util.POSLabel();
+            this.cboBusinessTime = new ZENMETOR.Util.POSComboBox();
+            this.pageLabel = new ZENMETOR.Util.POSLabel();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.label10 = new HILLUS.Util.POSLabel();
+            this.label10 = new ZENMETOR.Util.POSLabel();
             this.btnCancel = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            this.lblTitle = new HILLUS.Util.POSLabel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
+            this.lblTitle = new ZENMETOR.Util.POSLabel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.tgrpMenuGroup = new RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox();
             this.btnWelnetecMenuName = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkShowInWelnetec = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.pnlPOSMachine = new System.Windows.Forms.Panel();
-            this.label28 = new HILLUS.Util.POSLabel();
+            this.label28 = new ZENMETOR.Util.POSLabel();
             this.btnMenuCopy = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.posLabel13 = new HILLUS.Util.POSLabel();
-            this.label27 = new HILLUS.Util.POSLabel();
-            this.cboCopyPOSMenu = new HILLUS.Util.POSComboBox();
+            this.posLabel13 = new ZENMETOR.Util.POSLabel();
+            this.label27 = new ZENMETOR.Util.POSLabel();
+            this.cboCopyPOSMenu = new ZENMETOR.Util.POSComboBox();
             this.chkIsSyncable = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.pGBusinessHour = new System.Windows.Forms.PictureBox();
             this.btnMobileDetails = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSortMenu = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.txtSecMenuGroup = new System.Windows.Forms.TextBox();
-            this.label40 = new HILLUS.Util.POSLabel();
-            this.label41 = new HILLUS.Util.POSLabel();
+            this.label40 = new ZENMETOR.Util.POSLabel();
+            this.label41 = new ZENMETOR.Util.POSLabel();
             this.pnlRegCategory = new System.Windows.Forms.Panel();
-            this.label8 = new HILLUS.Util.POSLabel();
+            this.label8 = new ZENMETOR.Util.POSLabel();
             this.rdoCreateGroupNo = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
-            this.label7 = new HILLUS.Util.POSLabel();
+            this.label7 = new ZENMETOR.Util.POSLabel();
             this.rdoCreateGroupYes = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
             this.btnMenuGroupApply = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnMenuGroupDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.chkUseQuickServe = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.chkUseDinein = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.label5 = new HILLUS.Util.POSLabel();
-            this.label6 = new HILLUS.Util.POSLabel();
+            this.label5 = new ZENMETOR.Util.POSLabel();
+            this.label6 = new ZENMETOR.Util.POSLabel();
             this.txtGroupName = new System.Windows.Forms.TextBox();
-            this.label3 = new HILLUS.Util.POSLabel();
-            this.label4 = new HILLUS.Util.POSLabel();
-            this.label2 = new HILLUS.Util.POSLabel();
-            this.lblSelectedMenuGroup = new HILLUS.Util.POSLabel();
-            this.tlpMenu = new HILLUS.Util.POSTableLayoutPanel();
+            this.label3 = new ZENMETOR.Util.POSLabel();
+            this.label4 = new ZENMETOR.Util.POSLabel();
+            this.label2 = new ZENMETOR.Util.POSLabel();
+            this.lblSelectedMenuGroup = new ZENMETOR.Util.POSLabel();
+            this.tlpMenu = new ZENMETOR.Util.POSTableLayoutPanel();
             this.btnMenuNext = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnMenuPrev = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.tgrpMenu = new RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox();
@@ -71,33 +71,33 @@ namespace POPs.OPERATING.Settings
             this.btnDeleteMenu = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnAddMenu_New = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.panel20 = new System.Windows.Forms.Panel();
-            this.posLabel7 = new HILLUS.Util.POSLabel();
-            this.posLabel9 = new HILLUS.Util.POSLabel();
+            this.posLabel7 = new ZENMETOR.Util.POSLabel();
+            this.posLabel9 = new ZENMETOR.Util.POSLabel();
             this.cboNewSubCategoryList = new System.Windows.Forms.ComboBox();
             this.panel21 = new System.Windows.Forms.Panel();
             this.txtItemCode = new System.Windows.Forms.TextBox();
-            this.posLabel5 = new HILLUS.Util.POSLabel();
-            this.posLabel6 = new HILLUS.Util.POSLabel();
+            this.posLabel5 = new ZENMETOR.Util.POSLabel();
+            this.posLabel6 = new ZENMETOR.Util.POSLabel();
             this.txtDepartment = new System.Windows.Forms.TextBox();
-            this.posLabel3 = new HILLUS.Util.POSLabel();
-            this.posLabel4 = new HILLUS.Util.POSLabel();
+            this.posLabel3 = new ZENMETOR.Util.POSLabel();
+            this.posLabel4 = new ZENMETOR.Util.POSLabel();
             this.txtBarcode = new System.Windows.Forms.TextBox();
-            this.posLabel1 = new HILLUS.Util.POSLabel();
-            this.posLabel2 = new HILLUS.Util.POSLabel();
-            this.label23 = new HILLUS.Util.POSLabel();
-            this.label16 = new HILLUS.Util.POSLabel();
-            this.txtNewMenuPrice = new HILLUS.Util.POSMaskEdit();
-            this.label17 = new HILLUS.Util.POSLabel();
+            this.posLabel1 = new ZENMETOR.Util.POSLabel();
+            this.posLabel2 = new ZENMETOR.Util.POSLabel();
+            this.label23 = new ZENMETOR.Util.POSLabel();
+            this.label16 = new ZENMETOR.Util.POSLabel();
+            this.txtNewMenuPrice = new ZENMETOR.Util.POSMaskEdit();
+            this.label17 = new ZENMETOR.Util.POSLabel();
             this.txtNewMenuName = new System.Windows.Forms.TextBox();
-            this.label14 = new HILLUS.Util.POSLabel();
-            this.label22 = new HILLUS.Util.POSLabel();
-            this.label15 = new HILLUS.Util.POSLabel();
+            this.label14 = new ZENMETOR.Util.POSLabel();
+            this.label22 = new ZENMETOR.Util.POSLabel();
+            this.label15 = new ZENMETOR.Util.POSLabel();
             this.cboNewCategoryList = new System.Windows.Forms.ComboBox();
             this.panel16 = new System.Windows.Forms.Panel();
-            this.posLabel8 = new HILLUS.Util.POSLabel();
-            this.cboTax = new HILLUS.Util.POSComboBox();
-            this.posLabel12 = new HILLUS.Util.POSLabel();
-            this.posLabel11 = new HILLUS.Util.POSLabel();
+            this.posLabel8 = new ZENMETOR.Util.POSLabel();
+            this.cboTax = new ZENMETOR.Util.POSComboBox();
+            this.posLabel12 = new ZENMETOR.Util.POSLabel();
+            this.posLabel11 = new ZENMETOR.Util.POSLabel();
             this.panel15 = new System.Windows.Forms.Panel();
             this.chkOpenPrice = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.cboInventoryUnit = new System.Windows.Forms.ComboBox();
@@ -105,46 +105,46 @@ namespace POPs.OPERATING.Settings
             this.btnNewMenuPicture = new RENRAVEL.CustomControl.Buttons.PBButton();
             this.cboNewPrinterList = new System.Windows.Forms.ComboBox();
             this.txtNewMenuPicture = new System.Windows.Forms.TextBox();
-            this.label36 = new HILLUS.Util.POSLabel();
-            this.label30 = new HILLUS.Util.POSLabel();
-            this.label37 = new HILLUS.Util.POSLabel();
+            this.label36 = new ZENMETOR.Util.POSLabel();
+            this.label30 = new ZENMETOR.Util.POSLabel();
+            this.label37 = new ZENMETOR.Util.POSLabel();
             this.rodNewDiscountNo = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
-            this.label31 = new HILLUS.Util.POSLabel();
+            this.label31 = new ZENMETOR.Util.POSLabel();
             this.rodNewDiscountYes = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
-            this.label32 = new HILLUS.Util.POSLabel();
-            this.label33 = new HILLUS.Util.POSLabel();
+            this.label32 = new ZENMETOR.Util.POSLabel();
+            this.label33 = new ZENMETOR.Util.POSLabel();
             this.pnlLoad = new System.Windows.Forms.Panel();
             this.cboSubCategoryList = new System.Windows.Forms.ComboBox();
-            this.posLabel10 = new HILLUS.Util.POSLabel();
-            this.posLabel23 = new HILLUS.Util.POSLabel();
-            this.label9 = new HILLUS.Util.POSLabel();
+            this.posLabel10 = new ZENMETOR.Util.POSLabel();
+            this.posLabel23 = new ZENMETOR.Util.POSLabel();
+            this.label9 = new ZENMETOR.Util.POSLabel();
             this.cboGroupList = new System.Windows.Forms.ComboBox();
             this.rdoInventoryGroup = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
             this.rdoMenuGroup = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
-            this.label11 = new HILLUS.Util.POSLabel();
-            this.grdMenuList = new HILLUS.Util.POSGrid();
-            this.label1 = new HILLUS.Util.POSLabel();
-            this.lblSelectedMenu = new HILLUS.Util.POSLabel();
+            this.label11 = new ZENMETOR.Util.POSLabel();
+            this.grdMenuList = new ZENMETOR.Util.POSGrid();
+            this.label1 = new ZENMETOR.Util.POSLabel();
+            this.lblSelectedMenu = new ZENMETOR.Util.POSLabel();
             this.tgrpSubMenu = new RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox();
             this.txtSubGroupSecName = new System.Windows.Forms.TextBox();
-            this.posLabel14 = new HILLUS.Util.POSLabel();
-            this.posLabel15 = new HILLUS.Util.POSLabel();
+            this.posLabel14 = new ZENMETOR.Util.POSLabel();
+            this.posLabel15 = new ZENMETOR.Util.POSLabel();
             this.pnlRegSubCategory = new System.Windows.Forms.Panel();
-            this.posLabel16 = new HILLUS.Util.POSLabel();
+            this.posLabel16 = new ZENMETOR.Util.POSLabel();
             this.rdoCreateSubCategoryNo = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
-            this.posLabel17 = new HILLUS.Util.POSLabel();
+            this.posLabel17 = new ZENMETOR.Util.POSLabel();
             this.rdoCreateSubCategoryYes = new RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton();
             this.btnSubGroupApply = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnSubGroupDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.pbIconCheckedButton2 = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             this.pbIconCheckedButton3 = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
-            this.posLabel18 = new HILLUS.Util.POSLabel();
-            this.posLabel19 = new HILLUS.Util.POSLabel();
+            this.posLabel18 = new ZENMETOR.Util.POSLabel();
+            this.posLabel19 = new ZENMETOR.Util.POSLabel();
             this.txtSubGroupName = new System.Windows.Forms.TextBox();
-            this.posLabel20 = new HILLUS.Util.POSLabel();
-            this.posLabel21 = new HILLUS.Util.POSLabel();
-            this.posLabel22 = new HILLUS.Util.POSLabel();
-            this.lblSubGroup = new HILLUS.Util.POSLabel();
+            this.posLabel20 = new ZENMETOR.Util.POSLabel();
+            this.posLabel21 = new ZENMETOR.Util.POSLabel();
+            this.posLabel22 = new ZENMETOR.Util.POSLabel();
+            this.lblSubGroup = new ZENMETOR.Util.POSLabel();
             this.tlpSubCategory = new System.Windows.Forms.TableLayoutPanel();
             this.pbImgRadioButton1 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
             this.pbImgRadioButton2 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
@@ -171,9 +171,9 @@ namespace POPs.OPERATING.Settings
             this.chkMenuGroup7 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
             this.chkMenuGroup8 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
             this.chkMenuGroup9 = new RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton();
-            this.posPanel11 = new HILLUS.Util.POSPanel();
+            this.posPanel11 = new ZENMETOR.Util.POSPanel();
             this.panel10 = new System.Windows.Forms.Panel();
-            this.lblMessage = new HILLUS.Util.POSLabel();
+            this.lblMessage = new ZENMETOR.Util.POSLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.panel4 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -285,13 +285,13 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnKeyboard.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnKeyboard.BackColor = System.Drawing.Color.Transparent;
-            this.btnKeyboard.BackgroundImage = global::NResource.btnKeyboardBalck_on;
+            this.btnKeyboard.BackgroundImage = global::POPs.NResource.btnKeyboardBalck_on;
             this.btnKeyboard.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnKeyboard.DisableImage = global::NResource.btnKeyboardBalck_off;
+            this.btnKeyboard.DisableImage = global::POPs.NResource.btnKeyboardBalck_off;
             this.btnKeyboard.LanguageID = "";
             this.btnKeyboard.Location = new System.Drawing.Point(905, 5);
             this.btnKeyboard.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnKeyboard.MouseDownImage = global::NResource.btnKeyboardBalck_click;
+            this.btnKeyboard.MouseDownImage = global::POPs.NResource.btnKeyboardBalck_click;
             this.btnKeyboard.Name = "btnKeyboard";
             this.btnKeyboard.Size = new System.Drawing.Size(32, 32);
             this.btnKeyboard.TabIndex = 447;
@@ -395,16 +395,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnWelnetecMenuName.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnWelnetecMenuName.BackColor = System.Drawing.Color.Transparent;
-            this.btnWelnetecMenuName.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnWelnetecMenuName.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnWelnetecMenuName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnWelnetecMenuName.DisableForeColor = System.Drawing.Color.White;
-            this.btnWelnetecMenuName.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnWelnetecMenuName.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnWelnetecMenuName.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnWelnetecMenuName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnWelnetecMenuName.LanguageID = "9030";
             this.btnWelnetecMenuName.Location = new System.Drawing.Point(149, 241);
             this.btnWelnetecMenuName.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnWelnetecMenuName.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnWelnetecMenuName.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnWelnetecMenuName.Name = "btnWelnetecMenuName";
             this.btnWelnetecMenuName.Size = new System.Drawing.Size(124, 45);
             this.btnWelnetecMenuName.TabIndex = 20143;
@@ -418,12 +418,12 @@ namespace POPs.OPERATING.Settings
             this.chkShowInWelnetec.BackColor = System.Drawing.Color.Transparent;
             this.chkShowInWelnetec.Checked = true;
             this.chkShowInWelnetec.CheckedBackgroundImage = null;
-            this.chkShowInWelnetec.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkShowInWelnetec.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowInWelnetec.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkShowInWelnetec.DisableImage = null;
             this.chkShowInWelnetec.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowInWelnetec.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowInWelnetec.Icon = global::NResource.ChkBtn_off;
+            this.chkShowInWelnetec.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowInWelnetec.LanguageID = "8892";
             this.chkShowInWelnetec.Location = new System.Drawing.Point(50, 311);
             this.chkShowInWelnetec.Name = "chkShowInWelnetec";
@@ -462,16 +462,16 @@ namespace POPs.OPERATING.Settings
             // btnMenuCopy
             // 
             this.btnMenuCopy.BackColor = System.Drawing.Color.Transparent;
-            this.btnMenuCopy.BackgroundImage = global::OrderResource.graybuttonimage;
+            this.btnMenuCopy.BackgroundImage = global::POPs.OrderResource.graybuttonimage;
             this.btnMenuCopy.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnMenuCopy.DisableForeColor = System.Drawing.Color.White;
-            this.btnMenuCopy.DisableImage = global::OrderResource.graybuttonimage;
+            this.btnMenuCopy.DisableImage = global::POPs.OrderResource.graybuttonimage;
             this.btnMenuCopy.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMenuCopy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnMenuCopy.LanguageID = "1202";
             this.btnMenuCopy.Location = new System.Drawing.Point(164, 92);
             this.btnMenuCopy.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnMenuCopy.MouseDownImage = global::OrderResource.graybuttonimage;
+            this.btnMenuCopy.MouseDownImage = global::POPs.OrderResource.graybuttonimage;
             this.btnMenuCopy.Name = "btnMenuCopy";
             this.btnMenuCopy.Size = new System.Drawing.Size(110, 45);
             this.btnMenuCopy.TabIndex = 20062;
@@ -523,12 +523,12 @@ namespace POPs.OPERATING.Settings
             this.chkIsSyncable.BackColor = System.Drawing.Color.Transparent;
             this.chkIsSyncable.Checked = true;
             this.chkIsSyncable.CheckedBackgroundImage = null;
-            this.chkIsSyncable.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkIsSyncable.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkIsSyncable.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkIsSyncable.DisableImage = null;
             this.chkIsSyncable.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkIsSyncable.ForeColor = System.Drawing.Color.Navy;
-            this.chkIsSyncable.Icon = global::NResource.ChkBtn_off;
+            this.chkIsSyncable.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkIsSyncable.LanguageID = "7951";
             this.chkIsSyncable.Location = new System.Drawing.Point(50, 287);
             this.chkIsSyncable.Name = "chkIsSyncable";
@@ -542,7 +542,7 @@ namespace POPs.OPERATING.Settings
             // pGBusinessHour
             // 
             this.pGBusinessHour.BackColor = System.Drawing.Color.Transparent;
-            this.pGBusinessHour.BackgroundImage = global::IconResource.ico_busi_hour;
+            this.pGBusinessHour.BackgroundImage = global::POPs.IconResource.ico_busi_hour;
             this.pGBusinessHour.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pGBusinessHour.Location = new System.Drawing.Point(245, 5);
             this.pGBusinessHour.Name = "pGBusinessHour";
@@ -556,16 +556,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnMobileDetails.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnMobileDetails.BackColor = System.Drawing.Color.Transparent;
-            this.btnMobileDetails.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnMobileDetails.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnMobileDetails.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnMobileDetails.DisableForeColor = System.Drawing.Color.White;
-            this.btnMobileDetails.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnMobileDetails.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnMobileDetails.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnMobileDetails.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnMobileDetails.LanguageID = "6342";
             this.btnMobileDetails.Location = new System.Drawing.Point(12, 241);
             this.btnMobileDetails.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnMobileDetails.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnMobileDetails.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnMobileDetails.Name = "btnMobileDetails";
             this.btnMobileDetails.Size = new System.Drawing.Size(124, 45);
             this.btnMobileDetails.TabIndex = 20064;
@@ -578,16 +578,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSortMenu.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSortMenu.BackColor = System.Drawing.Color.Transparent;
-            this.btnSortMenu.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSortMenu.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSortMenu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSortMenu.DisableForeColor = System.Drawing.Color.White;
-            this.btnSortMenu.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSortMenu.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSortMenu.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSortMenu.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSortMenu.LanguageID = "8590";
             this.btnSortMenu.Location = new System.Drawing.Point(74, 350);
             this.btnSortMenu.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSortMenu.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSortMenu.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSortMenu.Name = "btnSortMenu";
             this.btnSortMenu.Size = new System.Drawing.Size(124, 45);
             this.btnSortMenu.TabIndex = 20064;
@@ -953,7 +953,7 @@ namespace POPs.OPERATING.Settings
             // pBBusinessHour
             // 
             this.pBBusinessHour.BackColor = System.Drawing.Color.Transparent;
-            this.pBBusinessHour.BackgroundImage = global::IconResource.ico_busi_hour;
+            this.pBBusinessHour.BackgroundImage = global::POPs.IconResource.ico_busi_hour;
             this.pBBusinessHour.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pBBusinessHour.Location = new System.Drawing.Point(245, 5);
             this.pBBusinessHour.Name = "pBBusinessHour";
@@ -981,9 +981,9 @@ namespace POPs.OPERATING.Settings
             this.rdoLoadItem.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
             this.rdoLoadItem.CheckedBackgroundImage = null;
             this.rdoLoadItem.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoLoadItem.CheckedIcon = global::NResource.Radio_on;
+            this.rdoLoadItem.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoLoadItem.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdoLoadItem.Icon = global::NResource.Radio_off;
+            this.rdoLoadItem.Icon = global::POPs.NResource.Radio_off;
             this.rdoLoadItem.LanguageID = "5654";
             this.rdoLoadItem.Location = new System.Drawing.Point(3, 4);
             this.rdoLoadItem.Name = "rdoLoadItem";
@@ -1002,9 +1002,9 @@ namespace POPs.OPERATING.Settings
             this.rdoNewItem.Checked = true;
             this.rdoNewItem.CheckedBackgroundImage = null;
             this.rdoNewItem.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoNewItem.CheckedIcon = global::NResource.Radio_on;
+            this.rdoNewItem.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoNewItem.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdoNewItem.Icon = global::NResource.Radio_off;
+            this.rdoNewItem.Icon = global::POPs.NResource.Radio_off;
             this.rdoNewItem.LanguageID = "5655";
             this.rdoNewItem.Location = new System.Drawing.Point(3, 34);
             this.rdoNewItem.Name = "rdoNewItem";
@@ -1281,7 +1281,7 @@ namespace POPs.OPERATING.Settings
             this.txtNewMenuPrice.FORMATSTRING = null;
             this.txtNewMenuPrice.HideSelection = false;
             this.txtNewMenuPrice.Location = new System.Drawing.Point(8, 184);
-            this.txtNewMenuPrice.Masked = HILLUS.Util.POSMaskEdit.PMask.MONEY;
+            this.txtNewMenuPrice.Masked = ZENMETOR.Util.POSMaskEdit.PMask.MONEY;
             this.txtNewMenuPrice.MaxLength = 18;
             this.txtNewMenuPrice.Name = "txtNewMenuPrice";
             this.txtNewMenuPrice.NoEnter = false;
@@ -1444,12 +1444,12 @@ namespace POPs.OPERATING.Settings
             this.chkOpenPrice.BackColor = System.Drawing.Color.Transparent;
             this.chkOpenPrice.Checked = false;
             this.chkOpenPrice.CheckedBackgroundImage = null;
-            this.chkOpenPrice.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkOpenPrice.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkOpenPrice.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkOpenPrice.DisableImage = null;
             this.chkOpenPrice.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkOpenPrice.ForeColor = System.Drawing.Color.Navy;
-            this.chkOpenPrice.Icon = global::NResource.ChkBtn_off;
+            this.chkOpenPrice.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkOpenPrice.LanguageID = "2283";
             this.chkOpenPrice.Location = new System.Drawing.Point(7, 53);
             this.chkOpenPrice.Name = "chkOpenPrice";
@@ -1476,12 +1476,12 @@ namespace POPs.OPERATING.Settings
             this.chkWeight.BackColor = System.Drawing.Color.Transparent;
             this.chkWeight.Checked = false;
             this.chkWeight.CheckedBackgroundImage = null;
-            this.chkWeight.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkWeight.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkWeight.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkWeight.DisableImage = null;
             this.chkWeight.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkWeight.ForeColor = System.Drawing.Color.Navy;
-            this.chkWeight.Icon = global::NResource.ChkBtn_off;
+            this.chkWeight.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkWeight.LanguageID = "1120";
             this.chkWeight.Location = new System.Drawing.Point(7, 10);
             this.chkWeight.Name = "chkWeight";
@@ -1572,9 +1572,9 @@ namespace POPs.OPERATING.Settings
             this.rodNewDiscountNo.BackColor = System.Drawing.Color.Transparent;
             this.rodNewDiscountNo.CheckedBackgroundImage = null;
             this.rodNewDiscountNo.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rodNewDiscountNo.CheckedIcon = global::NResource.Radio_on;
+            this.rodNewDiscountNo.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rodNewDiscountNo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rodNewDiscountNo.Icon = global::NResource.Radio_off;
+            this.rodNewDiscountNo.Icon = global::POPs.NResource.Radio_off;
             this.rodNewDiscountNo.LanguageID = "";
             this.rodNewDiscountNo.Location = new System.Drawing.Point(147, 117);
             this.rodNewDiscountNo.Name = "rodNewDiscountNo";
@@ -1602,9 +1602,9 @@ namespace POPs.OPERATING.Settings
             this.rodNewDiscountYes.Checked = true;
             this.rodNewDiscountYes.CheckedBackgroundImage = null;
             this.rodNewDiscountYes.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rodNewDiscountYes.CheckedIcon = global::NResource.Radio_on;
+            this.rodNewDiscountYes.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rodNewDiscountYes.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rodNewDiscountYes.Icon = global::NResource.Radio_off;
+            this.rodNewDiscountYes.Icon = global::POPs.NResource.Radio_off;
             this.rodNewDiscountYes.LanguageID = "";
             this.rodNewDiscountYes.Location = new System.Drawing.Point(16, 117);
             this.rodNewDiscountYes.Name = "rodNewDiscountYes";
@@ -1720,9 +1720,9 @@ namespace POPs.OPERATING.Settings
             this.rdoInventoryGroup.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
             this.rdoInventoryGroup.CheckedBackgroundImage = null;
             this.rdoInventoryGroup.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoInventoryGroup.CheckedIcon = global::NResource.Radio_on;
+            this.rdoInventoryGroup.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoInventoryGroup.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.rdoInventoryGroup.Icon = global::NResource.Radio_off;
+            this.rdoInventoryGroup.Icon = global::POPs.NResource.Radio_off;
             this.rdoInventoryGroup.LanguageID = "5700";
             this.rdoInventoryGroup.Location = new System.Drawing.Point(135, 27);
             this.rdoInventoryGroup.Name = "rdoInventoryGroup";
@@ -1741,9 +1741,9 @@ namespace POPs.OPERATING.Settings
             this.rdoMenuGroup.Checked = true;
             this.rdoMenuGroup.CheckedBackgroundImage = null;
             this.rdoMenuGroup.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoMenuGroup.CheckedIcon = global::NResource.Radio_on;
+            this.rdoMenuGroup.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoMenuGroup.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.rdoMenuGroup.Icon = global::NResource.Radio_off;
+            this.rdoMenuGroup.Icon = global::POPs.NResource.Radio_off;
             this.rdoMenuGroup.LanguageID = "1014";
             this.rdoMenuGroup.Location = new System.Drawing.Point(3, 27);
             this.rdoMenuGroup.Name = "rdoMenuGroup";
@@ -2187,9 +2187,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton1
             // 
             this.pbImgRadioButton1.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton1.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton1.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton1.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton1.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton1.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton1.LanguageID = "";
@@ -2206,9 +2206,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton2
             // 
             this.pbImgRadioButton2.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton2.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton2.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton2.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton2.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton2.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton2.LanguageID = "";
@@ -2225,9 +2225,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton3
             // 
             this.pbImgRadioButton3.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton3.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton3.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton3.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton3.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton3.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton3.LanguageID = "";
@@ -2244,9 +2244,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton4
             // 
             this.pbImgRadioButton4.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton4.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton4.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton4.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton4.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton4.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton4.LanguageID = "";
@@ -2263,9 +2263,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton5
             // 
             this.pbImgRadioButton5.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton5.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton5.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton5.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton5.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton5.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton5.LanguageID = "";
@@ -2282,9 +2282,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton6
             // 
             this.pbImgRadioButton6.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton6.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton6.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton6.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton6.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton6.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton6.LanguageID = "";
@@ -2301,9 +2301,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton7
             // 
             this.pbImgRadioButton7.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton7.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton7.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton7.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton7.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton7.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton7.LanguageID = "";
@@ -2320,9 +2320,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton8
             // 
             this.pbImgRadioButton8.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton8.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton8.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton8.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton8.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton8.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton8.LanguageID = "";
@@ -2339,9 +2339,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton9
             // 
             this.pbImgRadioButton9.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton9.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton9.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton9.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton9.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton9.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton9.LanguageID = "";
@@ -2358,9 +2358,9 @@ namespace POPs.OPERATING.Settings
             // pbImgRadioButton10
             // 
             this.pbImgRadioButton10.BackColor = System.Drawing.Color.Transparent;
-            this.pbImgRadioButton10.BackgroundImage = global::OrderResource.SubCategoryBackgroundImage;
+            this.pbImgRadioButton10.BackgroundImage = global::POPs.OrderResource.SubCategoryBackgroundImage;
             this.pbImgRadioButton10.CheckedForeColor = System.Drawing.Color.White;
-            this.pbImgRadioButton10.CheckedImage = global::OrderResource.SubCategoryCheckedImage;
+            this.pbImgRadioButton10.CheckedImage = global::POPs.OrderResource.SubCategoryCheckedImage;
             this.pbImgRadioButton10.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pbImgRadioButton10.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.pbImgRadioButton10.LanguageID = "";
@@ -2377,14 +2377,14 @@ namespace POPs.OPERATING.Settings
             // btnSubCategoryPrev
             // 
             this.btnSubCategoryPrev.BackColor = System.Drawing.Color.Transparent;
-            this.btnSubCategoryPrev.BackgroundImage = global::OrderResource._05_order_btn_scroll_top01_off2;
+            this.btnSubCategoryPrev.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_top01_off2;
             this.btnSubCategoryPrev.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnSubCategoryPrev.DisableImage = null;
             this.btnSubCategoryPrev.LanguageID = "";
             this.btnSubCategoryPrev.Location = new System.Drawing.Point(166, 44);
             this.btnSubCategoryPrev.Margin = new System.Windows.Forms.Padding(0);
             this.btnSubCategoryPrev.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSubCategoryPrev.MouseDownImage = global::OrderResource._05_order_btn_scroll_top01_on2;
+            this.btnSubCategoryPrev.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_top01_on2;
             this.btnSubCategoryPrev.Name = "btnSubCategoryPrev";
             this.btnSubCategoryPrev.Size = new System.Drawing.Size(159, 51);
             this.btnSubCategoryPrev.TabIndex = 203;
@@ -2395,14 +2395,14 @@ namespace POPs.OPERATING.Settings
             // btnSubCategoryNext
             // 
             this.btnSubCategoryNext.BackColor = System.Drawing.Color.Transparent;
-            this.btnSubCategoryNext.BackgroundImage = global::OrderResource._05_order_btn_scroll_down01_off2;
+            this.btnSubCategoryNext.BackgroundImage = global::POPs.OrderResource._05_order_btn_scroll_down01_off2;
             this.btnSubCategoryNext.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnSubCategoryNext.DisableImage = null;
             this.btnSubCategoryNext.LanguageID = "";
             this.btnSubCategoryNext.Location = new System.Drawing.Point(166, 629);
             this.btnSubCategoryNext.Margin = new System.Windows.Forms.Padding(0);
             this.btnSubCategoryNext.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSubCategoryNext.MouseDownImage = global::OrderResource._05_order_btn_scroll_down01_on2;
+            this.btnSubCategoryNext.MouseDownImage = global::POPs.OrderResource._05_order_btn_scroll_down01_on2;
             this.btnSubCategoryNext.Name = "btnSubCategoryNext";
             this.btnSubCategoryNext.Size = new System.Drawing.Size(159, 58);
             this.btnSubCategoryNext.TabIndex = 204;
@@ -2488,9 +2488,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup0.AllowDrop = true;
             this.chkMenuGroup0.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup0.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup0.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup0.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup0.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup0.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup0.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup0.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup0.LanguageID = "";
@@ -2514,9 +2514,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup1.AllowDrop = true;
             this.chkMenuGroup1.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup1.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup1.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup1.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup1.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup1.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup1.LanguageID = "";
@@ -2540,9 +2540,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup2.AllowDrop = true;
             this.chkMenuGroup2.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup2.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup2.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup2.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup2.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup2.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup2.LanguageID = "";
@@ -2566,9 +2566,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup3.AllowDrop = true;
             this.chkMenuGroup3.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup3.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup3.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup3.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup3.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup3.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup3.LanguageID = "";
@@ -2592,9 +2592,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup4.AllowDrop = true;
             this.chkMenuGroup4.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup4.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup4.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup4.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup4.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup4.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup4.LanguageID = "";
@@ -2618,9 +2618,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup5.AllowDrop = true;
             this.chkMenuGroup5.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup5.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup5.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup5.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup5.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup5.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup5.LanguageID = "";
@@ -2644,9 +2644,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup6.AllowDrop = true;
             this.chkMenuGroup6.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup6.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup6.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup6.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup6.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup6.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup6.LanguageID = "";
@@ -2670,9 +2670,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup7.AllowDrop = true;
             this.chkMenuGroup7.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup7.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup7.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup7.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup7.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup7.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup7.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup7.LanguageID = "";
@@ -2696,9 +2696,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup8.AllowDrop = true;
             this.chkMenuGroup8.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup8.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup8.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup8.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup8.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup8.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup8.LanguageID = "";
@@ -2722,9 +2722,9 @@ namespace POPs.OPERATING.Settings
             // 
             this.chkMenuGroup9.AllowDrop = true;
             this.chkMenuGroup9.BackColor = System.Drawing.Color.Transparent;
-            this.chkMenuGroup9.BackgroundImage = global::OrderResource._05_order_btn_bg01_off;
+            this.chkMenuGroup9.BackgroundImage = global::POPs.OrderResource._05_order_btn_bg01_off;
             this.chkMenuGroup9.CheckedForeColor = System.Drawing.Color.White;
-            this.chkMenuGroup9.CheckedImage = global::OrderResource._05_order_btn_bg01_on;
+            this.chkMenuGroup9.CheckedImage = global::POPs.OrderResource._05_order_btn_bg01_on;
             this.chkMenuGroup9.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkMenuGroup9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
             this.chkMenuGroup9.LanguageID = "";

@@ -1,8 +1,4 @@
 using POPs.UTIL;
-using POPs.UTIL.OTracking;
-using DorteRel.DTO.Constants;
-using DorteRel.DTO.Constants.LogNames;
-using DorteRel.DTO.Models;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
@@ -18,7 +14,7 @@ using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.GroupBoxs;
 using Models.CSharp;
-using static Models.Enum;
+using Models.Enum;
 using static DorteRel.Repositories.MenuRepository;
 
 namespace POPs.OPERATING.Settings

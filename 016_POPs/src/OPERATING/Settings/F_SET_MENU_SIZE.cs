@@ -11,8 +11,6 @@ using C1.Win.C1FlexGrid;
 using RENRAVEL.CustomControl.Buttons;
 using ZENMETOR.Util;
 using POPs.UTIL;
-using DorteRel.DataLogic;
-using POPs.Util.Services;
 using Models;
 using DorteRel.Services;
 

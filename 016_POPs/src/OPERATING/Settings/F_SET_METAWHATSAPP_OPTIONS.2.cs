@@ -8,7 +8,7 @@ namespace POPs.OPERATING.Settings
     using ZENMETOR.Util;
     using Models;
     using Models.MetaWhatsApp;
-    using DorteRel.Initializer;
+    using static DorteRel.Initializer;
     using RENRAVEL.CustomControl.CheckedButtons;
     using UTIL;
 

@@ -6,7 +6,7 @@ using Models.MetaWhatsApp;
 using Newtonsoft.Json;
 using POPs.UTIL;
 using DorteRel.Helper;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using DorteRel.Pipe.WebApps;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.CheckedButtons;

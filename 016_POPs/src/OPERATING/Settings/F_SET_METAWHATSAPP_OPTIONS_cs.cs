@@ -10,13 +10,9 @@ using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.Panels;
 using Models.CSharp;
-using static Models.Consts.General;
 using Models;
 using Models.Enum;
-using Models.Consts;
 using Newtonsoft.Json;
-using DorteRel.Requests.MetaCloudAPI;
-using DorteRel.Requests.MetaCloudAPI.Messages;
 
 
 namespace POPs.OPERATING.Settings

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using POPs.DAC;
-using POPs.DEF;
 
 namespace POPs.OPERATING.Settings
 {
@@ -339,7 +337,7 @@ namespace POPs.OPERATING.Settings
             this.rdoGroup0.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnModifier_MouseUp);
             this.btnNextAddType.AllowDrop = true;
             this.btnNextAddType.BackColor = System.Drawing.Color.Transparent;
-            this.btnNextAddType.BackgroundImage = global::POPs.OPERATING.Modifiers.NResource.btnDown_on_116x58;
+            this.btnNextAddType.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnNextAddType.DisableForeColor = System.Drawing.Color.DimGray;
             this.btnNextAddType.DisableImage = null;
             this.btnNextAddType.Font = new System.Drawing.Font("Tahoma", 13.875f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -347,7 +345,7 @@ namespace POPs.OPERATING.Settings
             this.btnNextAddType.LanguageID = "";
             this.btnNextAddType.Location = new System.Drawing.Point(619, 644);
             this.btnNextAddType.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnNextAddType.MouseDownImage = global::POPs.OPERATING.Modifiers.NResource.btnDown_click_116x58;
+            this.btnNextAddType.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnNextAddType.Name = "btnNextAddType";
             this.btnNextAddType.Size = new System.Drawing.Size(87, 52);
             this.btnNextAddType.TabIndex = 215;
@@ -359,12 +357,12 @@ namespace POPs.OPERATING.Settings
             this.chkShowInWelnetec.BackColor = System.Drawing.Color.Transparent;
             this.chkShowInWelnetec.Checked = false;
             this.chkShowInWelnetec.CheckedBackgroundImage = null;
-            this.chkShowInWelnetec.CheckedIcon = global::POPs.OPERATING.Modifiers.NResource.ChkBtn_on;
+            this.chkShowInWelnetec.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowInWelnetec.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowInWelnetec.DisableImage = null;
             this.chkShowInWelnetec.Font = new System.Drawing.Font("Tahoma", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowInWelnetec.ForeColor = System.Drawing.Color.Navy;
-            this.chkShowInWelnetec.Icon = global::POPs.OPERATING.Modifiers.NResource.ChkBtn_off;
+            this.chkShowInWelnetec.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowInWelnetec.LanguageID = "8892";
             this.chkShowInWelnetec.Location = new System.Drawing.Point(6, 395);
             this.chkShowInWelnetec.Name = "chkShowInWelnetec";

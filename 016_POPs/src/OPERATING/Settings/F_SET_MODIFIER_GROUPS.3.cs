@@ -10,11 +10,9 @@ using System.Drawing;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.CheckedButtons;
-using ZENMETOR.BL.siteInterface;
 
 using POPs.UTIL;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.CustomControl.ControlBox;
 using System.Net.Mail;
 using RENRAVEL.CustomControl.ETC;
 using Models;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
-using ZENMETOR.Util.Core;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

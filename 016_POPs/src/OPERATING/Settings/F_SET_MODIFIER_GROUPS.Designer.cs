@@ -197,7 +197,7 @@ namespace POPs.OPERATING.Settings
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::POPs.OPERATING.Settings.O_Resource._17_operation_box_02_btn_bg;
+            this.panel1.BackgroundImage = global::POPs.O_Resource._17_operation_box_02_btn_bg;
             this.panel1.Controls.Add(this.btnKeyboard);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.btnClose);

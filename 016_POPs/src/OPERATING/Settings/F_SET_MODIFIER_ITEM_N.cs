@@ -12,7 +12,6 @@ using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using ZENMETOR.Util;
 
-using RENRAVEL.Data;
 
 namespace POPs.OPERATING.Settings
 {

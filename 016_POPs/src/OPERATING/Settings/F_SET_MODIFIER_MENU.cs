@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
-using HILLUS.Util;
-using POPs.OPERATING.Setting;
+using ZENMETOR.Util;
 using POPs.UTIL;
 using System;
 using System.Collections;
@@ -29,13 +28,13 @@ namespace POPs.OPERATING.Settings
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Panel pnlTopLine;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnKeyboard;
-		private HILLUS.Util.POSLabel label17;
-		private HILLUS.Util.POSLabel label1;
+		private ZENMETOR.Util.POSLabel label17;
+		private ZENMETOR.Util.POSLabel label1;
 		private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-		private HILLUS.Util.POSPanel pnlCenter;
+		private ZENMETOR.Util.POSPanel pnlCenter;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnModifiers;
-		private HILLUS.Util.POSGrid grdItem;
-		private HILLUS.Util.POSGrid grdItemCategory;
+		private ZENMETOR.Util.POSGrid grdItem;
+		private ZENMETOR.Util.POSGrid grdItemCategory;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnTemplate;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnDelete;
 		private RENRAVEL.CustomControl.Buttons.PBBImgButton btnEdit;
@@ -513,18 +512,18 @@ namespace POPs.OPERATING.Settings
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Settings.F_SET_MODIFIER_MENU));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnEdit = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnDelete = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnTemplate = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.grdItemCategory = new HILLUS.Util.POSGrid();
+            this.grdItemCategory = new ZENMETOR.Util.POSGrid();
             this.btnModifiers = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.grdItem = new HILLUS.Util.POSGrid();
+            this.grdItem = new ZENMETOR.Util.POSGrid();
             this.pnlTopLine = new System.Windows.Forms.Panel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.label17 = new HILLUS.Util.POSLabel();
-            this.label1 = new HILLUS.Util.POSLabel();
+            this.label17 = new ZENMETOR.Util.POSLabel();
+            this.label1 = new ZENMETOR.Util.POSLabel();
             this.pnlCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdItemCategory)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdItem)).BeginInit();

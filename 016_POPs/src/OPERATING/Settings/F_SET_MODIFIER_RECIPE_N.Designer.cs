@@ -80,16 +80,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSelect.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSelect.BackColor = System.Drawing.Color.Transparent;
-            this.btnSelect.BackgroundImage = global::POPs.OPERATING.Settings.NResource._1btnON_116x58;
+            this.btnSelect.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSelect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSelect.DisableForeColor = System.Drawing.Color.White;
-            this.btnSelect.DisableImage = global::POPs.OPERATING.Settings.NResource._1btnOFF_116x58;
+            this.btnSelect.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSelect.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSelect.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSelect.LanguageID = "1125";
             this.btnSelect.Location = new System.Drawing.Point(372, 460);
             this.btnSelect.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSelect.MouseDownImage = global::POPs.OPERATING.Settings.NResource._1btnCLICK_116x58;
+            this.btnSelect.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(116, 58);
             this.btnSelect.TabIndex = 20045;
@@ -102,16 +102,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-            this.btnCancel.BackgroundImage = global::POPs.OPERATING.Settings.NResource._1btnON_116x58;
+            this.btnCancel.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCancel.DisableForeColor = System.Drawing.Color.White;
-            this.btnCancel.DisableImage = global::POPs.OPERATING.Settings.NResource._1btnOFF_116x58;
+            this.btnCancel.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnCancel.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnCancel.LanguageID = "1100";
             this.btnCancel.Location = new System.Drawing.Point(372, 522);
             this.btnCancel.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnCancel.MouseDownImage = global::POPs.OPERATING.Settings.NResource._1btnCLICK_116x58;
+            this.btnCancel.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(116, 58);
             this.btnCancel.TabIndex = 20044;

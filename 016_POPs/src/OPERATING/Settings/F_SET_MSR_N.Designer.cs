@@ -167,16 +167,16 @@ namespace POPs.OPERATING.Settings
             // btnDefault
             // 
             this.btnDefault.BackColor = System.Drawing.Color.Transparent;
-            this.btnDefault.BackgroundImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnON_116x58;
+            this.btnDefault.BackgroundImage = global::POPs.Properties.Resources._1btnON_116x58;
             this.btnDefault.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDefault.DisableForeColor = System.Drawing.Color.White;
-            this.btnDefault.DisableImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnOFF_116x58;
+            this.btnDefault.DisableImage = global::POPs.Properties.Resources._1btnOFF_116x58;
             this.btnDefault.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnDefault.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnDefault.LanguageID = "5946";
             this.btnDefault.Location = new System.Drawing.Point(374, 410);
             this.btnDefault.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDefault.MouseDownImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnCLICK_116x58;
+            this.btnDefault.MouseDownImage = global::POPs.Properties.Resources._1btnCLICK_116x58;
             this.btnDefault.Name = "btnDefault";
             this.btnDefault.Size = new System.Drawing.Size(116, 58);
             this.btnDefault.TabIndex = 467;
@@ -188,16 +188,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.Properties.Resources._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.Properties.Resources._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(496, 410);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.Properties.Resources._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 411;
@@ -262,10 +262,10 @@ namespace POPs.OPERATING.Settings
             this.rdoLogin1.BackColor = System.Drawing.Color.Transparent;
             this.rdoLogin1.CheckedBackgroundImage = null;
             this.rdoLogin1.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoLogin1.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoLogin1.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoLogin1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoLogin1.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoLogin1.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoLogin1.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoLogin1.LanguageID = "";
             this.rdoLogin1.Location = new System.Drawing.Point(7, 3);
             this.rdoLogin1.Name = "rdoLogin1";
@@ -282,10 +282,10 @@ namespace POPs.OPERATING.Settings
             this.rdoLogin2.BackColor = System.Drawing.Color.Transparent;
             this.rdoLogin2.CheckedBackgroundImage = null;
             this.rdoLogin2.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoLogin2.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoLogin2.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoLogin2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoLogin2.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoLogin2.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoLogin2.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoLogin2.LanguageID = "";
             this.rdoLogin2.Location = new System.Drawing.Point(148, 3);
             this.rdoLogin2.Name = "rdoLogin2";
@@ -302,10 +302,10 @@ namespace POPs.OPERATING.Settings
             this.rdoLogin3.BackColor = System.Drawing.Color.Transparent;
             this.rdoLogin3.CheckedBackgroundImage = null;
             this.rdoLogin3.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoLogin3.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoLogin3.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoLogin3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoLogin3.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoLogin3.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoLogin3.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoLogin3.LanguageID = "";
             this.rdoLogin3.Location = new System.Drawing.Point(289, 3);
             this.rdoLogin3.Name = "rdoLogin3";
@@ -333,10 +333,10 @@ namespace POPs.OPERATING.Settings
             this.rdoGift3.BackColor = System.Drawing.Color.Transparent;
             this.rdoGift3.CheckedBackgroundImage = null;
             this.rdoGift3.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoGift3.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoGift3.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoGift3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoGift3.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoGift3.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoGift3.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoGift3.LanguageID = "";
             this.rdoGift3.Location = new System.Drawing.Point(285, 6);
             this.rdoGift3.Name = "rdoGift3";
@@ -353,10 +353,10 @@ namespace POPs.OPERATING.Settings
             this.rdoGift1.BackColor = System.Drawing.Color.Transparent;
             this.rdoGift1.CheckedBackgroundImage = null;
             this.rdoGift1.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoGift1.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoGift1.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoGift1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoGift1.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoGift1.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoGift1.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoGift1.LanguageID = "";
             this.rdoGift1.Location = new System.Drawing.Point(3, 6);
             this.rdoGift1.Name = "rdoGift1";
@@ -373,10 +373,10 @@ namespace POPs.OPERATING.Settings
             this.rdoGift2.BackColor = System.Drawing.Color.Transparent;
             this.rdoGift2.CheckedBackgroundImage = null;
             this.rdoGift2.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoGift2.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoGift2.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoGift2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoGift2.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoGift2.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoGift2.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoGift2.LanguageID = "";
             this.rdoGift2.Location = new System.Drawing.Point(144, 6);
             this.rdoGift2.Name = "rdoGift2";
@@ -415,16 +415,16 @@ namespace POPs.OPERATING.Settings
             // btnMSR_SetPort
             // 
             this.btnMSR_SetPort.BackColor = System.Drawing.Color.Transparent;
-            this.btnMSR_SetPort.BackgroundImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnON_116x58;
+            this.btnMSR_SetPort.BackgroundImage = global::POPs.Properties.Resources._1btnON_116x58;
             this.btnMSR_SetPort.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnMSR_SetPort.DisableForeColor = System.Drawing.Color.White;
-            this.btnMSR_SetPort.DisableImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnOFF_116x58;
+            this.btnMSR_SetPort.DisableImage = global::POPs.Properties.Resources._1btnOFF_116x58;
             this.btnMSR_SetPort.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.btnMSR_SetPort.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnMSR_SetPort.LanguageID = "1468";
             this.btnMSR_SetPort.Location = new System.Drawing.Point(426, 165);
             this.btnMSR_SetPort.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnMSR_SetPort.MouseDownImage = global::POPs.OPERATING.Settings.Properties.Resources._1btnCLICK_116x58;
+            this.btnMSR_SetPort.MouseDownImage = global::POPs.Properties.Resources._1btnCLICK_116x58;
             this.btnMSR_SetPort.Name = "btnMSR_SetPort";
             this.btnMSR_SetPort.Size = new System.Drawing.Size(133, 31);
             this.btnMSR_SetPort.TabIndex = 405;
@@ -470,11 +470,11 @@ namespace POPs.OPERATING.Settings
             this.chkTrack3.BackColor = System.Drawing.Color.Transparent;
             this.chkTrack3.Checked = false;
             this.chkTrack3.CheckedBackgroundImage = null;
-            this.chkTrack3.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_on;
+            this.chkTrack3.CheckedIcon = global::POPs.Properties.Resources.ChkBtn_on;
             this.chkTrack3.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkTrack3.Enabled = false;
             this.chkTrack3.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkTrack3.Icon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_off;
+            this.chkTrack3.Icon = global::POPs.Properties.Resources.ChkBtn_off;
             this.chkTrack3.LanguageID = "1485";
             this.chkTrack3.Location = new System.Drawing.Point(429, 10);
             this.chkTrack3.Name = "chkTrack3";
@@ -490,10 +490,10 @@ namespace POPs.OPERATING.Settings
             this.chkTrack2.BackColor = System.Drawing.Color.Transparent;
             this.chkTrack2.Checked = false;
             this.chkTrack2.CheckedBackgroundImage = null;
-            this.chkTrack2.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_on;
+            this.chkTrack2.CheckedIcon = global::POPs.Properties.Resources.ChkBtn_on;
             this.chkTrack2.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkTrack2.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkTrack2.Icon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_off;
+            this.chkTrack2.Icon = global::POPs.Properties.Resources.ChkBtn_off;
             this.chkTrack2.LanguageID = "1484";
             this.chkTrack2.Location = new System.Drawing.Point(288, 10);
             this.chkTrack2.Name = "chkTrack2";
@@ -521,10 +521,10 @@ namespace POPs.OPERATING.Settings
             this.chkTrack1.BackColor = System.Drawing.Color.Transparent;
             this.chkTrack1.Checked = true;
             this.chkTrack1.CheckedBackgroundImage = null;
-            this.chkTrack1.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_on;
+            this.chkTrack1.CheckedIcon = global::POPs.Properties.Resources.ChkBtn_on;
             this.chkTrack1.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkTrack1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkTrack1.Icon = global::POPs.OPERATING.Settings.Properties.Resources.ChkBtn_off;
+            this.chkTrack1.Icon = global::POPs.Properties.Resources.ChkBtn_off;
             this.chkTrack1.LanguageID = "1483";
             this.chkTrack1.Location = new System.Drawing.Point(147, 10);
             this.chkTrack1.Name = "chkTrack1";
@@ -798,10 +798,10 @@ namespace POPs.OPERATING.Settings
             this.rdoOther3.BackColor = System.Drawing.Color.Transparent;
             this.rdoOther3.CheckedBackgroundImage = null;
             this.rdoOther3.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoOther3.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoOther3.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoOther3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoOther3.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoOther3.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoOther3.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoOther3.LanguageID = "";
             this.rdoOther3.Location = new System.Drawing.Point(285, 6);
             this.rdoOther3.Name = "rdoOther3";
@@ -818,10 +818,10 @@ namespace POPs.OPERATING.Settings
             this.rdoOther1.BackColor = System.Drawing.Color.Transparent;
             this.rdoOther1.CheckedBackgroundImage = null;
             this.rdoOther1.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoOther1.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoOther1.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoOther1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoOther1.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoOther1.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoOther1.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoOther1.LanguageID = "";
             this.rdoOther1.Location = new System.Drawing.Point(3, 6);
             this.rdoOther1.Name = "rdoOther1";
@@ -838,10 +838,10 @@ namespace POPs.OPERATING.Settings
             this.rdoOther2.BackColor = System.Drawing.Color.Transparent;
             this.rdoOther2.CheckedBackgroundImage = null;
             this.rdoOther2.CheckedForeColor = System.Drawing.Color.Navy;
-            this.rdoOther2.CheckedIcon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_on;
+            this.rdoOther2.CheckedIcon = global::POPs.Properties.Resources.Radio_on;
             this.rdoOther2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rdoOther2.ForeColor = System.Drawing.Color.LightSteelBlue;
-            this.rdoOther2.Icon = global::POPs.OPERATING.Settings.Properties.Resources.Radio_off;
+            this.rdoOther2.Icon = global::POPs.Properties.Resources.Radio_off;
             this.rdoOther2.LanguageID = "";
             this.rdoOther2.Location = new System.Drawing.Point(144, 6);
             this.rdoOther2.Name = "rdoOther2";

@@ -10,11 +10,9 @@ using System.Linq;
 using System.Data.SqlClient;
 
 using ZENMETOR.Util;
-using POSTwin.Util;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.Text.RegularExpressions;
-using NResource = POPs.OPERATING.Settings.Properties.Resources;
 
 namespace POPs.OPERATING.Settings
 {

@@ -206,14 +206,14 @@ namespace POPs.OPERATING.Settings {
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(152, 592);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(125, 47);
             this.btnUp.TabIndex = 20064;
@@ -223,14 +223,14 @@ namespace POPs.OPERATING.Settings {
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(16, 592);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(125, 47);
             this.btnDown.TabIndex = 20065;
@@ -241,17 +241,17 @@ namespace POPs.OPERATING.Settings {
             // 
             this.btnUpload.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnUpload.BackColor = System.Drawing.Color.Transparent;
-            this.btnUpload.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnUpload.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUpload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnUpload.DisableForeColor = System.Drawing.Color.White;
-            this.btnUpload.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnUpload.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUpload.Enabled = false;
             this.btnUpload.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnUpload.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnUpload.LanguageID = "8286";
             this.btnUpload.Location = new System.Drawing.Point(557, 592);
             this.btnUpload.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUpload.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnUpload.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUpload.Name = "btnUpload";
             this.btnUpload.Size = new System.Drawing.Size(147, 47);
             this.btnUpload.TabIndex = 20055;

@@ -1575,16 +1575,16 @@ namespace POPs.OPERATING.Settings
             // btnPrintTest
             // 
             this.btnPrintTest.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintTest.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnPrintTest.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnPrintTest.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintTest.DisableForeColor = System.Drawing.Color.White;
-            this.btnPrintTest.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnPrintTest.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnPrintTest.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnPrintTest.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPrintTest.LanguageID = "6023";
             this.btnPrintTest.Location = new System.Drawing.Point(535, 410);
             this.btnPrintTest.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrintTest.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnPrintTest.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnPrintTest.Name = "btnPrintTest";
             this.btnPrintTest.Size = new System.Drawing.Size(116, 58);
             this.btnPrintTest.TabIndex = 475;
@@ -1596,16 +1596,16 @@ namespace POPs.OPERATING.Settings
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.White;
-            this.btnDown.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnDown.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(200, 423);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(175, 45);
             this.btnDown.TabIndex = 0;
@@ -1616,16 +1616,16 @@ namespace POPs.OPERATING.Settings
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.White;
-            this.btnUp.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F);
             this.btnUp.ForeColor = System.Drawing.Color.RoyalBlue;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(19, 423);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(175, 45);
             this.btnUp.TabIndex = 1;
@@ -1659,9 +1659,9 @@ namespace POPs.OPERATING.Settings
             this.rdoEmail.BackColor = System.Drawing.Color.Transparent;
             this.rdoEmail.CheckedBackgroundImage = null;
             this.rdoEmail.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoEmail.CheckedIcon = global::POPsRestaurant.NResource.Radio_on;
+            this.rdoEmail.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoEmail.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdoEmail.Icon = global::POPsRestaurant.NResource.Radio_off;
+            this.rdoEmail.Icon = global::POPs.NResource.Radio_off;
             this.rdoEmail.LanguageID = "6210";
             this.rdoEmail.Location = new System.Drawing.Point(20, 174);
             this.rdoEmail.Name = "rdoEmail";
@@ -1690,16 +1690,16 @@ namespace POPs.OPERATING.Settings
             // btnPortSetting
             // 
             this.btnPortSetting.BackColor = System.Drawing.Color.Transparent;
-            this.btnPortSetting.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnPortSetting.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnPortSetting.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPortSetting.DisableForeColor = System.Drawing.Color.White;
-            this.btnPortSetting.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnPortSetting.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnPortSetting.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnPortSetting.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPortSetting.LanguageID = "1468";
             this.btnPortSetting.Location = new System.Drawing.Point(283, 58);
             this.btnPortSetting.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPortSetting.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnPortSetting.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnPortSetting.Name = "btnPortSetting";
             this.btnPortSetting.Size = new System.Drawing.Size(96, 32);
             this.btnPortSetting.TabIndex = 472;
@@ -1722,15 +1722,15 @@ namespace POPs.OPERATING.Settings
             // btnSearch
             // 
             this.btnSearch.BackColor = System.Drawing.Color.Transparent;
-            this.btnSearch.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnSearch.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSearch.DisableForeColor = System.Drawing.Color.White;
-            this.btnSearch.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnSearch.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSearch.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSearch.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSearch.LanguageID = "5007";
             this.btnSearch.Location = new System.Drawing.Point(283, 123);
             this.btnSearch.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSearch.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnSearch.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(96, 32);
             this.btnSearch.TabIndex = 471;
@@ -1754,9 +1754,9 @@ namespace POPs.OPERATING.Settings
             this.rdoPort.Checked = true;
             this.rdoPort.CheckedBackgroundImage = null;
             this.rdoPort.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoPort.CheckedIcon = global::POPsRestaurant.NResource.Radio_on;
+            this.rdoPort.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoPort.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdoPort.Icon = global::POPsRestaurant.NResource.Radio_off;
+            this.rdoPort.Icon = global::POPs.NResource.Radio_off;
             this.rdoPort.LanguageID = "6515";
             this.rdoPort.Location = new System.Drawing.Point(20, 30);
             this.rdoPort.Name = "rdoPort";
@@ -1787,9 +1787,9 @@ namespace POPs.OPERATING.Settings
             this.rdoNetwork.BackColor = System.Drawing.Color.Transparent;
             this.rdoNetwork.CheckedBackgroundImage = null;
             this.rdoNetwork.CheckedForeColor = System.Drawing.SystemColors.ControlText;
-            this.rdoNetwork.CheckedIcon = global::POPsRestaurant.NResource.Radio_on;
+            this.rdoNetwork.CheckedIcon = global::POPs.NResource.Radio_on;
             this.rdoNetwork.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdoNetwork.Icon = global::POPsRestaurant.NResource.Radio_off;
+            this.rdoNetwork.Icon = global::POPs.NResource.Radio_off;
             this.rdoNetwork.LanguageID = "6514";
             this.rdoNetwork.Location = new System.Drawing.Point(20, 95);
             this.rdoNetwork.Name = "rdoNetwork";
@@ -1816,16 +1816,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::POPsRestaurant.NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::POPsRestaurant.NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(657, 410);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::POPsRestaurant.NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 470;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models.CSharp;
-using POPS.Common;
 using POPs.UTIL;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;

@@ -1,11 +1,8 @@
 using ZENMETOR.Util;
 using Models;
-using POPs.OPERATING.Settings.siteOps;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.DropDowns;
 using RENRAVEL.CustomControl.Panels;
-using RENRAVEL.CustomControl.FlatControls;
 using System;
 using System.Data;
 using System.Drawing;

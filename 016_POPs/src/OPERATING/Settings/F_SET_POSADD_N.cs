@@ -8,16 +8,12 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Text;
 using C1.Win.C1FlexGrid;
-using POPs.OPERATING.Common;
-using POPs.OPERATING.Model;
 using POPs.OPERATING.Settings;
-using POPs.OPERATING.Settings.EnterpriseSettings;
 using POPs.UTIL;
 using DorteRel.Repositories;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using static ZENMETOR.Util.clsConfig;
-using static POPs.OPERATING.Model.POSItemModel;
 
 #endregion
 

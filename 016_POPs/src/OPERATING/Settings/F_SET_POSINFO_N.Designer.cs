@@ -108,16 +108,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(561, 422);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 411;
@@ -722,16 +722,16 @@ namespace POPs.OPERATING.Settings
             // btnRelease
             // 
             this.btnRelease.BackColor = System.Drawing.Color.Transparent;
-            this.btnRelease.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnRelease.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnRelease.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnRelease.DisableForeColor = System.Drawing.Color.White;
-            this.btnRelease.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnRelease.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnRelease.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnRelease.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnRelease.LanguageID = "6230";
             this.btnRelease.Location = new System.Drawing.Point(561, 358);
             this.btnRelease.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRelease.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnRelease.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnRelease.Name = "btnRelease";
             this.btnRelease.Size = new System.Drawing.Size(116, 58);
             this.btnRelease.TabIndex = 412;

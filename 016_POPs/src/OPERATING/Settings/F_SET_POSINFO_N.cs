@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZENMETOR.Util;
-using POPSForms;
 
 namespace POPs.OPERATING.Settings
 {

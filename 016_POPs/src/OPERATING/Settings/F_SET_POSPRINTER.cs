@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.UTIL;
 using DorteRel.Repositories;
 using System;
@@ -109,7 +109,7 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine("SELECT POS_ID, NAME FROM POS WHERE POS_ID != '" + clsUtil.getposid()?.Replace("'", "''") + "'");
 
             DataTable dt = new DataTable();
-            HILLUS.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
+            ZENMETOR.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
 
             if (dbMgr.SelectQuery(sb.ToString(), dt))
             {
@@ -134,7 +134,7 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine(" WHERE BASH_CODE = 'MP'");
             DataTable dt = new DataTable();
 
-            HILLUS.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
+            ZENMETOR.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
 
             if (dbMgr.SelectQuery(sb.ToString(), dt))
             {
@@ -161,7 +161,7 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine("   AND HIDE = '0'");
             DataTable dt = new DataTable();
 
-            HILLUS.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
+            ZENMETOR.Util.DBManager dbMgr = cGlobal.GetDBManager("COMMON");
 
             if (dbMgr.SelectQuery(sb.ToString(), dt))
             {
@@ -1177,9 +1177,9 @@ namespace POPs.OPERATING.Settings
 
             string _result = "";
 
-            if (HILLUS.Util.clsUtil.GetByteLen(_leftstr) + HILLUS.Util.clsUtil.GetByteLen(_rightstr) < _maxlength + 1)
+            if (ZENMETOR.Util.clsUtil.GetByteLen(_leftstr) + ZENMETOR.Util.clsUtil.GetByteLen(_rightstr) < _maxlength + 1)
             {
-                int _blankcnt = _maxlength - HILLUS.Util.clsUtil.GetByteLen(_leftstr) - HILLUS.Util.clsUtil.GetByteLen(_rightstr);
+                int _blankcnt = _maxlength - ZENMETOR.Util.clsUtil.GetByteLen(_leftstr) - ZENMETOR.Util.clsUtil.GetByteLen(_rightstr);
                 string _blankstr = "";
                 for (int i = 0; i < _blankcnt; i++)
                 {

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using ZENMETOR.Util;
-using ZENMETOR.Class;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.Utils;
-using static POPs.Database.POPsDBManager;
 
 namespace POPs.OPERATING.Settings
 {

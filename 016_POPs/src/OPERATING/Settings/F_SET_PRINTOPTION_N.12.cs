@@ -4,15 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using C1.Win.C1FlexGrid.Util.Classes;
-using POPsPrinting;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.Panels;
-using RENRAVEL.Language;
-using RENRAVEL.SubScreen;
-using RENRAVEL.Util;
-using RENRAVEL.VIEWHELPER;
-using RENRAVEL.POPsPOS_TF;
 
 namespace POPs.OPERATING.Settings
 {

@@ -4,7 +4,6 @@ using Models.Enum;
 using Newtonsoft.Json;
 using POPs.OPERATING.Settings.UserControls;
 using RENRAVEL.CustomControl.ETC;
-using Saver;
 using System;
 using System.Collections.Generic;
 using System.Data;

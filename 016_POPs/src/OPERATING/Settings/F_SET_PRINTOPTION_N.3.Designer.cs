@@ -4,7 +4,7 @@ namespace POPs.OPERATING.Settings
     using System.Drawing;
     using System.Drawing.Design;
     using System.Windows.Forms;
-    using HILLUS.Util;
+    using ZENMETOR.Util;
     using RENRAVEL.CustomControl.ETC;
 
     public partial class F_SET_PRINTOPTION_N : POSForm, IWizardForm

@@ -7,14 +7,8 @@ using ZENMETOR.Util;
  using DorteRel;
 using DorteRel.Helper;
 using System.Drawing.Imaging;
-using DorteRel.VATUtil;
 using RENRAVEL.CustomControl;
-using DorteRel.Helper.Driver;
-using EInvoice.Util.Constants;
-using OperatingObject;
 using RENRAVEL.CustomControl.CheckedButtons;
-using POSLink.Constants;
-using EgyPayment;
 
 namespace POPs.OPERATING.Settings
 {

@@ -132,16 +132,16 @@ namespace POPs.OPERATING.Settings
             // btnTestLogo
             // 
             this.btnTestLogo.BackColor = System.Drawing.Color.Transparent;
-            this.btnTestLogo.BackgroundImage = global::POPsRestaurant.Properties.NResource._1btnON_116x58;
+            this.btnTestLogo.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnTestLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTestLogo.DisableForeColor = System.Drawing.Color.White;
-            this.btnTestLogo.DisableImage = global::POPsRestaurant.Properties.NResource._1btnOFF_116x58;
+            this.btnTestLogo.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnTestLogo.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnTestLogo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnTestLogo.LanguageID = "6023";
             this.btnTestLogo.Location = new System.Drawing.Point(519, 406);
             this.btnTestLogo.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnTestLogo.MouseDownImage = global::POPsRestaurant.Properties.NResource._1btnCLICK_116x58;
+            this.btnTestLogo.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnTestLogo.Name = "btnTestLogo";
             this.btnTestLogo.Size = new System.Drawing.Size(116, 58);
             this.btnTestLogo.TabIndex = 472;
@@ -153,16 +153,16 @@ namespace POPs.OPERATING.Settings
             // btnClear
             // 
             this.btnClear.BackColor = System.Drawing.Color.Transparent;
-            this.btnClear.BackgroundImage = global::POPsRestaurant.Properties.NResource._1btnON_116x58;
+            this.btnClear.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClear.DisableForeColor = System.Drawing.Color.White;
-            this.btnClear.DisableImage = global::POPsRestaurant.Properties.NResource._1btnOFF_116x58;
+            this.btnClear.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnClear.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnClear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnClear.LanguageID = "6137";
             this.btnClear.Location = new System.Drawing.Point(519, 372);
             this.btnClear.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnClear.MouseDownImage = global::POPsRestaurant.Properties.NResource._1btnCLICK_116x58;
+            this.btnClear.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(116, 30);
             this.btnClear.TabIndex = 473;
@@ -249,15 +249,15 @@ namespace POPs.OPERATING.Settings
             // btnLogoAdd
             // 
             this.btnLogoAdd.BackColor = System.Drawing.Color.Transparent;
-            this.btnLogoAdd.BackgroundImage = global::POPsRestaurant.Properties.NResource._1btnON_116x58;
+            this.btnLogoAdd.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnLogoAdd.DisableForeColor = System.Drawing.Color.White;
-            this.btnLogoAdd.DisableImage = global::POPsRestaurant.Properties.NResource._1btnOFF_116x58;
+            this.btnLogoAdd.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnLogoAdd.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btnLogoAdd.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnLogoAdd.LanguageID = "";
             this.btnLogoAdd.Location = new System.Drawing.Point(519, 338);
             this.btnLogoAdd.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnLogoAdd.MouseDownImage = global::POPsRestaurant.Properties.NResource._1btnCLICK_116x58;
+            this.btnLogoAdd.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnLogoAdd.Name = "btnLogoAdd";
             this.btnLogoAdd.Size = new System.Drawing.Size(116, 30);
             this.btnLogoAdd.TabIndex = 468;
@@ -360,16 +360,16 @@ namespace POPs.OPERATING.Settings
             // btnPrintTest
             // 
             this.btnPrintTest.BackColor = System.Drawing.Color.Transparent;
-            this.btnPrintTest.BackgroundImage = global::POPsRestaurant.Properties.NResource._1btnON_116x58;
+            this.btnPrintTest.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnPrintTest.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPrintTest.DisableForeColor = System.Drawing.Color.White;
-            this.btnPrintTest.DisableImage = global::POPsRestaurant.Properties.NResource._1btnOFF_116x58;
+            this.btnPrintTest.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnPrintTest.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnPrintTest.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnPrintTest.LanguageID = "6023";
             this.btnPrintTest.Location = new System.Drawing.Point(487, 315);
             this.btnPrintTest.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnPrintTest.MouseDownImage = global::POPsRestaurant.Properties.NResource._1btnCLICK_116x58;
+            this.btnPrintTest.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnPrintTest.Name = "btnPrintTest";
             this.btnPrintTest.Size = new System.Drawing.Size(116, 58);
             this.btnPrintTest.TabIndex = 470;

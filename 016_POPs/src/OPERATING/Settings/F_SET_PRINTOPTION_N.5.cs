@@ -1,24 +1,14 @@
 namespace POPs.OPERATING.Settings
 {
-    using POPs.OPERATING.Settings.UserControls.SelectPOSMachine;
-    using ZENMETOR.BL.Manager;
-    using ZENMETOR.UserDefind.Desginer;
     using ZENMETOR.Util;
     using System;
     using System.Data;
-    using POPs.OPERATING.Settings.Sub_Form;
     using System.IO;
     using System.Text;
     using System.Windows.Forms;
-    using POPSBANK;
-    using RENRAVEL.Setting_Utility;
     using RENRAVEL;
-    using C1.Win.C1Command.Ribbon;
-    using RENRAVEL.Operating.Handheld;
     using DorteRel.Helper;
     using Models.Enum;
-    using Z.IO;
-    using RENRAVEL.POS.Stopsale;
 
     public partial class F_SET_PRINTOPTION_N : ZENMETOR.Util.POSForm, IWizardForm
     {

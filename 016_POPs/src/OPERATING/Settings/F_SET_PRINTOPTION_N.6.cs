@@ -13,7 +13,6 @@ using PrintXP.POSPrinter;
 using DorteRel.Helper;
 using POPs.UTIL;
 using System.IO;
-using AxWMPLib;
 using RENRAVEL.CustomControl.ETC;
 
 namespace POPs.OPERATING.Settings

@@ -5,8 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using HILLUS.Application.Base;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using DorteRel.Helper;
 
 namespace POPs.OPERATING.Settings
@@ -62,7 +61,7 @@ namespace POPs.OPERATING.Settings
             try
             {
                 var lstPrintData = new List<string[]>();
-                var printer = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", HILLUS.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.USB, "R00");
+                var printer = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.USB, "R00");
                 var receiptBuilder = new ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(lstPrintData);
                 receiptBuilder.AddRichString("Test (KSA Einvoice QR)", null, 3, Alignment.Center, "", null);
 

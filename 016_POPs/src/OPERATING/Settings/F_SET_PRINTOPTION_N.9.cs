@@ -1,12 +1,6 @@
 using System;
-using DataBaseHelper.POS;
-using POPs.BUSSINESSTIER;
-using POPs.BUSSINESSTIER.ModuleCode;
-using DorteRel.Configuration;
 using RENRAVEL.CustomControl.CheckedButtons;
-using HT.Util;
 using ZENMETOR.Util;
-using POPs.BUSSINESSTIER.Settings.Kitchen;
 
 namespace POPs.OPERATING.Settings;
 #pragma warning disable IDE1006

@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using RENRAVEL.DORTEREL;
 using RENRAVEL.Utils;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl;
 using DatabaseHelper;
-using POSPrinters;
 using PrintXP;
-using ZENMETOR.Windows;
 
 
 

@@ -75,17 +75,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnDelete.BackColor = System.Drawing.Color.Transparent;
-            this.btnDelete.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnDelete.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.DisableForeColor = System.Drawing.Color.White;
-            this.btnDelete.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnDelete.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnDelete.Enabled = false;
             this.btnDelete.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnDelete.LanguageID = "1160";
             this.btnDelete.Location = new System.Drawing.Point(706, 597);
             this.btnDelete.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDelete.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnDelete.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(147, 47);
             this.btnDelete.TabIndex = 20067;
@@ -98,17 +98,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnApplyCategory.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnApplyCategory.BackColor = System.Drawing.Color.Transparent;
-            this.btnApplyCategory.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnApplyCategory.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnApplyCategory.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnApplyCategory.DisableForeColor = System.Drawing.Color.White;
-            this.btnApplyCategory.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnApplyCategory.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnApplyCategory.Enabled = false;
             this.btnApplyCategory.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnApplyCategory.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnApplyCategory.LanguageID = "8195";
             this.btnApplyCategory.Location = new System.Drawing.Point(553, 597);
             this.btnApplyCategory.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnApplyCategory.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnApplyCategory.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnApplyCategory.Name = "btnApplyCategory";
             this.btnApplyCategory.Size = new System.Drawing.Size(147, 47);
             this.btnApplyCategory.TabIndex = 20066;
@@ -120,14 +120,14 @@ namespace POPs.OPERATING.Settings
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on_116x58;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on_116x58;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off_116x58;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off_116x58;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(152, 597);
             this.btnUp.Margin = new System.Windows.Forms.Padding(0);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click_116x58;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click_116x58;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(125, 47);
             this.btnUp.TabIndex = 20064;
@@ -137,14 +137,14 @@ namespace POPs.OPERATING.Settings
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_116x58;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_116x58;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_116x58;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_116x58;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(16, 597);
             this.btnDown.Margin = new System.Windows.Forms.Padding(0);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click_116x58;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click_116x58;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(125, 47);
             this.btnDown.TabIndex = 20065;
@@ -155,17 +155,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Enabled = false;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             this.btnSave.LanguageID = "1006";
             this.btnSave.Location = new System.Drawing.Point(859, 597);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(147, 47);
             this.btnSave.TabIndex = 20055;

@@ -13,7 +13,6 @@ namespace POPs.OPERATING.Settings
 	using NorsaBex.Helper;
 	using Models.CSharp;
 	using RENRAVEL.Utils.SQLBackup;
-	using DorteRel.Models;
 	using System.Diagnostics.Eventing.Reader;
 	using GoogleDriveAPI.Models;
 	using System.Collections.Generic;

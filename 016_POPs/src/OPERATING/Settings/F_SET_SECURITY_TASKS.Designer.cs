@@ -125,16 +125,16 @@ namespace POPs.OPERATING.Settings
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.Transparent;
-            this.btnSave.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.DisableForeColor = System.Drawing.Color.White;
-            this.btnSave.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnSave.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnSave.LanguageID = "1099";
             this.btnSave.Location = new System.Drawing.Point(570, 576);
             this.btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnSave.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(116, 58);
             this.btnSave.TabIndex = 410;
@@ -145,13 +145,13 @@ namespace POPs.OPERATING.Settings
             // btnDown
             // 
             this.btnDown.BackColor = System.Drawing.Color.Transparent;
-            this.btnDown.BackgroundImage = global::NResource.btnDown_on_png;
+            this.btnDown.BackgroundImage = global::POPs.NResource.btnDown_on_png;
             this.btnDown.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnDown.DisableImage = global::NResource.btnDown_off_png;
+            this.btnDown.DisableImage = global::POPs.NResource.btnDown_off_png;
             this.btnDown.LanguageID = "";
             this.btnDown.Location = new System.Drawing.Point(77, 576);
             this.btnDown.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnDown.MouseDownImage = global::NResource.btnDown_click;
+            this.btnDown.MouseDownImage = global::POPs.NResource.btnDown_click;
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(58, 58);
             this.btnDown.TabIndex = 408;
@@ -161,13 +161,13 @@ namespace POPs.OPERATING.Settings
             // btnUp
             // 
             this.btnUp.BackColor = System.Drawing.Color.Transparent;
-            this.btnUp.BackgroundImage = global::NResource.btnUp_on;
+            this.btnUp.BackgroundImage = global::POPs.NResource.btnUp_on;
             this.btnUp.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnUp.DisableImage = global::NResource.btnUp_off;
+            this.btnUp.DisableImage = global::POPs.NResource.btnUp_off;
             this.btnUp.LanguageID = "";
             this.btnUp.Location = new System.Drawing.Point(13, 576);
             this.btnUp.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnUp.MouseDownImage = global::NResource.btnUp_click;
+            this.btnUp.MouseDownImage = global::POPs.NResource.btnUp_click;
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(58, 58);
             this.btnUp.TabIndex = 407;

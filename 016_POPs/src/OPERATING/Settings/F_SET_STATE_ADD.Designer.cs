@@ -1,4 +1,3 @@
-using POPsResource;
 
 namespace POPs.OPERATING.Settings
 {

@@ -9,7 +9,6 @@ using RENRAVEL.CustomControl.CheckedButtons;
 
 using ZENMETOR.Util;
 using POPs;
-using POPsResource;
 
 #endregion
 

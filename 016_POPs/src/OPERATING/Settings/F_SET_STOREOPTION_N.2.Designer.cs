@@ -21,7 +21,7 @@ namespace POPs.OPERATING.Settings
             this.txtHoldTimeMinutes.Font = new System.Drawing.Font("Tahoma", 14.5F, System.Drawing.FontStyle.Bold);
             this.txtHoldTimeMinutes.FORMATSTRING = null;
             this.txtHoldTimeMinutes.Location = new System.Drawing.Point(327, 371);
-            this.txtHoldTimeMinutes.Masked = HILLUS.Util.POSMaskEdit.PMask.Y;
+            this.txtHoldTimeMinutes.Masked = ZENMETOR.Util.POSMaskEdit.PMask.Y;
             this.txtHoldTimeMinutes.MaxLength = 10;
             this.txtHoldTimeMinutes.Name = "txtHoldTimeMinutes";
             this.txtHoldTimeMinutes.NoEnter = false;

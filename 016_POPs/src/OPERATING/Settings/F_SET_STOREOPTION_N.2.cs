@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using Models.Enum;
-using static ZENMETOR.Util.Platform;
-using static Models.Enum.EnumExtensions;
 
 namespace POPs.OPERATING.Settings
 {

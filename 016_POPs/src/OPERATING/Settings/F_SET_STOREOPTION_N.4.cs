@@ -4,7 +4,6 @@ using RENRAVEL.CustomControl.CheckedButtons;
 using GoogleDriveAPI;
 using POPs.OPERATING.Codes;
 using Newtonsoft.Json;
-using WelnetecClient.WelnetecModel;
 using RegistrationHelpers;
 
 namespace POPs.OPERATING.Settings

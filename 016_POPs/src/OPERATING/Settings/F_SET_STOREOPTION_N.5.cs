@@ -5,10 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR;
-using ZENMETOR.BL;
 using ZENMETOR.Util;
-using PME;
-using POPs.Interface;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

@@ -1,7 +1,5 @@
 using System; using System.Data; using System.Drawing; using System.IO; using System.Net; using System.Net.NetworkInformation; using System.Collections.Generic; using System.Windows.Forms; using RENRAVEL.Utils.SQLBackup; using C1.Win.C1Input; using ZENMETOR.Util;
-using POPsRestaurant;
 using System.Text;
-using POPs.Utils;
 using POPs.UTIL;
 
 namespace POPs.OPERATING.Settings

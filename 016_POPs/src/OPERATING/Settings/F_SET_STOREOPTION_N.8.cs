@@ -1,5 +1,5 @@
 using ZENMETOR.Util;
-using ZENMETOR.Util.POSMaskEdit;
+using static ZENMETOR.Util.POSMaskEdit;
 using POPs.OPERATING;
 using RENRAVEL.CustomControl;
 using System;

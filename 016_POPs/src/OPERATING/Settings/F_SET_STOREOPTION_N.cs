@@ -6,28 +6,17 @@ using System.Windows.Forms;
 
 
 using RENRAVEL.CustomControl;
-using RENRAVEL.CustomControl.BottomSheet;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.Panels;
 using RENRAVEL.CustomControl.ETC;
 using System.Data.SqlClient;
 using Microsoft.Win32;
-using DorteRel.DB.ProductAPI;
 using ZENMETOR;
 using ZENMETOR.Util;
 using POPs;
-using DorteRel.Util;
-using DorteRel.User;
-using DorteRel.DB.StoreAPI;
-using DorteRel.DB.StoreSettingsAPI;
 using RENRAVEL.CustomControl.CheckedButtons;
 using CheckComboBox;
-using DorteRel.DB.DeviceAPI;
-using DorteRel.Business;
 
-using DorteRel.Constants;
-using DorteRel.DB.CommonDataAPI;
-using CommonServiceProviders;
 
 namespace POPs.OPERATING.Settings
 {

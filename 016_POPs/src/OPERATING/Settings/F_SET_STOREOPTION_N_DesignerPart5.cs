@@ -2,15 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RENRAVEL.CustomControl.ThirdParty;
 using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.Panels;
-using RENRAVEL.CustomControl.FlexibleLabel;
-using RENRAVEL.CustomControl.Pager;
-using RENRAVEL.CustomControl.PageView;
-using RENRAVEL.CustomControl.BulletPanels;
-using RENRAVEL.CustomControl.TileControl;
-using RENRAVEL.CustomControl.GridClasses;
 
 namespace POPs.OPERATING.Settings
 {
@@ -253,7 +246,7 @@ namespace POPs.OPERATING.Settings
             this.tbDeliveryAutoClosePeriod.FORMATSTRING = null;
             this.tbDeliveryAutoClosePeriod.HideSelection = false;
             this.tbDeliveryAutoClosePeriod.Location = new System.Drawing.Point(262, 37);
-            this.tbDeliveryAutoClosePeriod.Masked = HILLUS.Util.POSMaskEdit.PMask.NUMERIC;
+            this.tbDeliveryAutoClosePeriod.Masked = ZENMETOR.Util.POSMaskEdit.PMask.NUMERIC;
             this.tbDeliveryAutoClosePeriod.MaxLength = 5;
             this.tbDeliveryAutoClosePeriod.Name = "tbDeliveryAutoClosePeriod";
             this.tbDeliveryAutoClosePeriod.NoEnter = false;
@@ -618,7 +611,7 @@ namespace POPs.OPERATING.Settings
             this.tbDriveThruAutoClosePeriod.FORMATSTRING = null;
             this.tbDriveThruAutoClosePeriod.HideSelection = false;
             this.tbDriveThruAutoClosePeriod.Location = new System.Drawing.Point(262, 36);
-            this.tbDriveThruAutoClosePeriod.Masked = HILLUS.Util.POSMaskEdit.PMask.NUMERIC;
+            this.tbDriveThruAutoClosePeriod.Masked = ZENMETOR.Util.POSMaskEdit.PMask.NUMERIC;
             this.tbDriveThruAutoClosePeriod.MaxLength = 5;
             this.tbDriveThruAutoClosePeriod.Name = "tbDriveThruAutoClosePeriod";
             this.tbDriveThruAutoClosePeriod.NoEnter = false;

@@ -1,4 +1,3 @@
-using BaseUtils;
 using ZENMETOR.Util;
 using Models;
 using POPs.UTIL;

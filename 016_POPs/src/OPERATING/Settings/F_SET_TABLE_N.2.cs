@@ -1,12 +1,6 @@
 using ZENMETOR.Util;
 using Models.Enum;
 using Models.OPERTATING.Settings;
-using Models.UIComponents.Settings;
-using Models.Users;
-using POPs.Appcode;
-using POPs.Components;
-using POPs.DXControls;
-using POPs.OPERATING.Settings.UserControls.SelectPOSMachine;
 using POPs.UTIL;
 using DorteRel.Repositories;
 using DorteRel.Services;

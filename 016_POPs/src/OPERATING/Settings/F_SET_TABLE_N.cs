@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using POPs.MODELS.POS;
 using POPs.OPERATING;
 using POPs.UTIL;
 using System;
@@ -14,26 +13,14 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using POPs.OPERATING.Settings.UserControls;
-using POPs.MODELS;
-using POPs.MODELS.CONS;
-using POPs.SETTINGS.LIST;
-using POPs.MODELS.Settings.List;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
-using RENRAVEL.CustomControl.ComboBoxs;
-using RENRAVEL.CustomControl.DateTimePickers;
-using RENRAVEL.CustomControl.Dialogs;
 using RENRAVEL.CustomControl.GroupBoxs;
-using RENRAVEL.CustomControl.ListViews;
 using RENRAVEL.CustomControl.Panels;
-using RENRAVEL.CustomControl.TabPages;
-using RENRAVEL.CustomControl.TextBoxs;
 using RENRAVEL.CustomControl.ETC;
-using POPsMiddleEast;
 using System.Runtime.InteropServices;
 using TableInfo = ZENMETOR.Util.TableInfo;
 using PTable = ZENMETOR.Util.PTable;
-using static POPs.OPERATING.Settings.UserControls.SelectPOSMachine;
 using DorteRel.Repositories;
 
 namespace POPs.OPERATING.Settings

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Text;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using POPs.UTIL;
 using POPs.OPERATING.Settings.UserControls;
 using Models.Enum;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using POPs.BASE;
 using POPs.UTIL;
 using Models;
 using Models.Enum;

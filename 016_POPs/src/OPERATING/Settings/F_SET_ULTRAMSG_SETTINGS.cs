@@ -1,4 +1,4 @@
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -7,24 +7,24 @@ using System.Windows.Forms;
 
 namespace POPs.OPERATING.Settings
 {
-    public class F_SET_ULTRAMSG_SETTINGS : HILLUS.Util.POSForm
+    public class F_SET_ULTRAMSG_SETTINGS : ZENMETOR.Util.POSForm
     {
         private System.ComponentModel.IContainer components = null;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
-        private HILLUS.Util.POSLabel label1;
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSLabel label12;
-        private HILLUS.Util.POSLabel lblUnitNo;
+        private ZENMETOR.Util.POSLabel label1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSLabel label12;
+        private ZENMETOR.Util.POSLabel lblUnitNo;
         private TextBox tbInstanceId;
-        private HILLUS.Util.POSLabel lblLeaseCode;
-        private HILLUS.Util.POSLabel posLabel2;
+        private ZENMETOR.Util.POSLabel lblLeaseCode;
+        private ZENMETOR.Util.POSLabel posLabel2;
         private TextBox tbToken;
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkEnabled;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnSave;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnRevoke;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnValidate;
-        private HILLUS.Util.POSLabel dotLabel;
-        private HILLUS.Util.POSLabel activateLabel;
+        private ZENMETOR.Util.POSLabel dotLabel;
+        private ZENMETOR.Util.POSLabel activateLabel;
         private LinkLabel linkLabel1;
 
         public bool IsLoading { get; set; } = false;
@@ -37,7 +37,7 @@ namespace POPs.OPERATING.Settings
         {
             // The switch starts from the cached config rather than the database, matching the
             // comparison used in chkEnabled_CheckedChanged.
-            chkEnabled.Checked = HILLUS.Util.clsUtil.str2Bool(HILLUS.Util.clsConfig.codevals("CF191", 1));
+            chkEnabled.Checked = ZENMETOR.Util.clsUtil.str2Bool(ZENMETOR.Util.clsConfig.codevals("CF191", 1));
 
             var ret = UltraMsgController.valid;
             if (ret)
@@ -65,11 +65,11 @@ namespace POPs.OPERATING.Settings
                 // codevals("CF191", ...) reads. FILED1 is the enabled flag, FILED2 the instance id
                 // and FILED3 the token; the data indexes 0, 1 and 2 follow that column order.
                 sb.AppendLine("SELECT FILED1, FILED2, FILED3 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
-                var data = HILLUS.Util.clsDBProcess.DBSelectOneRow(sb.ToString(), true);
+                var data = ZENMETOR.Util.clsDBProcess.DBSelectOneRow(sb.ToString(), true);
 
                 tbInstanceId.Text = data[1];
                 tbToken.Text = data[2];
-                chkEnabled.Checked = HILLUS.Util.clsUtil.str2Bool(data[0]);
+                chkEnabled.Checked = ZENMETOR.Util.clsUtil.str2Bool(data[0]);
 
                 bool ret = false;
                 // Colours, Save and Revoke change only when the service is enabled; when it is off
@@ -96,7 +96,7 @@ namespace POPs.OPERATING.Settings
             }
             catch (Exception ex)
             {
-                HILLUS.Util.clsUtil.writeerrlog(ex.ToString(), true);
+                ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
                 POPs.UTIL.PME_Common.ShowDataProcessErrorDialog();
             }
             finally
@@ -128,7 +128,7 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($", FILED3 = '" + tbToken.Text.Replace("'", "''") + "'");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                HILLUS.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
 
                 POPs.UTIL.PME_Common.ShowSaveSucessfulDialog();
                 // Setting DialogResult on a dialog shown modally closes it and reports OK to the
@@ -187,7 +187,7 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($", FILED3 = NULL");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                HILLUS.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
 
                 // Unchecking here raises CheckedChanged; because the cached flag is not reloaded
                 // after the revoke write, that handler sees a mismatch and writes FILED1 = 0
@@ -216,7 +216,7 @@ namespace POPs.OPERATING.Settings
                 // Returns early when the box already matches the stored flag, so setting Checked
                 // in code to the saved value writes nothing. Because the stored flag is re-read
                 // after each write, unchecking and checking again writes each time.
-                if (chkEnabled.Checked == HILLUS.Util.clsUtil.str2Bool(HILLUS.Util.clsConfig.codevals("CF191", 1)))
+                if (chkEnabled.Checked == ZENMETOR.Util.clsUtil.str2Bool(ZENMETOR.Util.clsConfig.codevals("CF191", 1)))
                     return;
 
                 UTIL.PME_Common.ShowPleaseWait();
@@ -225,11 +225,11 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($"SET FILED1 = {Convert.ToInt32(chkEnabled.Checked)}");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                HILLUS.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
                 // Reload the cached config so the comparison above and other readers of CF191 see
                 // the value just written. Without it, the next toggle compares against the stale
                 // flag.
-                HILLUS.Util.clsConfig.init();
+                ZENMETOR.Util.clsConfig.init();
 
                 // Init runs only when the service is switched on; switching off only updates the
                 // stored flag here.
@@ -242,7 +242,7 @@ namespace POPs.OPERATING.Settings
             }
             catch (Exception ex)
             {
-                HILLUS.Util.clsUtil.writeerrlog(ex.ToString(), true);
+                ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
                 POPs.UTIL.PME_Common.ShowErrorOccurredDialog();
             }
         }
@@ -271,21 +271,21 @@ namespace POPs.OPERATING.Settings
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SET_ULTRAMSG_SETTINGS));
-            pnlCenter = new HILLUS.Util.POSPanel();
-            dotLabel = new HILLUS.Util.POSLabel();
-            activateLabel = new HILLUS.Util.POSLabel();
+            pnlCenter = new ZENMETOR.Util.POSPanel();
+            dotLabel = new ZENMETOR.Util.POSLabel();
+            activateLabel = new ZENMETOR.Util.POSLabel();
             btnRevoke = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             btnValidate = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             chkEnabled = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton();
             tbToken = new TextBox();
-            lblLeaseCode = new HILLUS.Util.POSLabel();
-            posLabel2 = new HILLUS.Util.POSLabel();
+            lblLeaseCode = new ZENMETOR.Util.POSLabel();
+            posLabel2 = new ZENMETOR.Util.POSLabel();
             tbInstanceId = new TextBox();
-            lblUnitNo = new HILLUS.Util.POSLabel();
-            label12 = new HILLUS.Util.POSLabel();
+            lblUnitNo = new ZENMETOR.Util.POSLabel();
+            label12 = new ZENMETOR.Util.POSLabel();
             btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
-            label1 = new HILLUS.Util.POSLabel();
+            label1 = new ZENMETOR.Util.POSLabel();
             linkLabel1 = new LinkLabel();
             pnlCenter.SuspendLayout();
             SuspendLayout();

@@ -140,16 +140,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnEndDate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnEndDate.BackColor = System.Drawing.Color.Transparent;
-            this.btnEndDate.BackgroundImage = global::NResource.btnCal_on;
+            this.btnEndDate.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnEndDate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEndDate.DisableForeColor = System.Drawing.Color.White;
-            this.btnEndDate.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnEndDate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnEndDate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnEndDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnEndDate.LanguageID = "";
             this.btnEndDate.Location = new System.Drawing.Point(371, 3);
             this.btnEndDate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnEndDate.MouseDownImage = global::NResource.btnCal_click;
+            this.btnEndDate.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnEndDate.Name = "btnEndDate";
             this.btnEndDate.Size = new System.Drawing.Size(58, 58);
             this.btnEndDate.TabIndex = 20063;
@@ -161,16 +161,16 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnStartDate.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnStartDate.BackColor = System.Drawing.Color.Transparent;
-            this.btnStartDate.BackgroundImage = global::NResource.btnCal_on;
+            this.btnStartDate.BackgroundImage = global::POPs.NResource.btnCal_on;
             this.btnStartDate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnStartDate.DisableForeColor = System.Drawing.Color.White;
-            this.btnStartDate.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnStartDate.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnStartDate.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnStartDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnStartDate.LanguageID = "";
             this.btnStartDate.Location = new System.Drawing.Point(146, 3);
             this.btnStartDate.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnStartDate.MouseDownImage = global::NResource.btnCal_click;
+            this.btnStartDate.MouseDownImage = global::POPs.NResource.btnCal_click;
             this.btnStartDate.Name = "btnStartDate";
             this.btnStartDate.Size = new System.Drawing.Size(58, 58);
             this.btnStartDate.TabIndex = 20062;
@@ -216,10 +216,10 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnToggle.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnToggle.BackColor = System.Drawing.Color.Transparent;
-            this.btnToggle.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnToggle.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnToggle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnToggle.DisableForeColor = System.Drawing.Color.White;
-            this.btnToggle.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnToggle.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnToggle.Enabled = false;
             this.btnToggle.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnToggle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
@@ -227,7 +227,7 @@ namespace POPs.OPERATING.Settings
             this.btnToggle.LanguageID = "1160";
             this.btnToggle.Location = new System.Drawing.Point(899, 342);
             this.btnToggle.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnToggle.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnToggle.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnToggle.Name = "btnToggle";
             this.btnToggle.Size = new System.Drawing.Size(107, 60);
             this.btnToggle.TabIndex = 20057;
@@ -240,17 +240,17 @@ namespace POPs.OPERATING.Settings
             // 
             this.btnEdit.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnEdit.BackColor = System.Drawing.Color.Transparent;
-            this.btnEdit.BackgroundImage = global::NResource._1btnON_116x58;
+            this.btnEdit.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnEdit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEdit.DisableForeColor = System.Drawing.Color.White;
-            this.btnEdit.DisableImage = global::NResource._1btnOFF_116x58;
+            this.btnEdit.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnEdit.Enabled = false;
             this.btnEdit.Font = new System.Drawing.Font("Tahoma", 10.25F, System.Drawing.FontStyle.Bold);
             this.btnEdit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnEdit.LanguageID = "7234";
             this.btnEdit.Location = new System.Drawing.Point(899, 276);
             this.btnEdit.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnEdit.MouseDownImage = global::NResource._1btnCLICK_116x58;
+            this.btnEdit.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(107, 60);
             this.btnEdit.TabIndex = 20056;
@@ -370,12 +370,12 @@ namespace POPs.OPERATING.Settings
             this.chkShowDeleted.BackColor = System.Drawing.Color.Transparent;
             this.chkShowDeleted.Checked = false;
             this.chkShowDeleted.CheckedBackgroundImage = null;
-            this.chkShowDeleted.CheckedIcon = global::NResource.ChkBtn_on;
+            this.chkShowDeleted.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkShowDeleted.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkShowDeleted.DisableImage = null;
             this.chkShowDeleted.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkShowDeleted.ForeColor = System.Drawing.Color.Red;
-            this.chkShowDeleted.Icon = global::NResource.ChkBtn_off;
+            this.chkShowDeleted.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkShowDeleted.LanguageID = "7188";
             this.chkShowDeleted.Location = new System.Drawing.Point(861, 34);
             this.chkShowDeleted.Name = "chkShowDeleted";

@@ -1,5 +1,5 @@
 using DatabaseHelper;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Panels;
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
-using static POPs.OPERATING.Settings.F_SET_PORTPROPERTY;
 
 namespace POPs.OPERATING.Settings
 {
@@ -621,30 +620,30 @@ namespace POPs.OPERATING.Settings
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SET_WEIGHT_SCALE_N));
-            posPanel11 = new HILLUS.Util.POSPanel();
+            posPanel11 = new ZENMETOR.Util.POSPanel();
             lbl_memoicon = new System.Windows.Forms.PictureBox();
-            lblMessage = new HILLUS.Util.POSLabel();
-            label1 = new HILLUS.Util.POSLabel();
-            pnlCenter = new HILLUS.Util.POSPanel();
+            lblMessage = new ZENMETOR.Util.POSLabel();
+            label1 = new ZENMETOR.Util.POSLabel();
+            pnlCenter = new ZENMETOR.Util.POSPanel();
             panel1 = new System.Windows.Forms.Panel();
             label6 = new System.Windows.Forms.Label();
             btnBarcodeSettings = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             btnSave = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             pbPanel = new RENRAVEL.CustomControl.Panels.PBLineTextPanel();
-            lblModel = new HILLUS.Util.POSLabel();
-            txtEnding = new HILLUS.Util.POSMaskEdit();
-            txtInitial = new HILLUS.Util.POSMaskEdit();
-            label4 = new HILLUS.Util.POSLabel();
-            label5 = new HILLUS.Util.POSLabel();
-            label2 = new HILLUS.Util.POSLabel();
-            label3 = new HILLUS.Util.POSLabel();
-            cmbScalePort = new HILLUS.Util.POSComboBox();
-            cmbScaleModel = new HILLUS.Util.POSComboBox();
+            lblModel = new ZENMETOR.Util.POSLabel();
+            txtEnding = new ZENMETOR.Util.POSMaskEdit();
+            txtInitial = new ZENMETOR.Util.POSMaskEdit();
+            label4 = new ZENMETOR.Util.POSLabel();
+            label5 = new ZENMETOR.Util.POSLabel();
+            label2 = new ZENMETOR.Util.POSLabel();
+            label3 = new ZENMETOR.Util.POSLabel();
+            cmbScalePort = new ZENMETOR.Util.POSComboBox();
+            cmbScaleModel = new ZENMETOR.Util.POSComboBox();
             btnMSR_SetPort = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            label10 = new HILLUS.Util.POSLabel();
-            label11 = new HILLUS.Util.POSLabel();
-            label8 = new HILLUS.Util.POSLabel();
-            label9 = new HILLUS.Util.POSLabel();
+            label10 = new ZENMETOR.Util.POSLabel();
+            label11 = new ZENMETOR.Util.POSLabel();
+            label8 = new ZENMETOR.Util.POSLabel();
+            label9 = new ZENMETOR.Util.POSLabel();
             btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             posPanel11.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)lbl_memoicon).BeginInit();
@@ -733,7 +732,7 @@ namespace POPs.OPERATING.Settings
             label6.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             label6.Click += new System.EventHandler(btnBarcodeSettings_Click);
             btnBarcodeSettings.BackColor = System.Drawing.Color.Transparent;
-            btnBarcodeSettings.BackgroundImage = POPs.OPERATING.IconResource.icon_barcodeweight;
+            btnBarcodeSettings.BackgroundImage = global::POPs.IconResource.icon_barcodeweight;
             btnBarcodeSettings.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             btnBarcodeSettings.DisableForeColor = System.Drawing.Color.White;
             btnBarcodeSettings.DisableImage = null;
@@ -753,16 +752,16 @@ namespace POPs.OPERATING.Settings
             btnBarcodeSettings.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             btnBarcodeSettings.Click += new System.EventHandler(btnBarcodeSettings_Click);
             btnSave.BackColor = System.Drawing.Color.Transparent;
-            btnSave.BackgroundImage = POPs.OPERATING.NResource._1btnON_116x58;
+            btnSave.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             btnSave.DisableForeColor = System.Drawing.Color.White;
-            btnSave.DisableImage = POPs.OPERATING.NResource._1btnOFF_116x58;
+            btnSave.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             btnSave.Font = new System.Drawing.Font("Tahoma", 9.75f, System.Drawing.FontStyle.Bold);
             btnSave.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             btnSave.LanguageID = "1099";
             btnSave.Location = new System.Drawing.Point(491, 283);
             btnSave.MouseDownForeColor = System.Drawing.Color.White;
-            btnSave.MouseDownImage = POPs.OPERATING.NResource._1btnCLICK_116x58;
+            btnSave.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             btnSave.Name = "btnSave";
             btnSave.Size = new System.Drawing.Size(116, 58);
             btnSave.TabIndex = 413;
@@ -805,7 +804,7 @@ namespace POPs.OPERATING.Settings
             txtEnding.Font = new System.Drawing.Font("Tahoma", 14.5f, System.Drawing.FontStyle.Bold);
             txtEnding.FORMATSTRING = null;
             txtEnding.Location = new System.Drawing.Point(180, 176);
-            txtEnding.Masked = HILLUS.Util.POSMaskEdit.PMask.NUMBER;
+            txtEnding.Masked = ZENMETOR.Util.POSMaskEdit.PMask.NUMBER;
             txtEnding.MaxLength = 1;
             txtEnding.Name = "txtEnding";
             txtEnding.NoEnter = false;
@@ -816,7 +815,7 @@ namespace POPs.OPERATING.Settings
             txtInitial.Font = new System.Drawing.Font("Tahoma", 14.5f, System.Drawing.FontStyle.Bold);
             txtInitial.FORMATSTRING = null;
             txtInitial.Location = new System.Drawing.Point(180, 126);
-            txtInitial.Masked = HILLUS.Util.POSMaskEdit.PMask.NUMBER;
+            txtInitial.Masked = ZENMETOR.Util.POSMaskEdit.PMask.NUMBER;
             txtInitial.MaxLength = 1;
             txtInitial.Name = "txtInitial";
             txtInitial.NoEnter = false;
@@ -882,16 +881,16 @@ namespace POPs.OPERATING.Settings
             cmbScaleModel.SelectedValueChanged += new System.EventHandler(cmbScaleModel_SelectedValueChanged);
 
             btnMSR_SetPort.BackColor = System.Drawing.Color.Transparent;
-            btnMSR_SetPort.BackgroundImage = POPs.OPERATING.NResource._1btnON_116x58;
+            btnMSR_SetPort.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             btnMSR_SetPort.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             btnMSR_SetPort.DisableForeColor = System.Drawing.Color.White;
-            btnMSR_SetPort.DisableImage = POPs.OPERATING.NResource._1btnOFF_116x58;
+            btnMSR_SetPort.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             btnMSR_SetPort.Font = new System.Drawing.Font("Tahoma", 8f, System.Drawing.FontStyle.Bold);
             btnMSR_SetPort.ForeColor = System.Drawing.Color.FromArgb(83, 83, 83);
             btnMSR_SetPort.LanguageID = "1468";
             btnMSR_SetPort.Location = new System.Drawing.Point(468, 71);
             btnMSR_SetPort.MouseDownForeColor = System.Drawing.Color.White;
-            btnMSR_SetPort.MouseDownImage = POPs.OPERATING.NResource._1btnCLICK_116x58;
+            btnMSR_SetPort.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             btnMSR_SetPort.Name = "btnMSR_SetPort";
             btnMSR_SetPort.Size = new System.Drawing.Size(116, 32);
             btnMSR_SetPort.TabIndex = 405;

@@ -1,12 +1,6 @@
 using ZENMETOR.Util;
-using OPERATING.Properties;
-using POPs.BackOffice.WC.Language;
-using RENRAVEL.BusinessLogic.User;
-using RENRAVEL.BusinessLogic.Util;
 using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
-using RENRAVEL.WebMenu.Model.Category;
-using Saver.Model;
 using System;
 using System.Windows.Forms;
 

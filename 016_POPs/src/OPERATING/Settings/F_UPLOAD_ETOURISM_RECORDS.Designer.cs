@@ -65,16 +65,16 @@ namespace POPs.OPERATING.Settings
 			// btnUpload
 			// 
 			this.btnUpload.BackColor = System.Drawing.Color.Transparent;
-			this.btnUpload.BackgroundImage = global::NResource._1btnON_116x58;
+			this.btnUpload.BackgroundImage = global::POPs.NResource._1btnON_116x58;
 			this.btnUpload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnUpload.DisableForeColor = System.Drawing.Color.White;
-			this.btnUpload.DisableImage = global::NResource._1btnOFF_116x58;
+			this.btnUpload.DisableImage = global::POPs.NResource._1btnOFF_116x58;
 			this.btnUpload.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
 			this.btnUpload.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
 			this.btnUpload.LanguageID = "9093";
 			this.btnUpload.Location = new System.Drawing.Point(182, 261);
 			this.btnUpload.MouseDownForeColor = System.Drawing.Color.White;
-			this.btnUpload.MouseDownImage = global::NResource._1btnCLICK_116x58;
+			this.btnUpload.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
 			this.btnUpload.Name = "btnUpload";
 			this.btnUpload.Size = new System.Drawing.Size(116, 58);
 			this.btnUpload.TabIndex = 415;

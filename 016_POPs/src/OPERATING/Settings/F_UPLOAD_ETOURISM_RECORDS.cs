@@ -6,7 +6,6 @@ using ZENMETOR.Util;
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Models.Common.Base.ViewModels;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using System.Text;

@@ -1,6 +1,6 @@
 using ZENMETOR.Util;
 using Models.MetaWhatsApp;
-using DorteRel.Initializer;
+using static DorteRel.Initializer;
 using RENRAVEL.CustomControl.Buttons;
 using System;
 using System.Collections.Generic;

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using DorteRel.Helper;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl;
-using ZENMETOR.Util.Interfaces;
 using Util = DorteRel.Helper.Util;
 using Models.Enum;
-using DorteRel.Caching;
-using Machine;
 using Models.CSharp;
 using POPs.UTIL;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DorteRel.Repositories;
-using POPs.Product;
 using RENRAVEL.CustomControl.Buttons;
 using Models;
 

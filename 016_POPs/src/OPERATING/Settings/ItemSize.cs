@@ -1,12 +1,9 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 using PRINTHILL;
 using PrintXP.POSPrinter;
 
-using PrintXP.POSPrinter.Receipts;
-using PrintXP.POSPrinter.Labels;
 using DorteRel.Common;
 using System.Windows.Forms;
-using static DorteRel.Models.Items;
 
 namespace POPs.OPERATING.Settings
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZENMETOR.Util;
-using NResource = POPs.OPERATING.Settings.Properties.Resources;
+using NResource = POPs.NResource;
 
 namespace POPs.OPERATING.Settings
 {

@@ -1,7 +1,5 @@
 using Models.MetaWhatsApp;
-using POPs.OPERATING.Waiter;
 using DorteRel;
-using DorteRel.SearchItem;
 
 namespace POPs.OPERATING.Settings
 {

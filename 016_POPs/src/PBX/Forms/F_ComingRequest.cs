@@ -3,7 +3,6 @@ namespace POPs.PBX.Forms
     using ZENMETOR.Util;
     using Ozeki.VoIP;
     using POPs.CustomCtrl;
-    using POPs.Enum;
     using POPs.ETC;
     using PrinoVio;
     using System;

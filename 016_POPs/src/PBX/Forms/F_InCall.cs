@@ -2,7 +2,6 @@ namespace POPs.PBX.Forms
 {
     using Ozeki.VoIP;
     using POPs;
-    using POPs.PBX.Features;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;

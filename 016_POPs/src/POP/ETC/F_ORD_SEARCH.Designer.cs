@@ -29,8 +29,8 @@ namespace POP.ETC
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_ORD_SEARCH));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
-            this.tpEmps = new HILLUS.Util.POSTableLayoutPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.tpEmps = new ZENMETOR.Util.POSTableLayoutPanel();
             this.btnServiceProvider = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.btnTable = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.btnCheckNum = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
@@ -39,17 +39,17 @@ namespace POP.ETC
             this.btnOrderType = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.btnStatus = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.btnSource = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
-            this.posPanel9 = new HILLUS.Util.POSPanel();
-            this.posPanel8 = new HILLUS.Util.POSPanel();
-            this.posPanel4 = new HILLUS.Util.POSPanel();
-            this.posPanel5 = new HILLUS.Util.POSPanel();
-            this.posPanel6 = new HILLUS.Util.POSPanel();
-            this.posPanel7 = new HILLUS.Util.POSPanel();
-            this.pnlCenterTop = new HILLUS.Util.POSPanel();
-            this.posPanel3 = new HILLUS.Util.POSPanel();
-            this.posPanel2 = new HILLUS.Util.POSPanel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
-            this.lbl_FCaption = new HILLUS.Util.POSLabel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
+            this.lbl_FCaption = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.btnDriver = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.pnlCenter.SuspendLayout();
@@ -460,20 +460,20 @@ namespace POP.ETC
 
         #endregion
 
-        private HILLUS.Util.POSPanel pnlCenter;
-        private HILLUS.Util.POSPanel posPanel9;
-        private HILLUS.Util.POSPanel posPanel8;
-        private HILLUS.Util.POSPanel posPanel4;
-        private HILLUS.Util.POSPanel posPanel5;
-        private HILLUS.Util.POSPanel posPanel6;
-        private HILLUS.Util.POSPanel posPanel7;
-        private HILLUS.Util.POSPanel pnlCenterTop;
-        private HILLUS.Util.POSPanel posPanel3;
-        private HILLUS.Util.POSPanel posPanel2;
-        private HILLUS.Util.POSPanel posPanel1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel posPanel9;
+        private ZENMETOR.Util.POSPanel posPanel8;
+        private ZENMETOR.Util.POSPanel posPanel4;
+        private ZENMETOR.Util.POSPanel posPanel5;
+        private ZENMETOR.Util.POSPanel posPanel6;
+        private ZENMETOR.Util.POSPanel posPanel7;
+        private ZENMETOR.Util.POSPanel pnlCenterTop;
+        private ZENMETOR.Util.POSPanel posPanel3;
+        private ZENMETOR.Util.POSPanel posPanel2;
+        private ZENMETOR.Util.POSPanel posPanel1;
 
-        private HILLUS.Util.POSLabel lbl_FCaption;
-        private HILLUS.Util.POSTableLayoutPanel tpEmps;
+        private ZENMETOR.Util.POSLabel lbl_FCaption;
+        private ZENMETOR.Util.POSTableLayoutPanel tpEmps;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton btnCustomer;
         private RENRAVEL.CustomControl.CheckedButtons.PBRadioButton btnCheckNum;

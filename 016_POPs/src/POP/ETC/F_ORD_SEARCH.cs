@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using HILLUS.Util;
+using ZENMETOR.Util;
 using Models.Enum;
 using Models;
 using DorteRel.Helper;
-using POPsServices.BLL.Services;
-using DorteRel.Helper.VariableHelper;
 namespace POP.ETC
 {
     public partial class F_ORD_SEARCH : POSForm

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Models.Order;
+using static Models.Order;
 
 namespace POP.ETC
 {

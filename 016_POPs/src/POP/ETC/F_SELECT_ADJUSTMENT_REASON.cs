@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BaseUtils;
 using Models.Enum;
 using POPs;
 using RENRAVEL.CustomControl.Buttons;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZENMETOR.Util;
 using POPs;
-using POPs.ORDER.F_COURSE;
+using static POPs.ORDER.F_COURSE;
 using RENRAVEL.CustomControl.CheckedButtons;
 using System.Linq;
 #endregion

@@ -5,8 +5,7 @@ using System.Collections;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using HILLUS.Util;
-using HILLUS.Lang;
+using ZENMETOR.Util;
 using POPs;
 using System.ComponentModel;
 using System.Drawing;
@@ -400,10 +399,10 @@ namespace POP.ETC
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_SELECT_ORDER_ITEM));
-            this.pnlCenter = new HILLUS.Util.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnNext = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnPrev = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-            this.tpEmps = new HILLUS.Util.POSTableLayoutPanel();
+            this.tpEmps = new ZENMETOR.Util.POSTableLayoutPanel();
             this.poschkButton25 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.poschkButton24 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.poschkButton23 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
@@ -429,17 +428,17 @@ namespace POP.ETC
             this.poschkButton3 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.poschkButton2 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
             this.poschkButton1 = new RENRAVEL.CustomControl.CheckedButtons.PBRadioButton();
-            this.posPanel9 = new HILLUS.Util.POSPanel();
-            this.posPanel8 = new HILLUS.Util.POSPanel();
-            this.posPanel4 = new HILLUS.Util.POSPanel();
-            this.posPanel5 = new HILLUS.Util.POSPanel();
-            this.posPanel6 = new HILLUS.Util.POSPanel();
-            this.posPanel7 = new HILLUS.Util.POSPanel();
-            this.pnlCenterTop = new HILLUS.Util.POSPanel();
-            this.posPanel3 = new HILLUS.Util.POSPanel();
-            this.posPanel2 = new HILLUS.Util.POSPanel();
-            this.posPanel1 = new HILLUS.Util.POSPanel();
-            this.lbl_FCaption = new HILLUS.Util.POSLabel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
+            this.lbl_FCaption = new ZENMETOR.Util.POSLabel();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.btnSelectAll = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
             this.btnFinish = new RENRAVEL.CustomControl.Buttons.PBBImgButton();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using ZENMETOR.Util;
 using C1.Win.C1FlexGrid;
-using DorteRel.Models;
 using DorteRel.Repositories;
 using Models.CSharp;
 

@@ -1,8 +1,6 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
 using Models.CSharp;
-using POP.Database.DatabaseHelpers;
-using POP.Models.Entities;
 using POPs;
 using DorteRel.Repositories;
 using System;

@@ -11,7 +11,6 @@ namespace POP.ETC
     using POPs;
     using POPs.OPERATING.Operations;
     using POPs.UTIL;
-    using DorteRel.General;
     using DorteRel.Repositories;
     using RENRAVEL.CustomControl.Buttons;
 

@@ -21,6 +21,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
+using System.Globalization;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
@@ -408,6 +409,39 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			});
 		}
 
+
+		/// <summary>
+		/// The payments applied to the sale's invoice, all customer payments when no sale is given.
+		/// </summary>
+		public override PaymentID[] GetPaymentIDs(SaleID saleAccounting = null) {
+			return HandleError(() => {
+				string organization = "organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID;
+				if (saleAccounting == null)
+					return zohoRequest.Get<PaymentResponse>(BaseUrl + "customerpayments?" + organization).Payments3
+						.Select(o => new PaymentID(DateTime.Parse(o.date, CultureInfo.InvariantCulture), o.payment_id, null)).ToArray();
+
+				var sale = (SalesInvoice)GetInvoice(saleAccounting, InvoiceFetchParameters.BasicParemter);
+				if (sale == null)
+					throw Handler.InsertInvoiceFirst(saleAccounting);
+				return zohoRequest.Get<PaymentResponse>(BaseUrl + "invoices/" + sale.invoice_id + "/payments?" + organization).Payments3
+					.Select(o => new PaymentID(DateTime.Parse(o.date, CultureInfo.InvariantCulture), o.payment_id, sale.invoice_id)).ToArray();
+			});
+		}
+
+		/// <summary>
+		/// True when the Zoho item itemRef is tracked as inventory.
+		/// </summary>
+		public override bool IsInventoryItem(string itemRef) {
+			return HandleError(() => zohoRequest.Get<ItemResponse>(BaseUrl + "items?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID)
+				.Items.Any(o => o.item_id == itemRef && o.item_type == "inventory"));
+		}
+
+		/// <summary>
+		/// The id of the Zoho item of that name, inserted first when there is none.
+		/// </summary>
+		public override object GetOrInsertItem(NameToken item, string[] accountsName, Enum itemClass) {
+			return GetItems().FirstOrDefault(o => o.Name == item.Name)?.ID ?? InsertItem(item, accountsName, itemClass);
+		}
 
 		public override StartUpData GetSetupData() {
 			return HandleError(() => {

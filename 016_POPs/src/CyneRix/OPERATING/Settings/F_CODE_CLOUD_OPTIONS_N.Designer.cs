@@ -1,4 +1,4 @@
-using HILLUS.Util;
+using ZENMETOR.Util;
 
 namespace CyneRix.OPERATING.Settings
 {

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
-using HILLUS.Util;
+using ZENMETOR.Util;
 
 namespace CyneRix.OPERATING.Settings
 {

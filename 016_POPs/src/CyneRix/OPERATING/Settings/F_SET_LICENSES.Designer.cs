@@ -346,12 +346,12 @@ namespace CyneRix.OPERATING.Settings {
             this.chkEnvoicingEnabled.BackColor = System.Drawing.Color.Transparent;
             this.chkEnvoicingEnabled.Checked = false;
             this.chkEnvoicingEnabled.CheckedBackgroundImage = null;
-            this.chkEnvoicingEnabled.CheckedIcon = global::CyneRix.OPERATING.Settings.NResource.ChkBtn_on;
+            this.chkEnvoicingEnabled.CheckedIcon = global::POPs.NResource.ChkBtn_on;
             this.chkEnvoicingEnabled.CheckState = System.Windows.Forms.CheckState.Unchecked;
             this.chkEnvoicingEnabled.DisableImage = null;
             this.chkEnvoicingEnabled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkEnvoicingEnabled.ForeColor = System.Drawing.Color.Navy;
-            this.chkEnvoicingEnabled.Icon = global::CyneRix.OPERATING.Settings.NResource.ChkBtn_off;
+            this.chkEnvoicingEnabled.Icon = global::POPs.NResource.ChkBtn_off;
             this.chkEnvoicingEnabled.LanguageID = "6135";
             this.chkEnvoicingEnabled.Location = new System.Drawing.Point(624, 14);
             this.chkEnvoicingEnabled.Name = "chkEnvoicingEnabled";
@@ -390,16 +390,16 @@ namespace CyneRix.OPERATING.Settings {
             // 
             this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnRefresh.BackColor = System.Drawing.Color.Transparent;
-            this.btnRefresh.BackgroundImage = global::CyneRix.OPERATING.Settings.NResource._1btnON_116x58;
+            this.btnRefresh.BackgroundImage = global::POPs.NResource._1btnON_116x58;
             this.btnRefresh.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnRefresh.DisableForeColor = System.Drawing.Color.White;
-            this.btnRefresh.DisableImage = global::CyneRix.OPERATING.Settings.NResource._1btnOFF_116x58;
+            this.btnRefresh.DisableImage = global::POPs.NResource._1btnOFF_116x58;
             this.btnRefresh.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnRefresh.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnRefresh.LanguageID = "1520";
             this.btnRefresh.Location = new System.Drawing.Point(628, 362);
             this.btnRefresh.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnRefresh.MouseDownImage = global::CyneRix.OPERATING.Settings.NResource._1btnCLICK_116x58;
+            this.btnRefresh.MouseDownImage = global::POPs.NResource._1btnCLICK_116x58;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(116, 58);
             this.btnRefresh.TabIndex = 20093;

@@ -1,5 +1,4 @@
 using ZENMETOR.Util;
-using CyneRix.UTIL;
 using DorteRel.Helper;
 using NorsaBex.Helper;
 using RENRAVEL.CustomControl.CheckedButtons;

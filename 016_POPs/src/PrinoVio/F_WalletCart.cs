@@ -10,6 +10,7 @@ using Models;
 using Models.CSharp;
 using POPs.ETC.UserControls;
 using RENRAVEL.CustomControl.Buttons;
+using POPs.CustomCtrl;
 
 namespace PrinoVio
 {

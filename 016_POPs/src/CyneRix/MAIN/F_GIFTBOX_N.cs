@@ -4,6 +4,7 @@ using DorteRel.Repositories;
 using DorteRel.Services;
 using NorsaBex.Helper;
 using RENRAVEL.CustomControl.Buttons;
+using POPs.CustomCtrl;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

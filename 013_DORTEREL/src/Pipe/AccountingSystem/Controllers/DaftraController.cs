@@ -546,6 +546,33 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             });
         }
 
+        /// <summary>
+        /// The Daftra client stored for the customer (CUSTOMER.Daftra_Id), inserted first when
+        /// there is none.
+        /// </summary>
+        public override object GetOrInsertCustomer(Customer customer)
+        {
+            string clientId = CustomerRepository.GetDaftraClientId(customer.CustomerCode);
+            return string.IsNullOrWhiteSpace(clientId) ? InsertCustomer(customer) : GetCustomer(clientId) ?? InsertCustomer(customer);
+        }
+
+        /// <summary>
+        /// The Daftra product stored for the item (Daftra_Id), inserted first when there is none.
+        /// </summary>
+        public override object GetOrInsertItem(NameToken item, string[] accountsName, Enum itemClass)
+        {
+            int productId = ItemRepository.GetDaftraProductId(item.Name);
+            return productId > 0 ? productId : InsertItem(item, accountsName, itemClass);
+        }
+
+        /// <summary>
+        /// True when the Daftra product itemRef is a stock item rather than a service.
+        /// </summary>
+        public override bool IsInventoryItem(string itemRef)
+        {
+            return GetItems().Any(o => o.ID == itemRef && (o.Tag as ItemMenu)?.itemType == Models.Enum.ItemType.Item);
+        }
+
         public override List<Entry> GetItems()
         {
             return HandleError(() =>

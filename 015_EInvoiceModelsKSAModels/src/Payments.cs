@@ -16,7 +16,8 @@ namespace EInvoice.Models.KSAModels
             /// <summary>
             /// Enum order sets the numeric values; append new members rather than insert.
             /// </summary>
-            NOT_DEFINED
+            NOT_DEFINED,
+            CREDIT_USED
         }
 
         public Type PaymentType { get; set; }

@@ -35,6 +35,7 @@ using System.Text;
 using Newtonsoft.Json;
 using RegistrationHelpers;
 using POPs.Email_Reports;
+using CyneRix.Email_Reports;
 using DorteRel;
 using POPs.ETC;
 using POPs.ORDER;

@@ -9,6 +9,17 @@ namespace EygptEInvoice.EgyptModels
 
         }
         /// <summary>
+        /// The validation state of a submitted receipt (SALE_EINVOICE_EGYPT.ValidationStatus); a
+        /// receipt not yet checked is Waiting (0).
+        /// </summary>
+        public enum EGYPTValidationResult
+        {
+            Waiting,
+            Valid,
+            Invalid,
+            Unknown
+        }
+        /// <summary>
         /// Per-submission result kept by this program, one entry per receipt sent under
         /// SubmissionId.
         /// </summary>

@@ -42,7 +42,7 @@ namespace Models
             Advance, AppOrder, CALLCENTER, Call, DI, DP, DayClose, DeliveryOnly, GK, General, HD, InShop,
             Kiosk, ONLINE_PAYMENT, OT, PICKUP, POP, POPs, POS, PRODUCT, TA, Tables, Taxi_, Voucher, WEBORDER,
             WO, WOUT,
-            DT, PI, UB, FD
+            DT, PI, UB, FD, Edfaly
         }
         /// <summary>
         /// This numbering does not match OrderTypeEnum, so convert through a mapping rather than a

@@ -41,7 +41,7 @@ namespace PrintXP.POSPrinter
 namespace PrintXP.POSPrinter
 {
     /// <summary>Print types callers hand DotMatrixPrint.PrintDocument.</summary>
-    public enum PrintXPModule { SALE }
+    public enum PrintXPModule { SALE, PrintForKitchens }
 
     public enum DotMatrixPrinterType { Epson }
 }

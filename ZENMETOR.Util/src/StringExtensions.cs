@@ -17,5 +17,25 @@ namespace ZENMETOR.Util
         {
             return clsUtil.str2datetime(value);
         }
+
+        public static decimal str2decimal(this object value)
+        {
+            return clsUtil.str2decimal(value);
+        }
+
+        public static double clsRound(this double value)
+        {
+            return clsUtil.clsRound(value);
+        }
+
+        public static string ToSQLDatetime(this string date, bool withTime = true)
+        {
+            return clsUtil.ToSQLDatetime(date, withTime);
+        }
+
+        public static string ToSQLDatetime(this System.DateTime date, bool withTime = true)
+        {
+            return clsUtil.ToSQLDatetime(date, withTime);
+        }
     }
 }

@@ -66,13 +66,4 @@ namespace POPsAuthService.Models
     {
         public string data { get; set; }
     }
-
-    /// <summary>
-    /// The result of a SQL command run on request of the remote management side.
-    /// </summary>
-    public class RemoteSQL
-    {
-        public object Data { get; set; }
-        public string Error { get; set; }
-    }
 }

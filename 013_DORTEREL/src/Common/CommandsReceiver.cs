@@ -26,6 +26,8 @@ using System.Reflection;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Util = DorteRel.Helper.Util;
+using EncryptDecrypt = ZENMETOR.Util.EncryptDecrypt;
 
 namespace DorteRel.Common
 {
@@ -218,7 +220,7 @@ namespace DorteRel.Common
                                         1
                                     };
                                     return result;
-                                case ClientActiveEnum.NotActive:
+                                case ClientActiveEnum.NonActive:
                                     result = new object[]
                                     {
                                         2
@@ -350,7 +352,7 @@ namespace DorteRel.Common
                                         1
                                     };
                                     return result;
-                                case ClientActiveEnum.NotActive:
+                                case ClientActiveEnum.NonActive:
                                     result = new object[]
                                     {
                                         2
@@ -1200,7 +1202,7 @@ namespace DorteRel.Common
                             string checkNo = clsDBProcess.DBSelect("SELECT HNO FROM SALE_H WHERE CHECK_LINK='" + safeCheckLink + "'", true);
                             string currentBalance = SalesRepository.GetCustomerPoints(clsDBProcess.DBSelect("SELECT CUSTOMER_CODE FROM SALE_H WHERE CHECK_LINK='" + safeCheckLink + "'", true));
                             string empCode = clsConfig.codevals("CF144", 1);
-                            result = JsonConvert.SerializeObject(Convert.ToBase64String(Util.ImageToByte((Bitmap)Initializer.clsOrdCommon.RePrintChecks(saleDate, checkNo, PrintTypeEnum.Sale, 0.0, empCode, ReceiptTypeEnum.Image, 1, currentBalance))));
+                            result = JsonConvert.SerializeObject(Convert.ToBase64String(Util.ImageToByte((Bitmap)Initializer.clsOrdCommon.RePrintChecks(saleDate, checkNo, PrintTypeEnum.SALE, 0.0, empCode, ReceiptTypeEnum.Image, 1, currentBalance))));
                         }
                         else if (commandName.Equals("get_installed_printers", StringComparison.OrdinalIgnoreCase))
                         {
@@ -1335,7 +1337,7 @@ namespace DorteRel.Common
                                         }
                                         object bill = new DineInHelper().PrintOutTable(clsUtil.str2int32(tabCode), posId, receiptType);
                                         DineInHelper.UnlockTable(clsUtil.str2int32(tabCode), true);
-                                        if (returnReceipt || receiptType != ReceiptTypeEnum.None)
+                                        if (returnReceipt || receiptType != ReceiptTypeEnum.Nothing)
                                         {
                                             if (receiptType == ReceiptTypeEnum.Image)
                                             {
@@ -1694,7 +1696,7 @@ namespace DorteRel.Common
                                 {
                                     ','
                                 }).Where((string p) => !string.IsNullOrWhiteSpace(p)).Select((string p) => int.Parse(p.ToString())).Cast<SourceTypeEnum>();
-                                settings.IsAutoAcceptOrder = sourceTypeEnums.Contains(SourceTypeEnum.WhatsApp);
+                                settings.IsAutoAcceptOrder = sourceTypeEnums.Contains(SourceTypeEnum.FromWhatsApp);
                                 result = JsonConvert.SerializeObject(settings);
                                 return result;
                             }
@@ -1745,13 +1747,13 @@ namespace DorteRel.Common
                                         PrintKitchen = false,
                                         PosID = ZENMETOR.Util.clsUtil.getposid()
                                     };
-                                    OrderID orderID = OrderRepository.InsertOrder(order, insertOrderBundle, SourceTypeEnum.WhatsApp, string.Format("{0}|{1}|{2}", webHookSessionObject.OrderData.OrderPayload.CatalogId, DateTime.Now, ((MetaWhatsApp.FlowData)webHookSessionObject.OrderData).Language), null, null, "", true);
+                                    OrderID orderID = OrderRepository.InsertOrder(order, insertOrderBundle, SourceTypeEnum.FromWhatsApp, string.Format("{0}|{1}|{2}", webHookSessionObject.OrderData.OrderPayload.CatalogId, DateTime.Now, ((MetaWhatsApp.FlowData)webHookSessionObject.OrderData).Language), null, null, "", true);
                                     string values = clsConfig.codevals("CF153", 2);
                                     IEnumerable<SourceTypeEnum> sourceTypeEnums = values?.Split(new char[]
                                     {
                                         ','
                                     }).Where((string p) => !string.IsNullOrWhiteSpace(p)).Select((string p) => int.Parse(p.ToString())).Cast<SourceTypeEnum>();
-                                    if (sourceTypeEnums.Contains(SourceTypeEnum.WhatsApp))
+                                    if (sourceTypeEnums.Contains(SourceTypeEnum.FromWhatsApp))
                                     {
                                         Task.Run(async delegate ()
                                         {
@@ -1830,7 +1832,7 @@ namespace DorteRel.Common
                                 insertedOrder = OrderRepository.InsertOrder(order, insertOrderBundle, sourceTypeId, orderUuid, reservation_uuid, sourceId, orderInfo, true);
 
                                 CommandReceiverUtil.HandleSourceTypeAfterPlacing(order, insertedOrder, sourceTypeId, posId);
-                                if (printReceipt || receiptTypeEnum != ReceiptTypeEnum.None)
+                                if (printReceipt || receiptTypeEnum != ReceiptTypeEnum.Nothing)
                                 {
                                     if (order.OrderItems.All((OrderItem o) => o.Cancelled))
                                     {

@@ -121,7 +121,7 @@ namespace DorteRel.Common
                         // writes, or the earlier result for the period is never found.
                         dtRow = clsDBProcess.DBSelectOneRow2($"SELECT TOP 1 SENT,RES_CODE FROM EMAAR_TRANS_H WHERE TRANS_FROM = '{hdate_from}' AND TYPE=0", true);
                         break;
-                    case EmmarSendTypeEnum.Daily:
+                    case EmmarSendTypeEnum.Dialy:
                         // Daily mode reports yesterday only, so from and to are the same date.
                         hdate = Util.GetHDate(DateTime.Now.AddDays(-1));
                         date = hdate.FromHdateOrCheckLinkToDate();
@@ -192,7 +192,7 @@ namespace DorteRel.Common
                         return false;
                     }
                     break;
-                case EmmarSendTypeEnum.Daily:
+                case EmmarSendTypeEnum.Dialy:
                     // Daily window: yesterday's data is accepted today while the hour is 11 or
                     // less, so up to 11:59. From 12:00 on, or on any later day, the period is
                     // written as out of period and is never tried again.
@@ -225,7 +225,7 @@ namespace DorteRel.Common
             double NetSales = clsUtil.str2float(dt.Rows[0]["SUBTOT"], false) - clsUtil.str2float(dt.Rows[0]["TAX"], false);
             string CNT = dt.Rows[0]["CNT"].ToString();
 
-            if (type == EmmarSendTypeEnum.Daily)
+            if (type == EmmarSendTypeEnum.Dialy)
             {
                 salesInfo.UnitNo = clsConfig.codevals("CF180", 1);
                 salesInfo.LeaseCode = clsConfig.codevals("CF180", 2);
@@ -275,7 +275,7 @@ namespace DorteRel.Common
                     else
                         url = @"https://api.emaar.com/etenantsales/casualsales";
                     break;
-                case EmmarSendTypeEnum.Daily:
+                case EmmarSendTypeEnum.Dialy:
                     if (devMode)
                         url = @"https://apidev.emaar.com/etenantsales/dailysales";
                     else

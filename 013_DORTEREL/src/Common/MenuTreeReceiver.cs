@@ -56,7 +56,7 @@ namespace DorteRel.Common
                         // invoice number.
                         Initializer.CommonucationCenter.GetSocketManagerForPOPsRestaurant()
                             .SendAndWaitForResponse(IPAddress.Loopback,
-                            new RenneRix.Models.Request("customer_arrival_notify", new object[] { SourceTypeEnum.MenuTree, order?.InvoiceNo }, "POPs"));
+                            new RenneRix.Models.Request("customer_arrival_notify", new object[] { SourceTypeEnum.FromMenutree, order?.InvoiceNo }, "POPs"));
 
 
                     }
@@ -92,7 +92,7 @@ namespace DorteRel.Common
                     Initializer.CommonucationCenter.GetSocketManagerForPOPsRestaurant()
                         .SendAndWaitForResponse(IPAddress.Loopback,
                         new RenneRix.Models.Request("notify_order_paid",
-                        new object[] { SourceTypeEnum.MenuTree, order?.InvoiceNo, cardType },
+                        new object[] { SourceTypeEnum.FromMenutree, order?.InvoiceNo, cardType },
                         "POPs"));
 
                 }

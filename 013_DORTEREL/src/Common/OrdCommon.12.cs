@@ -173,10 +173,10 @@ namespace DorteRel.Common
                 // included.
                 switch (_enmPrintType)
                 {
-                    case Models.Enum.PrintTypeEnum.Sales:
+                    case Models.Enum.PrintTypeEnum.SALE:
                         sb.AppendLine($@"WHERE A.RECALL_END IS NULL AND ISNULL(A.CANCEL_SNO, 0) = 0");
                         break;
-                    case Models.Enum.PrintTypeEnum.Voided:
+                    case Models.Enum.PrintTypeEnum.VOIDED:
                         sb.AppendLine($@"WHERE A.RECALL_END IS NULL AND ISNULL(A.CANCEL_SNO, 0) <> 0");
                         break;
                 }
@@ -279,7 +279,7 @@ namespace DorteRel.Common
                     string hh = yydatetime.Substring(8, 2);
                     string mi = yydatetime.Substring(10, 2);
                     string ss = yydatetime.Substring(12, 2);
-                    if (_enmPrintType == Models.Enum.PrintTypeEnum.Refund)
+                    if (_enmPrintType == Models.Enum.PrintTypeEnum.REFUND)
                     {
                         _al.Add($@"Original Sale: { mm}/{ dd}/{ yyyy} {hh}:{ mi}:{ ss}");
                     }
@@ -312,16 +312,16 @@ namespace DorteRel.Common
                     // title.
                     switch (_enmPrintType)
                     {
-                        case Models.Enum.PrintTypeEnum.Sales:
+                        case Models.Enum.PrintTypeEnum.SALE:
                             _al.Add($@"Receipt");
                             break;
                         case Models.Enum.PrintTypeEnum.catTipAdjust:
                             _al.Add($@"Tip Adjust");
                             break;
-                        case Models.Enum.PrintTypeEnum.Voided:
+                        case Models.Enum.PrintTypeEnum.VOIDED:
                             _al.Add($@"Voided");
                             break;
-                       case Models.Enum.PrintTypeEnum.Refund:
+                       case Models.Enum.PrintTypeEnum.REFUND:
                             _al.Add($@"Refund");
                             break;
                     }
@@ -482,7 +482,7 @@ namespace DorteRel.Common
                 _al.Add(aligndouble("TAX", " : ", sTax, nFSize));
                 _al.Add("PRTF(BOLD1,0)");
 
-                if (_enmPrintType != Models.Enum.PrintTypeEnum.Voided && _enmPrintType != Models.Enum.PrintTypeEnum.Refund)
+                if (_enmPrintType != Models.Enum.PrintTypeEnum.VOIDED && _enmPrintType != Models.Enum.PrintTypeEnum.REFUND)
                 {
               
                         _al.Add(line);
@@ -746,7 +746,7 @@ namespace DorteRel.Common
                         // adjusts, and only when CF120 flag 8 is not "1". If a tip was already
                         // paid, the amounts are filled in. Otherwise blank spaces are left for
                         // writing.
-                        if (clsConfig.codevals("CF120", 8) != "1" && _pay.Swiped && _enmPrintType != Models.Enum.PrintTypeEnum.Refund && _enmPrintType != Models.Enum.PrintTypeEnum.Voided)
+                        if (clsConfig.codevals("CF120", 8) != "1" && _pay.Swiped && _enmPrintType != Models.Enum.PrintTypeEnum.REFUND && _enmPrintType != Models.Enum.PrintTypeEnum.VOIDED)
                         {
                             if (_pay.dpayedsvr > 0)
                             {
@@ -791,7 +791,7 @@ namespace DorteRel.Common
                             if (!istipcheck)
                             {
                                 _al.Add("PRTF(ALIGN,C)");
-                                if (_enmPrintType == Models.Enum.PrintTypeEnum.Refund)
+                                if (_enmPrintType == Models.Enum.PrintTypeEnum.REFUND)
                                 {
                                     _al.Add($@"{strRefundMsg}");
                                 }
@@ -820,7 +820,7 @@ namespace DorteRel.Common
                             }
                             _al.Add("PRTF(FONT,2)");
                         }
-                        else if (_enmPrintType == Models.Enum.PrintTypeEnum.Refund)
+                        else if (_enmPrintType == Models.Enum.PrintTypeEnum.REFUND)
                         {
                             _al.Add("PRTF(ALIGN,C)");
                             _al.Add($@"");

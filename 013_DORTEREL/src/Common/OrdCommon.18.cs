@@ -13,6 +13,7 @@ using Models.Enum;
 using Models;
 using GoogleDriveAPI;
 using RegistrationHelpers;
+using Util = DorteRel.Helper.Util;
 
 namespace DorteRel.Common
 {
@@ -135,7 +136,7 @@ namespace DorteRel.Common
                             // reported it, ignoring the Swiped and Chip flags.
                             arr.Add(DocumentPrinter.GetContent(PrinterFunc.STR, PrintStrFunc.ALIGNDOUBLE, Str2Content(clsConfig.getprintmsg("6235") + " : ", _pay.EntryMethod)));
                         }
-                        else if (_pay.vncode == "VN103" && _enmPrintType == PrintTypeEnum.VOID)       // Orchard AnZhi or WayPOS
+                        else if (_pay.vncode == "VN103" && _enmPrintType == PrintTypeEnum.VOIDED)       // Orchard AnZhi or WayPOS
                         {
                             //OrcPrinter, Waypos만 필요
                         }
@@ -261,7 +262,7 @@ namespace DorteRel.Common
                         {
                             if (_pay.Swiped)
                             {
-                                if (_enmPrintType != PrintTypeEnum.REFUND && _enmPrintType != PrintTypeEnum.VOID)
+                                if (_enmPrintType != PrintTypeEnum.REFUND && _enmPrintType != PrintTypeEnum.VOIDED)
                                 {
                                     if (Convert.ToDouble(tip_amt) > 0)
                                     {

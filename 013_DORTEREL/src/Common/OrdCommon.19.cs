@@ -381,7 +381,7 @@ namespace DorteRel.Common
 
                     switch (chargeType)
                     {
-                        case TableChargeType.None:
+                        case TableChargeType.NoCharge:
                             strChargeType = clsConfig.getprintmsg("6636"); //None
                             break;
                         case TableChargeType.PerPeriod:

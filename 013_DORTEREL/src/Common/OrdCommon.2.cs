@@ -50,7 +50,7 @@ namespace DorteRel.Common
 					Sno = clsUtil.str2int32(item2["SNO"]),
 					Lno = clsUtil.str2int32(item2["LNO"]),
 					Qty = clsUtil.str2float(item2["QTY"].ToString()).ToString(Util.GetQtyFormat(true)),
-					QtyFormat = Util.GetUnitRound(item2["UNIT"].ToString())
+					QtyFormat = Util.GetUnitFormat(item2["UNIT"].ToString())
 				};
 				// Weighed items with no stored original price show a per-unit price derived from
 				// line total over quantity, e.g. Price 12.50 for Qty 2.5 prints 5.00; any other

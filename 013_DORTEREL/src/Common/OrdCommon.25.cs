@@ -474,7 +474,7 @@ namespace DorteRel.Common
                 case Models.Enum.SourceTypeEnum.CallCenter:
                     VendorCloud = "(Call Center)";
                     break;
-                case Models.Enum.SourceTypeEnum.POPsCloud:
+                case Models.Enum.SourceTypeEnum.FromPOPsCloud:
                     VendorCloud = "(POPs Cloud)";
                     break;
                 default:
@@ -539,10 +539,10 @@ namespace DorteRel.Common
 
                     switch (chargeType)
                     {
-                        case TableChargeType.Fixed:
+                        case TableChargeType.FixedCharge:
                             chargeTypeString = POPMC.clsConfig.getprintmsg("6636");
                             break;
-                        case TableChargeType.Hourly:
+                        case TableChargeType.HourlyCharge:
                             chargeTypeString = POPMC.clsConfig.getprintmsg("6635");
                             break;
                         case TableChargeType.PerPerson:

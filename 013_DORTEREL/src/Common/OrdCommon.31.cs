@@ -256,7 +256,7 @@ namespace DorteRel.Common
                         case SourceTypeEnum.CallCenter:
                             placeTypeStr = "(Call Center)";
                             break;
-                        case SourceTypeEnum.PopsCloud:
+                        case SourceTypeEnum.FromPOPsCloud:
                             placeTypeStr = "(POPs Cloud)";
                             break;
                         case SourceTypeEnum.PopsWPlus:

@@ -54,7 +54,7 @@ namespace DorteRel.Common
                 // For example, with orgrecno "202401150007" the date part is "20240115" and the
                 // number part is "0007". Any characters after the twelfth are dropped on this
                 // path.
-                Dictionary<string, object> commonParams = Initializer.clsOrdCommon.GetMatrixCommonParams(Models.Enum.PrintTypeEnum.Sales, Models.Enum.PrintTo.Receipt, order_key.Substring(0, 8), order_key.Substring(8, 4));
+                Dictionary<string, object> commonParams = Initializer.clsOrdCommon.GetMatrixCommonParams(Models.Enum.PrintTypeEnum.SALE, Models.Enum.PrintTo.Receipt, order_key.Substring(0, 8), order_key.Substring(8, 4));
                 commonParams.Add("CustomerCode", sdash);
                 commonParams.Add("Hdate", order_key.Substring(0, 8));
                 commonParams.Add("Hno", order_key.Substring(8, 4));
@@ -238,7 +238,7 @@ namespace DorteRel.Common
             content.Add(POSPrinter.GetContent("FONT", "FONT1", ""));
             StringBuilder tablechargeSb = new StringBuilder();
             DataSet finalCheckDs = GetFinalCheckDataSet(order_key.Substring(0, 8), order_key.Substring(8), sdash, employeeField
-                , Models.Enum.PrintTypeEnum.Sales);
+                , Models.Enum.PrintTypeEnum.SALE);
             // The final-check dataset must have a header row that includes these columns.
             // Otherwise Rows[0] throws.
             string totalTableCharges = finalCheckDs.Tables[0].Rows[0]["TABLE_CHARGE"]?.ToString();
@@ -251,7 +251,7 @@ namespace DorteRel.Common
             // placeholder message takes their place.
             if (clsConfig.codevals("CF124", 6) == "1")
             {
-                Item_Print(finalCheckDs, content, Models.Enum.PrintTypeEnum.Sales, "R", Models.Enum.PrintTo.Receipt, orgrecno, taxInfo);
+                Item_Print(finalCheckDs, content, Models.Enum.PrintTypeEnum.SALE, "R", Models.Enum.PrintTo.Receipt, orgrecno, taxInfo);
             }
             else
             {

@@ -391,7 +391,7 @@ namespace DorteRel.Common
     /// Pads the quantity so the menu name starts at a fixed column. The base width is 7, or 4 when
     /// _left is true. The name is appended unchanged after the padding.
     /// </summary>
-    private string RecpForm(string _qty, string _menuname, bool _left)
+    private string RecpForm(string _qty, string _menuname, bool _left = false)
     {
       int strQtyLength = 7;
       if (_left == true)

@@ -195,7 +195,7 @@ namespace DorteRel.Common
             string word,
             int? font = null,
             int? bold = null,
-            DorteRel.Helper.Alignment ailgnmet = DorteRel.Helper.Alignment.Left)
+            DorteRel.Helper.Alignment alignment = DorteRel.Helper.Alignment.Left)
         {
             // Prints the word in the second language first, when that is enabled, and then in the
             // primary language, so bilingual output always puts the secondary line above.
@@ -203,9 +203,9 @@ namespace DorteRel.Common
             if (PrintTranslation.CanPrintInSecondLanguage)
             {
                 printBuilder.AddRichString(
-                     PrintTranslation.GetWordBySecondaryLanguage(word), font, bold, ailgnmet);
+                     PrintTranslation.GetWordBySecondaryLanguage(word), font, bold, alignment);
             }
-            printBuilder.AddRichString(PrintTranslation.GetWordByPrimaryLanguage(word), font, bold, ailgnmet);
+            printBuilder.AddRichString(PrintTranslation.GetWordByPrimaryLanguage(word), font, bold, alignment);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace DorteRel.Common
             string value,
             int? font = null,
             int? bold = null,
-            DorteRel.Helper.Alignment ailgnmet = DorteRel.Helper.Alignment.Left)
+            DorteRel.Helper.Alignment alignment = DorteRel.Helper.Alignment.Left)
         {
             // The separator and value are appended untranslated after each language's word. For
             // example, word "Total", separator " : " and value "12.50" print as "Total : 12.50".
@@ -231,11 +231,11 @@ namespace DorteRel.Common
             {
                 printBuilder.AddRichString(
                     PrintTranslation.GetWordBySecondaryLanguage(word) +
-                                                  sperator + value, font, bold, ailgnmet);
+                                                  sperator + value, font, bold, alignment);
             }
             printBuilder.AddRichString(
                 PrintTranslation.GetWordByPrimaryLanguage(word) + sperator +
-                value, font, bold, ailgnmet);
+                value, font, bold, alignment);
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace DorteRel.Common
             string value,
             int? font = null,
             int? bold = null,
-            DorteRel.Helper.Alignment ailgnmet = DorteRel.Helper.Alignment.Left)
+            DorteRel.Helper.Alignment alignment = DorteRel.Helper.Alignment.Left)
         {
             // Same as the separator overload, but the value is glued straight onto the word, so
             // any spacing must already be in value.
@@ -258,10 +258,10 @@ namespace DorteRel.Common
             if (PrintTranslation.CanPrintInSecondLanguage)
             {
                 merger.AddRichString(
-                    PrintTranslation.GetWordBySecondaryLanguage(word) + value, font, bold, ailgnmet);
+                    PrintTranslation.GetWordBySecondaryLanguage(word) + value, font, bold, alignment);
             }
             merger.AddRichString(
-                PrintTranslation.GetWordByPrimaryLanguage(word) + value, font, bold, ailgnmet);
+                PrintTranslation.GetWordByPrimaryLanguage(word) + value, font, bold, alignment);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace DorteRel.Common
         /// " : ". For example, "Table:5" prints as the translated "Table" + " : 5". Anything after
         /// a second colon is dropped, because only Split index 1 is kept.
         /// </summary>
-        public void PrintLineInPrimaryLanguage(IList arr, string word, int? font = null, int? bold = null, DorteRel.Helper.Alignment ailgnmet = DorteRel.Helper.Alignment.Left)
+        public void PrintLineInPrimaryLanguage(IList arr, string word, int? font = null, int? bold = null, DorteRel.Helper.Alignment alignment = DorteRel.Helper.Alignment.Left)
         {
             var merger = new ReceiptBuilder<DocumentPrinter>(arr);
             string sperator = "";
@@ -284,7 +284,7 @@ namespace DorteRel.Common
                 valToPrint = word.Split(':')[1];
             }
             merger.AddRichString(
-                PrintTranslation.GetWordByPrimaryLanguage(wordToPrint) + sperator + valToPrint, font, bold, ailgnmet);
+                PrintTranslation.GetWordByPrimaryLanguage(wordToPrint) + sperator + valToPrint, font, bold, alignment);
         }
 
 
@@ -292,7 +292,7 @@ namespace DorteRel.Common
         /// Prints nothing when the second language is disabled. Otherwise it uses the same colon
         /// split as the primary-language version.
         /// </summary>
-        public void PrintLineInSecondaryLanguage(IList arr, string word, int? font = null, int? bold = null, DorteRel.Helper.Alignment ailgnmet = DorteRel.Helper.Alignment.Left)
+        public void PrintLineInSecondaryLanguage(IList arr, string word, int? font = null, int? bold = null, DorteRel.Helper.Alignment alignment = DorteRel.Helper.Alignment.Left)
         {
             var merger = new ReceiptBuilder<DocumentPrinter>(arr);
             if (PrintTranslation.CanPrintInSecondLanguage)
@@ -310,7 +310,7 @@ namespace DorteRel.Common
 
                 merger.AddRichString(
                     PrintTranslation.GetWordBySecondaryLanguage(wordToPrint) +
-                    sperator + valToPrint, font, bold, ailgnmet);
+                    sperator + valToPrint, font, bold, alignment);
             }
         }
 

@@ -135,7 +135,7 @@ namespace DorteRel.Common
             // For a void, every total is shown negative by prefixing its formatted text. A value
             // that is already negative keeps its single sign. A zero still gains the prefix, for
             // example "-0.00", which matters only where the raw string is printed, such as TAX.
-            if (_enmPrintType == Models.Enum.PrintTypeEnum.Void)
+            if (_enmPrintType == Models.Enum.PrintTypeEnum.VOIDED)
             {
                 if (!discount.StartsWith("-"))
                     discount = $"-{discount}";
@@ -258,7 +258,7 @@ namespace DorteRel.Common
                     string hh = newdate.Substring(8, 2);
                     string min = newdate.Substring(10, 2);
                     string cc = newdate.Substring(12, 2);
-                    if (_enmPrintType == Models.Enum.PrintTypeEnum.Refund)
+                    if (_enmPrintType == Models.Enum.PrintTypeEnum.REFUND)
                         _al.Add("Original Sale: " + mm + "/" + dd + "/" + yyyy + " " + hh + ":" + min + ":" + cc);
                     else
                         _al.Add(mm + "/" + dd + "/" + yyyy + " " + hh + ":" + min + ":" + cc);
@@ -292,13 +292,13 @@ namespace DorteRel.Common
                     case Models.Enum.PrintTypeEnum.Sales_Check:
                         _al.Add("Receipt");
                         break;
-                    case Models.Enum.PrintTypeEnum.Tip_Adjustment:
+                    case Models.Enum.PrintTypeEnum.TIPADJUST:
                         _al.Add("Tip Adjust");
                         break;
-                    case Models.Enum.PrintTypeEnum.Void:
+                    case Models.Enum.PrintTypeEnum.VOIDED:
                         _al.Add("Voided");
                         break;
-                    case Models.Enum.PrintTypeEnum.Refund:
+                    case Models.Enum.PrintTypeEnum.REFUND:
                         _al.Add("Refund");
                         break;
                 }
@@ -361,14 +361,14 @@ namespace DorteRel.Common
 
                 // AMOUNT DUE is omitted on void and refund copies, and the tender breakdown is
                 // omitted only on voids.
-                if (_enmPrintType != Models.Enum.PrintTypeEnum.Void && _enmPrintType != Models.Enum.PrintTypeEnum.Refund)
+                if (_enmPrintType != Models.Enum.PrintTypeEnum.VOIDED && _enmPrintType != Models.Enum.PrintTypeEnum.REFUND)
                 {
                     _al.Add("PRTF(FONT,1)");
                     _al.Add(aligndouble("AMOUNT DUE", " : ", clsUtil.str2float(_totalDue).ToString(_format), bytes_10cpi));
                     _al.Add("PRTF(FONT,0)");
                 }
 
-                if (_enmPrintType != Models.Enum.PrintTypeEnum.Void)
+                if (_enmPrintType != Models.Enum.PrintTypeEnum.VOIDED)
                 {
                     foreach (DataRow row in ds.Tables[4].Rows)
                     {
@@ -467,7 +467,7 @@ namespace DorteRel.Common
                     {
                         switch (_enmPrintType)
                         {
-                            case Models.Enum.PrintTypeEnum.Void:
+                            case Models.Enum.PrintTypeEnum.VOIDED:
                                 _al.Add("PRTF(FONT,0)");
                                 _al.Add(line);
                                 // Void and Refund always print a negative amount, whatever bcancel
@@ -475,7 +475,7 @@ namespace DorteRel.Common
                                 // -12.50. The default branch keeps the sign given by dBCancel.
                                 _al.Add(aligndouble("VOID AMOUNT", " : ", (Math.Abs(clsUtil.str2float(_appamt) * dBCancel) * -1).ToString(_format), bytes_10cpi));
                                 break;
-                            case Models.Enum.PrintTypeEnum.Refund:
+                            case Models.Enum.PrintTypeEnum.REFUND:
                                 _al.Add("PRTF(FONT,0)");
                                 _al.Add(line);
                                 _al.Add(aligndouble("CREDIT AMOUNT", " : ", (Math.Abs(clsUtil.str2float(_appamt) * dBCancel) * -1).ToString(_format), bytes_10cpi));
@@ -492,7 +492,7 @@ namespace DorteRel.Common
 
                         // A signature line is printed only for non-void copies above the
                         // threshold. Voids and small amounts print strSignExempt instead.
-                        if (_enmPrintType != Models.Enum.PrintTypeEnum.Void && _isFalseShortly == false)
+                        if (_enmPrintType != Models.Enum.PrintTypeEnum.VOIDED && _isFalseShortly == false)
                         {
                             _al.Add("PRTF(LINE,0)");
                             _al.Add("PRTF(FONT,0)");
@@ -526,7 +526,7 @@ namespace DorteRel.Common
                     {
                         // This prints a card tender with no stored card number as a plain amount
                         // line, and skips it for voids.
-                        if(_enmPrintType != Models.Enum.PrintTypeEnum.Void)
+                        if(_enmPrintType != Models.Enum.PrintTypeEnum.VOIDED)
                             _al.Add(aligndouble("CARD", ":", (clsUtil.str2float(_appamt) * dBCancel).ToString(_format), bytes_10cpi));
                     }
                 }

@@ -159,7 +159,7 @@ namespace DorteRel.Common
             // Voids print every header amount as negative. A minus sign is prefixed only when one
             // is not already there, e.g. "12.50" becomes "-12.50". The later str2float calls parse
             // these signed strings back.
-            if (_enmPrintType == PrintTypeEnum.VOID)
+            if (_enmPrintType == PrintTypeEnum.VOIDED)
             {
                 if (!discAmt.StartsWith("-")) discAmt = "-" + discAmt;
                 if (!totalDue.StartsWith("-")) totalDue = "-" + totalDue;
@@ -264,10 +264,10 @@ namespace DorteRel.Common
                 case PrintTypeEnum.SALE:
                     _al.Add("Receipt");
                     break;
-                case PrintTypeEnum.TIP_ADJUST:
+                case PrintTypeEnum.TIPADJUST:
                     _al.Add("Tip Adjust");
                     break;
-                case PrintTypeEnum.VOID:
+                case PrintTypeEnum.VOIDED:
                     _al.Add("Voided");
                     break;
                 case PrintTypeEnum.REFUND:
@@ -471,7 +471,7 @@ namespace DorteRel.Common
                         {
                             switch (_enmPrintType)
                             {
-                                case PrintTypeEnum.VOID:
+                                case PrintTypeEnum.VOIDED:
                                     _al.Add("PRTF(FONT,0)");
                                     _al.Add(strseperateline);
                                     _al.Add("PRTF(BOLD1,1)");
@@ -504,7 +504,7 @@ namespace DorteRel.Common
                         {
                             switch (_enmPrintType)
                             {
-                                case PrintTypeEnum.VOID:
+                                case PrintTypeEnum.VOIDED:
                                     _al.Add("PRTF(FONT,0)");
                                     _al.Add(strseperateline);
                                     _al.Add("PRTF(BOLD1,1)");

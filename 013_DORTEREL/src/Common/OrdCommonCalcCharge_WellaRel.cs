@@ -129,7 +129,7 @@ namespace DorteRel.Common
                         // and isTaxInclusive stays false.
                         if (taxInfo.SurchargeTaxCode != null)
                         {
-                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.SurchargeTaxCode, dChargeVal, TaxValuesFor.Surcharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.NoForce);
+                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.SurchargeTaxCode, dChargeVal, TaxValuesFor.Surcharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.Default);
                             m_tinfo.SurchargeTaxes = taxCalcResult.TaxesValues.Values.ToList();
                             dCalcTaxArr[1] = taxCalcResult.TaxAmount;
                             isTaxInclusive = taxCalcResult.TaxWasIncluded;
@@ -142,7 +142,7 @@ namespace DorteRel.Common
                     case CHARGE_TYPE.DELIVERY_CHARGE:
                         if (taxInfo.DelChargeTaxCode != null)
                         {
-                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.DelChargeTaxCode, dChargeVal, TaxValuesFor.DeliveryCharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.NoForce);
+                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.DelChargeTaxCode, dChargeVal, TaxValuesFor.DeleveryCharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.Default);
                             m_tinfo.DeliveryChargeTaxes = taxCalcResult.TaxesValues.Values.ToList();
                             dCalcTaxArr[1] = taxCalcResult.TaxAmount;
                             isTaxInclusive = taxCalcResult.TaxWasIncluded;
@@ -155,7 +155,7 @@ namespace DorteRel.Common
                     case CHARGE_TYPE.TABLE_CHARGE:
                         if (taxInfo.TableChargeTaxCode != null)
                         {
-                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.TableChargeTaxCode, dChargeVal, TaxValuesFor.TableCharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.NoForce);
+                            var taxCalcResult = taxCalc.CalculateTaxValue(taxInfo.TableChargeTaxCode, dChargeVal, TaxValuesFor.TableCharge, forceCalcMethod ?? TaxCalculation.ForceCalcMethod.Default);
                             m_tinfo.TableChargeTaxes = taxCalcResult.TaxesValues.Values.ToList();
                             dCalcTaxArr[1] = taxCalcResult.TaxAmount;
                             isTaxInclusive = taxCalcResult.TaxWasIncluded;

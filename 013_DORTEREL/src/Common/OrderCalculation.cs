@@ -186,14 +186,14 @@ namespace DorteRel.Common
             {
                 switch (order.OrderType)
                 {
-                    case Order.OrderTypeEnum.DINEIN:
+                    case Order.OrderTypeEnum.DineIn:
                         removeOrderTax = clsConfig.codevals("CF178", 2).ToBool();
                         break;
                     case Order.OrderTypeEnum.OT:
                     case Order.OrderTypeEnum.PICKUP:
                         removeOrderTax = clsConfig.codevals("CF178", 3).ToBool() || clsConfig.codevals("CF178", 5).ToBool();
                         break;
-                    case Order.OrderTypeEnum.DRIVE_THRU:
+                    case Order.OrderTypeEnum.DriveThru:
                         removeOrderTax = clsConfig.codevals("CF178", 3).ToBool() || clsConfig.codevals("CF178", 4).ToBool();
                         break;
                     case Order.OrderTypeEnum.WEBORDER:

@@ -42,7 +42,7 @@ namespace DorteRel.Common
                 return new TaxCalcResult(amount, 0);
 
             var taxRes = new TaxCalcResult();
-            if (taxCode.TaxRecordType == TaxRecordEnum.TaxGroup)
+            if (taxCode.TaxRecordType == TaxRecordEnum.Group)
             {
                 var taxGroup = _taxInfo.TaxGroups.FirstOrDefault(x => x.Id == taxCode.Id);
                 if (taxGroup == null)

@@ -2,6 +2,7 @@ using ZENMETOR.Util;
 using Models;
 using Models.CSharp;
 using Models.Enum;
+using KitchenMemo = Models.KitchenMemo;
 using DorteRel.Exceptions;
 using DorteRel.Helper;
 using DorteRel.Repositories;
@@ -212,9 +213,9 @@ namespace DorteRel.Converters
 
                 tableInfo.dcall = OrderHelper.CalculateDCALL(order.OverrideAmt, tableInfo.dcrate, tableInfo.dcprice);
 
-                tableInfo.SurchargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.SURCHARGE).ToList();
-                tableInfo.DeliveryChargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.DELIVERY_CHARGE).ToList();
-                tableInfo.TableChargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.TABLE_CHARGE).ToList();
+                tableInfo.SurchargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.Surcharge).ToList();
+                tableInfo.DeliveryChargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.DeleveryCharge).ToList();
+                tableInfo.TableChargeTaxes = orderTaxes.Where(m => m.ValueFor == TaxValuesFor.TableCharge).ToList();
 
                 order.TableInfo = tableInfo;
 

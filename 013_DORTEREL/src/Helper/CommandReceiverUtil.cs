@@ -62,7 +62,7 @@ namespace DorteRel.Helper
                         password, (int)LicenseType, activationDate, (int)LicenseFor, remainingDays);
 
                     if (string.IsNullOrWhiteSpace(productKey))
-                        return Models.Enum.ClientActiveEnum.NotActive;
+                        return Models.Enum.ClientActiveEnum.NonActive;
                     if (remainingDays < 0)
                         return Models.Enum.ClientActiveEnum.Expired;
 
@@ -70,17 +70,17 @@ namespace DorteRel.Helper
                     if (onlineVaildate)
                     {
                         var posData = NorsaBex.Helper.REST_Helper.GetInfoByKey(productKey);
-                        if (string.Compare(deviceNumber, posData.deviceNumber, true) == 0) return Models.Enum.ClientActiveEnum.OK;
+                        if (string.Compare(deviceNumber, posData.deviceNumber, true) == 0) return Models.Enum.ClientActiveEnum.Active;
                     }
                     else
                     {
                         if (string.IsNullOrWhiteSpace(regPosCertifyNO) == false &&
                             CertifyKeyHelper.IsCertifyKeyValid(regPosCertifyNO, string.Empty, string.Empty, deviceNumber.ToUpper(), productKey.ToUpper(), LicenseFor))
-                            return Models.Enum.ClientActiveEnum.OK;
+                            return Models.Enum.ClientActiveEnum.Active;
                     }
 
 
-                    return Models.Enum.ClientActiveEnum.NotActive;
+                    return Models.Enum.ClientActiveEnum.NonActive;
                 }
                 catch
                 {
@@ -90,12 +90,12 @@ namespace DorteRel.Helper
                 }
             }
             licenseInfo = null;
-            return Models.Enum.ClientActiveEnum.NotActive;
+            return Models.Enum.ClientActiveEnum.NonActive;
         }
 
         public static void HandleSourceTypeBeforePlacing(Models.Order order, Models.Enum.SourceTypeEnum sourceType)
         {
-            if (sourceType == SourceTypeEnum.ClientApp)
+            if (sourceType == SourceTypeEnum.FromPOPsClientApp)
             {
                 var taxInfo = Util.GetTaxInfo(true);
                 foreach (var item in order.OrderItems)
@@ -110,7 +110,7 @@ namespace DorteRel.Helper
                         if (tax != null)
                         {
                             item.TaxId = tax.Id;
-                            item.TaxType = TaxRecordEnum.Item;
+                            item.TaxType = TaxRecordEnum.TaxItem;
                             item.TaxValues = new List<Models.TaxValues>();
                             item.TaxValues.Add(new Models.TaxValues(tax.Id.Value, tax.Name, tax.SecondName, tax.Code, taxIncluded, tax.Rate, tax3, item.Tax1, TaxValuesFor.Item, TaxFlag.None));
                         }
@@ -127,13 +127,13 @@ namespace DorteRel.Helper
                     if (order.SourceInfo == null)
                         order.SourceInfo = new Models.SourceInfo();
 
-                    order.SourceInfo.SourceData = JsonConvert.SerializeObject(new POPsClientAppSourceData { Points = order.OrderPoints });
+                    order.SourceInfo.SourceData = JsonConvert.SerializeObject(new Models.Data_Object.CyneRixClientAppSourceData { Points = order.OrderPoints });
                 }
             }
 
             if (order.TableInfo.coupon != null)
             {
-                if (sourceType == SourceTypeEnum.ClientApp || sourceType == SourceTypeEnum.Online)
+                if (sourceType == SourceTypeEnum.FromPOPsClientApp || sourceType == SourceTypeEnum.Online)
                 {
                     if (order.TableInfo.coupon.couponType == CouponTypeEnum.Percentage)
                     {
@@ -1111,7 +1111,7 @@ namespace DorteRel.Helper
 
                 if (row["UNITTYPE"]?.ToString() == "R00")
                 {
-                    printer.PrinterType = PrinterTypeEnum.Receipt;
+                    printer.PrinterType = PrinterTypeEnum.ReceiptPrinter;
                 }
                 else if (row["UNITTYPE"]?.ToString() == "B00")
                 {
@@ -1128,9 +1128,9 @@ namespace DorteRel.Helper
                     if (row["BAS_PT"]?.ToString() == "PT103")
                         printer.PrinterType = PrinterTypeEnum.Sticker;
                     else if (row["BAS_PT"]?.ToString() == "PT104")
-                        printer.PrinterType = PrinterTypeEnum.Label;
+                        printer.PrinterType = PrinterTypeEnum.LabelPrinter;
                     else
-                        printer.PrinterType = PrinterTypeEnum.Kitchen;
+                        printer.PrinterType = PrinterTypeEnum.KitchenPrinter;
                 }
 
                 printers.Add(printer);
@@ -1606,7 +1606,7 @@ namespace DorteRel.Helper
                     if (isSaleExist)
                     {
                         var time = RegistrationHelpers.Util.DateTimeToString(DateTime.Parse(clsDBProcess.DBSelect($"SELECT REG_DATE FROM SALE_H WHERE CHECK_LINK = '{saleDate + checkNo}'", true)));
-                        statusList.Add(new KeyValuePair<OrderSenderStatusEnum?, string>(OrderSenderStatusEnum.Completed, time));
+                        statusList.Add(new KeyValuePair<OrderSenderStatusEnum?, string>(OrderSenderStatusEnum.Complated, time));
                         continue;
                     }
 

@@ -317,7 +317,7 @@ namespace DorteRel.Helper
                         case TableChargeType.EachTime:
                             TableCharge = Charge;
                             break;
-                        case TableChargeType.Percentage:
+                        case TableChargeType.PercentageCharge:
                             // Charge is a percentage of the order amount before the charge. For
                             // example, 10 on an amount of 250 gives 25.
                             TableCharge = (Charge / 100) * AmtWithOutCharge;

@@ -204,7 +204,7 @@ namespace DorteRel.Helper
                     Discount = x.DiscountAmount != 0 ? new Discount()
                     {
                         DiscountAmount = x.DiscountAmount,
-                        DiscountType = x.DiscountType == SalesInvoiceDiscountType.AMOUNT ? Discount.Type.FIXED : Discount.Type.PERCENTAGE,
+                        DiscountType = x.DiscountType == SalesInvoiceDiscountType.Amount ? Discount.Type.FIXED : Discount.Type.PERCENTAGE,
                         DiscountPercetage = (float)clsUtil.clsRound((x.DiscountAmount / x.GrossSales) * 100),
                         BaseAmount = x.GrossSales,
                         TaxPercent = TaxesToRate(x.Taxes, taxExemptId),

@@ -438,7 +438,7 @@ namespace DorteRel.Helper
             // one line means editing the invoice totals with it.
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -480,7 +480,7 @@ namespace DorteRel.Helper
             // Every test invoice sets InvoiceCounter to "1" and PreviousNoteHash to "0".
             Invoice invoice2 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-10).ToString("yyyyMMdd HH:mm:ss"),
@@ -519,7 +519,7 @@ namespace DorteRel.Helper
 
             Invoice invoice3 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-5).ToString("yyyyMMdd HH:mm:ss"),
@@ -565,7 +565,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "DRN",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -612,7 +612,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "CRN",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -660,7 +660,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -699,7 +699,7 @@ namespace DorteRel.Helper
 
             Invoice invoice2 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-10).ToString("yyyyMMdd HH:mm:ss"),
@@ -738,7 +738,7 @@ namespace DorteRel.Helper
 
             Invoice invoice3 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-5).ToString("yyyyMMdd HH:mm:ss"),
@@ -777,7 +777,7 @@ namespace DorteRel.Helper
 
             Invoice invoice4 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -816,7 +816,7 @@ namespace DorteRel.Helper
 
             Invoice invoice5 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-10).ToString("yyyyMMdd HH:mm:ss"),
@@ -855,7 +855,7 @@ namespace DorteRel.Helper
 
             Invoice invoice6 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-5).ToString("yyyyMMdd HH:mm:ss"),
@@ -893,7 +893,7 @@ namespace DorteRel.Helper
 
             Invoice invoice7 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-5).ToString("yyyyMMdd HH:mm:ss"),
@@ -932,7 +932,7 @@ namespace DorteRel.Helper
 
             Invoice invoice8 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -971,7 +971,7 @@ namespace DorteRel.Helper
 
             Invoice invoice9 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-10).ToString("yyyyMMdd HH:mm:ss"),
@@ -1010,7 +1010,7 @@ namespace DorteRel.Helper
 
             Invoice invoice10 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-5).ToString("yyyyMMdd HH:mm:ss"),
@@ -1057,7 +1057,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "STD",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -1108,7 +1108,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "PRF",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),
@@ -1153,7 +1153,7 @@ namespace DorteRel.Helper
         {
             Invoice invoice1 = new Invoice()
             {
-                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VatRegistered.ToString() },
+                Buyer = new Buyer { Name = "GUEST", BuyerType = BuyerType.VATR.ToString() },
                 Seller = SalesRepository.GetMRACompanyInfo(),
                 InvoiceTypeDesc = "TRN",
                 DateTimeInvoiceIssued = DateTime.Now.AddMinutes(-15).ToString("yyyyMMdd HH:mm:ss"),

@@ -435,13 +435,13 @@ namespace DorteRel.Helper
             return taxRate;
         }
 
-        public static OrderTypeEnum ToProcType(char proc)
+        public static OrderTypeEnum ToProcType(this char proc)
         {
             // Throws when no order type has this business character.
             return _orderTypes.First(x => x.Value.BusinessType == proc).Key;
         }
 
-        public static OrderTypeEnum ToProcType(string strProcess)
+        public static OrderTypeEnum ToProcType(this string strProcess)
         {
             // Strings longer than one character are matched as process names; a single character
             // is matched as the business type.
@@ -450,7 +450,7 @@ namespace DorteRel.Helper
             return ToProcType(char.Parse(strProcess));
         }
 
-        public static char FromProcType(OrderTypeEnum proc)
+        public static char FromProcType(this OrderTypeEnum proc)
         {
             return _orderTypes[proc].BusinessType;
         }

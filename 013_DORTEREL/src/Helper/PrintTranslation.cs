@@ -6,6 +6,19 @@ namespace DorteRel.Helper
     public class PrintTranslation
     {
         /// <summary>
+        /// LANGUAGE ids of the tax summary captions, the same ids the primary-language header of
+        /// that summary prints.
+        /// </summary>
+        public enum TranslateId
+        {
+            Tax = 7941,
+            Code = 1374,
+            TaxableAmount = 7573,
+            TaxValue = 5256,
+            TotalValue = 1585
+        }
+
+        /// <summary>
         /// Returns the column name used for the primary language; it is read from POS on every
         /// access and pasted straight into the SQL below as a column name.
         /// </summary>

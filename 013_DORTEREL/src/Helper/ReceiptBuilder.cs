@@ -105,7 +105,7 @@ namespace DorteRel.Helper
         /// <summary>
         /// Only adds entries when T is DocumentPrinter; for any other T this does nothing.
         /// </summary>
-        public void AddDoubleAlignmentRichString(string text1, string text2, int? fontType = 1, int? boldSize = null, int? italicSize = null, int? strikeOut = null, string strModifier = "")
+        public void AddDoubleAlignmentRichString(string text1, string text2 = "", int? fontType = 1, int? boldSize = null, int? italicSize = null, int? strikeOut = null, string strModifier = "")
         {
             if (typeof(T) == typeof(DocumentPrinter))
             {
@@ -264,9 +264,9 @@ namespace DorteRel.Helper
             list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
         }
 
-        public void AddEmptyLine(int count = 1)
+        public void AddEmptyLine(int lineCount = 1)
         {
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < lineCount; i++)
             {
                 if (typeof(T) != typeof(DocumentPrinter))
                 {

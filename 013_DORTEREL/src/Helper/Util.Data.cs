@@ -41,7 +41,7 @@ namespace DorteRel.Helper
         /// <summary>
         /// A copy of source that shares no object with it.
         /// </summary>
-        public static T DeepClone<T>(T source)
+        public static T DeepClone<T>(this T source)
         {
             var settings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto, ReferenceLoopHandling = ReferenceLoopHandling.Ignore };
             return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source, settings), settings);

@@ -199,11 +199,6 @@ namespace DorteRel.Helper
             return value.ToString(numberFormat);
         }
 
-        public static string GetNumberByCurrentPrecision(decimal value)
-        {
-            return GetNumberByCurrentPrecision((double)value);
-        }
-
         public static string GetNumberByCurrentPrecision(this string value)
         {
             return GetNumberByCurrentPrecision(clsUtil.str2float(value, false));
@@ -222,15 +217,6 @@ namespace DorteRel.Helper
         {
             string format = string.IsNullOrWhiteSpace(unitCode) ? null : clsConfig.codevals(UnitBasCode(unitCode), 2);
             return string.IsNullOrWhiteSpace(format) ? GetQtyFormat() : format;
-        }
-
-        /// <summary>
-        /// The decimal places of a measurement unit (FILED4), those of FM110 when it has none.
-        /// </summary>
-        public static int GetUnitRound(string unitCode)
-        {
-            string digits = string.IsNullOrWhiteSpace(unitCode) ? null : clsConfig.codevals(UnitBasCode(unitCode), 4);
-            return string.IsNullOrWhiteSpace(digits) ? clsConfig.GetPrecision("110") : clsUtil.str2int32(digits);
         }
 
         private static string UnitBasCode(string unitCode)

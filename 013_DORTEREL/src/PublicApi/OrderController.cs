@@ -223,7 +223,7 @@ namespace DorteRel.PublicApi
                 Balance = clsUtil.str2decimal(row["Balance"]?.ToString()),
                 POSID = row["POS_ID"].ToString(),
                 ShiftLink = row["ShiftLink"].ToString(),
-                DiscountType = clsUtil.str2decimal(row["DC_AMT"]?.ToString()) == 0 ? (DiscountType?)null : row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percentage : DiscountType.Amount,
+                DiscountType = clsUtil.str2decimal(row["DC_AMT"]?.ToString()) == 0 ? (DiscountType?)null : row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percent : DiscountType.Amount,
                 DiscountPercentage = clsUtil.str2float(row["DiscountPercentage"]),
                 IsDiscountCalculatedOnGrossSales = isDiscountOnGross,
                 ServiceProviderCode = !string.IsNullOrWhiteSpace(row["SPROVIDER_CODE"].ToString()) ? row["SPROVIDER_CODE"]?.ToString() : null,
@@ -264,7 +264,7 @@ namespace DorteRel.PublicApi
 
                 IsApplyingItemDiscount = isItemDiscountApplied,
                 ItemDiscountAmount = isItemDiscountApplied ? clsUtil.str2float(row["ItemDiscount"]) : (double?)null,
-                ItemDiscountType = isItemDiscountApplied ? (row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percentage : DiscountType.Amount) : (DiscountType?)null,
+                ItemDiscountType = isItemDiscountApplied ? (row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percent : DiscountType.Amount) : (DiscountType?)null,
                 ItemDiscountPercentage = isItemDiscountApplied ? clsUtil.str2float(row["DiscountPercentage"]?.ToString()) : (double?)null,
                 DiscountAmountByBill = (clsUtil.str2float(row["DCAMT_BY_BILL"].ToString()) != 0) ? clsUtil.str2float(row["DCAMT_BY_BILL"].ToString()) : (double?)null
             };

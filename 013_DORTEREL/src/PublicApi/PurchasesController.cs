@@ -209,7 +209,7 @@ namespace DorteRel.PublicApi
                 GrossAmount = clsUtil.str2float(row["AMT"]?.ToString()),
                 NetAmount = clsUtil.str2float(row["NetAmount"]?.ToString()),
                 TotalAmount = clsUtil.str2float(row["TOTALAMT"]?.ToString()),
-                DiscountType = (clsUtil.str2int32(row["DiscType"]?.ToString()) == 0) ? DiscountType.Percentage : DiscountType.Fixed,
+                DiscountType = (clsUtil.str2int32(row["DiscType"]?.ToString()) == 0) ? DiscountType.Percent : DiscountType.Fixed,
                 TotalDiscount = clsUtil.str2float(row["DISCOUNT"]?.ToString()),
                 TotalTax = clsUtil.str2float(row["VAT"]?.ToString()),
                 TotalPaidAmount = clsUtil.str2float(row["PaidAmount"]?.ToString()),

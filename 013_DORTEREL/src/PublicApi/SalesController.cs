@@ -11,6 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Util = DorteRel.Helper.Util;
+using TaxFlag = Models.Enum.TaxFlag;
 
 namespace DorteRel.PublicApi
 {
@@ -223,7 +224,7 @@ namespace DorteRel.PublicApi
 			sale.DiscountBreakdown = PopulateDiscountInfo(discountData);
 			// DiscountType is null when the bill discount DC_AMT is zero, even if
 			// IsDiscountPercentage is set.
-			sale.DiscountType = clsUtil.str2decimal(row["DC_AMT"]?.ToString()) == 0 ? (DiscountType?)null : row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percentage : DiscountType.Amount;
+			sale.DiscountType = clsUtil.str2decimal(row["DC_AMT"]?.ToString()) == 0 ? (DiscountType?)null : row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percent : DiscountType.Amount;
 			sale.DiscountPercentage = clsUtil.str2float(row["DiscountPercentage"]);
 			sale.IsDiscountCalculatedOnGrossSales = isDiscountOnGross;
 			// Blank or whitespace codes are returned as null rather than an empty string.
@@ -269,7 +270,7 @@ namespace DorteRel.PublicApi
 				POSID = row["POS_ID"].ToString(),
 				IsApplyingItemDiscount = isDiscountAdded,
 				ItemDiscountAmount = !isDiscountAdded ? (double?)null : clsUtil.str2float(row["ItemDiscount"]),
-				ItemDiscountType = !isDiscountAdded ? (DiscountType?)null : (row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percentage : DiscountType.Amount),
+				ItemDiscountType = !isDiscountAdded ? (DiscountType?)null : (row["IsDiscountPercentage"].ToString() == "1" ? DiscountType.Percent : DiscountType.Amount),
 				ItemDiscountPercentage = !isDiscountAdded ? (double?)null : clsUtil.str2float(row["DiscountPercentage"]?.ToString()),
 				DiscountAmountByBill = clsUtil.str2float(row["DCAMT_BY_BILL"].ToString()) != 0 ? clsUtil.str2float(row["DCAMT_BY_BILL"].ToString()) : (double?)null,
 				Modifiers = modifiers,

@@ -19,7 +19,7 @@ namespace DorteRel.Repositories
             string DocNoWithout = payStatus == PayStatusEnum.Paid ? "SUBSTRING({0}CHECK_LINK,9,5)" : "{0}CHECK_NO";
             int decimalDigits = Convert.ToInt32(clsConfig.codevals("FM101", 3));
             StringBuilder sbCmd = new StringBuilder();
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
             {
                 sbCmd.AppendLine("SELECT TAB_CODE,SALEDATE,CHECK_NO,PERSON,AMT,TAX,DC_RATE,DC_AMT,DC_ALL,DC_Auth,TIP_AMT,SURCHARGE_RATE");
                 sbCmd.AppendLine(",SURCHARGE,TABLE_CHARGE,OLD_TABLE_CHARGE,TABLE_CHARGE_DC,TABLE_CHARGE_DC_EMP,FIRST_EMPCODE,FIRST_DATE");
@@ -90,7 +90,7 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine();
             sbCmd.AppendLine("SELECT OH.TAB_CODE,OH." + HDate + " SALEDATE,OH." + HNo + " CHECK_NO, OH.TicketNumber,dbo.F_GETEMPNAME(OH.REG_EMPCODE) LastEdit,");
             sbCmd.AppendLine(string.Format(DocNoWith, "OH.") + " + '-' + " + string.Format(DocNoWithout, "OH.") + " AS RECEIPT_NUMBER,");
-            sbCmd.AppendLine("(OH.AMT-" + (payStatus == PayStatusEnum.UnPaid ? "OH.DC_ALL+OH.TAX+OH.ROUND_OFF" : "OH.DC_AMT+OH.TAX") + "+OH.TIP_AMT+OH.SURCHARGE) AS AMT,OH.PERSON,");
+            sbCmd.AppendLine("(OH.AMT-" + (payStatus == PayStatusEnum.Unpaid ? "OH.DC_ALL+OH.TAX+OH.ROUND_OFF" : "OH.DC_AMT+OH.TAX") + "+OH.TIP_AMT+OH.SURCHARGE) AS AMT,OH.PERSON,");
             sbCmd.AppendLine("CASE WHEN OH.TAB_CODE='1000' THEN ");
             sbCmd.AppendLine("CASE WHEN OH.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg(5452) + "' WHEN OH.BUSI_TYPE='E' THEN N'" + clsConfig.getmsg(5451) + "' WHEN OH.BUSI_TYPE='C' THEN N'" + clsConfig.getmsg(1136) + "' ");
             sbCmd.AppendLine("WHEN OH.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg(1137) + "' END ");
@@ -104,7 +104,7 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("+ CASE WHEN ISNULL(OH.SERVER_EMPCODE,'')<>ISNULL(OL.SERVER_EMPCODE,'') THEN + '\n' + N'" + clsConfig.getmsg(6892) + " ' + dbo.F_GETEMPNAME(OH.SERVER_EMPCODE) + N' " + clsConfig.getmsg("6622") + " ' + dbo.F_GETEMPNAME(OL.SERVER_EMPCODE) ELSE '' END");
             sbCmd.AppendLine(string.Format("+ CASE WHEN OH.DC_AMT<>OL.DC_AMT THEN + '\n' + N'{0} ' + (N'{1} ' + CONVERT(varchar,CAST(ROUND(OL.DC_AMT,{2}) AS DECIMAL(18,{3}))) + N' {4} ' + CONVERT(varchar,CAST(ROUND(OH.DC_AMT,{5}) AS DECIMAL(18,{6})))) ELSE '' END", clsConfig.getmsg(6627), clsConfig.getmsg(2254), decimalDigits, decimalDigits, clsConfig.getmsg(6622), decimalDigits, decimalDigits));
             sbCmd.AppendLine(string.Format("+ CASE WHEN OH.DC_AMT>0 THEN + '\n' + N'{0} ' + CONVERT(varchar,CAST(ROUND(OH.DC_AMT,{1}) AS DECIMAL(18,{2}))) ELSE '' END", clsConfig.getmsg(1118), decimalDigits, decimalDigits));
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
             {
                 sbCmd.AppendLine("+ CASE WHEN OC.SALEDATE IS NOT NULL THEN N'" + clsConfig.getmsg(7525) + " ' + dbo.F_GETEMPNAME(OC.CANCEL_EMP) ELSE '' END");
                 sbCmd.AppendLine("+ CASE WHEN ISNULL(OH.[Status],'') = N'HoldDeleted' THEN + '\n' + N'" + clsConfig.getmsg(7590) + "' ELSE '' END");
@@ -122,10 +122,10 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("LEFT JOIN TAB TN ON TN.TAB_CODE=OL.TAB_CODE");
             sbCmd.AppendLine("LEFT JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=OH.SPROVIDER_CODE");
             sbCmd.AppendLine("LEFT JOIN SERVICE_PROVIDER OP ON OP.SPROVIDER_CODE=OL.SPROVIDER_CODE");
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
                 sbCmd.AppendLine("LEFT JOIN ORDER_CANCEL OC ON OC.SALEDATE=OH.SALEDATE AND OC.CHECK_NO=OH.CHECK_NO");
             sbCmd.AppendLine(Util.FromToClause("WHERE", "OH." + HDate, "OH.FIRST_DATE", From, To, timeSelected));
-            sbCmd.AppendLine("GROUP BY OH." + HDate + ",OH." + HNo + ",OH.TicketNumber,OH.AMT," + (payStatus == PayStatusEnum.UnPaid ? "OH.DC_ALL,OH.TAX,OH.ROUND_OFF,OH.SURCHARGE_TAX,OH.DEL_CHARGE_TAX,OH.TABLE_CHARGE_TAX" : "OH.DC_AMT,OH.TAX") + ",OH.TIP_AMT,OH.SURCHARGE,OH.PERSON,OH.TAB_CODE,OH.BUSI_TYPE,T.[NAME],TN.[NAME],OH.SPROVIDER_CODE,OL.SPROVIDER_CODE,OP.NAME,SP.NAME,");
+            sbCmd.AppendLine("GROUP BY OH." + HDate + ",OH." + HNo + ",OH.TicketNumber,OH.AMT," + (payStatus == PayStatusEnum.Unpaid ? "OH.DC_ALL,OH.TAX,OH.ROUND_OFF,OH.SURCHARGE_TAX,OH.DEL_CHARGE_TAX,OH.TABLE_CHARGE_TAX" : "OH.DC_AMT,OH.TAX") + ",OH.TIP_AMT,OH.SURCHARGE,OH.PERSON,OH.TAB_CODE,OH.BUSI_TYPE,T.[NAME],TN.[NAME],OH.SPROVIDER_CODE,OL.SPROVIDER_CODE,OP.NAME,SP.NAME,");
             sbCmd.AppendLine("OL.TAB_CODE,OL.ChangeID,OH.PAID,OH.PAYCARD,OL.PAID,OL.PAYCARD,OH.REG_EMPCODE,OH.SERVER_EMPCODE,OL.SERVER_EMPCODE,OH.DC_AMT,OL.DC_AMT" + (payStatus == PayStatusEnum.Paid ? ",OH.CHECK_LINK" : ", OC.SALEDATE, OC.CANCEL_EMP, OH.[Status], OH.SP_RefNo"));
             sbCmd.AppendLine(", OH.OLD_TABLE_CHARGE,OL.OLD_TABLE_CHARGE,OH.TABLE_CHARGE_DC,OL.TABLE_CHARGE_DC, OH.OrgSplitCheckNo, OL.CUSTOMER_CODE, OH.CUSTOMER_CODE");
             sbCmd.AppendLine();
@@ -170,11 +170,11 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("GROUP BY " + HDate + "," + HNo);
             sbCmd.AppendLine();
             sbCmd.AppendLine("SELECT TAB_CODE, SALEDATE, CHECK_NO, SNO, LNO, POS_ID, ORDER_TYPE, ITEM_CODE, ITEM_SUBMENU, QTY, PRICE, SPRICE, DC_AMT, DC_BAS, DC_Auth, OLD_LINK, BUSI_TYPE");
-            sbCmd.AppendLine(", REG_EMPCODE, " + (payStatus == PayStatusEnum.UnPaid ? "MPRICE," : "") + " REG_DATE, SEAT_NO, ItemSize, SizePrice, IsEntertainer, SALEMAN, EmpName, ItemName, MenuSize, [Status]");
+            sbCmd.AppendLine(", REG_EMPCODE, " + (payStatus == PayStatusEnum.Unpaid ? "MPRICE," : "") + " REG_DATE, SEAT_NO, ItemSize, SizePrice, IsEntertainer, SALEMAN, EmpName, ItemName, MenuSize, [Status]");
             sbCmd.AppendLine("FROM");
             sbCmd.AppendLine("(");
             sbCmd.AppendLine("SELECT H.TAB_CODE,OD." + HDate + " SALEDATE,OD." + HNo + " CHECK_NO,OD.SNO,OD.LNO,P.[NAME] POS_ID,OD.ORDER_TYPE,OD.ITEM_CODE,OD.ITEM_SUBMENU,OD.QTY,");
-            sbCmd.AppendLine("OD.PRICE,OD.SPRICE,OD.DC_AMT,OD.DC_BAS,OD.DC_Auth,OD.OLD_LINK,OD.BUSI_TYPE,OD.REG_EMPCODE," + (payStatus == PayStatusEnum.UnPaid ? "OD.MPRICE," : ""));
+            sbCmd.AppendLine("OD.PRICE,OD.SPRICE,OD.DC_AMT,OD.DC_BAS,OD.DC_Auth,OD.OLD_LINK,OD.BUSI_TYPE,OD.REG_EMPCODE," + (payStatus == PayStatusEnum.Unpaid ? "OD.MPRICE," : ""));
             sbCmd.AppendLine("OD.REG_DATE,OD.SEAT_NO,OD.ItemSize,OD.SizePrice,OD.IsEntertainer,OD.SALEMAN,dbo.F_GETEMPNAME(OD.REG_EMPCODE) EmpName,I.NAME1 ItemName,B.[NAME] MenuSize,");
             sbCmd.AppendLine("CASE WHEN L.ITEM_CODE IS NULL AND SUBSTRING(L.OLD_LINK,0,5) IS NULL AND SUBSTRING(OD.OLD_LINK,0,5) IS NULL AND OD.QTY>0 THEN N'" + clsConfig.getmsg(6618) + "'");
             sbCmd.AppendLine("WHEN SUBSTRING(L.OLD_LINK,0,5) IS NOT NULL THEN CASE WHEN RIGHT(L.OLD_LINK,1)='C' THEN N'" + clsConfig.getmsg(7593) + " ' ELSE N'" + clsConfig.getmsg(6617) + " ' END + OL.[NAME] + ' (' + SUBSTRING(L.OLD_LINK,5,8) + '-' + SUBSTRING(L.OLD_LINK,13,5) + ')'");
@@ -188,9 +188,9 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("+ CASE WHEN OD.PRICE<>coalesce(L.PRICE,0) THEN + '\n' + N'" + clsConfig.getmsg(6624) + "' ELSE '' END");
             if (payStatus == PayStatusEnum.Paid)
                 sbCmd.AppendLine("+ CASE WHEN OD.SPRICE<>L.PRICE THEN N'" + clsConfig.getmsg(6624) + "' ELSE '' END");
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
                 sbCmd.AppendLine("+ CASE WHEN OD.SPRICE<>coalesce(L.SPRICE,0) THEN + '\n' + N'" + clsConfig.getmsg(6625) + "' ELSE '' END");
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
                 sbCmd.AppendLine("+ CASE WHEN OD.MPRICE<>coalesce(L.MPRICE,0) THEN + '\n' + N'" + clsConfig.getmsg(6626) + "' ELSE '' END");
 
             sbCmd.AppendLine(string.Format("+ CASE WHEN COUNT(SM.MPRICE)>0 THEN + '\n' + N'{0} (' + CONVERT(varchar,CAST(ROUND(SUM(SM.MPRICE),{1}) AS DECIMAL(18,{2}))) + ')' ELSE '' END", clsConfig.getmsg(7594), decimalDigits, decimalDigits));
@@ -203,7 +203,7 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("+ CASE WHEN OD.IsEntertainer<>coalesce(L.IsEntertainer,'') THEN + '\n' + N'" + clsConfig.getmsg(7532) + "' ELSE '' END");
             sbCmd.AppendLine("+ CASE WHEN OD.SALEMAN<>coalesce(L.SALEMAN,'') THEN + '\n' + N'" + clsConfig.getmsg(7533) + "' ELSE '' END");
             sbCmd.AppendLine("+ CASE WHEN OD.StaffMeal<>coalesce(L.StaffMeal,'') THEN + '\n' + N'" + clsConfig.getmsg(7534) + "' ELSE '' END");
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
             {
                 sbCmd.AppendLine("+ CASE WHEN OD.HoldTimeTerm<>coalesce(L.HoldTimeTerm,'') THEN + '\n' + N'" + clsConfig.getmsg(7535) + " ' ");
                 sbCmd.AppendLine("+ CASE WHEN L.HoldTimeTerm='I' THEN N'" + clsConfig.getmsg(7318) + "' WHEN L.HoldTimeTerm='A' THEN N'" + clsConfig.getmsg(7319) + "' ELSE N'" + clsConfig.getmsg(7342) + "' END + N' " + clsConfig.getmsg(6622) + " '");
@@ -226,18 +226,18 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("LEFT JOIN POS P ON P.POS_ID=OD.POS_ID");
             sbCmd.AppendLine("LEFT JOIN ITEM NI ON NI.ITEM_CODE=OD.ITEM_SUBMENU");
             sbCmd.AppendLine("LEFT JOIN ITEM OI ON OI.ITEM_CODE=L.ITEM_SUBMENU");
-            sbCmd.AppendLine("LEFT JOIN " + (payStatus == PayStatusEnum.UnPaid ? "ORDER" : "SALE") + "_M SM ON SM." + HDate + "=OD." + HDate + " AND SM." + HNo + "=OD." + HNo + " AND SM.SNO=OD.SNO AND SM.LNO=OD.LNO");
+            sbCmd.AppendLine("LEFT JOIN " + (payStatus == PayStatusEnum.Unpaid ? "ORDER" : "SALE") + "_M SM ON SM." + HDate + "=OD." + HDate + " AND SM." + HNo + "=OD." + HNo + " AND SM.SNO=OD.SNO AND SM.LNO=OD.LNO");
             sbCmd.AppendLine(Util.FromToClause("WHERE", "OD." + HDate, "OD.REG_DATE", From, To, timeSelected));
             sbCmd.AppendLine("GROUP BY H.TAB_CODE,OD." + HDate + ",OD." + HNo + ",OD.SNO,OD.LNO,P.[NAME],OD.ORDER_TYPE,OD.ITEM_CODE,OD.ITEM_SUBMENU,OD.QTY,");
-            sbCmd.AppendLine("OD.PRICE,OD.SPRICE,OD.DC_AMT,OD.DC_BAS,OD.DC_Auth,OD.OLD_LINK,OD.BUSI_TYPE,OD.REG_EMPCODE," + (payStatus == PayStatusEnum.UnPaid ? "OD.MPRICE," : ""));
+            sbCmd.AppendLine("OD.PRICE,OD.SPRICE,OD.DC_AMT,OD.DC_BAS,OD.DC_Auth,OD.OLD_LINK,OD.BUSI_TYPE,OD.REG_EMPCODE," + (payStatus == PayStatusEnum.Unpaid ? "OD.MPRICE," : ""));
             sbCmd.AppendLine("OD.REG_DATE,OD.SEAT_NO,OD.ItemSize,OD.SizePrice,OD.IsEntertainer,OD.SALEMAN,I.NAME1,B.[NAME],R.LastDate,R.FirstDate,L.ITEM_SUBMENU,L.OLD_LINK,OD.OLD_LINK,OL.[NAME],NL.[NAME],");
             sbCmd.AppendLine("L.LNO,NI.NAME1,OI.NAME1,L.QTY,L.PRICE,L.SPRICE,L.MPRICE,L.DC_AMT,L.DC_BAS,L.BUSI_TYPE,L.CANCEL_SNO,L.ItemSize, OD.CANCEL_SNO, L.ITEM_CODE, L.SEAT_NO");
             sbCmd.AppendLine(", L.SizePrice, L.IsEntertainer, L.SALEMAN, OD.StaffMeal, L.StaffMeal, OD.EventLinkID");
-            if (payStatus == PayStatusEnum.UnPaid)
+            if (payStatus == PayStatusEnum.Unpaid)
                 sbCmd.AppendLine(", OD.HoldTimeTerm, L.HoldTimeTerm, OD.HoldTimeSort, L.HoldTimeSort");
             sbCmd.AppendLine(") AS T");
             sbCmd.AppendLine("GROUP BY TAB_CODE, SALEDATE, CHECK_NO, SNO, LNO, POS_ID, ORDER_TYPE, ITEM_CODE, ITEM_SUBMENU, QTY, PRICE, SPRICE, DC_AMT, DC_BAS, DC_Auth, OLD_LINK, BUSI_TYPE");
-            sbCmd.AppendLine(", REG_EMPCODE, " + (payStatus == PayStatusEnum.UnPaid ? "MPRICE," : "") + " REG_DATE, SEAT_NO, ItemSize, SizePrice, IsEntertainer, SALEMAN, EmpName, ItemName, MenuSize, [Status]");
+            sbCmd.AppendLine(", REG_EMPCODE, " + (payStatus == PayStatusEnum.Unpaid ? "MPRICE," : "") + " REG_DATE, SEAT_NO, ItemSize, SizePrice, IsEntertainer, SALEMAN, EmpName, ItemName, MenuSize, [Status]");
             sbCmd.AppendLine();
             sbCmd.AppendLine("SELECT TAB_CODE, SALEDATE, CHECK_NO, SNO, LNO, [STATE], POS_ID, ORDER_TYPE, ITEM_CODE, ITEM_SUBMENU, QTY, PRICE, SPRICE, MPRICE, DC_AMT, DC_BAS, DC_Auth, OLD_LINK");
             sbCmd.AppendLine(", BUSI_TYPE, CANCEL_SNO, REG_EMPCODE, REG_DATE, TM_CODE, SEAT_NO, ItemSize, SizePrice, IsEntertainer, SALEMAN, EmpName, ItemName, MenuSize, ChangeID, [Status]");

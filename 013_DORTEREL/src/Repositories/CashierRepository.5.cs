@@ -15,6 +15,7 @@ using System.Data;
 
 using RestSharp;
 using Newtonsoft.Json;
+using Models;
 
 namespace DorteRel.Repositories
 {

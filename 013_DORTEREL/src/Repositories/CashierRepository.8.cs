@@ -193,11 +193,11 @@ namespace DorteRel.Repositories
             rt_data.SproviderPaidOnDeliveryTotal = ReportsRepository.ServiceProviderTotal(
                 hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.DELIVERY, null);
             rt_data.SproviderPaidCreditTotal = ReportsRepository.ServiceProviderTotal(
-                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.PAID, Models.Enum.PayCardType.CREDIT);
+                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.CreditCard);
             rt_data.SproviderPaidDebitTotal = ReportsRepository.ServiceProviderTotal(
-                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.PAID, Models.Enum.PayCardType.DEBIT);
+                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.DebitCard);
             rt_data.SproviderPaidSPCashTotal = ReportsRepository.ServiceProviderTotal(
-                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.PAID, Models.Enum.PayCardType.CASH);
+                hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.Cash);
 
             rt_data.providerSales = ReportsRepository.ServiceProviderSalesDetail(
                hdate_from, hno, pos_id, cashbox);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Models;
+using Models.Enum;
 
 namespace DorteRel.Repositories
 {

@@ -192,11 +192,11 @@ namespace DorteRel.Repositories
 
                 switch (tableChargeType)
                 {
-                    case TableChargeType.No_Charge:
+                    case TableChargeType.NoCharge:
                         tableCharge = 0;
                         break;
 
-                    case TableChargeType.Hourly:
+                    case TableChargeType.HourlyCharge:
                         {
                             int diffTotalMins = 0;
                             if (!string.IsNullOrWhiteSpace(saleDate) && !string.IsNullOrWhiteSpace(checkNo))
@@ -230,11 +230,11 @@ namespace DorteRel.Repositories
                             break;
                         }
 
-                    case TableChargeType.Fixed:
+                    case TableChargeType.FixedCharge:
                         tableCharge = allowedamt;
                         break;
 
-                    case TableChargeType.Percent:
+                    case TableChargeType.PercentageCharge:
                         tableCharge = (orderAmount / 100.0) * allowedamt;
                         break;
 
@@ -280,7 +280,7 @@ namespace DorteRel.Repositories
             if (clsConfig.codevals("CF156", 1) == "1") // Allow Table Charge
             {
                 if (string.IsNullOrWhiteSpace(saleDate) || string.IsNullOrWhiteSpace(checkNo)) return;
-                if (GetChargeType(tabCode) == TableChargeType.No_Charge) return;
+                if (GetChargeType(tabCode) == TableChargeType.NoCharge) return;
 
                 StringBuilder query = new StringBuilder();
 
@@ -303,7 +303,7 @@ namespace DorteRel.Repositories
                             order.TableInfo,
                             orderAmount,
                             OrderCalculation.DetermineTaxCalcMethod(serviceProviderTaxType),
-                            order.OrderType.FromProcTypeToStrProcess(),
+                            OrderHelper.FromProcTypeToStrProcess(order.OrderType),
                             notax);
 
                     OrderHelper.CalcTotal(order);

@@ -1034,45 +1034,45 @@ namespace DorteRel.Repositories
             var gridType = (MenuGridSize)clsUtil.str2int32(clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'BT' AND BASD_CODE = '304'", true));
             switch (gridType)
             {
-                case MenuGridSize.Size2X2:
+                case MenuGridSize.TwoXTwo:
                     return new Tuple<int, int>(2, 2);
-                case MenuGridSize.Size2X3:
+                case MenuGridSize.TwoXThree:
                     return new Tuple<int, int>(2, 3);
-                case MenuGridSize.Size2X4:
+                case MenuGridSize.TwoXFour:
                     return new Tuple<int, int>(2, 4);
-                case MenuGridSize.Size2X5:
+                case MenuGridSize.TwoXFive:
                     return new Tuple<int, int>(2, 5);
-                case MenuGridSize.Size2X6:
+                case MenuGridSize.TwoXSix:
                     return new Tuple<int, int>(2, 6);
-                case MenuGridSize.Size3X2:
+                case MenuGridSize.ThreeXTwo:
                     return new Tuple<int, int>(3, 2);
-                case MenuGridSize.Size3X3:
+                case MenuGridSize.ThreeXThree:
                     return new Tuple<int, int>(3, 3);
-                case MenuGridSize.Size3X4:
+                case MenuGridSize.ThreeXFour:
                     return new Tuple<int, int>(3, 4);
-                case MenuGridSize.Size3X5:
+                case MenuGridSize.ThreeXFive:
                     return new Tuple<int, int>(3, 5);
-                case MenuGridSize.Size3X6:
+                case MenuGridSize.ThreeXSix:
                     return new Tuple<int, int>(3, 6);
-                case MenuGridSize.Size4X2:
+                case MenuGridSize.FourXTwo:
                     return new Tuple<int, int>(4, 2);
-                case MenuGridSize.Size4X3:
+                case MenuGridSize.FourXThree:
                     return new Tuple<int, int>(4, 3);
-                case MenuGridSize.Size4X4:
+                case MenuGridSize.FourXFour:
                     return new Tuple<int, int>(4, 4);
-                case MenuGridSize.Size4X5:
+                case MenuGridSize.FourXFive:
                     return new Tuple<int, int>(4, 5);
-                case MenuGridSize.Size4X6:
+                case MenuGridSize.FourXSix:
                     return new Tuple<int, int>(4, 6);
-                case MenuGridSize.Size5X2:
+                case MenuGridSize.FiveXTwo:
                     return new Tuple<int, int>(5, 2);
-                case MenuGridSize.Size5X3:
+                case MenuGridSize.FiveXThree:
                     return new Tuple<int, int>(5, 3);
-                case MenuGridSize.Size5X4:
+                case MenuGridSize.FiveXFour:
                     return new Tuple<int, int>(5, 4);
-                case MenuGridSize.Size5X5:
+                case MenuGridSize.FiveXFive:
                     return new Tuple<int, int>(5, 5);
-                case MenuGridSize.Size5X6:
+                case MenuGridSize.FiveXSix:
                     return new Tuple<int, int>(5, 6);
                 default:
                     throw new Exception("Size is not defined");

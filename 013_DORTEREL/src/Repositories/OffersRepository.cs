@@ -846,7 +846,7 @@ namespace DorteRel.Repositories
                     case Models.Order.OrderTypeEnum.DineIn:
                         sb.AppendLine(clsConfig.getmsg(1134));
                         break;
-                    case Models.Order.OrderTypeEnum.TakeOut:
+                    case Models.Order.OrderTypeEnum.QServeTakout:
                         sb.AppendLine(clsConfig.getmsg(1135));
                         break;
                     case Models.Order.OrderTypeEnum.Delivery:

@@ -769,7 +769,7 @@ namespace DorteRel.Repositories
                 sqlCmd.AppendLine("UPDATE ORDER_H ");
                 sqlCmd.AppendLine("SET ORDER_MODEL = " + Util.GetValueOrNULL(JsonConvert.SerializeObject(order), true));
                 sqlCmd.AppendLine($", HIDE = '{(isPending || order.HoldOrder ? "1" : "0")}'");
-                if (order.OrderType == ApiOrder.OrderTypeEnum.TakeOut || order.OrderType == ApiOrder.OrderTypeEnum.Voucher)
+                if (order.OrderType == ApiOrder.OrderTypeEnum.QServeTakout || order.OrderType == ApiOrder.OrderTypeEnum.Voucher)
                 {
                     sqlCmd.AppendLine(", CUSTOMERNAME = N'" + customername?.Replace("'", "''") + "'");
                     sqlCmd.AppendLine(", CUSTOMERPHONE = '" + customerphone?.Replace("'", "''") + "' ");

@@ -46,7 +46,7 @@ namespace DorteRel.Repositories
         static bool AppenedOrderPayment(StringBuilder sbQuery, Order order, string posId, OrderPayment payment)
         {
 
-            if (payment.PayType == PaymentMethodsEnum.InHouse)
+            if (payment.PayType == PaymentMethodsEnum.INHOUSE)
             {
                 List<PointAppliedItem> pointDataList = null;
 
@@ -120,7 +120,7 @@ namespace DorteRel.Repositories
                     return true;
                 }
             }
-            else if (payment.PayType == PaymentMethodsEnum.Complimentary)
+            else if (payment.PayType == PaymentMethodsEnum.ComplimentaryPayment)
             {
                 SalesRepository.AppendComplimentryPayments(sbQuery,
                     new PAYINFO() { dchange = 0, dpayed = payment.Amount, dorgbal = payment.Amount }
@@ -135,7 +135,7 @@ namespace DorteRel.Repositories
             else
             {
 
-                if (payment.PayType == PaymentMethodsEnum.Cash)
+                if (payment.PayType == PaymentMethodsEnum.CASH)
                 {
                     SalesRepository.AppendInsertCashPayment(sbQuery,
 
@@ -421,7 +421,7 @@ namespace DorteRel.Repositories
             {
                 var ord = OrderHelper.GenerateOrderFromExistsRecord(order.SaleDate, order.CheckNo);
 
-                if (ord.TableInfo.sourceType == SourceTypeEnum.MenuTree)
+                if (ord.TableInfo.sourceType == SourceTypeEnum.FromMenutree)
                 {
                     menutreeOrders.Add(ord.SourceInfo.SourceOrderNumber);
                 }
@@ -548,7 +548,7 @@ namespace DorteRel.Repositories
             // removed.
             foreach (var mto in menutreeOrders)
             {
-                OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(SourceTypeEnum.MenuTree, mto, MenutreeOrderStatusEnum.Combined);
+                OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(SourceTypeEnum.FromMenutree, mto, MenutreeOrderStatusEnum.Combined);
             }
 
             return newOrdId;

@@ -158,7 +158,7 @@ namespace DorteRel.Repositories
                     case TableChargeType.Disable:
                         o.IsDisableTableCharge = true;
                         break;
-                    case TableChargeType.percentage:
+                    case TableChargeType.PercentageCharge:
                         o.IsDisableTableCharge = true;
                         break;
 
@@ -424,7 +424,7 @@ namespace DorteRel.Repositories
             var sql = new StringBuilder();
             // Cancellations are grouped so that each check appears once however many cancel rows
             // it has.
-            sql.AppendLine($"SELECT SALEDATE, CHECK_NO, {(int)OrderSenderStatusEnum.Canceled} AS [STATUS]");
+            sql.AppendLine($"SELECT SALEDATE, CHECK_NO, {(int)OrderSenderStatusEnum.Cancelled} AS [STATUS]");
             sql.AppendLine("INTO #CancelledOrders FROM ORDER_CANCEL");
             sql.AppendLine("WHERE SALEDATE BETWEEN '" + EscapeSqlLiteral(from) + "' AND '"+ EscapeSqlLiteral(to) + "'");
             sql.AppendLine("GROUP BY SALEDATE, CHECK_NO");
@@ -438,7 +438,7 @@ namespace DorteRel.Repositories
             sql.AppendLine("LEFT JOIN #CancelledOrders C ON C.SALEDATE=R.SALEDATE AND C.CHECK_NO=R.CHECK_NO");
             sql.AppendLine("WHERE R.SALEDATE BETWEEN '" + EscapeSqlLiteral(from) + "' AND '" + EscapeSqlLiteral(to) + "' AND H.HDATE IS NULL AND C.SALEDATE IS NULL");
             sql.AppendLine("UNION ALL");
-            sql.AppendLine($"SELECT LEFT(CHECK_LINK, 8) AS SALEDATE, RIGHT(CHECK_LINK, 5) AS CHECK_NO, {(int)OrderSenderStatusEnum.Complete} AS [STATUS]");
+            sql.AppendLine($"SELECT LEFT(CHECK_LINK, 8) AS SALEDATE, RIGHT(CHECK_LINK, 5) AS CHECK_NO, {(int)OrderSenderStatusEnum.Complated} AS [STATUS]");
             sql.AppendLine($"FROM SALE_H");
             sql.AppendLine("WHERE LEFT(CHECK_LINK, 8) BETWEEN '" + EscapeSqlLiteral(from) + "' AND '" + EscapeSqlLiteral(to) + "'");
             sql.AppendLine("UNION ALL");

@@ -330,7 +330,7 @@ namespace DorteRel.Repositories
             sqlQuery.AppendLine("SELECT count(*) FROM ORDER_RECEIVED P");
             sqlQuery.AppendLine("JOIN ORDER_H H ON H.SALEDATE = P.SALEDATE AND H.CHECK_NO = P.CHECK_NO");
             sqlQuery.AppendLine("WHERE P.STATUS = '" + ((int)WelnetecOrderStatusCodes.Pending) + "'");
-            sqlQuery.AppendLine("AND P.SOURCE_ORDER_ID = '" + orderWelnetecOrderId?.Replace("'", "''") + "' AND P.SOURCE_TYPE = '" + (int)SourceTypeEnum.Welnetec + "'");
+            sqlQuery.AppendLine("AND P.SOURCE_ORDER_ID = '" + orderWelnetecOrderId?.Replace("'", "''") + "' AND P.SOURCE_TYPE = '" + (int)SourceTypeEnum.FromWelnetec + "'");
 
             return clsDBProcess.DBSelect(sqlQuery.ToString(), true) != "0";
         }
@@ -368,7 +368,7 @@ namespace DorteRel.Repositories
             var welnetecOrderId = Convert.ToString(orderUpdated.WelnetecOrderId)?.Replace("'", "''");
 
             sql.AppendLine("SELECT oh.SALEDATE, oh.CHECK_NO FROM ORDER_H oh");
-            sql.AppendLine($"WHERE oh.SOURCE_TYPE={Convert.ToInt32(SourceTypeEnum.Welnetec)} AND oh.SOURCE_INVOICE_ID='{welnetecOrderId}'");
+            sql.AppendLine($"WHERE oh.SOURCE_TYPE={Convert.ToInt32(SourceTypeEnum.FromWelnetec)} AND oh.SOURCE_INVOICE_ID='{welnetecOrderId}'");
                         
             sql.AppendLine($"UPDATE H SET H.SOURCE_STATUS = '{orderUpdated.Status}' FROM ORDER_RECEIVED H INNER JOIN ORDER_H O ON O.SALEDATE = H.SALEDATE AND O.CHECK_NO = H.CHECK_NO WHERE O.SOURCE_ID = '{welnetecOrderId}' ");
             var saleDate_CheckNo = clsDBProcess.DBSelectOneRow(sql.ToString(), true);
@@ -382,11 +382,11 @@ namespace DorteRel.Repositories
                 case Welnetec.Models.Enum.PaymentMethod.ApplePay:
                 case Welnetec.Models.Enum.PaymentMethod.STC_Pay:
                     order.PayCard = PayCardType.PAY;
-                    order.PayStatus = PayStatusEnum.PAID;
+                    order.PayStatus = PayStatusEnum.Paid;
                     break;
                 default:
                     order.PayCard = PayCardType.DELIVERY;
-                    order.PayStatus = PayStatusEnum.NOTPAID;
+                    order.PayStatus = PayStatusEnum.Unpaid;
                     break;
             }
 
@@ -401,7 +401,7 @@ namespace DorteRel.Repositories
         {
             var sql = new StringBuilder();
             sql.AppendLine("SELECT COUNT(*) FROM ORDER_H");
-            sql.AppendLine($"WHERE SALEDATE = '{SqlText(saleDate)}' AND CHECK_NO = '{SqlText(checkNo)}' AND SOURCE_TYPE = {(int)SourceTypeEnum.Welnetec}");
+            sql.AppendLine($"WHERE SALEDATE = '{SqlText(saleDate)}' AND CHECK_NO = '{SqlText(checkNo)}' AND SOURCE_TYPE = {(int)SourceTypeEnum.FromWelnetec}");
 
             return clsDBProcess.DBSelect(sql.ToString(), true) != "0";
         }

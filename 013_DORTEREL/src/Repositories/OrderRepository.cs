@@ -1,5 +1,6 @@
 using DorteRel.Repositories.Bundle;
 using Models;
+using Models.Enum;
 
 
 

@@ -431,7 +431,7 @@ namespace DorteRel.Repositories
                     {
                         sb.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {item.TaxId.Value}");
                     }
-                    if (item.TaxType == TaxRecordEnum.TaxGroup)
+                    if (item.TaxType == TaxRecordEnum.Group)
                     {
                         sb.AppendLine($"   SELECT @taxRate = Rate FROM TaxGroups WHERE Id = {item.TaxId.Value}");
                     }

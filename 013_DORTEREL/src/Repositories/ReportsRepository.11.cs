@@ -545,7 +545,7 @@ namespace DorteRel.Repositories
                 // leave the total unfiltered.
                 switch (payCard.Value)
                 {
-                    case PayCardType.Debit:
+                    case PayCardType.DebitCard:
                     case PayCardType.Delivery:
                     case PayCardType.HouseAccount:
                         sqlCommand.AppendLine($"AND SH.PAYCARD='{(int)payCard.Value}'");

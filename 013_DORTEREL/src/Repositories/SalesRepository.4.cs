@@ -93,11 +93,11 @@ namespace DorteRel.Repositories
 
             PayCardType paycard = (PayCardType)clsUtil.str2int32(dr["PAYCARD"]);
             // Card types other than Card, InCash and PrePaid map to Other.
-            PaymentMethodsEnum paymentMethod = PaymentMethodsEnum.Other;
+            PaymentMethodsEnum paymentMethod = PaymentMethodsEnum.OTHER;
             if (paycard == PayCardType.Card)
                 paymentMethod = PaymentMethodsEnum.BankCard;
             else if (paycard == PayCardType.InCash)
-                paymentMethod = PaymentMethodsEnum.Cash;
+                paymentMethod = PaymentMethodsEnum.CASH;
             else if (paycard == PayCardType.PrePaid)
                 paymentMethod = PaymentMethodsEnum.Other1;
 

@@ -88,7 +88,7 @@ namespace DorteRel.Repositories
                 if (discountsDataTable.Rows.OfType<DataRow>().Any(x => x["SALE_DID"].ToString() == "0"))
                 {
                     if (OrderHelper.IsPercentageItemDiscount(discountsDataTable.Rows.OfType<DataRow>().First(x => x["SALE_DID"].ToString() == "0")["BAS_DC"].ToString()))
-                        result.InvoiceLevelDiscountType = SalesInvoiceDiscountType.Percentage;
+                        result.InvoiceLevelDiscountType = SalesInvoiceDiscountType.Percent;
                     else
                         result.InvoiceLevelDiscountType = SalesInvoiceDiscountType.Amount;
                 }
@@ -122,7 +122,7 @@ namespace DorteRel.Repositories
 
                 result.IsRefunded = ((invoiceRow["SALETYPE"].ToString() == "V" || invoiceRow["SALETYPE"].ToString() == "R") && string.IsNullOrWhiteSpace(invoiceRow["REFUND_LINK"].ToString()));
 
-                result.PayStatus = clsUtil.str2Bool(invoiceRow["PAID"].ToString()) ? PayStatusEnum.Paid : PayStatusEnum.NotPaid;
+                result.PayStatus = clsUtil.str2Bool(invoiceRow["PAID"].ToString()) ? PayStatusEnum.Paid : PayStatusEnum.Unpaid;
 
                 if (result.PayStatus == PayStatusEnum.Paid)
                 {
@@ -155,7 +155,7 @@ namespace DorteRel.Repositories
                     }
                     else
                     {
-                        result.Payments.Add(new POPsInvoicePayment { Amount = clsUtil.str2decimal(result.TotalAmount), PaymentMethod = PaymentMethodsEnum.Cash });
+                        result.Payments.Add(new POPsInvoicePayment { Amount = clsUtil.str2decimal(result.TotalAmount), PaymentMethod = PaymentMethodsEnum.CASH });
                     }
                 }
                 else
@@ -167,7 +167,7 @@ namespace DorteRel.Repositories
                         switch (payRow["PAY_TYPE"].ToString())
                         {
                             case "PY100":
-                                paymentType = PaymentMethodsEnum.Cash;
+                                paymentType = PaymentMethodsEnum.CASH;
                                 break;
                             case "PY101":
                                 paymentType = PaymentMethodsEnum.POSTransaction;
@@ -200,7 +200,7 @@ namespace DorteRel.Repositories
                         DiscountAmount = clsUtil.str2decimal(itemRow["DC_AMT"].ToString()),
                         DiscountAmountByBill = clsUtil.str2decimal(itemRow["DCAMT_BY_BILL"].ToString()),
                         TotalDiscountAmount = clsUtil.str2decimal(itemRow["TOTAL_DC"].ToString()),
-                        DiscountType = OrderHelper.IsPercentageItemDiscount(itemRow["DC_BAS"]?.ToString()) ? SalesInvoiceDiscountType.Percentage : SalesInvoiceDiscountType.Amount,
+                        DiscountType = OrderHelper.IsPercentageItemDiscount(itemRow["DC_BAS"]?.ToString()) ? SalesInvoiceDiscountType.Percent : SalesInvoiceDiscountType.Amount,
                         DiscountIntegeratorRef = itemRow["DC_BAS"].ToString(),
                         GrossSales = clsUtil.str2decimal(itemRow["GROSS_SALES"].ToString()),
                         NetSales = clsUtil.str2decimal(itemRow["GROSS_SALES"].ToString()) - clsUtil.str2decimal(itemRow["TOTAL_DC"].ToString()),

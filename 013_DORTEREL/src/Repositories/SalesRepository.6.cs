@@ -133,7 +133,7 @@ namespace DorteRel.Repositories
                 {
                     if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")))
                     {
-                        Initializer.clsOrdCommon.Direct_MakeSaleBill(newhdate, newhno, null, PrintTypeEnum.VOID, 0, processedGiftCard, new POPs.TABLEINFO(), new PAYINFO(), ReceiptTypeEnum.RECEIPT, posId);
+                        Initializer.clsOrdCommon.Direct_MakeSaleBill(newhdate, newhno, null, PrintTypeEnum.VOIDED, 0, processedGiftCard, new POPs.TABLEINFO(), new PAYINFO(), ReceiptTypeEnum.RECEIPT, posId);
                     }
                     return;
                 }
@@ -145,7 +145,7 @@ namespace DorteRel.Repositories
                     if (fiscalInv != null)
                     {
                         Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fiscalInv);
-                        Initializer.clsOrdCommon.MakeSDCBill(fiscalInv, PrintTypeEnum.VOID, clsUtil.getposid(), false);
+                        Initializer.clsOrdCommon.MakeSDCBill(fiscalInv, PrintTypeEnum.VOIDED, clsUtil.getposid(), false);
                     }
                     return;
                 }

@@ -87,7 +87,7 @@ namespace DorteRel.Repositories
                     // For a percent discount the per-unit amount is multiplied by the quantity,
                     // and by a further 1000 for ml so it matches the rescaled unit price. A fixed
                     // discount is taken as is. The bill-level share is always added on top.
-                    decimal discountAmount = (discountType == SalesInvoiceDiscountType.PERCENT ? (unit == "ml" ? (Math.Abs(item.DiscountAmount) * qty * 1000) : (Math.Abs(item.DiscountAmount) * qty)) : Math.Abs(item.DiscountAmount)) + item.DiscountAmountByBill;
+                    decimal discountAmount = (discountType == SalesInvoiceDiscountType.Percent ? (unit == "ml" ? (Math.Abs(item.DiscountAmount) * qty * 1000) : (Math.Abs(item.DiscountAmount) * qty)) : Math.Abs(item.DiscountAmount)) + item.DiscountAmountByBill;
                     decimal netSale = item.NetSales;
                     decimal total = item.TotalAmount;
 
@@ -342,7 +342,7 @@ namespace DorteRel.Repositories
                 case PaymentMethodsEnum.VISA:
                 case PaymentMethodsEnum.ELECTRONIC:
                     return PaymentMethods.PaymentMethodsEnums.CD.ToString();
-                case PaymentMethodsEnum.CHEQUE:
+                case PaymentMethodsEnum.CHECK:
                     return PaymentMethods.PaymentMethodsEnums.CHG.ToString();
                 case PaymentMethodsEnum.TRANSFER:
                     return PaymentMethods.PaymentMethodsEnums.EWT.ToString();

@@ -16,6 +16,7 @@ using System.Linq;
 using Models.Enum;
 using static EygptEInvoice.EgyptModels.SubmitReceiptModels.SubmitReceipt;
 using Models.CSharp;
+using TaxCode = MR_EInvoice.Models.Enums.TaxCode;
 
 namespace DorteRel.Repositories
 {

@@ -43,7 +43,7 @@ namespace DorteRel.Repositories
           string phoneNumber = null)
         {
             List<KeyValuePair<string, string>> keyValuePairList;
-            return InsertFinalPay(checks, _type, settleType, strprocess, partialPayment, clearTable, print, handleEachCheckPrint, _payinfo, remBalance, vncode, totalAmt, ReceiptTypeEnum.NONE, out keyValuePairList, null, null, empCode, phoneNumber: phoneNumber).Item1;
+            return InsertFinalPay(checks, _type, settleType, strprocess, partialPayment, clearTable, print, handleEachCheckPrint, _payinfo, remBalance, vncode, totalAmt, ReceiptTypeEnum.Nothing, out keyValuePairList, null, null, empCode, phoneNumber: phoneNumber).Item1;
         }
         public static Tuple<bool, List<object>> InsertFinalPay( List<SCHKINFO> checks,  string _type,  
             SettleType settleType,  string strprocess,  bool partialPayment,  bool dontClearTable,bool print,bool handleEachCheckPrint,
@@ -63,7 +63,7 @@ namespace DorteRel.Repositories
 
             bool printDelivery = false;
             List<object> _printOut = null;
-            if (receiptType != ReceiptTypeEnum.NONE)
+            if (receiptType != ReceiptTypeEnum.Nothing)
             {
                 _printOut = new List<object>();
             }
@@ -104,9 +104,9 @@ namespace DorteRel.Repositories
                     fisicalInvoice = Initializer.clsSattleCommon.FisicalInvoiceQueue.FirstOrDefault(x => x.InternalReference.Item1 == check.saledate && x.InternalReference.Item2 == check.check_num);
                 }
                 var orderJson = SelectValue(CreateCheckCommand("SELECT SOURCE_DATA FROM ORDER_H WHERE SALEDATE = @SALEDATE AND CHECK_NO = @CHECK_NO", check.saledate, check.check_num));
-                POPsClientAppSourceData orderJsonData = null;
+                Models.Data_Object.CyneRixClientAppSourceData orderJsonData = null;
                 if (!string.IsNullOrWhiteSpace(orderJson))
-                    orderJsonData = JsonConvert.DeserializeObject<POPsClientAppSourceData>(orderJson);
+                    orderJsonData = JsonConvert.DeserializeObject<Models.Data_Object.CyneRixClientAppSourceData>(orderJson);
                 // Points already stored in the order's source data take priority over every
                 // calculation below.
                 var priviousPointsCount = orderJsonData?.Points?.PointsRewards;
@@ -333,7 +333,7 @@ namespace DorteRel.Repositories
                         // When a receipt type is requested, receipt images are returned to the
                         // caller, one for each requested width, and nothing is printed or sent
                         // here.
-                        if (receiptType != ReceiptTypeEnum.NONE)
+                        if (receiptType != ReceiptTypeEnum.Nothing)
                         {
                             if (imagesWidths != null && imagesWidths.Any())
                             {
@@ -394,11 +394,11 @@ namespace DorteRel.Repositories
                                     }
                                     else if (Helper.Util.GetPrintMode(PrintTo.Receipt) == PrintModeEnum.POPsAPP)
                                     {
-                                        Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, orders, _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.NONE, posID);
+                                        Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, orders, _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.Nothing, posID);
                                     }
                                     else
                                     {
-                                        Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, orders, _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.NONE, posID);
+                                        Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, orders, _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.Nothing, posID);
                                         Initializer.clsOrdCommon.Printout(orders);
                                         Initializer.clsOrdCommon.DirectPrint_BarcodeSlip(HDate, HNO, clsUtil.getposid(), _payinfo, noteprint: false, _returnBarcode: true, remBalance, vncode, _type);
                                     }

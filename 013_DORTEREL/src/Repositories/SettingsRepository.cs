@@ -915,11 +915,11 @@ namespace DorteRel.Repositories
 
                         if (TaxItem != null)
                         {
-                            cmd.Parameters.AddWithValue("@TaxType", SqlDbType.VarChar).Value = TaxRecordEnum.Item;
+                            cmd.Parameters.AddWithValue("@TaxType", SqlDbType.VarChar).Value = TaxRecordEnum.TaxItem;
                         }
                         else if (TaxGroup != null)
                         {
-                            cmd.Parameters.AddWithValue("@TaxType", SqlDbType.VarChar).Value = TaxRecordEnum.Tax_Group;
+                            cmd.Parameters.AddWithValue("@TaxType", SqlDbType.VarChar).Value = TaxRecordEnum.Group;
                         }
                         else
                         {
@@ -949,11 +949,11 @@ namespace DorteRel.Repositories
 
                         if (TaxItem != null)
                         {
-                            item.TaxType = TaxRecordEnum.Item;
+                            item.TaxType = TaxRecordEnum.TaxItem;
                         }
                         else if (TaxGroup != null)
                         {
-                            item.TaxType = TaxRecordEnum.Tax_Group;
+                            item.TaxType = TaxRecordEnum.Group;
                         }
                         else
                         {

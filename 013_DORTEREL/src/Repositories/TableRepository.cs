@@ -122,7 +122,7 @@ namespace DorteRel.Repositories
             if (UpdateTableCharge)
             {
                 var ChargeType = (int)floor.ChargeType;
-                var Charge = floor.ChargeType == Models.Enum.TableChargeType.No ? "NULL" : Util.GetValueOrNULL(floor.Charge.ToString(), false);
+                var Charge = floor.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(floor.Charge.ToString(), false);
                 var AllowPeriod = floor.AllowedPeriod;
                 var sb = new StringBuilder();
                 sb.AppendLine($"UPDATE TAB_INFORMATION");
@@ -159,7 +159,7 @@ namespace DorteRel.Repositories
                 sb.AppendLine($", @use_time, @picture, '{tableInfo.ConvertBooleanToString(tableInfo.Smoking)}'");
                 sb.AppendLine($", '{tableInfo.ConvertBooleanToString(tableInfo.Windows)}', '{tableInfo.ConvertBooleanToString(tableInfo.Booth)}', '{tableInfo.ConvertBooleanToString(tableInfo.Privacy)}'");
                 sb.AppendLine($", '{(table as Control).Location.X}', '{(table as Control).Location.Y}', '{LOCZ}', '{(table as Control).Width}'");
-                sb.AppendLine($", '{(table as Control).Height}', @tab_emp, '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', {(int)tableInfo.ChargeType}, {(tableInfo.ChargeType == Models.Enum.TableChargeType.No ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}, {tableInfo.AllowedPeriod}, {table.Sort})");
+                sb.AppendLine($", '{(table as Control).Height}', @tab_emp, '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', {(int)tableInfo.ChargeType}, {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}, {tableInfo.AllowedPeriod}, {table.Sort})");
 
                 sb.AppendLine(") END");
                 sb.AppendLine("ELSE");
@@ -171,7 +171,7 @@ namespace DorteRel.Repositories
                 sb.AppendLine($", USETIME = @use_time, PICTURE = @picture, SMOKING = '{tableInfo.ConvertBooleanToString(tableInfo.Smoking)}'");
                 sb.AppendLine($", WINDOW = '{tableInfo.ConvertBooleanToString(tableInfo.Windows)}', BOOTH = '{tableInfo.ConvertBooleanToString(tableInfo.Booth)}', PRIVACY = '{tableInfo.ConvertBooleanToString(tableInfo.Privacy)}'");
                 sb.AppendLine($", LOCX = '{(table as Control).Location.X}', LOCY = '{(table as Control).Location.Y}', LOCZ = '{LOCZ}', WIDTH = '{(table as Control).Width}'");
-                sb.AppendLine($", HEIGHT = '{(table as Control).Height}', TAB_EMP = @tab_emp, IS_SMALLTABLE = '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', CHARGETYPE = {(int)tableInfo.ChargeType}, CHARGE = {(tableInfo.ChargeType == Models.Enum.TableChargeType.No ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}");
+                sb.AppendLine($", HEIGHT = '{(table as Control).Height}', TAB_EMP = @tab_emp, IS_SMALLTABLE = '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', CHARGETYPE = {(int)tableInfo.ChargeType}, CHARGE = {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}");
                 sb.AppendLine($", ALLOWED_PERIOD = '{tableInfo.AllowedPeriod}'");
                 sb.AppendLine($", Sort = '{table.Sort}'");
                 sb.AppendLine("     WHERE TAB_CODE = @table_code");

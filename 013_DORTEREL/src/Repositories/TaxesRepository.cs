@@ -216,7 +216,7 @@ namespace DorteRel.Repositories
                 {
                     Name = grp.Name,
                     Code = grp.Code,
-                    TaxRecordType = TaxRecordEnum.TaxGroup,
+                    TaxRecordType = TaxRecordEnum.Group,
                     TaxFlag = TaxFlag.Taxable,
                     Rate = grp.Rate,
                     IsInclusive = grp.IsIncluded,
@@ -276,7 +276,7 @@ namespace DorteRel.Repositories
                 {
                     Name = row["Name"].ToString(),
                     Code = row["Code"].ToString(),
-                    TaxRecordType = row["IsGroup"].ToString() == "1" ? TaxRecordEnum.TaxGroup : TaxRecordEnum.TaxItem,
+                    TaxRecordType = row["IsGroup"].ToString() == "1" ? TaxRecordEnum.Group : TaxRecordEnum.TaxItem,
                     TaxFlag = (TaxFlag?)clsUtil.str2int32(row["Flag"].ToString()),
                     Rate = clsUtil.str2float(row["Rate"].ToString(), false),
                     IsInclusive = false,
@@ -525,7 +525,7 @@ namespace DorteRel.Repositories
                 if (taxGrp != null)
                 {
                     id = taxGrp.Id;
-                    type = TaxRecordEnum.TaxGroup;
+                    type = TaxRecordEnum.Group;
                     return;
                 }
             }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZENMETOR.Util;
+using POPs;
 using C1.Win.C1FlexGrid;
 using static POPs.Program;
 using DorteRel.Common;

@@ -1,5 +1,6 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
+using POPs;
 using ZENMETOR.Util.BASE;
 using POPs.UTIL;
 using DorteRel.Common;

@@ -1,5 +1,6 @@
 using C1.Win.C1FlexGrid;
 using ZENMETOR.Util;
+using POPs;
 using Models;
 using Newtonsoft.Json;
 using POP;

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using POPs.ORDER;
 using ZENMETOR.Util;
+using POPs;
 using CallerID;
 using POPs.DELIVERY;
 using POPs.DINE;

@@ -1223,16 +1223,16 @@ namespace PrinoVio
         /// BackSpace on this keypad clears the whole amount, unlike btnBack, which removes one
         /// digit.
         /// </summary>
-        private void btnNumLock_POSKeyPadClick(object sender, BASE.POSKeyPadEventArg e)
+        private void btnNumLock_POSKeyPadClick(object sender, ZENMETOR.Util.BASE.POSKeyPadEventArg e)
         {
             switch (e.KeyPadValue)
             {
-                case BASE.KeyPadValue.BackSpace:
+                case ZENMETOR.Util.BASE.KeyPadValue.BackSpace:
                     G_Text = "";
                     txtPrice.Text = "";
                     return;
 
-                case BASE.KeyPadValue.Enter:
+                case ZENMETOR.Util.BASE.KeyPadValue.Enter:
                     if (txtPrice.Text == "")
                     {
                         using (F_BAS_MESSAGE fr = new F_BAS_MESSAGE(clsConfig.getmsg("1244"), clsConfig.getmsg("1002")))

@@ -8,6 +8,7 @@ using ZENMETOR.Util;
 using System.Threading;
 using System.Text;
 
+using AxWMPLib;
 
 namespace POPs.Settle
 {

@@ -79,6 +79,7 @@ namespace Models.Enum
         /// <summary>
         /// User canceled order
         /// </summary>
-        Cancelled
+        Cancelled,
+        Ready, Waiting
     }
 }

@@ -48,7 +48,7 @@ namespace Models.Enum
         Cash,
         AMEX, Awaiting, Balance, Card, CashCard, DELIVERY, Delivery, HouseAccount, Hps, InCash,
         InvitationByCard, KNET, MSTR, Master, NAPAY, Network, OtherCard, Others, PAY, POSTransaction,
-        PrePaid, SAMSUNG_CARE, SPCash, SalesType1, VISA, VISA_MASTER
+        PrePaid, SAMSUNG_CARE, SPCash, SalesType1, VISA, VISA_MASTER, ServiceProvider
     }
 
     public enum PayStatusEnum

@@ -49,5 +49,8 @@ namespace Models.RawModels
         public Nullable<int> EmpRule { get; set; }
         public Nullable<decimal> Commission { get; set; }
         public Nullable<decimal> CommissionTarget { get; set; }
+        public string OPTION1 { get; set; }
+        public string OPTION2 { get; set; }
+        public string OPTION3 { get; set; }
     }
 }

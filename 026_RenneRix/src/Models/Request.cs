@@ -9,7 +9,7 @@ namespace RenneRix.Models
         public string CommandName { get; set; }
         public object[] CommandData { get; set; }
         public string SourceAddress { get; set; }
-        public Request(string commandName, object[] commandData, string sourceAddress)
+        public Request(string commandName, object[] commandData = null, string sourceAddress = null)
         {
             this.CommandName = commandName;
             this.CommandData  = commandData;

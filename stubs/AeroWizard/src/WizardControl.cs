@@ -38,7 +38,6 @@ namespace AeroWizard
 
         public event CancelEventHandler Cancelling;
         public event EventHandler SelectedPageChanged;
-        public event EventHandler Finished;
 
         public WizardControl()
         {
@@ -74,12 +73,6 @@ namespace AeroWizard
             set { btnCancel.Text = value; }
         }
 
-        public string BackButtonText
-        {
-            get { return btnBack.Text; }
-            set { btnBack.Text = value; }
-        }
-
         public WizardPage SelectedPage
         {
             get { return selectedPage; }
@@ -93,7 +86,6 @@ namespace AeroWizard
             int index = Pages.IndexOf(selectedPage);
             if (selectedPage.IsFinishPage || index == Pages.Count - 1)
             {
-                Finished?.Invoke(this, EventArgs.Empty);
                 CloseForm(DialogResult.OK);
             }
             else

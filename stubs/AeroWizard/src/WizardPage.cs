@@ -8,12 +8,6 @@ namespace AeroWizard
 {
     public class WizardPageConfirmEventArgs : CancelEventArgs
     {
-        public WizardPageConfirmEventArgs(WizardPage page)
-        {
-            Page = page;
-        }
-
-        public WizardPage Page { get; }
     }
 
     public class WizardPage : Panel
@@ -56,7 +50,7 @@ namespace AeroWizard
         /// <summary>Raises Commit; true when no handler cancelled it.</summary>
         internal bool CommitPage()
         {
-            var e = new WizardPageConfirmEventArgs(this);
+            var e = new WizardPageConfirmEventArgs();
             Commit?.Invoke(this, e);
             return !e.Cancel;
         }

@@ -33,5 +33,10 @@ namespace MR_EInvoice.Models.Enums
         /// </summary>
         [Description("CREDIT")]
         CREDIT,
+        /// <summary>
+        /// The GIFT
+        /// </summary>
+        [Description("GIFT")]
+        GIFT,
     }
 }

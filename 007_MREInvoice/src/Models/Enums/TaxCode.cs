@@ -21,6 +21,11 @@ namespace MR_EInvoice.Models.Enums
         /// Exempted supplies
         /// </summary>
         [Description("TC03")]
-        TC03
+        TC03,
+        /// <summary>
+        /// The CHRG
+        /// </summary>
+        [Description("CHRG")]
+        CHRG
     }
 }

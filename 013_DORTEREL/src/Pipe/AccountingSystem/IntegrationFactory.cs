@@ -22,20 +22,20 @@ namespace DorteRel.Pipe.AccountingSystem
 
             switch (system)
             {
-                case AccountingSystemEnum.QuickBookLocal:
+                case AccountingSystemEnum.QuickbooksLocal:
                     // The connection settings type must match the controller: local desktop
                     // systems share LocalConnectionSettings, while Zoho and Daftra each use their
                     // own type. The cast relies on the repository returning that requested type.
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
-                    baseController = new LocalQuickbookController(AccountingSystemEnum.QuickBookLocal, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    baseController = new LocalQuickbookController(AccountingSystemEnum.QuickbooksLocal, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;
                 case AccountingSystemEnum.Sage50Local:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
                     baseController = new LocalSage50Controller(AccountingSystemEnum.Sage50Local, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;
-                case AccountingSystemEnum.ZohoBook:
+                case AccountingSystemEnum.ZohoBooks:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<ZohoConnectionSettings>(system);
-                    baseController = new ZohoBooksController(AccountingSystemEnum.ZohoBook, AccountingSystemRepository.GetConfigSettings(system), (ZohoConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    baseController = new ZohoBooksController(AccountingSystemEnum.ZohoBooks, AccountingSystemRepository.GetConfigSettings(system), (ZohoConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;
                 case AccountingSystemEnum.Daftra:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<DaftraConnectionSettings>(system);

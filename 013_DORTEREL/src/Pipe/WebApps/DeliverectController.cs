@@ -129,7 +129,7 @@ namespace DorteRel.Pipe.WebApps
                     var posOrderId = OrderRepository.InsertOrder(
                         popOrder,
                         new InsertOrderBundle() { PosID = ZENMETOR.Util.clsUtil.getposid(), PrintKitchen = true, PrintOrder = true },
-                        Models.Enum.SourceTypeEnum.Deliverect,
+                        Models.Enum.SourceTypeEnum.FromDeliverect,
                         order._id,
                         null,
                         null,
@@ -382,7 +382,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 order.DeliveryInfo = new Models.DeliveryInfo()
                 {
-                    Address = "#" + OrderRepository.GetCountOfChecks(Models.Enum.SourceTypeEnum.Deliverect),
+                    Address = "#" + OrderRepository.GetCountOfChecks(Models.Enum.SourceTypeEnum.FromDeliverect),
                     City = deliverectOrder.deliveryAddress.city,
                     Street = deliverectOrder.deliveryAddress.street,
                     Zip = deliverectOrder.deliveryAddress.postalCode,
@@ -404,10 +404,10 @@ namespace DorteRel.Pipe.WebApps
                     order.IsDelivery = true;
                     break;
                 case Deliverect.Enum.OrderType.pickup:
-                    order.OrderType = Models.Order.OrderTypeEnum.TakeAway;
+                    order.OrderType = Models.Order.OrderTypeEnum.QServeTakout;
                     break;
                 case Deliverect.Enum.OrderType.curbside:
-                    order.OrderType = Models.Order.OrderTypeEnum.DriveTru;
+                    order.OrderType = Models.Order.OrderTypeEnum.DriveThru;
                     break;
                 default:
                     order.OrderType = Models.Order.OrderTypeEnum.DineIn;
@@ -440,7 +440,7 @@ namespace DorteRel.Pipe.WebApps
             order.ServerEmpCode = order.OrderingEmployee;
             order.ServiceProvider = ServiceProviderRepository.GetServiceProviderCodeByDeliverectLinkId(deliverectOrder.channel.ToString());
             order.SpRefNo = deliverectOrder.channelOrderDisplayId;
-            order.TableCode = order.OrderType != Models.Order.OrderTypeEnum.TakeAway ? "1000" : TableRepository.GetTableCodeByName(deliverectOrder.table);
+            order.TableCode = order.OrderType != Models.Order.OrderTypeEnum.QServeTakout ? "1000" : TableRepository.GetTableCodeByName(deliverectOrder.table);
             if (string.IsNullOrWhiteSpace(order.TableCode))
                 throw new Exception("Table Id was not Found in the POS");
 
@@ -1366,7 +1366,7 @@ namespace DorteRel.Pipe.WebApps
         {
             try
             {
-                var orders = OrderRepository.GetOrdersThatExceedPeriod(AutoFinalizedPeriod, Models.Enum.SourceTypeEnum.Deliverect);
+                var orders = OrderRepository.GetOrdersThatExceedPeriod(AutoFinalizedPeriod, Models.Enum.SourceTypeEnum.FromDeliverect);
                 foreach (var order in orders)
                 {
                     try
@@ -1379,7 +1379,7 @@ namespace DorteRel.Pipe.WebApps
                     catch { }
                 }
 
-                var sales = SalesRepository.GetSalesThatExceedPeriod(AutoFinalizedPeriod, Models.Enum.SourceTypeEnum.Deliverect);
+                var sales = SalesRepository.GetSalesThatExceedPeriod(AutoFinalizedPeriod, Models.Enum.SourceTypeEnum.FromDeliverect);
                 foreach (var sale in sales)
                 {
                     try

@@ -27,6 +27,7 @@ using Models.CSharp;
 using Order = Models.Fenravan.Order;
 using OrderItem = Models.Fenravan.OrderItem;
 using OrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
+using AmountTypeEnum = Models.Fenravan.AmountTypeEnum;
 
 namespace DorteRel.Pipe.WebApps
 {
@@ -993,7 +994,7 @@ namespace DorteRel.Pipe.WebApps
                 sb.Clear();
                 sb.AppendLine("SELECT COUNT(SALEDATE)");
                 sb.AppendLine("FROM ORDER_RECEIVED");
-                sb.AppendLine($"WHERE SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.MenuTree} AND SOURCE_ORDER_ID = '{invoiceNo}'");
+                sb.AppendLine($"WHERE SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.FromMenutree} AND SOURCE_ORDER_ID = '{invoiceNo}'");
                 string popsOrder = clsDBProcess.DBSelect(sb.ToString());
 
                 //get count of order items in POPs
@@ -1001,14 +1002,14 @@ namespace DorteRel.Pipe.WebApps
                 sb.AppendLine("SELECT SUM(D.QTY)");
                 sb.AppendLine("FROM ORDER_D D");
                 sb.AppendLine("INNER JOIN ORDER_RECEIVED R ON R.SALEDATE=D.SALEDATE AND R.CHECK_NO=D.CHECK_NO");
-                sb.AppendLine($"WHERE D.BUSI_TYPE='D' AND R.SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.MenuTree} AND R.SOURCE_ORDER_ID = '{invoiceNo}' AND D.LNO=0");
+                sb.AppendLine($"WHERE D.BUSI_TYPE='D' AND R.SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.FromMenutree} AND R.SOURCE_ORDER_ID = '{invoiceNo}' AND D.LNO=0");
                 int popsOrderItems = clsUtil.str2int32(clsDBProcess.DBSelect(sb.ToString()));
 
                 //if order not exist in POPs or exist but order items count is different (this means that the original pulled order have been changed
                 if (clsUtil.str2int32(popsOrder) <= 0 || (menutreeOrder.Type == OrderTypeEnum.DineIn && menutreeOrder.OrderItems.Count > popsOrderItems))
                 {
                     Models.Order o = MenutreeOrderToPOPs(menutreeOrder);
-                    Models.Enum.SourceTypeEnum integrationSource = Models.Enum.SourceTypeEnum.MenuTree;
+                    Models.Enum.SourceTypeEnum integrationSource = Models.Enum.SourceTypeEnum.FromMenutree;
                     // A fixed POS id is passed to InsertOrder, while the bundle carries this
                     // terminal's id.
                     var posId = "12";
@@ -1021,7 +1022,7 @@ namespace DorteRel.Pipe.WebApps
                             sb.Clear();
                             sb.AppendLine("SELECT H.SALEDATE, H.CHECK_NO FROM ORDER_H H");
                             sb.AppendLine("INNER JOIN ORDER_RECEIVED R ON R.SALEDATE=H.SALEDATE AND R.CHECK_NO=H.CHECK_NO");
-                            sb.AppendLine($"WHERE H.BUSI_TYPE='D' AND R.SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.MenuTree} AND R.SOURCE_ORDER_ID = '{invoiceNo}'");
+                            sb.AppendLine($"WHERE H.BUSI_TYPE='D' AND R.SOURCE_TYPE = {(int)Models.Enum.SourceTypeEnum.FromMenutree} AND R.SOURCE_ORDER_ID = '{invoiceNo}'");
                             DataTable popsOrderH = new DataTable();
                             // For an order already received, its SALEDATE and CHECK_NO are passed
                             // so the insert targets the existing check. For a new order both stay
@@ -1413,12 +1414,12 @@ namespace DorteRel.Pipe.WebApps
                     // A tax group is recalculated locally on the line Price, always treated as
                     // tax-inclusive, whatever the service's tax state.
                     var taxResult = taxCalc.CalculateTaxValue(tg.Id.Value,
-                        TaxRecordEnum.TaxGroup,
+                        TaxRecordEnum.Group,
                         menutreeItem.Price,
                         forceState: TaxCalculation.ForceCalcMethod.Inclusive,
                         valuesFor: Models.Enum.TaxValuesFor.DefaultValues);
                     orderItem.TaxId = tg.Id;
-                    orderItem.TaxType = TaxRecordEnum.TaxGroup;
+                    orderItem.TaxType = TaxRecordEnum.Group;
                     orderItem.TaxValues = taxResult.TaxesValues.Values.ToList();
                 }
             }
@@ -1457,11 +1458,11 @@ namespace DorteRel.Pipe.WebApps
                             Models.Enum.TaxValuesFor.DefaultValues,menutreeOrder.DeliveryChargeTaxFlag));
                     }
 
-                    else if (tiEx.DelChargeTaxCode.TaxRecordType == TaxRecordEnum.TaxGroup)
+                    else if (tiEx.DelChargeTaxCode.TaxRecordType == TaxRecordEnum.Group)
                     {
                         var tg = tiEx.TaxGroups.First(x => x.Id == tiEx.DelChargeTaxCode.Id);
                         popsOrder.TableInfo.dDelCharge_TaxId = tg.Id;
-                        popsOrder.TableInfo.dDelCharge_TaxType = TaxRecordEnum.TaxGroup;
+                        popsOrder.TableInfo.dDelCharge_TaxType = TaxRecordEnum.Group;
                         popsOrder.TableInfo.DeliveryChargeTaxes.Add(new TaxValues(
                             tg.Id.Value,
                             tg.Name,
@@ -1561,7 +1562,7 @@ namespace DorteRel.Pipe.WebApps
                 RegEmployee = clsUtil.getempno(),
                 RegDate = DateTime.Now,
                 WaitingNumber = string.Empty,
-                SourceType = SourceTypeEnum.MenuTree,
+                SourceType = SourceTypeEnum.FromMenutree,
                 SourceId = reservation.Id
             };
 

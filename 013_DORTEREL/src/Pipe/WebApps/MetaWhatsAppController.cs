@@ -3,6 +3,7 @@ using Models.CSharp;
 using Models.Enum;
 using Models.IntegratorsDTOs;
 using Models.MetaWhatsApp;
+using POPs;
 using Newtonsoft.Json;
 using DorteRel.Common;
 using DorteRel.Helper;
@@ -139,7 +140,7 @@ namespace DorteRel.Pipe.WebApps
 		{
 			try
 			{
-				var req = new GenericCyneRixRequest
+				var req = new GenericPOPsRequest
 				{
 					ApplicationId = GetApplicationId(),
 					AuthToken = GetAuthToken(),
@@ -350,8 +351,8 @@ namespace DorteRel.Pipe.WebApps
                 var requestModel = new ValidationRequest
                 {
                     SenderPhoneId = GetSenderPhoneId(),
-                    CyneRixFor = CyneRixFor.CyneRixResaurant.ToString(),
-                    CyneRixIdentifier = ActiviationHelper.GetInfo().Product_Key
+                    POPsFor = POPsFor.POPsResaurant.ToString(),
+                    POPsIdentifier = ActiviationHelper.GetInfo().Product_Key
                 };
 
                 var httpResponse = await _client.PostAsync("/RevokeSettings", new StringContent(JsonConvert.SerializeObject(requestModel), System.Text.Encoding.UTF8, "application/json"));
@@ -556,8 +557,8 @@ namespace DorteRel.Pipe.WebApps
 					ApplicationId = applciationId,
 					AuthToken = authToken,
 					SenderPhoneId = senderId,
-					CyneRixIdentifier = ActiviationHelper.GetInfo().Product_Key,
-					CyneRixFor = CyneRixFor.CyneRixResaurant.ToString(),
+					POPsIdentifier = ActiviationHelper.GetInfo().Product_Key,
+					POPsFor = POPsFor.POPsResaurant.ToString(),
 					Status = IsCatalogEnabled() ? "Active" : "Closed"
 				};
 				var httpResponse = await _client.PostAsync("/ValidateSettings", new StringContent(JsonConvert.SerializeObject(req), System.Text.Encoding.UTF8, "application/json"));
@@ -677,7 +678,7 @@ namespace DorteRel.Pipe.WebApps
 			{
                 StoreName = DorteRel.Repositories.OtherRepository.GetStoreName(),
                 CatalogId = catalogId,
-				Products = Ids.Select(m=> new CyneRixProduct
+				Products = Ids.Select(m=> new POPsProduct
 				{ ITEM_CODE = m.Key, Method = m.Value }).ToList(),
 				ApplicationId = GetApplicationId(),
 				AuthToken = GetAuthToken(),
@@ -751,8 +752,8 @@ namespace DorteRel.Pipe.WebApps
 				SenderPhoneId = GetSenderPhoneId(),
 				ApplicationId = GetApplicationId(),
 				AuthToken = GetAuthToken(),
-				CyneRixIdentifier = ActiviationHelper.GetInfo().Product_Key,
-				CyneRixFor = CyneRixFor.CyneRixResaurant.ToString(),
+				POPsIdentifier = ActiviationHelper.GetInfo().Product_Key,
+				POPsFor = POPsFor.POPsResaurant.ToString(),
 
 				BranchNameEN = ZENMETOR.Util.clsConfig.codevals("CF195", 10),
 				BranchNameAR = ZENMETOR.Util.clsConfig.codevals("CF195", 11),
@@ -1096,12 +1097,12 @@ namespace DorteRel.Pipe.WebApps
 
             return res;
         }
-        public static async Task<List<CyneRixProduct>> CyneRixMenuToMetaCatalog(bool uploadImg = true, List<KeyValuePair<string, string>> ItemIds = null)
+        public static async Task<List<POPsProduct>> CyneRixMenuToMetaCatalog(bool uploadImg = true, List<KeyValuePair<string, string>> ItemIds = null)
         {
-            List<CyneRixProduct> results = new List<CyneRixProduct>();
+            List<POPsProduct> results = new List<POPsProduct>();
 
 
-            var itemsTable = WhatsAppRepository.GetMetaCyneRixMenu();
+            var itemsTable = WhatsAppRepository.GetMetaPOPsMenu();
 
 
             foreach (DataRow item in itemsTable.Rows)
@@ -1147,7 +1148,7 @@ namespace DorteRel.Pipe.WebApps
                 }
                 #endregion
                 var price = string.IsNullOrWhiteSpace(item["TaxId"]?.ToString()) ? ZENMETOR.Util.clsUtil.str2decimal(item["PRICE"]?.ToString()) : GetPriceIncludedTax(item);
-                CyneRixProduct product = new CyneRixProduct
+                POPsProduct product = new POPsProduct
                 {
                     ITEM_CODE = productCode,
                     ITEM_NAME = GetTitleCaseForEachWord(item["ItemName"]?.ToString()),
@@ -1244,7 +1245,7 @@ namespace DorteRel.Pipe.WebApps
             #endregion
             #region prepare order items
             List<OrderItem> items = new List<OrderItem>();
-            DataTable products = WhatsAppRepository.GetMetaCyneRixMenu();
+            DataTable products = WhatsAppRepository.GetMetaPOPsMenu();
             foreach (var item in orderItems)
             {
                 var p = products?.Rows.Cast<DataRow>().FirstOrDefault(m => m["ProductCode"]?.ToString() == item.ProductId);
@@ -1285,7 +1286,7 @@ namespace DorteRel.Pipe.WebApps
                     SourceData = JsonConvert.SerializeObject(orderPayload)
                 },
                 PayCard = PayCardType.Cash,
-                PayStatus = PayStatusEnum.NotPayed,
+                PayStatus = PayStatusEnum.Unpaid,
                 TableCode = "1000",
                 TableInfo = new TABLEINFO
                 {
@@ -1303,7 +1304,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 case "TakeOut":
 
-                    res.OrderType = Order.OrderTypeEnum.TakeOut;
+                    res.OrderType = Order.OrderTypeEnum.QServeTakout;
                     break;
                 case "DriveThru":
 

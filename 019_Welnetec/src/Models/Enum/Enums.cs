@@ -30,13 +30,16 @@ namespace Welnetec.Models.Enum
         POS_CREDIT_CARD,
         APPLE_PAY_MADA,
         APPLE_PAY_CREDIT_CARD,
-        PAYFORT_CREDIT_CARD
+        PAYFORT_CREDIT_CARD,
+        SAMSUNG_PAY,
+        STC_Pay
     }
 
     public enum ProductType
     {
         Product,
         Modifier,
-        InventoryItem
+        InventoryItem,
+        delivery
     }
 }

@@ -24,7 +24,7 @@ namespace Models.IntegrationAccSystem.Enum
 
         public static bool IsNoNeedToSync(AccountSystemLogStatusEnum state) => NoNeedToSyncStatus.Contains(state);
 
-        public static bool IsLogEndedStatus(AccountSystemLogStatusEnum state) => LogEndedStatus.Contains(state);
+        public static bool IsLogEndedStatus(this AccountSystemLogStatusEnum state) => LogEndedStatus.Contains(state);
 
         /// <summary>
         /// Comma-separated integer values of the no-sync statuses, with no spaces and in array

@@ -1040,7 +1040,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             }
 
             var journal = new InsertJournal();
-            double originalAmount = (double)entry.JournalLines.Where(m => m.Type == JournalEntryLine.TypeEnum.debit).Sum(m => m.Amount);
+            double originalAmount = (double)entry.JournalLines.Where(m => m.Type == JournalEntryLine.TypeEnum.Debit).Sum(m => m.Amount);
             journal.Journal = new JournalBase()
             {
                 Description = entry.Notes,
@@ -1076,16 +1076,16 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             {
                 var transaction = new JournalTransactionBase();
                 transaction.Journal_account_id = line.AccountID;
-                transaction.Debit = line.Type == JournalEntryLine.TypeEnum.debit ? (double)line.Amount : 0;
-                transaction.Credit = line.Type == JournalEntryLine.TypeEnum.credit ? (double)line.Amount : 0;
+                transaction.Debit = line.Type == JournalEntryLine.TypeEnum.Debit ? (double)line.Amount : 0;
+                transaction.Credit = line.Type == JournalEntryLine.TypeEnum.Credit ? (double)line.Amount : 0;
                 transaction.Description = line.Description;
                 transaction.Alter_description = "";
-                transaction.Currency_debit = line.Type == JournalEntryLine.TypeEnum.debit ? (double)line.Amount : 0;
-                transaction.Currency_credit = line.Type == JournalEntryLine.TypeEnum.credit ? (double)line.Amount : 0;
+                transaction.Currency_debit = line.Type == JournalEntryLine.TypeEnum.Debit ? (double)line.Amount : 0;
+                transaction.Currency_credit = line.Type == JournalEntryLine.TypeEnum.Credit ? (double)line.Amount : 0;
                 transaction.Currency_code = Util.GetDefaultCurrency()?.Rows[0]["item1"]?.ToString();
                 transaction.Currency_rate = 1;
                 // Debit lines are tagged as client and credit lines as supplier.
-                transaction.Subkey = line.Type == JournalEntryLine.TypeEnum.debit ? JournalAccountType.client.ToString() : JournalAccountType.supplier.ToString();
+                transaction.Subkey = line.Type == JournalEntryLine.TypeEnum.Debit ? JournalAccountType.client.ToString() : JournalAccountType.supplier.ToString();
 
                 journal.JournalTransaction.Add(transaction);
             }

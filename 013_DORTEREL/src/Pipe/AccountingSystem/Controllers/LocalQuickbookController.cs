@@ -228,7 +228,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             sItemType = QuickbooksItemClasses.Service;
                             break;
                         case MenuItem.ItemType.Standard:
-                            sItemType = QuickbooksItemClasses.InventoryAssembly;
+                            sItemType = QuickbooksItemClasses.Inventory_Assembly;
                             break;
                         case MenuItem.ItemType.Retail:
                             sItemType = QuickbooksItemClasses.Inventory;
@@ -240,7 +240,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             throw new Exception("Not implemented auto type");
                     }
                 }
-                if (sItemType == QuickbooksItemClasses.InventoryAssembly && mItem.ReceipeItems.Count == 0)
+                if (sItemType == QuickbooksItemClasses.Inventory_Assembly && mItem.ReceipeItems.Count == 0)
                     sItemType = QuickbooksItemClasses.Inventory;
                 switch (sItemType)
                 {
@@ -259,13 +259,13 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                         item2.AssetAccountRef.FullName.SetValue(accountsName[1]);
                         item2.COGSAccountRef.FullName.SetValue(accountsName[2]);
                         break;
-                    case QuickbooksItemClasses.NonInventory:
+                    case QuickbooksItemClasses.Non_Inventory_Part:
                         QBFC13Lib.IItemNonInventoryAdd item3 = e.AppendItemNonInventoryAddRq();
                         item3.Name.SetValue(mItem.Name);
                         item3.ORSalesPurchase.SalesOrPurchase.AccountRef.FullName.SetValue(accountsName[0]);
                         item3.ORSalesPurchase.SalesOrPurchase.ORPrice.Price.SetValue(mItem.Price);
                         break;
-                    case QuickbooksItemClasses.InventoryAssembly:
+                    case QuickbooksItemClasses.Inventory_Assembly:
                         QBFC13Lib.IItemInventoryAssemblyAdd item4 = e.AppendItemInventoryAssemblyAddRq();
                         item4.Name.SetValue(mItem.Name);
                         item4.SalesPrice.SetValue(mItem.Price);
@@ -478,7 +478,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 OtherCharges = otherCharges,
                 PaymentMethods = paymentMethods,
                 ItemClasses = itemClasses,
-                InventoryItemClasses = new Enum[] { default(QuickbooksItemClasses), QuickbooksItemClasses.Inventory, QuickbooksItemClasses.InventoryAssembly }
+                InventoryItemClasses = new Enum[] { default(QuickbooksItemClasses), QuickbooksItemClasses.Inventory, QuickbooksItemClasses.Inventory_Assembly }
             };
         });
         public override AccountSystemLogStatusEnum InsertInvoice(SaleID saleAccounting)
@@ -968,7 +968,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     case Models.Enum.BusinessTypeEnum.modifier:
                         theItem = DataBuilder.MakeModifierItem(item.Name);
                         break;
-                    case Models.Enum.BusinessTypeEnum.size:
+                    case Models.Enum.BusinessTypeEnum.Size:
                         theItem = DataBuilder.MakeSizeItem(item.Name);
                         break;
                     default:

@@ -738,7 +738,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 						case Models.Enum.BusinessTypeEnum.Modifier:
 							item = DataBuilder.MakeModifierItem(bitem.Name);
 							break;
-						case Models.Enum.BusinessTypeEnum.Sizes:
+						case Models.Enum.BusinessTypeEnum.Size:
 							item = DataBuilder.MakeSizeItem(bitem.Name);
 							break;
 						default:
@@ -965,7 +965,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			return HandleError(() => {
 				int processId = -1;
 				try {
-					processId = Handler.InsertCashierInBegin(cashID, AccountSystemLogOperationEnum.InsertCashierIn);
+					processId = Handler.InsertCashierInBegin(cashID, AccountSystemLogOperationEnum.CashierIn);
 					ProgressHandler.Report(new CashProgressData(0, cashID));
 					// Journals already posted with this cash reference are deleted first, so
 					// running the step again replaces them rather than duplicating them.
@@ -992,7 +992,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			return HandleError(() => {
 				int processId = -1;
 				try {
-					processId = Handler.InsertPayInBegin(cashID, AccountSystemLogOperationEnum.InsertpayIN);
+					processId = Handler.InsertPayInBegin(cashID, AccountSystemLogOperationEnum.PayIn);
 					ProgressHandler.Report(new CashProgressData(0, cashID));
 					foreach (var o in Getjournals(cashID.ToCashLink())) {
 						zohoRequest.Delete<JournalResponse>(BaseUrl + "journals/" + o.journal_id + "?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID);
@@ -1016,7 +1016,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			return HandleError(() => {
 				int processId = -1;
 				try {
-					processId = Handler.InsertPayOutBegin(cashID, AccountSystemLogOperationEnum.InsertPayOut);
+					processId = Handler.InsertPayOutBegin(cashID, AccountSystemLogOperationEnum.PayOut);
 					ProgressHandler.Report(new CashProgressData(0, cashID));
 					foreach (var o in Getjournals(cashID.ToCashLink())) {
 						zohoRequest.Delete<JournalResponse>(BaseUrl + "journals/" + o.journal_id + "?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID);

@@ -1108,7 +1108,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             entry.Date = saleID.RegDate.Value;
             entry.RefNumber = Controller.FromCheckLinkToInvoiceRef(saleID.CheckLink);
             entry.Notes = saleID.SaleType == "V" ? "Void invoice" : "Refund Invoice";
-            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = Controller.ConfigurationSettings.MappingConfig.JernalAccounts.SingleOrDefault(o => o.Key == "REFUND JERNAL DEPIT ACCOUNT").Value?.ID,
                 Amount = saleID.TAMT.Value,
@@ -1137,7 +1137,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             // The note shows the employee code rather than the employee's name.
             entry.Notes = "Cashier-in beginning balance at:" + cashID.Date.ToHdateFormat() + " By " + cashID.EmployeeCode;
 
-            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = this.Controller.ConfigurationSettings.MappingConfig.JernalAccounts.SingleOrDefault(o => o.Key == "CASHIERIN JERNAL DEPIT ACCOUNT").Value?.ID,
                 Amount = cashID.Amt,
@@ -1165,7 +1165,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             entry.RefNumber = cashID.ToCashLink();
             entry.Notes = "Pay-in at:" + cashID.Date.ToHdateFormat() + " By " + cashID.EmployeeCode;
 
-            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = this.Controller.ConfigurationSettings.MappingConfig.JernalAccounts.SingleOrDefault(o => o.Key == "PAYIN JERNAL DEPIT ACCOUNT").Value?.ID,
                 Amount = cashID.Amt,
@@ -1193,7 +1193,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             entry.RefNumber = cashID.ToCashLink();
             entry.Notes = "Pay-Out at:" + cashID.Date.ToHdateFormat() + " By " + cashID.EmployeeCode;
 
-            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = Controller.ConfigurationSettings.MappingConfig.JernalAccounts.SingleOrDefault(o => o.Key == "PAYOUT JERNAL DEPIT ACCOUNT").Value?.ID,
                 Amount = cashID.Amt,
@@ -1368,7 +1368,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(salesTotal["DCAMT"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES DISCOUNT JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(salesTotal["DCAMT"]?.ToString())),
@@ -1386,7 +1386,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 // Voids mirror the sales side: charges post as debits and discounts as credits.
                 if (clsUtil.str2decimal(refundTotal["AMT"]?.ToString()) > 0M)
                 {
-                    journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                    journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                     {
                         AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                         Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["AMT"]?.ToString())),
@@ -1399,7 +1399,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     {
                         if (clsUtil.str2decimal(taxDrData["TaxAmount"]?.ToString()) > 0M)
                         {
-                            journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                            journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                             {
                                 //the tax flag was configured then use it
                                 AccountID = string.IsNullOrWhiteSpace(taxDrData["SnapshotFlag"].ToString()) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).SingleOrDefault().Value.ID : ((TaxFlag)clsUtil.str2int32(taxDrData["SnapshotFlag"].ToString())).In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevel) ?? false).SingleOrDefault().Value.ID : Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Key?.Id.ToString() == taxDrData["SnapshotTaxId"].ToString() && o.Key?.TaxRecordType == TaxRecordEnum.Main).SingleOrDefault().Value?.ID,
@@ -1416,7 +1416,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(refundTotal["SURCHARGE"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES SURCHARGE JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["SURCHARGE"]?.ToString())),
@@ -1427,7 +1427,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(refundTotal["DEL_CHARGE"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES DELCHARGE JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["DEL_CHARGE"]?.ToString())),
@@ -1438,7 +1438,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(refundTotal["TABLE_CHARGE"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES TABLECHARGE JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["TABLE_CHARGE"]?.ToString())),
@@ -1449,7 +1449,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(refundTotal["ROUND_OFF"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES ROUNDOFF JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["ROUND_OFF"]?.ToString())),
@@ -1460,7 +1460,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     }
                     if (clsUtil.str2decimal(refundTotal["TIP_AMT"]?.ToString()) > 0M)
                     {
-                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                        journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                         {
                             AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES TIPAMT JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["TIP_AMT"]?.ToString())),
@@ -1473,7 +1473,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     {
                         if (CanInsertCharge("SALES CHARITY JERNAL ACCOUNT"))
                         {
-                            journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                            journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                             {
                                 AccountID = Controller.ConfigurationSettings.MappingConfig.ChargesMap.Where(o => o.Key == "SALES CHARITY JERNAL ACCOUNT").SingleOrDefault().Value?.ID,
                                 Amount = Controller.ToControllerFraction(clsUtil.str2decimal(refundTotal["CHARITY_AMT"]?.ToString())),
@@ -1507,7 +1507,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 {
                     if (clsUtil.str2decimal(drRow["AMT"]?.ToString()) > 0)
                     {
-                        JournalEntryLine paymentLine = new JournalEntryLine(drRow["AMTTYPE"].ToString() == "I" ? JournalEntryLine.TypeEnum.Depit : JournalEntryLine.TypeEnum.Credit)
+                        JournalEntryLine paymentLine = new JournalEntryLine(drRow["AMTTYPE"].ToString() == "I" ? JournalEntryLine.TypeEnum.Debit : JournalEntryLine.TypeEnum.Credit)
                         {
                             AccountID = payType.ID,
                             Amount = Controller.ToControllerFraction(clsUtil.str2decimal(drRow["AMT"]?.ToString())),
@@ -1548,7 +1548,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     {
                         throw new Exception("Expense account is not configured for (" + providerName + ")");
                     }
-                    journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Depit)
+                    journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                     {
                         AccountID = payType.ID,
                         Amount = Controller.ToControllerFraction(expense),
@@ -1585,7 +1585,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 "Machine Name: " + clsUtil.getPosName(shift.PosID) + " " + Environment.NewLine +
                 string.Join(" , ", GetReportingTags().Select(x => x.Key.Name + " : " + x.Value.Name).ToArray());
 
-            decimal debitAmountSummery = journalEntry.JournalLines.Where(x => x.Type == JournalEntryLine.TypeEnum.Depit).Select(x => x.Amount).DefaultIfEmpty().Sum();
+            decimal debitAmountSummery = journalEntry.JournalLines.Where(x => x.Type == JournalEntryLine.TypeEnum.Debit).Select(x => x.Amount).DefaultIfEmpty().Sum();
             decimal creditAmountSummery = journalEntry.JournalLines.Where(x => x.Type == JournalEntryLine.TypeEnum.Credit).Select(x => x.Amount).DefaultIfEmpty().Sum();
             // Rounding gaps under one currency unit are absorbed so the entry balances. The gap is
             // taken off the first line on the heavier side. For example, debits of 250.004 against
@@ -1594,7 +1594,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             if (Math.Abs(debitAmountSummery - creditAmountSummery) > 0M && Math.Abs(debitAmountSummery - creditAmountSummery) < 1)
             {
                 if (debitAmountSummery > creditAmountSummery)
-                    journalEntry.JournalLines.First(x => x.Type == JournalEntryLine.TypeEnum.Depit).Amount -= (debitAmountSummery - creditAmountSummery);
+                    journalEntry.JournalLines.First(x => x.Type == JournalEntryLine.TypeEnum.Debit).Amount -= (debitAmountSummery - creditAmountSummery);
                 else
                     journalEntry.JournalLines.First(x => x.Type == JournalEntryLine.TypeEnum.Credit).Amount -= (creditAmountSummery - debitAmountSummery);
             }
@@ -1620,7 +1620,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             // The signs are mirrored so the two lines balance. A positive paid amount debits cash
             // and credits the tender account; a negative one does the reverse. At zero, both lines
             // are debits of 0.
-            entry.JournalLines.Add(new JournalEntryLine(provider < 0 ? JournalEntryLine.TypeEnum.Credit : JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(provider < 0 ? JournalEntryLine.TypeEnum.Credit : JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = payType.ID,
                 Amount = Controller.ToControllerFraction((decimal)Math.Abs(provider)),
@@ -1634,7 +1634,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             {
                 throw new Exception("Tender account is not configured for (" + providerName + ")");
             }
-            entry.JournalLines.Add(new JournalEntryLine(provider > 0 ? JournalEntryLine.TypeEnum.Credit : JournalEntryLine.TypeEnum.Depit)
+            entry.JournalLines.Add(new JournalEntryLine(provider > 0 ? JournalEntryLine.TypeEnum.Credit : JournalEntryLine.TypeEnum.Debit)
             {
                 AccountID = payType.ID,
                 Amount = Controller.ToControllerFraction((decimal)Math.Abs(provider)),

@@ -11,7 +11,7 @@ using DorteRel.Helper;
 
 namespace CyneRix.OPERATING.Reports
 {
-    public partial class F_REP_PROMOTION_N : CyneRix.ETC.F_BASE
+    public partial class F_REP_PROMOTION_N : POPs.ETC.F_BASE
     {
         int PRTMAXWITH = 42;
 

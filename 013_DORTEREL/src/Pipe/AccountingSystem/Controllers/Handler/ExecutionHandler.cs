@@ -238,7 +238,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         {
             string msg = $"Failed: There's some {itemType} item(s) are not exists in the target accounting system";
             // The UI and logger are notified only; no database row is involved.
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
@@ -251,7 +251,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             // Example: status code "400" with message "Bad Request" produces a second line reading
             // "400 (Bad Request)".
             string msg = $"Error while inserting invoice: #{SaleID}\n{statusCode} ({statusMsg})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -262,7 +262,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         public Exception InvoiceInsertFailedInAccountingSystem(int logID, SaleID SaleID)
         {
             string msg = "Unknown while inserting invoice: #" + SaleID.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -273,7 +273,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         public Exception InvoiceInsertFailedInAccountingSystem(int logID, SaleID SaleID, Exception ex)
         {
             string msg = "Error while inserting invoice: #" + SaleID.CheckLink + "\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             // Marks the invoice row FAILED. This is an ending status, so the references and
             // amounts are filled in.
@@ -287,7 +287,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// </summary>
         internal Exception GeneralFailed(Exception ex)
         {
-            OnExecutionChanged(ex.Message, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(ex.Message, AccountSystemLogTypeEnum.Error);
             // "throw ex" resets the stack trace of the exception to this point.
             throw ex;
         }
@@ -295,7 +295,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception ItemServiceDoesntExists(string name1)
         {
             string msg = "Error while processing item: " + name1;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
@@ -321,7 +321,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Invoice #" + SaleID.CheckLink + " is ready to sync now";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.READY_TO_SYNC, SaleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, SaleID);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Invoice #" + SaleID.CheckLink + " is already exists in the accounting system";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.ALREADY_EXISTS, SaleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.AlreadyExists, SaleID);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Payment #" + SaleID.CheckLink + " is already exists in the accounting system";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
             OnExecutionChanged(msg, logType);
-            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.ALREADY_EXISTS, SaleID);
+            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.AlreadyExists, SaleID);
         }
 
         /// <summary>
@@ -386,8 +386,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception CustomerDoesntExists(int logID, HAPaymentID paymentID)
         {
             string msg = "Cannot insert house account payment: The customer has doesn't exitsts";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
             return new Exception(msg);
         }
@@ -446,7 +446,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Insert Invoice Strated";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.INSERT_INVOICE, SaleID);
+            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.NewInvoice, SaleID);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Insert Payment Strated";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewPaymentLog(msg, logType, AccountSystemLogOperationEnum.INSERT_PAYMENT, SaleID);
+            return CreateNewPaymentLog(msg, logType, AccountSystemLogOperationEnum.Payment, SaleID);
         }
 
         /// <summary>
@@ -477,21 +477,21 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             // The code is passed through Util.PayTypeToStringType so the user sees a readable
             // payment type.
             string msg = "Payment method is not mapped: " + Util.PayTypeToStringType(paymentMethodCode);
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
         internal Exception CannotInsertPayment(string paymentMethod, int statusCode, string statusMessage)
         {
             string msg = $"Error while inserting payment: {paymentMethod}\n{statusCode} ({statusMessage})";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
         internal Exception CannotInsertCustomer(string custName, int hResult, string message)
         {
             string msg = $"Error while inseting item/service: {custName}\n{hResult} ({message})";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
@@ -502,7 +502,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InvoicePaymentError(int logID, SaleID sale, Exception ex)
         {
             string msg = "Payment error in invoice#: " + sale.CheckLink + "\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             throw new PaymentException(msg, ex);
         }
@@ -514,7 +514,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void HandlePaymentError(int logID, SaleID sale, Exception ex)
         {
             string msg = "Payment error in invoice#: " + sale.CheckLink + "\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
         }
 
@@ -533,7 +533,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InvoiceNotFound(SaleID sale)
         {
             string msg = "Invoice #" + sale.CheckLink + " not found in accounting system";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             throw new Exception(msg);
         }
 
@@ -543,7 +543,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception ChangePaymentMethodError(SaleID saleIdd)
         {
             string msg = "Error while change payment method for invoice";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
@@ -553,7 +553,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception NoItemsToRefund(SaleID saleId)
         {
             string msg = "Invoice #" + saleId.CheckLink + " is empty and cannot be refund";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             throw new Exception(msg);
         }
 
@@ -563,20 +563,20 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void PaymentsAllFetched(SaleID saleAccounting)
         {
             string msg = "Invoice #" + saleAccounting.CheckLink + " payments fetched";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
         }
 
         internal Exception CannotDeletePayment(SaleID SaleID, int statusCode, string statusMessage)
         {
             string msg = $"Error while deleting payment: {SaleID.CheckLink}\n{statusCode} ({statusMessage})";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
         internal Exception CannotInsertItemService(string itemName, int statusCode, string statusMsg)
         {
             string msg = $"Error while inseting item/service: {itemName}\n{statusCode} ({statusMsg})";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             return new Exception(msg);
         }
 
@@ -600,13 +600,13 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Payments for invoice #" + SaleID.CheckLink + " has been inserted";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
             OnExecutionChanged(msg, logType);
-            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.READY_TO_SYNC, SaleID);
+            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, SaleID);
         }
 
         internal Exception NonTaxableDosentExists()
         {
             string msg = "Cannot determine the Non-Taxable Code, Please create one.";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -614,7 +614,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception TaxableDosentExists()
         {
             string msg = "Cannot determine the Taxable Code, Please create one.";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -628,7 +628,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Changing payment method for invoice#: " + saleId.CheckLink;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.CHANGE_PAYMENT_METHOD, saleId);
+            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.ChangePaymentMethodInvoice, saleId);
         }
 
         /// <summary>
@@ -666,7 +666,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void ChangePaymentMethodFailed(int logID, SaleID saleId)
         {
             string msg = "Payments on invoice #" + saleId.CheckLink + " has been Failed";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
         }
@@ -677,7 +677,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception CannotChangePayment(int logID, SaleID saleId, int statusCode, string statusMessage)
         {
             string msg = $"Error while changing invoice #{saleId}\n{statusCode} ({statusMessage})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -691,7 +691,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Refunding invoice#: " + saleId.CheckLink;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.REFUND_INVOICE, saleId);
+            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.RefundInvoice, saleId);
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception RefundInvoiceError(int logID, SaleID saleId)
         {
             string msg = $"Error while refunding invoice #{saleId})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -728,7 +728,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception RefundInvoiceError(int logID, SaleID saleId, int statusCode, string statusMessage)
         {
             string msg = $"Error while refund invoice ({saleId.CheckLink})\n{statusCode} ({statusMessage})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -737,7 +737,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception ChangePaymentError(int logID, SaleID saleId, Exception ex)
         {
             string msg = $"Error while changing payment of invoice: " + saleId.CheckLink + "\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -749,7 +749,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception RefundInvoiceError(int logID, SaleID saleId, Exception ex)
         {
             string msg = "Error while refunding invoice/payment: " + saleId.CheckLink + "\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -771,7 +771,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Refunding invoice #" + saleId.CheckLink + " is ready to sync";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.READY_TO_SYNC, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, saleId);
         }
 
         /// <summary>
@@ -810,7 +810,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Refunding invoice#: " + saleId.CheckLink;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.VOID_INVOICE, saleId);
+            return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.VoidInvoice, saleId);
         }
 
         internal void VoidInvoiceDeletePayments(int logID, SaleID saleId)
@@ -835,7 +835,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception VoidInvoiceError(int logID, SaleID saleId, int statusCode, string statusMessage)
         {
             string msg = $"Error while voiding invoice/payment: {saleId.CheckLink}\n{statusCode} ({statusMessage})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg);
@@ -847,7 +847,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception VoidInvoiceError(int logID, SaleID saleId, Exception ex)
         {
             string msg = $"Error while voiding invoice/payment: {saleId}\n{ex.Message}";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
             return new Exception(msg, ex);
@@ -873,7 +873,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Insert House Account Payment Started...";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewHouesePaymentLog(msg, logType, AccountSystemLogOperationEnum.HOUSE_PAYMENT, paymentID);
+            return CreateNewHouesePaymentLog(msg, logType, AccountSystemLogOperationEnum.HouseAccountPayment, paymentID);
         }
 
         internal void HouseAccountPaymentInserted(int logID, HAPaymentID paymentID)
@@ -887,7 +887,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception CannotInsertPayment(int logID, string paymentMethod, HAPaymentID paymentID)
         {
             string msg = "Error while inserting payment: " + paymentMethod;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
             return new Exception(msg);
@@ -900,8 +900,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception CannotInsertPayment(int logID, string paymentMethod, HAPaymentID paymentID, int statusCode, string statusMessage)
         {
             string msg = $"Error while inserting payment: {paymentMethod}\n{statusCode} ({statusMessage})";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
             return new Exception(msg);
         }
@@ -912,8 +912,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception NoBalanceRemaningForCustomer(int logID, HAPaymentID paymentID)
         {
             string msg = "Cannot insert house account payment: The customer has no remaining amount";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.ERROR);
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
             WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
             return new Exception(msg);
         }
@@ -924,7 +924,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception HouseAccountPaymentError(int logID, HAPaymentID paymentID, Exception ex)
         {
             string msg = "House Account payment to customer (" + paymentID.CustomerName + ") has been failed\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
             throw new Exception(msg);
@@ -933,7 +933,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception SomeAccountsInNotMapped()
         {
             string msg = "Some accounts in not configured";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -941,7 +941,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InsertInvoiceFirst(SaleID saleId)
         {
             string msg = "You have to insert the invoice first #:" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             return new Exception(msg);
         }
@@ -952,7 +952,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InsertCashierInError(int logID, CashID cashID, Exception ex)
         {
             string msg = $"Error while inserting cashier-in beginning balance: {cashID.Amt}\n{ex.Message}";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
             return new Exception(msg);
@@ -961,7 +961,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InsertPayInError(int logID, CashID cashID, Exception ex)
         {
             string msg = $"Error while inserting Pay-in amount: {cashID.Amt}\n{ex.Message}";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
             return new Exception(msg);
@@ -970,7 +970,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal Exception InsertPayOutError(int logID, CashID cashID, Exception ex)
         {
             string msg = $"Error while inserting Pay-out amount: {cashID.Amt}\n{ex.Message}";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
             return new Exception(msg);
@@ -981,7 +981,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             // CashierOutTimestamp.Value throws InvalidOperationException if the shift has no
             // cashier-out time, and that happens before anything is logged.
             string msg = "Error while inserting cashier out record: (from " + shift.CashierInTimestamp.ToString() + " to " + shift.CashierOutTimestamp.Value.ToString() + ")\n" + ex.Message;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToSummeryLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, shift);
             return new Exception(msg);
@@ -991,7 +991,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         {
             // A missing RegDate shows as DateTime.MinValue and does not throw.
             string msg = $"Error while inserting service provider expenses record: ({tenderID.RegDate.GetValueOrDefault()})\n{ex.Message}";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.ERROR;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
             WriteToServiceProviderExpenseLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, tenderID);
             return new Exception(msg);
@@ -1062,7 +1062,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Inserting Service Provider Expense";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
             OnExecutionChanged(msg, logType);
-            return CreateNewServiceProviderExpenseLog(msg, logType, AccountSystemLogOperationEnum.SERVICEPROVIDER_EXPENSE, shift);
+            return CreateNewServiceProviderExpenseLog(msg, logType, AccountSystemLogOperationEnum.ServiceProviderExpense, shift);
         }
 
         internal void InsertServiceProviderExpsenseJournalDone(int logID, ServiceProviderTenderID tenderID)

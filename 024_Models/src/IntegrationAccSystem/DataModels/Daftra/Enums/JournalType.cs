@@ -26,6 +26,7 @@ namespace Models.IntegrationAccSystem.DataModels.Daftra.Enums
         /// </summary>
         asset, asset_deprecation, //'asset_register‘ required in POST and PUT
         asset_operation,
-        requisition
+        requisition,
+        JournalEntry
     }
 }

@@ -1,12 +1,13 @@
 namespace EInvoice.Models.KSAModels
 {
     /// <summary>
-    /// Implicit values 0 to 2 follow member order.
+    /// Implicit values 0 to 3 follow member order.
     /// </summary>
     public enum SubscriptionStatus
     {
         NotActive,
         Valid,
-        Expired
+        Expired,
+        FreePlan
     }
 }

@@ -271,7 +271,7 @@ namespace ZENMETOR.Util
         /// <summary>How halves round: away from zero when half rounding is set (BAS_D FM101 FILED5), else to even.</summary>
         public static MidpointRounding GetMidpointRounding()
         {
-            return codevals("FM", "101", 5) == "1" ? MidpointRounding.AwayFromZero : MidpointRounding.ToEven;
+            return clsUtil.str2Bool(codevals("FM", "101", 5)) ? MidpointRounding.AwayFromZero : MidpointRounding.ToEven;
         }
 
         /// <summary>The value rounded to the decimals of format code.</summary>

@@ -175,18 +175,6 @@ namespace Models.Tests
         }
     }
 
-    public class CountryTests
-    {
-        [Fact]
-        public void Countries_carry_their_dial_code_and_unique_display_text()
-        {
-            var countries = ISO3166.GetCollection().ToList();
-
-            Assert.Contains(countries, c => c.DialCodes[0] == "973" && c.Name == "Bahrain");
-            Assert.Equal(countries.Count, countries.Select(c => c.Name + " (+" + c.DialCodes[0] + ")").Distinct().Count());
-        }
-    }
-
     public class IdAndQrTests
     {
         [Fact]

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.ETC;
 using RENRAVEL.CustomControl.Panels;
 using Xunit;
@@ -9,6 +10,10 @@ namespace RENRAVEL.CustomControl.Tests
 {
     public class PaintTests
     {
+        private class PressableButton : PBButton
+        {
+            public void Press() => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
         private static Bitmap Paint(Control control)
         {
             Bitmap bitmap = new Bitmap(control.Width, control.Height);
@@ -46,6 +51,19 @@ namespace RENRAVEL.CustomControl.Tests
                 Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(143, 0).ToArgb());
                 Assert.Equal(0, bitmap.GetPixel(0, 0).A);
                 Assert.Equal(0, bitmap.GetPixel(285, 119).A);
+            }
+        }
+
+        [Fact]
+        public void PressedButtonIsFilledLighterByPressedSumColor()
+        {
+            var button = new PressableButton { Size = new Size(100, 60), BaseColor = Color.FromArgb(100, 100, 100), Text = "" };
+
+            using (Bitmap normal = Paint(button))
+            {
+                button.Press();
+                using (Bitmap pressed = Paint(button))
+                    Assert.InRange(pressed.GetPixel(50, 50).R - normal.GetPixel(50, 50).R, 28, 32);
             }
         }
     }

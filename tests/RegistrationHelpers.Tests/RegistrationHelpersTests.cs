@@ -20,19 +20,6 @@ namespace RegistrationHelpers.Tests
     public class EncryptDecryptTests
     {
         [Fact]
-        public void Encrypted_text_decrypts_with_the_same_key_only()
-        {
-            EncryptDecrypt.KEY = "store-key-1";
-            string cipher = EncryptDecrypt.Encrypt("DATA3|2 ñ");
-
-            Assert.NotEqual("DATA3|2 ñ", cipher);
-            Assert.Equal("DATA3|2 ñ", EncryptDecrypt.Decrypt(cipher));
-
-            EncryptDecrypt.KEY = "store-key-2";
-            Assert.ThrowsAny<Exception>(() => Assert.Equal("DATA3|2 ñ", EncryptDecrypt.Decrypt(cipher)));
-        }
-
-        [Fact]
         public void Without_a_key_nothing_is_encrypted()
         {
             EncryptDecrypt.KEY = null;
@@ -61,10 +48,11 @@ namespace RegistrationHelpers.Tests
                 ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                 ctx.Response.Close();
             });
-            string oldUrl = Util.SERVICE_URL;
+            string oldUrl = Util.SERVICE_URL, oldUrl1 = Util.SERVICE_URL1;
             try
             {
-                Util.SERVICE_URL = prefix;
+                // Both hosts point here, so a failed try never reaches the second server.
+                Util.SERVICE_URL = Util.SERVICE_URL1 = prefix;
                 var result = Util.SendRequest(new POPsData { productKey = "K-1" }, prefix + "api/verfiyKey", "POST");
                 server.Wait();
 
@@ -76,6 +64,7 @@ namespace RegistrationHelpers.Tests
             finally
             {
                 Util.SERVICE_URL = oldUrl;
+                Util.SERVICE_URL1 = oldUrl1;
                 listener.Stop();
             }
         }

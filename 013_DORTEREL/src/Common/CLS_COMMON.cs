@@ -250,7 +250,7 @@ namespace DorteRel.Common
         }
 
 
-        public String FN_Qty_Display(String amt, BASQTY Bas, bool Add)
+        public String FN_Qty_Display(String amt, BASQTY Bas, bool Add = false)
         {
             try
             {

@@ -842,7 +842,7 @@ namespace DorteRel.Common
                         else if (string.Compare(commandName, "tender", true) == 0)
                         {
                             List<SCHKINFO> paymentsItems = JsonConvert.DeserializeObject<List<SCHKINFO>>(commandData[0].ToString());
-                            string orderType = Util.GetStrProcess((Order.OrderTypeEnum)int.Parse(commandData[1].ToString()));
+                            string orderType = OrderHelper.FromProcTypeToStrProcess((Order.OrderTypeEnum)int.Parse(commandData[1].ToString()));
                             string count = commandData[2].ToString();
                             PAYINFO payMode = JsonConvert.DeserializeObject<PAYINFO>(commandData[3].ToString());
                             bool printBill = this.GetOptionalCommandData<bool>(commandData, 4, false);

@@ -316,7 +316,7 @@ namespace DorteRel.Common
             }
         }
 
-        public string MaskCheckNo(string hdate, string hno, string saledate, string checkNo, bool fromRecall)
+        public string MaskCheckNo(string hdate, string hno, string saledate, string checkNo, bool fromRecall = false)
         {
             string result;
             // When config CF162 position 6 is "1", the stored RefNumber is shown instead of the

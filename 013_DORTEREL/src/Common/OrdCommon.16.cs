@@ -347,7 +347,7 @@ namespace DorteRel.Common
                     res.Add(DocumentPrinter.GetContent("STR", "LINE1", ""));
                     // The separator line is added only when guest details were actually printed,
                     // and the same holds for the catering collect date.
-                    if (TryPrintGuests(res, busiType, new Tuple<string, string>(_hdate, _hno)))
+                    if (TryPrintGuests(res, busiType, new Tuple<string, string>(_hdate, _hno), PrintTo.Receipt))
                         rePrint.AddLine();
 
                     if (TryPrintCateringCollectDate(res, busiType, ds.Tables[0].Rows[0]["CollectDate"]?.ToString(), IsDelivery))

@@ -18,7 +18,6 @@ using DorteRel.Helper;
 using Models.Enum;
 using NorsaBex.Helper;
 using RenneRix;
-using HELPER = Models.Helper;
 using ENUM = Models.Enum;
 
 
@@ -468,11 +467,9 @@ namespace DorteRel.Common
         /// </summary>
         void TryWriteDemoString(List<string[]> arr, string posID)
         {
-            int? day;
-            // Because of the short-circuit, day is assigned only when the installation-level check
-            // is false. If that check is true, the out value is never written and day is used
-            // unassigned, which the compiler would reject; the flow therefore relies on the
-            // definite assignment rules.
+            // Because of the short-circuit, day is set only when the installation-level check is
+            // false; otherwise it stays null and no day count is printed.
+            int? day = null;
             if (NorsaBex.Helper.ActiviationHelper.IsDemo() || DorteRel.Helper.Util.IsPOSClientDemo(posID, out day))
             {
                 arr.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ""));

@@ -1319,7 +1319,7 @@ namespace DorteRel.Common
 
                     if (!string.IsNullOrWhiteSpace(ticketNumberString))
                     {
-                        receiptBuilder.AddRichString("» " + clsConfig.getprintmsg("6929") + " #: " + ticketNumberString + " «", null, 5, Alignment.Center);
+                        receiptBuilder.AddRichString("» " + clsConfig.getprintmsg("6929") + " #: " + ticketNumberString + " «", null, 5, Alignment.Middle);
                     }
                 }
 

@@ -21,7 +21,7 @@ namespace DorteRel.Common
     public partial class OrdCommon
     {
         #region Private method
-        private DataSet GetOrderBillDataSet(bool isSale, string saleDateCol, string checkNoCol, string tableName, string _strsaledate, string _check_no, bool printVoid)
+        private DataSet GetOrderBillDataSet(bool isSale, string saleDateCol, string checkNoCol, string tableName, string _strsaledate, string _check_no, bool printVoid = false)
         {
             DataSet _dataSet = new DataSet();
             StringBuilder _strsql = new StringBuilder();
@@ -445,14 +445,13 @@ namespace DorteRel.Common
             #region local method - GenerateReciptAndSend
             void GenerateReciptAndSend()
             {
-                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(
+                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(Util.ImageToByte(
                     new DocumentPrinter(clsConfig.GetPORT("R00"), clsPOSPrint.PRINTTYPE.Receipt, "R00")
                     {
                         barcode_width = 570,
                         shortbarcode_width = 520,
                         custom_logo_size = new Size(570, 300)
-                    }.GetBitmap(arrayList),
-                    BaseColor.WHITE);
+                    }.GetBitmap(arrayList)));
 
                 // The page is 100 points larger than the receipt image on each axis to leave a
                 // margin around it.

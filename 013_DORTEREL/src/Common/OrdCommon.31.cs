@@ -13,7 +13,7 @@ namespace DorteRel.Common
 {
     public partial class OrdCommon
     {
-        private void InsertHeader(List<string[]> _arr, string _name, string _tablename, string _checkno, bool Rush, bool isReprint, bool isUpdate, SourceTypeEnum placeType, string fireCourse)
+        private void InsertHeader(List<string[]> _arr, string _name, string _tablename, string _checkno, bool Rush, bool isReprint, bool isUpdate, SourceTypeEnum PlaceType, string fireCourse)
 
         {
             var builder = new ReceiptBuilder<DocumentPrinter>(_arr);
@@ -196,7 +196,7 @@ namespace DorteRel.Common
                             // translated table name is what goes out as the second-language line.
                             tableName = PrintTranslation.GetWordBySecondaryLanguage(headerTitle) + " " + _tablename;
                         }
-                        builder.AddRichString(secondaryLanguageFormat, bold: 5, alignment: Alignment.Left);
+                        builder.AddRichString(secondaryLanguageFormat, boldSize: 5, alignment: Alignment.Left);
                     }
                 }
 
@@ -251,7 +251,7 @@ namespace DorteRel.Common
                     // The source tag is printed right-aligned beside both the name and the phone;
                     // any source not listed gets no tag.
                     string placeTypeStr = "";
-                    switch (placeType)
+                    switch (PlaceType)
                     {
                         case SourceTypeEnum.CallCenter:
                             placeTypeStr = "(Call Center)";

@@ -48,7 +48,7 @@ namespace DorteRel.Common
             {
                 receiptBuilder.AddLine(1);
                 receiptBuilder.AddRichString(clsConfig.getprintmsg("6249") + " : " + pagerNumber,
-                    null, 2, Alignment.Center);
+                    null, 2, Alignment.Middle);
             }
 
             string _serviceProviderCode = clsDBProcess.DBSelect("SELECT SPROVIDER_CODE FROM ORDER_H WHERE SALEDATE='" + EscapeSqlLiteral(_saledate) + "' AND CHECK_NO='" + EscapeSqlLiteral(_checkno) + "'", true);

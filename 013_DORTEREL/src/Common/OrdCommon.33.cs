@@ -7,10 +7,8 @@ using System.Text;
 
 using DorteRel.Helper;
 using UtilHill = ZENMETOR.Util;
-using UtilSB = ZENMETOR.Util.SecurityBasic;
 using ZENMETOR.Util;
 using System.Windows.Forms;
-using Barcode = PrintXP.Barcode;
 using DorteRel.Common;
 using NorsaBex.Helper;
 using PrintXP.POSPrinter;

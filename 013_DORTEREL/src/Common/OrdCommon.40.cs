@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Linq;
 using NorsaBex.Helper;
 using QRCoder;
-using StatementFormat = ZENMETOR.Util.StatementFormat;
 using static DorteRel.Helper.Util;
 using Models.CSharp;
 using Models.Enum;

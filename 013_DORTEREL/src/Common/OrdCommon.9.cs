@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Models;
 
 using PhoneNumbers;
-using EInvoicePlugin = EInvoice.EInvoicePlugin;
 using PrintXP;
 
 namespace DorteRel.Common

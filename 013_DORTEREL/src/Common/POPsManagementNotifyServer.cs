@@ -22,6 +22,14 @@ namespace DorteRel.Common
 
         public bool CanSendNotification { get; private set; } 
         /// <summary>
+        /// The values of a notification given one by one, as the array the notification types read.
+        /// </summary>
+        public void SendNotify(POPsManagemntNotificationType notifyType, params object[] parameters)
+        {
+            SendNotify(notifyType, (object)parameters);
+        }
+
+        /// <summary>
         /// Fire-and-forget: returns at once, and any failure is only written to the error log,
         /// never to the caller.
         /// </summary>

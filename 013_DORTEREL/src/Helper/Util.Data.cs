@@ -66,6 +66,35 @@ namespace DorteRel.Helper
             return Win32NativeMethods.SetSystemTime(ref time);
         }
 
+        /// <summary>
+        /// value kept between min and max.
+        /// </summary>
+        public static double Clamp(this double value, double min, double max)
+        {
+            return Math.Max(min, Math.Min(max, value));
+        }
+
+        /// <summary>
+        /// value rounded to the price precision (FM101), halves away from zero.
+        /// </summary>
+        public static decimal RoundValue(this decimal value)
+        {
+            return Math.Round(value, Round, MidpointRounding.AwayFromZero);
+        }
+
+        public static double RoundValue(this double value)
+        {
+            return Math.Round(value, Round, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// The text of a column of the row, empty for DBNull.
+        /// </summary>
+        public static string String(this DataRow row, string column)
+        {
+            return Convert.ToString(row[column]);
+        }
+
         private static bool IsNumeric(Type type)
         {
             switch (Type.GetTypeCode(type))

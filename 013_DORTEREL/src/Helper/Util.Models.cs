@@ -28,19 +28,20 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// "INSERT INTO table (columns) VALUES (values)" for model. A column named in replacements
-        /// (or overrideColumnValues) takes that SQL text as it is, e.g. a variable or GetDate();
-        /// the others take their value as a literal, NULL when null.
+        /// "INSERT INTO table (columns) VALUES (values)" for model, into tableName when given, else
+        /// the model's [TableName] or class name. A column named in replacements takes that SQL
+        /// text as it is, e.g. a variable or GetDate(); the others take their value as a literal,
+        /// NULL when null.
         /// </summary>
-        public static string GenerateSQLInsertOfModel(object model, KeyValuePair<string, object>[] replacements = null, KeyValuePair<string, object>[] overrideColumnValues = null, IEnumerable<string> ignores = null)
+        public static string GenerateSQLInsertOfModel(object model, string tableName = null, params KeyValuePair<string, object>[] replacements)
         {
-            var overrides = (replacements ?? new KeyValuePair<string, object>[0]).Concat(overrideColumnValues ?? new KeyValuePair<string, object>[0])
+            var overrides = (replacements ?? new KeyValuePair<string, object>[0])
                 .ToDictionary(o => o.Key, o => Convert.ToString(o.Value, CultureInfo.InvariantCulture), StringComparer.OrdinalIgnoreCase);
-            var properties = MappedProperties(model.GetType()).Where(p => ignores == null || !ignores.Contains(p.Name)).ToList();
+            var properties = MappedProperties(model.GetType()).ToList();
 
             var columns = properties.Select(p => "[" + ColumnName(p) + "]");
             var values = properties.Select(p => overrides.TryGetValue(ColumnName(p), out var sql) ? sql : SqlLiteral(p, p.GetValue(model)));
-            return $"INSERT INTO [{TableName(model.GetType())}] ({string.Join(", ", columns)}) VALUES ({string.Join(", ", values)})";
+            return $"INSERT INTO [{tableName ?? TableName(model.GetType())}] ({string.Join(", ", columns)}) VALUES ({string.Join(", ", values)})";
         }
 
         /// <summary>

@@ -60,6 +60,14 @@ namespace DorteRel.Helper
             return clsConfig.codevals(code, "NAME");
         }
 
+        /// <summary>
+        /// The readable name of a payment type code (its BAS_D row's name).
+        /// </summary>
+        public static string PayTypeToStringType(string payType)
+        {
+            return GetBasdName(payType);
+        }
+
         #endregion
 
         #region Currency

@@ -59,7 +59,7 @@ namespace DorteRel.Repositories
                     sqlInsert.AppendLine(" select @bashCode = '" + bashCode + "'");
                     sqlInsert.AppendLine(" select @basdCode = ISNULL(MAX(BASD_CODE), 99) + 1  from BAS_D WHERE BASH_CODE = '" + bashCode + "'");
                     sqlInsert.AppendLine(" ");
-                    sqlInsert.Append(Util.GenerateSQLInsertOfModel(obj, overrideColumnValues: new[] { new KeyValuePair<string, object>("BASH_CODE", "@bashCode"), new KeyValuePair<string, object>("BASD_CODE", "@basdCode") }));
+                    sqlInsert.Append(Util.GenerateSQLInsertOfModel(obj, replacements: new[] { new KeyValuePair<string, object>("BASH_CODE", "@bashCode"), new KeyValuePair<string, object>("BASD_CODE", "@basdCode") }));
                     sqlInsert.AppendLine();
                     sqlInsert.AppendLine("SELECT @bashCode, @basdCode");
                     var row = clsDBProcess.DBSelectOneRow(sqlInsert.ToString());

@@ -107,7 +107,7 @@ namespace DorteRel.Repositories
         /// Reorder suggestions: items whose stock is at or below the minimum level. A NULL minimum
         /// counts as 0, so such items appear only at zero or negative stock.
         /// </summary>
-        public static DataTable REP_AUTOPURCHASEORDER(string CategoryCode, bool skipZero = true)
+        public static DataTable REP_AUTOPURCHASEORDER(string CategoryCode = null, bool skipZero = true)
         {
             StringBuilder sb = new StringBuilder();
 
@@ -175,7 +175,7 @@ namespace DorteRel.Repositories
             return ds;
         }
 
-        public static DataTable REP_INV_BEG(string From, string To, string CategoryCode, string UseCheck, bool timeSelected = false)
+        public static DataTable REP_INV_BEG(string From, string To, string CategoryCode = null, string UseCheck = null, bool timeSelected = false)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("DECLARE @round INT");

@@ -121,7 +121,7 @@ namespace DorteRel.Repositories
             return ds;
         }
 
-        public static DataTable REP_Expense(string from, string To, int? round, SelectedPeriodTabEnum? period, string InvNo = null, bool timeSelected = false)
+        public static DataTable REP_Expense(string from, string To, int? round = null, SelectedPeriodTabEnum? period = null, string InvNo = null, bool timeSelected = false)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("declare @round int");

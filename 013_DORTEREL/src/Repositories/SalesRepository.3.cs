@@ -110,7 +110,7 @@ namespace DorteRel.Repositories
             catch { }
         }
 
-        public static void SendInvoiceToAccountingSoftware(string hdate, string hno, WorkFlow_InvoicesConfiguration.InvoiceEvents @event)
+        public static void SendInvoiceToAccountingSoftware(string hdate, string hno, WorkFlow_InvoicesConfiguration.InvoiceEvents @event = WorkFlow_InvoicesConfiguration.InvoiceEvents.None)
         {
             // The whole posting runs in the background, so this method returns before any
             // accounting system is touched. Errors only reach the error log.

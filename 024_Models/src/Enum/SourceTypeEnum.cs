@@ -44,6 +44,6 @@ namespace Models.Enum
         MetaWhatsapp, Mobile_Web, MyPOPsCustomerOrdering, MyPOPsTablet, NONE, None, Online, POP,
         POPsOrderNow, POPsWeb, POPsWelnetec, POS, POSOrder, POSRES, PopsApp, PopsRestaurantPlus, PopsWPlus,
         Pos, Store, TABLET, TOUCH, Talabat, Terminal, TootCart, UberEats, WEB, Waiter,
-        MyPoPSApp, MyPopsDeliverectApp
+        MyPoPSApp, MyPopsDeliverectApp, Update
     }
 }

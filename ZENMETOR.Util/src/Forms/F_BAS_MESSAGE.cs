@@ -121,21 +121,21 @@ namespace ZENMETOR.Util
             switch (btn)
             {
                 case MsgBtn.OKCancel:
-                    SetButtons(new[] { Caption("5110", "OK"), Caption("1100", "Cancel") }, new[] { DialogResult.OK, DialogResult.Cancel });
+                    SetButtons(new[] { Caption("5110"), Caption("1100") }, new[] { DialogResult.OK, DialogResult.Cancel });
                     break;
                 case MsgBtn.YesNo:
                 case MsgBtn.SelectBtn:
-                    SetButtons(new[] { Caption("5108", "Yes"), Caption("5109", "No") }, new[] { DialogResult.OK, DialogResult.No });
+                    SetButtons(new[] { Caption("5108"), Caption("5109") }, new[] { DialogResult.OK, DialogResult.No });
                     break;
                 case MsgBtn.YesNoCancel:
-                    FN_Custum_Msg(Caption("5108", "Yes"), Caption("5109", "No"), Caption("1100", "Cancel"));
+                    FN_Custum_Msg(Caption("5108"), Caption("5109"), Caption("1100"));
                     break;
                 case MsgBtn.YesNoAllCancel:
-                    SetButtons(new[] { Caption("5108", "Yes"), Caption("5109", "No"), "All", Caption("1100", "Cancel") },
+                    SetButtons(new[] { Caption("5108"), Caption("5109"), "All", Caption("1100") },
                         new[] { DialogResult.OK, DialogResult.No, DialogResult.Yes, DialogResult.Cancel });
                     break;
                 default:
-                    SetButtons(new[] { Caption("5110", "OK") }, new[] { DialogResult.OK });
+                    SetButtons(new[] { Caption("5110") }, new[] { DialogResult.OK });
                     break;
             }
         }
@@ -152,10 +152,11 @@ namespace ZENMETOR.Util
             return buttonClicked;
         }
 
-        private static string Caption(string id, string name)
+        // A message missing from the language table shows its id.
+        private static string Caption(string id)
         {
             string text = clsConfig.getmsg(id);
-            return string.IsNullOrEmpty(text) ? name : text;
+            return string.IsNullOrEmpty(text) ? id : text;
         }
 
         private void SetFont(float fontSize, Color fontColor)

@@ -104,11 +104,11 @@ namespace ZENMETOR.Util
             this.numPad.Name = "numPad";
             this.numPad.POSKeyPadClick += new U_BAS_NUMLOCK_N.POSKeyPadClickHandler(this.numPad_POSKeyPadClick);
             this.btnOK.SetBounds(10, 358, 135, 50);
-            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110");
+            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110");
             this.btnOK.Name = "btnOK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.SetBounds(155, 358, 135, 50);
-            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100");
+            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100");
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.Controls.AddRange(new Control[] { this.lblTitle, this.lblMessage, this.txtValue, this.numPad, this.btnOK, this.btnCancel });

@@ -27,7 +27,7 @@ namespace ZENMETOR.Util
                 button.Click += (s, e) => { result = choice; this.DialogResult = DialogResult.OK; };
                 panel.Controls.Add(button);
             }
-            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100"), Dock = DockStyle.Bottom, Height = 45, DialogResult = DialogResult.Cancel };
+            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100"), Dock = DockStyle.Bottom, Height = 45, DialogResult = DialogResult.Cancel };
             this.Controls.Add(panel);
             this.Controls.Add(btnCancel);
             this.CancelButton = btnCancel;
@@ -66,7 +66,7 @@ namespace ZENMETOR.Util
             }
             Button btnSend = new Button { Text = "Send", Bounds = new Rectangle(260, 310, 105, 45) };
             btnSend.Click += new EventHandler(this.btnSend_Click);
-            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100"), Bounds = new Rectangle(375, 310, 105, 45), DialogResult = DialogResult.Cancel };
+            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100"), Bounds = new Rectangle(375, 310, 105, 45), DialogResult = DialogResult.Cancel };
             this.Controls.Add(btnSend);
             this.Controls.Add(btnCancel);
             this.CancelButton = btnCancel;

@@ -47,10 +47,10 @@ namespace ZENMETOR.Util
             this.keyboard.SetBounds(10, 20 + height, 600, 250);
             this.keyboard.FocusedTextBox = this.txtInput;
             this.btnOK.SetBounds(390, 280 + height, 105, 45);
-            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110");
+            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110");
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.SetBounds(505, 280 + height, 105, 45);
-            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100");
+            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100");
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.Controls.AddRange(new Control[] { this.txtInput, this.keyboard, this.btnOK, this.btnCancel });
             if (lines <= 1)

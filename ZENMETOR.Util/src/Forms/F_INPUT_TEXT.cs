@@ -23,9 +23,9 @@ namespace ZENMETOR.Util
             POSLabel lblMessage = new POSLabel { Text = clsConfig.getmsg(messageId), Bounds = new Rectangle(10, 10, 600, 30) };
             this.txtInput.SetBounds(10, 45, 600, 30);
             PBVirtualKeyboard keyboard = new PBVirtualKeyboard { Bounds = new Rectangle(10, 85, 600, 250), FocusedTextBox = this.txtInput };
-            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110"), Bounds = new Rectangle(390, 345, 105, 45), Name = "btnOK" };
+            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110"), Bounds = new Rectangle(390, 345, 105, 45), Name = "btnOK" };
             btnOK.Click += new EventHandler(this.btnOK_Click);
-            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100"), Bounds = new Rectangle(505, 345, 105, 45), DialogResult = DialogResult.Cancel };
+            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100"), Bounds = new Rectangle(505, 345, 105, 45), DialogResult = DialogResult.Cancel };
             this.Controls.AddRange(new Control[] { lblMessage, this.txtInput, keyboard, btnOK, btnCancel });
             this.AcceptButton = btnOK;
             this.CancelButton = btnCancel;

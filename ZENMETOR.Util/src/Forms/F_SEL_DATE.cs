@@ -43,10 +43,10 @@ namespace ZENMETOR.Util
             this.calendar.MaxSelectionCount = 1;
             this.calendar.DateSelected += (s, e) => this.btnOK.PerformClick();
             this.btnOK.SetBounds(10, 190, 110, 45);
-            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110");
+            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110");
             this.btnOK.Click += (s, e) => { Result = this.calendar.SelectionStart.ToString("yyyy-MM-dd"); this.DialogResult = DialogResult.OK; };
             this.btnCancel.SetBounds(130, 190, 110, 45);
-            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100");
+            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100");
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.Controls.AddRange(new Control[] { this.calendar, this.btnOK, this.btnCancel });
             this.AcceptButton = this.btnOK;
@@ -77,10 +77,10 @@ namespace ZENMETOR.Util
             this.btnCancel = new Button();
             this.picker.SetBounds(10, 10, 220, 40);
             this.btnOK.SetBounds(10, 70, 105, 45);
-            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110");
+            this.btnOK.Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110");
             this.btnOK.Click += (s, e) => { g_dt = date.Date + this.picker.Value.TimeOfDay; this.DialogResult = DialogResult.OK; };
             this.btnCancel.SetBounds(125, 70, 105, 45);
-            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100");
+            this.btnCancel.Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100");
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.Controls.AddRange(new Control[] { this.picker, this.btnOK, this.btnCancel });
             this.AcceptButton = this.btnOK;

@@ -337,7 +337,7 @@ namespace DorteRel.Pipe.WebApps
                         isUnknown = true;
                     }
                 }
-                if (enumeratedItem.productType == Deliverect.Enum.ProductType.Option)
+                if (enumeratedItem.productType == Deliverect.Enum.ProductType.Modifier)
                 {
                     if (!modifiersPlus.Contains(enumeratedItem.plu))
                     {
@@ -396,7 +396,7 @@ namespace DorteRel.Pipe.WebApps
             order.OrderItems = new List<Models.OrderItem>();
             switch (deliverectOrder.orderType)
             {
-                case Deliverect.Enum.OrderType.eatin:
+                case Deliverect.Enum.OrderType.eat_in:
                     order.OrderType = Models.Order.OrderTypeEnum.DineIn;
                     break;
                 case Deliverect.Enum.OrderType.delivery:
@@ -406,7 +406,7 @@ namespace DorteRel.Pipe.WebApps
                 case Deliverect.Enum.OrderType.pickup:
                     order.OrderType = Models.Order.OrderTypeEnum.QServeTakout;
                     break;
-                case Deliverect.Enum.OrderType.curbside:
+                case Deliverect.Enum.OrderType.Curbside:
                     order.OrderType = Models.Order.OrderTypeEnum.DriveThru;
                     break;
                 default:
@@ -419,7 +419,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 switch (deliverectOrder.payment.type)
                 {
-                    case Deliverect.Enum.PaymentType.cash:
+                    case Deliverect.Enum.PaymentType.Cash:
                         order.PayCard = Models.Enum.PayCardType.Cash;
                         break;
                     case Deliverect.Enum.PaymentType.creditCard:
@@ -497,7 +497,7 @@ namespace DorteRel.Pipe.WebApps
                                 rootOrderItem.SubItems.Add(popsOrderItem);
                         }
                     }
-                    else if (currentItem.productType == Deliverect.Enum.ProductType.Option)
+                    else if (currentItem.productType == Deliverect.Enum.ProductType.Modifier)
                     {
                         DataTable modifiersDr = null;
                         bool isNormalModifier = false;
@@ -640,7 +640,7 @@ namespace DorteRel.Pipe.WebApps
                 // Create Size Group
                 var sizeGroup = new Deliverect.Models.Product()
                 {
-                    productType = Deliverect.Enum.ProductType.Modifiergroup,
+                    productType = Deliverect.Enum.ProductType.Modifier_group,
                     plu = itemsThatHasSizes.Key + "|sizeGroup",
                     posProductId = itemsThatHasSizes.Key + "|sizeGroup",
                     name = "Choose the Size",
@@ -722,7 +722,7 @@ namespace DorteRel.Pipe.WebApps
                     .FirstOrDefault();
                 var product = new Deliverect.Models.Product()
                 {
-                    productType = Deliverect.Enum.ProductType.Modifiergroup,
+                    productType = Deliverect.Enum.ProductType.Modifier_group,
                     max = min == null || (min.Item1 == 0 && min.Item2 == 0) ? -1 : min.Item2,
                     min = min == null || (min.Item1 == 0 && min.Item2 == 0) ? 0 : min.Item1,
                     name = modifierRow["NAME"].ToString(),
@@ -762,7 +762,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 var product = new Deliverect.Models.Product()
                 {
-                    productType = Deliverect.Enum.ProductType.Modifiergroup,
+                    productType = Deliverect.Enum.ProductType.Modifier_group,
                     max = -1,
                     min = 0,
                     name = modifierRow["NAME"].ToString(),
@@ -794,7 +794,7 @@ namespace DorteRel.Pipe.WebApps
                 {
                     var product = new Deliverect.Models.Product()
                     {
-                        productType = Deliverect.Enum.ProductType.Option,
+                        productType = Deliverect.Enum.ProductType.Modifier,
                         name = modifierRow["NAME"].ToString(),
                         plu = string.IsNullOrWhiteSpace(modifierRow["Deliverect_PLU"].ToString()) ? GeneratePLU() : modifierRow["Deliverect_PLU"].ToString(),
                         posProductId = modifierRow["MODIFIER_ECODE"].ToString(),
@@ -851,7 +851,7 @@ namespace DorteRel.Pipe.WebApps
 
                     var product = new Deliverect.Models.Product()
                     {
-                        productType = Deliverect.Enum.ProductType.Option,
+                        productType = Deliverect.Enum.ProductType.Modifier,
                         name = $"{additionalRow["AdditionalName"].ToString()} - {modifierRow["NAME"].ToString()}",
                         plu = string.IsNullOrWhiteSpace(additionalRow["Deliverect_PLU"].ToString()) ? MODIFIER_NORMAL_PERFIX + GeneratePLU() : additionalRow["Deliverect_PLU"].ToString(),
                         posProductId = $"{additionalRow["TM_CODE"]}|{additionalRow["MODIFIER_HCODE"]}|{additionalRow["MODIFIER_ECODE"]}|{additionalRow["ADDITIONAL_CODE"]}",
@@ -895,7 +895,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         var modifiereGroup = new Deliverect.Models.Product()
                         {
-                            productType = Deliverect.Enum.ProductType.Modifiergroup,
+                            productType = Deliverect.Enum.ProductType.Modifier_group,
                             name = itemLevelRow["LEVEL_NAME"].ToString(),
                             plu = string.IsNullOrWhiteSpace(itemLevelRow["Deliverect_PLU"].ToString()) ? GeneratePLU() : itemLevelRow["Deliverect_PLU"].ToString(),
                             posProductId = itemLevelRow["SUBMENU_LEVEL"].ToString(),
@@ -949,7 +949,7 @@ namespace DorteRel.Pipe.WebApps
                 throw new BusinessException("You don't have menu in Delivrect that can be downloaded, Try to upload your menu");
 
             Dictionary<Deliverect.Models.Product, Models.OPERTATING.Settings.ModifierGroup> modifereGroups = new Dictionary<Deliverect.Models.Product, Models.OPERTATING.Settings.ModifierGroup>();
-            products = products.OrderBy(x => x.productType == Deliverect.Enum.ProductType.Product ? 0 : x.productType == Deliverect.Enum.ProductType.Modifiergroup ? 1 : x.productType == Deliverect.Enum.ProductType.Option ? 2 : 3)
+            products = products.OrderBy(x => x.productType == Deliverect.Enum.ProductType.Product ? 0 : x.productType == Deliverect.Enum.ProductType.Modifier_group ? 1 : x.productType == Deliverect.Enum.ProductType.Modifier ? 2 : 3)
                 .ThenBy(x => x.name)
                 .ToArray();
 
@@ -1050,7 +1050,7 @@ namespace DorteRel.Pipe.WebApps
                         hashedPluQuery.AppendLine(ItemRepository.InsertItemIntegeationQuery(itemGeneratedCode, product.productTags));
                     }
                 }
-                else if (product.productType == Deliverect.Enum.ProductType.Modifiergroup)
+                else if (product.productType == Deliverect.Enum.ProductType.Modifier_group)
                 {
                     var modifieres = ModifierRepository.GetNextLocXLocY_MODIFIER_H();
                     var modifiereGroup = new Models.OPERTATING.Settings.ModifierGroup()
@@ -1068,7 +1068,7 @@ namespace DorteRel.Pipe.WebApps
                     product.posProductId = modifiereGroup.ID;
                     modifereGroups.Add(product, modifiereGroup);
                 }
-                else if (product.productType == Deliverect.Enum.ProductType.Option)
+                else if (product.productType == Deliverect.Enum.ProductType.Modifier)
                 {
                     var tags = PopulateTagsAndAllergens(product.productTags);
                     var modifierHCodes = modifereGroups.Where(x => x.Key.subProducts.Contains(product._id)).Select(x => x.Value.ID).ToList().Distinct().ToList();
@@ -1141,7 +1141,7 @@ namespace DorteRel.Pipe.WebApps
                         });
                     }
                 }
-                else if (product.productType == Deliverect.Enum.ProductType.Combo)
+                else if (product.productType == Deliverect.Enum.ProductType.Bundle)
                 {
                     foreach (var subProductModifiereGroup in products.Where(x => x.subProducts.Contains(product._id)))
                     {

@@ -186,7 +186,7 @@ namespace DorteRel.Pipe.WebApps
 				{
 					SenderId = GetSenderPhoneId(),
 					Token = GetAuthToken(),
-					MessageType = MessageType.Text.ToString(),
+					MessageType = MessageType.text.ToString(),
 					ReceiverNumber = phone,
 
 					MessageData = new AdditionalData
@@ -195,11 +195,11 @@ namespace DorteRel.Pipe.WebApps
 						{
 							new Parameter
 							{
-								ParameterType = ParameterType.TEXT.ToString(),
+								ParameterType = ParameterType.text.ToString(),
 								Value = message
 							}
 						},
-						TemplateLanguage = SupportedLanguages.English.ToString()
+						TemplateLanguage = SupportedLanguages.en.ToString()
 					}
 				};
 				var httpResponse = await _client.PostAsync("/SendWhatsAppMessage", new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
@@ -278,15 +278,15 @@ namespace DorteRel.Pipe.WebApps
                     {
                         Parameter parameter = new Parameter
                         {
-                            ComponentType = ComponentType.Body.ToString(),
-                            ParameterType = ParameterType.TEXT.ToString(),
+                            ComponentType = ComponentType.body.ToString(),
+                            ParameterType = ParameterType.text.ToString(),
                             Value = param
                         };
 
                         request.MessageData.Parameters.Add(parameter);
                     }
 
-                    request.MessageType = MessageType.Template.ToString();
+                    request.MessageType = MessageType.template.ToString();
                     request.SenderId = GetSenderPhoneId();
                     request.Token = GetAuthToken();
                     request.ReceiverNumber = phone;
@@ -434,8 +434,8 @@ namespace DorteRel.Pipe.WebApps
                             {
                                 Parameter parameter = new Parameter
                                 {
-                                    ComponentType = ComponentType.Body.ToString(),
-                                    ParameterType = ParameterType.TEXT.ToString(),
+                                    ComponentType = ComponentType.body.ToString(),
+                                    ParameterType = ParameterType.text.ToString(),
                                     Value = param
                                 };
 
@@ -445,7 +445,7 @@ namespace DorteRel.Pipe.WebApps
                             AttachFileParameter(request, slip);
 
                             //Send message
-                            request.MessageType = MessageType.Template.ToString();
+                            request.MessageType = MessageType.template.ToString();
                             request.SenderId = GetSenderPhoneId();
                             request.Token = GetAuthToken();
                             request.ReceiverNumber = receiverPhone;
@@ -1173,7 +1173,7 @@ namespace DorteRel.Pipe.WebApps
             string res = string.Empty;
             using (FileStream ms = new FileStream(filePath, FileMode.Open))
             {
-                res = await DorteRel.Initializer.awsStorageService.TryCreateFile(ms, $"{Repositories.OtherRepository.GetStoreName()}/{Guid.NewGuid()}{Path.GetExtension(filePath)}", FileType.Image);
+                res = await DorteRel.Initializer.awsStorageService.TryCreateFile(ms, $"{Repositories.OtherRepository.GetStoreName()}/{Guid.NewGuid()}{Path.GetExtension(filePath)}", FileType.Picture);
 
             }
             return res;
@@ -1367,8 +1367,8 @@ namespace DorteRel.Pipe.WebApps
             var storeInfo = OtherRepository.GetStoreInfo();
             var param = new Parameter
             {
-                ComponentType = ComponentType.HeaderBased.ToString(),
-                ParameterType = ParameterType.TEXT.ToString(),
+                ComponentType = ComponentType.header.ToString(),
+                ParameterType = ParameterType.text.ToString(),
                 Value = storeInfo.StoreName
             };
             request.MessageData.Parameters.Add(param);
@@ -1384,8 +1384,8 @@ namespace DorteRel.Pipe.WebApps
                 string base64String = Convert.ToBase64String(stream.ToArray());
                 Parameter parameter = new Parameter
                 {
-                    ComponentType = ComponentType.HeaderBased.ToString(),
-                    ParameterType = ParameterType.FILE.ToString(),
+                    ComponentType = ComponentType.header.ToString(),
+                    ParameterType = ParameterType.document.ToString(),
                     DataType = "png",
                     Value = base64String,
                 };
@@ -1400,22 +1400,22 @@ namespace DorteRel.Pipe.WebApps
             var printedPhone = string.IsNullOrWhiteSpace(storeInfo.PrintableBusinessPhone) ? storeInfo.BusinessPhone : storeInfo.PrintableBusinessPhone;
             var param = new Parameter
             {
-                ComponentType = ComponentType.Body.ToString(),
-                ParameterType = ParameterType.TEXT.ToString(),
+                ComponentType = ComponentType.body.ToString(),
+                ParameterType = ParameterType.text.ToString(),
                 Value = "Check No: " + checkNumber
             };
             request.MessageData.Parameters.Add(param);
             param = new Parameter
             {
-                ComponentType = ComponentType.Body.ToString(),
-                ParameterType = ParameterType.TEXT.ToString(),
+                ComponentType = ComponentType.body.ToString(),
+                ParameterType = ParameterType.text.ToString(),
                 Value = storeInfo.StoreName
             };
             request.MessageData.Parameters.Add(param);
             param = new Parameter
             {
-                ComponentType = ComponentType.Body.ToString(),
-                ParameterType = ParameterType.TEXT.ToString(),
+                ComponentType = ComponentType.body.ToString(),
+                ParameterType = ParameterType.text.ToString(),
                 Value = printedPhone
             };
             request.MessageData.Parameters.Add(param);

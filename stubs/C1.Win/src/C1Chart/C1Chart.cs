@@ -191,7 +191,6 @@ namespace C1.Win.C1Chart
 
         public ChartGroup this[int index] { get { return groups[index]; } }
         public ChartGroup Group0 { get { return groups[0]; } }
-        public ChartGroup Group1 { get { return groups[1]; } }
     }
 
     public class ChartGroup

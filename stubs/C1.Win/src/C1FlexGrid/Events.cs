@@ -38,11 +38,6 @@ namespace C1.Win.C1FlexGrid
             set { var g = grid; var v = value; Each((r, c) => g.SetData(r, c, v)); }
         }
 
-        public string Clip
-        {
-            get { return grid.GetDataDisplay(TopRow, LeftCol); }
-        }
-
         public CellStyle Style
         {
             get { return grid.GetCellStyle(TopRow, LeftCol); }

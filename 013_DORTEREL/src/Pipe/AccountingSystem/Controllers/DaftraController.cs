@@ -7,6 +7,7 @@ using Models.IntegrationAccSystem.DataModels;
 using Models.IntegrationAccSystem.DataModels.Base;
 using Models.IntegrationAccSystem.DataModels.Daftra;
 using Models.IntegrationAccSystem.DataModels.Daftra.Enums;
+using Models.IntegrationAccSystem.DataModels.Enum;
 using Models.IntegrationAccSystem.DataModels.Other;
 using Models.IntegrationAccSystem.Enum;
 using Models.IntegrationAccSystem.SettingsModels;

@@ -824,7 +824,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// <summary>
         /// accountingAmount may be null; in that case no accounting amount is recorded.
         /// </summary>
-        internal void VoidInvoiceDone(int logID, SaleID saleId, decimal? accountingAmount)
+        internal void VoidInvoiceDone(int logID, SaleID saleId, decimal? accountingAmount = null)
         {
             string msg = "Void invoice #" + saleId.CheckLink + " has been done";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;

@@ -1,0 +1,116 @@
+using System.Data.SqlClient;
+using Models.Enum;
+using ZENMETOR.Util;
+
+namespace DorteRel.Helper
+{
+    public static partial class Util
+    {
+        /// <summary>
+        /// The type of the POS whose licence row carries this device number, null when none does.
+        /// </summary>
+        public static PosTypeEnum? GetPosTypeByDeviceNumber(string deviceNumber)
+        {
+            string posType = SelectByParameter("SELECT TOP 1 P.POSTYPE FROM POS_LICENSE PL INNER JOIN POS P ON P.POS_ID = PL.POS_ID WHERE PL.DEVICE_NUMBER = @value", deviceNumber);
+            return string.IsNullOrWhiteSpace(posType) ? (PosTypeEnum?)null : (PosTypeEnum)clsUtil.str2int32(posType);
+        }
+
+        /// <summary>
+        /// The POS id whose licence row carries this device number, empty when none does.
+        /// </summary>
+        public static string GetPosIdByDeviceNumber(string deviceNumber)
+        {
+            return SelectByParameter("SELECT TOP 1 POS_ID FROM POS_LICENSE WHERE DEVICE_NUMBER = @value", deviceNumber);
+        }
+
+        /// <summary>
+        /// The settings passcode stored with the licence of a POS.
+        /// </summary>
+        public static string GetSettingsPasscodeByPosId(string posId)
+        {
+            return SelectByParameter("SELECT TOP 1 SETTINGS_PASSCODE FROM POS_LICENSE WHERE POS_ID = @value", posId);
+        }
+
+        /// <summary>
+        /// "modifier group - modifier" for a modifier line: characters 2 to 4 of additionalCode pick
+        /// the BAS_D "MA" group, eCode the modifier; MA999 marks text the user typed. Empty when
+        /// nothing matches. (016's PME_Common.GetModifierName does the same.)
+        /// </summary>
+        public static string GetModifierName(string itemCode, string eCode, string hCode, string additionalCode)
+        {
+            var table = new System.Data.DataTable();
+            using (var cmd = new SqlCommand("SELECT BAS.NAME, E.NAME FROM MODIFIER_ENTITY E INNER JOIN BAS_D BAS ON BAS.BASH_CODE = 'MA' AND BAS.HIDE = '0' AND BAS.BASD_CODE = @group WHERE E.MODIFIER_ECODE = @modifier"))
+            {
+                cmd.Parameters.AddWithValue("@group", additionalCode.Substring(2, 3));
+                cmd.Parameters.AddWithValue("@modifier", (object)eCode ?? System.DBNull.Value);
+                clsDBProcess.DBSelect(cmd, table, true, false);
+            }
+
+            if (table.Rows.Count == 0)
+            {
+                return "";
+            }
+            return additionalCode == "MA999" ? table.Rows[0][0] + " - [User Input]" : table.Rows[0][0] + " - " + table.Rows[0][1];
+        }
+
+        /// <summary>
+        /// True when the licence of this POS is a demo licence; day is then the days left to its
+        /// due date (null when it has none).
+        /// </summary>
+        public static bool IsPOSClientDemo(string posId, out int? day)
+        {
+            day = null;
+            var table = new System.Data.DataTable();
+            using (var cmd = new SqlCommand("SELECT TOP 1 LicenseType, DATEDIFF(DAY, GETDATE(), VALID_DUE) AS RemDays FROM POS_LICENSE WHERE POS_ID = @posId"))
+            {
+                cmd.Parameters.AddWithValue("@posId", (object)posId ?? System.DBNull.Value);
+                clsDBProcess.DBSelect(cmd, table, true, true);
+            }
+
+            if (table.Rows.Count == 0 || (POPsAuthService.Models.POPsGenerateKeyData.LicenseTypeEnum)clsUtil.str2int32(table.Rows[0]["LicenseType"]) != POPsAuthService.Models.POPsGenerateKeyData.LicenseTypeEnum.DEMO)
+            {
+                return false;
+            }
+            if (!(table.Rows[0]["RemDays"] is System.DBNull))
+            {
+                day = clsUtil.str2int32(table.Rows[0]["RemDays"]);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The pager handed out with an order (ORDER_H.PAGER_NO), empty when it has none.
+        /// </summary>
+        public static string GetPagerNumber(string saleDate, string checkNo)
+        {
+            using (var cmd = new SqlCommand("SELECT PAGER_NO FROM ORDER_H WHERE SALEDATE = @saleDate AND CHECK_NO = @checkNo"))
+            {
+                cmd.Parameters.AddWithValue("@saleDate", (object)saleDate ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@checkNo", (object)checkNo ?? System.DBNull.Value);
+                return clsDBProcess.DBSelect(cmd, true);
+            }
+        }
+
+        /// <summary>
+        /// Where an order was placed (ORDER_H.SOURCE_TYPE), Self when it has none.
+        /// </summary>
+        public static SourceTypeEnum GetPlaceType(string saleDate, string checkNo)
+        {
+            using (var cmd = new SqlCommand("SELECT SOURCE_TYPE FROM ORDER_H WHERE SALEDATE = @saleDate AND CHECK_NO = @checkNo"))
+            {
+                cmd.Parameters.AddWithValue("@saleDate", (object)saleDate ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@checkNo", (object)checkNo ?? System.DBNull.Value);
+                return (SourceTypeEnum)clsUtil.str2int32(clsDBProcess.DBSelect(cmd, true));
+            }
+        }
+
+        private static string SelectByParameter(string sql, string value)
+        {
+            using (var cmd = new SqlCommand(sql))
+            {
+                cmd.Parameters.AddWithValue("@value", (object)value ?? System.DBNull.Value);
+                return clsDBProcess.DBSelect(cmd, true);
+            }
+        }
+    }
+}

@@ -210,7 +210,7 @@ namespace DorteRel.Common
             lineslist.Clear();
         }
 
-        public object Direct_MakeEachCheck(string saledate, string checkNo, string posID, ReceiptTypeEnum receiptType, bool isSale)
+        public object Direct_MakeEachCheck(string saledate, string checkNo, string posID, ReceiptTypeEnum receiptType = ReceiptTypeEnum.Pos, bool isSale = false)
         {
             ArrayList staffmeals = new ArrayList();
             // A non-numeric CF120 field 3 is handled by str2int32, not by this code; the shown

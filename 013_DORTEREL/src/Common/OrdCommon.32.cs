@@ -182,7 +182,7 @@ namespace DorteRel.Common
                     receiptBuilder.AddEmptyLine(1);
                     receiptBuilder.AddRichString(clsConfig.getprintmsg("6336") + ":", null, 1);
 
-                    PrintOrderHeader(_arr, Models.Enum.PrintTo.Paper);
+                    PrintOrderHeader(_arr, Models.Enum.PrintTo.Paper, 1104);
 
                     string fmt = "#,##0";
                     string currencyString = clsConfig.codeval(clsConfig.codevals("CF118", 5));
@@ -279,7 +279,7 @@ namespace DorteRel.Common
                                         // name, the length is -1 and Substring throws.
                                         string newName = i["NAME"].Substring(0, i["NAME"].IndexOf("[[") - 1);
 
-                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, leftadj: true) + i["NAME"], itemPrice, doubleHeight1: 2);
+                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, doubleHeight1: 2);
 
                                         if (!string.IsNullOrEmpty(i["NAME2"]))
                                         {
@@ -288,7 +288,7 @@ namespace DorteRel.Common
                                     }
                                     else
                                     {
-                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, leftadj: true) + i["NAME"], itemPrice, doubleHeight1: 2);
+                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, doubleHeight1: 2);
 
                                         PrintSecondNameOfItem(_arr, i["NAME"]);
 

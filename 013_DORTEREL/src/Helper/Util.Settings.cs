@@ -100,6 +100,42 @@ namespace DorteRel.Helper
             return table;
         }
 
+        /// <summary>
+        /// The number format of a currency (its FC row in BAS_D, FILED2, as OrdCommon reads it
+        /// for foreign amounts), given as its code, e.g. "FC101". The store's own currency (FC100),
+        /// no code, or a row without a format give the price format of FM110.
+        /// </summary>
+        public static string GetCurrencyFormat(string currencyCode)
+        {
+            string format = null;
+            if (!string.IsNullOrWhiteSpace(currencyCode) && currencyCode != "FC100")
+            {
+                format = clsDBProcess.DBSelect("SELECT FILED2 FROM BAS_D WHERE BASH_CODE='FC' AND BASH_CODE+CONVERT(varchar,BASD_CODE)='" + currencyCode.Replace("'", "''") + "'", true);
+            }
+            if (string.IsNullOrWhiteSpace(format))
+            {
+                format = string.Empty;
+                clsConfig.getformat("110", ref format);
+            }
+            return format;
+        }
+
+        /// <summary>
+        /// How many decimals GetCurrencyFormat shows: the digit places after its point, e.g. 3
+        /// for "#,##0.000", 0 when it has no point.
+        /// </summary>
+        public static int GetCurrencyDigits(string currencyCode)
+        {
+            string format = GetCurrencyFormat(currencyCode) ?? "";
+            int point = format.IndexOf('.');
+            if (point < 0)
+                return 0;
+            int digits = 0;
+            for (int i = point + 1; i < format.Length && (format[i] == '0' || format[i] == '#'); i++)
+                digits++;
+            return digits;
+        }
+
         #endregion
 
         #region Taxes

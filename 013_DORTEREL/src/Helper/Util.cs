@@ -192,7 +192,7 @@ namespace DorteRel.Helper
         /// <summary>
         /// value written with the allowed digits of FM110, e.g. 0.010.
         /// </summary>
-        public static string GetNumberByCurrentPrecision(double value)
+        public static string GetNumberByCurrentPrecision(this double value)
         {
             string numberFormat = string.Empty;
             clsConfig.getformat("110", ref numberFormat);

@@ -251,8 +251,8 @@ namespace DorteRel.PublicApi
                     throw new Exception("EMPLOYEE code " + code + " is not exists");
                 }
                 bool delete = EmployeeRepository.DeleteOrEnable(code, IsDeleted);
-                return delete ? JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(true)))
-                              : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(false)));
+                return delete ? JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = true }))
+                              : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = false }));
             }
             catch (Exception ex)
             {

@@ -97,7 +97,7 @@ namespace DorteRel.PublicApi
                     throw new Exception("Menu Size code " + code + " is not exists");
                 }
                 return SettingsRepository.DeleteOrEnableMenuSize(code, isDelete) ?
-                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(true))) : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(false)));
+                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = true })) : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = false }));
             }
             catch (Exception ex)
             {

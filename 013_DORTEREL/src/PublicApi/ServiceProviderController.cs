@@ -314,8 +314,8 @@ namespace DorteRel.PublicApi
                 }
 
                 return ServiceProviderRepository.DeleteOrEnable(code, isDelete) ?
-                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(true))) :
-                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new ap<bool>(false)));
+                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = true })) :
+                    JsonConvert.DeserializeObject(JsonConvert.SerializeObject(new { result = false }));
             }
             catch (Exception exc)
             {

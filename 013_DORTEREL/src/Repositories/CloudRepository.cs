@@ -720,11 +720,11 @@ namespace DorteRel.Repositories
                         sbSql.AppendLine("FROM SALE_H");
                         // Only orders from a source other than Local, and not yet cleared, are
                         // collected from both completed and cancelled orders.
-                        sbSql.AppendLine($"WHERE SOURCE_TYPE != {(int)CommandSource.Local} AND ISNULL(CloudTempDeleted, 0) = 0");
+                        sbSql.AppendLine($"WHERE SOURCE_TYPE != {(int)Models.Enum.SourceTypeEnum.Self} AND ISNULL(CloudTempDeleted, 0) = 0");
                         sbSql.AppendLine("UNION ALL");
                         sbSql.AppendLine("SELECT SALEDATE, CHECK_NO, SOURCE_TYPE, SOURCE_INVOICE_ID, 'ORDER_H_CANCELED' AS TableName");
                         sbSql.AppendLine("FROM ORDER_H_CANCELED");
-                        sbSql.AppendLine($"WHERE ISNULL(CloudTempDeleted, 0)=0 AND SOURCE_TYPE != {(int)CommandSource.Local}");
+                        sbSql.AppendLine($"WHERE ISNULL(CloudTempDeleted, 0)=0 AND SOURCE_TYPE != {(int)Models.Enum.SourceTypeEnum.Self}");
                         sbSql.AppendLine();
 
                         DataTable dt = new DataTable();

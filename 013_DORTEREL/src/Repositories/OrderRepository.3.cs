@@ -723,7 +723,7 @@ namespace DorteRel.Repositories
                 query.AppendLine();
                 query.AppendLine("EXEC PROC_ORDER_TO_CANCELLED '" + EscapeSqlText(tabCode) + "', '" + EscapeSqlText(saledate) + "', '" + EscapeSqlText(checkno) + "', '" + EscapeSqlText(empCode ?? clsUtil.getempno()) + "', " + Util.GetValueOrNULL(cancelReason, true));
                 query.AppendLine();
-                query.AppendLine("UPDATE ORDER_RECEIVED SET [STATUS] = " + (int)MarketplaceOrderStatus.Cancelled + ", LASTDATE = GETDATE() WHERE TAB_CODE = '" + EscapeSqlText(tabCode) + "' AND SALEDATE = '" + EscapeSqlText(saledate) + "' AND CHECK_NO = '" + EscapeSqlText(checkno) + "'");
+                query.AppendLine("UPDATE ORDER_RECEIVED SET [STATUS] = " + (int)Models.Enum.OrderSenderStatusEnum.Cancelled + ", LASTDATE = GETDATE() WHERE TAB_CODE = '" + EscapeSqlText(tabCode) + "' AND SALEDATE = '" + EscapeSqlText(saledate) + "' AND CHECK_NO = '" + EscapeSqlText(checkno) + "'");
                 query.AppendLine("END");
                 // A result of 0 is the success signal from DBExec. Only then are apps notified and
                 // the kitchen printout sent; any other result throws, and the catch clears

@@ -263,7 +263,7 @@ namespace DorteRel.Repositories
                     // Lines with the same title and group label merge into one line, with their
                     // amounts summed, ordered by group label.
                     gTable.Rows.OfType<DataRow>()
-                        .GroupBy(g => new ba<string, string>(g["DC_Title"]?.ToString(), g["DC_Grouping"]?.ToString()))
+                        .GroupBy(g => new { T = g["DC_Title"]?.ToString(), G = g["DC_Grouping"]?.ToString() })
                         .OrderBy(t => t.Key.G)
                         .ToList().ForEach(e =>
                         {

@@ -1,5 +1,6 @@
 #region
 
+using CallerID.MiddleEast;
 using Deliverect;
 using ZENMETOR.Util;
 using Pager;

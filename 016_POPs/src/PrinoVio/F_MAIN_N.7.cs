@@ -18,15 +18,6 @@ namespace PrinoVio
 {
     public partial class F_MAIN_N : POSForm
     {
-        enum KSAEInvoiceEvents
-        {
-            LicenseNotActive,
-            Expired,
-            NotActive,
-            AllSynced,
-            SyncFailed,
-            SyncPending
-        }
         /// <summary>
         /// Sets the label, the icon and currentKsaEinvoiceEvent together. imgEInvoice_Click chooses
         /// the screen to open from that event, so all three must stay in step in every branch.

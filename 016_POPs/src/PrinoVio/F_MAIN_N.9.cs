@@ -1,11 +1,14 @@
 using System;
 using ZENMETOR.Util;
 using NorsaBex.Helper;
+using CallerID.MiddleEast;
 
 namespace PrinoVio
 {
     public partial class F_MAIN_N : ZENMETOR.Util.POSForm
     {
+        private CallerIDManager _callerIDManager;
+
         public F_MAIN_N()
         {
             InitializeComponent();

@@ -17,37 +17,6 @@ namespace PrinoVio
     public partial class F_SALE_LIST_N : POSForm
     {
         private System.ComponentModel.IContainer components;
-        private POSLabel lbDate;
-        private POSGrid grdPayment;
-        private POSGrid grdReDetail;
-        private POSGrid grdRefund;
-        private PBBImgButton btnSearch;
-        private PBBImgButton btnReprint;
-        private PBBImgButton btnAPPChange;
-        private PBBImgButton btnPartCancel;
-        private PBBImgButton btnAllCancel;
-        private PBBImgButton btnUp;
-        private PBBImgButton btnDown;
-        private POSPanel pnlCenter;
-        private POSPanel posPanel9;
-        private POSPanel posPanel8;
-        private POSPanel posPanel4;
-        private POSPanel posPanel5;
-        private POSPanel posPanel6;
-        private POSPanel posPanel7;
-        private POSPanel pnlCenterTop;
-        private POSPanel posPanel3;
-        private POSPanel posPanel2;
-        private POSPanel posPanel1;
-        private PBIconButton btnClose;
-        private POSLabel label1;
-        private PBIconRadioButton rdoCustomerInfo;
-        private PBIconRadioButton rdoPaymentInfo;
-        private PBBImgButton btnDate;
-        private POSLabel label29;
-        private POSLabel posLabel4;
-        private TextBox txtCardNo;
-        private PBBImgButton btnRefresh;
 
         public F_SALE_LIST_N()
             : base(true)

@@ -26,13 +26,9 @@ namespace POPs.Settle
         private POSPanel posPanel3;
         private POSPanel posPanel2;
         private POSPanel posPanel1;
-        private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private POSLabel lbl_FCaption;
         private POSGrid grdHistory;
         private POSLabel label3;
-        private POSLabel posLabel3;
-        private POSLabel posLabel2;
-        private POSLabel posLabel1;
         private POSMaskEdit txt2;
         private POSMaskEdit txt1;
         private POSMaskEdit txt0;

@@ -19,27 +19,13 @@ namespace POPs.Settle
     public partial class F_CALC_MAIN_N : ZENMETOR.Util.POSForm
     {
 
-        private BILLPRINTOPT m_billprtopt;
-        private PrintModeEnum printMode;
 
-        private SCHKINFO m_chkinfo;
         public SCHKINFO[] checksInfo;
-        private string m_strprocess;
 
         public static bool boolTerminal { get; set; }
 
         public string AuthorizedEmpCode { get; set; }
 
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkRepceipt;
-        private ZENMETOR.Util.POSMaskEdit txtBAL1;
-        private ZENMETOR.Util.POSMaskEdit txtTOTALRECV1;
-        private ZENMETOR.Util.POSMaskEdit txtTOTALDUE1;
-        private ZENMETOR.Util.POSMaskEdit txtGRAT1;
-        private ZENMETOR.Util.POSMaskEdit txtDeliveryCharge;
-        private ZENMETOR.Util.POSMaskEdit txtTAXALL1;
-        private ZENMETOR.Util.POSMaskEdit txtTotalAmt1;
-        private ZENMETOR.Util.POSMaskEdit txtSurcharge;
-        private ZENMETOR.Util.POSMaskEdit txtDC_ALL1;
         public static string m_customercode;
 
         void ProcessSettle_Check()

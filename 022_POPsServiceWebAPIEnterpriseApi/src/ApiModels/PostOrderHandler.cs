@@ -41,7 +41,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
                 string outcheckBase = null;
                 // A true result means an order with this SourceId already exists, so nothing is
                 // saved and only the marker ticket number is returned.
-                if (OrderHelper.EnsureOrderExists(request.SourceId, ref outRestaurantId, ref outcheckBase))
+                if (OrderHelper.EnsureOrderExists(request.SourceId, out outRestaurantId, out outcheckBase))
                 {
                     return new PostOrderResponse()
                     {

@@ -14,6 +14,7 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
     using Models;
     using MeasurementUnit = global::POPsService.WebAPI.EnterpriseApi.DtoModels.MeasurementUnit;
     using Templates = global::POPsService.WebAPI.EnterpriseApi.DtoModels.Templates;
+    using CustomerGroup = global::POPsService.WebAPI.EnterpriseApi.DtoModels.CustomerGroup;
 
     /// <summary>
     /// Builds the full snapshot a terminal needs after activation: staff, menu memos, tables,

@@ -117,15 +117,15 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             Image cashOutSlip = null;
             Image reportSlip = null;
 
-            DorteRel.Repositories.CashierRepository.CashierOut(ref cash_out_data, ref cashUnitDataTable, new CLS_COMMON(), hdate, hno, posId, cashBox, CashUnitAmounts, (double)cash, (double)total, false, false, false, empCode);
+            DorteRel.Repositories.CashierRepository.CashierOut(ref cash_out_data, ref cashUnitDataTable, new CLS_COMMON(), hdate, hno, posId, cashBox, CashUnitAmounts, (double)cash, (double)total, false, false, false, empCode, null);
             Func<Bitmap> razorHandler1 = () => DorteRel.Repositories.CashierRepository.PrintCashierOut(
                 "5393",
                 clsUtil.str2int32(posId),
                 hdate,
                 hno,
                 cashBox,
-                bringSlip: bringReportSlipImage,
-                posId: posId,
+                getReceiptImage: bringReportSlipImage,
+                printPosId: posId,
                 slipWidth: slipWidth);
 
             Func<Bitmap> razorHandler2 = () => DorteRel.Repositories.CashierRepository.PrintCashierOutCashUnits(
@@ -139,8 +139,8 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 cashunitAmounts.Select(x => x.Qty.ToString()).ToArray(),
                 cashunitAmounts.Select(x => x.Total.ToString()).ToArray(),
                 cash.ToString(),
-                clsConfig.getmsg("1584"), bringSlip: false, posId: posId,
-                bringSlip1: bringCashUnitSlipImage,
+                clsConfig.getmsg("1584"), isForStaffBank: false, printPosId: posId,
+                getReceiptImage: bringCashUnitSlipImage,
                 slipWidth: slipWidth);
 
             // Each slip is rendered inline only if its image is requested; otherwise it prints in

@@ -335,7 +335,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 				var result = DorteRel.Repositories.SalesRepository.InsertFinalPay(new List<SCHKINFO>
 				{
 					schkinfo
-				}, partialResult, SettleType.Order, OrderHelper.FromProcTypeToStrProcess(check.OrderType), isPartialPayment, clearTable: !(payment.ClearTable ?? IsClearTableEnabled()), print, true, payinfo, 0, "", (double)check.TotalAmount, receiptType, out List<KeyValuePair<string, string>> saledates, payment.PosId, payment.CashBox, pFlagPrint: payment.BringReceiptSlipAsImage?.Select(x => x.Width).ToArray());
+				}, partialResult, SettleType.Order, OrderHelper.FromProcTypeToStrProcess(check.OrderType), isPartialPayment, dontClearTable: !(payment.ClearTable ?? IsClearTableEnabled()), print, true, payinfo, 0, "", (double)check.TotalAmount, receiptType, out List<KeyValuePair<string, string>> saledates, payment.PosId, payment.CashBox, imagesWidths: payment.BringReceiptSlipAsImage?.Select(x => x.Width).ToArray());
 
 				if (!result.Item1)
 				{

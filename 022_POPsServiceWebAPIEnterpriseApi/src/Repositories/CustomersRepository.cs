@@ -463,21 +463,20 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 },
                 payment_method,
                 SettleType.FullPayment,
-                DorteRel.Helper.OrderHelper.FromProcTypeToStrProcess(OrderTypeEnum.GiftCardOrder),
+                DorteRel.Helper.OrderHelper.FromProcTypeToStrProcess(OrderTypeEnum.GiftCard),
                 false,
-                isPrePay: true,
+                dontClearTable: true,
                 print: request.Print,
-                isSingleSlip: true,
-                payinfo: payInfo,
-                tips: 0,
-                ProcessText: "",
-                amountToPrint: (double)orderGiftCard.PaidAmount,
+                handleEachCheckPrint: true,
+                _payinfo: payInfo,
+                remBalance: 0,
+                vncode: "",
+                totalAmt: (double)orderGiftCard.PaidAmount,
                 receiptType: isSignleSlip,
-                ref gp,
-                posCode: request.PosId,
-                cashBox: request.CashBox,
-                device: null,
-                ImagesWidth: request.BringReceiptSlipAsImage?.Select(x => x.Width)?.ToArray()
+                out gp,
+                posID: request.PosId,
+                cashbox: request.CashBox,
+                imagesWidths: request.BringReceiptSlipAsImage?.Select(x => x.Width)?.ToArray()
                 );
 
                 if (!result.Item1)

@@ -107,8 +107,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     Models.Enum.SourceTypeEnum.CHANNEL,
                     sourceId,
                     saledate,
-                    checkNo,
-                    refreshTsPosOrderDistribution: true);
+                    checkNo);
             }
         }
 
@@ -119,7 +118,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
             var banneds = new ArrayList();
             var img = clsOrdCommon.MakeOrderBill(orderCode.ExtractSaledate(), orderCode.ExtractCheckNo(), banneds, 0, posID, ReceiptTypeEnum.Bill, false, imageWidth);
-            return Util.ImageToByte(img);
+            return Util.ImageToByte((System.Drawing.Image)img);
         }
 
         public Task<string> GetTicketNumber(string orderCode)

@@ -358,7 +358,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     }
                 }
 
-                invoice.OrderItems = toEnterpriseOrderConverter.PopulateOrderItems(items, taxInfo).OrderBy(x => x.Sort).ToList();
+                invoice.OrderItems = toEnterpriseOrderConverter.PopulateOrderItems(items, taxInfo, null).OrderBy(x => x.Sort).ToList();
                 result.Add(invoice);
             }
 

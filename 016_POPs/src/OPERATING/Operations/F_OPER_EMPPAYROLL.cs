@@ -12,32 +12,6 @@ namespace POPs.OPERATING.Operations
 {
     public partial class F_OPER_EMPPAYROLL : POSForm
     {
-        private System.ComponentModel.IContainer components;
-        private PBIconButton btnClose;
-        private POSLabel label1;
-        private POSPanel pnlCenter;
-        private POSLabel label4;
-        private PBBImgButton btnTo;
-        private POSLabel lblTo;
-        private PBBImgButton btnFrom;
-        private POSLabel lblFrom;
-        private POSGrid grdRLIST;
-        private PBBImgButton btnExcel;
-        private ComboBox cboEmployee;
-        private PBIconCheckedButton ckbSeeHistory;
-        private FlowLayoutPanel flowLayoutPanel1;
-        private PBIconCheckedButton ckbUseScheduleBreak;
-        private PBIconCheckedButton ckbDailyOT;
-        private PBIconCheckedButton ckbDoubleAfter12thHour;
-        private PBIconCheckedButton ckb7thOTDT;
-        private PBBImgButton btnDown;
-        private PBBImgButton btnUp;
-        private POSLabel label28;
-        private POSLabel label29;
-        private PBLineTextPanel pbPanel;
-        private PBBImgButton btnPayClose;
-        private Panel pnlTopLine;
-        private POSLabel label17;
 
         /// <summary>
         /// Day setting is 주기

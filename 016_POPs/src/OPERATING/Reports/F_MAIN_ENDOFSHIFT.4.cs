@@ -20,9 +20,6 @@ namespace POPs.OPERATING.Reports
         /// These fields are static, so every instance of this form shares them. initData resets
         /// them, which clears any values set by another open instance.
         /// </summary>
-        static int pos_id;
-        static string cashbox;
-        static int ABC;
 
 
         /// <summary>

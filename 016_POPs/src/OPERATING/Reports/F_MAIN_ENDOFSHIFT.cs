@@ -55,8 +55,6 @@ namespace POPs.OPERATING.Reports
         /// These fields are static and shared by every instance of the form. Opening a second
         /// report overwrites the POS and cash box that an earlier one is still using.
         /// </summary>
-        static int pos_id;
-        static string cashbox;
         CashierOutReport_N ca = new CashierOutReport_N();
 
         public F_MAIN_ENDOFSHIFT()

@@ -165,7 +165,6 @@ namespace POPs.OPERATING.Reports
         private ZENMETOR.Util.POSLabel ReportTitle;
         private ZENMETOR.Util.POSPanel pnlCenter;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnFrom;
-        private ZENMETOR.Util.POSLabel lbFrom;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnPrint;
         private System.Windows.Forms.GroupBox groupBox2;
         private ZENMETOR.Util.POSLabel lbCashOutDate;
@@ -284,17 +283,8 @@ namespace POPs.OPERATING.Reports
         private ZENMETOR.Util.POSLabel lblHouseCash;
         private ZENMETOR.Util.POSLabel lblHouseCashTitle;
         private ZENMETOR.Util.POSLabel label60;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkACashInOut;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkBSalesTotal;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkCTenderedfromSales;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkDServiceProvider;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkDPartialPaid;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkEOtherActivity;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkFGiftCardSummary;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkGHouseAccountSummary;
         private C1.Win.C1Command.C1DockingTabPage tabItemsList;
         private System.Windows.Forms.Panel panel1;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkItemList;
         private ZENMETOR.Util.POSLabel posLabel1;
         private ZENMETOR.Util.POSLabel posLabel5;
         private ZENMETOR.Util.POSLabel posLabel10;
@@ -439,7 +429,6 @@ namespace POPs.OPERATING.Reports
         private ZENMETOR.Util.POSLabel lblDriverOut1;
         private ZENMETOR.Util.POSLabel lblDriverName1;
         private ZENMETOR.Util.POSLabel lblStaffBankOutTitle;
-        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkJStaffBankDetails;
         private ZENMETOR.Util.POSLabel lblStaffBankInTitle;
         private ZENMETOR.Util.POSLabel lblStaffBankIn;
         private ZENMETOR.Util.POSLabel posLabel51;
@@ -450,11 +439,9 @@ namespace POPs.OPERATING.Reports
         private ZENMETOR.Util.POSLabel posLabel56;
         private ZENMETOR.Util.POSLabel posLabel57;
         private ZENMETOR.Util.POSTableLayoutPanel posTableLayoutPanel1;
-        private POPs.CustomCtrl.PaymentMethodsRows paymentMethodsRows1;
         private ZENMETOR.Util.POSLabel posLabel4;
         private ZENMETOR.Util.POSTableLayoutPanel posTableLayoutPanel2;
         private ZENMETOR.Util.POSLabel posLabel6;
-        private POPs.CustomCtrl.PaymentMethodsRows paymentMethodsRows2;
         private ZENMETOR.Util.POSLabel lblRoundoffTitle;
         private ZENMETOR.Util.POSLabel lblRoundoff;
         private RENRAVEL.CustomControl.Buttons.PBBImgButton btnExcel;

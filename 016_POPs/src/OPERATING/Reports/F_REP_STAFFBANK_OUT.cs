@@ -19,9 +19,6 @@ namespace POPs.OPERATING.Reports
         private static string hdate_from;
         private static string hdate_to;
         private static string title;
-        private static int pos_id;
-        private static string cashbox;
-        private static int ABC;
 
         DataSet ds;
         private string hdatehno;

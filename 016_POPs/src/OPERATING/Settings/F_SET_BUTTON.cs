@@ -33,11 +33,9 @@ namespace POPs.OPERATING.Settings
         /// Designer component container; anything added to it should be released when the form is
         /// disposed.
         /// </summary>
-        private IContainer components;
         private POSLabel label1;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private POSPanel pnlCenter;
-        private TabControl tabControl1;
         private TabPage tabPage1;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox3;
         private TableLayoutPanel tlpMainList;
@@ -62,7 +60,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.Buttons.PBImgButton pbImgButton19;
         private POSLabel label8;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox2;
-        private TableLayoutPanel tlpMainBottomLayout1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton6;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton7;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton8;
@@ -75,7 +72,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton15;
         private POSLabel label3;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox1;
-        private TableLayoutPanel tlpMainTopLayout;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton2;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton3;
@@ -128,7 +124,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label16;
         private POSLabel label17;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox8;
-        private TableLayoutPanel tlpOrderD0;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton38;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton39;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton40;
@@ -145,7 +140,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label13;
         private POSLabel label14;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox10;
-        private TableLayoutPanel tlpOrderD1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton57;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton56;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton55;
@@ -194,7 +188,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label22;
         private POSLabel label23;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox13;
-        private TableLayoutPanel tlpOrderT0;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton75;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton76;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton77;
@@ -211,7 +204,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label26;
         private POSLabel label27;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox14;
-        private TableLayoutPanel tlpOrderT1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton85;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton86;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton87;
@@ -244,7 +236,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label29;
         private TabPage tabPage7;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox17;
-        private TableLayoutPanel tlpOrderE0;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton99;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton100;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton101;
@@ -261,7 +252,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label36;
         private POSLabel label37;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox18;
-        private TableLayoutPanel tlpOrderE1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton109;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton110;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton111;
@@ -296,7 +286,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox7;
         private POSLabel label7;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox6;
-        private TableLayoutPanel tlpSettle;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton36;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton35;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton34;
@@ -372,7 +361,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label42;
         private POSLabel label43;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox24;
-        private TableLayoutPanel tlpOrderC0;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton65;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton66;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton67;
@@ -389,7 +377,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel label46;
         private POSLabel label47;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox25;
-        private TableLayoutPanel tlpOrderC1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton122;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton123;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton124;
@@ -444,7 +431,6 @@ namespace POPs.OPERATING.Settings
         private C1.Win.C1Command.C1DockingTabPage tabMainSidePage2;
         private C1.Win.C1Command.C1DockingTabPage tabMainSidePage3;
         private Panel panel1;
-        private TableLayoutPanel tlpMainBottomLayout2;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton16;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton17;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton136;
@@ -456,7 +442,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton142;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton143;
         private Panel panel2;
-        private TableLayoutPanel tlpMainBottomLayout3;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton144;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton145;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton146;
@@ -469,7 +454,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton153;
         private RENRAVEL.CustomControl.Buttons.PBImgButton pbImgButton161;
         private RENRAVEL.CustomControl.Buttons.PBImgButton pbImgButton160;
-        private TableLayoutPanel tlpPagging;
         /// <summary>
         /// Next and previous controls for the tender list paging, declared as icon buttons rather
         /// than image buttons.
@@ -573,7 +557,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel posLabel4;
         private POSLabel posLabel5;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox29;
-        private TableLayoutPanel tlpOrderA0;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton158;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton159;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton160;
@@ -590,7 +573,6 @@ namespace POPs.OPERATING.Settings
         private POSLabel posLabel8;
         private POSLabel posLabel9;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox30;
-        private TableLayoutPanel tlpOrderA1;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton168;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton169;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton170;
@@ -697,7 +679,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.Buttons.PBImgButton pbImgButton287;
         private POSLabel posLabel12;
         private RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox pbTitleGroupBox33;
-        private TableLayoutPanel tlpSettleDel;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton178;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton179;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton180;
@@ -706,7 +687,6 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton183;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton184;
         private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pbLineRadioButton185;
-        private TableLayoutPanel tlpPaggingDel;
         /// <summary>
         /// Paging controls for the delete-side tender list, kept apart from tlpSattleNext and
         /// tlpSattlePrev.

@@ -1181,6 +1181,111 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             });
         }
 
+        /// <summary>
+        /// The payments recorded against the sale's Daftra invoice; with no sale, every client
+        /// payment. Dates Daftra sends in a form that does not parse come back as DateTime.MinValue.
+        /// </summary>
+        public override PaymentID[] GetPaymentIDs(SaleID saleAccounting = null)
+        {
+            return HandleError(() =>
+            {
+                if (saleAccounting == null)
+                {
+                    var all = daftraRequest.Get<GetClientPaymentResponse>(domain + "api2/client_payments.json").Data
+                        ?? new List<ClientPaymentData>();
+                    return all.Where(o => o?.ClientPayment != null)
+                        .Select(o => new PaymentID(ParseDaftraDate(o.ClientPayment.Date), o.ClientPayment.Id.ToString(), null))
+                        .ToArray();
+                }
+
+                string invoiceId = AccountingSystemLogRepository.GetDaftraInvoiceId(saleAccounting);
+                if (string.IsNullOrWhiteSpace(invoiceId))
+                    throw Handler.InsertInvoiceFirst(saleAccounting);
+
+                var payments = daftraRequest.Get<GetInvoicePaymentResponse>(domain + "api2/invoice_payments.json?invoice_id=" + invoiceId).Data
+                    ?? new List<InvoicePaymentData>();
+                // The filter is applied again here, so a reply listing other invoices' payments
+                // does not leak into this sale.
+                return payments.Where(o => o?.InvoicePayment != null && o.InvoicePayment.Invoice_id.ToString() == invoiceId)
+                    .Select(o => new PaymentID(ParseDaftraDate(o.InvoicePayment.Date), o.InvoicePayment.Id.ToString(), invoiceId))
+                    .ToArray();
+            });
+        }
+
+        /// <summary>
+        /// Deletes, one call each, every payment GetPaymentIDs finds for the sale's invoice. The
+        /// invoice itself stays.
+        /// </summary>
+        public override void DeletePayments(SaleID SaleID)
+        {
+            HandleError<object>(() =>
+            {
+                foreach (var payment in GetPaymentIDs(SaleID))
+                    daftraRequest.Delete<Response>(domain + "api2/invoice_payments/" + payment.PaymentId + ".json");
+                return null;
+            });
+        }
+
+        /// <summary>
+        /// A house-account payment goes to Daftra as one client payment per mapped payment
+        /// method, against the client recorded for the customer. Daftra's client record carries
+        /// no outstanding balance, so the local payment amount stands in for the balance the
+        /// amounts are checked against.
+        /// </summary>
+        public override void InsertHouseAccountsPayments(HAPaymentID paymentID)
+        {
+            HandleError<object>(() =>
+            {
+                var processId = Handler.HouseAccountPaymentStarted(paymentID);
+                try
+                {
+                    ProgressHandler.Report(new PaymentProgressData(10, paymentID));
+                    string clientId = CustomerRepository.GetDaftraClientId(paymentID.CustomerCode);
+                    if (string.IsNullOrWhiteSpace(clientId))
+                        throw Handler.CustomerDoesntExists(processId, paymentID);
+
+                    decimal balance = Convert.ToDecimal(paymentID.Amount);
+                    if (balance <= 0)
+                        throw Handler.NoBalanceRemaningForCustomer(processId, paymentID);
+                    ProgressHandler.Report(new PaymentProgressData(20, paymentID));
+
+                    CalcPaymentHouseAccount(processId, paymentID, balance, false, (pay, amount) =>
+                    {
+                        var payment = new InsertClientPayment
+                        {
+                            Client_id = Convert.ToInt32(clientId),
+                            Payment_method = pay.Name,
+                            Amount = (double)Math.Abs(amount),
+                            Date = paymentID.RegDate.ToString("yyyy-MM-dd"),
+                            Transaction_id = paymentID.ToLocalRef(),
+                            Status = 1,
+                            Currency_code = Util.GetDefaultCurrency()?.Rows[0]["item1"]?.ToString(),
+                            Notes = paymentID.CustomerName ?? "",
+                        };
+                        var paramList = new List<RequestParam> { new RequestParam { Param = payment, Type = ParamType.Content } };
+                        daftraRequest.Post<InsertResponse>(domain + "api2/client_payments.json", paramList);
+                    });
+
+                    ProgressHandler.Report(new PaymentProgressData(50, paymentID));
+                    Handler.HouseAccountPaymentInserted(processId, paymentID);
+                }
+                catch (Exception ex)
+                {
+                    throw Handler.HouseAccountPaymentError(processId, paymentID, ex);
+                }
+                finally
+                {
+                    ProgressHandler.Report(new PaymentProgressData(100, paymentID));
+                }
+                return null;
+            });
+        }
+
+        private static DateTime ParseDaftraDate(string date)
+        {
+            return DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : DateTime.MinValue;
+        }
+
         public override void InsertInventoryAdjustment(InventoryAdjustment invAdjustData) { }
 
         #region Helper Methods

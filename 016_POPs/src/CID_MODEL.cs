@@ -12,5 +12,7 @@ namespace POPs
         MLM_8X = 4,
         CallerID_com = 5,
         AD101 = 6,
+        DSPC_DUO = 7,
+        DSPC_DUO_ENVOIS_SRM800 = 8,
     }
 }

@@ -142,7 +142,7 @@ namespace DorteRel.Common
             return FN_Qty_Display(amt, BASQTY.QTY, Add);
         }
 
-        public String FN_Qty_Display(double amt, BASQTY Bas, bool Add)
+        public String FN_Qty_Display(double amt, BASQTY Bas, bool Add = false)
         {
             return FN_Qty_Display_Static(amt, Bas, Add);
         }

@@ -77,12 +77,9 @@ namespace DorteRel.Common
 			string trace_no = string.Empty;
 			string source_id = isSale ? invoice.CheckLink : hdate + hno;
 
-			var rew = ZENMETOR.Util.clsConfig.codevals("SR", "118");
-			if (rew != null)
-			{
-				brand = rew["FILED2"].ToString();
-				trace_no = rew["FILED3"].ToString();
-			}
+			// The SR118 row of BAS_D holds the brand (FILED2) and trace number (FILED3).
+			brand = ZENMETOR.Util.clsConfig.codevals("SR", "118", "FILED2") ?? string.Empty;
+			trace_no = ZENMETOR.Util.clsConfig.codevals("SR", "118", "FILED3") ?? string.Empty;
 
 			var payload = new
 			{

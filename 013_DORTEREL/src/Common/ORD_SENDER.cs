@@ -237,7 +237,7 @@ namespace DorteRel.Common
                     CommandName = "cancel_order_by_sourceid",
                     CommandData = new object[] { sourceID, "Deleted from Source", true },
                     SourceAddress = "Call Center"
-                }, timeout: 30);
+                }, timeoutInSecond: 30);
 
                 if (res.CommandProcessError)
                     throw new Exception("Command Process Error");

@@ -191,7 +191,7 @@ namespace DorteRel.Common
             // carries no card details; the query built above is not run.
             PAYINFO PI = CreatePayInfo(_hdate, _hno, dt, _enmPrintType, clsConfig.codevals("CF143", 1), tm, cusCode);
             ArrayList alt = new ArrayList();
-            MakeFinalCheck(_hdate, _hno, alt, PI, true, _enmPrintType, true);
+            MakeFinalCheck(_hdate, _hno, alt, PI, true, _enmPrintType, true, ReceiptTypeEnum.Normal, 1);
             Printout(alt);
         }
 

@@ -358,7 +358,7 @@ namespace DorteRel.Common
                     // heading with no items.
                     if (clsConfig.codevals("CF124", 6) == "1")
                     {
-                        Item_Print(ds, res, _enmPrintType, "R", checkNoFull: _hdate + _hno, da: da);
+                        Item_Print(ds, res, _enmPrintType, "R", PrintTo.Receipt, _hdate + _hno, da);
                         rePrint.AddEmptyLine();
                         res.Add(DocumentPrinter.GetContent("STR", "LINE1", ""));
                     }
@@ -371,7 +371,7 @@ namespace DorteRel.Common
                         res.Add(DocumentPrinter.GetContent("FONT", "FONT1", ""));
                     }
 
-                    PrintDiscountInfo(ds, res, FormatDecimal, rePrint);
+                    PrintDiscountInfo(ds, res, FormatDecimal, rePrint, PrintTo.Receipt);
 
                     PrintCharges(res, FormatDecimal, dcAmt, remDcAmt, dcB, ds, subTotal, surCharge, busiType, IsDelivery, delCharge, tip_Amt, da, taxValues, _enmPrintType, _pay, totalDue, _subTotle, tableCharge, oldTableCharge, tableChargeDc, roundedOff, PrintTo.POS, hasDiscount);
                     res.Add(DocumentPrinter.GetContent("STR", "LINE1", ""));

@@ -121,7 +121,7 @@ namespace DorteRel.Common
                 ds.Tables[0].Rows[0]["CheckOutTime"].ToString(), false, ds.Tables[0].Rows[0]["CHECK_NO"].ToString(),
                 ds.Tables[0].Rows[0]["REG_DATE"].ToString(), isReprint, posID, true,
                 ds.Tables[0].Columns.Contains("CombinedItems") && clsUtil.str2int32(ds.Tables[0].Rows[0]["CombinedItems"]) > 0, ds.Tables[0].Rows[0]["TOTALDUE"].ToString(),
-                ds.Tables[0].Rows[0]["TAX"].ToString(), taxInfo, taxValues, driver: ds.Tables[0].Rows[0]["DRIVER_NAME"].ToString());
+                ds.Tables[0].Rows[0]["TAX"].ToString(), taxInfo, taxValues, null, false, null, ds.Tables[0].Rows[0]["DRIVER_NAME"].ToString());
 
             // Config R00 value 3 chooses the route. "email" in any letter case sends the bill to
             // the customer's Mail address, and any other value prints it directly.

@@ -149,14 +149,14 @@ namespace DorteRel.Common
             }
             if (!string.IsNullOrEmpty(da.Tables[0].Rows[0]["Coupon"]?.ToString()))
             {
-                PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("5625"), da.Tables[0].Rows[0]["Coupon"]?.ToString(), lineCountSpsc: 1);
+                PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("5625"), da.Tables[0].Rows[0]["Coupon"]?.ToString(), font: 1);
             }
             _arr.Add(GetContent("STR", "LINE1", ""));
             _arr.Add(GetContent("FONT", "FONT1", ""));
             // This is the main amount-due line, using message id 6930 in the larger font set just
             // above it.
             PrintDoubleLineInTwoLanguages(_arr, 6930, " : " + WrapAmountValue(printTo, amountdue), 2, 1);
-            TryPrintAmountDueInForeignCurrencies(_arr, decompose: null, dtTransactionCurreny: null, amountdue: amountdue, printTo: printTo);
+            TryPrintAmountDueInForeignCurrencies(_arr, null, null, amountdue, printTo);
             _arr.Add(GetContent("STR", "LINE1", ""));
             // customerPoint is a field of the class, not a parameter, so its value comes from
             // state set before this call.
@@ -285,7 +285,7 @@ namespace DorteRel.Common
 
 
 
-                        PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("6275"), lineCountEnlg: 2, alignment: Alignment.Middle);
+                        PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("6275"), bold: 2, alignment: Alignment.Middle);
 
 
                         builder.AddEmptyLine();
@@ -364,7 +364,7 @@ namespace DorteRel.Common
             }
             if (!string.IsNullOrEmpty(_table.PagerNo))
             {
-                builder.AddRichString(POPMC.clsConfig.getprintmsg("6249") + " : " + _table.PagerNo, lineCountEnlg: 2, alignment: Alignment.Middle, fontName2: "");
+                builder.AddRichString(POPMC.clsConfig.getprintmsg("6249") + " : " + _table.PagerNo, boldSize: 2, alignment: Alignment.Middle, strModifier: "");
                 builder.AddLine();
             }
             // The NOTE column is optional, so a missing column gives null instead of throwing.
@@ -435,7 +435,7 @@ namespace DorteRel.Common
             if (POPMC.clsConfig.codevals("CF160", 1) == "1" && !string.IsNullOrWhiteSpace(_table.TicketNo))
             {
                 builder.AddEmptyLine(lineCount: 1);
-                builder.AddRichString("» " + POPMC.clsConfig.getprintmsg("6929") + " #: " + _table.TicketNo + " «", lineCountEnlg: 5, alignment: Alignment.Middle, fontName2: "");
+                builder.AddRichString("» " + POPMC.clsConfig.getprintmsg("6929") + " #: " + _table.TicketNo + " «", boldSize: 5, alignment: Alignment.Middle, strModifier: "");
                 _arr.Add(GetContent("FORMAT", "CENTER", ""));
             }
             else
@@ -460,7 +460,7 @@ namespace DorteRel.Common
                     lastSplitString = string.Format(POPMC.clsConfig.getprintmsg("7613"), splitCheckCount);
                 }
                 builder.AddEmptyLine(lineCount: 1);
-                builder.AddRichString(lastSplitString, lineCountEnlg: 2, alignment: Alignment.Middle, fontName2: "");
+                builder.AddRichString(lastSplitString, boldSize: 2, alignment: Alignment.Middle, strModifier: "");
                 _arr.Add(GetContent("FORMAT", "CENTER", ""));
                 builder.AddEmptyLine(lineCount: 1);
             }
@@ -501,7 +501,7 @@ namespace DorteRel.Common
             // menuTreeNotice has already been read.
             if (POPMC.clsConfig.codevals("SR107", 8) == "1" & menuTreeNotice)
             {
-                PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("8154"), lineCountEnlg: 3, alignment: Alignment.Middle);
+                PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("8154"), bold: 3, alignment: Alignment.Middle);
                 RaffleScannableData sp = new RaffleScannableData
                 {
                     InvoiceNo = _table.saledate + "-" + _table.check_num,
@@ -518,8 +518,8 @@ namespace DorteRel.Common
             }
             if (POPMC.clsConfig.codevals("SR118", 4) == "1")
             {
-                PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("9193"), lineCountEnlg: 3, alignment: Alignment.Middle);
-                TryPrintKangarooRewardsQR(isRefund: false, saleDate: _table.saledate, checkNo: _table.check_num, builder, false);
+                PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("9193"), bold: 3, alignment: Alignment.Middle);
+                TryPrintKangarooRewardsQR(false, _table.saledate, _table.check_num, builder, false);
             }
             _arr.Add(GetContent("STR", "", ""));
             // Table-charge details apply only to process "D", and only when at least one of the
@@ -564,29 +564,29 @@ namespace DorteRel.Common
                     // compared value.
                     string orderDateString = clsDBProcess.DBSelect("SELECT FIRST_DATE FROM ORDER_H WHERE SALEDATE = '" + EscapeSqlValue(_table.saledate) + " ' AND CHECK_NO = '" + EscapeSqlValue(_table.check_num) + "'");
                     string checkOutTime = clsDBProcess.DBSelect("SELECT CheckOutTime FROM ORDER_H WHERE SALEDATE = '" + EscapeSqlValue(_table.saledate) + " ' AND CHECK_NO = '" + EscapeSqlValue(_table.check_num) + "'");
-                    PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("2001"), lineCountEnlg: 2, alignment: Alignment.Middle);
+                    PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("2001"), bold: 2, alignment: Alignment.Middle);
                     builder.AddLine();
                     if (clsConfig.codevals("CF167", 1) == "1")
                     {
-                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7060"), " : ", orderDateString, lineCountSpsc: 1);
+                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7060"), " : ", orderDateString, font: 1);
                     }
                     if (clsConfig.codevals("CF167", 2) == "1")
                     {
-                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7061"), " : ", checkOutTime, lineCountSpsc: 1);
+                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7061"), " : ", checkOutTime, font: 1);
                     }
                     if (clsConfig.codevals("CF167", 3) == "1")
                     {
-                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7062"), " : ", chargeTypeString, lineCountSpsc: 1);
+                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("7062"), " : ", chargeTypeString, font: 1);
                     }
                     if (clsConfig.codevals("CF167", 4) == "1")
                     {
-                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("6640"), " : ", periodAllowed.ToString() + " " + POPMC.clsConfig.getprintmsg("2174"), lineCountSpsc: 1);
+                        PrintDoubleLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("6640"), " : ", periodAllowed.ToString() + " " + POPMC.clsConfig.getprintmsg("2174"), font: 1);
                     }
                 }
             }
             if (yourOrdersLines && isCombined)
             {
-                builder.AddRichString(POPMC.clsConfig.getprintmsg("7964"), lineCountEnlg: 2, alignment: Alignment.Middle, fontName2: "");
+                builder.AddRichString(POPMC.clsConfig.getprintmsg("7964"), boldSize: 2, alignment: Alignment.Middle, strModifier: "");
                 _arr.Add(GetContent("FORMAT", "CENTER", ""));
                 builder.AddEmptyLine(lineCount: 1);
                 _arr.Add(GetContent("FONT", "FONT1", ""));

@@ -26,7 +26,7 @@ namespace DorteRel.Common
             switch (printTo)
             {
                 case Models.Enum.PrintTo.CashierPrinter:
-                case Models.Enum.PrintTo.ReceiptPrinter:
+                case Models.Enum.PrintTo.Receipt:
                     DISCINFOPRINT = clsConfig.codevals("CF182", 4) == "1";
                     // The setting is parsed with str2int32 and cast, so a value that matches no
                     // named type falls back to grouping by NAME below.

@@ -142,7 +142,7 @@ namespace DorteRel.Common
 
                 {
                     builder.AddEmptyLine(2);
-                    builder.AddRichString(employee.Value, height: 3, width: 3, font: Alignment.Left);
+                    builder.AddRichString(employee.Value, boldSize: 3, alignment: Alignment.Left);
                     builder.AddEmptyLine();
 
 
@@ -243,7 +243,7 @@ namespace DorteRel.Common
 
                 {
                     builder.AddEmptyLine(2);
-                    builder.AddRichString((name == "" ? "[No Name]" : name), height: 3, width: 3, font: Alignment.Left);
+                    builder.AddRichString((name == "" ? "[No Name]" : name), boldSize: 3, alignment: Alignment.Left);
                     builder.AddEmptyLine();
 
                     var noOfChecks = dt.Rows.Count.ToString();

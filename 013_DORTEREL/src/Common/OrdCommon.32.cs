@@ -279,7 +279,7 @@ namespace DorteRel.Common
                                         // name, the length is -1 and Substring throws.
                                         string newName = i["NAME"].Substring(0, i["NAME"].IndexOf("[[") - 1);
 
-                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, doubleHeight1: 2);
+                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, fontType: 2);
 
                                         if (!string.IsNullOrEmpty(i["NAME2"]))
                                         {
@@ -288,7 +288,7 @@ namespace DorteRel.Common
                                     }
                                     else
                                     {
-                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, doubleHeight1: 2);
+                                        receiptBuilder.AddDoubleAlignmentRichString(RecpForm2(addQty, -3, true) + i["NAME"], itemPrice, fontType: 2);
 
                                         PrintSecondNameOfItem(_arr, i["NAME"]);
 

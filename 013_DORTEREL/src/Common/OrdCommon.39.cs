@@ -302,7 +302,7 @@ namespace DorteRel.Common
                 // prints no code.
                 switch ((BarcodePrintEnum)_voucher.BarcodePrint)
                 {
-                    case BarcodePrintEnum.QRCODE:
+                    case BarcodePrintEnum.QRCode:
                         rcp.AddQRCode(refno, 3);
                         break;
                     case BarcodePrintEnum.BAR128:
@@ -391,7 +391,7 @@ namespace DorteRel.Common
                     qrFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QRCodes" + Guid.NewGuid() + ".png");
                     System.IO.File.WriteAllBytes(qrFile, imageBytes);
                     // Scales the image to size * 93 pixels square, e.g. 372 by 372 at size 4.
-                    rcp.AddImage(Util.ResizeImage(new Bitmap(Util.ByteToImage(imageBytes)), size * 93, size * 93), type: Alignment.Middle);
+                    rcp.AddImage(Util.ResizeImage(new Bitmap(Util.ByteToImage(imageBytes)), size * 93, size * 93), alignment: Alignment.Middle);
                 }
                 else
                 {

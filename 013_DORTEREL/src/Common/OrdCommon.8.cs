@@ -366,7 +366,7 @@ namespace DorteRel.Common
         ///<param name="ordList"></param>
         /// <returns></returns>
         public SortedList MakeKitchenBill(string _saledate, string check_no, bool update, int makeoption,
-            string _ProcessType, string _TakeOutType, bool _rush, OrderList ordList, string posID, bool reprint, string fireCourse)
+            string _ProcessType, string _TakeOutType, bool _rush, OrderList ordList = null, string posID = null, bool reprint = false, string fireCourse = null)
         {
             try
             {
@@ -471,7 +471,7 @@ namespace DorteRel.Common
 
         SortedList MakeKitchenContent(ArrayList _al, SortedList _basport, SortedList _basname
             , SortedList _basmodel, SortedList _retsl, int makeoption, string _tablename, string _saledate, string _check_no
-            , bool AllCanceled, string custinfo, bool Rush, string posID, string empNo, string course)
+            , bool AllCanceled, string custinfo, bool Rush, string posID, string empNo, string course = null)
         {
             return MakeKitchenContent(_al, _basport, _basname
              , _basmodel, _retsl, makeoption, _tablename, _saledate, _check_no
@@ -480,7 +480,7 @@ namespace DorteRel.Common
 
         SortedList MakeKitchenContent(ArrayList _al, SortedList _basport, SortedList _basname
             , SortedList _basmodel, SortedList _retsl, int makeoption, string _tablename, string _saledate, string _check_no
-            , bool AllCanceled, string custinfo, bool Rush, OrderList ordList, bool update, bool reprint, string posID, string empNo, string course)
+            , bool AllCanceled, string custinfo, bool Rush, OrderList ordList, bool update, bool reprint, string posID, string empNo, string course = null)
         {
             // This overload drops ordList and passes its own update and reprint into the
             // parameters named isReprint and update, in that order, with price fixed to "0.000".

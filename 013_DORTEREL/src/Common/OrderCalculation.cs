@@ -311,7 +311,7 @@ namespace DorteRel.Common
                         }
 
                         // Calculate tax using the item-specific tax calculation method
-                        tax = taxCalculation.CalculateTaxValue(item.TaxId.Value, item.TaxType.Value, netAmountForTax, default(TaxValuesFor), calcMethod: method, qty: item.IsWeightItem ? 1 : (int)qty);
+                        tax = taxCalculation.CalculateTaxValue(item.TaxId.Value, item.TaxType.Value, netAmountForTax, default(TaxValuesFor), forceTaxCalculation: method, qty: item.IsWeightItem ? 1 : (int)qty);
 
                         //remove tax value only if we need to calc by gross and tax is inclusive
                         if (isTaxInclusive && !forceExclusiveTax)
@@ -337,7 +337,7 @@ namespace DorteRel.Common
                     {
                         // Tax is taken from the undiscounted amount, and the discount is applied
                         // afterwards to the amount net of tax.
-                        tax = taxCalculation.CalculateTaxValue(item.TaxId.Value, item.TaxType.Value, itemAmount, default(TaxValuesFor), calcMethod: calcMethodByService, qty: item.IsWeightItem ? 1 : (int)qty);
+                        tax = taxCalculation.CalculateTaxValue(item.TaxId.Value, item.TaxType.Value, itemAmount, default(TaxValuesFor), forceTaxCalculation: calcMethodByService, qty: item.IsWeightItem ? 1 : (int)qty);
 
                         //remove tax value only if we need to calc by gross and tax is inclusive
                         if (isTaxInclusive)

@@ -144,7 +144,7 @@ namespace DorteRel.Helper
 
             var ksaInvoice = new KSAInvoice()
             {
-                TransactionType = KSAInvoiceFlag.Standard,
+                TransactionType = KSAInvoiceFlag.Default,
                 DocumentType = isRefund ? KSAInvoiceType.CREDIT_NOTE : KSAInvoiceType.INVOICE,
                 InvoiceCounter = counter,
                 LocalIssueDateTime = invoice.CreatedAt,
@@ -155,7 +155,7 @@ namespace DorteRel.Helper
                 InvoiceDiscounts = invoice.InvoiceDiscountByTax.Select((x) => new Discount()
                 {
                     DiscountAmount = x.DiscountAmount,
-                    DiscountType = Discount.Type.FIXED,
+                    DiscountType = Discount.Type.Amount,
                     TaxPercent = TaxeIdToRate(x.TaxId, taxInfo),
                     TaxFlag = TaxeIdToFlag(x.TaxId, taxInfo),
                 }).ToList(),
@@ -204,7 +204,7 @@ namespace DorteRel.Helper
                     Discount = x.DiscountAmount != 0 ? new Discount()
                     {
                         DiscountAmount = x.DiscountAmount,
-                        DiscountType = x.DiscountType == SalesInvoiceDiscountType.Amount ? Discount.Type.FIXED : Discount.Type.PERCENTAGE,
+                        DiscountType = x.DiscountType == SalesInvoiceDiscountType.Amount ? Discount.Type.Amount : Discount.Type.Percentage,
                         DiscountPercetage = (float)clsUtil.clsRound((x.DiscountAmount / x.GrossSales) * 100),
                         BaseAmount = x.GrossSales,
                         TaxPercent = TaxesToRate(x.Taxes, taxExemptId),
@@ -359,7 +359,7 @@ namespace DorteRel.Helper
                         return TaxFlag.OutOfScope;
                     case Models.Enum.TaxFlag.NONE:
                         return TaxFlag.WITHOUT_VAT;
-                    case Models.Enum.TaxFlag.OUT_OF_SCOPE:
+                    case Models.Enum.TaxFlag.OutOfScope:
                         return TaxFlag.ZeroRated;
                     default:
                         return TaxFlag.ZeroRated;

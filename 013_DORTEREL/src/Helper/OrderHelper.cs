@@ -494,7 +494,7 @@ namespace DorteRel.Helper
                     subProcess = SubProcessType.Combo;
                     break;
                 case "M":
-                    subProcess = SubProcessType.modifier;
+                    subProcess = SubProcessType.Modifier;
                     break;
             }
             return subProcess;

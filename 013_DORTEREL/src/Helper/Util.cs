@@ -26,8 +26,11 @@ namespace DorteRel.Helper
         /// </summary>
         public static string FromToClause(string keyword, string hdateColumn, string regDateColumn, string from, string to, bool timeSelected = false, bool inDynamicSql = false)
         {
-            DateTime fromDate = ReportsRepository.ReportDateTime(from);
-            DateTime toDate = ReportsRepository.ReportDateTime(to);
+            return FromToClause(keyword, hdateColumn, regDateColumn, ReportsRepository.ReportDateTime(from), ReportsRepository.ReportDateTime(to), timeSelected, inDynamicSql);
+        }
+
+        public static string FromToClause(string keyword, string hdateColumn, string regDateColumn, DateTime fromDate, DateTime toDate, bool timeSelected = false, bool inDynamicSql = false)
+        {
             string quote = inDynamicSql ? "''" : "'";
 
             string clause = $"{keyword} {hdateColumn} BETWEEN {quote}{fromDate:yyyyMMdd}{quote} AND {quote}{toDate:yyyyMMdd}{quote}";

@@ -231,7 +231,7 @@ namespace DorteRel.PublicApi
                 IsPaidToServiceProvider = row["PAID"].ToString().ToBool(),
                 ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.ServiceCharge),
                 DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.Delivery),
-                TableChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 3), DetailsTaxesTaxValuesFor.Table),
+                TableChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 3), DetailsTaxesTaxValuesFor.TableCharge),
                 Details = details
             };
         }

@@ -231,7 +231,7 @@ namespace DorteRel.PublicApi
 			sale.ServiceProviderCode = !string.IsNullOrWhiteSpace(row["SPROVIDER_CODE"].ToString()) ?  row["SPROVIDER_CODE"]?.ToString() :null;
 			sale.IsPaidToServiceProvider = row["PAID"].ToString().ToBool() ;
 			sale.ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.ServiceCharge);
-			sale.DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.DeliveryCharge);
+			sale.DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.DeleveryCharge);
 			sale.TableChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 3), DetailsTaxesTaxValuesFor.TableCharge);
 			sale.Details = details;
 

@@ -36,7 +36,7 @@ namespace DorteRel.PublicApi
                     BreakdownLabel = tax.BreakdownLabel,
                     BreakdownLabelSecondary = tax.BreakdownLabelSecondary,
                     MinTax = tax.MinTax,
-                    Flag = tax.Flag,
+                    Flag = (Models.IntegratorsDTOs.TaxFlag)tax.Flag,
                 };
 
                 list.Add(t);
@@ -65,7 +65,7 @@ namespace DorteRel.PublicApi
                         Active = x.Active,
                         BreakdownLabel = x.BreakdownLabel,
                         BreakdownLabelSecondary = x.BreakdownLabelSecondary,
-                        Flag = x.Flag,
+                        Flag = (Models.IntegratorsDTOs.TaxFlag)x.Flag,
                         Sort = x.Sort,
                         IsCompound = x.IsCompound
                     })

@@ -88,8 +88,8 @@ namespace DorteRel.Repositories
             var cashoutList = new List<DataRow>();
             // Payment (PY) and CP code rows are merged into one lookup for naming the tender
             // columns in sections C and D.
-            cashoutList.AddRange(clsConfig.codevals("PY"));
-            cashoutList.AddRange(clsConfig.codevals("CP"));
+            cashoutList.AddRange(clsConfig.codevals("PY", false));
+            cashoutList.AddRange(clsConfig.codevals("CP", false));
             var basDList = cashoutList.ToArray();
 
 
@@ -341,7 +341,7 @@ namespace DorteRel.Repositories
                     int innerIndex = 97; //a,b,c
                     foreach (var s in lstCashierOut.providerSales)
                     {
-                        int SproviderId = s.ID;
+                        string SproviderId = s.ID;
                         string SproviderName = s.ProviderName;
                         int OrdersCount = s.OrdersCnt;
                         double OrdersAmt = s.OrdersAmt;
@@ -527,11 +527,11 @@ namespace DorteRel.Repositories
                     receiptBuilder.AddDoubleAlignmentRichString(clsConfig.getprintmsg("7784"), cls.FN_Qty_Display(lstCashierOut.StaffBankDetails.TotalStaffBankIn, BASQTY.AMOUNT, false), 1);
                     receiptBuilder.AddDoubleAlignmentRichString(clsConfig.getprintmsg("7785"), cls.FN_Qty_Display(lstCashierOut.StaffBankDetails.TotalStaffBankOut, BASQTY.AMOUNT, false), 1);
                     lstcontent.Add(DocumentPrinter.GetContent("STR", "LINE1"));
-                    receiptBuilder.AddTripleAlignmentRichString(clsConfig.getmsg(1837), clsConfig.getmsg(7788), clsConfig.getmsg(7789), 1, 1, bold: false);
+                    receiptBuilder.AddTripleAlignmentRichString(clsConfig.getmsg(1837), clsConfig.getmsg(7788), clsConfig.getmsg(7789), 1, 1);
                     lstcontent.Add(DocumentPrinter.GetContent("STR", "LINE1"));
                     foreach (StaffBankDetails item in lstCashierOut.StaffBankDetails.StaffBankDetails)
                     {
-                        receiptBuilder.AddTripleAlignmentRichString(item.DriverName, cls.FN_Qty_Display(item.InAmount, BASQTY.AMOUNT, false), cls.FN_Qty_Display(item.OutAmount, BASQTY.AMOUNT, false), 1, 1, bold: false);
+                        receiptBuilder.AddTripleAlignmentRichString(item.DriverName, cls.FN_Qty_Display(item.InAmount, BASQTY.AMOUNT, false), cls.FN_Qty_Display(item.OutAmount, BASQTY.AMOUNT, false), 1, 1);
                     }
                 }
                 lstcontent.Add(DocumentPrinter.GetContent("STR", "LINE2"));

@@ -78,7 +78,7 @@ namespace DorteRel.Repositories
                     rBuilder.AddDobuleLine();
                     // Section A keeps the counter at 'A'. Only the later sections increment it
                     // before they use it.
-                    rBuilder.AddRichString(string.Format("{0}. ", (char)ic) + getprintmsg("5125"), fontSizeNum: 1);
+                    rBuilder.AddRichString(string.Format("{0}. ", (char)ic) + getprintmsg("5125"), fontType: 1);
 
                     rBuilder.AddDobuleLine();
                     list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(" - " + getprintmsg("5399"), common.FN_Qty_Display(cash_bank.cashinamt))));
@@ -195,7 +195,7 @@ namespace DorteRel.Repositories
                     int jc = (int)'a';
                     foreach (ServiceProviderSales row in cash_bank.providerSales)
                     {
-                        int iD = row.ID;
+                        string iD = row.ID;
                         string providerName = row.ProviderName;
                         int orderQty = row.OrdersCnt;
                         double orderAmt = row.OrdersAmt;

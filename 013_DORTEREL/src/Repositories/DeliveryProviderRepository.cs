@@ -178,7 +178,7 @@ namespace DorteRel.Repositories
 
         public static DeliveryProvider GetDeliveryProviderAutomaticSender()
         {
-            var providerIdStr = clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE SEND_STRATEGY={(int)SendOrderStrategyEnum.Automatic}", true);
+            var providerIdStr = clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE SEND_STRATEGY={(int)SendOrderStrategyEnum.Automatically}", true);
             if (!string.IsNullOrWhiteSpace(providerIdStr))
             {
                 return GetDeliveryProviderById(clsUtil.str2int32(providerIdStr), true);
@@ -192,7 +192,7 @@ namespace DorteRel.Repositories
             if (string.IsNullOrWhiteSpace(cityName) && string.IsNullOrWhiteSpace(zipCode))
                 return null;
 
-            var providerIdStr = clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE SEND_STRATEGY={(int)SendOrderStrategyEnum.ByCityOrBlock}", true);
+            var providerIdStr = clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE SEND_STRATEGY={(int)SendOrderStrategyEnum.Cities_Blocks}", true);
             if (!string.IsNullOrWhiteSpace(providerIdStr))
             {
                 var blockId = CustomerRepository.GetBlockIdByName(zipCode);

@@ -501,7 +501,7 @@ namespace DorteRel.Repositories
 			{
                 script.AppendLine("IF NOT EXISTS (SELECT BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='CB' AND FILED2=@EMPLOYEE_CODE)");
                 script.AppendLine("BEGIN");
-                script.AppendLine(CashDrawerRepository.InsertStaffBank(employee.LastName.ToSqlString() + " Bank", isDefault: false, @"@EMPLOYEE_CODE"));
+                script.AppendLine(CashDrawerRepository.InsertStaffBank(employee.LastName.ToSqlString() + " Bank", EmpCode: @"@EMPLOYEE_CODE"));
                 script.AppendLine("END");
                 return script.ToString();
 			}
@@ -518,7 +518,7 @@ namespace DorteRel.Repositories
 			{
                 script.AppendLine("IF NOT EXISTS (SELECT BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='CB' AND FILED2=@EMPLOYEE_CODE)");
                 script.AppendLine("BEGIN");
-                script.AppendLine(CashDrawerRepository.InsertStaffBank(employee.LastName.ToSqlString() + " Bank", isDefault: false, employee.EmployeeCode.ToSqlString()));
+                script.AppendLine(CashDrawerRepository.InsertStaffBank(employee.LastName.ToSqlString() + " Bank", EmpCode: employee.EmployeeCode.ToSqlString()));
                 script.AppendLine("END");
                 return script.ToString();
 			}

@@ -420,7 +420,7 @@ namespace DorteRel.Repositories
                 {
                     foreach (var time in filterOrderTypes)
                     {
-                        happyHour.OrderTypes.Add(time["BUSI_TYPE"]?.ToString().ToProcType());
+                        happyHour.OrderTypes.Add(time["BUSI_TYPE"].ToString().ToProcType());
                     }
                 }
 
@@ -684,7 +684,7 @@ namespace DorteRel.Repositories
 
             foreach (DataRow row in dt.Rows)
             {
-                orderTypes.Add(row["BUSI_TYPE"]?.ToString().ToProcType());
+                orderTypes.Add(row["BUSI_TYPE"].ToString().ToProcType());
             }
 
             return orderTypes;

@@ -299,9 +299,9 @@ namespace DorteRel.Repositories
 
         public static Order UpdateOrderPaidPointItems(string saleDate, string checkNo, IEnumerable<PointAppliedItem> pointItems, bool printOrder = false, bool printKitchen = false)
         {
-            var itemSNOs = pointItems.Select(m => m.itemSno).ToArray();
+            var itemSNOs = pointItems.Select(m => m.SNO).ToArray();
             var order = OrderHelper.GenerateOrderFromExistsRecord(saleDate, checkNo);
-            foreach (var item in order.OrderItems.Where(m => itemSNOs.Contains(m.SNO)))
+            foreach (var item in order.OrderItems.Where(m => itemSNOs.Contains(m.SNO.ToString())))
             {
                 item.PaidByPoints = true;
                 item.DCBas = "DC995";

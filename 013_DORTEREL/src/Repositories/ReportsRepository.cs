@@ -139,7 +139,7 @@ namespace DorteRel.Repositories
             }
             else // If no Business Type is specified, we return totals for all business types not supported by DorteRel
             {
-                List<string> allBusiTypesDorteRel = OrderHelper.GetAllBusiTypes();
+                List<string> allBusiTypesDorteRel = OrderHelper.GetAllBusiTypes().ToList();
                 SBValue.AppendLine($"WHERE SH.BUSI_TYPE NOT IN ({string.Join(", ", allBusiTypesDorteRel.Select(x => $"'{x}'"))})");
             }
 

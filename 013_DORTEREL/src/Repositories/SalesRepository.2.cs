@@ -23,7 +23,7 @@ namespace DorteRel.Repositories
             return value?.Replace("'", "''");
         }
 
-        public static SaleID[] GetCheckLinkBetween(string from, string to, string hno, SaleStatusEnum status, bool useRegDate, bool onlyHouseAccount)
+        public static SaleID[] GetCheckLinkBetween(string from, string to, string hno = null, SaleStatusEnum status = SaleStatusEnum.All, bool useRegDate = false, bool onlyHouseAccount = false)
         {
             List<SaleID> lstResult = new List<SaleID>();
             DataTable dtResult = new DataTable();

@@ -68,7 +68,7 @@ namespace DorteRel.Repositories
             {
                 CouponRepository.ReturnCoupon(coupon);
             }
-            str.AppendLine(RunRecallSaleProc(hdate, hno, RecallProcessType.VOID, "1", employeeCode, posId, cashBox));
+            str.AppendLine(RunRecallSaleProc(hdate, hno, RecallProcessType.Void, "1", employeeCode, posId, cashBox));
 
             foreach (DataRow dr in tablePayTypes.Rows)
             {

@@ -178,7 +178,7 @@ namespace DorteRel.Repositories
         var invoice = SalesRepository.GetInvoice(hdate, hno);
 
         string deliveryAddress = null;
-        if (invoice.OrderType == Models.Fenravan.OrderTypeEnum.DELIVERY || invoice.OrderType == Models.Fenravan.OrderTypeEnum.ZALMAT_DELIVERY)
+        if (invoice.OrderType == Models.Fenravan.OrderTypeEnum.Delivery || invoice.OrderType == Models.Fenravan.OrderTypeEnum.ZALMAT_DELIVERY)
         {
             deliveryAddress = GetDeliveryAddress(hdate, hno);
         }

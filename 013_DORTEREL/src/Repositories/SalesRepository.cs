@@ -362,11 +362,11 @@ namespace DorteRel.Repositories
                                     var img = (Bitmap)Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, new ArrayList(), _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.COPY, posID ?? clsUtil.getposid(), null, true);
                                     if (Initializer.UltraMsgController.valid && UltraMsgController.CanSendReceipt(strprocess) && !Initializer.UltraMsgController.IsPrint)
                                     {
-                                        Initializer.UltraMsgController.SendWhatsapp(check.customercode, check.check_num, img, printReceipt: true, orderType: strprocess);
+                                        Initializer.UltraMsgController.SendWhatsapp(check.customercode, check.check_num, img, isForReceipt: true, OrderType: strprocess);
                                     }
                                     else if (MetaWhatsAppController.IsValid && MetaWhatsAppController.CanSendReceipt(strprocess))
                                     {
-                                        Initializer.MetaWhatsAppController.SendWhatsapp(check.customercode, check.check_num, img, printReceipt: true, orderType: strprocess);
+                                        Initializer.MetaWhatsAppController.SendWhatsapp(check.customercode, check.check_num, img, isForReceipt: true, OrderType: strprocess);
                                     }
                                 }
 

@@ -1238,7 +1238,7 @@ namespace DorteRel.Repositories
             {
                 switch (selection)
                 {
-                    case TableJoin.Promotions:
+                    case TableJoin.Promotion:
                         sbSql.AppendLine("LEFT JOIN ItemPromotionD S ON I.ITEM_CODE=S.ITEM_CODE");
                         sbSql.AppendLine("LEFT JOIN ItemPromotionH IH ON IH.PromID=S.PromID");
 

@@ -390,7 +390,7 @@ namespace DorteRel.Repositories
 
         public static void InsertTax(TaxItem tax)
         {
-            if (tax.Flag == TaxFlag.Exemption)
+            if (tax.Flag == TaxFlag.Exempted)
             {
                 tax.Rate = 0;
             }
@@ -416,7 +416,7 @@ namespace DorteRel.Repositories
 
         public static void UpdateTax(TaxItem tax)
         {
-            if (tax.Flag == TaxFlag.Exemption)
+            if (tax.Flag == TaxFlag.Exempted)
             {
                 tax.Rate = 0;
             }
@@ -771,7 +771,7 @@ namespace DorteRel.Repositories
                 taxItem.RegEmployee = "999997";
                 taxItem.RegDate = DateTime.Now;
 
-                if (taxItem.Id <= 0 && taxItem.Flag != TaxFlag.Exemption)
+                if (taxItem.Id <= 0 && taxItem.Flag != TaxFlag.Exempted)
                 {
                     InsertTax(taxItem);
                 }

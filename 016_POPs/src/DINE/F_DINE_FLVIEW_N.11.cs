@@ -53,7 +53,6 @@ namespace POPs.DINE
 			btnMoveJoinItems = 15,
 		}
 
-		private int currentPage;
 
 		public static Color Bcolor = Color.White;
 

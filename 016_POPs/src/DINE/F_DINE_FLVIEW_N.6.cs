@@ -20,7 +20,6 @@ namespace POPs.DINE {
 	{
         DorteRel.Repositories.DineInRepository.Moving G_Move = new DorteRel.Repositories.DineInRepository.Moving(0);
         CheckSelect Cs = new CheckSelect();
-        public PTable[] Tables;
 
         /// <summary>
         /// Doubles each single quote so a value can go inside a '...' SQL literal. Null gives "".

@@ -25,11 +25,6 @@ namespace POPs.DINE
     public partial class F_DINE_FLVIEW_N : POSForm
     {
         #region Common Functions
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 서버변경
         /// </summary>

@@ -50,8 +50,6 @@ namespace POPs.DINE
         System.Data.DataSet ds2 = new DataSet();
         public event PTable.TimerHandler effectTimer;
         private SortedList<string, bool> ChkResult = new SortedList<string, bool>();
-        private DorteRel.Repositories.DineInRepository.Moving G_Move;	// 테이블Move,Join 관리 객채
-        private CheckSelect Cs;
         private bool PosTimer = true;
         private string G_TABGTYPE = string.Empty;
         private int G_Function = 0;

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using POPs.OPERATING;
 
 namespace POPs.ETC
 {

@@ -316,11 +316,6 @@ namespace POPs.ORDER
             }
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private bool btnMem_Run()
         {
             bool isCal = false;

@@ -17,6 +17,7 @@ using POPs.OPERATING.Reports;
 using POPs.Settle;
 using POPs.UTIL;
 using POPs.Email_Reports;
+using POPs;
 
 namespace PrinoVio
 {

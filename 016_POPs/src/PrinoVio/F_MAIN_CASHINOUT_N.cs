@@ -16,6 +16,7 @@ using RENRAVEL.CustomControl.CheckedButtons;
 using RENRAVEL.CustomControl.GroupBoxs;
 using POPs.UTIL;
 using DorteRel.Repositories;
+using POPs;
 
 namespace PrinoVio
 {

@@ -1,3 +1,4 @@
+using POPs;
 namespace PrinoVio;
 
 public partial class F_MAIN_CURRENCIESUNIT_N : ZENMETOR.Util.POSForm

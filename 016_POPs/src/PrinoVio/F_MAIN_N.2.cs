@@ -26,6 +26,7 @@ using System.Linq;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
+using POPs;
 #endregion
 
 namespace PrinoVio
@@ -411,7 +412,7 @@ namespace PrinoVio
             sqlStr.AppendLine("SELECT CRDATE");
             sqlStr.AppendLine("  FROM [MASTER].[DBO].[SYSDATABASES] ");
             sqlStr.AppendLine(" WHERE NAME = 'POPSR'");
-            var db = POPs.cGlobal.GetDBManager("COMMON");
+            var db = ZENMETOR.Util.cGlobal.GetDBManager("COMMON");
             var crgDate = Convert.ToDateTime(db.SelectQuery(sqlStr.ToString()));
             return crgDate.AddMonths(month);
         }
@@ -1091,5 +1092,9 @@ namespace PrinoVio
                 f.ShowDialog();
             }
         }
+        private PagerManager _pagerManager;
+        private F_BAS_WINDOWS fbw;
+        private F_DINE_FLVIEW_N fd_n2;
+        private F_MAIN_CASHINOUT_N fmc;
     }
 }

@@ -14,6 +14,7 @@ using ZENMETOR;
 using DorteRel.Common;
 using Models;
 using Models.CSharp;
+using POPs;
 
 namespace PrinoVio
 {
@@ -1032,5 +1033,7 @@ namespace PrinoVio
             return true;
         }
 
+        private F_BAS_MESSAGE fMsg;
+        private F_MAIN_PAYOUT_N fmp;
     }
 }

@@ -1115,5 +1115,7 @@ namespace PrinoVio
         void Dev_Envir(string KeyPassword)
         {
         }
+        private F_DELIVERY_CT m_frmDelivery_CT;
+        private F_DELIVERY_RESV m_frmDelivery_RESV;
     }
 }

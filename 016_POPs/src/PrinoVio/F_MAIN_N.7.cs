@@ -13,6 +13,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using POPs;
+using CyneRix.MAIN;
+using CyneRix.OPERATING.Settings;
 
 namespace PrinoVio
 {

@@ -26,6 +26,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using POPs;
+using CyneRix.MAIN;
 
 namespace PrinoVio
 {

@@ -920,5 +920,15 @@ namespace PrinoVio
                 clsUtil.writeerrlog(ex.ToString(), true);
             }
         }
+        private Timer branchesOrdersStatus;
+        private Timer eInvoiceCheckSyncTimer;
+        private Timer holdTimeTimer;
+        private Timer internetTimer;
+        private Timer kotFailedTimer;
+        private Timer mandatoryTimer;
+        private Timer menuTreeMenuSyncTimer;
+        private Timer menuTreePendingOrdersTimer;
+        private Timer menuTreeTimer;
+        private Timer resendTimer;
     }
 }

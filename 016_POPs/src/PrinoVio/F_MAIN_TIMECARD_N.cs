@@ -13,6 +13,7 @@ using ZENMETOR.Util;
 using DorteRel.Common;
 using DorteRel.Helper;
 using static POPs.Program;
+using POPs;
 
 namespace PrinoVio
 {

@@ -27,6 +27,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
+using POPs;
 
 namespace PrinoVio
 {

@@ -15,6 +15,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using POPs;
 
 namespace PrinoVio
 {
@@ -130,7 +131,7 @@ namespace PrinoVio
                     str2 = str2 + " AND    ISNULL(CANCEL_SNO,'0') = '0' " + Environment.NewLine;
                     str2 = str2 + " AND SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC " + Environment.NewLine;
                     str2 = str2 + "					WHERE  HDATE+HNO = '" + text2 + "') ";
-                    POPs.cGlobal.GetDBManager("RECALL").SelectQuery(str2, arrayList3);
+                    ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(str2, arrayList3);
                     foreach (string[] item in arrayList3)
                     {
                         value = item[0];
@@ -224,7 +225,7 @@ namespace PrinoVio
                             "update sale_ac set recall_end ='1' where hdate+hno='" + text2 + "' and sno = '" + value + "'" + Environment.NewLine +
                             "select '" + text2 + "'+convert(varchar(20),@newsno)";
 
-                    text5 = POPs.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
+                    text5 = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
                 }
                 else
                 {
@@ -298,7 +299,7 @@ namespace PrinoVio
 
                     }
                     text3 = text3 + "select '" + text2 + "'+convert(varchar(20),@newsno)" + Environment.NewLine;
-                    text5 = POPs.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
+                    text5 = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
                 }
                 if (text5 != "")
                 {
@@ -336,12 +337,12 @@ namespace PrinoVio
                         {
                             text3 += item2 + Environment.NewLine;
                         }
-                        POPs.cGlobal.GetDBManager("RECALL").ExecuteQuery(text3);
+                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(text3);
                         StringBuilder stringBuilder3 = new StringBuilder();
                         stringBuilder3.AppendLine("DECLARE @ADDPOINT NUMERIC(9, 2)");
                         stringBuilder3.AppendLine("SELECT @ADDPOINT = DBO.F_CALCPOINT_REFUND('" + text2.Substring(0, 8) + "', '" + text2.Substring(8, 4) + "', '" + clsConfig.codevals("CF130", 8) + "')");
                         stringBuilder3.AppendLine("UPDATE SALE_H SET SALETYPE = 'C', CAN_INSERT_INTEGRATION = 1, ADDPOINT = @ADDPOINT WHERE HDATE = '" + text2.Substring(0, 8) + "' AND HNO = '" + text2.Substring(8, 4) + "'");
-                        POPs.cGlobal.GetDBManager("RECALL").ExecuteQuery(stringBuilder3.ToString());
+                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(stringBuilder3.ToString());
                         clsOrdCommon.ClearCDPWait();
                         ArrayList billInfo = c_CALC_MAIN.GetBillInfo();
                         clsOrdCommon.Printout(billInfo);

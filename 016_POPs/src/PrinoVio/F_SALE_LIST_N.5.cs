@@ -39,6 +39,7 @@ using DorteRel.Repositories;
 using RegistrationHelpers;
 
 using Models.SDC.Fiji;
+using POPs;
 
 namespace PrinoVio
 {

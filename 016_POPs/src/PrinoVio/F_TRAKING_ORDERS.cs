@@ -153,7 +153,7 @@ namespace PrinoVio
                 // loadingsThread.Add would throw on a duplicate row key.
                 loadingsThread.Values.ToList().ForEach(o => { o.Abort(); });
                 loadingsThread.Clear();
-                SignalRManager signalRManager = Program.PopsManagementServer.GetDefaultSignalRManager();
+                SignalRManager signalRManager = POPs.Program.PopsManagementServer.GetDefaultSignalRManager();
                 signalRManager?.EndPendingResponse();
                 string from = Convert.ToDateTime(lbFrom.Text).ToString("yyyyMMdd");
                 string to = Convert.ToDateTime(lbTo.Text).ToString("yyyyMMdd");
@@ -757,7 +757,7 @@ namespace PrinoVio
         {
             Task.Run(() =>
             {
-                SignalRManager signalRManager = Program.PopsManagementServer.GetDefaultSignalRManager();
+                SignalRManager signalRManager = POPs.Program.PopsManagementServer.GetDefaultSignalRManager();
                 signalRManager?.EndPendingResponse();
             });
         }

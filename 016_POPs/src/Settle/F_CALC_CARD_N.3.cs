@@ -2,7 +2,6 @@ namespace POPs.Settle
 {
     using ZENMETOR.Util;
     using ZENMETOR.Util.BASE;
-    using POPsService;
     using RENRAVEL.CustomControl;
     using System;
     using System.Management;

@@ -2204,5 +2204,6 @@ namespace POPs.Settle
                 calcbal();
             }
         }
+        private PleaseWait pleaseWait;
     }
 }

@@ -3,6 +3,7 @@ namespace POPs.Settle
 	using ZENMETOR.Util;
 	using ZENMETOR.Util.BASE;
 	using RENRAVEL.CustomControl.Buttons;
+	using CyneRix.Settle;
 	using System;
 	using System.ComponentModel;
 	using System.Data;

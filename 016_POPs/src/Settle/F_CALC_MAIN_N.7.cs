@@ -20,13 +20,8 @@ namespace POPs.Settle
     {
 
 
-        public SCHKINFO[] checksInfo;
 
-        public static bool boolTerminal { get; set; }
 
-        public string AuthorizedEmpCode { get; set; }
-
-        public static string m_customercode;
 
         void ProcessSettle_Check()
         {

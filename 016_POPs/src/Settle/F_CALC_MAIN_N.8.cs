@@ -29,7 +29,6 @@ namespace POPs.Settle
     {
         #region Props
 
-        public string AuthorizedEmpCode { get; set; }
 
         #endregion Props
 
@@ -578,14 +577,6 @@ namespace POPs.Settle
             return new Tuple<double, List<string>>(pointBalance, selectedItems);
         }
 
-        /// <summary>
-        ///		*	Quotes a value for use inside a T-SQL string literal
-        /// </summary>
-        private static string SqlLiteral(string value)
-        {
-            // A null input returns null unchanged.
-            return value?.Replace("'", "''");
-        }
 
         #endregion Methods
     }

@@ -19,6 +19,8 @@ using Models.Fenravan.Enum;
 using static Models.Constants;
 using Models.Fenravan;
 using Models.Enum;
+using Models;
+using CyneRix.Settle;
 using UTIL = POPs.UTIL;
 
 namespace POPs.Settle

@@ -35,6 +35,7 @@ namespace Swashbuckle.Application
 			foreach (var api in httpConfig.Services.GetApiExplorer().ApiDescriptions)
 			{
 				var action = api.ActionDescriptor;
+				var path = "/" + api.RelativePath.Split('?')[0];
 				var operation = new Operation
 				{
 					operationId = action.ControllerDescriptor.ControllerName + "_" + action.ActionName,
@@ -42,7 +43,7 @@ namespace Swashbuckle.Application
 					parameters = api.ParameterDescriptions.Select(p => new Parameter
 					{
 						name = p.Name,
-						@in = p.Source == ApiParameterSource.FromBody ? "body" : api.RelativePath.Contains("{" + p.Name) ? "path" : "query",
+						@in = p.Source == ApiParameterSource.FromBody ? "body" : path.Contains("{" + p.Name) ? "path" : "query",
 						required = !p.ParameterDescriptor?.IsOptional,
 						type = p.ParameterDescriptor?.ParameterType.Name,
 					}).ToList(),
@@ -52,7 +53,6 @@ namespace Swashbuckle.Application
 				foreach (var filter in docs.OperationFilters)
 					filter.Apply(operation, registry, api);
 
-				var path = "/" + api.RelativePath.Split('?')[0];
 				var item = (JObject)(paths[path] ?? (paths[path] = new JObject()));
 				item[api.HttpMethod.Method.ToLowerInvariant()] = JObject.FromObject(operation, JsonSerializer.Create(new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
 			}

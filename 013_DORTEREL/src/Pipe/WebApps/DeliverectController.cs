@@ -278,7 +278,7 @@ namespace DorteRel.Pipe.WebApps
                 LocationId,
                 null,
                 from,
-                _sort: "-_created"));
+                sortBy: "-_created"));
 
             return a.Where(x => x._created.ToLocalTime() >= from && x._created.ToLocalTime() <= to).ToList();
         }
@@ -592,7 +592,7 @@ namespace DorteRel.Pipe.WebApps
                     : (new int[] { 1000 });
 
                 var price = ZENMETOR.Util.clsUtil.str2float(menuItemRow["PRICE"].ToString(), false);
-                var priceItems = orderScreenMenu.Tables[5].OfType<DataRow>().Where(x => x["ITEM_CODE"].ToString() == menuItemRow["ITEM_CODE"].ToString());
+                var priceItems = orderScreenMenu.Tables[5].Rows.OfType<DataRow>().Where(x => x["ITEM_CODE"].ToString() == menuItemRow["ITEM_CODE"].ToString());
                 if (priceItems.Any())
                 {
                     price = priceItems.Select(x => ZENMETOR.Util.clsUtil.str2float(x["PRICE"].ToString(), false)).OrderBy(x => x).Select(x => x).First();
@@ -635,7 +635,7 @@ namespace DorteRel.Pipe.WebApps
             }
 
             // Add Sizes Groups
-            foreach (var itemsThatHasSizes in orderScreenMenu.Tables[5].OfType<DataRow>().GroupBy(x => x["ITEM_CODE"].ToString()))
+            foreach (var itemsThatHasSizes in orderScreenMenu.Tables[5].Rows.OfType<DataRow>().GroupBy(x => x["ITEM_CODE"].ToString()))
             {
                 // Create Size Group
                 var sizeGroup = new Deliverect.Models.Product()
@@ -1239,7 +1239,7 @@ namespace DorteRel.Pipe.WebApps
                     status = isFinalized ? "closed" : "open",
                     total = AmountToInteger(ZENMETOR.Util.clsUtil.str2float(dr["TOTAL_INVOICE"].ToString(), false), PRICE_DIGITS),
                     payments = payments.Select(x => new Deliverect.Models.Receipt.Payment() { id = x.Item1, paymentType = x.Item2, amount = AmountToInteger(x.Item3, PRICE_DIGITS) }).ToArray(),
-                    items = drItems.OfType<DataRow>().Select(x => new Deliverect.Models.Receipt.Item()
+                    items = drItems.Rows.OfType<DataRow>().Select(x => new Deliverect.Models.Receipt.Item()
                     {
                         id = x["NAME1"].ToString(),
                         amount = ZENMETOR.Util.clsUtil.str2int32(x["QTY"].ToString()),

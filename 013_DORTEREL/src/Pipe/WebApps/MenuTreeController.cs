@@ -1066,7 +1066,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 Models.Order order = new Models.Order
                 {
-                    OrderType = GetMenutreeOrderType(menutreeOrder.Type),
+                    OrderType = GetMenutreeOrderType((MenutreeOrderTypeEnum)menutreeOrder.Type),
                     Customer = new Models.CustomerInfo()
                     {
                         LastName = menutreeOrder.Address?.FullName?.Take(50),
@@ -1084,10 +1084,10 @@ namespace DorteRel.Pipe.WebApps
                         DeliveryMemo = "",
                         DeliveryCharge = menutreeOrder.DeliveryCharge,
                         Address = menutreeOrder.Address?.Address1?.Take(120),
-                        Street = menutreeOrder.Address?.Address2?.Take(120),
+                        Street = menutreeOrder.Address?.Address2?.ToString()?.Take(120),
                         City = menutreeOrder.Address?.City?.Take(120),
-                        State = menutreeOrder.Address?.State?.Take(120),
-                        Zip = menutreeOrder.Address?.ZipCode?.Take(120),
+                        State = menutreeOrder.Address?.State?.ToString()?.Take(120),
+                        Zip = menutreeOrder.Address?.ZipCode?.ToString()?.Take(120),
                     },
                     TableCode = menutreeOrder.Type == OrderTypeEnum.DineIn ? tableCode : "1000",
                     CarNumber = menutreeOrder.Address.CarNumber,
@@ -1121,7 +1121,7 @@ namespace DorteRel.Pipe.WebApps
                 }
                 if (menutreeOrder.OrderPromo != null)
                 {
-                    if (menutreeOrder.OrderPromo.AmountType == AmountTypeEnum.Fixed)
+                    if (menutreeOrder.OrderPromo.AmountType == AmountTypeEnum.FixedAmount)
                     {
                         order.TableInfo.dcall = clsUtil.str2float(menutreeOrder.Discount);
                         order.TableInfo.dcrate = clsUtil.str2float(menutreeOrder.OrderPromo.Amount);
@@ -1401,7 +1401,7 @@ namespace DorteRel.Pipe.WebApps
                         ti.Name,
                         ti.SecondName,
                         ti.Code,
-                        menutreeItem.TaxState == TaxTypeEnum.Inclusive,
+                        menutreeItem.TaxState == TaxTypeEnum.Included,
                         ti.Rate,
                         menutreeItem.UnitPrice * menutreeItem.Quantity,
                         menutreeItem.Tax,
@@ -1416,8 +1416,8 @@ namespace DorteRel.Pipe.WebApps
                     var taxResult = taxCalc.CalculateTaxValue(tg.Id.Value,
                         TaxRecordEnum.Group,
                         menutreeItem.Price,
-                        forceState: TaxCalculation.ForceCalcMethod.Inclusive,
-                        valuesFor: Models.Enum.TaxValuesFor.DefaultValues);
+                        forceTaxCalculation: TaxCalculation.ForceCalcMethod.Inclusive,
+                        taxfor: Models.Enum.TaxValuesFor.DefaultValues);
                     orderItem.TaxId = tg.Id;
                     orderItem.TaxType = TaxRecordEnum.Group;
                     orderItem.TaxValues = taxResult.TaxesValues.Values.ToList();
@@ -1430,7 +1430,7 @@ namespace DorteRel.Pipe.WebApps
             if (menutreeOrder.DeliveryChargeTaxFlag != TaxFlag.Exempted)
             {
                 TaxInfoEx tiEx = Util.GetTaxInfo(true);
-                bool inclusive = menutreeOrder.DeliveryChargeTaxState == TaxTypeEnum.Inclusive;
+                bool inclusive = menutreeOrder.DeliveryChargeTaxState == TaxTypeEnum.Included;
                 // Delivery tax is mapped only when the configured delivery tax code has the same
                 // rate (as a percentage) and the same flag as the order.
                 if (tiEx.DelChargeTaxCode != null && tiEx.DelChargeTaxCode.Rate == (menutreeOrder.DelChargeTaxRate * 100) && tiEx.DelChargeTaxCode.TaxFlag == menutreeOrder.DeliveryChargeTaxFlag)
@@ -1590,7 +1590,7 @@ namespace DorteRel.Pipe.WebApps
             {
                 case MenutreeOrderTypeEnum.DineIn: 
                     return Models.Order.OrderTypeEnum.Tables;
-                case MenutreeOrderTypeEnum.TakeAway: 
+                case MenutreeOrderTypeEnum.TakeOut: 
                     return Models.Order.OrderTypeEnum.POP;
                 case MenutreeOrderTypeEnum.Delivery: 
                     return Models.Order.OrderTypeEnum.POPs;

@@ -18,6 +18,11 @@ using Models.CSharp;
 using CyneRix.OPERATING.Reports;
 using Models;
 using NorsaBex.Helper;
+using POPs;
+using POPs.Email_Reports;
+using POPs.OPERATING;
+using POPs.UTIL;
+using POPs.OPERATING.Reports;
 
 namespace CyneRix.Email_Reports
 {

@@ -12,6 +12,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using POPs;
+using POPs.UTIL;
+using PrinoVio;
 
 namespace CyneRix.MAIN {
     /// <summary>

@@ -5,6 +5,7 @@ using DorteRel;
 using ZENMETOR.Util;
 using RENRAVEL.CustomControl.Buttons;
 using System.Linq;
+using PayPlus;
 using System.IO;
 using System.Text;
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZENMETOR.Util;
 
 using Models;
+using PayPlus;
 
 
 using POPs.OPERATING;

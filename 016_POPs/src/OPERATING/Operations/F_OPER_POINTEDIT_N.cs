@@ -78,7 +78,7 @@ namespace POPs.OPERATING.Operations
 
             DataTable dataTable = new DataTable();
 
-            if (POP.ETC.cGlobal.GetDBManager("COMMON").SelectQuery(sbQuery.ToString(), dataTable))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sbQuery.ToString(), dataTable))
             {
                 this.cbCustomerGroup.DisplayMember = "NAME";
                 this.cbCustomerGroup.ValueMember = "CODE";
@@ -140,7 +140,7 @@ namespace POPs.OPERATING.Operations
 
             // Filling the form-level dTable is what BWorker_DoWork later iterates, so the query
             // must finish before DrawGrid starts the worker.
-            if (POP.ETC.cGlobal.GetDBManager("COMMON").SelectQuery(sbQuery.ToString(), dTable))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sbQuery.ToString(), dTable))
             {
                 this.DrawGrid();
             }
@@ -383,7 +383,7 @@ namespace POPs.OPERATING.Operations
 
             this.Cursor = Cursors.WaitCursor;
 
-            if (POP.ETC.cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlComm))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlComm))
             {
                 this.Cursor = Cursors.Default;
 
@@ -501,7 +501,7 @@ namespace POPs.OPERATING.Operations
             #endregion
 
             // Execute
-            if (POP.ETC.cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlComm))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlComm))
             {
                 using (ZENMETOR.Util.F_BAS_MESSAGE F_BAS_MESSAGE = new ZENMETOR.Util.F_BAS_MESSAGE("Status", ZENMETOR.Util.clsConfig.getmsg("1000")))
                 {

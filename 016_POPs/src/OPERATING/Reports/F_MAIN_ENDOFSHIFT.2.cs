@@ -15,17 +15,6 @@ namespace POPs.OPERATING.Reports
 {
     public partial class F_MAIN_ENDOFSHIFT : ZENMETOR.Util.POSForm
     {
-        /// <summary>
-        /// These fields are static, so every form instance shares the same report state. Two
-        /// reports built at the same time would overwrite each other's values.
-        /// </summary>
-        static DorteRel.Common.CLS_COMMON cmm = new DorteRel.Common.CLS_COMMON();
-        static int pos_id;
-        static string cashbox;
-        static int ABC;
-        static int PRTMAXWITH;
-        static string LN2;
-
         private void initButtons()
         {
             // All section checkboxes share one handler, so that handler cannot tell which section

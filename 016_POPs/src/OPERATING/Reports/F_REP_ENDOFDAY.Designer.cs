@@ -19,8 +19,6 @@ namespace POPs.OPERATING.Reports {
         private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton chkJStaffBankDetails;
         private POPs.CustomCtrl.PaymentMethodsRows paymentMethodsRows1;
         private POPs.CustomCtrl.PaymentMethodsRows paymentMethodsRows2;
-        private Models.CashierOutReport_N ca;
-        private static CLS_COMMON cmm;
 
         private void btnExcel_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e) {
             System.Data.DataSet dsExport = new System.Data.DataSet();

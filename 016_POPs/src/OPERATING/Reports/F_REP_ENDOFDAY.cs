@@ -44,7 +44,6 @@ namespace POPs.OPERATING.Reports
         private string hno = "";
         static string title;
         Models.CashierOutReport_N ca = new Models.CashierOutReport_N();
-        DataSet ds;
         bool OldCheckState = false;
         /// <summary>
         /// _hdatehno must be at least 12 characters long: a yyyyMMdd business date followed by a
@@ -158,7 +157,6 @@ namespace POPs.OPERATING.Reports
             chkItemList.CheckedChanged += new EventHandler(chkSectionPrint_CheckedChanged);
         }
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel pnlTopLine;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private ZENMETOR.Util.POSLabel label2;

@@ -12,19 +12,6 @@ namespace POPs.OPERATING.Reports
 {
 	public partial class F_REP_STAFFBANK_OUT : ZENMETOR.Util.POSForm
 	{
-		private static CLS_COMMON cmm;
-
-		private static int pos_id; 
-
-		private static string cashbox; 
-
-		private static int ABC;
-
-		private static int PRTMAXWITH;
-
-		private static string LN;
-
-		private static string LN2;
 		/// <summary>
 		/// Appends the local print job to al in order: the printer commands for the header, the
 		/// staff and tray lines, then each ticked section, then the print time, feed lines and cut.

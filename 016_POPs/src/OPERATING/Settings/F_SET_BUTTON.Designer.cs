@@ -260,9 +260,6 @@ namespace POPs.OPERATING.Settings
             }
         }
 
-        private int CurrentPageTlpSettle { get; set; }
-        private int CurrentPageTlpSettleDel { get; set; }
-
         protected override void Dispose( bool disposing )
         {
             if( disposing && (components != null) )
@@ -306,8 +303,6 @@ namespace POPs.OPERATING.Settings
             return ZENMETOR.Util.clsUtil.getposid();
         }
 
-        readonly int TlpSettleMaxPage;
-        readonly int TlpSettleDelMaxPage;
     }
 
     #endregion

@@ -15,7 +15,7 @@ namespace POPs.OPERATING.Settings
     /// Cash drawer settings screen. It works alone as a dialog or as a wizard step, and reads and
     /// writes one BAS_D row keyed by m_bashcode/m_basdcode.
     /// </summary>
-    public class F_SET_CASHDRAWER_N : ZENMETOR.Util.POSForm, POPsRestaurant.IWizardForm
+    public class F_SET_CASHDRAWER_N : ZENMETOR.Util.POSForm, IWizardForm
     {
         DataTable m_dataTable = new DataTable();
         string m_Posid = clsUtil.getposid().ToString();

@@ -17,7 +17,7 @@ namespace POPs.OPERATING.Settings
     [Obsolete("This is old way for Pricing Controls but now replaced and improved by name of Happy Hours", true)]
     public partial class F_SET_MENU_EVENT : POSForm
     {
-        private CheckedButtons.PBIconCheckedButton[] DayCheckBtn;
+        private RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton[] DayCheckBtn;
 
         private String m_strFormat;
 
@@ -31,7 +31,7 @@ namespace POPs.OPERATING.Settings
 
             try
             {
-                DayCheckBtn = new CheckedButtons.PBIconCheckedButton[] { chkSun, chkMon, chkTue, chkWed, chkThu, chkFri, chkSat };
+                DayCheckBtn = new RENRAVEL.CustomControl.CheckedButtons.PBIconCheckedButton[] { chkSun, chkMon, chkTue, chkWed, chkThu, chkFri, chkSat };
 
                 LoadItemCategory();
 

@@ -15,7 +15,7 @@ using OSKType = ZENMETOR.Util.clsConfig.OSKType;
 using DorteRel.Helper;
 using static POPs.UTIL.PME_Common;
 using C1.Win.C1FlexGrid;
-using static NResource;
+using static POPs.NResource;
 using Models;
 
 namespace POPs.OPERATING.Settings

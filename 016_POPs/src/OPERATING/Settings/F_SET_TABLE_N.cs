@@ -199,12 +199,6 @@ namespace POPs.OPERATING.Settings
             InitializeEvents();
         }
 
-        /// <summary>
-        /// Doubles single quotes so that values can be placed inside '...' literals in the SQL
-        /// strings built on this form. A null value stays null.
-        /// </summary>
-        private static string EscapeSql(string value) => value?.Replace("'", "''");
-
         private void InitializeEvents()
         {
             txtCharge.TextChanged += txtCharge_TextChanged;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ZENMETOR.Util;
+using RENRAVEL.CustomControl.CheckedButtons;
 using POPs.UTIL;
 using Models;
 using Models.Enum;

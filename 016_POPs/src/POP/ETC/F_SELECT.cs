@@ -63,7 +63,7 @@ namespace POP.ETC {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(_query);
 
-            if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), emptb))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), emptb))
             {
                 // max_pagenum is the zero-based index of the last page. For example, 60 rows give
                 // 60 % 25 = 10 and 60 / 25 = 2, so max_pagenum is 2 (pages 0 to 2). 50 rows give

@@ -98,7 +98,7 @@ namespace POP.ETC
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             // Only groups whose HIDE column is '0' are listed.
             sb.AppendLine("SELECT * FROM CouponsGroups WHERE HIDE = '0'");
-            if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), grptb))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sb.ToString(), grptb))
             {
                 // max_pagenum is the zero-based index of the last page. For example, 50 rows gives
                 // 1, 51 rows gives 2, and 0 rows leaves it at 0, so both paging buttons stay

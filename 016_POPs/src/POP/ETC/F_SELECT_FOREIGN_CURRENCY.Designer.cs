@@ -85,7 +85,7 @@ namespace POP.ETC
 			_textBuilder.AppendLine(", NAME AS CURRENCYNAME");
 			_textBuilder.AppendLine("FROM BAS_D");
 			_textBuilder.AppendLine("WHERE HIDE = '0' AND BASH_CODE = 'FC'");
-			if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(_textBuilder.ToString(), this.emptb))
+			if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(_textBuilder.ToString(), this.emptb))
 			{
 				int num = this.emptb.Rows.Count % this.M_PAGEBASE;
 				int num2 = this.emptb.Rows.Count / this.M_PAGEBASE;

@@ -93,7 +93,7 @@ namespace POP.ETC
             // Drops lines that are cancellation entries and also lines that another line on the
             // same check points to through CANCEL_SNO.
             SQ.AppendLine("AND OD.CANCEL_SNO IS NULL AND OD.SNO NOT IN (SELECT CANCEL_SNO FROM ORDER_D WHERE SALEDATE = '" + saleDate + "' AND CHECK_NO = '" + checkNum + "' AND CANCEL_SNO IS NOT NULL)");
-            if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(SQ.ToString(), dataTable))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(SQ.ToString(), dataTable))
             {
                 // Pages are zero-based with M_PAGEBASE slots each, e.g. 53 rows gives remainder 3
                 // and max page 2 (pages 0 to 2), while 50 rows gives max page 1.

@@ -39,7 +39,7 @@ namespace POP.ETC
 
             // Rows fill emptb in query order with no ORDER BY. Page contents follow whatever order
             // the database returns.
-            if (POPs.cGlobal.GetDBManager("COMMON").SelectQuery(sql.ToString(), emptb))
+            if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sql.ToString(), emptb))
             {
 
                 // Last page index, 0-based. Example: 50 rows give 25 remainder 0 and quotient 2,

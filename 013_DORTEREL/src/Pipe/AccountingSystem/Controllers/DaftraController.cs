@@ -256,7 +256,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     ProgressHandler.Report(new InvoiceProgressData(90, sale));
                     // The Daftra id returned here is what GetInvoice and
                     // ChangeInvoicePaymentMethod later look up for this sale.
-                    AccountingSystemLogRepository.UpdateInvoiceLog(AccountingSystemEnum.Daftra, operation: AccountSystemLogOperationEnum.Insert, status: AccountSystemLogStatusEnum.Inserted, sale, response.Id);
+                    AccountingSystemLogRepository.UpdateInvoiceLog(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.Insert, AccountSystemLogStatusEnum.Inserted, sale, response.Id);
                     Handler.PaymentInserted(paymentlogID, sale);
 
                     ProgressHandler.Report(new InvoiceProgressData(100, sale));
@@ -830,7 +830,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     // Unit price = line amount, plus tax when tax is included, divided by
                     // quantity, taken as a positive number. For example, amount 20 and tax 3 with
                     // tax included and qty -2 give quantity 2 and unit price 11.5.
-                    invoiceLine.Unit_price = Math.Abs(Convert.ToDouble(((line.TaxType != TaxType.Included) ? (line.Amount ?? 0) : (line.Amount + line.TaxAmount ?? 0)) / (decimal)invoiceLine.Quantity));
+                    invoiceLine.Unit_price = Math.Abs(Convert.ToDouble(((line.TaxType != TaxType.TaxIncluded) ? (line.Amount ?? 0) : (line.Amount + line.TaxAmount ?? 0)) / (decimal)invoiceLine.Quantity));
                     // Return lines are sent with a negative price.
                     if (line.Type == InvoiceLineType.Return)
                     {
@@ -992,7 +992,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                         ProgressHandler.Report(new CashProgressData(20, cashID));
                     }
 
-                    InsertJournal journal = CreateDaftraJournalObject(cashID, InsertJournalType.CashIn);
+                    InsertJournal journal = CreateDaftraJournalObject(cashID, InsertJournalType.CashierIn);
                     ProgressHandler.Report(new CashProgressData(40, cashID));
                     var param = new RequestParam { Param = journal, Type = ParamType.Content };
                     var resp = daftraRequest.Post<InsertResponse>(domain + "api2/journals.json", new List<RequestParam> { param });
@@ -1024,7 +1024,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             JournalEntry entry;
             switch (type)
             {
-                case InsertJournalType.CashIn:
+                case InsertJournalType.CashierIn:
                     entry = DataBuilder.MakeCashierIn(cashID as CashID);
                     break;
                 case InsertJournalType.PayIn:
@@ -1993,7 +1993,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     Store_id = storeId,
                     Quantity = line.Qty == default(decimal) ? 1 : Math.Abs(Convert.ToInt32(line.Qty)),
                 };
-                invoiceLine.Unit_price = Math.Abs(Convert.ToDouble(((line.TaxType != TaxType.Included) ? (line.Amount ?? 0) : (line.Amount + line.TaxAmount ?? 0)) / (decimal)invoiceLine.Quantity));
+                invoiceLine.Unit_price = Math.Abs(Convert.ToDouble(((line.TaxType != TaxType.TaxIncluded) ? (line.Amount ?? 0) : (line.Amount + line.TaxAmount ?? 0)) / (decimal)invoiceLine.Quantity));
                 // Credit and refund lines are sent with a negative price.
                 if (line.Type == InvoiceLineType.CreditLine || line.Type == InvoiceLineType.RefundLine)
                 {

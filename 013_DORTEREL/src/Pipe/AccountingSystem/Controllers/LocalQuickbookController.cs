@@ -1310,7 +1310,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     {
                         var InventoryAdjustmentLineAdd = InventoryAdjustmentAddRq.InventoryAdjustmentLineAddList.Append();
                         InventoryAdjustmentLineAdd.ItemRef.FullName.SetValue(ItemLine.ItemRef);
-                        if (invAdjustData.AdjustmentType == InventoryAdjustmentType.Quantity)
+                        if (invAdjustData.AdjustmentType == InventoryAdjustmentType.Qauntity)
                         {
                             InventoryAdjustmentLineAdd.ORTypeAdjustment.QuantityAdjustment.ORQuantityAdjustment.QuantityDifference.SetValue((double)ItemLine.VolumeDifference);
                         }

@@ -614,7 +614,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 				if (IsTaxRegistered) {
 					// With tax registration, both the no-tax and the exemption types send the
 					// mapped id as a tax exemption; every other type sends it as a tax id.
-					if (dataLine.TaxType == TaxType.NOTAX)
+					if (dataLine.TaxType == TaxType.NoTax)
 						invoiceLine.tax_exemption_id = dataLine.TaxID;
 					else if (dataLine.TaxType == TaxType.EXEMPTION)
 						invoiceLine.tax_exemption_id = dataLine.TaxID;

@@ -400,7 +400,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                                     // Single throws when no mapping matches the tax code, or more
                                     // than one does.
                                     line.TaxID = Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Single(o => o.Key?.Equals(taxCode) ?? false).Value.ID;
-                                    line.TaxType = taxExpense.Key.Flag.In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? TaxType.Exempted : TaxType.Taxable;
+                                    line.TaxType = taxExpense.Key.Flag.In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? TaxType.TaxExempted : TaxType.Taxable;
                                 }
                                 else
                                 {
@@ -428,7 +428,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                                 // the header-level-Ex flag. SingleOrDefault throws on duplicates,
                                 // and a missing mapping leaves Value null.
                                 line.TaxID = Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.SingleOrDefault(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).Value.ID;
-                                line.TaxType = TaxType.Exempted;
+                                line.TaxType = TaxType.TaxExempted;
                             }
                             else
                             {
@@ -1086,7 +1086,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             }
             else if (detail["TaxState"]?.ToString() == "3")//excluded free state
             {
-                return TaxType.Exempted;
+                return TaxType.TaxExempted;
             }
             return TaxType.None;
         }

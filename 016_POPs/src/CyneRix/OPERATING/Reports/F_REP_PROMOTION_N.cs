@@ -8,6 +8,8 @@ using C1.Win.C1FlexGrid;
 using System.Linq;
 using DorteRel.Repositories;
 using DorteRel.Helper;
+using POPs.UTIL;
+using POPs.OPERATING;
 
 namespace CyneRix.OPERATING.Reports
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
 using ZENMETOR.Util;
+using POPs.OPERATING;
 
 namespace CyneRix.OPERATING.Settings
 {

@@ -6,6 +6,8 @@ using RegistrationHelpers.Enum;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using POPs.UTIL;
+using POPs.OPERATING.Settings;
 
 namespace CyneRix.OPERATING.Settings
 {

@@ -517,6 +517,19 @@ namespace DorteRel.Common
         }
 
         #region PrivateModels
+        /// <summary>
+        /// The request body: the collection nested under its own name.
+        /// </summary>
+        private class BaseIntegration<T>
+        {
+            public BaseIntegration(T salesDataCollection)
+            {
+                SalesDataCollection = salesDataCollection;
+            }
+
+            public T SalesDataCollection { get; set; }
+        }
+
         private class SalesDataCollection
         {
             public SalesInfo[] SalesInfo { get; set; }

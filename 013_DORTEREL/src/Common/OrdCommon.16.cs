@@ -59,7 +59,7 @@ namespace DorteRel.Common
 
                 // WhatsApp requests always take the normal receipt path, even in dot-matrix mode,
                 // because they need an image or line output.
-                if (Helper.Util.GetPrintMode() == PrintModeEnum.DotMatrix && !whatsApp)
+                if (Helper.Util.GetPrintMode() == PrintModeEnum.DotMatrixPrinting && !whatsApp)
                 {
                     var act = ActiviationHelper.GetInfo();
                     // Without the dot-matrix capability in the activation info, nothing is printed

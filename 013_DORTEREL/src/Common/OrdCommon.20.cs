@@ -89,7 +89,7 @@ namespace DorteRel.Common
 
             // PRINTING STUFF
             List<string[]> content = new List<string[]>();
-            var DocPrint = new DocumentPrinter(string.Format("{0}", printPort), clsPOSPrint.PRINTTYPE.SERIAL, currencyid: "R00");
+            var DocPrint = new DocumentPrinter(string.Format("{0}", printPort), clsPOSPrint.PRINTTYPE.SERIAL, new_Name: "R00");
             ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(content);
 
             // Row 0 is read without checking that a row exists. An HDATE/HNO with no SALE_H row
@@ -282,7 +282,7 @@ namespace DorteRel.Common
                 content.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE",
                     Str2Content(DateTime.Now.ToString(),
                         clsConfig.getprintmsg("6928") + " : " + clsUtil.getposid())));
-                var DocPrint = new DocumentPrinter(string.Format("{0}",printPort), clsPOSPrint.PRINTTYPE.SERIAL,currencyid:"E00");
+                var DocPrint = new DocumentPrinter(string.Format("{0}",printPort), clsPOSPrint.PRINTTYPE.SERIAL,new_Name:"E00");
                 DocPrint.PrintData(content, printdrawer);
             }
             catch (Exception ex)

@@ -223,7 +223,7 @@ namespace DorteRel.Common
                                 // page at 140 by 210.
                                 SizeF defaultPaperSize = new SizeF(218f, 160f);
                                 SizeF labelSize = new SizeF(140f, 218f);
-                                PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", Configuration.GetPORT("K03")), (PRINTHILL.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT, "K03", defaultPaperSize, labelSize);
+                                PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", Configuration.GetPORT("K03")), PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT, "K03", defaultPaperSize, labelSize);
                                 prn.SetPageBreaker(140, 210);
                                 prn.PrintData(arrprint, 1);
                                 prn.Dispose();
@@ -297,7 +297,7 @@ namespace DorteRel.Common
             ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter> doc = new ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(arr);
             // The name and price go into the buffer directly, on one double-size line ahead of the
             // rest.
-            PrintDoubleLineInTwoLanguages(arr, _itemName, "  " + WrapAmountValue(Laguage.PrintTo.Prnter, clsUtil.str2float(_itemPrice, false).ToString(itemprice)), fontsize: 2, qty: 1, boldTorLocal: false);
+            PrintDoubleLineInTwoLanguages(arr, _itemName, "  " + WrapAmountValue(Laguage.PrintTo.Prnter, clsUtil.str2float(_itemPrice, false).ToString(itemprice)), font: 2);
             doc.AddEmptyLine();
             // With no barcode, only one blank line takes the place of the barcode block, so the
             // label comes out shorter.
@@ -329,7 +329,7 @@ namespace DorteRel.Common
             // Label and paper are both 226 by 151, so the page never needs to break.
             SizeF defaultPaperSize = new SizeF(226f, 151f);
             SizeF labelSize = new SizeF(226f, 151f);
-            PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", portName), (PRINTHILL.clsPOSPrint.PRINTTYPE)Laguage.PRINTTYPE.OnlyRCPT,
+            PrintXP.POSPrinter.DocumentPrinter prn = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", portName), PRINTHILL.clsPOSPrint.PRINTTYPE.RECEIPT,
                 "B00", defaultPaperSize, labelSize);
 
             // _numcopy copies are printed from one buffer.

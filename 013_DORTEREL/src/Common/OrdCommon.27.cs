@@ -368,6 +368,18 @@ namespace DorteRel.Common
                 }
                 catch { }
                 
+                // The summary line: quantity x unit price (without taxes when that switch is on);
+                // the second-language line shows the secondary currency symbol.
+                string[] SumItemLine(bool secondLanguage)
+                {
+                    string price = isPrintUnitPriceExcludedTaxes && unitPriceExcludeTaxes != "" ? unitPriceExcludeTaxes : unitPrice.ToString(strformat);
+                    if (secondLanguage && Util.GetCurrencySymbol().Length > 0)
+                    {
+                        price = price.Replace(Util.GetCurrencySymbol(), Util.GetSecondaryCurrencySymbol());
+                    }
+                    return new string[] { qty.Trim(), " x ", price };
+                }
+
                 // The summary line prints when the second language is on, unless the
                 // quantity-discount switch is on without the exclude-taxes switch.
                 if (PrintSecondLanguage && (!printQuantityDiscount || isPrintUnitPriceExcludedTaxes))

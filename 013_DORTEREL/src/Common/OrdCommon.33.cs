@@ -468,7 +468,7 @@ namespace DorteRel.Common
                         case PrintTypeEnum.PrePrint:
                             result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ProvideInvoiceTitle()));
                             break;
-                        case PrintTypeEnum.RePrint:
+                        case PrintTypeEnum.REPRINT:
                             result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", UtilHill.clsConfig.getprintmsg("6047")));
                             break;
                         case PrintTypeEnum.Credit:
@@ -486,7 +486,7 @@ namespace DorteRel.Common
                         case PrintTypeEnum.PrePrint:
                             result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ProvideInvoiceTitle()));
                             break;
-                        case PrintTypeEnum.RePrint:
+                        case PrintTypeEnum.REPRINT:
                             result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", UtilHill.clsConfig.getprintmsg("6047")));
                             break;
                         case PrintTypeEnum.Credit:

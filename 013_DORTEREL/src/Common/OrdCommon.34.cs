@@ -100,7 +100,7 @@ namespace DorteRel.Common
             }
             else
             {
-                if (DorteRel.Helper.Util.GetPrintMode(PrintTo.Kitchen) == PrintModeEnum.DotMatrix)
+                if (DorteRel.Helper.Util.GetPrintMode(PrintTo.Kitchen) == PrintModeEnum.DotMatrixPrinting)
                 {
 
                     // Dot-matrix output depends on a licence capability; without it nothing is
@@ -121,7 +121,7 @@ namespace DorteRel.Common
                     // The form number handed to the printer is the same CF172 value that passed
                     // the TryParse check above.
                     new PrintXP.DotMatrix.DotMatrixPrint(clsDBProcess.username, clsDBProcess.password, clsDBProcess.dpIP, clsDBProcess.dbName)
-                                                       .PrintDocument((int)POPsNetSales.Helpers.PrintHelper.MatrixPrintTypes.PrintForKitchens, ZENMETOR.Util.clsUtil.str2int32(ZENMETOR.Util.clsConfig.codevals("CF172", 5)), parameters);
+                                                       .PrintDocument((int)PrintXP.POSPrinter.PrintXPModule.PrintForKitchens, ZENMETOR.Util.clsUtil.str2int32(ZENMETOR.Util.clsConfig.codevals("CF172", 5)), parameters);
 
                     return null;
                 }

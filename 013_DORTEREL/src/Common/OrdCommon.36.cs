@@ -46,7 +46,7 @@ namespace DorteRel.Common
             // The dot-matrix path skips all of the receipt layout below and returns early. The
             // payment, charge and tax arguments passed in are not used on that path; the printer
             // reads the order by its key.
-            if (Util.GetPrintMode(Models.Enum.PrintTo.Receipt) == Models.Enum.PrintModeEnum.DotMatrix)
+            if (Util.GetPrintMode(Models.Enum.PrintTo.Receipt) == Models.Enum.PrintModeEnum.DotMatrixPrinting)
             {
                 // If the activation key does not allow dot-matrix output, nothing prints at all.
                 // There is no fallback to the receipt printer.

@@ -511,8 +511,7 @@ namespace DorteRel.Common
             int? font = null,
             int? bold = null)
         {
-            // The label comes straight from getprintmsg with its second argument set to true, not
-            // from PrintTranslation. Output only happens when the second language is enabled.
+            // The label comes straight from getprintmsg, not from PrintTranslation. Output only happens when the second language is enabled.
             if (PrintTranslation.CanPrintInSecondLanguage)
             {
                 var merger = new ReceiptBuilder<DocumentPrinter>(arr);
@@ -535,7 +534,7 @@ namespace DorteRel.Common
                 }
 
                 merger.AddDoubleAlignmentRichString(
-                            clsConfig.getprintmsg(langID, true) + sperator, secondarySrtSecond, font, bold
+                            clsConfig.getprintmsg(langID) + sperator, secondarySrtSecond, font, bold
                             );
             }
         }

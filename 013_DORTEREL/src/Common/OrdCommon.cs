@@ -396,7 +396,7 @@ namespace DorteRel.Common
 
             DataSet da = GetOrderBillDataSet(isSale, saleDateColumn, checkNoColumn, orderTable, _strsaledate, _check_no, printVoid);
 
-            if (DorteRel.Helper.Util.GetPrintMode(PrintTo.Bill) == PrintModeEnum.DotMatrix && !whatsApp)
+            if (DorteRel.Helper.Util.GetPrintMode(PrintTo.Bill) == PrintModeEnum.DotMatrixPrinting && !whatsApp)
             {
 
                 // Without the dot-matrix licence capability, nothing is printed and null is

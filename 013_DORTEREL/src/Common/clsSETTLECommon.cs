@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Concurrent;
+using System.Windows.Forms;
+using Models;
 using Models.SDC.Fiji;
 using ZENMETOR.Util;
 
@@ -14,5 +17,18 @@ namespace DorteRel.Common
         public ConcurrentBag<FiscalInvoice> FisicalInvoiceQueue { get; } = new ConcurrentBag<FiscalInvoice>();
 
         public F_BAS_WAIT WaitForm { get; set; }
+
+        /// <summary>
+        /// Voids a card payment through the host's card form (showCardForm: prepaid flag, tender
+        /// type, amount, data key of the SALE_AC line); OK when the form handed back the void's
+        /// payment information.
+        /// </summary>
+        public DialogResult ProcessVoid(double amount, string dataKey, bool prepaidFlag, ref PAYINFO payInfo, ref bool tryVoidFlag, Func<bool, string, double, string, Tuple<bool, PAYINFO, bool>> showCardForm)
+        {
+            var result = showCardForm(prepaidFlag, "CREDIT", amount, dataKey);
+            payInfo = result.Item2;
+            tryVoidFlag = result.Item3;
+            return result.Item1 || !payInfo.Equals(default(PAYINFO)) ? DialogResult.OK : DialogResult.Cancel;
+        }
     }
 }

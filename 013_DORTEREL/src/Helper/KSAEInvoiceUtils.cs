@@ -29,7 +29,7 @@ namespace DorteRel.Helper
         public static string BuildQR_Phase1(decimal totalAmount, decimal vat, DateTime timeStamp)
         {
             var storeName = !string.IsNullOrWhiteSpace(Util.GetEinvoiceStoreName()) ? Util.GetEinvoiceStoreName() : Util.GetStoreName();
-            return Initializer.KSAEInvoice.GenerateEInvoicingQR_Phase1(storeName, Util.GetTaxInfo(computeCounter: true)?.Trn ?? "", totalAmount.ToString($"f{Util.DeciamlPlaces}"), vat.ToString($"f{Util.DeciamlPlaces}"), timeStamp);
+            return Initializer.KSAEInvoice.GenerateEInvoicingQR_Phase1(storeName, Util.GetTaxInfo(true)?.Trn ?? "", totalAmount.ToString($"f{Util.DeciamlPlaces}"), vat.ToString($"f{Util.DeciamlPlaces}"), timeStamp);
         }
 
         /// <summary>
@@ -38,10 +38,9 @@ namespace DorteRel.Helper
         /// </summary>
         public static async Task SyncInvoices(string signInvoicesByPosId)
         {
-            var isRetail = clsConfig.codevals("SR113", 13) == "1";
             // Reuses the shared controller when the POS matches; otherwise builds a controller
-            // scoped to the requested POS, in retail mode when config SR113 field 13 is "1".
-            var kasController = Initializer.KSAEInvoiceDataProvider.PosID == signInvoicesByPosId ? Initializer.KSAEInvoice : new EInvoice.KSA(new KSADataProvider(signInvoicesByPosId), isRetail);
+            // scoped to the requested POS.
+            var kasController = Initializer.KSAEInvoiceDataProvider.PosID == signInvoicesByPosId ? Initializer.KSAEInvoice : new EInvoice.KSA(new KSADataProvider(signInvoicesByPosId));
             //verify subscribtion
             if (kasController.SubscriptionStatus != SubscriptionStatus.Valid)
                 throw new Exception("E-Invoice Subscription is not valid for POS #" + signInvoicesByPosId);
@@ -86,7 +85,7 @@ namespace DorteRel.Helper
 
                 // Any status other than REPORTED is stored as NOT_REPORTED, so the invoice is
                 // picked up again by the next sync.
-                SalesRepository.ChangeEInvoiceReportingStatus((reportingResponse.reportingStatus == EInvoice.Models.KSAModels.ReportingStatusEnum.Reported ? ReportingStatusEnum.REPORTED : ReportingStatusEnum.NOT_REPORTED),
+                SalesRepository.ChangeEInvoiceReportingStatus((reportingResponse.reportingStatus == EInvoice.Models.KSAModels.ReportingStatusEnum.Reported ? ReportingStatusEnum.Reported : ReportingStatusEnum.NOT_REPORTED),
                                                               hdate, hno, xmlPath != null && File.Exists(xmlPath) ? xmlPath : null, null,
                                                               invoiceDescriber.Uuid, reportInvoiceByPOS,
                                                               reportingResponse != null ? JsonConvert.SerializeObject(reportingResponse) : null);
@@ -145,7 +144,7 @@ namespace DorteRel.Helper
             var ksaInvoice = new KSAInvoice()
             {
                 TransactionType = KSAInvoiceFlag.Default,
-                DocumentType = isRefund ? KSAInvoiceType.CREDIT_NOTE : KSAInvoiceType.INVOICE,
+                DocumentType = isRefund ? KSAInvoiceType.SimplifiedCreditNote : KSAInvoiceType.SimplifiedInvoice,
                 InvoiceCounter = counter,
                 LocalIssueDateTime = invoice.CreatedAt,
                 CurrencyCode = "SAR",
@@ -182,7 +181,7 @@ namespace DorteRel.Helper
                 {
                     PaymentType = x.PaymentMethod == PaymentMethodsEnum.CASH ? Payments.Type.CASH :
                                             x.PaymentMethod == PaymentMethodsEnum.CREDIT_CARD || x.PaymentMethod == PaymentMethodsEnum.DEBIT_CARD ? Payments.Type.CREDIT :
-                                            x.PaymentMethod == PaymentMethodsEnum.CREDIT ? Payments.Type.CREDIT_USED : Payments.Type.NOT_DEFINED
+                                            x.PaymentMethod == PaymentMethodsEnum.INHOUSE ? Payments.Type.CREDIT_USED : Payments.Type.NOT_DEFINED
                 }).ToList(),
                 CalcInfo = new CalcInfo()
                 {
@@ -271,7 +270,7 @@ namespace DorteRel.Helper
                     OriginalPrice = invoice.Tip,
                     Qty = 1,
                     TaxAmount = 0,
-                    TaxFlag = TaxFlag.WITHOUT_VAT,
+                    TaxFlag = TaxFlag.OutOfScope,
                     TaxPercent = 0,
                     TotalAmount = invoice.Tip
                 });
@@ -286,7 +285,7 @@ namespace DorteRel.Helper
                     OriginalPrice = invoice.RoundOff,
                     Qty = 1,
                     TaxAmount = 0,
-                    TaxFlag = TaxFlag.WITHOUT_VAT,
+                    TaxFlag = TaxFlag.OutOfScope,
                     TaxPercent = 0,
                     TotalAmount = invoice.RoundOff
                 });
@@ -358,7 +357,7 @@ namespace DorteRel.Helper
                     case Models.Enum.TaxFlag.TAX_EXEMPT:
                         return TaxFlag.OutOfScope;
                     case Models.Enum.TaxFlag.NONE:
-                        return TaxFlag.WITHOUT_VAT;
+                        return TaxFlag.OutOfScope;
                     case Models.Enum.TaxFlag.OutOfScope:
                         return TaxFlag.ZeroRated;
                     default:
@@ -366,12 +365,12 @@ namespace DorteRel.Helper
                 }
             }
 
-            return TaxFlag.WITHOUT_VAT;
+            return TaxFlag.OutOfScope;
         }
 
         /// <summary>
         /// Same order as TaxesToRate, so the flag and the rate are always taken from the same rule;
-        /// an empty list gives WITHOUT_VAT.
+        /// an empty list gives OutOfScope.
         /// </summary>
         private static TaxFlag TaxesToFlag(IEnumerable<TaxValues> taxes, string taxExemptId)
         {
@@ -388,7 +387,7 @@ namespace DorteRel.Helper
             {
                 return TaxFlag.Exempt;
             }
-            return TaxFlag.WITHOUT_VAT;
+            return TaxFlag.OutOfScope;
         }
     }
 }

@@ -128,5 +128,49 @@ namespace DorteRel.Helper
                 }
             }
         }
+
+        /// <summary>
+        /// Uploads the stored mobile image (ITEM.MobImage) of every item whose image changed since
+        /// its last upload to the CDN folder of the configuration, records the link and checksum,
+        /// and returns the links of all items with an uploaded image (key: ITEM_CODE).
+        /// </summary>
+        public static async Task<Models.UploadImageResult> UploadAllMobImagesToCDN(Models.Enum.MobImageConfiguration configuration, IProgress<FluentFTP.FtpProgress> progress = null)
+        {
+            var result = new Models.UploadImageResult();
+            var items = new System.Data.DataTable();
+            ZENMETOR.Util.clsDBProcess.DBSelect("SELECT ITEM_CODE, MobImage, MobImageLocalChecksum, MobImageUploadedChecksum, MobImageUploadedLink FROM ITEM WHERE MobImage IS NOT NULL", items, true);
+            var failed = new System.Collections.Generic.List<string>();
+            result.SuccessItemCodes = new System.Collections.Generic.Dictionary<string, string>();
+            using (var cdn = new Common.CDN())
+            {
+                foreach (System.Data.DataRow row in items.Rows)
+                {
+                    string itemCode = row["ITEM_CODE"].ToString();
+                    string link = row["MobImageUploadedLink"]?.ToString();
+                    if (string.IsNullOrWhiteSpace(link) || row["MobImageLocalChecksum"]?.ToString() != row["MobImageUploadedChecksum"]?.ToString())
+                    {
+                        string relativePath = $"{configuration}/{itemCode}.png";
+                        var status = await cdn.PushDataToCDN((byte[])row["MobImage"], relativePath, FluentFTP.FtpRemoteExists.Overwrite, true, progress);
+                        if (status == FluentFTP.FtpStatus.Failed)
+                        {
+                            failed.Add(itemCode);
+                            continue;
+                        }
+                        link = cdn.HttpBaseURL.TrimEnd('/') + "/" + relativePath;
+                        using (var cmd = new System.Data.SqlClient.SqlCommand("UPDATE ITEM SET MobImageUploadedLink = @link, MobImageUploadedChecksum = MobImageLocalChecksum, MobImageConfiguration = @conf WHERE ITEM_CODE = @itemCode"))
+                        {
+                            cmd.Parameters.AddWithValue("@link", link);
+                            cmd.Parameters.AddWithValue("@conf", (int)configuration);
+                            cmd.Parameters.AddWithValue("@itemCode", itemCode);
+                            ZENMETOR.Util.clsDBProcess.DBExec(cmd);
+                        }
+                        result.SuccessItemCodes[itemCode] = link;
+                    }
+                    result.ImagesLinks[itemCode] = link;
+                }
+            }
+            result.FailedItemCodes = failed.ToArray();
+            return result;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Linq;
 using Models.Enum;
 using ZENMETOR.Util;
 
@@ -102,6 +103,68 @@ namespace DorteRel.Helper
                 cmd.Parameters.AddWithValue("@checkNo", (object)checkNo ?? System.DBNull.Value);
                 return (SourceTypeEnum)clsUtil.str2int32(clsDBProcess.DBSelect(cmd, true));
             }
+        }
+
+        /// <summary>
+        /// How this POS prints to the destination: DotMatrixPrinting when the POSUNIT row of its
+        /// printer (B00 for the bill, R00 otherwise; the settings offer dot matrix for these two
+        /// only) is marked DotMatrix, else ThermalPrinting.
+        /// </summary>
+        public static PrintModeEnum GetPrintMode(PrintTo printTo = PrintTo.Receipt)
+        {
+            using (var cmd = new SqlCommand("SELECT TOP 1 DotMatrix FROM POSUNIT WHERE POS_ID = @posId AND UNITTYPE = @unitType"))
+            {
+                cmd.Parameters.AddWithValue("@posId", clsUtil.getposid() ?? "");
+                cmd.Parameters.AddWithValue("@unitType", printTo == PrintTo.Bill ? "B00" : "R00");
+                return clsDBProcess.DBSelect(cmd, true) == "1" ? PrintModeEnum.DotMatrixPrinting : PrintModeEnum.ThermalPrinting;
+            }
+        }
+
+        /// <summary>
+        /// The price of one ORDER_D line.
+        /// </summary>
+        public static string GetItemPrice(string saleDate, string checkNo, string sno, string lno)
+        {
+            using (var cmd = new SqlCommand("SELECT PRICE FROM ORDER_D WHERE SALEDATE = @saleDate AND CHECK_NO = @checkNo AND SNO = @sno AND LNO = @lno"))
+            {
+                cmd.Parameters.AddWithValue("@saleDate", (object)saleDate ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@checkNo", (object)checkNo ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@sno", (object)sno ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@lno", (object)lno ?? System.DBNull.Value);
+                return clsDBProcess.DBSelect(cmd, true);
+            }
+        }
+
+        /// <summary>
+        /// The ORDER_D lines of the open orders (get_orders_details), narrowed to a table, a sale
+        /// date and a check where those are given; columns null or empty takes every column.
+        /// </summary>
+        public static System.Data.DataTable GetOrdersDetails(string[] columns, string tabCode, string saleDate, string checkNo)
+        {
+            return SelectOrders("ORDER_D", columns, tabCode, saleDate, checkNo);
+        }
+
+        /// <summary>
+        /// The ORDER_H rows (the orders of the tables, get_orders_tables_details), narrowed as
+        /// GetOrdersDetails.
+        /// </summary>
+        public static System.Data.DataTable GetOrdersTablesDetails(string[] columns, string tabCode, string saleDate, string checkNo)
+        {
+            return SelectOrders("ORDER_H", columns, tabCode, saleDate, checkNo);
+        }
+
+        private static System.Data.DataTable SelectOrders(string table, string[] columns, string tabCode, string saleDate, string checkNo)
+        {
+            var result = new System.Data.DataTable();
+            string select = columns == null || columns.Length == 0 ? "*" : string.Join(", ", columns.Select(x => "[" + x.Replace("]", "]]") + "]"));
+            using (var cmd = new SqlCommand($"SELECT {select} FROM {table} WHERE (@tabCode IS NULL OR TAB_CODE = @tabCode) AND (@saleDate IS NULL OR SALEDATE = @saleDate) AND (@checkNo IS NULL OR CHECK_NO = @checkNo)"))
+            {
+                cmd.Parameters.AddWithValue("@tabCode", (object)tabCode ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@saleDate", (object)saleDate ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@checkNo", (object)checkNo ?? System.DBNull.Value);
+                clsDBProcess.DBSelect(cmd, result, true);
+            }
+            return result;
         }
 
         private static string SelectByParameter(string sql, string value)

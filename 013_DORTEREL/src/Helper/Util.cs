@@ -273,5 +273,64 @@ namespace DorteRel.Helper
         }
 
         #endregion
+
+        #region Barcodes
+
+        /// <summary>
+        /// The scale barcode of an item in the format the print options hold (CF176 FILED4 for
+        /// weighed items, FILED6 for the others, e.g. "DDIIIIIQQQQQC"): the D places take the
+        /// department, the I places the PLU item code, the Q places the quantity (in thousandths
+        /// for a weighed unit, whole pieces for UN101), each right-aligned and zero-padded, and C
+        /// the EAN-13 check digit of the digits before it.
+        /// </summary>
+        public static string GeneratePLUBarcode(string format, string department, string itemCode, string qty, string unit)
+        {
+            if (string.IsNullOrWhiteSpace(format))
+            {
+                return "";
+            }
+            double quantity = clsUtil.str2float(qty);
+            string quantityDigits = ((long)Math.Round(unit == "UN101" ? quantity : quantity * 1000)).ToString();
+            string Fill(char place, string value)
+            {
+                int count = format.Count(x => x == place);
+                value = (value ?? "").Trim();
+                return value.Length > count ? value.Substring(value.Length - count) : value.PadLeft(count, '0');
+            }
+            var parts = new System.Collections.Generic.Dictionary<char, string>
+            {
+                { 'D', Fill('D', department) },
+                { 'I', Fill('I', itemCode) },
+                { 'Q', Fill('Q', quantityDigits) },
+            };
+            var barcode = new System.Text.StringBuilder();
+            var used = new System.Collections.Generic.Dictionary<char, int>();
+            foreach (char place in format)
+            {
+                if (place == 'C')
+                {
+                    int sum = 0;
+                    for (int i = 0; i < barcode.Length; i++)
+                    {
+                        // EAN weights: counted from the right of the digits, 3 then 1.
+                        sum += (barcode[i] - '0') * ((barcode.Length - i) % 2 == 1 ? 3 : 1);
+                    }
+                    barcode.Append((10 - sum % 10) % 10);
+                }
+                else if (parts.ContainsKey(place))
+                {
+                    used.TryGetValue(place, out int index);
+                    barcode.Append(parts[place][index]);
+                    used[place] = index + 1;
+                }
+                else
+                {
+                    barcode.Append(place);
+                }
+            }
+            return barcode.ToString();
+        }
+
+        #endregion
     }
 }

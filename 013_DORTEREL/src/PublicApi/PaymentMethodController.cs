@@ -20,7 +20,7 @@ namespace DorteRel.PublicApi
                 // Tables[1] holds the cash sub-types (CP).
                 sqlstr.AppendLine("SELECT BASH_CODE + convert(varchar,BASD_CODE) AS PAYTYPE, NAME FROM BAS_D WHERE BASH_CODE='PY' AND HIDE='0'");
                 sqlstr.AppendLine("SELECT BASH_CODE + convert(varchar,BASD_CODE) AS TYPECODE, NAME FROM BAS_D WHERE BASH_CODE='CP' AND HIDE='0'");
-                clsDBProcess.DBSelect(sqlstr.ToString(), ds, doNotLock: true, ignoreLogTime: false);
+                clsDBProcess.DBSelect(sqlstr.ToString(), ds, doNotLock: true);
 
                 List<PaymentType> paymentTypes = new List<PaymentType>();
                 // Sub-types are built first so they can be attached to the matching payment method

@@ -18,7 +18,7 @@ namespace DorteRel.Repositories
 
         public static void ConvertItemToCombo(string itemCode)
         {
-            clsDBProcess.DBExec($"UPDATE ITEM SET SUBPROCESS='S' WHERE ITEM_CODE='{Escape(itemCode)}'", dc: false);
+            clsDBProcess.DBExec($"UPDATE ITEM SET SUBPROCESS='S' WHERE ITEM_CODE='{Escape(itemCode)}'");
         }
 
         #region Groups

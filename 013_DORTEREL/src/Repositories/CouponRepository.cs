@@ -222,7 +222,7 @@ namespace DorteRel.Repositories
                 }
 
 
-                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND (Status = '{(int)CouponStatusEnum.Active}' OR UsedQty<Qty OR Unlimited=1) AND StartDate <= GETDATE() AND EndDate >= GETDATE() AND Active=1", true)) != 0)
+                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND (Status = '{(int)UsageStatusEnum.NotUsed}' OR UsedQty<Qty OR Unlimited=1) AND StartDate <= GETDATE() AND EndDate >= GETDATE() AND Active=1", true)) != 0)
                 {
                     try
                     {
@@ -244,7 +244,7 @@ namespace DorteRel.Repositories
                                     coupon.Percentage = 100;
                                 else if (coupon.Percentage < 0)
                                     coupon.Percentage = 0;
-                                if (coupon.couponType == CouponTypeEnum.Items || coupon.couponType == CouponTypeEnum.Overall)
+                                if (coupon.couponType == CouponTypeEnum.DiscountOnSpecificItems || coupon.couponType == CouponTypeEnum.DiscountOnTotalBill)
                                 {
                                     DataTable dt_items = new DataTable();
                                     clsDBProcess.DBSelect("SELECT ITEM_CODE FROM CouponsItems WHERE CouponID = '" + coupon.ID + "'", dt_items, true);
@@ -285,7 +285,7 @@ namespace DorteRel.Repositories
                 }
 
 
-                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND (Status = '{(int)CouponStatusEnum.UsedButNoBalance}' OR UsedQty>=Qty OR Unlimited=0)  AND Active=1", true)) != 0)
+                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND (Status = '{(int)UsageStatusEnum.Used}' OR UsedQty>=Qty OR Unlimited=0)  AND Active=1", true)) != 0)
                 {
                     if (showMessage)
                     {
@@ -299,7 +299,7 @@ namespace DorteRel.Repositories
 
 
 
-                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND Status = '{(int)CouponStatusEnum.ExpiredButHasBalance}'  AND Active=1", true)) != 0)
+                else if (clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT COUNT(*) FROM Coupons WHERE CouponNo = N'{SqlEscape(couponNo)}' AND Status = '{(int)UsageStatusEnum.Expired}'  AND Active=1", true)) != 0)
                 {
                     if (showMessage)
                     {

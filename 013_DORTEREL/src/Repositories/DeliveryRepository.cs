@@ -42,9 +42,8 @@ namespace DorteRel.Repositories
                 string paymentCode = "PY100";
 
                 // The partner's account code replaces the default payment code only when the order
-                // has a provider and its PAID value equals the STATUS_READY_TO_SERVE_TAX enum's
-                // hash code as text; otherwise the payment is booked as PY100.
-                if (!string.IsNullOrEmpty(providerCode) && clsDBProcess.DBSelect($@"SELECT PAID FROM ORDER_H WHERE TAB_CODE='{check.tab_code?.Replace("'", "''")}' AND SALEDATE='{check.saledate?.Replace("'", "''")}' AND CHECK_NO='{check.check_num?.Replace("'", "''")}'") == postatuses.STATUS_READY_TO_SERVE_TAX.GetHashCode().ToString())
+                // has a provider and is marked paid; otherwise the payment is booked as PY100.
+                if (!string.IsNullOrEmpty(providerCode) && clsDBProcess.DBSelect($@"SELECT PAID FROM ORDER_H WHERE TAB_CODE='{check.tab_code?.Replace("'", "''")}' AND SALEDATE='{check.saledate?.Replace("'", "''")}' AND CHECK_NO='{check.check_num?.Replace("'", "''")}'") == ((int)PayStatusEnum.Paid).ToString())
                 {
                     string AccountCode = clsDBProcess.DBSelect($@"SELECT AccountCode FROM SERVICE_PROVIDER WHERE SPROVIDER_CODE='{providerCode.Replace("'", "''")}'");
                     if (!string.IsNullOrEmpty(AccountCode))

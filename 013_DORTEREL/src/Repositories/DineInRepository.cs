@@ -328,7 +328,7 @@ namespace DorteRel.Repositories
             query.AppendLine("ALTER TABLE ORDER_H DISABLE TRIGGER UpdateLog_ORDER_H;");
             query.AppendLine("UPDATE H ");
             query.AppendLine("SET OLD_TABLE_CHARGE=ISNULL(TABLE_CHARGE,0)+(ISNULL(OLD_TABLE_CHARGE,0)-ISNULL(TABLE_CHARGE_DC,0))");
-            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxApplicability.Charges}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
+            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxValuesFor.TableCharge}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
             query.AppendLine(", TABLE_CHARGE_DC=0,TABLE_CHARGE_DC_EMP=" + Util.GetValueOrNULL(empNo, false));
             query.AppendLine("FROM ORDER_H H");
             query.AppendLine("WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'");
@@ -350,9 +350,9 @@ namespace DorteRel.Repositories
             query.AppendLine("ALTER TABLE ORDER_H DISABLE TRIGGER UpdateLog_ORDER_H;");
             query.AppendLine("UPDATE H ");
             query.AppendLine("SET TABLE_CHARGE=0, OLD_TABLE_CHARGE=ISNULL(TABLE_CHARGE,0)+(ISNULL(OLD_TABLE_CHARGE,0)-ISNULL(TABLE_CHARGE_DC,0))");
-            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxApplicability.Charges}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
+            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxValuesFor.TableCharge}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
             query.AppendLine(", TABLE_CHARGE_DC=TABLE_CHARGE");
-            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxApplicability.Charges}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
+            query.AppendLine($"     + (SELECT ISNULL(SUM(TaxAmount), 0) FROM ORDER_H_TAXES WHERE TaxFor = '{(int)TaxValuesFor.TableCharge}' AND SnapshotIsIncluded = 1 AND TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}')");
             query.AppendLine(", TABLE_CHARGE_DC_EMP='" + (!String.IsNullOrWhiteSpace(empNo) ? empNo : clsUtil.getempno()) + "'");
             query.AppendLine("FROM ORDER_H H");
             query.AppendLine("WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'");

@@ -334,7 +334,7 @@ namespace DorteRel.Repositories
                         type = BusinessTypeEnum.Item;
                         break;
                     case "Modifier":
-                        type = BusinessTypeEnum.Modifier;
+                        type = BusinessTypeEnum.ModifierItem;
                         break;
                     case "Size":
                         type = BusinessTypeEnum.Size;
@@ -1528,8 +1528,8 @@ namespace DorteRel.Repositories
             var sql = new StringBuilder();
             switch (type)
             {
-                case MenuItemType.HaveRecipe:
-                case MenuItemType.Normal:
+                case MenuItemType.Receipe:
+                case MenuItemType.NormalItem:
                     if (itemType == "I:")
                     {
                         sql.AppendLine("UPDATE I");
@@ -1601,7 +1601,7 @@ namespace DorteRel.Repositories
         {
             var sql = new StringBuilder();
             sql.AppendLine("SELECT COUNT(*) FROM ITEM I");
-            sql.AppendLine($"WHERE I.ITEMTYPE != '{Convert.ToInt32(ItemType.Normal)}' AND ISNULL(I.HIDE,0)=0 AND I.NAME1 = N'{itemName?.Replace("'", "''")}'");
+            sql.AppendLine($"WHERE I.ITEMTYPE != '{Convert.ToInt32(ItemType.MenuItem)}' AND ISNULL(I.HIDE,0)=0 AND I.NAME1 = N'{itemName?.Replace("'", "''")}'");
 
             return clsUtil.str2int32(clsDBProcess.DBSelect(sql.ToString(), true)) > 0;
         }

@@ -794,7 +794,7 @@ namespace DorteRel.Repositories
             switch (type)
             {
                 case Models.Enum.HappyHourTypeEnum.Always: return clsConfig.getmsg(7191);
-                case Models.Enum.HappyHourTypeEnum.DateRange: return clsConfig.getmsg(1842);
+                case Models.Enum.HappyHourTypeEnum.Range: return clsConfig.getmsg(1842);
                 case Models.Enum.HappyHourTypeEnum.NextXItems: return clsConfig.getmsg(1839);
                 default: return clsConfig.getmsg(7191);
             }

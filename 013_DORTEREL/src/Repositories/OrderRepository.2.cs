@@ -787,7 +787,7 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine("DECLARE @CouponId int;");
                     sqlCmd.AppendLine($"SELECT @CouponId = ID FROM Coupons WITH(NOLOCK) WHERE CouponNo='{m_tinfo.Copoun.Replace("'", "''")}'");
                     sqlCmd.AppendLine("UPDATE Coupons");
-                    sqlCmd.AppendLine($"SET Status = '{(int)CouponStatusEnum.Used}', UsedQty = UsedQty + 1");
+                    sqlCmd.AppendLine($"SET Status = '{(int)UsageStatusEnum.Used}', UsedQty = UsedQty + 1");
                     sqlCmd.AppendLine("WHERE ID = @CouponId");
                 }
 

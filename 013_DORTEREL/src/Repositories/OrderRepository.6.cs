@@ -329,7 +329,7 @@ namespace DorteRel.Repositories
             var sqlQuery = new StringBuilder();
             sqlQuery.AppendLine("SELECT count(*) FROM ORDER_RECEIVED P");
             sqlQuery.AppendLine("JOIN ORDER_H H ON H.SALEDATE = P.SALEDATE AND H.CHECK_NO = P.CHECK_NO");
-            sqlQuery.AppendLine("WHERE P.STATUS = '" + ((int)WelnetecOrderStatusCodes.Pending) + "'");
+            sqlQuery.AppendLine("WHERE P.STATUS = '" + ((int)OrderStatusEnum.Pending) + "'");
             sqlQuery.AppendLine("AND P.SOURCE_ORDER_ID = '" + orderWelnetecOrderId?.Replace("'", "''") + "' AND P.SOURCE_TYPE = '" + (int)SourceTypeEnum.FromWelnetec + "'");
 
             return clsDBProcess.DBSelect(sqlQuery.ToString(), true) != "0";
@@ -349,7 +349,7 @@ namespace DorteRel.Repositories
             sql.AppendLine("EXEC [PROC_ORDER_TO_REJECTED] @tabCode, @saleDate, @checkNo;");
 
             sql.AppendLine("UPDATE ORDER_RECEIVED");
-            sql.AppendLine($"SET STATUS = {(int)WelnetecOrderStatusCodes.Rejected}");
+            sql.AppendLine($"SET STATUS = {(int)OrderStatusEnum.Rejected}");
             sql.AppendLine("WHERE SALEDATE = @saleDate AND CHECK_NO = @checkNo;");
 
             sql.AppendLine("UPDATE tab");
@@ -377,9 +377,9 @@ namespace DorteRel.Repositories
             var order = OrderHelper.GenerateOrderFromExistsRecord(saleDate_CheckNo[0], saleDate_CheckNo[1]);
             switch (orderUpdated.PaymentMethod)
             {
-                case Welnetec.Models.Enum.PaymentMethod.Mada:
-                case Welnetec.Models.Enum.PaymentMethod.Visa:
-                case Welnetec.Models.Enum.PaymentMethod.ApplePay:
+                case Welnetec.Models.Enum.PaymentMethod.POS_MADA:
+                case Welnetec.Models.Enum.PaymentMethod.POS_CREDIT_CARD:
+                case Welnetec.Models.Enum.PaymentMethod.APPLE_PAY_CREDIT_CARD: case Welnetec.Models.Enum.PaymentMethod.APPLE_PAY_MADA:
                 case Welnetec.Models.Enum.PaymentMethod.STC_Pay:
                     order.PayCard = PayCardType.PAY;
                     order.PayStatus = PayStatusEnum.Paid;

@@ -111,7 +111,7 @@ namespace DorteRel.Repositories
             // from this join.
             sqlCommand.AppendLine("AND CASE WHEN H.DC_AMT = 0 THEN DC.DC_AMT ELSE H.DC_AMT END > 0 AND DC.SNO = '1'");
 
-            clsDBProcess.DBSelect(sqlCommand.ToString(), dataTable, isAlertException: true, isAlertEmpty: true);
+            clsDBProcess.DBSelect(sqlCommand.ToString(), dataTable);
             foreach (DataRow row in dataTable.Rows)
             {
                 var check = row["CHECK_LINK"].ToString();
@@ -358,7 +358,7 @@ namespace DorteRel.Repositories
 
             DataTable dataTable = new DataTable();
 
-            clsDBProcess.DBSelect(sqlCommand.ToString(), dataTable, isAlertException: true, isAlertEmpty: true);
+            clsDBProcess.DBSelect(sqlCommand.ToString(), dataTable);
 
             dataTable.Columns.Add("Discount Place");
             dataTable.Columns.Add("Discount Type");

@@ -73,7 +73,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("FROM #Result R");
             sbs.AppendLine("LEFT JOIN BAS_D S ON S.BASH_CODE+CONVERT(varchar,S.BASD_CODE)=ItemSize");
 
-            clsDBProcess.DBSelect(sbs.ToString(), ds, isDecryptConStr: true, isCloudDb: true);
+            clsDBProcess.DBSelect(sbs.ToString(), ds);
             return ds;
         }
 
@@ -164,7 +164,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("FROM #Result");
             sbs.AppendLine("GROUP BY InvCategoryCode, InvCategoryName, InvCode, InvItem, UNIT");
 
-            clsDBProcess.DBSelect(sbs.ToString(), dt, isDecryptConStr: true, isCloudDb: true);
+            clsDBProcess.DBSelect(sbs.ToString(), dt);
             return dt;
         }
 
@@ -256,7 +256,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("GROUP BY SD.ITEM_SUBMENU,SH.CHECK_LINK,SD.HDATE,SD.HNO,SD.SPRICE");
 
             DataSet ds = new DataSet();
-            clsDBProcess.DBSelect(sbs.ToString(), ds, isDecryptConStr: true, isCloudDb: true);
+            clsDBProcess.DBSelect(sbs.ToString(), ds);
             return ds;
         }
 
@@ -271,7 +271,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("GROUP BY ME.NAME");
 
             DataTable dt = new DataTable();
-            clsDBProcess.DBSelect(sbs.ToString(), dt, isDecryptConStr: true, isCloudDb: true);
+            clsDBProcess.DBSelect(sbs.ToString(), dt);
 
             return dt;
         }
@@ -297,7 +297,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("GROUP BY B.NAME,SM.MODIFIER_ECODE");
 
             DataSet ds = new DataSet();
-            clsDBProcess.DBSelect(sbs.ToString(), ds, isDecryptConStr: true, isCloudDb: true);
+            clsDBProcess.DBSelect(sbs.ToString(), ds);
 
             return ds;
         }

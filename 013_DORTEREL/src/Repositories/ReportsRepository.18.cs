@@ -5,6 +5,7 @@ using DorteRel.Helper;
 using DorteRel.Properties;
 using System.Data;
 using Models.CSharp;
+using Models.Enum;
 
 namespace DorteRel.Repositories
 {
@@ -37,7 +38,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #CreditPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.CREDIT_CARD}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -47,7 +48,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #DebitPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.DEBIT_CARD}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -57,7 +58,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #SPCashPaymentPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.ServiceProvider}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.Cash}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -100,7 +101,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #CreditPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.CREDIT_CARD}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -111,7 +112,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #DebitPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.DEBIT_CARD}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -122,7 +123,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("INTO #SPCashPaymentPaid FROM SALE_H SH");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.ServiceProvider}' AND SA.PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.SPROVIDER_CODE IS NOT NULL AND SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.Cash}' AND SA.PAY_TYPE=SP.AccountCode");
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
@@ -157,7 +158,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("CASE WHEN DL.ADDRESS_CODE IS NOT NULL THEN N'" + clsConfig.getmsg("1263") + ": ' + CA.[Address] + N', " + clsConfig.getmsg("1264") + ": ' + CA.City + ");
             sb.AppendLine("N', " + clsConfig.getmsg("5441") + ": ' + CA.Zip + N', " + clsConfig.getmsg("5442") + ": ' + CA.Street + N', " + clsConfig.getmsg("1265") + ": ' + CA.[State] ELSE NULL END AS DeliveredAddress,");
             sb.AppendLine("DL.DEP_DATE DepartureTime,DL.ARR_DATE ArrivalTime,");
-            sb.AppendLine($"CASE WHEN SH.PAID=0 THEN N'{clsConfig.getmsg("6672")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.CREDIT_CARD}' THEN N'{clsConfig.getmsg("6673")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.DEBIT_CARD}' THEN N'{clsConfig.getmsg("6852")}' END AS PaymentStatus,");
+            sb.AppendLine($"CASE WHEN SH.PAID=0 THEN N'{clsConfig.getmsg("6672")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' THEN N'{clsConfig.getmsg("6673")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' THEN N'{clsConfig.getmsg("6852")}' END AS PaymentStatus,");
             sb.AppendLine("SH.DEL_CHARGE,CASE WHEN SH.SALETYPE IS NULL THEN 0 WHEN SH.SALETYPE='V' THEN 1 END AS Cancelled,SH.SP_RefNo, SH.FIRST_DATE");
             sb.AppendLine("FROM SALE_H SH");
             sb.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
@@ -210,7 +211,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)) CreditPayment,SP.SPROVIDER_CODE INTO #CreditPayment FROM SALE_H SH ");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.CREDIT_CARD}' AND PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' AND PAY_TYPE=SP.AccountCode");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
@@ -224,7 +225,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)) DebitPayment,SP.SPROVIDER_CODE INTO #DebitPayment FROM SALE_H SH ");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.DEBIT_CARD}' AND PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' AND PAY_TYPE=SP.AccountCode");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
@@ -238,7 +239,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)) SPCashPayment,SP.SPROVIDER_CODE INTO #SPCashPayment FROM SALE_H SH ");
             sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)ZenmetorPayCards.ServiceProvider}' AND PAY_TYPE=SP.AccountCode");
+            sb.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.Cash}' AND PAY_TYPE=SP.AccountCode");
             sb.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
             sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
             sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");

@@ -183,7 +183,7 @@ namespace DorteRel.Repositories
 
             var fetch = new DataTable();
 
-            clsDBProcess.DBSelect(parameters, fetch, pbCallCloseService: true);
+            clsDBProcess.DBSelect(parameters, fetch);
 
             return fetch;
         }
@@ -213,7 +213,7 @@ namespace DorteRel.Repositories
 
             var data = new DataTable();
 
-            clsDBProcess.DBSelect(sqlCommand, data, pbCallCloseService: true);
+            clsDBProcess.DBSelect(sqlCommand, data);
 
             return data;
         }
@@ -239,7 +239,7 @@ namespace DorteRel.Repositories
 
             var data = new DataTable();
 
-            clsDBProcess.DBSelect(sqlCommand, data, pbCallCloseService: true);
+            clsDBProcess.DBSelect(sqlCommand, data);
 
             return data;
         }

@@ -267,7 +267,7 @@ namespace DorteRel.Repositories
             SQL.AppendLine("INNER JOIN SALE_H H ON H.HDATE = K.HDATE AND H.HNO = K.HNO");
             SQL.AppendLine(Helper.Util.FromToClause("WHERE", "H.HDATE", "H.HDATE", from, to, false));
             if (getNotReportedOnly){
-                SQL.AppendLine($"AND K.ReportStatus IN ({(int)Models.KSA.EInvoice.ReportStatus.NotReported}, {(int)Models.KSA.EInvoice.ReportStatus.Failed}, {(int)Models.KSA.EInvoice.ReportStatus.Rejected})");
+                SQL.AppendLine($"AND K.ReportStatus IN ({(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.Failed}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED})");
             }
             SQL.AppendLine("ORDER BY H.CHECK_LINK");
 
@@ -283,7 +283,7 @@ namespace DorteRel.Repositories
             SQL.AppendLine("INNER JOIN SALE_H H ON H.HDATE = E.HDATE AND H.HNO = E.HNO");
             SQL.AppendLine(Helper.Util.FromToClause("WHERE", "H.HDATE", "H.HDATE", from, to, false));
             if (getNotReportedOnly){
-                SQL.AppendLine($"AND E.ReportStatus IN ({(int)Models.Eg.EInvoice.ReportStatus.Failed}, {(int)Models.Eg.EInvoice.ReportStatus.Rejected}, {(int)Models.Eg.EInvoice.ReportStatus.NotReported})");
+                SQL.AppendLine($"AND E.ReportStatus IN ({(int)Models.EInvoice.KSA.ReportingStatusEnum.Failed}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED})");
             }
             SQL.AppendLine("ORDER BY H.CHECK_LINK");
             clsDBProcess.DBSelect(SQL.ToString(), SH, true);
@@ -297,7 +297,7 @@ namespace DorteRel.Repositories
             SQL.AppendLine("INNER JOIN SALE_H H ON H.HDATE = E.HDATE AND H.HNO = E.HNO");
             SQL.AppendLine("WHERE H.HDATE BETWEEN '" + EscapeSqlLiteral(from.ToHdateFormat()) + "' AND '" + EscapeSqlLiteral(to.ToHdateFormat()) + "'");
             if (getNotReportedOnly){
-                SQL.AppendLine($"AND E.ReportStatus IN ({(int)Models.MRA.EInvoice.ReportStatus.Rejected}, {(int)Models.MRA.EInvoice.ReportStatus.Error}, {(int)Models.MRA.EInvoice.ReportStatus.NotReported})");
+                SQL.AppendLine($"AND E.ReportStatus IN ({(int)Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.Error}, {(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED})");
             }
             SQL.AppendLine("ORDER BY H.CHECK_LINK");
             clsDBProcess.DBSelect(SQL.ToString(), SH, true);

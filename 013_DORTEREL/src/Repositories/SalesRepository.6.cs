@@ -49,14 +49,14 @@ namespace DorteRel.Repositories
 
             if (!isCloudReceipt)
             {
-                str.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) ReceiptEventEnum.Voided}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
+                str.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) Models.SaleVoucher.Status.Voided}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
             }
             else
             {
                 var referenceNo = clsDBProcess.DBSelect($"SELECT RefNo FROM SALE_VOUCHER WHERE HDATE='{hdate}' AND HNO='{hno}'", true);
                 try
                 {
-                    CloudRepository.DisableVoucher(referenceNo, ((int) ReceiptEventEnum.Voided).ToString());
+                    CloudRepository.DisableVoucher(referenceNo, ((int) Models.SaleVoucher.Status.Voided).ToString());
                 }
                 catch (System.Exception ex)
                 {
@@ -332,7 +332,7 @@ namespace DorteRel.Repositories
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT HDATE, HNO FROM SALE_EINVOICE_KSA");
-            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_ACCEPTED}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS}) ");
+            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.Reported}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS}) ");
             sql.AppendLine($"AND DATEDIFF(hour, AddedAt, GETDATE()) <= {72}");
 
             DataTable dt = new DataTable();
@@ -344,7 +344,7 @@ namespace DorteRel.Repositories
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT HDATE, HNO,POS_ID_SignedBy FROM SALE_EINVOICE_EGYPT");
-            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_ACCEPTED}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS},{(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED}) ");
+            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.Reported}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS},{(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED}) ");
             sql.AppendLine($"AND DATEDIFF(hour, AddedAt, GETDATE()) <= {24}");
             sql.AppendLine($"AND DATEDIFF(minute, AddedAt, GETDATE()) > {2}");
 
@@ -357,7 +357,7 @@ namespace DorteRel.Repositories
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT HDATE, HNO,POS_ID FROM SALE_EINVOICE_MRA");
-            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_ACCEPTED}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS},{(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED})");
+            sql.AppendLine($"WHERE ReportStatus NOT IN ({(int) Models.EInvoice.KSA.ReportingStatusEnum.Reported}, {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_WITH_WARNINGS},{(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_REJECTED})");
 
             DataTable dt = new DataTable();
             clsDBProcess.DBSelect(sql.ToString(), dt, true, true);
@@ -368,7 +368,7 @@ namespace DorteRel.Repositories
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT TOP 1 [Hash] FROM SALE_EINVOICE_KSA");
-            sql.AppendLine($"WHERE ReportStatus = {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_ACCEPTED}");
+            sql.AppendLine($"WHERE ReportStatus = {(int) Models.EInvoice.KSA.ReportingStatusEnum.Reported}");
             sql.AppendLine("ORDER BY StatusChangedAt DESC");
 
             var hash = clsDBProcess.DBSelect(sql.ToString(), true);
@@ -461,7 +461,7 @@ namespace DorteRel.Repositories
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT TOP 1 H.Counter + 1 FROM SALE_EINVOICE_KSA K");
             sql.AppendLine("INNER JOIN SALE_H H ON H.HDATE = K.HDATE AND H.HNO = K.HNO");
-            sql.AppendLine($"WHERE ReportStatus = {(int) Models.EInvoice.KSA.ReportingStatusEnum.REPORTED_ACCEPTED}");
+            sql.AppendLine($"WHERE ReportStatus = {(int) Models.EInvoice.KSA.ReportingStatusEnum.Reported}");
             sql.AppendLine("ORDER BY StatusChangedAt DESC");
 
             return clsUtil.str2int32(clsDBProcess.DBSelect(sql.ToString(), true));

@@ -191,7 +191,7 @@ namespace DorteRel.Repositories
         };
 
         // A buyer with a TAN is registered as VATR, otherwise as REGB.
-        buyer.BuyerType = string.IsNullOrWhiteSpace(buyer.TAN) ? BuyerType.REGB.ToString() : BuyerType.VATR.ToString();
+        buyer.BuyerType = string.IsNullOrWhiteSpace(buyer.TAN) ? BuyerType.NVTR.ToString() : BuyerType.VATR.ToString();
 
         ret.Currency = OtherRepository.GetStoreCurrency();
         ret.Seller = seller;
@@ -228,8 +228,8 @@ namespace DorteRel.Repositories
         // Refunds point to the original check found through the shared check link. Sales leave the
         // reference empty.
         ret.InvoiceRefIdentifier = invoice.IsRefunded ? GetOriginalCheckLink(invoice.CheckLink) : null;
-        ret.InvoiceTypeDesc = invoice.IsRefunded ? InvoiceTypeDesc.CCRN.ToString() : InvoiceTypeDesc.TS.ToString();
-        ret.PersonType = !string.IsNullOrWhiteSpace(seller.TAN) ? PersonType.VATR.ToString() : PersonType.REGP.ToString();
+        ret.InvoiceTypeDesc = invoice.IsRefunded ? InvoiceTypeDesc.CRN.ToString() : InvoiceTypeDesc.STD.ToString();
+        ret.PersonType = !string.IsNullOrWhiteSpace(seller.TAN) ? PersonType.VATR.ToString() : PersonType.NVTR.ToString();
         // Only the first payment determines the transaction type, so the invoice must have at
         // least one payment.
         ret.SalesTransactionType = ConvertToMRAPayment(invoice.Payments[0].PaymentMethod);
@@ -300,7 +300,7 @@ namespace DorteRel.Repositories
         switch (popsPaymentMethod)
         {
             case PaymentMethodsEnum.CACH:
-                return SalesTransactionType.ESPT.ToString();
+                return SalesTransactionType.CASH.ToString();
 
             case PaymentMethodsEnum.CARD:
                 return SalesTransactionType.CARD.ToString();

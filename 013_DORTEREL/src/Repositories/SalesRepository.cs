@@ -525,21 +525,20 @@ namespace DorteRel.Repositories
             if(Helper.Util.IsKSAEInvoiceEnabled())
             {
                 var bodyBuilder = new StringBuilder();
-                // Each enabled e-invoice scheme gets its own status row, starting as None; the
-                // stored value is the enum's hash code, which equals its numeric value.
-                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_KSA (HDATE, HNO, ReportStatus) VALUES ('{hdate}', '{hno}', '{EInvoiceReportStatus.None.GetHashCode()}')");
+                // Each enabled e-invoice scheme gets its own status row, starting as NOT_REPORTED.
+                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_KSA (HDATE, HNO, ReportStatus) VALUES ('{hdate}', '{hno}', '{(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED}')");
                 DBExceWithoutTran(bodyBuilder.ToString());
             }
             if(Helper.Util.IsEGYPTInvoiceEnabled())
             {
                 var bodyBuilder = new StringBuilder();
-                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_EGYPT (HDATE, HNO, ReportStatus,AddedAt,POS_ID_SignedBy) VALUES ('{hdate}', '{hno}', '{EInvoiceReportStatus.None.GetHashCode()}',GETDATE(),'{clsUtil.getposid()}')");
+                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_EGYPT (HDATE, HNO, ReportStatus,AddedAt,POS_ID_SignedBy) VALUES ('{hdate}', '{hno}', '{(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED}',GETDATE(),'{clsUtil.getposid()}')");
                 DBExceWithoutTran(bodyBuilder.ToString());
             }
             if (Helper.Util.IsMRAInvoiceEnabled())
             {
                 var bodyBuilder = new StringBuilder();
-                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_MRA (HDATE, HNO, ReportStatus,RegDate,POS_ID) VALUES ('{hdate}', '{hno}', '{EInvoiceReportStatus.None.GetHashCode()}',GETDATE(),'{clsUtil.getposid()}')");
+                bodyBuilder.AppendLine($"INSERT INTO SALE_EINVOICE_MRA (HDATE, HNO, ReportStatus,RegDate,POS_ID) VALUES ('{hdate}', '{hno}', '{(int)Models.EInvoice.KSA.ReportingStatusEnum.NOT_REPORTED}',GETDATE(),'{clsUtil.getposid()}')");
                 DBExceWithoutTran(bodyBuilder.ToString());
             }
         }

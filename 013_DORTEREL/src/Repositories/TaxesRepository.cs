@@ -733,7 +733,7 @@ namespace DorteRel.Repositories
             query.AppendLine("     INSERT INTO SALE_H_TAXES (HDATE, HNO, SnapshotTaxId, SnapshotTaxName, SnapshotTaxName2, SnapshotCode, SnapshotIsIncluded, SnapshotRate, TaxableAmount, TaxAmount, TaxFor, SnapshotFlag)");
             query.AppendLine("    SELECT " + GetValue(newHdate) + ", " + GetValue(newHno) + ", SnapshotTaxId, SnapshotTaxName, SnapshotTaxName2, SnapshotCode, SnapshotIsIncluded, SnapshotRate, TaxableAmount * -1, TaxAmount * -1, TaxFor, SnapshotFlag");
             query.AppendLine("     FROM SALE_H_TAXES ");
-            query.AppendLine($"    WHERE HDATE = {GetValue(oldHdate)} AND HNO = {GetValue(oldHno)} AND ((@copySurcharge = 1 AND TaxFor = {(int)TaxRecordForEnum.Surcharge}) OR (@copyDelCharge = 1 AND TaxFor = {(int)TaxRecordForEnum.DelivceryCharge}) OR (@copyTableCharge = 1 AND TaxFor = {(int)TaxRecordForEnum.TableCharge}))");
+            query.AppendLine($"    WHERE HDATE = {GetValue(oldHdate)} AND HNO = {GetValue(oldHno)} AND ((@copySurcharge = 1 AND TaxFor = {(int)TaxValuesFor.Surcharge}) OR (@copyDelCharge = 1 AND TaxFor = {(int)TaxValuesFor.DeleveryCharge}) OR (@copyTableCharge = 1 AND TaxFor = {(int)TaxValuesFor.TableCharge}))");
             query.AppendLine("END");
             query.AppendLine();
             query.AppendLine("UPDATE H");

@@ -34,7 +34,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine("SELECT TOP 1 State, Lang, OrderType, FlowData FROM WhatsAppOrderFlow");
 			sb.AppendLine($"WHERE CustomerNumber = '{Esc(phone)}' AND DATEDIFF(DAY,REG_DATE,GETDATE()) = 0");
 			sb.AppendLine("ORDER BY REG_DATE DESC");
-			var res = await clsDBProcess.DBSelectOneRowAsync(sb.ToString(), usePOPsConn: true);
+			var res = await clsDBProcess.DBSelectOneRowAsync(sb.ToString());
 			if (res == null || res.Length < 1)
 			{
 				return null;
@@ -50,7 +50,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine($"WHERE CustomerNumber = '{Esc(phone)}' AND state NOT IN ({(int)OrderFlowState.Ready},{(int)OrderFlowState.Cancelled},{(int)OrderFlowState.Waiting})");
             sb.AppendLine("AND DATEDIFF(DAY,REG_DATE,GETDATE()) = 0");
 			sb.AppendLine("ORDER BY REG_DATE DESC");
-            return JsonConvert.DeserializeObject<WhatsAppWebHookPayload>(await clsDBProcess.DBSelectAsync(sb.ToString(), usePOPsConn: true));
+            return JsonConvert.DeserializeObject<WhatsAppWebHookPayload>(await clsDBProcess.DBSelectAsync(sb.ToString()));
         }
 
 		public static async Task InsertOrUpdateWhatsAppOrderFlow(OrderFlowState state, string phone, string data = null, string lang = null, string flowData = null, LogicalOrderTypeEnum? orderType = null)
@@ -167,7 +167,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine("LEFT JOIN TAXES T ON T.Id = I.TaxId");
 			sb.AppendLine("WHERE ISNULL(I.WEIGHTCHK, 0) = 0 AND I.USECHK=0 AND I.HIDE=0 AND I.ITEM_CODE <> '100000'");
 			sb.AppendLine("");
-			clsDBProcess.DBSelect(sb.ToString(), result, usePOPsConn: true, nullableDbValueAllowed: true);
+			clsDBProcess.DBSelect(sb.ToString(), result);
 			return result;
 		}
 	}

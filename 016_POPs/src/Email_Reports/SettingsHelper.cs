@@ -17,6 +17,43 @@ namespace POPs.Email_Reports
     /// </summary>
     public class SettingsHelper
     {
+        /// <summary>
+        /// The SR100 fields GetField reads: FILED2 the schedule (cboSchedual's index), FILED3 to
+        /// FILED14 and FILED17 to FILED20 the report switches in the order UpdateSettings writes them,
+        /// FILED15 the send date, FILED16 the switch for sending at all.
+        /// </summary>
+        public enum ReportFields
+        {
+            ReportType = 2,
+            TotalSales = 3,
+            DetailSalesReport = 4,
+            SalesReportforthedayf = 5,
+            CashierOut = 6,
+            Cashin = 7,
+            GratuityReport = 8,
+            SalesByEmployee = 9,
+            DeliveryReport = 10,
+            SalesReportByCard = 11,
+            CancelledOrderHistory = 12,
+            DiscountReport = 13,
+            EndOfDay = 14,
+            LastSendDate = 15,
+            SendReports = 16,
+            EmployeeOperations = 17,
+            AdvancedDailyReport = 18,
+            Journals = 19,
+            KSAEinvoice = 20
+        }
+
+        /// <summary>
+        /// The schedules of cboSchedual (its index is stored in FILED2).
+        /// </summary>
+        public enum ReportEnum
+        {
+            Weekly = 1,
+            Monthly = 2
+        }
+
         
         /// <summary>
         /// Shared by every call. LoadSettings replaces it with a new table before it reads the
@@ -224,6 +261,11 @@ namespace POPs.Email_Reports
         public static string GetField(int filed)
         {
             return clsConfig.codevals("SR100",filed);
+        }
+
+        public static string GetField(ReportFields field)
+        {
+            return GetField((int)field);
         }
 
         /// <summary>

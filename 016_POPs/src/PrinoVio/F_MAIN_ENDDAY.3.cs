@@ -314,7 +314,7 @@ namespace PrinoVio
             {
                 // The payload order is a fixed "1", beginning balance, cashier-out amount, then
                 // over/short, taken as the label text shown on screen.
-                CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.Cashier, new object[] { "1", cahierIn, cashierOut, cashover });
+                DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.Cashier, new object[] { "1", cahierIn, cashierOut, cashover });
             }
             catch
             {

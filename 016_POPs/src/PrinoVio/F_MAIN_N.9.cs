@@ -72,6 +72,14 @@ namespace PrinoVio
                 SetSerialPort();
         }
 
+        /// <summary>
+        /// The scheduled backup ("S") when the main window first shows.
+        /// </summary>
+        private Task OnStartUpBackup()
+        {
+            return RunDatabaseBackup("S");
+        }
+
         private Task<bool> GetMenuTreeConnectionState()
         {
             return IsMenuTreeConnectedAsync();
@@ -81,7 +89,7 @@ namespace PrinoVio
         /// Shows the MenuTree state on its button; with notify, a change of state also pops up the
         /// connection notice. Nothing is shown while MenuTree is not in use (SR107 slot 10 blank).
         /// </summary>
-        private void SetMenuTreeConnectionState(bool isConnected, bool notify)
+        public void SetMenuTreeConnectionState(bool isConnected, bool notify)
         {
             if (string.IsNullOrWhiteSpace(clsConfig.codevals("SR107", 10)))
                 return;

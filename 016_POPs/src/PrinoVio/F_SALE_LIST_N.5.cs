@@ -31,7 +31,6 @@ using POPs.UTIL;
 using DorteRel;
 using DorteRel.Common;
 using DorteRel.Helper;
-using static DorteRel.Initializer;
 using DorteRel.Repositories;
 
 

@@ -422,13 +422,13 @@ namespace DorteRel.Pipe.WebApps
                     case Deliverect.Enum.PaymentType.Cash:
                         order.PayCard = Models.Enum.PayCardType.Cash;
                         break;
-                    case Deliverect.Enum.PaymentType.creditCard:
+                    case Deliverect.Enum.PaymentType.Credit_Card_Online:
                         order.PayCard = Models.Enum.PayCardType.Balance;
                         break;
-                    case Deliverect.Enum.PaymentType.giftCard:
+                    case Deliverect.Enum.PaymentType.Voucher_at_Door:
                         order.PayCard = Models.Enum.PayCardType.Balance;
                         break;
-                    case Deliverect.Enum.PaymentType.debitCard:
+                    case Deliverect.Enum.PaymentType.PIN_at_Door:
                         order.PayCard = Models.Enum.PayCardType.Cash;
                         break;
                     default:

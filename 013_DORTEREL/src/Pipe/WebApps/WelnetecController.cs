@@ -84,9 +84,9 @@ namespace DorteRel.Pipe.WebApps
             try
             {
                 string[] posCheckNumbers = null;
-                // Only new orders, whether instant or prebooked, create a check. Other statuses
+                // Only new orders create a check. Other statuses
                 // return null.
-                if (order.Status == OrderStatus.INSTANT || order.Status == OrderStatus.PREBOOK)
+                if (order.Status == OrderStatus.New)
                 {
                     // The order is already imported, so a repeated webhook is ignored and no check
                     // is created.
@@ -120,7 +120,7 @@ namespace DorteRel.Pipe.WebApps
                                 if (exists)
                                 {
                                     OrderRepository.MoveOrderToRejectedTable(order.welnetecOrderId);
-                                    await ChangeStatus(order.welnetecOrderId, OrderStatus.REJECTED, "Order was not accepted in 5 minutes");
+                                    await ChangeStatus(order.welnetecOrderId, OrderStatus.Rejected, "Order was not accepted in 5 minutes");
                                 }
                             }
                             catch (Exception e)
@@ -146,7 +146,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         await Task.Delay(5000);
 
-                        await ChangeStatus(order.welnetecOrderId, OrderStatus.CANCELLED, ex.Message);
+                        await ChangeStatus(order.welnetecOrderId, OrderStatus.Cancelled, ex.Message);
                     }
                     catch (Exception e)
                     {
@@ -222,10 +222,10 @@ namespace DorteRel.Pipe.WebApps
             popsOrder.SpRefNo = welnetecOrder.welnetecOrderId;
             switch (welnetecOrder.PaymentMethod)
             {
-                case PaymentMethod.CC:
-                case PaymentMethod.APPLE_PAY:
+                case PaymentMethod.CREDITCARD:
+                case PaymentMethod.APPLE_PAY_CREDIT_CARD: case PaymentMethod.APPLE_PAY_MADA:
                 case PaymentMethod.SAMSUNG_PAY:
-                case PaymentMethod.CASH_ON_DELIVERY:
+                case PaymentMethod.CASH:
                     // Every listed method is marked paid, including cash on delivery, because the
                     // platform collects payment.
                     popsOrder.PayCard = PayCardType.SalesType1; //Paid

@@ -371,6 +371,29 @@ namespace POP.ETC
         }
 
         /// <summary>
+        /// A line was chosen: its ORDERINFO becomes the result and joins the list (select-all collects
+        /// every line); RunProcess then closes the dialog unless select-all is on.
+        /// </summary>
+        private void pbRadioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!(((Control)sender).Tag is POPs.ORDERINFO info))
+                return;
+            itemCode = info.itemCode;
+            itemName = info.itemName;
+            itemPrice = info.itemPrice;
+            itemQty = info.itemQty;
+            itemTax1 = info.itemTax1;
+            itemTax2 = info.itemTax2;
+            itemTax3 = info.itemTax3;
+            itemSno = info.itemSno;
+            tax1Type = info.tax1Type;
+            tax2Type = info.tax2Type;
+            tax3Type = info.tax3Type;
+            OrderInfoList.Add(info);
+            RunProcess();
+        }
+
+        /// <summary>
         /// Finish confirms only a select-all; in every other case it cancels like Close.
         /// </summary>
         private void BtnFinish_Click(object sender, EventArgs e)

@@ -965,7 +965,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     case Models.Enum.BusinessTypeEnum.menu:
                         theItem = DataBuilder.MakeMenuItem(item.Name);
                         break;
-                    case Models.Enum.BusinessTypeEnum.modifier:
+                    case Models.Enum.BusinessTypeEnum.ModifierItem:
                         theItem = DataBuilder.MakeModifierItem(item.Name);
                         break;
                     case Models.Enum.BusinessTypeEnum.Size:

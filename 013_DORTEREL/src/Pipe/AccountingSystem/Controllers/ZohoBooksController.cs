@@ -735,7 +735,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 						case Models.Enum.BusinessTypeEnum.ItemMenu:
 							item = DataBuilder.MakeMenuItem(bitem.Name);
 							break;
-						case Models.Enum.BusinessTypeEnum.Modifier:
+						case Models.Enum.BusinessTypeEnum.ModifierItem:
 							item = DataBuilder.MakeModifierItem(bitem.Name);
 							break;
 						case Models.Enum.BusinessTypeEnum.Size:

@@ -19,6 +19,6 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         /// </summary>
         RoundOff, //used for POPsAccountant
         DeliveryPerItem, DiscountOnAmount, DiscountPerItem, GratuityPerItem, Item, SurchargePerItem,
-        TableChargePerItem, TaxLine
+        TableChargePerItem, TaxLine, Charges, CreditLine, RefundLine, Return
     }
 }

@@ -53,6 +53,6 @@ namespace Models.IntegrationAccSystem.DataModels.Enum
         Service,
         Inventory_Goods,
         Inventory_Service,
-        Inventory_Items, Inventory_Services, InvoiceItem, Invoice_Service
+        Inventory_Items, Inventory_Services, InvoiceItem, Invoice_Service, Sales, Purchase, Inventory
     }
 }

@@ -29,6 +29,8 @@ namespace ZENMETOR.Util
         public string ID => clsDBProcess.username;
         public string PW => clsDBProcess.password;
         public string DBName => clsDBProcess.dbName;
+        /// <summary>The message of the last database error.</summary>
+        public string Message => clsDBProcess.LastErrorMessage;
 
         /// <summary>The first cell of sql, "" when there is none.</summary>
         public string SelectQuery(string sql)
@@ -44,6 +46,18 @@ namespace ZENMETOR.Util
         public bool SelectQuery(string sql, DataSet ds)
         {
             return clsDBProcess.DBSelect(sql, ds) == 0;
+        }
+
+        /// <summary>Each row of sql as a string[] in list.</summary>
+        public bool SelectQuery(string sql, ArrayList list)
+        {
+            return clsDBProcess.DBSelect(sql, list) == 0;
+        }
+
+        /// <summary>One table in ds for each statement of sqls.</summary>
+        public bool SelectQuery(ArrayList sqls, DataSet ds)
+        {
+            return clsDBProcess.DBSelect(sqls, ds) == 0;
         }
 
         public string SelectQuery(SqlCommand cmd)

@@ -145,8 +145,12 @@ namespace ZENMETOR.Util
         #endregion
 
         #region core
+        /// <summary>The message of the last database error, "" before any.</summary>
+        public static string LastErrorMessage = "";
+
         private static void OnError(string sql, Exception ex, bool showmessage, bool suppress = false)
         {
+            LastErrorMessage = ex.Message;
             if (!suppress)
                 clsUtil.writeerrlog(ex.Message + Environment.NewLine + sql);
             if (showmessage)
@@ -244,6 +248,18 @@ namespace ZENMETOR.Util
                 list.Clear();
             foreach (DataRow row in dt.Rows)
                 list.Add(ToStrings(row));
+            return result;
+        }
+
+        /// <summary>Adds the first cell of each row of sql to list.</summary>
+        public static int DBSelect(string sql, System.Collections.Generic.List<string> list, bool Log = false, bool isClearDataSet = true, bool showmessage = false)
+        {
+            DataTable dt = new DataTable();
+            int result = DBSelect(sql, dt, Log, true, showmessage);
+            if (isClearDataSet)
+                list.Clear();
+            foreach (DataRow row in dt.Rows)
+                list.Add(Convert.ToString(row[0]));
             return result;
         }
 

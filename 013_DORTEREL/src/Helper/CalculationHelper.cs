@@ -9,8 +9,8 @@ namespace DorteRel.Helper
         {
             // The amount is formatted with the current culture, so a comma decimal separator would
             // break the SQL; the text values have quotes doubled.
-            double result = ZENMETOR.Util.clsDBProcess.DBExec(string.Format("SELECT dbo.F_CALC_TABLE_CHARGE_TAX({0},'{1}', '{2}')",
-                TotalTableCharge, saledate?.Replace("'", "''"), checkNo?.Replace("'", "''")));
+            double result = ZENMETOR.Util.clsUtil.str2float(ZENMETOR.Util.clsDBProcess.DBSelect(string.Format("SELECT dbo.F_CALC_TABLE_CHARGE_TAX({0},'{1}', '{2}')",
+                TotalTableCharge, saledate?.Replace("'", "''"), checkNo?.Replace("'", "''"))));
             return result;
         }
     }

@@ -34,12 +34,9 @@ namespace DorteRel.PublicApi
                 }
 
 
-                // All grouping is switched off so each cancelled item comes back as its own row,
-                // with its log entries and void reason.
                 DataTable data = ReportsRepository.REP_CancelledOrderHistory(
                     from: from.ToSQLDateTime(), to: to.ToSQLDateTime(),
-                    showLogs: true, groupByDates: false, groupByPosTable: false, groupByItem: false, groupByEmployee: false,
-                    filters: filters, showVoidReason: true);
+                    queryFilters: filters);
 
                 var models = new List<CancelledTransactionDTO>();
                 foreach (DataRow row in data.Rows)

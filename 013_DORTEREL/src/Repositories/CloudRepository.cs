@@ -323,7 +323,7 @@ namespace DorteRel.Repositories
                         throw new Exception(clsConfig.getmsg("7665"));
                 }
                 else
-                    clsDBProcess.DBExec("UPDATE SALE_VOUCHER SET [State] = '" + ((int)Models.SaleVoucher.Status.Redeemed).ToString() + "' WHERE RefNo='" + SqlText(voucherNo) + "'");
+                    clsDBProcess.DBExec("UPDATE SALE_VOUCHER SET [State] = '" + ((int)Models.Enum.VoucherStatusEnum.Used).ToString() + "' WHERE RefNo='" + SqlText(voucherNo) + "'");
             }
             catch
             {
@@ -372,7 +372,7 @@ namespace DorteRel.Repositories
                         throw new Exception(clsConfig.getmsg("7665"));
                 }
                 else
-                    clsDBProcess.DBExec("UPDATE SALE_VOUCHER SET [State] = '" + ((int)Models.SaleVoucher.Status.Disabled).ToString() + "' WHERE RefNo='" + SqlText(voucherNo) + "'");
+                    clsDBProcess.DBExec("UPDATE SALE_VOUCHER SET [State] = '" + ((int)Models.Enum.VoucherStatusEnum.Deleted).ToString() + "' WHERE RefNo='" + SqlText(voucherNo) + "'");
             }
             catch
             {

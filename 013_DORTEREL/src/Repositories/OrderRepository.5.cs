@@ -191,7 +191,7 @@ namespace DorteRel.Repositories
                     PrintOrder = printOrder,
                     PrintKitchen = false,
                     PosID = posID
-                },SourceTypeEnum.POS, isSplit:true);
+                },SourceTypeEnum.POS, null);
                 result.Add(orderID);
                 billIndex++;
             });

@@ -299,6 +299,19 @@ namespace DorteRel.Repositories
 
         #region "Inventory Branch Transfer"
         /// <summary>
+        /// The SAH.HTYPE codes of branch transfers out and in. Nothing in this code writes them,
+        /// so they keep the enum's plain values.
+        /// </summary>
+        private static class Config
+        {
+            public enum voucherType
+            {
+                Branch_Transfer,
+                Branch_Transfer_In
+            }
+        }
+
+        /// <summary>
         /// Branch transfers out and in. The voucher type codes come from the enum and are quoted,
         /// so they compare against HTYPE as strings.
         /// </summary>

@@ -49,14 +49,14 @@ namespace DorteRel.Repositories
 
             if (!isCloudReceipt)
             {
-                str.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) Models.SaleVoucher.Status.Voided}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
+                str.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) Models.Enum.VoucherStatusEnum.CancelledOnVoid}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
             }
             else
             {
                 var referenceNo = clsDBProcess.DBSelect($"SELECT RefNo FROM SALE_VOUCHER WHERE HDATE='{hdate}' AND HNO='{hno}'", true);
                 try
                 {
-                    CloudRepository.DisableVoucher(referenceNo, ((int) Models.SaleVoucher.Status.Voided).ToString());
+                    CloudRepository.DisableVoucher(referenceNo, ((int) Models.Enum.VoucherStatusEnum.CancelledOnVoid).ToString());
                 }
                 catch (System.Exception ex)
                 {

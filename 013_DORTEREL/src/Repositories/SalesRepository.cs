@@ -400,7 +400,7 @@ namespace DorteRel.Repositories
                                     {
                                         Initializer.clsOrdCommon.MakeFinalCheck(check.saledate + check.check_num, orders, _type, _payinfo, PrintTypeEnum.PRINT_FINAL, remBalance, vncode, ReceiptTypeEnum.Nothing, posID);
                                         Initializer.clsOrdCommon.Printout(orders);
-                                        Initializer.clsOrdCommon.DirectPrint_BarcodeSlip(HDate, HNO, clsUtil.getposid(), _payinfo, noteprint: false, _returnBarcode: true, remBalance, vncode, _type);
+                                        Initializer.clsOrdCommon.DirectPrint_BarcodeSlip(HDate, HNO, clsUtil.getposid(), _payinfo, false, true, remBalance, vncode, _type);
                                     }
                                 });
                             }

@@ -32,6 +32,7 @@ namespace POPs.DELIVERY
         bool m_FromMain;
         public Customers SelectedCustomer { get { return m_Customer; } }
 
+        public delegate DialogResult NotifyEventHandler(string strType, ZENMETOR.Util.POSForm frmForm);
         public event NotifyEventHandler Notify;
 
         Customers m_Customer = new Customers();

@@ -136,7 +136,7 @@ namespace POPs.DINE {
                                 // This only tells staff about the charge on the source table; OK
                                 // is the only button. Closing the dialog any other way cancels the
                                 // whole move before anything is written.
-                                if (RCharge != TableChargeType.NONE)
+                                if (RCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7481), clsConfig.getmsg(RCharge), RAmount.ToString(PME_Common.PriceFormat)), ZENMETOR.Util.MsgBtn.OK))
                                     {
@@ -155,7 +155,7 @@ namespace POPs.DINE {
                                 // only with right 703, and without that right the move stops.
                                 // Cancel stops the move. Any other result leaves both flags false
                                 // and the move goes ahead.
-                                if (ToCharge != TableChargeType.NONE)
+                                if (ToCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7482), clsConfig.getmsg(ToCharge), ToAmount.ToString(PME_Common.PriceFormat), clsConfig.getmsg(RCharge)), clsConfig.getmsg(7483), clsConfig.getmsg(7484), clsConfig.getmsg(1100)))
                                     {
@@ -210,7 +210,7 @@ namespace POPs.DINE {
                                 TableChargeType RCharge = DorteRel.Repositories.DineInRepository.GetChargeType(uTable.Code);
                                 Double RAmount = DorteRel.Repositories.DineInRepository.GetChargeAmt(uTable.Code);
 
-                                if (RCharge != TableChargeType.NONE)
+                                if (RCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7481), clsConfig.getmsg(RCharge), RAmount.ToString(PME_Common.PriceFormat)), ZENMETOR.Util.MsgBtn.OK))
                                     {
@@ -224,7 +224,7 @@ namespace POPs.DINE {
                                 #region To charge
                                 TableChargeType ToCharge = DorteRel.Repositories.DineInRepository.GetChargeType(G_Move.M_TABCODE);
                                 Double ToAmount = DorteRel.Repositories.DineInRepository.GetChargeAmt(G_Move.M_TABCODE);
-                                if (ToCharge != TableChargeType.NONE)
+                                if (ToCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7482), clsConfig.getmsg(ToCharge), ToAmount.ToString(PME_Common.PriceFormat), clsConfig.getmsg(RCharge)), clsConfig.getmsg(7483), clsConfig.getmsg(7484), clsConfig.getmsg(1100)))
                                     {
@@ -292,7 +292,7 @@ namespace POPs.DINE {
                                 TableChargeType RCharge = DorteRel.Repositories.DineInRepository.GetChargeType(uTable.Code);
                                 Double RAmount = DorteRel.Repositories.DineInRepository.GetChargeAmt(uTable.Code);
 
-                                if (RCharge != TableChargeType.NONE)
+                                if (RCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7481), clsConfig.getmsg(RCharge), RAmount.ToString(PME_Common.PriceFormat)), ZENMETOR.Util.MsgBtn.OK))
                                     {
@@ -306,7 +306,7 @@ namespace POPs.DINE {
                                 #region To charge
                                 TableChargeType ToCharge = DorteRel.Repositories.DineInRepository.GetChargeType(G_Move.M_TABCODE);
                                 Double ToAmount = DorteRel.Repositories.DineInRepository.GetChargeAmt(G_Move.M_TABCODE);
-                                if (ToCharge != TableChargeType.NONE)
+                                if (ToCharge != TableChargeType.NoCharge)
                                 {
                                     using (F_BAS_MESSAGE fmt = new F_BAS_MESSAGE("", string.Format(clsConfig.getmsg(7482), clsConfig.getmsg(ToCharge), ToAmount.ToString(PME_Common.PriceFormat), clsConfig.getmsg(RCharge)), clsConfig.getmsg(7483), clsConfig.getmsg(7484), clsConfig.getmsg(1100)))
                                     {

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using static ZENMETOR.Util.PTable;
+using ZENMETOR.Util;
 namespace POPs.DINE
 {
     public partial class F_DINE_FLVIEW_N : ZENMETOR.Util.POSForm

@@ -177,7 +177,7 @@ namespace POPs.DINE
                         if (DorteRel.Common.CLS_COMMON.Cashier_check())
                         {
                             if (DorteRel.Common.CLS_COMMON.FN_Security(302)) {
-                                using (var cashierform = new MAIN.F_SALE_LIST_N()) {
+                                using (var cashierform = new PrinoVio.F_SALE_LIST_N()) {
                                     cashierform.ShowDialog();
                                 }
                             }

@@ -327,7 +327,7 @@ namespace POPs.ETC
 
         private void btnPendingItems_Click(object sender, EventArgs e)
         {
-            using (var f = new F_SET_Pending_Items(SourceTypeEnum.MenuTree))
+            using (var f = new F_SET_Pending_Items(SourceTypeEnum.FromMenutree))
                 f.ShowDialog();
         }
 

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using POPs.OPERATING;
+using POPs.OPERATING.Reports;
 
 namespace POPs.ETC
 {

@@ -12,6 +12,7 @@ using POPs.Settle;
 using POPs.UTIL;
 using DorteRel.Common;
 using DorteRel.Helper;
+using CyneRix.OPERATING.Settings;
 
 namespace POPs.OPERATING
 {
@@ -706,11 +707,11 @@ namespace POPs.OPERATING
                 // with message 7113.
                 switch (newMode)
                 {
-                    case ModeTypeEnum.NORMAL:
+                    case ModeTypeEnum.Normal:
                         newMode = ModeTypeEnum.FAST;
                         break;
                     case ModeTypeEnum.FAST:
-                        newMode = ModeTypeEnum.NORMAL;
+                        newMode = ModeTypeEnum.Normal;
                         msgId = 7112;
                         break;
                     default:

@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using RenneRix.Models;
 using System.Drawing.Imaging;
+using CyneRix.OPERATING.Settings;
 
 namespace POPs.OPERATING
 {
@@ -567,13 +568,13 @@ namespace POPs.OPERATING
 
         private void mkStcPayButton_MouseClick(object sender, MouseEventArgs e)
         {
-            using (F_CODE_EWALLET frm = new F_CODE_EWALLET(EWalletEnum.StcPay))
+            using (F_CODE_EWALLET frm = new F_CODE_EWALLET(EWalletEnum.STCPay))
                 frm.ShowDialog();
         }
 
         private void mkBenefitButton_MouseClick(object sender, MouseEventArgs e)
         {
-            using (F_CODE_EWALLET frm = new F_CODE_EWALLET(EWalletEnum.Benefit))
+            using (F_CODE_EWALLET frm = new F_CODE_EWALLET(EWalletEnum.BenefitPay))
                 frm.ShowDialog();
         }
 

@@ -25,6 +25,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Row = C1.Win.C1FlexGrid.Row;
 
 namespace POPs.OPERATING
 {
@@ -1568,7 +1569,7 @@ namespace POPs.OPERATING
 
                         if (sheets.Length > 1 && sheet.Grid.SheetName != null)
                         {
-                            Phrase sheetTitle = new Phrase(sheet.Grid.SheetName, new iTextSharp.text.Font(baseFont, 12) { Color = iTextSharp.text.BaseColor.RED });
+                            Phrase sheetTitle = new Phrase(sheet.Grid.SheetName, new iTextSharp.text.Font(baseFont, 12) { Color = iTextSharp.text.BaseColor.Red });
                             document.Add(sheetTitle);
                         }
 
@@ -1616,7 +1617,7 @@ namespace POPs.OPERATING
                                 {
                                     f.SetColor(gridCellStyle.ForeColor.R, gridCellStyle.ForeColor.G, gridCellStyle.ForeColor.B);
                                     var backgroundcolor = $"{gridCellStyle.BackColor.R:X2}{gridCellStyle.BackColor.G:X2}{gridCellStyle.BackColor.B:X2}";
-                                    iTextSharp.text.BaseColor backgroundTextColor = WebColors.GetRGBColor(backgroundcolor);
+                                    iTextSharp.text.BaseColor backgroundTextColor = WebColors.GetRgbColor(backgroundcolor);
                                     cell.BackgroundColor = backgroundTextColor;
                                 }
                                 Phrase p;
@@ -1752,7 +1753,7 @@ namespace POPs.OPERATING
         /// Builds an 8-column table in which every line spans all 8 columns, giving a full-width
         /// header block.
         /// </summary>
-        public static iTextSharp.text.pdf.PdfPTable PdfHeader(string ReportName, string DateFrom, string DateTo)
+        public static iTextSharp.text.pdf.PdfPTable PdfHeader(string ReportName = null, string DateFrom = null, string DateTo = null)
         {
             DataTable storedata = GetStoreData();
             iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(8);
@@ -1768,14 +1769,14 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             iTextSharp.text.Font f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
 
             if (!string.IsNullOrEmpty(storedata.Rows[0]["StoreName"].ToString()))
                 if (Regex.IsMatch(storedata.Rows[0]["StoreName"].ToString(), @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(storedata.Rows[0]["StoreName"].ToString(), f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1786,14 +1787,14 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
             string add = storedata.Rows[0]["Address1"].ToString() != "" ? storedata.Rows[0]["Address1"].ToString() + "," : "";
             if (!string.IsNullOrEmpty(add))
                 if (Regex.IsMatch(add, @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(add, f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1804,7 +1805,7 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
             add = storedata.Rows[0]["Postal"].ToString() != "" ? storedata.Rows[0]["Postal"].ToString() : "";
             add += storedata.Rows[0]["State"].ToString() != "" ? ", " + storedata.Rows[0]["State"].ToString() : "";
@@ -1812,7 +1813,7 @@ namespace POPs.OPERATING
                 if (Regex.IsMatch(add, @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(add, f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1823,7 +1824,7 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
             add = storedata.Rows[0]["City"].ToString() != "" ? storedata.Rows[0]["City"].ToString() : "";
             add += storedata.Rows[0]["Country"].ToString() != "" ? ". " + storedata.Rows[0]["Country"].ToString() : "";
@@ -1831,7 +1832,7 @@ namespace POPs.OPERATING
                 if (Regex.IsMatch(add, @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(add, f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1842,13 +1843,13 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
             if (!string.IsNullOrEmpty(storedata.Rows[0]["BusinessPhone"].ToString()))
                 if (Regex.IsMatch(storedata.Rows[0]["BusinessPhone"].ToString(), @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(storedata.Rows[0]["BusinessPhone"].ToString(), f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1859,7 +1860,7 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
 
             // Replaces the cell created just above without adding it, so the table gets no row
@@ -1870,13 +1871,13 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
             if (!string.IsNullOrEmpty(clsConfig.getmsg("6158")))
                 if (Regex.IsMatch(clsConfig.getmsg("6158"), @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                     cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
             p = new iTextSharp.text.Phrase(clsConfig.getmsg("6158") + ": " + storedata.Rows[0]["VatNumber"].ToString(), f);
-            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+            cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
             cellin.HorizontalAlignment = 1;
             cellin.Phrase = p;
             table.AddCell(cellin);
@@ -1888,14 +1889,14 @@ namespace POPs.OPERATING
                 cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
                 f = new iTextSharp.text.Font(baseFont);
                 f.Size = 12f;
-                f.Color = iTextSharp.text.BaseColor.WHITE;
+                f.Color = iTextSharp.text.BaseColor.White;
                 f.SetStyle("bold");
 
                 if (!string.IsNullOrEmpty(clsConfig.getmsg("6158")))
                     if (Regex.IsMatch(clsConfig.getmsg("6158"), @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                         cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
                 p = new iTextSharp.text.Phrase(clsConfig.getmsg("7660") + ": " + storedata.Rows[0]["BranchId"]?.ToString(), f);
-                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
                 cellin.HorizontalAlignment = 1;
                 cellin.Phrase = p;
                 table.AddCell(cellin);
@@ -1907,7 +1908,7 @@ namespace POPs.OPERATING
             cellin.Border = iTextSharp.text.Rectangle.NO_BORDER;
             f = new iTextSharp.text.Font(baseFont);
             f.Size = 12f;
-            f.Color = iTextSharp.text.BaseColor.WHITE;
+            f.Color = iTextSharp.text.BaseColor.White;
             f.SetStyle("bold");
 
             if (!string.IsNullOrEmpty(ReportName))
@@ -1916,7 +1917,7 @@ namespace POPs.OPERATING
             if (!string.IsNullOrEmpty(ReportName))
             {
                 p = new iTextSharp.text.Phrase(ReportName, f);
-                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
                 cellin.HorizontalAlignment = 1;
                 cellin.Phrase = p;
                 table.AddCell(cellin);
@@ -1932,7 +1933,7 @@ namespace POPs.OPERATING
                 cellin.Colspan = 8;
                 f = new iTextSharp.text.Font(baseFont);
                 f.Size = 12f;
-                f.Color = iTextSharp.text.BaseColor.WHITE;
+                f.Color = iTextSharp.text.BaseColor.White;
                 f.SetStyle("bold");
                 string DateRange = "";
                 if (clsConfig.GeteEmployeeLang() == "ENG")
@@ -1947,7 +1948,7 @@ namespace POPs.OPERATING
                     if (Regex.IsMatch(DateRange, @"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFDCF]|[\uFE70-\uFEFF]"))
                         cellin.RunDirection = PdfWriter.RUN_DIRECTION_RTL;
                 p = new iTextSharp.text.Phrase(DateRange, f);
-                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor("00b0f0");
+                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor("00b0f0");
                 cellin.HorizontalAlignment = 1;
                 cellin.Phrase = p;
                 table.AddCell(cellin);
@@ -2002,7 +2003,7 @@ namespace POPs.OPERATING
                                     table1.WidthPercentage = 100;
                                     table1.HorizontalAlignment = Element.ALIGN_CENTER;
                                     table1.AddCell(CreatePdfCell(clsConfig.getmsg("6434"), 1, Element.ALIGN_CENTER,
-                                      BaseColor.WHITE, "00b0f0", false));
+                                      BaseColor.White, "00b0f0", false));
                                     document.Add(table1);
                                     document.Add(new Paragraph(" "));
                                     table1 = new PdfPTable(1);
@@ -2036,22 +2037,22 @@ namespace POPs.OPERATING
                                     document.Add(new Paragraph(" "));
                                     PdfPTable table = new PdfPTable(4);
                                     table.WidthPercentage = 100;
-                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("1231"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("1231"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table.AddCell(CreatePdfCell(dtpayclose.Rows[i]["NAME"]?.ToString(), 1, Element.ALIGN_CENTER, null, null, true));
-                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("1232"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("1232"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table.AddCell(CreatePdfCell(clsUtil.str2float(dtpayclose.Rows[i]["PAYRATE"]?.ToString()).ToString(PME_Common.PriceFormat), 1,
                                       Element.ALIGN_CENTER, null, null, true));
-                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("5156"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("5156"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table.AddCell(CreatePdfCell(dtpayclose.Rows[i]["OT_TYPE"]?.ToString(), 1, Element.ALIGN_CENTER, null, null, true));
-                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("2008"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("2008"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table.AddCell(CreatePdfCell(clsUtil.str2float(dtpayclose.Rows[i]["OT_PAYRATE"]?.ToString()).ToString(PME_Common.PriceFormat), 1,
                                       Element.ALIGN_CENTER, null, null, true));
-                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("6415"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table.AddCell(CreatePdfCell(clsConfig.getmsg("6415"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table.AddCell(CreatePdfCell(clsUtil.str2float(dtpayclose.Rows[i]["Commision"]?.ToString()).ToString(PME_Common.PriceFormat), 1,
                                       Element.ALIGN_CENTER, null, null, true));
                                     foreach (DataRow rows in dtpaycust.Rows)
                                     {
-                                        table.AddCell(CreatePdfCell(rows["PayType"]?.ToString(), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                        table.AddCell(CreatePdfCell(rows["PayType"]?.ToString(), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                         table.AddCell(CreatePdfCell(rows["CalType"]?.ToString() + clsUtil.str2float(rows["Amount"]?.ToString()).ToString(PME_Common.PriceFormat),
                                           1, Element.ALIGN_CENTER, null, null, true));
                                     }
@@ -2074,13 +2075,13 @@ namespace POPs.OPERATING
                                     // shown apart and are not taken off here.
                                     double sumNet = dtpaycust.Rows.OfType<DataRow>().Where(m => m["CalType"]?.ToString() == "+")
                                       .Sum(m => clsUtil.str2float(m["Amount"]?.ToString())) + clsUtil.str2float(dtpayclose.Rows[i]["Commision"]?.ToString());
-                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6437"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6437"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table2.AddCell(CreatePdfCell(sumDeductions.ToString(PME_Common.PriceFormat), 1, Element.ALIGN_CENTER, null, null, true));
-                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6438"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6438"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table2.AddCell(CreatePdfCell(sumNet.ToString(PME_Common.PriceFormat), 1, Element.ALIGN_CENTER, null, null, true));
-                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6313"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("6313"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table2.AddCell(CreatePdfCell(hoursworked.ToString(PME_Common.PriceFormat), 1, Element.ALIGN_CENTER, null, null, true));
-                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("2148"), 1, Element.ALIGN_CENTER, BaseColor.WHITE, "00b0f0", true));
+                                    table2.AddCell(CreatePdfCell(clsConfig.getmsg("2148"), 1, Element.ALIGN_CENTER, BaseColor.White, "00b0f0", true));
                                     table2.AddCell(CreatePdfCell(clsUtil.str2float(dtpayclose.Rows[i]["Payment"]?.ToString()).ToString(PME_Common.PriceFormat), 1,
                                       Element.ALIGN_CENTER, null, null, true));
                                     document.Add(table2);
@@ -2132,9 +2133,9 @@ namespace POPs.OPERATING
                     dataTable.ExtendLastRow = true;
 
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(7569), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(1106), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     for (int i = 0; i < dtItems.Rows.Count; i++)
                     {
                         DataRow prow = dtItems.Rows[i];
@@ -2200,17 +2201,17 @@ namespace POPs.OPERATING
                     dataTable.ExtendLastRow = true;
 
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(1106), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(7569), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(6445), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(1218), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(1360), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
                     dataTable.AddCell(CreatePdfCell(clsConfig.getmsg(1645), 1, Element.ALIGN_CENTER,
-                       BaseColor.BLACK, "Gray", true));
+                       BaseColor.Black, "Gray", true));
 
                     for (int i = 0; i < dtItems.Rows.Count; i++)
                     {
@@ -2324,7 +2325,7 @@ namespace POPs.OPERATING
             p = new iTextSharp.text.Phrase(text, font);
             // BackgroundColor is a web colour string such as a hex code or a colour name.
             if (!string.IsNullOrEmpty(BackgroundColor))
-                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRGBColor(BackgroundColor);
+                cellin.BackgroundColor = iTextSharp.text.html.WebColors.GetRgbColor(BackgroundColor);
             cellin.HorizontalAlignment = HorizontalAlign;
             cellin.Phrase = p;
             return cellin;
@@ -2539,7 +2540,7 @@ namespace POPs.OPERATING
                 dt.Columns.Add("Value");
                 dt.Columns.Add("Name");
                 dt.Rows.Add("", "");
-                foreach (FontFamily font in installedFontCollection.Families)
+                foreach (System.Drawing.FontFamily font in installedFontCollection.Families)
                 {
                     // 1042 is the language id passed to GetName for the stored value, while the
                     // display text is the family name.

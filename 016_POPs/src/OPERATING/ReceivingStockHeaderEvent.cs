@@ -58,21 +58,21 @@ namespace POPs.OPERATING
 				table2.SpacingBefore = 60;
 				table2.WidthPercentage = 45;
 				table2.HorizontalAlignment = Element.ALIGN_LEFT;
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6622), Element.ALIGN_CENTER, default, BaseColor.BLACK, "Gray", true, default, default, true));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6622), Element.ALIGN_CENTER, default, BaseColor.Black, "Gray", true, default, default, true));
 				// Supplier name and address are stacked in the left box. Null values join as empty
 				// text, so the box still renders.
-				table2.AddCell(MenuUtil.CreatePdfCell(vendorName + Environment.NewLine + vendorAddress, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, true, 50));
+				table2.AddCell(MenuUtil.CreatePdfCell(vendorName + Environment.NewLine + vendorAddress, Element.ALIGN_CENTER, default, BaseColor.Black, null, true, 50));
 				tblbody.AddCell(table2);
 
 				table2 = new PdfPTable(1);
 				table2.WidthPercentage = 48;
 				table2.HorizontalAlignment = Element.ALIGN_RIGHT;
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(5060), Element.ALIGN_CENTER, default, BaseColor.LIGHT_GRAY, null, false, default, 18, true));
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7946) + ".: " + receiveNo, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(5060), Element.ALIGN_CENTER, default, BaseColor.LightGray, null, false, default, 18, true));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7946) + ".: " + receiveNo, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
 				// Invoice number is always printed, even when empty, unlike the optional request
 				// date in the request header.
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6216) + ": " + invNo, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7314) + ": " + dateIssued, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6216) + ": " + invNo, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7314) + ": " + dateIssued, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
 				tblbody.AddCell(table2);
 
 				document.Add(tblbody);
@@ -91,8 +91,8 @@ namespace POPs.OPERATING
 				string telephone = dtStore.Rows[0]["BusinessPhone"]?.ToString();
 				string storeadd = country + ", " + city + " :: " + address1 + Environment.NewLine + state + "    " + postal;
 
-				tblbody.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7316), Element.ALIGN_CENTER, default, BaseColor.BLACK, "Gray", true, default, default, true));
-				tblbody.AddCell(MenuUtil.CreatePdfCell(storeadd, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, true, 40));
+				tblbody.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7316), Element.ALIGN_CENTER, default, BaseColor.Black, "Gray", true, default, default, true));
+				tblbody.AddCell(MenuUtil.CreatePdfCell(storeadd, Element.ALIGN_CENTER, default, BaseColor.Black, null, true, 40));
 
 				document.Add(tblbody);
 

@@ -58,21 +58,21 @@ namespace POPs.OPERATING
 				table2.SpacingBefore = 60;
 				table2.WidthPercentage = 45;
 				table2.HorizontalAlignment = Element.ALIGN_LEFT;
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6622), Element.ALIGN_CENTER, default, BaseColor.BLACK, "Gray", true, default, default, true));
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7312), Element.ALIGN_CENTER, default, BaseColor.BLACK, null, true, 50));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(6622), Element.ALIGN_CENTER, default, BaseColor.Black, "Gray", true, default, default, true));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7312), Element.ALIGN_CENTER, default, BaseColor.Black, null, true, 50));
 				tblbody.AddCell(table2);
 
 				table2 = new PdfPTable(1);
 				table2.WidthPercentage = 48;
 				table2.HorizontalAlignment = Element.ALIGN_RIGHT;
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7275), Element.ALIGN_CENTER, default, BaseColor.LIGHT_GRAY, null, false, default, 18, true));
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7313) + ".: " + requestNo, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
-				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7314) + ": " + dateIssued, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7275), Element.ALIGN_CENTER, default, BaseColor.LightGray, null, false, default, 18, true));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7313) + ".: " + requestNo, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
+				table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7314) + ": " + dateIssued, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
 				// Request date is optional; the line is left out when it is null or empty, rather
 				// than printed with an empty value.
 				if (!string.IsNullOrEmpty(requestDate))
 				{
-					table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7315) + ": " + requestDate, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, false, default, default, false));
+					table2.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7315) + ": " + requestDate, Element.ALIGN_CENTER, default, BaseColor.Black, null, false, default, default, false));
 				}
 				tblbody.AddCell(table2);
 
@@ -97,8 +97,8 @@ namespace POPs.OPERATING
 				// With no requester, a fixed message is shown in place of an employee name lookup.
 				string reqBy = !string.IsNullOrEmpty(requestedBy) ? clsConfig.getmsg(7327) + ": " + clsUtil.getempname(requestedBy) : clsConfig.getmsg(7328);
 
-				tblbody.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7316), Element.ALIGN_CENTER, default, BaseColor.BLACK, "Gray", true, default, default, true));
-				tblbody.AddCell(MenuUtil.CreatePdfCell(storeadd + Environment.NewLine + reqBy, Element.ALIGN_CENTER, default, BaseColor.BLACK, null, true, 40));
+				tblbody.AddCell(MenuUtil.CreatePdfCell(clsConfig.getmsg(7316), Element.ALIGN_CENTER, default, BaseColor.Black, "Gray", true, default, default, true));
+				tblbody.AddCell(MenuUtil.CreatePdfCell(storeadd + Environment.NewLine + reqBy, Element.ALIGN_CENTER, default, BaseColor.Black, null, true, 40));
 				document.Add(tblbody);
 
 

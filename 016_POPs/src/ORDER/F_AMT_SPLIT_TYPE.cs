@@ -56,7 +56,7 @@ namespace POPs.ORDER
                         splitType = Models.Enum.AmtSplitTypeEnum.EvenSplit; 
                         break; 
                     case "btnManual": 
-                        splitType = Models.Enum.AmtSplitTypeEnum.ManualSpit;
+                        splitType = Models.Enum.AmtSplitTypeEnum.ManualSplit;
                         break;
                 }
             this.DialogResult = DialogResult.OK;

@@ -369,12 +369,12 @@ namespace POPs.ORDER
 
         private void chkCategory_Click(object sender, EventArgs e)
         {
-            F_DIS_CATEGORY_Type(Group_Discount_Type.CATEGORY);
+            F_DIS_CATEGORY_Type(Group_Discount_Type.Category);
         }
 
         private void chkUserDefined_Click(object sender, EventArgs e)
         {
-            F_DIS_CATEGORY_Type(Group_Discount_Type.USERDEFINED);
+            F_DIS_CATEGORY_Type(Group_Discount_Type.UserDefined);
         }
 
         /// <summary>

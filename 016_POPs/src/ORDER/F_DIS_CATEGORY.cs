@@ -52,7 +52,7 @@ namespace POPs.ORDER
             //기존 주문서의 메뉴 취소 처리할 메뉴 삭제
             foreach (Row row in grid.Rows)
             {
-                string cancel_id = Util.clsUtil.IsNullToString(row["CANCEL_SNO"]);
+                string cancel_id = clsUtil.IsNullToString(row["CANCEL_SNO"]);
                 if (cancel_id != "")
                 {
                     // Each cancelled SNO is stored once. SortedList.Add throws on a duplicate key,
@@ -70,9 +70,9 @@ namespace POPs.ORDER
                 // already applied, and are not a finished promotion. Rows with an event link are
                 // also dropped when config CF171 position 8 is "1".
                 return m["IsFree"]?.ToString().ToLower() != "true" 
-                && (Util.clsUtil.str2int32(m["QTY"]?.ToString()) > Util.clsUtil.str2int32(m["PromoApplied"]?.ToString()))
+                && (clsUtil.str2int32(m["QTY"]?.ToString()) > clsUtil.str2int32(m["PromoApplied"]?.ToString()))
                 && (string.IsNullOrEmpty(m["IsPromotion"]?.ToString()) || m["IsPromotion"]?.ToString().ToLower() == "false"
-                    || string.IsNullOrEmpty(m["PromoApplied"]?.ToString()) || Util.clsUtil.str2int32(m["PromoApplied"]?.ToString()) < Util.clsUtil.str2int32(m["BuyCount"]?.ToString()))
+                    || string.IsNullOrEmpty(m["PromoApplied"]?.ToString()) || clsUtil.str2int32(m["PromoApplied"]?.ToString()) < clsUtil.str2int32(m["BuyCount"]?.ToString()))
                 && (string.IsNullOrWhiteSpace(m["EventLinkID"]?.ToString()) || clsConfig.codevals("CF171", 8) != "1");
             }).ToList().ForEach(row =>
             {
@@ -81,8 +81,8 @@ namespace POPs.ORDER
                 if (row["LNO"] != null && row["DISCOUNTCHK"] != null && row["SUBPROCESS"] != null && row["DISCOUNTCHK"].ToString() == "1"
                 && row["LNO"].ToString() == "0") //L3 이후로는 할인제외품목으로 아예 선정 되지 않도록
                 {
-                    string sno = Util.clsUtil.IsNullToString(row["SNO"]);
-                    double qty = Util.clsUtil.IsNullToDouble(row["QTY"]);
+                    string sno = clsUtil.IsNullToString(row["SNO"]);
+                    double qty = clsUtil.IsNullToDouble(row["QTY"]);
                     //취소된 Row가 아니면(row["QTY"]가 0 이상으로)
                     if (!cancelIDs.ContainsKey(sno) && qty > 0)
                     {
@@ -263,10 +263,10 @@ namespace POPs.ORDER
                         // refused when amount plus tax is below that value. The group's existing
                         // discount is then removed and the button unchecked. DC998 is left out
                         // because its third field holds a manual rate, not a minimum.
-                        if (!chk_seldcbas[1].Equals("DC998") && Util.clsUtil.str2float(chk_seldcbas[2]) != 0
-                        && Util.clsUtil.str2float(grid_amount.Text) + Util.clsUtil.str2float(grid_tax.Text) < Util.clsUtil.str2float(chk_seldcbas[2]))
+                        if (!chk_seldcbas[1].Equals("DC998") && clsUtil.str2float(chk_seldcbas[2]) != 0
+                        && clsUtil.str2float(grid_amount.Text) + clsUtil.str2float(grid_tax.Text) < clsUtil.str2float(chk_seldcbas[2]))
                         {
-                            using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(Util.clsConfig.getmsg("1308"), Util.clsConfig.getmsg("8493")))
+                            using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("8493")))
                             {
                                 f_msg.ShowDialog();
                             }
@@ -289,15 +289,15 @@ namespace POPs.ORDER
                                 }
                             }
                             //매월분류할인 99%는 설정되어있는 원가(MinPrice) 이하로 책정 시키지 않도록
-                            double chk_amt = Util.clsUtil.str2float(grid.Rows[ridx]["MinPrice"]);
+                            double chk_amt = clsUtil.str2float(grid.Rows[ridx]["MinPrice"]);
                             if (!chk_seldcbas[1].Equals("DC999", System.StringComparison.OrdinalIgnoreCase))
                             {
                                 // DC998 takes its percentage from the chosen row. Every other code
                                 // takes it from GetDiscountDefAmt.
-                                double cuDCRatio = chk_seldcbas[1].Equals("DC998") ? Util.clsUtil.str2float(chk_seldcbas[2]) : DorteRel.Helper.Util.GetDiscountDefAmt(chk_seldcbas[1]);
+                                double cuDCRatio = chk_seldcbas[1].Equals("DC998") ? clsUtil.str2float(chk_seldcbas[2]) : DorteRel.Helper.Util.GetDiscountDefAmt(chk_seldcbas[1]);
                                 // Unit price after the percentage. For example, ORGPRICE 10 with a
                                 // rate of 20 gives 10 - 10*0.2 = 8.
-                                double afterDC = Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) * (cuDCRatio / 100);
+                                double afterDC = clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) * (cuDCRatio / 100);
                                 // Once FN_Security(211) passes for one item, isAccCheck stays
                                 // true. The remaining items in the group then skip the MinPrice
                                 // prompt.
@@ -306,7 +306,7 @@ namespace POPs.ORDER
                                     if (!CLS_COMMON.FN_Security(211))
                                     {
                                         isAccCheck = false;
-                                        using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg(6538), grid.Rows[ridx]["NAME1"]?.ToString() + ": \n" +  Util.clsConfig.getmsg(7109), MsgBtn.OKCancel))
+                                        using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg(6538), grid.Rows[ridx]["NAME1"]?.ToString() + ": \n" +  clsConfig.getmsg(7109), MsgBtn.OKCancel))
                                         {
                                             if (f_msg.ShowDialog() == DialogResult.OK)
                                             {
@@ -315,8 +315,8 @@ namespace POPs.ORDER
                                                 // MinPrice. Declining leaves the row's previous
                                                 // discount fields unchanged.
                                                 grid.Rows[ridx]["DC_BAS"] = "DC999";
-                                                grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? Util.clsConfig.getmsg(8491) : Util.clsConfig.getmsg(8490);
-                                                grid.Rows[ridx]["DC_AMT"] = Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICED"]) - chk_amt;
+                                                grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? clsConfig.getmsg(8491) : clsConfig.getmsg(8490);
+                                                grid.Rows[ridx]["DC_AMT"] = clsUtil.str2float(grid.Rows[ridx]["ORGPRICED"]) - chk_amt;
                                                 grid.Rows[ridx]["GroupDiscountType"] = (int)type;
                                             }
                                         }
@@ -330,7 +330,7 @@ namespace POPs.ORDER
                                 // MinPrice, or when authority was granted.
                                 if (afterDC >= chk_amt || isAccCheck)
                                 {
-                                    grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? Util.clsConfig.getmsg(8491) : Util.clsConfig.getmsg(8490);
+                                    grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? clsConfig.getmsg(8491) : clsConfig.getmsg(8490);
                                     grid.Rows[ridx]["DC_BAS"] = chk_seldcbas[1].Trim();
                                     grid.Rows[ridx]["GroupDiscountType"] = (int)type;
                                     if (chk_seldcbas[1].Equals("DC998"))
@@ -359,18 +359,18 @@ namespace POPs.ORDER
                             if (chk_seldcbas[1].Trim().ToString() == "DC999")
                             {
                                 grid.Rows[ridx]["DC_BAS"] = chk_seldcbas[1].Trim();
-                                grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? Util.clsConfig.getmsg(8491) : Util.clsConfig.getmsg(8490);
-                                double dc_amt = Util.clsUtil.str2float(chk_seldcbas[2]);
-                                dc_amt *= Util.clsUtil.str2float(grid.Rows[ridx]["QTY"].ToString());
-                                if ((Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - Util.clsUtil.str2float(chk_seldcbas[2]) < chk_amt) && !isAccCheck)
+                                grid.Rows[ridx]["DCTypeName"] = type == Group_Discount_Type.Category ? clsConfig.getmsg(8491) : clsConfig.getmsg(8490);
+                                double dc_amt = clsUtil.str2float(chk_seldcbas[2]);
+                                dc_amt *= clsUtil.str2float(grid.Rows[ridx]["QTY"].ToString());
+                                if ((clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - clsUtil.str2float(chk_seldcbas[2]) < chk_amt) && !isAccCheck)
                                 {
                                     if (!CLS_COMMON.FN_Security(211))
                                     {
-                                        using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg(6538), grid.Rows[ridx]["NAME1"]?.ToString() + "\n" + Util.clsConfig.getmsg(7109), MsgBtn.OKCancel))
+                                        using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg(6538), grid.Rows[ridx]["NAME1"]?.ToString() + "\n" + clsConfig.getmsg(7109), MsgBtn.OKCancel))
                                         {
                                             if (f_msg.ShowDialog() == DialogResult.OK)
                                             {
-                                                grid.Rows[ridx]["DC_AMT"] = Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICED"]) - chk_amt;
+                                                grid.Rows[ridx]["DC_AMT"] = clsUtil.str2float(grid.Rows[ridx]["ORGPRICED"]) - chk_amt;
                                                 grid.Rows[ridx]["GroupDiscountType"] = (int)type;
                                             }
                                         }
@@ -380,9 +380,9 @@ namespace POPs.ORDER
                                         isAccCheck = true;
                                     }
                                 }
-                                if (Util.clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - Util.clsUtil.str2float(chk_seldcbas[2]) >= chk_amt || isAccCheck)
+                                if (clsUtil.str2float(grid.Rows[ridx]["ORGPRICE"]) - clsUtil.str2float(chk_seldcbas[2]) >= chk_amt || isAccCheck)
                                 {
-                                    grid.Rows[ridx]["DC_AMT"] = Util.clsUtil.str2float(chk_seldcbas[2]);
+                                    grid.Rows[ridx]["DC_AMT"] = clsUtil.str2float(chk_seldcbas[2]);
                                     grid.Rows[ridx]["GroupDiscountType"] = (int)type;
                                 }
                             }
@@ -406,7 +406,7 @@ namespace POPs.ORDER
             {
                 // Unchecking asks for confirmation first. Cancel restores the check without
                 // re-entering this handler.
-                using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(Util.clsConfig.getmsg("1308"), Util.clsConfig.getmsg("1358"), MsgBtn.OKCancel))
+                using (F_BAS_MESSAGE f_msg = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("1358"), MsgBtn.OKCancel))
                 {
                     if (f_msg.ShowDialog() == DialogResult.OK)
                     {

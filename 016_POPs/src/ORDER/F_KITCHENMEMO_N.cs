@@ -197,7 +197,7 @@ namespace POPs.ORDER
 
                 if (btn != null)
                 {
-                    gCode = btn.TagEx;
+                    gCode = (string)btn.TagEx;
                     gName = btn.Text;
                 }
 
@@ -563,7 +563,7 @@ namespace POPs.ORDER
                 var target = (POPs.CustomCtrl.ModifierSideRadioButton)this.tblKG.Controls["btnKG" + i.ToString()];
                 if (target != null && target.Visible)
                 {
-                    target.RightBottomText = memuItem.GetCountInKitchenMemo(target.TagEx).ToString();
+                    target.RightBottomText = memuItem.GetCountInKitchenMemo((string)target.TagEx).ToString();
                 }
             }
         }

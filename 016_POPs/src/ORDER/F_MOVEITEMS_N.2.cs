@@ -16,6 +16,8 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
+using Models.Enum;
+using static POPs.Program;
 
 namespace POPs.ORDER
 {
@@ -193,7 +195,7 @@ namespace POPs.ORDER
                 // A charge on the target table must be accepted before the move goes ahead.
                 // Cancelling returns after the orders are already saved and DialogResult is
                 // already OK.
-                if (ChargeType != TableChargeType.NONE)
+                if (ChargeType != TableChargeType.NoCharge)
                 {
                     using (F_BAS_MESSAGE f = new F_BAS_MESSAGE("",
                     string.Format(clsConfig.getmsg(7481),
@@ -211,7 +213,7 @@ namespace POPs.ORDER
                 TableChargeType ChargeType2 = DineInRepository.GetChargeType(saveForceCheckCloseData.M_TABCODE);
                 double ChargeAmt2 = DineInRepository.GetChargeAmt(saveForceCheckCloseData.M_TABCODE);
 
-                if (ChargeType2 != TableChargeType.NONE)
+                if (ChargeType2 != TableChargeType.NoCharge)
                 {
                     using (F_BAS_MESSAGE f = new F_BAS_MESSAGE("",
                     string.Format(clsConfig.getmsg(7482),
@@ -422,7 +424,7 @@ namespace POPs.ORDER
 
                 // The target table charge must be confirmed first. Cancelling leaves the dialog
                 // open even though the orders may already be saved.
-                if (ChargeType != TableChargeType.NONE)
+                if (ChargeType != TableChargeType.NoCharge)
                 {
                     using (F_BAS_MESSAGE f = new F_BAS_MESSAGE("",
                         string.Format(clsConfig.getmsg(7481),
@@ -441,7 +443,7 @@ namespace POPs.ORDER
                 TableChargeType ChargeType2 = DineInRepository.GetChargeType(saveForceCheckCloseData.M_TABCODE);
                 double ChargeAmt2 = DineInRepository.GetChargeAmt(saveForceCheckCloseData.M_TABCODE);
 
-                if (ChargeType2 != TableChargeType.NONE)
+                if (ChargeType2 != TableChargeType.NoCharge)
                 {
                     using (F_BAS_MESSAGE f = new F_BAS_MESSAGE("",
                         string.Format(clsConfig.getmsg(7482),

@@ -324,7 +324,7 @@ namespace POPs.ORDER
 
         private void SetSurcharge(string _strUserSurchargeCode)
         {
-            using (POPs.CustomCtrl.F_SURCHARGE_CHOICE ds = new POPs.CustomCtrl.F_SURCHARGE_CHOICE(_strUserSurchargeCode, m_tinfo))
+            using (POPs.ORDER.F_SURCHARGE_CHOICE ds = new POPs.ORDER.F_SURCHARGE_CHOICE(_strUserSurchargeCode, m_tinfo))
             {
                 ds.StartPosition = FormStartPosition.CenterScreen;
 

@@ -52,7 +52,7 @@ namespace POPs.ORDER
                 Models.Order.OrderTypeEnum[] types = POPs.UTIL.PME_Common.GetTypesOfAllowChangeOrderType(m_strProcess);
                 // The eat-in/take-out toggle is used only when the type list allows both DRIVETHRU
                 // and TAKEOUT.
-                if (Array.IndexOf(types, Models.Order.OrderTypeEnum.DRIVETHRU) > -1 && Array.IndexOf(types, Models.Order.OrderTypeEnum.TAKEOUT) > -1)
+                if (Array.IndexOf(types, Models.Order.OrderTypeEnum.DriveThru) > -1 && Array.IndexOf(types, Models.Order.OrderTypeEnum.QServeTakout) > -1)
                 {
                     useTakeOutEatIn = true;
                 }

@@ -201,17 +201,17 @@ namespace POPs.ORDER
             }
             if (File.Exists(path_Large))
             {
-                MAIN.F_MAIN_N.fdual.runMenuBrowser(path_Large, itemname);
+                PrinoVio.F_MAIN_N.fdual.runMenuBrowser(path_Large, itemname);
             }
             else
             {
                 if (File.Exists(path2))
                 {
-                    MAIN.F_MAIN_N.fdual.runMenuBrowser(path2, itemname);
+                    PrinoVio.F_MAIN_N.fdual.runMenuBrowser(path2, itemname);
                 }
                 else
                 {
-                    MAIN.F_MAIN_N.fdual.runMenuBrowser(string.Empty, itemname);
+                    PrinoVio.F_MAIN_N.fdual.runMenuBrowser(string.Empty, itemname);
                 }
             }
         }
@@ -575,7 +575,7 @@ namespace POPs.ORDER
                             }
                         }
                         break;
-                    case TableChargeType.Percentage_charge:
+                    case TableChargeType.PercentageCharge:
                         // For percentage charges the combined value is shown as a percent, for
                         // example 10 becomes "10%".
                         string dTablePercentageCharge = dTableCharge.ToString() + "%";

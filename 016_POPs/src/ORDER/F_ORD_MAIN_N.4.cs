@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ZENMETOR.Util;
 
 namespace POPs.ORDER
 {
@@ -280,16 +281,16 @@ namespace POPs.ORDER
                 DataRow[] rows = { };
                 switch (menuTime.MenuType)
                 {
-                    case Models.MenuTimeEnum.BreakfastMenuTime:
+                    case Models.MenuTimeEnum.Breakfast:
                         // The row matches when it is a default group or is flagged for the current
                         // meal period. processPrice is inserted as a column name, so it must be an
                         // existing column.
                         rows = M_mnugrp.Select(string.Format("(DEFAULT = '1' OR BREAKFAST = '1') AND LOCZ = '{0}' AND LOCY = '{1}' AND {2} = '1' AND ISNULL(MENU_TYPE, '') = '{3}'", mnu_page, i, processPrice, menuTypeCode));
                         break;
-                    case Models.MenuTimeEnum.LunchMenuTime:
+                    case Models.MenuTimeEnum.Lunch:
                         rows = M_mnugrp.Select(string.Format("(DEFAULT = '1' OR LUNCH = '1') AND LOCZ = '{0}' AND LOCY = '{1}' AND {2} = '1' AND ISNULL(MENU_TYPE, '') = '{3}'", mnu_page, i, processPrice, menuTypeCode));
                         break;
-                    case Models.MenuTimeEnum.DinnerMenuTime:
+                    case Models.MenuTimeEnum.Dinner:
                         rows = M_mnugrp.Select(string.Format("(DEFAULT = '1' OR DINNER = '1') AND LOCZ = '{0}' AND LOCY = '{1}' AND {2} = '1' AND ISNULL(MENU_TYPE, '') = '{3}'", mnu_page, i, processPrice, menuTypeCode));
                         break;
                     default:

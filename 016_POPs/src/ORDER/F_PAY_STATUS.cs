@@ -35,10 +35,10 @@ namespace POPs.ORDER
 
             switch (payStatus)
             {
-                case PayStatusEnum.UNPAID:
+                case PayStatusEnum.Unpaid:
                     btnUnpaid.Checked = true;
                     break;
-                case PayStatusEnum.PAID:
+                case PayStatusEnum.Paid:
                     ShowCardTypes();
                     // After ShowCardTypes every checked button in the panel has a PayCardType tag,
                     // so this cast holds. If payCard is null or matches no button, nothing is
@@ -76,7 +76,7 @@ namespace POPs.ORDER
                 {
                     // Any payment kind implies the order is paid, so choosing a kind also sets the
                     // status to PAID.
-                    payStatus = PayStatusEnum.PAID;//카드. 1종류 첫결제시에도 카드결제이므로 index=1, PayStatus.PAID 로 세팅해준다. default = 1
+                    payStatus = PayStatusEnum.Paid;//카드. 1종류 첫결제시에도 카드결제이므로 index=1, PayStatus.PAID 로 세팅해준다. default = 1
                     payCard = (PayCardType)selected.Tag;
                 }
                 else
@@ -93,7 +93,7 @@ namespace POPs.ORDER
             }
 
             // An unpaid order keeps no payment kind, even one passed in to the constructor.
-            if (payStatus == PayStatusEnum.UNPAID)
+            if (payStatus == PayStatusEnum.Unpaid)
                 payCard = null;
             DialogResult = DialogResult.OK;
         }
@@ -111,7 +111,7 @@ namespace POPs.ORDER
 
             if (((PMenuCheckedButton)target).Name == btnPaid.Name)
             {
-                if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.PAID)
+                if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.Paid)
                 {//카드결제 선택시. 카드종류 바꾸기
                     ShowCardTypes();
                     return;
@@ -119,12 +119,12 @@ namespace POPs.ORDER
             }
             else if (((PMenuCheckedButton)target).Name == btnPaid.Name)
             {
-                if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.UNPAID)
+                if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.Unpaid)
                 {
                     initPayButtons();
                 }
             }
-            else if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.UNPAID && clsConfig.codevals("CF171", 17) == "1")
+            else if (target.Tag.GetType() == typeof(PayStatusEnum) && ((PayStatusEnum)target.Tag) == PayStatusEnum.Unpaid && clsConfig.codevals("CF171", 17) == "1")
             {
                 // When store setting CF171 has "1" at position 17, one tap confirms the choice.
                 // The null sender and args are fine because the finish handler reads neither.
@@ -145,12 +145,12 @@ namespace POPs.ORDER
             //결제
             btnPaid.Text = clsConfig.getmsg("1972");//이건 그냥 결제, 카드결제가 아님
             btnPaid.MenuName = clsConfig.getmsg("1972");//이건 그냥 결제, 카드결제가 아님
-            btnPaid.Tag = PayStatusEnum.PAID;
+            btnPaid.Tag = PayStatusEnum.Paid;
             btnPaid.Checked = false;
             //결제 취소
             btnUnpaid.Text = clsConfig.getmsg("1973");
             btnUnpaid.MenuName = clsConfig.getmsg("1973");
-            btnUnpaid.Tag = PayStatusEnum.UNPAID;
+            btnUnpaid.Tag = PayStatusEnum.Unpaid;
             btnUnpaid.Checked = false;
 
             btnCancel.Visible = false;
@@ -181,7 +181,7 @@ namespace POPs.ORDER
             //현금
             btnCash.Text = clsConfig.getmsg("1584");
             btnCash.MenuName = clsConfig.getmsg("1584");
-            btnCash.Tag = PayCardType.CASH;
+            btnCash.Tag = PayCardType.Cash;
 
             btnPaid.Checked = false;
             btnUnpaid.Checked = false;

@@ -14,6 +14,7 @@ using DorteRel.Helper;
 using Models.Enum;
 using DorteRel.Repositories;
 using RENRAVEL.CustomControl.CheckedButtons;
+using static POPs.Program;
 
 namespace POPs.ORDER
 {

@@ -816,7 +816,7 @@ namespace PrinoVio
                     // driver and the print mode is not graphical. Otherwise the lines are built by
                     // PrtCashin and sent through the common printout, and only when at least one
                     // line was produced.
-                    if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(PrintTo.ReceiptPrinter) != Models.Enum.PrintModeEnum.Graphical)
+                    if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(PrintTo.Receipt) != Models.Enum.PrintModeEnum.Graphical)
                     {
                         try
                         {

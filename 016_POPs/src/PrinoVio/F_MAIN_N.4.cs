@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using POPs;
+using ZENMETOR.Util;
 
 namespace PrinoVio
 {

@@ -304,7 +304,7 @@ namespace PrinoVio
 
                 // This count is kept so settings are refreshed only when the import actually
                 // changed the number of MenuTree pending rows.
-                countBeforePull = ZENMETOR.Util.clsUtil.str2int32(clsDBProcess.DBSelect(string.Format("SELECT COUNT(Id) FROM PendingItems WHERE SourceType='{0}'", (int)Models.Enum.SourceTypeEnum.MenuTree), true));
+                countBeforePull = ZENMETOR.Util.clsUtil.str2int32(clsDBProcess.DBSelect(string.Format("SELECT COUNT(Id) FROM PendingItems WHERE SourceType='{0}'", (int)Models.Enum.SourceTypeEnum.FromMenutree), true));
 
                 if (!string.IsNullOrWhiteSpace(isMenuTreeOnline) &&
                 DateTime.Now.Date >= last_pull_schedule.Date)
@@ -366,7 +366,7 @@ namespace PrinoVio
                             sbProducts.AppendLine("(");
                             // Price is written through its default string form inside quotes and
                             // relies on SQL Server converting it to the column type.
-                            sbProducts.AppendLine("N'" + item.CategoryName?.Trim().ToSqlString() + "', N'" + item.Name?.Trim().ToSqlString() + "', N'" + item.SizeName?.Trim().ToSqlString() + "', '" + item.Price + "', '" + ((int)Models.Enum.SourceTypeEnum.MenuTree) + "'");
+                            sbProducts.AppendLine("N'" + item.CategoryName?.Trim().ToSqlString() + "', N'" + item.Name?.Trim().ToSqlString() + "', N'" + item.SizeName?.Trim().ToSqlString() + "', '" + item.Price + "', '" + ((int)Models.Enum.SourceTypeEnum.FromMenutree) + "'");
                             // Integration codes go in as NULL when absent instead of as empty
                             // strings.
                             sbProducts.AppendLine(", " + DorteRel.Helper.Util.GetValueOrNULL(item.POPsIntegrationCode) + ", " + DorteRel.Helper.Util.GetValueOrNULL(item.POPsSizeIntegrationCode));
@@ -381,7 +381,7 @@ namespace PrinoVio
                         }
 
                         // Re-Compute
-                        countAfterPull = ZENMETOR.Util.clsUtil.str2int32(clsDBProcess.DBSelect(string.Format("SELECT COUNT(Id) FROM PendingItems WHERE SourceType='{0}'", (int)Models.Enum.SourceTypeEnum.MenuTree), true));
+                        countAfterPull = ZENMETOR.Util.clsUtil.str2int32(clsDBProcess.DBSelect(string.Format("SELECT COUNT(Id) FROM PendingItems WHERE SourceType='{0}'", (int)Models.Enum.SourceTypeEnum.FromMenutree), true));
 
                         if (countAfterPull != countBeforePull)
                         {
@@ -394,7 +394,7 @@ namespace PrinoVio
                         if (countAfterPull > 0)
                         {
                             POPs.UTIL.PME_Common.ShowMenuTreeMessageDialog(string.Format(clsConfig.getmsg(8199), countAfterPull), string.Format(clsConfig.getmsg(8194), countAfterPull));
-                            using (POPs.OPERATING.Settings.F_SET_Pending_Items frm = new POPs.OPERATING.Settings.F_SET_Pending_Items(Models.Enum.SourceTypeEnum.MenuTree))
+                            using (POPs.OPERATING.Settings.F_SET_Pending_Items frm = new POPs.OPERATING.Settings.F_SET_Pending_Items(Models.Enum.SourceTypeEnum.FromMenutree))
                             {
                                 // The dialog is shown through Invoke so it opens on the UI thread
                                 // with the main form's message loop.

@@ -306,7 +306,7 @@ namespace PrinoVio
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {selectedTax.Id}");
                     }
 
-                    if (selectedTax.TaxRecordType == TaxRecordEnum.TaxGroup)
+                    if (selectedTax.TaxRecordType == TaxRecordEnum.Group)
                     {
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM TaxGroups WHERE Id = {selectedTax.Id}");
                     }
@@ -1035,7 +1035,7 @@ namespace PrinoVio
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {taxCode.Id}");
                     }
 
-                    if (taxCode.TaxRecordType == TaxRecordEnum.TaxGroup)
+                    if (taxCode.TaxRecordType == TaxRecordEnum.Group)
                     {
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM TaxGroups WHERE Id = {taxCode.Id}");
                     }

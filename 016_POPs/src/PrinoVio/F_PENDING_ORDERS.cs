@@ -94,7 +94,7 @@ namespace PrinoVio
                 var sb = new StringBuilder();
                 sb.AppendLine("SELECT count(*) FROM ORDER_RECEIVED P");
                 sb.AppendLine("JOIN ORDER_H H ON H.SALEDATE = P.SALEDATE AND H.CHECK_NO = P.CHECK_NO");
-                sb.AppendLine("WHERE P.STATUS = '" + (int)OrderelvStatus.Pending + "'");
+                sb.AppendLine("WHERE P.STATUS = '" + (int)Models.Enum.OrderSenderStatusEnum.Pending + "'");
 
                 // int.Parse throws if the select returns something other than a number.
                 int cnt = int.Parse(clsDBProcess.DBSelect(sb.ToString(), true));
@@ -134,7 +134,7 @@ namespace PrinoVio
                 sb.AppendLine("SELECT P.*, H.BUSI_TYPE, CASE WHEN H.FIRST_DATE < H.LAST_DATE THEN '(Updated)' ELSE '(New)' END AS ORD_Status, H.SOURCE_ID");
                 sb.AppendLine(" FROM ORDER_RECEIVED P ");
                 sb.AppendLine(" JOIN ORDER_H H ON H.SALEDATE = P.SALEDATE AND H.CHECK_NO = P.CHECK_NO");
-                sb.AppendLine(" WHERE P.STATUS = '" + (int)OrderelvStatus.Pending + "' ");
+                sb.AppendLine(" WHERE P.STATUS = '" + (int)Models.Enum.OrderSenderStatusEnum.Pending + "' ");
 
                 clsDBProcess.DBSelect(sb.ToString(), orders, true, true);
 
@@ -324,7 +324,7 @@ namespace PrinoVio
 
                 // MenuTree orders are checked for valid credentials before any database change. A
                 // failure ends in the catch without updating the order.
-                if (sourceType == SourceTypeEnum.MenuTree)
+                if (sourceType == SourceTypeEnum.FromMenutree)
                 {
                     var isMenuTreeCredentialsCorrect = await controller.CheckMenuTreeCredentials();
                     if (!isMenuTreeCredentialsCorrect)
@@ -334,7 +334,7 @@ namespace PrinoVio
                 }
 
                 var sb = new StringBuilder();
-                sb.AppendLine(string.Format("UPDATE ORDER_RECEIVED SET STATUS = '{0}' WHERE SALEDATE = '{1}' AND CHECK_NO = '{2}'", (int)OrderelvStatus.Accepted, SqlText(saleDate), SqlText(checkNo)));
+                sb.AppendLine(string.Format("UPDATE ORDER_RECEIVED SET STATUS = '{0}' WHERE SALEDATE = '{1}' AND CHECK_NO = '{2}'", (int)Models.Enum.OrderSenderStatusEnum.InProcess, SqlText(saleDate), SqlText(checkNo)));
                 sb.AppendLine(string.Format("UPDATE ORDER_H SET HIDE = '0' WHERE SALEDATE = '{0}' AND CHECK_NO = '{1}'", SqlText(saleDate), SqlText(checkNo)));
                 // Printing, messaging and platform callbacks run only when DBExec returns 0.
                 if (clsDBProcess.DBExec(sb.ToString(), true, false) == 0)
@@ -444,7 +444,7 @@ namespace PrinoVio
                 var sourceId = orderRow["SOURCE_ID"].ToString();
                 var sourceType = (SourceTypeEnum)orderRow["SOURCE_TYPE"].str2int32();
 
-                if (sourceType == SourceTypeEnum.MenuTree)
+                if (sourceType == SourceTypeEnum.FromMenutree)
                 {
                     var isMenuTreeCredentialsCorrect = await controller.CheckMenuTreeCredentials();
                     if (!isMenuTreeCredentialsCorrect)
@@ -457,7 +457,7 @@ namespace PrinoVio
                 // The procedure runs first, then the status is set to Rejected, the table state is
                 // reset to '0', and the order header is deleted.
                 sb.AppendLine("EXEC [PROC_ORDER_TO_REJECTED] '" + SqlText(tableCode) + "', '" + SqlText(saleDate) + "', '" + SqlText(checkNo) + "'");
-                sb.AppendLine(string.Format("UPDATE ORDER_RECEIVED SET STATUS = '{0}' WHERE SALEDATE = '{1}' AND CHECK_NO = '{2}'", (int)OrderelvStatus.Rejected, SqlText(saleDate), SqlText(checkNo)));
+                sb.AppendLine(string.Format("UPDATE ORDER_RECEIVED SET STATUS = '{0}' WHERE SALEDATE = '{1}' AND CHECK_NO = '{2}'", (int)Models.Enum.OrderSenderStatusEnum.Rejected, SqlText(saleDate), SqlText(checkNo)));
                 sb.AppendLine("UPDATE tab SET state='0' WHERE tab_code = '" + SqlText(tableCode) + "'");
                 sb.AppendLine(string.Format("DELETE FROM ORDER_H WHERE SALEDATE = '{0}' AND CHECK_NO = '{1}'", SqlText(saleDate), SqlText(checkNo)));
 
@@ -522,15 +522,15 @@ namespace PrinoVio
         {
             try
             {
-                if (sourceType == SourceTypeEnum.Deliverect)
+                if (sourceType == SourceTypeEnum.FromDeliverect)
                 {
                     await DeliverectController.Instance.ChangeStatus(sourceId, Deliverect.Enum.OrderStatus.InPreparation, "", DeliverectController.GetReceiptId(saleDate, checkNo));
                 }
-                else if (sourceType == SourceTypeEnum.MenuTree)
+                else if (sourceType == SourceTypeEnum.FromMenutree)
                 {
                     var response = await OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(sourceType, sourceTicketId, OrderStatusEnum.Accepted);
                 }
-                else if (sourceType == SourceTypeEnum.Welnetec)
+                else if (sourceType == SourceTypeEnum.FromWelnetec)
                 {
                     var text = string.Format("Accepted By {0}", Util.GetStoreName());
                     var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Accepted, text);
@@ -565,15 +565,15 @@ namespace PrinoVio
         {
             try
             {
-                if (sourceType == SourceTypeEnum.Deliverect)
+                if (sourceType == SourceTypeEnum.FromDeliverect)
                 {
                     await DeliverectController.Instance.ChangeStatus(sourceId, Deliverect.Enum.OrderStatus.RejectedByPOS, "Rejected By POS", DeliverectController.GetReceiptId(saleDate, checkNo));
                 }
-                else if (sourceType == SourceTypeEnum.MenuTree)
+                else if (sourceType == SourceTypeEnum.FromMenutree)
                 {
-                    var response = await OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(sourceType, sourceTicketId, OrderStatusEnum.Rejcted);
+                    var response = await OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(sourceType, sourceTicketId, OrderStatusEnum.Rejected);
                 }
-                else if (sourceType == SourceTypeEnum.Welnetec)
+                else if (sourceType == SourceTypeEnum.FromWelnetec)
                 {
                     var text = string.Format("Rejected By {0}", Util.GetStoreName());
                     var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.RejectedByPOS, text);

@@ -479,7 +479,7 @@ namespace PrinoVio
                             {
                                 // Local
                                 // UPDATE SALE_VOUCHER
-                                m_retsql.Add($"UPDATE SALE_VOUCHER SET [State]='{(int)Models.VoucherState.Cancelled}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
+                                m_retsql.Add($"UPDATE SALE_VOUCHER SET [State]='{(int)Models.Enum.SaleVoucherStateEnum.Deleted}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
                             }
                             else
                             {
@@ -487,7 +487,7 @@ namespace PrinoVio
                                 var refno = clsDBProcess.DBSelect("SELECT RefNo FROM SALE_VOUCHER WHERE HDATE='" + hdate + "' AND HNO='" + hno + "'", true);
                                 try
                                 {
-                                    CloudRepository.DisableVoucher(refno, ((int)Models.VoucherState.Cancelled).ToString());
+                                    CloudRepository.DisableVoucher(refno, ((int)Models.Enum.SaleVoucherStateEnum.Deleted).ToString());
                                 }
                                 catch(Exception ex)
                                 {

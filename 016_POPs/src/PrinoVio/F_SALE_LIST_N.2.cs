@@ -16,6 +16,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using POPs;
+using PayPlus;
 
 namespace PrinoVio
 {
@@ -354,7 +355,7 @@ namespace PrinoVio
                                 );
                         }
 
-                        DorteRel.Repositories.SalesRepository.SendInvoiceToAccountingSoftware(text2.Substring(0, 8), text2.Substring(8, 4), InvoiceEvents.SalesInvoices);
+                        DorteRel.Repositories.SalesRepository.SendInvoiceToAccountingSoftware(text2.Substring(0, 8), text2.Substring(8, 4), Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Create);
                     }
                     else
                     {
@@ -392,14 +393,14 @@ namespace PrinoVio
 
                 if (DorteRel.Helper.Util.IsSDCEnabled())
                 {
-                    if (PME_Common.AddFijiInvoiceToQueueBySale(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintIntentEnum.REPRINT, null))
+                    if (PME_Common.AddFijiInvoiceToQueueBySale(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintIntentEnum.RePrintSale, null))
                     {
                         var fIC = DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.SingleOrDefault(x => x.InternalReference.Item1 + x.InternalReference.Item2 == cuno);
 
                         if (fIC != null)
                         {
                             DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fIC);
-                            clsOrdCommon.MakeSDCBill(fIC, grdRefund.Rows[grdRefund.Row]["SALETYPE"].ToString() == "R" ? PrintTypeEnum.REFUNDED : PrintTypeEnum.REPRINT, clsUtil.getposid(), true);
+                            clsOrdCommon.MakeSDCBill(fIC, grdRefund.Rows[grdRefund.Row]["SALETYPE"].ToString() == "R" ? PrintTypeEnum.REFUND : PrintTypeEnum.REPRINT, clsUtil.getposid(), true);
                         }
                     }
                 }
@@ -417,7 +418,7 @@ namespace PrinoVio
                         if (grdRefund.Rows[grdRefund.Row]["SALETYPE"].ToString() == "R")
                         {
                             string s = DorteRel.Repositories.SalesRepository.GetCustomerPoints(cu_num);
-                            clsOrdCommon.RePrintChecks(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintTypeEnum.REFUNDED, RemainBalance, vncode, ReceiptTypeEnum.Normal, nPrintCount, s);
+                            clsOrdCommon.RePrintChecks(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintTypeEnum.REFUND, RemainBalance, vncode, ReceiptTypeEnum.Normal, nPrintCount, s);
                         }
                         else if (grdRefund.Rows[grdRefund.Row]["SALETYPE"].ToString() == "V")
                         {

@@ -784,11 +784,11 @@ namespace PrinoVio
                 SalesRepository.SendOrGenerateEInvoice(newhdate, newhno, clsUtil.getposid());
 
                 //WK-EI:Invoice Print(Void)
-                if (DorteRel.Helper.Util.IsSDCEnabled() == false && Settle.F_CALC_MAIN2.PrintDelegate != null)
-                    Settle.F_CALC_MAIN2.PrintDelegate.Invoke((RS[0] as string[])[0] + (RS[0] as string[])[1]);
+                if (DorteRel.Helper.Util.IsSDCEnabled() == false && POPs.Settle.F_CALC_MAIN2.PrintDelegate != null)
+                    POPs.Settle.F_CALC_MAIN2.PrintDelegate.Invoke((RS[0] as string[])[0] + (RS[0] as string[])[1]);
 
                 //WK-EI:Invoice Print(Void) - Reset
-                Settle.F_CALC_MAIN2.PrintDelegate = null;
+                POPs.Settle.F_CALC_MAIN2.PrintDelegate = null;
 
                 string result = null;
 

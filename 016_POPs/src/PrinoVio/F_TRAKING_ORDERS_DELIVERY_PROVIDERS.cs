@@ -19,6 +19,7 @@ using DorteRel.Helper;
 using Models.DeliveryProviders;
 using C1.Win.C1FlexGrid;
 using POP.ETC;
+using POPs;
 
 namespace PrinoVio
 {
@@ -140,7 +141,7 @@ namespace PrinoVio
                     case DeliveringStatusEnum.Assigned:
                         status = clsConfig.getmsg(8429);
                         break;
-                    case DeliveringStatusEnum.Cancelled:
+                    case DeliveringStatusEnum.Canceled:
                         status = clsConfig.getmsg(8661);
                         break;
                     case DeliveringStatusEnum.Unknown:
@@ -193,7 +194,7 @@ namespace PrinoVio
                     case DeliveringStatusEnum.Assigned:
                         parcelStatus = clsConfig.getmsg(8429);
                         break;
-                    case DeliveringStatusEnum.Cancelled:
+                    case DeliveringStatusEnum.Canceled:
                         parcelStatus = clsConfig.getmsg(8661);
                         break;
                     case DeliveringStatusEnum.Unknown:
@@ -550,7 +551,7 @@ namespace PrinoVio
                     // status is neither Assigned nor Cancelled; other selected rows are skipped
                     // without an error.
                     if (trackingOrder.PickupStatus != DeliveringStatusEnum.Assigned &&
-                        trackingOrder.PickupStatus != DeliveringStatusEnum.Cancelled &&
+                        trackingOrder.PickupStatus != DeliveringStatusEnum.Canceled &&
                         trackingOrder.DeliveryProviderId != 0)
                     {
                         var order = orderConverter.ToOrder(trackingOrder.SaleDate, trackingOrder.CheckNo);

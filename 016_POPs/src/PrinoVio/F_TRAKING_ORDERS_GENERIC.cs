@@ -22,6 +22,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using POPs;
 
 namespace PrinoVio
 {
@@ -69,7 +70,7 @@ namespace PrinoVio
                     _currrentSourceType = SourceTypeEnum.CallCenter;
                     break;
                 case PageConfiguration.Deliverect:
-                    _currrentSourceType = SourceTypeEnum.Deliverect;
+                    _currrentSourceType = SourceTypeEnum.FromDeliverect;
                     break;
                 default:
                     throw new NotImplementedException("Please implement me! -- you may alsom look at some functions like GetOrdersStatusFromBranch");
@@ -295,7 +296,7 @@ namespace PrinoVio
         {
             switch (_currrentSourceType)
             {
-                case SourceTypeEnum.Deliverect:
+                case SourceTypeEnum.FromDeliverect:
                     await GetOrdersStatusFromBranch_Deliverect();
                     break;
                 default:
@@ -664,7 +665,7 @@ namespace PrinoVio
 
                 switch (_currrentSourceType)
                 {
-                    case SourceTypeEnum.Deliverect:
+                    case SourceTypeEnum.FromDeliverect:
                         var eventStateDeliverect = (OrderStatus)clsUtil.str2int32(drData["EVENT_STATE"]);
                         // These remote states are treated as final; selecting any order in one of
                         // them disables Change Status. All other states keep checking the next
@@ -831,7 +832,7 @@ namespace PrinoVio
             {
                 // Orders are settled together in one mixed-payment screen; the print choice is
                 // asked before the screen opens.
-                using (Settle.F_CALC_MAIN_N form = new Settle.F_CALC_MAIN_N(orderInfo.ToArray(), PAYTYPE.MIX))
+                using (POPs.Settle.F_CALC_MAIN_N form = new POPs.Settle.F_CALC_MAIN_N(orderInfo.ToArray(), PAYTYPE.MIX))
                 {
                     if (PME_Common.ShowYesNoDialog(5450))
                     {
@@ -1187,7 +1188,7 @@ namespace PrinoVio
         {
             switch (_currrentSourceType)
             {
-                case SourceTypeEnum.Deliverect:
+                case SourceTypeEnum.FromDeliverect:
                     await HandleChangeButton_Deliverect();
                     break;
                 default:

@@ -27,6 +27,8 @@ namespace POPs.Properties {
         internal static System.Drawing.Bitmap hide => (System.Drawing.Bitmap)ResourceManager.GetObject("hide", resourceCulture);
         internal static System.Drawing.Bitmap noImgIcon => (System.Drawing.Bitmap)ResourceManager.GetObject("noImgIcon", resourceCulture);
         internal static System.Drawing.Bitmap percent__1_ => (System.Drawing.Bitmap)ResourceManager.GetObject("percent__1_", resourceCulture);
+        internal static System.Drawing.Bitmap plus2 => (System.Drawing.Bitmap)ResourceManager.GetObject("plus2", resourceCulture);
+        internal static System.Drawing.Bitmap smile_emoji => (System.Drawing.Bitmap)ResourceManager.GetObject("smile_emoji", resourceCulture);
         internal static System.Drawing.Bitmap show => (System.Drawing.Bitmap)ResourceManager.GetObject("show", resourceCulture);
     }
 }

@@ -283,18 +283,18 @@ namespace POPs.Settle
                     var dataToPrint = new List<string[]>();
                     var receiptBuilder = new ReceiptBuilder<DocumentPrinter>(dataToPrint);
 
-                    receiptBuilder.AddRichString("Pay via BenefitPay", 3, null, Alignment.Center);
+                    receiptBuilder.AddRichString("Pay via BenefitPay", 3, null, Alignment.Middle);
                     receiptBuilder.AddEmptyLine(2);
 
                     using (var qr = new Bitmap(qrImageBox.BackgroundImage, new Size(170, 170)))
                     {
-                        receiptBuilder.AddImage(qr, Alignment.Center);
+                        receiptBuilder.AddImage(qr, Alignment.Middle);
                     };
                     
                     receiptBuilder.AddEmptyLine(2);
                     receiptBuilder.AddRichString(
                         clsConfig.getprintmsg("1523") + " : " + this.txtRECV.Text + " " + this.cmbCurrency.Text,
-                        null, 3, Alignment.Center
+                        null, 3, Alignment.Middle
                     );
 
                     receiptBuilder.AddEmptyLine(2);

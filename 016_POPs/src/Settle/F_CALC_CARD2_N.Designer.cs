@@ -146,7 +146,7 @@ namespace POPs.Settle
 				{
 					image = (System.Drawing.Image)IconResource.ResourceManager.GetObject("BL404_on");
 				}
-				result = DorteRel.Helper.Util.ResizeImage(image, 43);
+				result = DorteRel.Helper.Util.ResizeImage(image, 43, 43);
 			}
 			catch
 			{
@@ -489,7 +489,7 @@ namespace POPs.Settle
 				}
 				this.txtCardNo.Text = pan.Right(4);
 				this.txtApprovalNo.Text = authCode;
-				this.u_BAS_NUMLOCK_N1_POSKeyPadClick(this.u_BAS_NUMLOCK_N1, new POSKeyPadEventArg(KeyPadValue.KEYPADVALUE_OK, "KEYPADVALUE_OK", 13));
+				this.u_BAS_NUMLOCK_N1_POSKeyPadClick(this.u_BAS_NUMLOCK_N1, new POSKeyPadEventArg(KeyPadValue.KEYPADVALUE_OK));
 				this.btnSendToTerminal.Enabled = true;
 				this.btnSendToTerminal.Text = clsConfig.getmsg(8015);
 			}

@@ -200,7 +200,7 @@ namespace POPs.Settle
                     string option = clsConfig.codevals("CF143", 0x10);
                     if (option != "1")
                     {
-                        this.u_BAS_NUMLOCK_N1_POSKeyPadClick(null, new POSKeyPadEventArg(KeyPadValue.ENTER, "OK", -2));
+                        this.u_BAS_NUMLOCK_N1_POSKeyPadClick(null, new POSKeyPadEventArg(KeyPadValue.ENTER));
                     }
                 }
             }

@@ -29,7 +29,7 @@ namespace POPs.Settle
 
         #region Member Variables
         private double m_dorgbal = 0D;
-        private PAYINFO m_payinfo = null;  // 결제내역
+        private PAYINFO m_payinfo = new PAYINFO();  // 결제내역
         private PBRadioButton m_pbutton;   // button
         int cuidx = 0;
         string m_format = "";

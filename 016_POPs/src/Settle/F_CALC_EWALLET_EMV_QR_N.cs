@@ -87,11 +87,11 @@ namespace POPs.Settle
                 }
                 lblPhoneTitle.Visible = txtPhoneNumber.Visible = false;
             }
-            else if (_eWallet == EWalletEnum.STCPAY)
+            else if (_eWallet == EWalletEnum.STCPay)
             {
 				DEFAULT_SELECTION_CURRENCY = "SAR";
                 label1.Text = clsConfig.getmsg("7141");
-                benefitPaySettings = EWalletRepository.GetEwalletSettings<EWalletSTCPAYSettings>(EWalletEnum.STCPAY);
+                benefitPaySettings = EWalletRepository.GetEwalletSettings<EWalletSTCPAYSettings>(EWalletEnum.STCPay);
                 if (string.IsNullOrWhiteSpace((benefitPaySettings as EWalletSTCPAYSettings)?.MerchantID))
                 {
                     PME_Common.ShowMessageDialog(7196);
@@ -231,7 +231,7 @@ namespace POPs.Settle
                 {
                     benefitPayProcessor = new DorteRel.PayMethodProcessors.MaxWallet(benefitPaySettings as EWalletMaxWalletPaySettings);
                 }
-                else if (_eWallet == EWalletEnum.STCPAY)
+                else if (_eWallet == EWalletEnum.STCPay)
                 {
                     benefitPayProcessor = new DorteRel.PayMethodProcessors.STCWallet(benefitPaySettings as EWalletSTCPAYSettings);
                 }
@@ -390,7 +390,7 @@ namespace POPs.Settle
                 if (qrImageBox.BackgroundImage != null)
                 {
                     List<string[]> rowData = new List<string[]>();
-                    ReceiptBuilder<DocumentPrinter> receipt = new ReceiptBuilder<DocumentPrinter>(rowData);
+                    DorteRel.Helper.ReceiptBuilder<DocumentPrinter> receipt = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(rowData);
 
                     string title = "";
                     switch (_eWallet)
@@ -401,22 +401,22 @@ namespace POPs.Settle
                         case EWalletEnum.MaxWallet:
                             title = clsConfig.getprintmsg("7130");
                             break;
-                        case EWalletEnum.STCPAY:
+                        case EWalletEnum.STCPay:
                             title = clsConfig.getprintmsg("7184");
                             break;
                         default:
                             throw new Exception("non implemented");
                     }
-                    receipt.AddRichString(title, 3, alignment: Alignment.Center);
+                    receipt.AddRichString(title, 3, alignment: DorteRel.Helper.Alignment.Middle);
                     receipt.AddEmptyLine(2);
                     // The QR is scaled to 160x160 for the receipt printer; the scaled copy is
                     // disposed after it is added.
                     using (Bitmap image = new Bitmap(qrImageBox.BackgroundImage, new Size(160, 160)))
                     {
-                        receipt.AddImage(image, Alignment.Center, null);
+                        receipt.AddImage(image, DorteRel.Helper.Alignment.Middle, null);
                     }
                     receipt.AddEmptyLine(2);
-                    receipt.AddRichString(clsConfig.getprintmsg("1523") + " : " + this.txtRECV.Text + " " + cmbCurrency.Text, boldCount: 3, alignment: Alignment.Center);
+                    receipt.AddRichString(clsConfig.getprintmsg("1523") + " : " + this.txtRECV.Text + " " + cmbCurrency.Text, boldCount: 3, alignment: DorteRel.Helper.Alignment.Middle);
                     receipt.AddEmptyLine(2);
                     receipt.AddDoubleAlignmentRichString(clsConfig.getprintmsg("6909"), m_payinfo.RefNumber);
                     receipt.AddDoubleAlignmentRichString(DateTime.Now.ToString(), clsUtil.getempname());

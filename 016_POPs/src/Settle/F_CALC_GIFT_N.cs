@@ -193,7 +193,7 @@ public class F_CALC_GIFT_N : POSForm
 			}
 			else
 			{
-				clsUtil.writeerrlog("Card Configuration Error", isshow: true);
+				clsUtil.writeerrlog("Card Configuration Error");
 			}
 			if (fieldSeparators.Length == 3)
 			{
@@ -406,7 +406,7 @@ public class F_CALC_GIFT_N : POSForm
 				// More than one row for a card number is logged as an error and shows nothing.
 				if (dataTable.Rows.Count != 1)
 				{
-					clsUtil.writeerrlog("Failed to process", isshow: true);
+					clsUtil.writeerrlog("Failed to process");
 					break;
 				}
 				foreach (DataRow row in dataTable.Rows)

@@ -400,7 +400,7 @@ namespace POPs.Settle
 
                         // A paper slip prints only when the R00 driver is present and the print
                         // mode is not OnlyHTML. Otherwise the data is built but not printed.
-                        if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
+                        if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                         {
                             DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
                             m_DocPrint.PrintData(SendData, 1);
@@ -426,7 +426,7 @@ namespace POPs.Settle
                         SendData.AddRange(DirectAmountPrintInfo(strAmount, strCustCode, strCustName, PRTMAXWITH));
                         SendData.AddRange(DirectPrintFooter(new PAYINFO(), "Customer", PRTMAXWITH));
 
-                        if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
+                        if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                         {
                             DocumentPrinter m_DocPrint = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.KITCHEN, "R00");
                             m_DocPrint.PrintData(SendData, 1);
@@ -541,7 +541,7 @@ namespace POPs.Settle
                     // The drawer opens before printing, for both the cash and the check branches.
                     Program.clsOrdCommon.CASHOPEN(new string[] { "CASH" });
 
-                    if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
+                    if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                     {
                         DirectCancelAccountAmountPrint("Customer", m_cMisu, PayType.GetPayTypeName(strPayType), drCancelData, resultPaymentInfo);
                         // Direct printing returns here, so the Printout call below only handles
@@ -558,7 +558,7 @@ namespace POPs.Settle
                     // A card reversal with no returned row prints nothing.
                     if (drCancelData == null) return;
 
-                    if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && POP.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
+                    if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Printer) != Models.Enum.PrintModeEnum.OnlyHTML)
                     {
                         DirectCancelAccountAmountPrint("Customer", m_cMisu, PayType.GetPayTypeName(strPayType), drCancelData, resultPaymentInfo);
                         return;

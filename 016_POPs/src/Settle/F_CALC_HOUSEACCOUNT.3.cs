@@ -309,7 +309,7 @@ namespace POPs.Settle
 				{
 					card.Swiped = true;
 				}
-				alPrint.AddRange(MakeCreditCardInfo(firstname, card, PRTMAXWITH, Models.Enum.PrintTypeEnum.VOID));
+				alPrint.AddRange(MakeCreditCardInfo(firstname, card, PRTMAXWITH, Models.Enum.PrintTypeEnum.VOIDED));
 
 				#region signature line 2010-07-29
 				if (_strTarget == "Merchant")
@@ -607,7 +607,7 @@ namespace POPs.Settle
 			{
 				alCreditInfo.Add(POPs.Program.clsOrdCommon.aligndouble("  AUTHORIZED AMOUNT : ", _sPayInfo.dpayed.ToString(this.m_strPriceFormat), _intMaxLength));
 			}
-			else if (_enmPrintType == Models.Enum.PrintTypeEnum.VOID)
+			else if (_enmPrintType == Models.Enum.PrintTypeEnum.VOIDED)
 			{
 				alCreditInfo.Add(POPs.Program.clsOrdCommon.aligndouble("  VOID AMOUNT : ", _sPayInfo.dpayed.ToString(this.m_strPriceFormat), _intMaxLength));
 			}

@@ -279,7 +279,7 @@ namespace POPs.Settle
             else
                 sPAYINFO.Swiped = true;
 
-            lsPrintCommand.AddRange(DirectCreditCardInfo(strCustomerName, sPAYINFO, PRTMAXWITH, PrintTypeEnum.Void));
+            lsPrintCommand.AddRange(DirectCreditCardInfo(strCustomerName, sPAYINFO, PRTMAXWITH, PrintTypeEnum.VOIDED));
 
             if (_strTarget == "Merchant")
             {
@@ -603,7 +603,7 @@ namespace POPs.Settle
         {
             lsResultData.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content("  AUTHORIZED AMOUNT : ", _sPayInfo.dpayed.ToString(m_strPriceFormat))));
         }
-        else if (_enmPrintType == PrintTypeEnum.Void)
+        else if (_enmPrintType == PrintTypeEnum.VOIDED)
         {
             lsResultData.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content("  VOID AMOUNT : ", _sPayInfo.dpayed.ToString(m_strPriceFormat))));
         }

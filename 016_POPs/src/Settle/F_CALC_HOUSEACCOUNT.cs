@@ -575,7 +575,7 @@ namespace POPs.Settle
 
                 if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                 {
-                    if (DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.RECEIPT) != Models.Enum.PrintModeEnum.PrintModeScreen)
+                    if (DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.PrintModeScreen)
                         DirectAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
                     else
                         CreditCardReceipt = MakeAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
@@ -594,7 +594,7 @@ namespace POPs.Settle
                 // the customer copy alone.
                 if (_enmCardType == PayType.CardType.CARD)
                 {
-                    if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.RECEIPT) != Models.Enum.PrintModeEnum.PrintModeScreen)
+                    if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.PrintModeScreen)
                         DirectAccountAmountPrint("Merchant", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
                     else
                     {
@@ -610,7 +610,7 @@ namespace POPs.Settle
                 }
                 // The customer copy for a card follows the same direct-or-list rule as the
                 // merchant copy.
-                if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.RECEIPT) != Models.Enum.PrintModeEnum.PrintModeScreen)
+                if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.PrintModeScreen)
                     DirectAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
                 else if (CreditCardReceipt != null)
                     CreditCardReceipt = MakeAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
@@ -621,7 +621,7 @@ namespace POPs.Settle
                 // drawer or the change message.
                 if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                 {
-                    if (DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.RECEIPT) != Models.Enum.PrintModeEnum.PrintModeScreen)
+                    if (DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.PrintModeScreen)
                         DirectAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);
                     else
                         CreditCardReceipt = MakeAccountAmountPrint("Customer", customerCode, sPayInfo, _enmPayTypeName, _enmCardType, strInsertedHDate, strInsertedHNO, strInsertSNO, reprint);

@@ -79,7 +79,7 @@ namespace POPs.Settle
                     m_cubillinfo.Clear();
                     PrintDelegate = (newHdateHno) =>
                     {
-                        if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                        if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
                             Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "CHECK",
                                 m_dt,
@@ -169,7 +169,7 @@ namespace POPs.Settle
                         m_cubillinfo.Clear();
                         PrintDelegate = (newHdateHno) =>
                         {
-                            if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                            if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                             {
                                 Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "GIFT",
                                     m_dt, res,
@@ -267,7 +267,7 @@ namespace POPs.Settle
                     m_cubillinfo.Clear();
                     PrintDelegate = (newHdateHno) =>
                     {
-                        if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                        if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
                             Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "CARD1",
                                 m_dt,
@@ -364,7 +364,7 @@ namespace POPs.Settle
 
                     PrintDelegate = (newHdateHno) =>
                     {
-                        if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                        if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
                             Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "INHOUSE",
                                 m_dt,
@@ -480,7 +480,7 @@ namespace POPs.Settle
 
                 PrintDelegate = (newHdateHno) =>
                 {
-                    if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                    if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                     {
                         Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "POINT",
                             m_dt,
@@ -554,7 +554,7 @@ namespace POPs.Settle
 
                 PrintDelegate = (newHdateHno) =>
                 {
-                    if (POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
+                    if (DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                     {
                         Program.clsOrdCommon.Direct_MakeSaleBill(newHdateHno, "SPROVIDER",
                             m_dt,

@@ -1034,7 +1034,7 @@ namespace POPs.Settle
             this.pnlStat.StrokeSize = 0F;
             this.pnlStat.TabIndex = 224;
             this.pnlStat.TabStop = false;
-            this.pnlStat.TitleAlignmnet = RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox.TitleAlignment.TopCenter;
+            this.pnlStat.TitleAlignmnet = RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox.TitleAlignment.Top;
             this.pnlStat.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(246)))), ((int)(((byte)(246)))));
             this.pnlStat.TitlePercent = 0.27F;
             // 

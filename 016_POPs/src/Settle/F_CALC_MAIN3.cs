@@ -272,7 +272,7 @@ namespace POPs.Settle
                         case TableChargeType.FREE:
                             txtTableCharge.setvalue(0);
                             break;
-                        case TableChargeType.HOURLY:
+                        case TableChargeType.HourlyCharge:
                             int allowMinute = GlobalUTIL.clsUtil.str2int32(ds.Tables[2].Rows[0]["ALLOWED_PERIOD"]?.ToString());
                             // A grace period of zero on the table falls back to the store-wide
                             // value in CF156 position 2.
@@ -296,10 +296,10 @@ namespace POPs.Settle
                                 hour = 1;
                             txtTableCharge.setvalue(hour * charge);
                             break;
-                        case TableChargeType.FIXED:
+                        case TableChargeType.FixedCharge:
                             txtTableCharge.setvalue(charge);
                             break;
-                        case TableChargeType.PERCENT:
+                        case TableChargeType.OrderAmountCharge:
                             // CHARGE is a percentage here. A charge of 10 on a total of 50 gives
                             // 5.
                             txtTableCharge.setvalue((charge / 100) * totalAmt);

@@ -268,14 +268,14 @@ namespace POPs.Settle
                     m_prcsb.AppendLine("where TabCode = '" + Convert.ToString(dataRow["tab_code"]) + "'");
                     m_prcsb.AppendLine("and SaleDate = '" + Convert.ToString(dataRow["saledate"]) + "'");
                     m_prcsb.AppendLine("and CheckNo = '" + Convert.ToString(dataRow["check_no"]) + "'");
-                    m_prcsb.AppendLine(string.Format("UPDATE CreditNotes SET Status = '{0}' WHERE ID = @creditNoteID", (int)EInvoiceCreditNoteStatusEnum.Cancelled));
+                    m_prcsb.AppendLine(string.Format("UPDATE CreditNotes SET Status = '{0}' WHERE ID = @creditNoteID", (int)Models.Enum.UsageStatusEnum.NotUsed));
                     m_prcsb.AppendLine("DELETE FROM CreditNotesLogs WHERE CreditNoteID = @creditNoteID");
                     break;
 
                 case "PY110":
                     try
                     {
-                        CloudRepository.UpdateVoucherStatus(dataRow["FIELD1"].ToString(), "0");
+                        CloudRepository.UpdateVoucherStatus(dataRow["FIELD1"].ToString(), "0", "");
 
                         m_prcsb.AppendLine("insert into order_ac (");
                         m_prcsb.AppendLine("tab_code,saledate,check_no,sno ");

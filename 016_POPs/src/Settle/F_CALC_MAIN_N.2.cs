@@ -352,7 +352,7 @@ namespace POPs.Settle
                 pointResult = CloudRepository.GetCustomerPoints(_customercode.Trim(), true);
             }
             // If more than one CUSTOMER row matches, the labels show the last row.
-            if (cGlobal.GetDBManager(ServerType.TENDER).SelectQuery(sp, dt))
+            if (cGlobal.GetDBManager("TENDER").SelectQuery(sp, dt))
             {
 
                 foreach (DataRow _row in dt.Rows)
@@ -450,7 +450,7 @@ namespace POPs.Settle
             _cmd.Parameters.AddWithValue("@check_no", _strCheck_Num ?? string.Empty);
             _cmd.Parameters.AddWithValue("@tab_code", _strTab_Code ?? string.Empty);
 
-            if (cGlobal.GetDBManager(ServerType.TENDER).SelectQuery(_cmd, _dt))
+            if (cGlobal.GetDBManager("TENDER").SelectQuery(_cmd, _dt))
             {
                 return true;
             }
@@ -575,7 +575,7 @@ namespace POPs.Settle
 
 
 
-            if (cGlobal.GetDBManager(ServerType.TENDER).SelectQuery(_strSQL, _ds))
+            if (cGlobal.GetDBManager("TENDER").SelectQuery(_strSQL, _ds))
             {
                 foreach (DataRow _table1 in _ds.Tables[0].Rows)
                 {

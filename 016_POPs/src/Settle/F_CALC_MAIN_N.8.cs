@@ -299,7 +299,7 @@ namespace POPs.Settle
 
         private void ProcessSettle_Benefit()
         {
-            SettleEWallet(EWalletEnum.Benefit, "PY300", "BENEFIT PAY");
+            SettleEWallet(EWalletEnum.BenefitPay, "PY300", "BENEFIT PAY");
         }
 
         private void ProcessSettle_MaxWallet()

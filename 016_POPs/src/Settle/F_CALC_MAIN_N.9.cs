@@ -74,7 +74,7 @@ namespace POPs.Settle
                             Payinful.dorgbal = payBalance;
                             Payinful.dpayed = coup.Price;
                             Payinful.strcardno = coup.Number;
-                            Payinful.CustomerPoints = DorteRel.Repositories.SalesRepository.GetCustomerPoints(this.m_customercode);
+                            Payinful.CustomerPoints = DorteRel.Repositories.SalesRepository.GetCustomerPoints(m_customercode);
 
                             //정산 클릭시 영수증 발행하도록 수정
                             Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate,
@@ -249,7 +249,7 @@ namespace POPs.Settle
 
                         if (m_billprtopt == BILLPRINTOPT.POPUP && chkRepceipt.Checked && printMode != PrintModeEnum.DINING_CHECK && result.dafterbal > 0)
                         {
-                            result.CustomerPoints = DorteRel.Repositories.SalesRepository.GetCustomerPoints(this.m_customercode);
+                            result.CustomerPoints = DorteRel.Repositories.SalesRepository.GetCustomerPoints(m_customercode);
                             Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "INHOUSE", result, PrintTypeEnum.InterimReceipt, ZENMETOR.Util.clsUtil.getposid());
                             Program.clsOrdCommon.Printout(this.alcheck);
                             this.alcheck.Clear();
@@ -394,8 +394,8 @@ namespace POPs.Settle
 
             if (clsConfig.codevals("CF122", 19) == "1")
             {
-                bool printOrder = OrderHelper.CanPrintOrderPrint(printWhenPartialSettlement: false, m_strprocess, true);
-                bool printKitchen = OrderHelper.CanPrintKitchenPrint(printWhenPartialSettlement: false, m_strprocess, true, false, this.IsFromOrderScreenAndNew);
+                bool printOrder = OrderHelper.CanPrintOrderPrint(false, m_strprocess, true);
+                bool printKitchen = OrderHelper.CanPrintKitchenPrint(false, m_strprocess, true, false, this.IsFromOrderScreenAndNew);
                 OrderHelper.PrintOrderAndKitchen(this.m_chkinfo.saledate, this.m_chkinfo.check_num, false, clsUtil.getposid(), printOrder, printKitchen, false);
             }
 
@@ -436,7 +436,7 @@ namespace POPs.Settle
                         var sourceOrder = OrdersIntegrationRepository.GetOrderSourceTypeAndId(chkInfo.saledate, chkInfo.check_num);
                         if (sourceOrder != null)
                         {
-                            string errors = await OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(sourceOrder.Item1, sourceOrder.Item2, OrderStatusEnum.Completed);
+                            string errors = await OrdersIntegrationRepository.UpdateMenuTreeOrderStatus(sourceOrder.Item1, sourceOrder.Item2, Models.Fenravan.Enum.OrderStatusEnum.Completed);
                         }
                     }
                 });
@@ -748,7 +748,7 @@ INSERT INTO ORDER_AC (
             // The order id is the sale date and check number joined with no separator.
             var orderId = m_chkinfo.saledate + m_chkinfo.check_num;
 
-            F_CALC_EWALLET_EMV_QR_N cEWallet_N = new F_CALC_EWALLET_EMV_QR_N(wallet, orderId, m_chkinfo.phone, clsUtil.str2float(txtBAL1.Text));
+            F_CALC_EWALLET_EMV_QR_N cEWallet_N = new F_CALC_EWALLET_EMV_QR_N(wallet, orderId, m_chkinfo.phone, clsUtil.str2float(txtBAL1.Text), false);
 
             try
             {

@@ -792,7 +792,7 @@ namespace POPs.Settle
 			this.pnlStat.StrokeSize = 0f;
 			this.pnlStat.TabIndex = 210;
 			this.pnlStat.TabStop = false;
-			this.pnlStat.TitleAlignmnet = global::RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox.TitleAlignment.MiddleCenter;
+			this.pnlStat.TitleAlignmnet = global::RENRAVEL.CustomControl.GroupBoxs.PBTitleGroupBox.TitleAlignment.Top;
 			this.pnlStat.TitleColor = global::System.Drawing.Color.FromArgb(246, 246, 246);
 			this.pnlStat.TitlePercent = 0.25f;
 			this.txtRoundOff.BackColor = global::System.Drawing.Color.White;

@@ -334,13 +334,13 @@ namespace POPs.Settle
 
 
 
-            if (clsConfig.codevals(codes.CF120.ToString(), 6) == "1")
+            if (clsConfig.codevals("CF120", 6) == "1")
             {
-                this.m_billprtopt = ZENMETOR.Util.BILLPRINTOPT.WHEN_CHECK_A_PRINT;
+                this.m_billprtopt = BILLPRINTOPT.WHEN_CHECK_A_PRINT;
             }
             else
             {
-                this.m_billprtopt = ZENMETOR.Util.BILLPRINTOPT.NO_AUTO_PRINT;
+                this.m_billprtopt = BILLPRINTOPT.NO_AUTO_PRINT;
             }
 
             printMode = Util.GetPrintMode(Models.Enum.PrintTo.LocalPrinter);
@@ -387,7 +387,7 @@ namespace POPs.Settle
 
             // CF120 field 9 equal to "1" starts with the receipt option off; any other value turns
             // it on.
-            if (clsConfig.codevals(codes.CF120.ToString(), 9) == "1")
+            if (clsConfig.codevals("CF120", 9) == "1")
             {
                 this.chkRepceipt.Checked = false;
 
@@ -452,7 +452,7 @@ namespace POPs.Settle
             // A non-empty result from the lock check means the check or table is already held
             // elsewhere, so the form closes instead of taking the lock itself.
             if (CLS_COMMON.FN_LockCheck(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num,
-                checkkind: CLS_COMMON.TableCheckLockType.BOTH) != "")
+                2, DorteRel.Common.OrdCommon.TableCheckLockType.Both) != "")
             {
                 clsSattleCommonHelper.ShowFullMedia();
                 this.Close();
@@ -476,13 +476,13 @@ namespace POPs.Settle
             {
                 // Pushes the totals as shown on screen into the common settle helper for dine-in,
                 // takeout and gift card. txtDC_ALL1 is passed in two argument positions.
-                clsSattleCommonHelper.Setinfo(clsUtil.str2float(txtTOTALDUE1.Text, isComma: false),
-                    clsUtil.str2float(txtTOTALRECV1.Text, isComma: false), 0, clsUtil.str2float(txtDC_ALL1.Text,
-                        isComma: false), clsUtil.str2float(txtSurcharge.Text, isComma: false),
-                    clsUtil.str2float(txtDeliveryCharge.Text, isComma: false),
-                    clsUtil.str2float(txtDC_ALL1.Text, isComma: false), clsUtil.str2float(txtGRAT1.Text,
-                        isComma: false), clsUtil.str2float(txtTotalAmt1.Text, isComma: false),
-                    clsUtil.str2float(txtTAXALL1.Text, isComma: false));
+                clsSattleCommonHelper.Setinfo(clsUtil.str2float(txtTOTALDUE1.Text, false),
+                    clsUtil.str2float(txtTOTALRECV1.Text, false), 0, clsUtil.str2float(txtDC_ALL1.Text,
+                        false), clsUtil.str2float(txtSurcharge.Text, false),
+                    clsUtil.str2float(txtDeliveryCharge.Text, false),
+                    clsUtil.str2float(txtDC_ALL1.Text, false), clsUtil.str2float(txtGRAT1.Text,
+                        false), clsUtil.str2float(txtTotalAmt1.Text, false),
+                    clsUtil.str2float(txtTAXALL1.Text, false));
                 clsSattleCommonHelper.SetCheckInfo(m_chkinfo.saledate, m_chkinfo.check_num);
             }
 
@@ -494,7 +494,7 @@ namespace POPs.Settle
 
             // CF149 field 1 equal to "0" pre-checks the table-state option; otherwise it is
             // unchecked and USECLEAR is written as "0" to the user settings.
-            if (clsConfig.codevals(codes.CF149.ToString(), 1) == "0")
+            if (clsConfig.codevals("CF149", 1) == "0")
             {
                 this.btnTableState.Checked = true;
             }
@@ -577,7 +577,7 @@ namespace POPs.Settle
                     // The Complete button is shown only when at least one prior payment row exists
                     // and the shown balance parses to exactly zero; any remainder or no prepayment
                     // hides it.
-                    if (dt.Rows.Count is not 0 && clsUtil.str2float(lblBalnace.Text, isComma: false) is 0)
+                    if (dt.Rows.Count is not 0 && clsUtil.str2float(lblBalnace.Text, false) is 0)
                     {
                         btnComplete.Visible = true;
                     }
@@ -645,7 +645,7 @@ namespace POPs.Settle
 
             // When CF122 field 19 is "1", a new non-dine-in order opened from the order screen
             // cannot print its bill here.
-            if (clsConfig.codevals(codes.CF122.ToString(), 19) == "1" && IsFromOrderScreenAndNew && !m_chkinfo.strprocess.Equals("DINEIN", StringComparison.OrdinalIgnoreCase))
+            if (clsConfig.codevals("CF122", 19) == "1" && IsFromOrderScreenAndNew && !m_chkinfo.strprocess.Equals("DINEIN", StringComparison.OrdinalIgnoreCase))
             {
                 btnPrint.Enabled = false;
             }

@@ -402,7 +402,7 @@ namespace POPs.Settle
                 {
                     // Printing is done only after the combine and only when the print toggle is
                     // on.
-                    OrderHelper.PrintOrder(this.saleDate, this.checkNo, clsUtil.getposid(), PrnEnum.BIOrder);
+                    OrderHelper.PrintOrder(this.saleDate, this.checkNo, clsUtil.getposid());
                 }
 
                 //Reload List

@@ -94,13 +94,13 @@ namespace POPs.Settle
             txtServiceProvider.Text = sprovider.Name;
             // Percent amounts are stored as fractions and shown times 100 with three decimals, so
             // 0.125 is shown as 12.500. A fixed price is shown in the price format.
-            txtPercent.Text         = amountType == AmountTypeEnum.Percent ? (sprovider.Percent * 100).ToString("f3") : (sprovider.Percent).ToString(PME_Common.PriceFormat);
+            txtPercent.Text         = amountType == AmountTypeEnum.Percentage ? (sprovider.Percent * 100).ToString("f3") : (sprovider.Percent).ToString(PME_Common.PriceFormat);
             switch (amountType)
             {
                 case AmountTypeEnum.Price:
                     lblAmountType.Text = clsConfig.getmsg(7145);
                     break;
-                case AmountTypeEnum.Percent:
+                case AmountTypeEnum.Percentage:
                     lblAmountType.Text = clsConfig.getmsg(6670);
                     break;
             }
@@ -410,12 +410,12 @@ namespace POPs.Settle
         private void DirectPrint()
         {
             List<string[]> list = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(list);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(list);
             builder.AddHeader();
             builder.AddEmptyLine();
             builder.AddDoubleAlignmentRichString(clsConfig.getprintmsg("1141") + ": " + lbFrom.Text, clsConfig.getprintmsg("1142") + ": " + lbTo.Text, 1);
             builder.AddEmptyLine();
-            builder.AddRichString(clsConfig.getprintmsg("6099") + ": " + sprovider.Name, 1, 1, DorteRel.Helper.Alignment.LEFT);
+            builder.AddRichString(clsConfig.getprintmsg("6099") + ": " + sprovider.Name, 1, 1, DorteRel.Helper.Alignment.Left);
 
 
             builder.AddLine();

@@ -488,7 +488,7 @@ namespace POPs.Settle
             {
                 // Nothing is sent unless some row added statements. DBExec returning 0 is treated
                 // as success, and any other value shows the generic message.
-                if (flag && payName != PayType.PayTypeName.NONE && clsDBProcess.DBExec(query.ToString(), true, false) == 0)
+                if (flag && payName != PayType.PayTypeName.EMPTY && clsDBProcess.DBExec(query.ToString(), true, false) == 0)
                 {
                     DirectPrint();
                     PME_Common.ShowSaveSucessfulDialog();
@@ -573,7 +573,7 @@ namespace POPs.Settle
         private void DirectPrint()
         {
             var dataList = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> print = new ReceiptBuilder<DocumentPrinter>(dataList);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> print = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(dataList);
 
             print.AddHeader();
 
@@ -582,7 +582,7 @@ namespace POPs.Settle
 
             print.AddEmptyLine(1);
 
-            print.AddRichString(clsConfig.getprintmsg("7290") + ": " + txtVendorName.Text, 1, 1, DorteRel.Helper.Alignment.Center);
+            print.AddRichString(clsConfig.getprintmsg("7290") + ": " + txtVendorName.Text, 1, 1, DorteRel.Helper.Alignment.Middle);
 
             print.AddLine(1);
             print.AddTripleAlignmentRichString(clsConfig.getprintmsg("6216"), clsConfig.getprintmsg("5280"), clsConfig.getprintmsg("5536"), 1, 1, null, true);

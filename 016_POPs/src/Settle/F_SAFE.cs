@@ -155,13 +155,13 @@ namespace POPs.Settle {
 
             string tableName = ZENMETOR.Util.clsConfig.getTableName(safe.TabCode);
             // "D" is passed through unchanged to PrintTableAndServerAndPOSID.
-            Program.clsOrdCommon.PrintTableAndServerAndPOSID(datas, tableName, ZENMETOR.Util.clsUtil.getempname(), "D", ZENMETOR.Util.clsUtil.getposid());
+            Program.clsOrdCommon.PrintTableAndServerAndPOSID(datas, tableName, ZENMETOR.Util.clsUtil.getempname(), "D", ZENMETOR.Util.clsUtil.getposid(), Models.Enum.PrintTo.POS);
 
             ReceiptBuilder.AddLine();
-            ReceiptBuilder.AddDoubleAlignmentRichString("Transaction Type", tranType.ToString(), fontSize: 1);
-            ReceiptBuilder.AddDoubleAlignmentRichString("Amount", amount.ToString(POPs.UTIL.PME_Common.PriceFormat), fontSize: 1);
+            ReceiptBuilder.AddDoubleAlignmentRichString("Transaction Type", tranType.ToString(), fontType: 1);
+            ReceiptBuilder.AddDoubleAlignmentRichString("Amount", amount.ToString(POPs.UTIL.PME_Common.PriceFormat), fontType: 1);
             ReceiptBuilder.AddLine();
-            ReceiptBuilder.AddRichString(System.DateTime.Now.ToString(), fontSize: 1, height: 1);
+            ReceiptBuilder.AddRichString(System.DateTime.Now.ToString(), fontType: 1, boldSize: 1);
 
             PrintXP.POSPrinter.DocumentPrinter dp = new PrintXP.POSPrinter.DocumentPrinter($"{ZENMETOR.Util.clsConfig.GetPORT("R00")}", PRINTHILL.clsPOSPrint.PRINTTYPE.Normal, "R00");
             // Disposing straight after PrintData releases the R00 printer port for the next job.

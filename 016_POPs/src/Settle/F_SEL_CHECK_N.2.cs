@@ -46,7 +46,7 @@ namespace POPs.Settle
 
                         switch (searchResult.SearchType)
                         { 
-                            case Models.Enum.OrderSearchEnum.CheckNo:
+                            case Models.Enum.OrderSearchEnum.CheckNum:
                                 filterColumns.Add(new KeyValuePair<string, string>("CHECK_NO", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;
@@ -74,7 +74,7 @@ namespace POPs.Settle
                                 }
                                 FilterOrders(filterColumns);
                                 break;
-                            case Models.Enum.OrderSearchEnum.CarNo:
+                            case Models.Enum.OrderSearchEnum.CarNumber:
                                 filterColumns.Add(new KeyValuePair<string, string>("CAR_NUMBER", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;
@@ -756,7 +756,7 @@ namespace POPs.Settle
                 }
                 m_pbutton = cubtn;
 
-                if (_leftButtonType == LeftButtonType.Base)
+                if (_leftButtonType == LeftButtonType.Edit)
                 {
                     // The change button is offered only in Base mode and only for dine-in, takeout
                     // or delivery. Takeout and delivery share one label.

@@ -94,7 +94,7 @@ namespace POPs.Settle
                 var itemName = list[1];
                 // When the secondary language is active, NAME2 replaces name1, but only if it is
                 // not blank. Otherwise the primary name is kept.
-                if (!F_SEL_CHECK_N.primaryLang)
+                if (!this.primaryLang)
                 {
                     var item2 = list[9]?.ToString();
                     if (!string.IsNullOrWhiteSpace(item2))

@@ -375,7 +375,7 @@ namespace POPs.Settle
                         // A non-empty result means another terminal holds the check, so the drop
                         // is abandoned. _TableCode is still empty at this point, so the unlock in
                         // finally has nothing to release.
-                        if (CLS_COMMON.FN_LockCheck(check.tab_code, check.saledate, check.check_num, 0, DorteRel.Common.OrdCommon.TableCheckLockType.ORDER) != "")
+                        if (CLS_COMMON.FN_LockCheck(check.tab_code, check.saledate, check.check_num, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Both) != "")
                         {
                             ds.Invalidate();
                             dest.Invalidate();
@@ -451,7 +451,7 @@ namespace POPs.Settle
                                 }
                                 else if (dest.Name == btnQuickServe.Name)
                                 {
-                                    if (HappyHourOrderTypes.Any(m => m == OrderTypeEnum.TakeAway))
+                                    if (HappyHourOrderTypes.Any(m => m == OrderTypeEnum.QServeTakout))
                                     {
                                         PME_Common.ShowMessageDialog(string.Format(ZENMETOR.Util.clsConfig.getmsg(7925), ZENMETOR.Util.clsConfig.getmsg(1135)));
                                         ds.Invalidate();
@@ -467,9 +467,9 @@ namespace POPs.Settle
                                             OrderTypeEnum type = frm1.OrdType;
                                             // Choosing the type the check already has leaves
                                             // IsChanged false, so nothing is reprinted.
-                                            if (type == OrderTypeEnum.QuickService && strproctype != "E")
+                                            if (type == OrderTypeEnum.QServeEatin && strproctype != "E")
                                                 IsChanged = ChangeToQuickServe(check, "E");
-                                            else if (type == OrderTypeEnum.TakeAway && strproctype != "T")
+                                            else if (type == OrderTypeEnum.QServeTakout && strproctype != "T")
                                                 IsChanged = ChangeToQuickServe(check, "T");
                                         }
                                         else
@@ -640,9 +640,9 @@ namespace POPs.Settle
                     OrderTypeEnum type = frm.OrdType;
                     // Stores the chosen quick-serve sub-type, E or T, as the list filter.
                     // Cancelling unchecks the button so the filter does not look active.
-                    if (type == OrderTypeEnum.QuickService)
+                    if (type == OrderTypeEnum.QServeEatin)
                         this.QuickServeType = "E";
-                    else if (type == OrderTypeEnum.TakeAway)
+                    else if (type == OrderTypeEnum.QServeTakout)
                         this.QuickServeType = "T";
 
                     refresh(); FilterData(); disppage(0);
@@ -674,7 +674,7 @@ namespace POPs.Settle
                 {
                     // Stops without a message if another terminal has the check locked. This
                     // handler never takes a lock itself.
-                    if (CLS_COMMON.FN_LockCheck(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num, 0, DorteRel.Common.OrdCommon.TableCheckLockType.ORDER) != "")
+                    if (CLS_COMMON.FN_LockCheck(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Both) != "")
                     {
                         return;
                     }

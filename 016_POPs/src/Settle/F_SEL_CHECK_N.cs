@@ -3,6 +3,7 @@ namespace POPs.Settle
 	using ZENMETOR.Util;
 	using Models;
 	using Models.Enum;
+	using Models.CSharp;
 	using POPs;
 	using POPs.CustomCtrl;
 	using PrinoVio;
@@ -547,7 +548,7 @@ namespace POPs.Settle
 				return;
 			}
 			// An empty return means the lock was taken. Any other value skips payment entirely.
-			string saledate = CLS_COMMON.FN_LockCheck(this.m_chkinfo.tab_code, this.m_chkinfo.saledate, this.m_chkinfo.check_num, 2, OrdCommon.TableCheckLockType.NotSpecify, null);
+			string saledate = CLS_COMMON.FN_LockCheck(this.m_chkinfo.tab_code, this.m_chkinfo.saledate, this.m_chkinfo.check_num, 2, OrdCommon.TableCheckLockType.None, null);
 			if (saledate == "")
 			{
 				DialogResult result = DialogResult.None;
@@ -645,7 +646,7 @@ namespace POPs.Settle
 								// result is what gets printed afterwards.
 								SortedList sortedList = Program.clsOrdCommon.MakeAllVOID(this.m_chkinfo.saledate, this.m_chkinfo.check_num, clsUtil.getposid(), clsUtil.getempno());
 
-								OrderRepository.CancelOrder(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num);
+								OrderRepository.CancelOrder(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num, string.Empty);
 								clsSattleCommonHelper.ClearInfo();
 								clsSattleCommonHelper.ShowFullMedia();
 								Program.clsOrdCommon.WriteCDPWelcome();

@@ -1558,11 +1558,11 @@ namespace POPs.UTIL
                                 break;
 
                             case 1:
-                                serTypes.Add(Models.Order.OrderTypeEnum.TakeOut);
+                                serTypes.Add(Models.Order.OrderTypeEnum.QServeTakout);
 
                                 break;
                             case 2:
-                                serTypes.Add(Models.Order.OrderTypeEnum.EatIn);
+                                serTypes.Add(Models.Order.OrderTypeEnum.QServeEatin);
 
                                 break;
 
@@ -1571,7 +1571,7 @@ namespace POPs.UTIL
 
                                 break;
                             case 4:
-                                serTypes.Add(Models.Order.OrderTypeEnum.Drivethru);
+                                serTypes.Add(Models.Order.OrderTypeEnum.DriveThru);
 
                                 break;
                             case 5:
@@ -1635,12 +1635,12 @@ namespace POPs.UTIL
                             switch (i)
                             {
                                 case 0:
-                                    types.Add(Models.Order.OrderTypeEnum.TakeOut);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeTakout);
 
                                     break;
 
                                 case 1:
-                                    types.Add(Models.Order.OrderTypeEnum.EatIn);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeEatin);
 
                                     break;
                                 case 2:
@@ -1649,7 +1649,7 @@ namespace POPs.UTIL
                                     break;
 
                                 case 3:
-                                    types.Add(Models.Order.OrderTypeEnum.Drivethru);
+                                    types.Add(Models.Order.OrderTypeEnum.DriveThru);
 
                                     break;
                                 case 4:
@@ -1671,11 +1671,11 @@ namespace POPs.UTIL
                                     break;
 
                                 case 1:
-                                    types.Add(Models.Order.OrderTypeEnum.TakeOut);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeTakout);
 
                                     break;
                                 case 2:
-                                    types.Add(Models.Order.OrderTypeEnum.EatIn);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeEatin);
 
                                     break;
 
@@ -1684,7 +1684,7 @@ namespace POPs.UTIL
 
                                     break;
                                 case 4:
-                                    types.Add(Models.Order.OrderTypeEnum.Drivethru);
+                                    types.Add(Models.Order.OrderTypeEnum.DriveThru);
 
                                     break;
                                 case 5:
@@ -1706,16 +1706,16 @@ namespace POPs.UTIL
                                     break;
 
                                 case 1:
-                                    types.Add(Models.Order.OrderTypeEnum.TakeOut);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeTakout);
 
                                     break;
                                 case 2:
-                                    types.Add(Models.Order.OrderTypeEnum.EatIn);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeEatin);
 
                                     break;
 
                                 case 3:
-                                    types.Add(Models.Order.OrderTypeEnum.Drivethru);
+                                    types.Add(Models.Order.OrderTypeEnum.DriveThru);
 
                                     break;
                                 case 4:
@@ -1737,11 +1737,11 @@ namespace POPs.UTIL
                                     break;
 
                                 case 1:
-                                    types.Add(Models.Order.OrderTypeEnum.TakeOut);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeTakout);
 
                                     break;
                                 case 2:
-                                    types.Add(Models.Order.OrderTypeEnum.EatIn);
+                                    types.Add(Models.Order.OrderTypeEnum.QServeEatin);
 
                                     break;
 
@@ -1763,10 +1763,10 @@ namespace POPs.UTIL
             else
             {
                 types.Add(Models.Order.OrderTypeEnum.DineIn);
-                types.Add(Models.Order.OrderTypeEnum.TakeOut);
-                types.Add(Models.Order.OrderTypeEnum.EatIn);
+                types.Add(Models.Order.OrderTypeEnum.QServeTakout);
+                types.Add(Models.Order.OrderTypeEnum.QServeEatin);
                 types.Add(Models.Order.OrderTypeEnum.Delivery);
-                types.Add(Models.Order.OrderTypeEnum.Drivethru);
+                types.Add(Models.Order.OrderTypeEnum.DriveThru);
                 types.Add(Models.Order.OrderTypeEnum.Catering);
             }
 

@@ -2,6 +2,7 @@ using AutoMapper;
 using Dapper;
 using ZENMETOR.Util;
 using Microsoft.Extensions.DependencyInjection;
+using DorteRel.Pipe.WebApps;
 using Models;
 using Models.CSharp;
 using Newtonsoft.Json;

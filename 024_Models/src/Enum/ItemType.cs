@@ -13,6 +13,6 @@ namespace Models.Enum
         InvItemNonSalable,
         InvItemSalable,
         FOOD, InventoryItem, Item, ItemInventory, ItemMenu, NormalItem, POSModifiers, Regular, Retail, STOCK,
-        Service, Shop, StorageItem
+        Service, Shop, StorageItem, CATERING
     }
 }

@@ -7,7 +7,9 @@ namespace POPs
     {
         PRINTEACH,
         PRINTFINAL,
-        AUTOPRINT, EJOURNAL, HOTKITCHEN, NORMAL, PAPERJOURNAL, POPUP, PRINT, PRINT_AFTER_SETTLE
+        AUTOPRINT, EJOURNAL, HOTKITCHEN, NORMAL, PAPERJOURNAL, POPUP, PRINT, PRINT_AFTER_SETTLE,
+        // F_CALC_MAIN_N sets these from CF120; it reads the receipt option under the name 영수증 (receipt)
+        WHEN_CHECK_A_PRINT, NO_AUTO_PRINT, 영수증 = WHEN_CHECK_A_PRINT
     }
 
     /// <summary>

@@ -161,7 +161,7 @@ namespace DorteRel.Pipe.WebApps
 
                     if (popsOrder != null)
                     {
-                        OrderRepository.CancelOrder(popsOrder["TAB_CODE"].ToString(), popsOrder["SALEDATE"].ToString(), popsOrder["CHECK_NO"].ToString(), "Cancelled by Deliverect", true, mutualItemActionBundle: null, null, paidVoidingAllow: false);
+                        OrderRepository.CancelOrder(popsOrder["TAB_CODE"].ToString(), popsOrder["SALEDATE"].ToString(), popsOrder["CHECK_NO"].ToString(), "Cancelled by Deliverect", true);
                         await ChangeStatus(order._id, REJECT_STATE, "", GetReceiptId(popsOrder["SALEDATE"].ToString(), popsOrder["CHECK_NO"].ToString()));
                     }
                 }

@@ -797,7 +797,7 @@ namespace DorteRel.Pipe.WebApps
                     var sp_Item = popsData.Tables["SPPrices_MenuReg_Item"].Rows.OfType<DataRow>().FirstOrDefault(x => x["ITEM_CODE"].ToString() == itemCode);
                     // Catering items keep their regular PRICE. All other items use the provider
                     // price first and fall back to the delivery price.
-                    if (clsUtil.str2int32(menuItemRow["ITEMTYPE"]?.ToString()) != (int)ItemTypeEnum.CATERING)
+                    if (clsUtil.str2int32(menuItemRow["ITEMTYPE"]?.ToString()) != (int)Models.Enum.ItemType.CATERING)
                     {
                         if (sp_Item != null)
                         {
@@ -1384,7 +1384,7 @@ namespace DorteRel.Pipe.WebApps
 
                         var itemPrice = clsUtil.str2float(menuItemRow["PRICE"]?.ToString(), false);
                         var sp_Item = popsData.Tables["SPPrices_MenuReg_Item"].Rows.OfType<DataRow>().FirstOrDefault(x => x["ITEM_CODE"].ToString() == itemCode);
-                        if (clsUtil.str2int32(menuItemRow["ITEMTYPE"]?.ToString()) != (int)ItemTypeEnum.CATERING)
+                        if (clsUtil.str2int32(menuItemRow["ITEMTYPE"]?.ToString()) != (int)Models.Enum.ItemType.CATERING)
                         {
                             if (sp_Item != null)
                             {

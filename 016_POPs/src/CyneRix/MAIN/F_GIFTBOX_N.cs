@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using POPs;
 using POPs.UTIL;
 using PrinoVio;
+using POPs.Properties;
 
 namespace CyneRix.MAIN {
     /// <summary>

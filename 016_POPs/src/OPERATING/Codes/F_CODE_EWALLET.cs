@@ -157,7 +157,7 @@ namespace POPs.OPERATING.Codes
             var selectedWallet = (EWalletEnum)Convert.ToInt32(cboEwallet.SelectedValue);
             // The request button sits on the shared panel, so Benefitpay also reaches this branch
             // and gets message 7134 instead of the e-mail form.
-            if (selectedWallet == EWalletEnum.Maxwallet)
+            if (selectedWallet == EWalletEnum.MaxWallet)
             {
                 ShowRequestForm(selectedWallet);
             }
@@ -187,19 +187,19 @@ namespace POPs.OPERATING.Codes
                 // switch does not jump without break
                 switch ((EWalletEnum)int.Parse(row["WalletCode"].ToString()))
                 {
-                    case EWalletEnum.Benefitpay:
-                        this.EWalletPanelMapping.Add(EWalletEnum.Benefitpay, this.pnlBenefitPay);
+                    case EWalletEnum.BenefitPay:
+                        this.EWalletPanelMapping.Add(EWalletEnum.BenefitPay, this.pnlBenefitPay);
                         break;
                     // Maxwallet shares the BenefitPay panel and its fields, so btnRequest on that
                     // panel is visible for both wallets.
-                    case EWalletEnum.Maxwallet:
-                        this.EWalletPanelMapping.Add(EWalletEnum.Maxwallet, this.pnlBenefitPay);
+                    case EWalletEnum.MaxWallet:
+                        this.EWalletPanelMapping.Add(EWalletEnum.MaxWallet, this.pnlBenefitPay);
                         break;
-                    case EWalletEnum.STCPAY:
-                        this.EWalletPanelMapping.Add(EWalletEnum.STCPAY, this.pnlStcpay);
+                    case EWalletEnum.STCPay:
+                        this.EWalletPanelMapping.Add(EWalletEnum.STCPay, this.pnlStcpay);
                         break;
-                    case EWalletEnum.THAWANIPAY:
-                        this.EWalletPanelMapping.Add(EWalletEnum.THAWANIPAY, this.pnlThawani);
+                    case EWalletEnum.ThawaniPay:
+                        this.EWalletPanelMapping.Add(EWalletEnum.ThawaniPay, this.pnlThawani);
                         break;
                     default:
                         throw new NotImplementedException("non implemented");
@@ -219,8 +219,8 @@ namespace POPs.OPERATING.Codes
                 var row = _dt.Rows.OfType<DataRow>().Where(o => int.Parse(o["WalletCode"].ToString()) == (int)wallet).Single();
                 switch (wallet)
                 {
-                    case EWalletEnum.Benefitpay:
-                    case EWalletEnum.Maxwallet:
+                    case EWalletEnum.BenefitPay:
+                    case EWalletEnum.MaxWallet:
                         EWalletBenefitPaySettings benefit = null;
                         // The two wallets share these text boxes, so they are cleared first;
                         // otherwise a row with no parsable settings would keep the other wallet's
@@ -228,7 +228,7 @@ namespace POPs.OPERATING.Codes
                         tbMarchantId.Text = tbAppId.Text = tbSecetKey.Text = tbBaseURL.Text = string.Empty;
                         chkDisable.Checked = false;
 
-                        if (wallet == EWalletEnum.Benefitpay)
+                        if (wallet == EWalletEnum.BenefitPay)
                         {
                             benefit = Util.ParseXmlToModel<EWalletBenefitPaySettings>(row["Settings"].ToString());
                         }
@@ -252,16 +252,16 @@ namespace POPs.OPERATING.Codes
 
                         // A default address is filled in only when the stored one is empty or
                         // whitespace, so a saved address always wins.
-                        if (string.IsNullOrWhiteSpace(tbBaseURL.Text) && wallet == EWalletEnum.Maxwallet)
+                        if (string.IsNullOrWhiteSpace(tbBaseURL.Text) && wallet == EWalletEnum.MaxWallet)
                         {
                             tbBaseURL.Text = "api.credimax.com.bh";
                         }
-                        else if (string.IsNullOrWhiteSpace(tbBaseURL.Text) && wallet == EWalletEnum.Benefitpay)
+                        else if (string.IsNullOrWhiteSpace(tbBaseURL.Text) && wallet == EWalletEnum.BenefitPay)
                         {
                             tbBaseURL.Text = "www.benefitpay.bh";
                         }
                         break;
-                    case EWalletEnum.STCPAY:
+                    case EWalletEnum.STCPay:
                         EWalletSTCPAYSettings stcpay = null;
                         stcpay = Util.ParseXmlToModel<EWalletSTCPAYSettings>(row["Settings"].ToString());
 
@@ -275,7 +275,7 @@ namespace POPs.OPERATING.Codes
                             tbSTC_TellerID.Text = stcpay.TellerID;
                         }
                         break;
-                    case EWalletEnum.THAWANIPAY:
+                    case EWalletEnum.ThawaniPay:
                         EWalletThawaniPaySettings thawani = null;
                         thawani = Util.ParseXmlToModel<EWalletThawaniPaySettings>(row["Settings"].ToString());
                         
@@ -304,19 +304,19 @@ namespace POPs.OPERATING.Codes
 
                 switch (wallet)
                 {
-                    case EWalletEnum.Benefitpay:
+                    case EWalletEnum.BenefitPay:
                         settings = new EWalletBenefitPaySettings(tbMarchantId.Text.Trim(),
                             tbAppId.Text.Trim(), tbSecetKey.Text.Trim(), chkDisable.Checked, tbBaseURL.Text.Trim());
                         break;
-                    case EWalletEnum.Maxwallet:
+                    case EWalletEnum.MaxWallet:
                         settings = new EWalletMaxWalletPaySettings(tbMarchantId.Text.Trim(),
                             tbAppId.Text.Trim(), tbSecetKey.Text.Trim(), chkDisable.Checked, tbBaseURL.Text.Trim());
                         break;
-                    case EWalletEnum.STCPAY:
+                    case EWalletEnum.STCPay:
                         settings = new EWalletSTCPAYSettings(tbSTC_MerchantID.Text.Trim(), tbSTC_MerchantCategoryCode.Text.Trim(),
                         tbSTC_MerchantName.Text.Trim(), tbSTC_MerchantCity.Text.Trim(), tbSTC_BranchID.Text.Trim(), tbSTC_TellerID.Text.Trim(), chkDisable.Checked);
                         break;
-                    case EWalletEnum.THAWANIPAY:
+                    case EWalletEnum.ThawaniPay:
                         settings = new EWalletThawaniPaySettings(txtThawaniApiKey.Text, chkDisable.Checked);
                         break;
                     default:

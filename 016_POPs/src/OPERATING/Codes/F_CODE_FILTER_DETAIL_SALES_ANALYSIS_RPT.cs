@@ -153,12 +153,12 @@ namespace POPs.OPERATING.Codes
 
             // "== true" turns the nullable result into false when OrdersType or Types is null,
             // which leaves that box unchecked.
-            chkDineIn.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.DINE_IN) == true;
-            chkTakeOut.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.TAKE_OUT) == true;
-            chkEatIn.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.EAT_IN) == true;
-            chkDriveThru.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.DRIVE_THRU) == true;
-            chkCatering.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.CATERING) == true;
-            chkDelivery.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.DELIVERY) == true;
+            chkDineIn.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.DineIn) == true;
+            chkTakeOut.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.QServeTakout) == true;
+            chkEatIn.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.QServeEatin) == true;
+            chkDriveThru.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.DriveThru) == true;
+            chkCatering.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.Catering) == true;
+            chkDelivery.Checked = filter.OrdersType?.Types?.Contains(Models.Order.OrderTypeEnum.Delivery) == true;
 
             if (isShowTimings)
             {
@@ -206,17 +206,17 @@ namespace POPs.OPERATING.Codes
             };
 
             if (chkDineIn.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.DINE_IN);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.DineIn);
             if (chkTakeOut.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.TAKE_OUT);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.QServeTakout);
             if (chkEatIn.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.EAT_IN);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.QServeEatin);
             if (chkDriveThru.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.DRIVE_THRU);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.DriveThru);
             if (chkCatering.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.CATERING);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.Catering);
             if (chkDelivery.Checked)
-                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.DELIVERY);
+                Filter.OrdersType.AddType(Models.Order.OrderTypeEnum.Delivery);
 
             // The codes "B", "L" and "D" must match the ones read back in InitValuesByFilter.
             // MenuType is never null, only empty when no box is checked, which is always the case

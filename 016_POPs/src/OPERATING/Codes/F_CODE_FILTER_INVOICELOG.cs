@@ -187,15 +187,15 @@ public class F_CODE_FILTER_INVOICELOG : POSForm
 
         // SelectedOperations must not be null here, unlike the other arrays, which are checked for
         // null below.
-        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.CreateInvoice))
+        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.NewInvoice))
         {
             chkNewInvoice.Checked = true;
         }
-        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.InvoiceRefund))
+        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.RefundInvoice))
         {
             chkRefundInvoice.Checked = true;
         }
-        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.InvoiceVoid))
+        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.VoidInvoice))
         {
             chkVoidInvoice.Checked = true;
         }
@@ -291,17 +291,17 @@ public class F_CODE_FILTER_INVOICELOG : POSForm
         var selected = new List<AccountSystemLogOperationEnum>();
         if (chkNewInvoice.Checked)
         {
-            selected.Add(AccountSystemLogOperationEnum.CreateInvoice);
+            selected.Add(AccountSystemLogOperationEnum.NewInvoice);
         }
         
         if (chkRefundInvoice.Checked)
         {
-            selected.Add(AccountSystemLogOperationEnum.InvoiceRefund);
+            selected.Add(AccountSystemLogOperationEnum.RefundInvoice);
         }
         
         if (chkVoidInvoice.Checked)
         {
-            selected.Add(AccountSystemLogOperationEnum.InvoiceVoid);
+            selected.Add(AccountSystemLogOperationEnum.VoidInvoice);
         }
         
         if (chkChangePayment.Checked)

@@ -9,6 +9,7 @@ using POPs.Email_Reports;
 using DorteRel.Senders;
 using DorteRel.Repositories;
 using DorteRel.Helper;
+using CyneRix.Email_Reports;
 
 namespace POPs.OPERATING.Codes
 {

@@ -287,7 +287,7 @@ namespace POPs.OPERATING.Codes
                     // Restaurant or Provider is ever saved.
                     ChargeCollector refundProsessor = (ChargeCollector)clsUtil.str2int32(cboRefunder.SelectedValue?.ToString());
                     
-                    if (refundProsessor != ChargeCollector.Restaurant && refundProsessor != ChargeCollector.Provider)
+                    if (refundProsessor != ChargeCollector.Restaurant && refundProsessor != ChargeCollector.ServiceProvider)
                     {
                         refundProsessor = ChargeCollector.Restaurant;
                     }
@@ -303,7 +303,7 @@ namespace POPs.OPERATING.Codes
                         DelCharge = clsUtil.str2float(txtDelCharge.Text, false),
                         Refunder = refundProsessor,
                         DeliverectLinkID = DeliverectLinkId,
-                        AmountType = rdoPercentage.Checked ? AmountTypeEnum.Percentage : AmountTypeEnum.FixedAmount
+                        AmountType = rdoPercentage.Checked ? AmountTypeEnum.Percentage : AmountTypeEnum.Amount
                     };
                     if (orderTypeList.dineInCheckBox.Checked)
                     {
@@ -425,7 +425,7 @@ namespace POPs.OPERATING.Codes
 
             // Same fallback as on insert: anything other than Restaurant or Provider is saved as
             // Restaurant.
-            if (refundProsessor != ChargeCollector.Restaurant && refundProsessor != ChargeCollector.Provider)
+            if (refundProsessor != ChargeCollector.Restaurant && refundProsessor != ChargeCollector.ServiceProvider)
             {
                 refundProsessor = ChargeCollector.Restaurant;
             }
@@ -445,7 +445,7 @@ namespace POPs.OPERATING.Codes
                 Refunder = refundProsessor,
                 Hide = clsUtil.str2Bool(_drData["HIDE"]?.ToString()),
                 DeliverectLinkID = DeliverectLinkId,
-                AmountType = rdoPercentage.Checked ? AmountTypeEnum.Percentage : AmountTypeEnum.FixedAmount
+                AmountType = rdoPercentage.Checked ? AmountTypeEnum.Percentage : AmountTypeEnum.Amount
             };
             if (orderTypeList.dineInCheckBox.Checked)
             {
@@ -624,7 +624,7 @@ namespace POPs.OPERATING.Codes
             rdoPercentage.CheckedChanged -= rdoAmountType_CheckedChanged;
             rdoFixedAmount.CheckedChanged -= rdoAmountType_CheckedChanged;
             rdoPercentage.Checked = amountType == AmountTypeEnum.Percentage;
-            rdoFixedAmount.Checked = amountType == AmountTypeEnum.FixedAmount;
+            rdoFixedAmount.Checked = amountType == AmountTypeEnum.Amount;
             ChangeSettingsBasedOnAmountType();
             rdoPercentage.CheckedChanged += rdoAmountType_CheckedChanged;
             rdoFixedAmount.CheckedChanged += rdoAmountType_CheckedChanged;

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Management;
 using System.Net;
 using System.Runtime.CompilerServices;
+using ZENMETOR.Util;
 
 namespace POPs.OPERATING.Codes
 {

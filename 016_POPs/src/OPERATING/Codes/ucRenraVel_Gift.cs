@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ZENMETOR.Util;
 
 namespace POPs.OPERATING.Codes
 {

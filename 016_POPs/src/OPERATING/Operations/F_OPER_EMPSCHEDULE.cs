@@ -7,6 +7,7 @@ using RENRAVEL.CustomControl;
 using RENRAVEL.CustomControl.Buttons;
 using RENRAVEL.CustomControl.CheckedButtons;
 using C1.Win.C1FlexGrid;
+using ZENMETOR.Util;
 
 namespace POPs.OPERATING.Operations
 {

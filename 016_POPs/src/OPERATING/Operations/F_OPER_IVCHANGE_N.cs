@@ -61,6 +61,8 @@ namespace POPs.OPERATING.Operations
         private POSLabel label4;
         private TextBox txtMemo;
         private POSGrid Grid1;
+        // Grid1's columns in the order the rows are filled; column 0 is the fixed row header and column 1 opens the item search.
+        private enum Col { BARCODE = 1, ITEM, UNIT, COST, ONHAND, COUNTQTY, UNITCOST, AMT, NOTE }
         private POSLabel label6;
         private POSLabel label7;
         private ComboBox cboType;
@@ -253,7 +255,7 @@ namespace POPs.OPERATING.Operations
             // constructor, makes the memo read-only.
             if (clsConfig.codevals("CF193", 1) == "1" && string.IsNullOrWhiteSpace(txtMemo.Text))
             {
-                PME_Common.ShowMessageDialog(POP.Multilanguage.MultiLanuageMsgId.Msg8933);
+                PME_Common.ShowMessageDialog(8933);
                 return;
             }
 
@@ -649,7 +651,7 @@ namespace POPs.OPERATING.Operations
 
             PurchaseOrders po = new PurchaseOrders();
             po.type = invType;
-            if (invType == PurchaseType.Adjustment)
+            if (invType == PurchaseType.Adjust)
             {
                 // An adjustment may not count more than is on hand. The count is clamped to on
                 // hand, the change is reset to 0 and the edit is cancelled before any amount is
@@ -790,7 +792,7 @@ namespace POPs.OPERATING.Operations
             // Purchase, and any other type maps to Other.
             AdjustmentType reasonTYpe = AdjustmentType.Other;
             PurchaseType invType = (PurchaseType)clsUtil.str2int32(cboType.SelectedValue?.ToString());
-            if (invType == PurchaseType.Adjustment)
+            if (invType == PurchaseType.Adjust)
             {
                 reasonTYpe = AdjustmentType.STLC;
             }

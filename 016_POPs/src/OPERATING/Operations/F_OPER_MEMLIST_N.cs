@@ -702,7 +702,7 @@ namespace POPs.OPERATING.Operations
                                 case Models.Enum.ConflictOptionsEnum.SkipAll:
                                 case Models.Enum.ConflictOptionsEnum.Skip:
                                     continue;
-                                case Models.Enum.ConflictOptionsEnum.OverWriteAll:
+                                case Models.Enum.ConflictOptionsEnum.OverwriteAll:
                                 case Models.Enum.ConflictOptionsEnum.Overwrite:
                                     break;
                                 default:
@@ -711,7 +711,7 @@ namespace POPs.OPERATING.Operations
                             }
 
                         }
-                        else if (conflictManager.LastSelection != Models.Enum.ConflictOptionsEnum.OverWriteAll)
+                        else if (conflictManager.LastSelection != Models.Enum.ConflictOptionsEnum.OverwriteAll)
                         {
                             continue;
                         }
@@ -970,7 +970,7 @@ namespace POPs.OPERATING.Operations
                             case Models.Enum.ConflictOptionsEnum.SkipAll:
                             case Models.Enum.ConflictOptionsEnum.Skip:
                                 continue;
-                            case Models.Enum.ConflictOptionsEnum.OverWriteAll:
+                            case Models.Enum.ConflictOptionsEnum.OverwriteAll:
                             case Models.Enum.ConflictOptionsEnum.Overwrite:
                                 break;
                             default:
@@ -979,7 +979,7 @@ namespace POPs.OPERATING.Operations
                         }
 
                     }
-                    else if (conflictManager.LastSelection != Models.Enum.ConflictOptionsEnum.OverWriteAll)
+                    else if (conflictManager.LastSelection != Models.Enum.ConflictOptionsEnum.OverwriteAll)
                     {
                         continue;
                     }

@@ -184,7 +184,7 @@ namespace POPs.OPERATING.Operations
                 var printBuilder = new DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(list);
                 printBuilder.AddHeader();
                 printBuilder.AddEmptyLine();
-                printBuilder.AddRichString(clsConfig.getmsg("6650"), null, 3, DorteRel.Helper.Alignment.Center);
+                printBuilder.AddRichString(clsConfig.getmsg("6650"), null, 3, DorteRel.Helper.Alignment.Middle);
                 printBuilder.AddEmptyLine();
                 printBuilder.AddTripleAlignmentRichString(clsConfig.getmsg(1103), clsConfig.getmsg(1344), clsConfig.getmsg(6649), 1, 1, null, false);
                 printBuilder.AddLine();
@@ -200,7 +200,7 @@ namespace POPs.OPERATING.Operations
                     printBuilder.AddTripleAlignmentRichString(ItemName, Qty, autoQty, 1, 1, null, false);
                 }
                 printBuilder.AddDobuleLine();
-                printBuilder.AddRichString(clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString(), 1, null, DorteRel.Helper.Alignment.Center);//Print Date
+                printBuilder.AddRichString(clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString(), 1, null, DorteRel.Helper.Alignment.Middle);//Print Date
                 printBuilder.AddEmptyLine();
                 // The printer is disposed only after PrintData returns; an exception there skips
                 // Dispose.

@@ -355,12 +355,12 @@ namespace POPs.OPERATING.Operations
                 builder.AddHeader();
                 builder.AddEmptyLine(1);
 
-                builder.AddRichString(clsConfig.getmsg("6146"), default(int?), 3, Alignment.Center);
+                builder.AddRichString(clsConfig.getmsg("6146"), default(int?), 3, Alignment.Middle);
                 builder.AddEmptyLine(1);
 
                 builder.AddRichString(
                     clsConfig.getmsg("5059") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(),
-                    default(int?), 1, Alignment.Center);
+                    default(int?), 1, Alignment.Middle);
                 builder.AddEmptyLine(1);
 
                 string net = clsUtil.str2float(dt.Rows[0]["NetAmount"].ToString()).ToString(strformat_price);
@@ -373,7 +373,7 @@ namespace POPs.OPERATING.Operations
                 builder.AddDobuleLine();
 
                 builder.AddRichString(clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString(), 1, default(int?),
-                   Alignment.Center);
+                   Alignment.Middle);
                 builder.AddEmptyLine(1);
 
                 // The port and printer id both come from the "R00" entry. The printer is disposed

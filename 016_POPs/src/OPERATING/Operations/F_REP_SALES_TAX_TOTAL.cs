@@ -222,13 +222,13 @@ namespace POPs.OPERATING.Operations
                 toBuilder.AddEmptyLine(1);
 
                 //Add REPORT PRINT Title------------------------------------------------------------------------------
-                toBuilder.AddRichString(clsConfig.getmsg("6146"), null, 3, Alignment.CENTER, "");
+                toBuilder.AddRichString(clsConfig.getmsg("6146"), null, 3, Alignment.Middle, "");
 
                 //Add Empty Line ------------------------------------------------------------------------------------
                 toBuilder.AddEmptyLine(1);
 
                 //Add Period ------------------------------------------------------------------------------------
-                toBuilder.AddRichString(clsConfig.getmsg("5059") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(), null, 1, Alignment.CENTER, "");
+                toBuilder.AddRichString(clsConfig.getmsg("5059") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(), null, 1, Alignment.Middle, "");
 
                 //Add Empty Line ------------------------------------------------------------------------------------
                 toBuilder.AddEmptyLine(1);
@@ -245,7 +245,7 @@ namespace POPs.OPERATING.Operations
                 toBuilder.AddDobuleLine();
 
                 //Add Print time ------------------------------------------------------------------------------
-                toBuilder.AddRichString(clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString(), 1, null, Alignment.CENTER, "");
+                toBuilder.AddRichString(clsConfig.getmsg("5299") + " : " + DateTime.Now.ToString(), 1, null, Alignment.Middle, "");
 
                 //Add Empty Line ------------------------------------------------------------------------------------
                 toBuilder.AddEmptyLine(1);

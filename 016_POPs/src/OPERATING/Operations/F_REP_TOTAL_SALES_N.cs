@@ -366,7 +366,7 @@ namespace POPs.OPERATING.Operations
 				if (grdProduct.Rows.Count == 1) return;
 
 
-				var r = new ReceiptBuilder<DocumentPrinter>(_al);
+				var r = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(_al);
 
 				r.AddHeader();
 				r.AddEmptyLine(1);

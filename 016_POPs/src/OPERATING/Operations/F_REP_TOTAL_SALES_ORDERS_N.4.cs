@@ -40,7 +40,7 @@ namespace POPs.OPERATING.Operations
 
                 string[,] docDetai1 = new string[6, 2];
 
-                ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter> receiptBuilder = new ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(printData);
+                DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter> receiptBuilder = new DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(printData);
                 receiptBuilder.AddHeader();
                 receiptBuilder.AddEmptyLine();
 
@@ -248,7 +248,7 @@ namespace POPs.OPERATING.Operations
                 {
                     List<string[]> printData = new List<string[]>();
 
-                    ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter> receiptBuilder = new ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(printData);
+                    DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter> receiptBuilder = new DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(printData);
                     receiptBuilder.AddHeader();
                     receiptBuilder.AddEmptyLine();
 

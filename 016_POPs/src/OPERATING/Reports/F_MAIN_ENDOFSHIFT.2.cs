@@ -276,8 +276,8 @@ namespace POPs.OPERATING.Reports
 
             ca.ServiceTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox);
             ca.SproviderPaidOnDeliveryTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.PaidOnDelivery, null);
-            ca.SproviderPaidCreditTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.Credit);
-            ca.SproviderPaidDebitTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.Debit);
+            ca.SproviderPaidCreditTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.CreditCard);
+            ca.SproviderPaidDebitTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.DebitCard);
             ca.SproviderPaidSPCashTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.SPCash);
             ca.providerSales = ReportsRepository.ServiceProviderSalesDetail(hdate_from, hno, pos_id, cashbox);
 

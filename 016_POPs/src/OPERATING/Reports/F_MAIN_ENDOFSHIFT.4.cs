@@ -11,6 +11,7 @@ using System.Web;
 using System.Linq;
 using DorteRel.Repositories;
 using Models;
+using DorteRel;
 
 namespace POPs.OPERATING.Reports
 {

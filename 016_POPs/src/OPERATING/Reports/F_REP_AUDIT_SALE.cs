@@ -559,7 +559,7 @@ namespace POPs.OPERATING.Reports
             int i = 0;
             int j = 0;
             var _alPrint = new System.Collections.Generic.List<string[]>();
-            var builder = new ReceiptBuilder<DocumentPrinter>(_alPrint);
+            var builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(_alPrint);
             builder.AddHeader();
 
             builder.AddEmptyLine(1);

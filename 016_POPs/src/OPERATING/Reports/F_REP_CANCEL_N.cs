@@ -363,7 +363,7 @@ namespace POPs.OPERATING.Reports
             if (Util.GetPrintMode() == PrintModeEnum.Delegate) return;
 
             List<string[]> arrList = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(arrList);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(arrList);
             builder.AddHeader();
             builder.AddEmptyLine();
 

@@ -280,7 +280,7 @@ namespace POPs.OPERATING.Reports
                 return;
 
             var printinfo = new List<string[]>();
-            var builder = new ReceiptBuilder<DocumentPrinter>(printinfo);
+            var builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(printinfo);
 
             builder.AddHeader();
             //newline

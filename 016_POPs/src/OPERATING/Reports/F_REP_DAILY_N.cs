@@ -20,6 +20,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using POSPrinter = PrintXP.POSPrinter;
 
 #endregion Using Directives
 

@@ -66,13 +66,13 @@ namespace POPs.OPERATING.Reports
             filters.AddFilter(orderTypeFilter);
             switch (orderType)
             {
-                case OrderTypeEnum.DRIVE_THROUGH:
-                case OrderTypeEnum.DELIVERY:
-                case OrderTypeEnum.BARREL:
-                case OrderTypeEnum.DINE_IN:
-                case OrderTypeEnum.TOGO:
+                case OrderTypeEnum.DriveThru:
+                case OrderTypeEnum.Delivery:
+                case OrderTypeEnum.QServeEatin:
+                case OrderTypeEnum.DineIn:
+                case OrderTypeEnum.QServeTakout:
                     break;
-                case OrderTypeEnum.CATERING:
+                case OrderTypeEnum.Catering:
                     // Catering orders show the balance and collect date columns and hide the
                     // split-check column. The title message ID is also swapped.
                     grdHeader.Cols["Balance"].Visible = true;

@@ -121,7 +121,7 @@ namespace POPs.OPERATING.Reports
             {
                 // For ECommerce orders the balance and collect-date columns are shown, the
                 // split-check column is hidden and the title uses a different message id.
-                case OrderTypeEnum.ECommerce:
+                case OrderTypeEnum.Catering:
                     grdHeader.Cols["Balance"].Visible = true;
                     grdHeader.Cols["CollectDate"].Visible = true;
                     grdHeader.Cols["OrgSplitCheckNo"].Visible = false;
@@ -789,12 +789,12 @@ namespace POPs.OPERATING.Reports
                 if (this.CurrentFilter.OrdersType?.CanFilter() ?? false)
                 {
                     // Each order type after the first is prefixed with ", ".
-                    string filter = (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.TAKE_OUT) == true ? clsConfig.getmsg(1134) : string.Empty)
-                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.DELIVERY) == true ? ", " + clsConfig.getmsg(5452) : string.Empty)
-                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.DRIVE_THRU) == true ? ", " + clsConfig.getmsg(5451) : string.Empty)
-                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.EAT_IN) == true ? ", " + clsConfig.getmsg(1136) : string.Empty)
-                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.ECommerce) == true ? ", " + clsConfig.getmsg(6660) : string.Empty)
-                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.BANQUET) == true ? ", " + clsConfig.getmsg(1137) : string.Empty);
+                    string filter = (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.QServeTakout) == true ? clsConfig.getmsg(1134) : string.Empty)
+                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.Delivery) == true ? ", " + clsConfig.getmsg(5452) : string.Empty)
+                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.DriveThru) == true ? ", " + clsConfig.getmsg(5451) : string.Empty)
+                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.QServeEatin) == true ? ", " + clsConfig.getmsg(1136) : string.Empty)
+                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.Catering) == true ? ", " + clsConfig.getmsg(6660) : string.Empty)
+                        + (this.CurrentFilter.OrdersType?.Types?.Contains(OrderTypeEnum.DineIn) == true ? ", " + clsConfig.getmsg(1137) : string.Empty);
                     // When TAKE_OUT is not selected, the string starts with ", ". Those two
                     // characters are cut off. For example, ", Delivery, Eat In" becomes "Delivery,
                     // Eat In".

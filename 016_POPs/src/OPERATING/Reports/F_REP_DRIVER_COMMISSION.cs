@@ -244,7 +244,7 @@ namespace POPs.OPERATING.Reports
             }
 
             List<string[]> PrintList = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> rb = new ReceiptBuilder<DocumentPrinter>(PrintList);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> rb = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(PrintList);
 
             // Print header
             rb.AddHeader();

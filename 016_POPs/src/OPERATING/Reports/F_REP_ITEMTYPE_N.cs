@@ -289,17 +289,17 @@ namespace POPs.OPERATING.Reports
 
                 List<string[]> printDataList = new List<string[]>();
 
-                var receiptBuilder = new ReceiptBuilder<DocumentPrinter>(printDataList);
+                var receiptBuilder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(printDataList);
                 receiptBuilder.AddHeader();
                 receiptBuilder.AddEmptyLine();
-                receiptBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("1876"), null, 3, Alignment.Centre);
+                receiptBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("1876"), null, 3, DorteRel.Helper.Alignment.Centre);
                 receiptBuilder.AddEmptyLine();
 
                 // With no rows in table 1, no range, body or footer is built and the printer is
                 // never opened.
                 if (ds.Tables[1].Rows.Count > 0)
                 {
-                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, DorteRel.Helper.Alignment.Centre);
                     receiptBuilder.AddEmptyLine();
 
                     string language = ZENMETOR.Util.clsConfig.GeteEmployeeLang();
@@ -315,7 +315,7 @@ namespace POPs.OPERATING.Reports
 
                     receiptBuilder.AddDobuleLine();
 
-                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, DorteRel.Helper.Alignment.Centre);
                     receiptBuilder.AddEmptyLine();
 
                     // The receipt goes to the port configured for "R00" and is built as a form.

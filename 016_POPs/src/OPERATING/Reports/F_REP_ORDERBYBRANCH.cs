@@ -319,7 +319,7 @@ namespace POPs.OPERATING.Reports
                     return "From POPs W+ (Counter)";
                 case SourceTypeEnum.Waiter:
                     return "From POPs W+ (Waiter)";
-                case SourceTypeEnum.MyPops:
+                case SourceTypeEnum.FromMyPOPs:
                     return "From MyPOPs";
                 case SourceTypeEnum.NONE:
                     return "Local";

@@ -369,7 +369,7 @@ namespace POPs.OPERATING.Reports
             string portName = clsConfig.GetPORT("R00");
 
             List<string[]> lt = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> printer = new ReceiptBuilder<DocumentPrinter>(lt);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> printer = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(lt);
             printer.AddHeader();
             printer.AddEmptyLine();
 

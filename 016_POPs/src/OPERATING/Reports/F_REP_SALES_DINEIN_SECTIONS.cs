@@ -277,7 +277,7 @@ namespace POPs.OPERATING.Reports
 
             var contents = new List<string[]>();
 
-            var printObject = new ReceiptBuilder<DocumentPrinter>(contents);
+            var printObject = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(contents);
 
             printObject.AddHeader();
             printObject.AddEmptyLine(1);

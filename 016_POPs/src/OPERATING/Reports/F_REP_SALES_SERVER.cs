@@ -349,7 +349,7 @@ namespace POPs.OPERATING.Reports
             }
 
             List<string[]> contents = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(contents);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(contents);
             builder.AddHeader();
             builder.AddEmptyLine(1);
 

@@ -572,7 +572,7 @@ namespace POPs.OPERATING.Reports
                 return;
 
             List<string[]> printData = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> reciptBuilder = new ReceiptBuilder<DocumentPrinter>(printData);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> reciptBuilder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(printData);
             //헤더
             reciptBuilder.AddHeader();
             //빈라인

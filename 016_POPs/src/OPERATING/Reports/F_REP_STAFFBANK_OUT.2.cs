@@ -775,7 +775,7 @@ namespace POPs.OPERATING.Reports
             ca.ServiceTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox);
             ca.SproviderPaidOnDeliveryTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Pending);
             ca.SproviderPaidCreditTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.VISA_MASTER);
-            ca.SproviderPaidDebitTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.DEBIT_CARD);
+            ca.SproviderPaidDebitTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.DebitCard);
             ca.SproviderPaidSPCashTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.Cash);
             ca.providerSales = DorteRel.Repositories.ReportsRepository.ServiceProviderSalesDetail(hdate_from, hno, pos_id, cashbox);
 

@@ -102,7 +102,7 @@ namespace POPs.OPERATING.Reports
             // The document printer is used only when a driver is installed on port R00 and the
             // print mode is not built-in; otherwise a receipt printout is built.
             if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00"))
-                && DorteRel.Helper.Util.GetPrintMode(PrintTo.KITCHEN) != PrintModeEnum.BUILT_IN)
+                && DorteRel.Helper.Util.GetPrintMode(PrintTo.Kitchen) != PrintModeEnum.BUILT_IN)
             {
                 CashierRepository.PrintStaffBankOut(title, pos_id, hdate_from, hno, cashbox, chkACashInOut.Checked,
                     chkBSalesTotal.Checked, chkCTenderedfromSales.Checked, chkDServiceProvider.Checked, chkEHouseAccountSummary.Checked, false);

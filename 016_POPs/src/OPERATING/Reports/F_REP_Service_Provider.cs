@@ -307,7 +307,7 @@ namespace POPs.OPERATING.Reports
                 return;
 
             List<string[]> contents = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(contents);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(contents);
 
             #region header
 

@@ -10,6 +10,7 @@ using System.Drawing;
 using Models;
 using ZENMETOR.Util;
 using System.Data.SqlClient;
+using CheckComboBox;
 
 namespace POPs.OPERATING.Reports
 {

@@ -316,7 +316,7 @@ namespace POPs.OPERATING.Reports
                 if (Util.GetPrintMode(Models.Enum.PrintTo.COUNTER) == Models.Enum.PrintModeEnum.SAVING) return;
 
                 List<string[]> textList = new List<string[]>();
-                ReceiptBuilder<DocumentPrinter> receipt = new ReceiptBuilder<DocumentPrinter>(textList);
+                DorteRel.Helper.ReceiptBuilder<DocumentPrinter> receipt = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(textList);
 
                 // Header
                 receipt.AddHeader();
@@ -325,7 +325,7 @@ namespace POPs.OPERATING.Reports
                 receipt.AddRichString(
                     content: clsConfig.getmsg("7051"),
                     size: 3,
-                    align: Alignment.Center
+                    align: DorteRel.Helper.Alignment.Center
                 );
 
                 receipt.AddEmptyLine(1);
@@ -335,7 +335,7 @@ namespace POPs.OPERATING.Reports
                     receipt.AddRichString(
                         content: $"{clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}",
                         size: 1,
-                        align: Alignment.Center
+                        align: DorteRel.Helper.Alignment.Center
                     );
                     receipt.AddEmptyLine(1);
 
@@ -370,7 +370,7 @@ namespace POPs.OPERATING.Reports
                     receipt.AddRichString(
                         content: $"{clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}",
                         @bold: 1,
-                        align: Alignment.Center
+                        align: DorteRel.Helper.Alignment.Center
                     );
                     receipt.AddEmptyLine(1);
 

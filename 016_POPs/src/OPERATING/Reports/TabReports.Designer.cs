@@ -1,3 +1,4 @@
+using POPs.ETC;
 namespace POPs.OPERATING.Reports
 {
     public partial class TabReports : System.Windows.Forms.UserControl

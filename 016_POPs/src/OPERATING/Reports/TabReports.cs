@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Models.CSharp;
 using DorteRel.Helper;
+using CyneRix.OPERATING.Reports;
 
 #endregion
 

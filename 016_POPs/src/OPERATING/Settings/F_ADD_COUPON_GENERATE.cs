@@ -31,7 +31,7 @@ namespace POPs.OPERATING.Settings {
             this.newCoupon = newCoupon;
             if (coupon.couponGenerateType == CouponGenerateTypeEnum.Random) {
                 grdCoupons.AllowEditing = false;
-            } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manual) {
+            } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manually) {
                 grdCoupons.AllowEditing = true;
                 // Manual mode starts with one blank editable row; its empty UserData marks it as
                 // not yet stored.
@@ -158,7 +158,7 @@ namespace POPs.OPERATING.Settings {
                         string rndString = "undefined";
                         if (coupon.couponGenerateType == CouponGenerateTypeEnum.Random) {
                             rndString = clsUtil.GenerateRandomNumber(digits);
-                        } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manual) {
+                        } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manually) {
                             rndString = PME_Common.InputText(7160, 7161, null, null);
                         }
                         // A null from the input prompt ends generation at once; the finally block

@@ -58,11 +58,11 @@ namespace POPs.OPERATING.Settings
                     // default, which has "On Same Items" checked.
                     switch ((PromTypeEnum)clsUtil.str2int32(_promData.Rows[0]["PromType"].ToString()))
                     {
-                        case PromTypeEnum.DEFAULT:
+                        case PromTypeEnum.SameItems:
                             rdoSameItems.Checked = true;
                             rdoSelectedItems.Checked = false;
                             break;
-                        case PromTypeEnum.ITEM:
+                        case PromTypeEnum.SelectedItems:
                             rdoSelectedItems.Checked = true;
                             rdoSameItems.Checked = false;
                             break;
@@ -173,7 +173,7 @@ namespace POPs.OPERATING.Settings
                 _workers = new List<MenuJoin>();
                 _workers.Add(new MenuJoin()  //mainly used to filter CategoryCode from this table
                 {
-                    joinType = Models.Enum.JoinType.Left,
+                    joinType = Models.Enum.JoinType.LeftJoin,
                     tableJoin = $"ItemPromotionD",
                     JoinColumns = new string[] {"ITEM_CODE", "I.ITEM_CODE"},
                     SelectColumns = new string[] { $"CASE WHEN A0.ITEM_CODE IS NOT NULL THEN '1' ELSE '0' END AS Selected" }
@@ -181,7 +181,7 @@ namespace POPs.OPERATING.Settings
 
                 _workers.Add(new MenuJoin()  //mainly used for joining purpose - no meaning
                 {
-                    joinType = Models.Enum.JoinType.Left,
+                    joinType = Models.Enum.JoinType.LeftJoin,
                     tableJoin = $"ItemPromotionH",
                     JoinColumns = new string[] { "PromID", "A0.PromID" }
                 });
@@ -363,15 +363,15 @@ namespace POPs.OPERATING.Settings
                     return;
                 }
 
-                PromTypeEnum _promType = PromTypeEnum.DEFAULT;
+                PromTypeEnum _promType = PromTypeEnum.SameItems;
                 // If neither option is checked, the promotion type stays DEFAULT.
                 if (rdoSameItems.Checked)
                 {
-                    _promType = PromTypeEnum.DEFAULT;
+                    _promType = PromTypeEnum.SameItems;
                 }
                 if(rdoSelectedItems.Checked)
                 {
-                    _promType = PromTypeEnum.ITEM;
+                    _promType = PromTypeEnum.SelectedItems;
                 }
 
                 Promotions _workers = new Promotions();

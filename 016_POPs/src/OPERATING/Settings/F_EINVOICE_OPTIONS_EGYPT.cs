@@ -310,8 +310,8 @@ namespace POPs.OPERATING.Settings
             }
             // Activation depends only on whether the token response has a non-blank access token.
             // A null response or null token both count as not activated.
-            SubscriptionStatus subscriptionStatus = (string.IsNullOrWhiteSpace(obj?.Token.access_token) ? SubscriptionStatus.NOT_ACTIVATE : SubscriptionStatus.ACTIVATE);
-            if (subscriptionStatus == SubscriptionStatus.ACTIVATE)
+            SubscriptionStatus subscriptionStatus = (string.IsNullOrWhiteSpace(obj?.Token.access_token) ? SubscriptionStatus.NotActive : SubscriptionStatus.Valid);
+            if (subscriptionStatus == SubscriptionStatus.Valid)
             {
                 dotLabel.ForeColor = Color.Green;
                 activateLabel.ForeColor = Color.Green;
@@ -321,7 +321,7 @@ namespace POPs.OPERATING.Settings
                 // Every successful check marks the SR/115 row with FILED20 = '1'.
                 clsDBProcess.DBExec("UPDATE BAS_D SET FILED20 = '1' WHERE BASH_CODE = 'SR' AND BASD_CODE = 115");
             }
-            else if (subscriptionStatus == SubscriptionStatus.NOT_ACTIVATE)
+            else if (subscriptionStatus == SubscriptionStatus.NotActive)
             {
                 dotLabel.ForeColor = Color.Red;
                 activateLabel.ForeColor = Color.Red;

@@ -22,6 +22,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DorteRel;
 
 namespace POPs.OPERATING.Settings
 {
@@ -139,7 +140,7 @@ namespace POPs.OPERATING.Settings
             var subscriptionStatus = Initializer.KSAEInvoice.SubscriptionStatus;
             switch (subscriptionStatus)
             {
-                case SubscriptionStatus.Activated:
+                case SubscriptionStatus.Valid:
                     dotLabel.ForeColor = Color.Green;
                     activateLabel.ForeColor = Color.Green;
                     // In the Activated state the expiry date is read with .Value, so the provider
@@ -148,7 +149,7 @@ namespace POPs.OPERATING.Settings
                     btnRevoke.Visible = true;
                     btnSave.Text = clsConfig.getmsg(1006);
                     break;
-                case SubscriptionStatus.Unconnected:
+                case SubscriptionStatus.NotActive:
                     dotLabel.ForeColor = Color.Red;
                     activateLabel.ForeColor = Color.Red;
                     activateLabel.Text = clsConfig.getmsg("7084");
@@ -237,7 +238,7 @@ namespace POPs.OPERATING.Settings
 
                 // Onboarding only runs when the re-initialised provider is not yet Activated. An
                 // activated till just saves and restarts.
-                if (Initializer.KSAEInvoice.SubscriptionStatus != SubscriptionStatus.Activated)
+                if (Initializer.KSAEInvoice.SubscriptionStatus != SubscriptionStatus.Valid)
                     await OnboardProcess();
 
                 PME_Common.ShowSaveSucessfulDialog();
@@ -396,7 +397,7 @@ namespace POPs.OPERATING.Settings
             var subscriptionStatus = Initializer.KSAEInvoice.SubscriptionStatus;
             // The flag is written here only for an Activated till, and only after the user
             // confirms the reset. Otherwise the change is kept only when Save writes FILED13.
-            if (subscriptionStatus == SubscriptionStatus.Activated)
+            if (subscriptionStatus == SubscriptionStatus.Valid)
             {
                 if (PME_Common.ShowYesNoDialog(8605))
                 {

@@ -180,7 +180,7 @@ namespace POPs.OPERATING.Settings
                 // equal to now counts as Expired.
                 if (certificateDetails.CertificateExpiryDate.CompareTo(DateTime.Now) == 1)
                 {
-                    subscriptionStatus = SubscriptionStatus.Active;
+                    subscriptionStatus = SubscriptionStatus.Valid;
                 }
                 else
                 {
@@ -189,10 +189,10 @@ namespace POPs.OPERATING.Settings
             }
             else
             {
-                subscriptionStatus = SubscriptionStatus.Inactive;
+                subscriptionStatus = SubscriptionStatus.NotActive;
             }
 
-            if (subscriptionStatus == SubscriptionStatus.Active)
+            if (subscriptionStatus == SubscriptionStatus.Valid)
             {
                 dotLabel.ForeColor = Color.Green;
                 activateLabel.ForeColor = Color.Green;
@@ -200,7 +200,7 @@ namespace POPs.OPERATING.Settings
                 btnRevoke.Visible = true;
                 btnSave.Text = clsConfig.getmsg(1006);
             }
-            else if (subscriptionStatus == SubscriptionStatus.Inactive)
+            else if (subscriptionStatus == SubscriptionStatus.NotActive)
             {
                 dotLabel.ForeColor = Color.Red;
                 activateLabel.ForeColor = Color.Red;

@@ -332,7 +332,7 @@ namespace POPs.OPERATING.Settings
             {
                 switch (orderType)
                 {
-                    case OrderTypeEnum.Dinein:
+                    case OrderTypeEnum.DineIn:
                         price_DineIN = clsUtil.str2float(row["DineIn"]);
                         // For a percentage offer the discounted price is price minus price times
                         // fraction, e.g. 10.00 at 0.2 gives 8.00. For the Amount type the
@@ -340,7 +340,7 @@ namespace POPs.OPERATING.Settings
                         price_DineIN_Disc = disctountType != AmountTypeEnum.Amount ? price_DineIN - (price_DineIN * discount) : discount;
                         break;
 
-                    case OrderTypeEnum.QuickServe:
+                    case OrderTypeEnum.QServeTakout:
                         price_QuickSERVE = clsUtil.str2float(row["QuickServe"]);
                         price_QuickSERVE_Disc = disctountType != AmountTypeEnum.Amount ? price_QuickSERVE - (price_QuickSERVE * discount) : discount;
                         break;
@@ -355,17 +355,17 @@ namespace POPs.OPERATING.Settings
                         price_DriveTHRU_Disc = disctountType != AmountTypeEnum.Amount ? price_DriveTHRU - (price_DriveTHRU * discount) : discount;
                         break;
 
-                    case OrderTypeEnum.Deliverect_Takeaway:
+                    case OrderTypeEnum.Catering:
                         price_Deliverect = clsUtil.str2float(row["Price"]);
                         price_Deliverect_Disc = disctountType != AmountTypeEnum.Amount ? price_Deliverect - (price_Deliverect * discount): discount;
                         break;
 
-                    case OrderTypeEnum.Deliverect_Pickup:
+                    case OrderTypeEnum.MobileAppTakeOut:
                         price_Deliverect_PickUp = clsUtil.str2float(row["ClientAppTakeOut"]);
                         price_Deliverect_PickUp_Disc = disctountType != AmountTypeEnum.Amount ? price_Deliverect_PickUp - (price_Deliverect_PickUp * discount) : discount;
                         break;
 
-                    case OrderTypeEnum.Deliverect_Delivery:
+                    case OrderTypeEnum.MobileAppDelivery:
                         price_Deliverect_Delivery = clsUtil.str2float(row["ClientAppDelivery"]);
                         price_Deliverect_Delivery_Disc = disctountType != AmountTypeEnum.Amount ? price_Deliverect_Delivery - (price_Deliverect_Delivery * discount) : discount;
                         break;

@@ -238,7 +238,7 @@ namespace POPs.OPERATING.Settings
                     case OrderTypeEnum.DineIn:
                         pricesColumns.Add("NewDineInPrice", clsConfig.getmsg(6085));
                         break;
-                    case OrderTypeEnum.QuickServe:
+                    case OrderTypeEnum.QServeTakout:
                         pricesColumns.Add("NewQuickServePrice", clsConfig.getmsg(7926));
                         break;
                     case OrderTypeEnum.Delivery:
@@ -250,10 +250,10 @@ namespace POPs.OPERATING.Settings
                     case OrderTypeEnum.Catering:
                         pricesColumns.Add("NewCateringPrice", clsConfig.getmsg(7927));
                         break;
-                    case OrderTypeEnum.ClientAppTakeOut:
+                    case OrderTypeEnum.MobileAppTakeOut:
                         pricesColumns.Add("NewClientAppTakeOutPrice", clsConfig.getmsg(7911));
                         break;
-                    case OrderTypeEnum.ClientAppDelivery:
+                    case OrderTypeEnum.MobileAppDelivery:
                         pricesColumns.Add("NewClientAppDeliveryPrice", clsConfig.getmsg(7912));
                         break;
                 }
@@ -680,7 +680,7 @@ namespace POPs.OPERATING.Settings
             AmountTypeEnum amountType = happyHour.AmountType;
             // A percentage is stored as a whole number, so 15 becomes 0.15. Example: a price of
             // 20.00 at 15% gives 20 - 20 * 0.15 = 17.00.
-            double amount = amountType == AmountTypeEnum.MoneyAmount ? happyHour.Amount : (happyHour.Amount / 100);
+            double amount = amountType == AmountTypeEnum.Amount ? happyHour.Amount : (happyHour.Amount / 100);
 
             double? dineInPrice = null;
             double? dineInPriceFinal = null;
@@ -705,33 +705,33 @@ namespace POPs.OPERATING.Settings
                         dineInPrice = clsUtil.str2float(row["DineIn"]);
                         // With a money amount, the amount becomes the new price itself rather than
                         // being subtracted, so every order type gets the same price.
-                        dineInPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : dineInPrice - (dineInPrice * amount);
+                        dineInPriceFinal = amountType == AmountTypeEnum.Amount ? amount : dineInPrice - (dineInPrice * amount);
                         break;
-                    case OrderTypeEnum.QuickServe:
+                    case OrderTypeEnum.QServeTakout:
                         quickServePrice = clsUtil.str2float(row["QuickServe"]);
-                        quickServePriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : quickServePrice - (quickServePrice * amount);
+                        quickServePriceFinal = amountType == AmountTypeEnum.Amount ? amount : quickServePrice - (quickServePrice * amount);
                         break;
                     case OrderTypeEnum.Delivery:
                         deliveryPrice = clsUtil.str2float(row["Delivery"]);
-                        deliveryPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : deliveryPrice - (deliveryPrice * amount);
+                        deliveryPriceFinal = amountType == AmountTypeEnum.Amount ? amount : deliveryPrice - (deliveryPrice * amount);
                         break;
                     case OrderTypeEnum.DriveThru:
                         driveThruPrice = clsUtil.str2float(row["DriveThru"]);
-                        driveThruPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : driveThruPrice - (driveThruPrice * amount);
+                        driveThruPriceFinal = amountType == AmountTypeEnum.Amount ? amount : driveThruPrice - (driveThruPrice * amount);
                         break;
                     case OrderTypeEnum.Catering:
                         // Catering has no price column of its own, so it uses the base or size
                         // price.
                         cateringPrice = clsUtil.str2float(row["Price"]);
-                        cateringPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : cateringPrice - (cateringPrice * amount);
+                        cateringPriceFinal = amountType == AmountTypeEnum.Amount ? amount : cateringPrice - (cateringPrice * amount);
                         break;
-                    case OrderTypeEnum.ClientAppTakeOut:
+                    case OrderTypeEnum.MobileAppTakeOut:
                         clientAppTakeOutPrice = clsUtil.str2float(row["ClientAppTakeOut"]);
-                        clientAppTakeOutPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : clientAppTakeOutPrice - (clientAppTakeOutPrice * amount);
+                        clientAppTakeOutPriceFinal = amountType == AmountTypeEnum.Amount ? amount : clientAppTakeOutPrice - (clientAppTakeOutPrice * amount);
                         break;
-                    case OrderTypeEnum.ClientAppDelivery:
+                    case OrderTypeEnum.MobileAppDelivery:
                         clientAppDeliveryPrice = clsUtil.str2float(row["ClientAppDelivery"]);
-                        clientAppDeliveryPriceFinal = amountType == AmountTypeEnum.MoneyAmount ? amount : clientAppDeliveryPrice - (clientAppDeliveryPrice * amount);
+                        clientAppDeliveryPriceFinal = amountType == AmountTypeEnum.Amount ? amount : clientAppDeliveryPrice - (clientAppDeliveryPrice * amount);
                         break;
                 }
             }
@@ -795,7 +795,7 @@ namespace POPs.OPERATING.Settings
                     if (providerPrice != null)
                     {
                         double oldProviderPrice = clsUtil.str2float(providerPrice["ProviderPrice"]);
-                        double newProviderPrice = amountType == AmountTypeEnum.MoneyAmount ? amount : (oldProviderPrice - (oldProviderPrice * amount));
+                        double newProviderPrice = amountType == AmountTypeEnum.Amount ? amount : (oldProviderPrice - (oldProviderPrice * amount));
                         oldPrice.AppendLine(provider.Name + ": " + oldProviderPrice.ToString(PME_Common.PriceFormat));
                         newPrice.AppendLine(provider.Name + ": " + newProviderPrice.ToString(PME_Common.PriceFormat));
                         gRow["S-" + provider.Code] = newProviderPrice;
@@ -807,7 +807,7 @@ namespace POPs.OPERATING.Settings
                         if (providerPrice != null)
                         {
                             double oldProviderPrice = clsUtil.str2float(providerPrice["ProviderPrice"]);
-                            double newProviderPrice = amountType == AmountTypeEnum.MoneyAmount ? amount : (oldProviderPrice - (oldProviderPrice * amount));
+                            double newProviderPrice = amountType == AmountTypeEnum.Amount ? amount : (oldProviderPrice - (oldProviderPrice * amount));
                             oldPrice.AppendLine(provider.Name + ": " + oldProviderPrice.ToString(PME_Common.PriceFormat));
                             newPrice.AppendLine(provider.Name + ": " + newProviderPrice.ToString(PME_Common.PriceFormat));
                             gRow["S-" + provider.Code] = newProviderPrice;

@@ -876,9 +876,9 @@ namespace POPs.OPERATING.Settings
                                                 {
                                                     case Models.Enum.ConflictOptionsEnum.SkipAll:
                                                         continue;
-                                                    case Models.Enum.ConflictOptionsEnum.SkipOne:
+                                                    case Models.Enum.ConflictOptionsEnum.Skip:
                                                         continue;
-                                                    case Models.Enum.ConflictOptionsEnum.OverwriteOne:
+                                                    case Models.Enum.ConflictOptionsEnum.Overwrite:
                                                         // GetSaveQuery appends the UPDATE to the batch
                                                         // holding the declarations, so the variables are in
                                                         // scope. Cost and quantity are reset to 0.

@@ -83,13 +83,13 @@ namespace POPs.OPERATING.Settings
                 {
                     switch (type)
                     {
-                        case OrderTypeEnum.DINE_IN: chkDineIn.Checked = true; break;
-                        case OrderTypeEnum.QUICK_SERVE: chkQServe.Checked = true; break;
-                        case OrderTypeEnum.DELIVERY: chkDelivery.Checked = true; break;
-                        case OrderTypeEnum.DRIVE_THRU: chkDriveThru.Checked = true; break;
-                        case OrderTypeEnum.CATERING:chkCatering.Checked = true; break;
-                        case OrderTypeEnum.CLIENT_APP_TAKEOUT: chkClientAppTakeout.Checked = true; break;
-                        case OrderTypeEnum.CLIENT_APP_DELIVERY: chkClientAppDelivery.Checked = true; break;
+                        case OrderTypeEnum.DineIn: chkDineIn.Checked = true; break;
+                        case OrderTypeEnum.QServeTakout: chkQServe.Checked = true; break;
+                        case OrderTypeEnum.Delivery: chkDelivery.Checked = true; break;
+                        case OrderTypeEnum.DriveThru: chkDriveThru.Checked = true; break;
+                        case OrderTypeEnum.Catering:chkCatering.Checked = true; break;
+                        case OrderTypeEnum.MobileAppTakeOut: chkClientAppTakeout.Checked = true; break;
+                        case OrderTypeEnum.MobileAppDelivery: chkClientAppDelivery.Checked = true; break;
                     }
                 }
 
@@ -483,37 +483,37 @@ namespace POPs.OPERATING.Settings
 
             if (chkDineIn.Checked)
             {
-                types.Add(OrderTypeEnum.DINE_IN);
+                types.Add(OrderTypeEnum.DineIn);
             }
 
             if (chkQServe.Checked)
             {
-                types.Add(OrderTypeEnum.QUICK_SERVE);
+                types.Add(OrderTypeEnum.QServeTakout);
             }
 
             if (chkDelivery.Checked)
             {
-                types.Add(OrderTypeEnum.DELIVERY);
+                types.Add(OrderTypeEnum.Delivery);
             }
 
             if (chkDriveThru.Checked)
             {
-                types.Add(OrderTypeEnum.DRIVE_THRU);
+                types.Add(OrderTypeEnum.DriveThru);
             }
 
             if(chkClientAppTakeout.Checked)
             {
-                types.Add(OrderTypeEnum.CLIENT_APP_TAKEOUT);
+                types.Add(OrderTypeEnum.MobileAppTakeOut);
             }
 
             if (chkClientAppDelivery.Checked)
             {
-                types.Add(OrderTypeEnum.CLIENT_APP_DELIVERY);
+                types.Add(OrderTypeEnum.MobileAppDelivery);
             }
 
             if (chkCatering.Checked)
             {
-                types.Add(OrderTypeEnum.CATERING);
+                types.Add(OrderTypeEnum.Catering);
             }
 
             return types.ToArray();

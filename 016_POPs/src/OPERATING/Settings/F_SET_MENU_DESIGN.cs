@@ -17,7 +17,7 @@ namespace POPs.OPERATING.Settings
 {
     public partial class F_SET_MENU_DESIGN : ZENMETOR.Util.POSForm
     {
-        public const Models.Enum.MenuGridSize DEFAULT_SIZE = Models.Enum.MenuGridSize.Size_5x6;
+        public const Models.Enum.MenuGridSize DEFAULT_SIZE = Models.Enum.MenuGridSize.FiveXSix;
 
         private DataTable dtMenuGroup;
         private DataTable dtMenu;
@@ -815,45 +815,45 @@ SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'BT' AND BASD_CODE = '304'";
         {
             switch (size)
             {
-                case Models.Enum.MenuGridSize.Size_2x2:
+                case Models.Enum.MenuGridSize.TwoXTwo:
                     return "2 x 2";
-                case Models.Enum.MenuGridSize.Size_2x3:
+                case Models.Enum.MenuGridSize.TwoXThree:
                     return "2 x 3";
-                case Models.Enum.MenuGridSize.Size_2x4:
+                case Models.Enum.MenuGridSize.TwoXFour:
                     return "2 x 4";
-                case Models.Enum.MenuGridSize.Size_2x5:
+                case Models.Enum.MenuGridSize.TwoXFive:
                     return "2 x 5";
-                case Models.Enum.MenuGridSize.Size_2x6:
+                case Models.Enum.MenuGridSize.TwoXSix:
                     return "2 x 6";
-                case Models.Enum.MenuGridSize.Size_3x2:
+                case Models.Enum.MenuGridSize.ThreeXTwo:
                     return "3 x 2";
-                case Models.Enum.MenuGridSize.Size_3x3:
+                case Models.Enum.MenuGridSize.ThreeXThree:
                     return "3 x 3";
-                case Models.Enum.MenuGridSize.Size_3x4:
+                case Models.Enum.MenuGridSize.ThreeXFour:
                     return "3 x 4";
-                case Models.Enum.MenuGridSize.Size_3x5:
+                case Models.Enum.MenuGridSize.ThreeXFive:
                     return "3 x 5";
-                case Models.Enum.MenuGridSize.Size_3x6:
+                case Models.Enum.MenuGridSize.ThreeXSix:
                     return "3 x 6";
-                case Models.Enum.MenuGridSize.Size_4x2:
+                case Models.Enum.MenuGridSize.FourXTwo:
                     return "4 x 2";
-                case Models.Enum.MenuGridSize.Size_4x3:
+                case Models.Enum.MenuGridSize.FourXThree:
                     return "4 x 3";
-                case Models.Enum.MenuGridSize.Size_4x4:
+                case Models.Enum.MenuGridSize.FourXFour:
                     return "4 x 4";
-                case Models.Enum.MenuGridSize.Size_4x5:
+                case Models.Enum.MenuGridSize.FourXFive:
                     return "4 x 5";
-                case Models.Enum.MenuGridSize.Size_4x6:
+                case Models.Enum.MenuGridSize.FourXSix:
                     return "4 x 6";
-                case Models.Enum.MenuGridSize.Size_5x2:
+                case Models.Enum.MenuGridSize.FiveXTwo:
                     return "5 x 2";
-                case Models.Enum.MenuGridSize.Size_5x3:
+                case Models.Enum.MenuGridSize.FiveXThree:
                     return "5 x 3";
-                case Models.Enum.MenuGridSize.Size_5x4:
+                case Models.Enum.MenuGridSize.FiveXFour:
                     return "5 x 4";
-                case Models.Enum.MenuGridSize.Size_5x5:
+                case Models.Enum.MenuGridSize.FiveXFive:
                     return "5 x 5";
-                case Models.Enum.MenuGridSize.Size_5x6:
+                case Models.Enum.MenuGridSize.FiveXSix:
                     return "5 x 6";
                 default:
                     throw new Exception("Size is not defined");
@@ -987,83 +987,83 @@ SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'BT' AND BASD_CODE = '304'";
             tlpMenu.RowStyles.Clear();
             switch (size)
             {
-                case Models.Enum.MenuGridSize.Size_2x2:
+                case Models.Enum.MenuGridSize.TwoXTwo:
                     tlpMenu.ColumnCount = 2;
                     tlpMenu.RowCount = 2;
                     break;
-                case Models.Enum.MenuGridSize.Size_2x3:
+                case Models.Enum.MenuGridSize.TwoXThree:
                     tlpMenu.ColumnCount = 2;
                     tlpMenu.RowCount = 3;
                     break;
-                case Models.Enum.MenuGridSize.Size_2x4:
+                case Models.Enum.MenuGridSize.TwoXFour:
                     tlpMenu.ColumnCount = 2;
                     tlpMenu.RowCount = 4;
                     break;
-                case Models.Enum.MenuGridSize.Size_2x5:
+                case Models.Enum.MenuGridSize.TwoXFive:
                     tlpMenu.ColumnCount = 2;
                     tlpMenu.RowCount = 5;
                     break;
-                case Models.Enum.MenuGridSize.Size_2x6:
+                case Models.Enum.MenuGridSize.TwoXSix:
                     tlpMenu.ColumnCount = 2;
                     tlpMenu.RowCount = 6;
                     break;
-                case Models.Enum.MenuGridSize.Size_3x2:
+                case Models.Enum.MenuGridSize.ThreeXTwo:
                     tlpMenu.ColumnCount = 3;
                     tlpMenu.RowCount = 2;
                     break;
-                case Models.Enum.MenuGridSize.Size_3x3:
+                case Models.Enum.MenuGridSize.ThreeXThree:
                     tlpMenu.ColumnCount = 3;
                     tlpMenu.RowCount = 3;
                     break;
-                case Models.Enum.MenuGridSize.Size_3x4:
+                case Models.Enum.MenuGridSize.ThreeXFour:
                     tlpMenu.ColumnCount = 3;
                     tlpMenu.RowCount = 4;
                     break;
-                case Models.Enum.MenuGridSize.Size_3x5:
+                case Models.Enum.MenuGridSize.ThreeXFive:
                     tlpMenu.ColumnCount = 3;
                     tlpMenu.RowCount = 5;
                     break;
-                case Models.Enum.MenuGridSize.Size_3x6:
+                case Models.Enum.MenuGridSize.ThreeXSix:
                     tlpMenu.ColumnCount = 3;
                     tlpMenu.RowCount = 6;
                     break;
-                case Models.Enum.MenuGridSize.Size_4x2:
+                case Models.Enum.MenuGridSize.FourXTwo:
                     tlpMenu.ColumnCount = 4;
                     tlpMenu.RowCount = 2;
                     break;
-                case Models.Enum.MenuGridSize.Size_4x3:
+                case Models.Enum.MenuGridSize.FourXThree:
                     tlpMenu.ColumnCount = 4;
                     tlpMenu.RowCount = 3;
                     break;
-                case Models.Enum.MenuGridSize.Size_4x4:
+                case Models.Enum.MenuGridSize.FourXFour:
                     tlpMenu.ColumnCount = 4;
                     tlpMenu.RowCount = 4;
                     break;
-                case Models.Enum.MenuGridSize.Size_4x5:
+                case Models.Enum.MenuGridSize.FourXFive:
                     tlpMenu.ColumnCount = 4;
                     tlpMenu.RowCount = 5;
                     break;
-                case Models.Enum.MenuGridSize.Size_4x6:
+                case Models.Enum.MenuGridSize.FourXSix:
                     tlpMenu.ColumnCount = 4;
                     tlpMenu.RowCount = 6;
                     break;
-                case Models.Enum.MenuGridSize.Size_5x2:
+                case Models.Enum.MenuGridSize.FiveXTwo:
                     tlpMenu.ColumnCount = 5;
                     tlpMenu.RowCount = 2;
                     break;
-                case Models.Enum.MenuGridSize.Size_5x3:
+                case Models.Enum.MenuGridSize.FiveXThree:
                     tlpMenu.ColumnCount = 5;
                     tlpMenu.RowCount = 3;
                     break;
-                case Models.Enum.MenuGridSize.Size_5x4:
+                case Models.Enum.MenuGridSize.FiveXFour:
                     tlpMenu.ColumnCount = 5;
                     tlpMenu.RowCount = 4;
                     break;
-                case Models.Enum.MenuGridSize.Size_5x5:
+                case Models.Enum.MenuGridSize.FiveXFive:
                     tlpMenu.ColumnCount = 5;
                     tlpMenu.RowCount = 5;
                     break;
-                case Models.Enum.MenuGridSize.Size_5x6:
+                case Models.Enum.MenuGridSize.FiveXSix:
                     tlpMenu.ColumnCount = 5;
                     tlpMenu.RowCount = 6;
                     break;

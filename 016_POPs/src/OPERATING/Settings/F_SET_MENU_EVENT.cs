@@ -265,9 +265,9 @@ namespace POPs.OPERATING.Settings
                 string price = dtResult.Rows[i]["PRICE"].ToString();
                 string POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.NORMAL);
                 if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.PICKUP);
-                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.DINEIN);
+                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.DineIn);
                 if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.QUISERVE);
-                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.DELIVERY);
+                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.Delivery);
                 row[0] = false;
                 row[1] = dtResult.Rows[i]["NAME1"].ToString();
                 row[2] = clsUtil.str2float(price).ToString(Format);

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using ZENMETOR;
+using ZENMETOR.Util;
 
 namespace POPs.OPERATING.Settings
 {

@@ -336,7 +336,7 @@ namespace POPs.OPERATING.Settings
 		{
 			// The form opens in "load existing item" mode.
 			rdoLoadItem.Checked = true;
-			if (PME_Common.CurrentMode == ModeTypeEnum.SIMPLIFIED)
+			if (PME_Common.CurrentMode == ModeTypeEnum.Express)
 			{
 				rdoInventoryGroup.Visible = false; //if simplified, hide inventory group
             }
@@ -355,7 +355,7 @@ namespace POPs.OPERATING.Settings
             cboBusinessTime.Items.Add(clsConfig.getmsg("6755"));
             cboBusinessTime.Items.Add(clsConfig.getmsg("6756"));
             cboBusinessTime.SelectedIndex=0;
-            if (PME_Common.CurrentMode == ModeTypeEnum.SIMPLIFIED)
+            if (PME_Common.CurrentMode == ModeTypeEnum.Express)
 			{
 				pBBusinessHour.Visible = pGBusinessHour.Visible = btnMobileDetails.Visible= cboBusinessTime.Visible=false;
 			}

@@ -70,10 +70,10 @@ namespace POPs.OPERATING.Settings
                 // default, which is Percent.
                 switch ((Models.Enum.CalculateBy)clsUtil.str2int32(newRow["FILED13"]))
                 {
-                    case Models.Enum.CalculateBy.PERCENT:
+                    case Models.Enum.CalculateBy.Percentage:
                         rdoCashbackPercent.Checked = true;
                         break;
-                    case Models.Enum.CalculateBy.AMOUNT:
+                    case Models.Enum.CalculateBy.Amount:
                         rdoCashbackAmt.Checked = true;
                         break;
                 }
@@ -165,11 +165,11 @@ namespace POPs.OPERATING.Settings
                 Models.Enum.CalculateBy Voucher_Type;
                 if (rdoCashbackPercent.Checked)
                 {
-                    Voucher_Type = Models.Enum.CalculateBy.PERCENT;                    
+                    Voucher_Type = Models.Enum.CalculateBy.Percentage;                    
                 }
                 else
                 {
-                    Voucher_Type = Models.Enum.CalculateBy.AMOUNT;
+                    Voucher_Type = Models.Enum.CalculateBy.Amount;
                 }                                    
                 double Voucher = clsUtil.str2float(txtCashBack.Text, false);
 

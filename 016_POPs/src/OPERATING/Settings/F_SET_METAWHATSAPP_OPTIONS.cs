@@ -300,7 +300,7 @@ namespace POPs.OPERATING.Settings
 					BaseComponent baseComponent = enumerator.Current;
 					switch (baseComponent.Type.ToLower().ToEnum<ComponentType>())
 					{
-					case ComponentType.HEADER:
+					case ComponentType.header:
 						// Only text headers have text to show. Media headers are skipped.
 						if (baseComponent.Format.Equals("TEXT", StringComparison.InvariantCultureIgnoreCase))
 						{
@@ -309,12 +309,12 @@ namespace POPs.OPERATING.Settings
 							endresult.AppendLine();
 						}
 						break;
-					case ComponentType.BODY:
+					case ComponentType.body:
 						endresult.AppendLine(baseComponent.Text.Replace("\n", Environment.NewLine));
 						endresult.AppendLine();
 						endresult.AppendLine();
 						break;
-					case ComponentType.FOOTER:
+					case ComponentType.footer:
 						endresult.AppendLine(baseComponent.Text);
 						break;
 					}
@@ -383,7 +383,7 @@ namespace POPs.OPERATING.Settings
 			bool result = true;
 			if (chkEnabled.Checked && posTemplates.SelectedIndex >= 0)
 			{
-				BaseComponent baseComponent = list[posTemplates.SelectedIndex].Components.Where((BaseComponent m) => m.Type == ComponentType.BODY.ToString().ToUpper()).FirstOrDefault<BaseComponent>();
+				BaseComponent baseComponent = list[posTemplates.SelectedIndex].Components.Where((BaseComponent m) => m.Type == ComponentType.body.ToString().ToUpper()).FirstOrDefault<BaseComponent>();
 				// Message templates get their first three body values from the app, so the user
 				// supplies the rest. For example, a body example with 5 values expects 2
 				// parameters. Notifications expect all of them.

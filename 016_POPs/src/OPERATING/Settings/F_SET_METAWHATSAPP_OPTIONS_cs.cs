@@ -508,12 +508,12 @@ namespace POPs.OPERATING.Settings
                 {
                     // Message templates are any non-Utility template, plus Utility templates
                     // without a header.
-                    _MessageTemplates = _Templates.Where(m => m.Cateogry != "Utility" || !m.Components.Any(x => x.Type == ComponentType.HEADER.ToString().ToUpper())).ToList();
+                    _MessageTemplates = _Templates.Where(m => m.Cateogry != "Utility" || !m.Components.Any(x => x.Type == ComponentType.header.ToString().ToUpper())).ToList();
                     // && binds tighter than ||. This list is Utility templates without a header,
                     // plus any template whose header is TEXT. A Utility template without a header
                     // is in both lists. Header types are compared against the upper-cased enum
                     // name.
-                    _NotificationTemplates = _Templates.Where(m => m.Cateogry == "Utility" && !m.Components.Any(x => x.Type == ComponentType.HEADER.ToString().ToUpper()) || m.Components.Any(x=> x.Type == ComponentType.HEADER.ToString().ToUpper() && x.Format.Equals("TEXT", StringComparison.InvariantCultureIgnoreCase))).ToList();
+                    _NotificationTemplates = _Templates.Where(m => m.Cateogry == "Utility" && !m.Components.Any(x => x.Type == ComponentType.header.ToString().ToUpper()) || m.Components.Any(x=> x.Type == ComponentType.header.ToString().ToUpper() && x.Format.Equals("TEXT", StringComparison.InvariantCultureIgnoreCase))).ToList();
                 }
 
 			}

@@ -201,7 +201,7 @@ namespace POPs.OPERATING.Settings
                             // A Red note type signals names that are too long. Both flags are
                             // captured, and the notes from both uploads are joined, so a single
                             // dialog can report both.
-                            var categoriesLengthExceeded = response.NoteType == NoteType.Red;
+                            var categoriesLengthExceeded = response.NoteType == NoteType.LengthExceeded;
 
                             string notes = response.Notes;
 
@@ -216,7 +216,7 @@ namespace POPs.OPERATING.Settings
                             // any warning dialog is shown. This step also reloads the grid.
                             UpdateDatabaseIntegrationCode(list);
 
-                            var itemsLengthExceeded = response.NoteType == NoteType.Red;
+                            var itemsLengthExceeded = response.NoteType == NoteType.LengthExceeded;
 
                             notes += response.Notes;
 

@@ -1,3 +1,4 @@
+using POPs.OPERATING.Settings.UserControls;
 namespace POPs.OPERATING.Settings
 {
     using ZENMETOR.Util;
@@ -237,7 +238,7 @@ namespace POPs.OPERATING.Settings
             // stays null and FILED15 is saved as an empty string rather than a number.
             DicountFooterPrintType? footerPrintValue = null;
             if (this.rdoOrderDiscountName.Checked)
-                footerPrintValue = DicountFooterPrintType.DiscountName;
+                footerPrintValue = DicountFooterPrintType.DicountName;
             else if (this.rdoOrderUserDefinedType.Checked)
                 footerPrintValue = DicountFooterPrintType.UserDefinedType;
             else if (this.rdoOrderCategoryName.Checked)
@@ -470,7 +471,7 @@ namespace POPs.OPERATING.Settings
             // setting chosen above cannot carry over into row 182.
             footerPrintValue = null;
             if (this.rdoReciptDiscountName.Checked)
-                footerPrintValue = DicountFooterPrintType.DiscountName;
+                footerPrintValue = DicountFooterPrintType.DicountName;
             else if (this.rdoReciptUserDefinedType.Checked)
                 footerPrintValue = DicountFooterPrintType.UserDefinedType;
             else if (this.rdoReciptCategoryName.Checked)

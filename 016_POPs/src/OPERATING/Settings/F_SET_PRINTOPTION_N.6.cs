@@ -346,7 +346,7 @@ namespace POPs.OPERATING.Settings
             if (!File.Exists(txtLogoPath.Text)) { return; }
 
             List<string[]> _arr = new List<string[]>();
-            ReceiptBuilder<DocumentPrinter> builder = new ReceiptBuilder<DocumentPrinter>(_arr);
+            DorteRel.Helper.ReceiptBuilder<DocumentPrinter> builder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(_arr);
 
             _arr.Add(DocumentPrinter.GetContent("FORMAT", "CENTER", ""));
             _arr.Add(DocumentPrinter.GetContent("FONT", "BOLD5", ""));
@@ -358,7 +358,7 @@ namespace POPs.OPERATING.Settings
             // The other modes send the file path, so the printer uses the file as it is on disk.
             if (rdoAdvanced.Checked)
             {
-                builder.AddImage(pbLogo.Image, Alignment.Center);
+                builder.AddImage(pbLogo.Image, DorteRel.Helper.Alignment.Center);
             }
             else
             {

@@ -14,6 +14,7 @@ using System.Net.Mail;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Net.Mime;
+using RENRAVEL.CustomControl.CheckedButtons;
 
 namespace POPs.OPERATING.Settings
 {

@@ -63,7 +63,7 @@ namespace POPs.OPERATING.Settings
                 var lstPrintData = new List<string[]>();
                 var printer = new PrintXP.POSPrinter.DocumentPrinter(string.Format("{0}", ZENMETOR.Util.clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.USB, "R00");
                 var receiptBuilder = new ReceiptBuilder<PrintXP.POSPrinter.DocumentPrinter>(lstPrintData);
-                receiptBuilder.AddRichString("Test (KSA Einvoice QR)", null, 3, Alignment.Center, "", null);
+                receiptBuilder.AddRichString("Test (KSA Einvoice QR)", null, 3, Alignment.Middle, "", null);
 
                 // Maps combo positions 0, 1, 2 to module sizes 2, 3, 4. With no selection (-1) or
                 // any other index, the size stays at 3, the middle size.
@@ -77,7 +77,7 @@ namespace POPs.OPERATING.Settings
 
                 // The QR holds placeholder amounts (1, 1) and the current time, so the sample's
                 // content is not meaningful. Only its size is being tested.
-                receiptBuilder.AddQRCode(DorteRel.Helper.KSAEInvoiceUtils.BuildQR_Phase1(1, 1, DateTime.Now), qRSize, Alignment.Center, false);
+                receiptBuilder.AddQRCode(DorteRel.Helper.KSAEInvoiceUtils.BuildQR_Phase1(1, 1, DateTime.Now), qRSize, Alignment.Middle, false);
 
                 printer.PrintData(lstPrintData, 1);
                 // Dispose is skipped if PrintData throws, so the port is then left to the garbage

@@ -48,7 +48,7 @@ namespace POPs.OPERATING.Settings
 				{
 					switch (source .Value)
 					{
-						case SourceTypeEnum.MenuTree:
+						case SourceTypeEnum.FromMenutree:
 							{
 								// For the MenuTree source, the default notice is replaced with a
 								// MenuTree-specific message.
@@ -150,7 +150,7 @@ namespace POPs.OPERATING.Settings
 						sourceType = "Call Center";
 						break;
 					}
-				case SourceTypeEnum.POPsCloud:
+				case SourceTypeEnum.FromPOPsCloud:
 					{
 						sourceType = "POPs Cloud";
 						break;
@@ -161,22 +161,22 @@ namespace POPs.OPERATING.Settings
 						sourceType = "POPsW+";
 						break;
 					}
-				case SourceTypeEnum.MyPOPs:
+				case SourceTypeEnum.FromMyPOPs:
 					{
 						sourceType = "MyPOPs";
 						break;
 					}
-				case SourceTypeEnum.Kiosk:
+				case SourceTypeEnum.FromPOPsKiosk:
 					{
 						sourceType = "POPs Kiosk";
 						break;
 					}
-				case SourceTypeEnum.ClientApp:
+				case SourceTypeEnum.FromPOPsClientApp:
 					{
 						sourceType = "POPs Client App";
 						break;
 					}
-				case SourceTypeEnum.MenuTree:
+				case SourceTypeEnum.FromMenutree:
 					{
 						sourceType = "MenuTree";
 						break;
@@ -423,7 +423,7 @@ namespace POPs.OPERATING.Settings
 					DataRow dr = row.UserData as DataRow;
 					// The close handler uses this flag to run its follow-up when any deleted item
 					// came from MenuTree.
-					if(clsUtil.str2int32(dr["SourceType"]) == (int)SourceTypeEnum.MenuTree )
+					if(clsUtil.str2int32(dr["SourceType"]) == (int)SourceTypeEnum.FromMenutree )
 					{
 						ItemsFromMenuTreeRemoved = true;
 					}

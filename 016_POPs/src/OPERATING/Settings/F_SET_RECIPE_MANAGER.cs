@@ -531,7 +531,7 @@ namespace POPs.OPERATING.Settings
                 newRecipe.BarCode = txtBarcode.Text;
                 newRecipe.Price = clsUtil.str2float(txtPrice.Text);
                 newRecipe.Cost = clsUtil.str2float(txtCost.Text);
-                newRecipe.availability = App.HaveDivision ? ItemAvailability.SHOW_ALL : ItemAvailability.STORE_ONLY;
+                newRecipe.availability = App.HaveDivision ? Models.Enum.ItemAvailability.SHOW_ALL : Models.Enum.ItemAvailability.STORE_ONLY;
                 newRecipe.DiscountApplied = false;
                 newRecipe.PointApplied = false;
                 newRecipe.WeightedItem = chkWeight.Checked;
@@ -581,7 +581,7 @@ namespace POPs.OPERATING.Settings
                 recipe.BarCode = txtBarcode.Text;
                 recipe.Price = clsUtil.str2float(txtPrice.Text);
                 recipe.Cost = clsUtil.str2float(txtCost.Text);
-                recipe.availability = App.HaveDivision ? ItemAvailability.SHOW_ALL : ItemAvailability.STORE_ONLY;
+                recipe.availability = App.HaveDivision ? Models.Enum.ItemAvailability.SHOW_ALL : Models.Enum.ItemAvailability.STORE_ONLY;
                 recipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.StorageItem;
                 recipe.Unit = cboUnit.SelectedValue?.ToString();
                 recipe.UnitIn = cboPackUnit.SelectedValue?.ToString();
@@ -723,13 +723,13 @@ namespace POPs.OPERATING.Settings
                                                 var result = conflictManager.ShowConflictMessage(string.Format(clsConfig.getmsg("7337"), sCategoryName));
                                                 switch (result)
                                                 {
-                                                    case ConflictOptionsEnum.SKIP:
+                                                    case ConflictOptionsEnum.Skip:
                                                         continue;
-                                                    case ConflictOptionsEnum.SKIP_ALL:
+                                                    case ConflictOptionsEnum.SkipAll:
                                                         continue;
-                                                    case ConflictOptionsEnum.OVERWRITE:
+                                                    case ConflictOptionsEnum.Overwrite:
                                                         continue;
-                                                    case ConflictOptionsEnum.OVERWRITE_ALL:
+                                                    case ConflictOptionsEnum.OverwriteAll:
                                                         continue;
                                                 }
                                             }
@@ -805,19 +805,19 @@ namespace POPs.OPERATING.Settings
                                                     var result = conflictManager.ShowConflictMessage(string.Format(clsConfig.getmsg("7347"), sName1));
                                                     switch (result)
                                                     {
-                                                        case ConflictOptionsEnum.SKIP:
+                                                        case ConflictOptionsEnum.Skip:
                                                             continue;
-                                                        case ConflictOptionsEnum.OVERWRITE:
+                                                        case ConflictOptionsEnum.Overwrite:
                                                             clsDBProcess.DBExec(updateQuery(sb, drrow, itemType, disposable, sellByWeight, sName1));
                                                             continue;
-                                                        case ConflictOptionsEnum.OVERWRITE_ALL:
+                                                        case ConflictOptionsEnum.OverwriteAll:
                                                             clsDBProcess.DBExec(updateQuery(sb, drrow, itemType, disposable, sellByWeight, sName1));
                                                             continue;
-                                                        case ConflictOptionsEnum.SKIP_ALL:
+                                                        case ConflictOptionsEnum.SkipAll:
                                                             continue;
                                                     }
                                                 }
-                                                else if (conflictManager.LastSelection == ConflictOptionsEnum.OVERWRITE_ALL)
+                                                else if (conflictManager.LastSelection == ConflictOptionsEnum.OverwriteAll)
                                                 {
                                                     clsDBProcess.DBExec(updateQuery(sb, drrow, itemType, disposable, sellByWeight, sName1));
                                                     continue;

@@ -24,7 +24,7 @@ namespace POPs.OPERATING.Settings
 			this.pendingList.Add(SourceTypeEnum.PopsApp, false);
             this.pendingList.Add(SourceTypeEnum.Deliveroo, false);
             this.pendingList.Add(SourceTypeEnum.PopsRestaurantPlus, false);
-            this.pendingList.Add(SourceTypeEnum.WhatsApp, false);
+            this.pendingList.Add(SourceTypeEnum.FromWhatsApp, false);
 
             // These eleven entries line up by position with the eleven sources added to
             // pendingList above, so adding or reordering a source means changing both in the same

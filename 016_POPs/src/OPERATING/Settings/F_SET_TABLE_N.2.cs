@@ -16,6 +16,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using POPs.OPERATING.Settings.UserControls;
 
 namespace POPs.OPERATING.Settings
 {

@@ -80,10 +80,10 @@ namespace POPs.OPERATING.Settings
 
                 switch (chargeType)
                 {
-                    case TableChargeType.NONE:
+                    case TableChargeType.NoCharge:
                         pnlChargeFee.Visible = false;
                         break;
-                    case TableChargeType.FIXED:
+                    case TableChargeType.FixedCharge:
                         lbChargeFee.Text = clsConfig.getmsg("6634");
                         pnlChargeFee.Visible = true;
 

@@ -22,6 +22,7 @@ using System.Runtime.InteropServices;
 using TableInfo = ZENMETOR.Util.TableInfo;
 using PTable = ZENMETOR.Util.PTable;
 using DorteRel.Repositories;
+using static POPs.OPERATING.Settings.UserControls.SelectPOSMachine;
 
 namespace POPs.OPERATING.Settings
 {

@@ -51,7 +51,7 @@ namespace POPs.OPERATING.Settings
                         rdoPaidAmount.Checked = true;
                         rdoMenuItem.Checked = false;
                         break;
-                    case CalculatePer.MenuItem:
+                    case CalculatePer.MenuItems:
                         rdoMenuItem.Checked = true;
                         rdoPaidAmount.Checked = false;
                         break;
@@ -60,7 +60,7 @@ namespace POPs.OPERATING.Settings
                 }
                 switch (voucher.CalculateBy)
                 {
-                    case CalculateBy.Percent:
+                    case CalculateBy.Percentage:
                         chkPercent.Checked = true;
                         break;
                     case CalculateBy.Amount:
@@ -183,9 +183,9 @@ namespace POPs.OPERATING.Settings
                 // The settings are read straight from the controls. Days and the minimum order go
                 // through the clsUtil parsers, so their results on empty text depend on those
                 // helpers.
-                var calcPer = rdoPaidAmount.Checked ? CalculatePer.PaidAmount : CalculatePer.MenuItem;
+                var calcPer = rdoPaidAmount.Checked ? CalculatePer.PaidAmount : CalculatePer.MenuItems;
                 var days = clsUtil.str2int32(txtDays.Text);
-                var calcBy = chkPercent.Checked ? CalculateBy.Percent : CalculateBy.Amount;
+                var calcBy = chkPercent.Checked ? CalculateBy.Percentage : CalculateBy.Amount;
                 var percent = clsUtil.str2decimal(txtPercent.Text);
                 var minOrdAmt = clsUtil.str2float(txtMinOrdAmount.Text, false);
                 var afterTax1 = chkAfterTax1.Checked;

@@ -473,17 +473,17 @@ namespace POPs.OPERATING.Settings
                                                     // Both skip options only move to the next row here.
                                                     // The ConflictManager is what remembers SKIPALL for
                                                     // later rows.
-                                                    case Models.Enum.ConflictOptionsEnum.SKIP:
+                                                    case Models.Enum.ConflictOptionsEnum.Skip:
                                                         continue;
-                                                    case Models.Enum.ConflictOptionsEnum.SKIPALL:
+                                                    case Models.Enum.ConflictOptionsEnum.SkipAll:
                                                         continue;
                                                     // An overwrite goes through UpdateCoupon and then
                                                     // continues, so the insert script below is never
                                                     // built for a conflicting row.
-                                                    case Models.Enum.ConflictOptionsEnum.OVERWRITE:
+                                                    case Models.Enum.ConflictOptionsEnum.Overwrite:
                                                         ZENMETOR.Util.clsDBProcess.DBExec(UpdateCoupon(row, groupName, couponType, percentage, amount, couponNo));
                                                         continue;
-                                                    case Models.Enum.ConflictOptionsEnum.OVERWRITEALL:
+                                                    case Models.Enum.ConflictOptionsEnum.OverwriteAll:
                                                         ZENMETOR.Util.clsDBProcess.DBExec(UpdateCoupon(row, groupName, couponType, percentage, amount, couponNo));
                                                         continue;
                                                 }
@@ -492,7 +492,7 @@ namespace POPs.OPERATING.Settings
                                             {
                                                 // Under a remembered "all" choice, only OVERWRITEALL
                                                 // writes. Any other remembered choice skips the row.
-                                                if (conflict.LastSelection == Models.Enum.ConflictOptionsEnum.OVERWRITEALL)
+                                                if (conflict.LastSelection == Models.Enum.ConflictOptionsEnum.OverwriteAll)
                                                 {
                                                     ZENMETOR.Util.clsDBProcess.DBExec(UpdateCoupon(row, groupName, couponType, percentage, amount, couponNo));
                                                 }

@@ -284,7 +284,7 @@ namespace POPs.ORDER.Presenter
                 else
                 {
                     MenuItem menu = m as MenuItem;
-                    if (m != null && menu.SubProcessType != SubProcessType.NONE && menu.GetSubMenuCount > 0)
+                    if (m != null && menu.SubProcessType != SubProcessType.None && menu.GetSubMenuCount > 0)
                     {
                         
                         int findIndex = menu.GetIndexOfSubMenuItem(sno, level, lno, itemCode);
@@ -321,7 +321,7 @@ namespace POPs.ORDER.Presenter
                 {
                     // An ADD line without sub items is reset to NONE so it is treated as a plain
                     // item.
-                    workMenu.SubProcessType = SubProcessType.NONE;
+                    workMenu.SubProcessType = SubProcessType.None;
                 }
             }
 

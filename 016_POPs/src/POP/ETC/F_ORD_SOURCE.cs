@@ -54,7 +54,7 @@ namespace POP.ETC
             }
             else if (radioButton.Name == btnMyPOPs.Name)
             {
-                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.MyPOPs };
+                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.FromMyPOPs };
             }
 
             // Setting DialogResult closes a modal dialog. An unmatched sender still returns OK

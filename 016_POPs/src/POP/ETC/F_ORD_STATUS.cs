@@ -92,15 +92,15 @@ namespace POP.ETC
 			}
 			else if (pBRadioButton.Name == btnDeparture.Name)
 			{
-				OrdStatus = OrderStatusEnum.Departure;
+				OrdStatus = OrderStatusEnum.Departured;
 			}
 			else if (pBRadioButton.Name == btnCompleted.Name)
 			{
-				OrdStatus = OrderStatusEnum.Completed;
+				OrdStatus = OrderStatusEnum.Complated;
 			}
 			else if (pBRadioButton.Name == btnArrival.Name)
 			{
-				OrdStatus = OrderStatusEnum.Arrival;
+				OrdStatus = OrderStatusEnum.Arival;
 			}
 			// Setting DialogResult on a form shown with ShowDialog closes it and returns this
 			// value to the caller.

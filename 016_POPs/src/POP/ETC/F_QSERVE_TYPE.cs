@@ -40,7 +40,7 @@ namespace POP.ETC
             }
             else if (btn_sender.Name == btnTakeOut.Name)
             {
-                OrdType = OrderTypeEnum.Takeaway;
+                OrdType = OrderTypeEnum.QServeTakout;
             }
 
             // Setting DialogResult closes a modal dialog, so one tap both picks and confirms. A

@@ -111,7 +111,7 @@ namespace POP.ETC
             switch (_condition)
             {
                 case "Server":
-                    sbQuery.AppendLine(string.Format(" AND E.EmpRule = '{0}'", (int)SPRtn.empRule.Sr));//Server
+                    sbQuery.AppendLine(string.Format(" AND E.EmpRule = '{0}'", (int)Models.Enum.EmpRulesEnum.Waiter));//Server
                     this.lbl_FCaption.Tag = "6009";
                     this.label1.Tag = "6011";
                     break;
@@ -225,7 +225,7 @@ namespace POP.ETC
             {
                 sbQuery.AppendLine("SELECT EMPCODE, EMPNAME");
                 sbQuery.AppendLine("FROM (SELECT EMPLOYEE_CODE AS EMPCODE,DBO.F_GETEMPNAME(EMPLOYEE_CODE) AS EMPNAME, HIDE");
-                sbQuery.AppendLine(string.Format("FROM EMPLOYEE WHERE EmpRule='{0}'", (int)SPRtn.empRule.Dr));
+                sbQuery.AppendLine(string.Format("FROM EMPLOYEE WHERE EmpRule='{0}'", (int)Models.Enum.EmpRulesEnum.Driver));
                 sbQuery.AppendLine("AND EMPLOYEE_CODE NOT IN (999999, 999998, 999997)");
                 sbQuery.AppendLine(") EM ");
                 sbQuery.AppendLine("LEFT JOIN ORDER_DEL SD ON EM.EMPCODE = SD.DEL_EMPCODE AND SD.[STATE]=1");
@@ -260,7 +260,7 @@ namespace POP.ETC
                 sbQuery.AppendLine("SELECT EMPCODE, EMPNAME ");
                 sbQuery.AppendLine("FROM (SELECT EMPLOYEE_CODE AS EMPCODE ");
                 sbQuery.AppendLine("      , DBO.F_GETEMPNAME(EMPLOYEE_CODE) AS EMPNAME, HIDE ");
-                sbQuery.AppendLine(string.Format("      FROM EMPLOYEE WHERE EmpRule='{0}'", (int)SPRtn.empRule.Dr));
+                sbQuery.AppendLine(string.Format("      FROM EMPLOYEE WHERE EmpRule='{0}'", (int)Models.Enum.EmpRulesEnum.Driver));
                 sbQuery.AppendLine("       AND EMPLOYEE_CODE NOT IN (999999, 999998, 999997)");
                 sbQuery.AppendLine(") EM ");
 

@@ -10,6 +10,7 @@ using DorteRel.Repositories;
 using DorteRel.Helper;
 using POPs.UTIL;
 using POPs.OPERATING;
+using POPs.OPERATING.Reports;
 
 namespace CyneRix.OPERATING.Reports
 {

@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Text;
+using DorteRel.Common;
+using DorteRel.Helper;
+using Models;
+using RenneRix;
+using Xunit;
+
+namespace DorteRel.Tests
+{
+    public class CommandsAndIntegrationTests
+    {
+        public CommandsAndIntegrationTests()
+        {
+            TestSetup.UseTaxes();
+            TestSetup.UseSettings(("SR113", 2, "Corner Cafe"));
+        }
+
+        [Fact]
+        public void CommandReceived_answers_calculate_tax_basic_without_a_database()
+        {
+            var result = (TaxCalcResult)new CommandsReceiver().CommandReceived("calculate_tax_basic", new object[] { "115", "15", true }, null, default(SenderType), "127.0.0.1", out Exception error);
+
+            Assert.Null(error);
+            Assert.Equal(100, result.Amount, 2);
+            Assert.Equal(15, result.TaxAmount, 2);
+        }
+
+        [Fact]
+        public void CommandReceived_passes_on_the_error_of_a_command_whose_data_is_missing()
+        {
+            Assert.ThrowsAny<Exception>(() => new CommandsReceiver().CommandReceived("print", new object[0], null, default(SenderType), "127.0.0.1", out _));
+        }
+
+        [Fact]
+        public void KangarooRewards_payload_is_AES_encrypted_with_the_configured_key()
+        {
+            byte[] key = Convert.FromBase64String(KangarooRewards.keyBase64), iv = Convert.FromBase64String(KangarooRewards.ivBase64);
+
+            string body = KangarooRewards.EncryptString("{\"brand\":\"B1\"}", key, iv);
+
+            Assert.NotEqual("{\"brand\":\"B1\"}", body);
+            Assert.Equal("{\"brand\":\"B1\"}", KangarooRewards.DecryptString(body, key, iv));
+            // Without the sale in the database there is nothing to pay for.
+            Assert.ThrowsAny<Exception>(() => KangarooRewards.GeneratePayLoad(true, "20260101", "0001"));
+        }
+
+        [Fact]
+        public void BuildQR_Phase1_holds_the_seller_the_tax_number_the_total_and_the_VAT()
+        {
+            Initializer.InitKSAEInvoice();
+
+            string qr = KSAEInvoiceUtils.BuildQR_Phase1(115m, 15m, new DateTime(2026, 1, 2, 3, 4, 5, DateTimeKind.Utc));
+
+            byte[] tlv = Convert.FromBase64String(qr);
+            var values = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < tlv.Length; i += 2 + tlv[i + 1])
+            {
+                values.Add(tlv[i] + "=" + Encoding.UTF8.GetString(tlv, i + 2, tlv[i + 1]));
+            }
+            Assert.Equal("1=Corner Cafe", values[0]);
+            Assert.Equal("2=300000000000003", values[1]);
+            Assert.StartsWith("3=2026-01-02T03:04:05", values[2]);
+            Assert.Equal(new[] { "4=115.00", "5=15.00" }, values.Skip(3).Take(2));
+        }
+
+        [Fact]
+        public void FromToClause_filters_the_business_date_and_with_a_time_the_registration_moment()
+        {
+            var from = new DateTime(2026, 1, 2, 6, 0, 0);
+            var to = new DateTime(2026, 1, 3, 5, 59, 59);
+
+            Assert.Equal("WHERE H.HDATE BETWEEN '20260102' AND '20260103'", Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to));
+            Assert.Equal("AND H.HDATE BETWEEN ''20260102'' AND ''20260103'' AND H.REG_DATE BETWEEN ''2026-01-02 06:00:00'' AND ''2026-01-03 05:59:59''",
+                Util.FromToClause("AND", "H.HDATE", "H.REG_DATE", from, to, timeSelected: true, inDynamicSql: true));
+        }
+    }
+}

@@ -1,6 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
+using DorteRel.Exceptions;
+using Newtonsoft.Json.Linq;
 using DorteRel.Common;
 using DorteRel.Helper;
 using Models;
@@ -28,9 +34,49 @@ namespace DorteRel.Tests
         }
 
         [Fact]
-        public void CommandReceived_passes_on_the_error_of_a_command_whose_data_is_missing()
+        public void CommandReceived_prints_a_remote_print_job_on_the_printer_at_the_port()
         {
-            Assert.ThrowsAny<Exception>(() => new CommandsReceiver().CommandReceived("print", new object[0], null, default(SenderType), "127.0.0.1", out _));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Task<byte[]> received = Task.Run(() =>
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (var data = new MemoryStream())
+                    {
+                        client.GetStream().CopyTo(data);
+                        return data.ToArray();
+                    }
+                });
+                var lines = JArray.FromObject(new[] { new[] { "STR", "STORENAME", "Corner Cafe" }, new[] { "STR", "ALIGNDOUBLE", "Burger x 2|120.00" } });
+                string port = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+
+                object answer = new CommandsReceiver().CommandReceived("print", new object[] { port, lines, 1, 0, false }, null, default(SenderType), "127.0.0.1", out Exception error);
+
+                Assert.Equal(0, answer);
+                Assert.True(received.Wait(10000));
+                string text = Encoding.GetEncoding(28591).GetString(received.Result);
+                Assert.Contains("Corner Cafe", text);
+                Assert.Contains("Burger x 2", text);
+                Assert.Contains("120.00", text);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void CommandReceived_reports_a_printer_that_cannot_be_reached()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string port = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var lines = JArray.FromObject(new[] { new[] { "STR", "", "Burger" } });
+
+            Assert.Throws<PrintFailedException>(() => new CommandsReceiver().CommandReceived("print", new object[] { port, lines, 1, 0, false }, null, default(SenderType), "127.0.0.1", out _));
         }
 
         [Fact]

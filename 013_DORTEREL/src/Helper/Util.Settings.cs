@@ -188,7 +188,7 @@ namespace DorteRel.Helper
         /// </summary>
         public static bool IsKSAEInvoiceEnabled()
         {
-            return ActiviationHelper.GetInfo(true).KeyCapabilities.CanEInvoicing && clsConfig.codevals("SR109", 1) == "1";
+            return ActiviationHelper.GetInfo(true)?.KeyCapabilities?.CanEInvoicing == true && clsConfig.codevals("SR109", 1) == "1";
         }
 
         /// <summary>
@@ -241,8 +241,8 @@ namespace DorteRel.Helper
         /// </summary>
         public static bool CanUseWhatsApp(out bool hasLicence)
         {
-            var capabilities = ActiviationHelper.GetInfo(true).KeyCapabilities;
-            hasLicence = capabilities.CanUseWhatsApp;
+            var capabilities = ActiviationHelper.GetInfo(true)?.KeyCapabilities;
+            hasLicence = capabilities?.CanUseWhatsApp == true;
             return hasLicence && DateTime.Now <= capabilities.CanUSeWhatsAppExpiry;
         }
 
@@ -251,8 +251,8 @@ namespace DorteRel.Helper
         /// </summary>
         public static bool CanUseOrderPlatform(out bool hasLicence)
         {
-            var capabilities = ActiviationHelper.GetInfo(true).KeyCapabilities;
-            hasLicence = capabilities.CanUseDeliverect;
+            var capabilities = ActiviationHelper.GetInfo(true)?.KeyCapabilities;
+            hasLicence = capabilities?.CanUseDeliverect == true;
             return hasLicence && DateTime.Now <= capabilities.CanUseDeliverectExpiry;
         }
 
@@ -261,8 +261,8 @@ namespace DorteRel.Helper
         /// </summary>
         public static bool CanUseCloudBackup(out bool hasLicence)
         {
-            var capabilities = ActiviationHelper.GetInfo(true).KeyCapabilities;
-            hasLicence = capabilities.CanUseAutoBackup;
+            var capabilities = ActiviationHelper.GetInfo(true)?.KeyCapabilities;
+            hasLicence = capabilities?.CanUseAutoBackup == true;
             return hasLicence && DateTime.Now <= capabilities.CanUseAutoBackupExpiry;
         }
 

@@ -63,7 +63,7 @@ namespace POPs.CustomCtrl
             {
                 return false;
             }
-            var rc = _flex.GetCellRect(r, c, false);
+            var rc = _flex.GetCellRect(r, c);
             // The control is hidden when the cell is collapsed or scrolled out of view instead of
             // being left at an old position.
             if (rc.Width <= 0 || rc.Height <= 0 || !rc.IntersectsWith(_flex.ClientRectangle))

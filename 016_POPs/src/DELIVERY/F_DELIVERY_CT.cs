@@ -598,6 +598,8 @@ namespace POPs.DELIVERY
             ShowResv(strCallID, intLine, callStatus, false);
         }
 
+        delegate void delegate_ChangeEnable(string strCallID, int intLine, CallStatus callStatus, bool bEnable);
+
         void ShowResv(string strCallID, int intLine, CallStatus callStatus, bool bEnable)
         {
             // Caller-ID notifications can arrive off the UI thread. The call is marshalled back

@@ -91,11 +91,11 @@ namespace POPs.ETC
                         // other than the rate radio counts as fixed-amount entry.
                         if (this.rdoRateTax.Checked)
                         {
-                            this.txtTax1Rate.Text += e.KeyPadIntValue;
+                            this.txtTax1Rate.Text += e.KeyPadStringValue;
                         }
                         else
                         {
-                            this.txtFixedTax.Text += e.KeyPadIntValue;
+                            this.txtFixedTax.Text += e.KeyPadStringValue;
                         }
                         break;
                 }

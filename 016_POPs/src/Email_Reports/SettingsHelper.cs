@@ -63,7 +63,7 @@ namespace POPs.Email_Reports
         public static void LoadSettings(F_CODE_SEND_REPORTS form1)
         {
             // Both rows must exist. Rows[0] throws when a query returns nothing.
-            clsDBProcess.DBSelect("select * from BAS_D where BASH_CODE='SR' and BASD_CODE='100'", dt, sqlite3:true);
+            clsDBProcess.DBSelect("select * from BAS_D where BASH_CODE='SR' and BASD_CODE='100'", dt);
 
             // Addresses are stored comma-separated and shown one per line, so "a@x,b@y" becomes
             // two lines. UpdateSettings joins them back with commas.
@@ -97,7 +97,7 @@ namespace POPs.Email_Reports
             }
 
             dt = new DataTable();
-            clsDBProcess.DBSelect("select * from BAS_D where BASH_CODE='SR' and BASD_CODE='106'", dt, sqlite3: true);
+            clsDBProcess.DBSelect("select * from BAS_D where BASH_CODE='SR' and BASD_CODE='106'", dt);
             form1.txtPhoneNumber.Text = dt.Rows[0]["FILED1"].ToString().Replace(",", Environment.NewLine);
             // In row 106, FILED2 is the cashier-out SMS switch and FILED3 to FILED15 are the items
             // it includes. MassCheckReportSender sets these same fields.

@@ -487,7 +487,7 @@ namespace POPs.OPERATING
                 PME_Common.ShowMustRunInServerDialog();
                 return;
             }
-            using (Settings.F_SET_LICENSES f = new Settings.F_SET_LICENSES())
+            using (CyneRix.OPERATING.Settings.F_SET_LICENSES f = new CyneRix.OPERATING.Settings.F_SET_LICENSES())
                 f.ShowDialog();
         }
 

@@ -195,7 +195,7 @@ namespace POPs.ORDER
             string code = control.Tag.ToString();
             if (Util.CanUseWhatsApp(out bool isSaudi))
             {
-                if (UltraMsgController.valid || MetaWhatsAppController.IsValid)
+                if (DorteRel.Initializer.UltraMsgController.valid || DorteRel.Pipe.WebApps.MetaWhatsAppController.IsValid)
                 {
                     if (string.IsNullOrWhiteSpace(m_customercode))
                     {
@@ -209,7 +209,7 @@ namespace POPs.ORDER
                             }
                         }
                     }
-                    else if (UltraMsgController.valid)
+                    else if (DorteRel.Initializer.UltraMsgController.valid)
                     {
                         if (string.IsNullOrWhiteSpace(m_customerdialnumber))
                         {

@@ -422,7 +422,7 @@ namespace POPs.ORDER
                 ModifierSideRadioButton btn = (ModifierSideRadioButton)tblsubgrp.Controls["btnSubGrp" + (i).ToString()];
                 // Buttons with an empty TagEx are skipped before int.Parse, which would throw on
                 // an empty string.
-                if (btn.TagEx != "" && idx == int.Parse(btn.TagEx))
+                if (btn.TagEx != "" && idx == int.Parse((string)btn.TagEx))
                 {
                     btn.Text = _name;
                 }

@@ -561,7 +561,7 @@ namespace POPs.ORDER
 			List<SplitItem[]> SplittedOrders = (from x in this.m_splitOrder
 												select (from y in x.Items
 														select new SplitItem(y.m_strSNO, y.m_strLNO, (y.m_dSplitQty == 0.0) ? y.m_dQty : y.m_dSplitQty, y.m_dPrice)).ToArray<SplitItem>()).ToList<SplitItem[]>();
-			int n_PosId = clsUtil.getposid();
+			string n_PosId = clsUtil.getposid();
 			string n_EmpCode = clsUtil.getempno();
 			OrderRepository.SplitOrder(tabcode, saledate, checkNumber, originOrder, SplittedOrders, n_PosId, n_EmpCode, this.chkPrint.Checked, this.TargetBillsAmount, disableInventoryDeduction);
 			return true;
@@ -597,7 +597,7 @@ namespace POPs.ORDER
 			}
 			// The tax-1 share is multiplied by quantity even when tax 1 does not apply, using
 			// whatever taxVal holds at that point.
-			tax = this.TryMultiplyTaxQty(qty, taxVal, cItem.Tax1Type);
+			tax = TryMultiplyTaxQty(qty, taxVal, cItem.Tax1Type);
 			if (cItem.m_bApplyTax2){
 				double num4 = 0.0;
 				// The CF102 flags choose what tax 2 is charged on: tax 1 alone, the price alone,
@@ -614,7 +614,7 @@ namespace POPs.ORDER
 					}
 				}
 				clsUtil.Gs_Tax_Cal(num4, taxinfo.tax2.taxrate, cItem.Tax2Type, ref num, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
-				tax2 = this.TryMultiplyTaxQty(qty, taxVal, cItem.Tax2Type);
+				tax2 = TryMultiplyTaxQty(qty, taxVal, cItem.Tax2Type);
 			}
 			if (cItem.m_bApplyTax3){
 				double num5 = 0.0;
@@ -644,7 +644,7 @@ namespace POPs.ORDER
 					}
 				}
 				clsUtil.Gs_Tax_Cal(num5, taxinfo.tax3.taxrate, cItem.Tax3Type, ref num, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
-				tax3 += this.TryMultiplyTaxQty(qty, taxVal, cItem.Tax3Type);
+				tax3 += TryMultiplyTaxQty(qty, taxVal, cItem.Tax3Type);
 			}
 			// The item keeps each computed tax part, and the method returns their sum.
 			cItem.Tax1 = tax;

@@ -260,7 +260,7 @@ namespace POPs.ORDER
         // guests it runs 3 times, and with 1 guest or fewer it never runs.
         for (var xI = 0; xI < guestNum - 1; xI++)
         {
-          SplitOrder(guestNum);
+          SplitOrder(guestNum, Models.Enum.AmtSplitTypeEnum.EvenSplit);
         }
         var lAllItems = m_order.GetAllItem();
         foreach (var lItem in lAllItems)

@@ -275,7 +275,7 @@ namespace PrinoVio
         {
             try
             {
-                Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.CashIn, new object[] { cahierIn });
+                Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.CashierIn, new object[] { cahierIn });
             }
             catch
             {

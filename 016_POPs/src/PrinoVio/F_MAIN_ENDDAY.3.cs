@@ -314,7 +314,7 @@ namespace PrinoVio
             {
                 // The payload order is a fixed "1", beginning balance, cashier-out amount, then
                 // over/short, taken as the label text shown on screen.
-                DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.Cashier, new object[] { "1", cahierIn, cashierOut, cashover });
+                DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.CashierOut, new object[] { "1", cahierIn, cashierOut, cashover });
             }
             catch
             {
@@ -354,7 +354,7 @@ namespace PrinoVio
 
         private void btnForeignCurrency_Click(object sender, EventArgs e)
         {
-            using (var form = new OPERATING.Reports.F_REP_FOREIGNCASHOUT_DETAILS(ca.ForeignCashDetails))
+            using (var form = new POPs.OPERATING.Reports.F_REP_FOREIGNCASHOUT_DETAILS(ca.ForeignCashDetails))
             {
                 form.ShowDialog();
             }

@@ -27,7 +27,7 @@ namespace PrinoVio
 
         #region [ Variable ]
 
-        private Cash_Out_Data G_OutData = null;
+        private Cash_Out_Data G_OutData = new Cash_Out_Data();
         private CashierOutReport_N ca = null;
         private DataTable dt = new DataTable();
         public string hdate_from = string.Empty;

@@ -338,7 +338,7 @@ namespace PrinoVio
 
         private void btnCert_Click(object sender, EventArgs e)
         {
-            if (Program.Program.RunProgramCertification(true).HasValue)
+            if (POPs.Program.RunProgramCertification(true).HasValue)
             {
                 SetActivationLabels();
             }

@@ -144,7 +144,7 @@ namespace PrinoVio
                 // Catering needs a confirmed schedule, and then a member. Cancelling the schedule
                 // exits silently. Confirming the schedule without choosing a member shows message
                 // 6894 and does not open an order.
-                using (POPs.Catering.F_SCHEDULE scd = new Catering.F_SCHEDULE(false))
+                using (POPs.Catering.F_SCHEDULE scd = new POPs.Catering.F_SCHEDULE(false))
                 {
                     if (scd.ShowDialog() == DialogResult.OK)
                     {

@@ -16,6 +16,7 @@ using System.Windows.Forms;
 using POPs;
 using CyneRix.MAIN;
 using CyneRix.OPERATING.Settings;
+using Util = DorteRel.Helper.Util;
 
 namespace PrinoVio
 {

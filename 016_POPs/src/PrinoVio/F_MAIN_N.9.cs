@@ -22,7 +22,9 @@ namespace PrinoVio
         private CID_MODEL m_ModelType;
         private string m_ReceiveDatas = string.Empty;
         private int intCTCnt;
-        private bool DeliveryFalg_main;
+        public bool DeliveryFalg_main;
+        private string CashBoxCode;
+        private int EmpRule;
         private ArrayList m_billinfo = new ArrayList();
         private KSAEInvoiceEvents currentKsaEinvoiceEvent;
         private bool lastMenuTreeConnectionState;

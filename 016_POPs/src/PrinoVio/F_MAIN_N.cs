@@ -276,7 +276,7 @@ namespace PrinoVio
             var query = new StringBuilder();
             query.AppendLine("SELECT COUNT(R.SALEDATE) FROM ORDER_RECEIVED R");
             query.AppendLine("INNER JOIN ORDER_H H ON H.SALEDATE=R.SALEDATE AND H.CHECK_NO=R.CHECK_NO");
-            query.AppendLine($"WHERE R.SOURCE_TYPE='{(int)OrderSource.MenuTree}' AND R.[STATUS]='{(int)DorteRel.Order.Repository.OrderStatus.New}'");
+            query.AppendLine($"WHERE R.SOURCE_TYPE='{(int)Models.Enum.SourceTypeEnum.FromMenutree}' AND R.[STATUS]='{(int)Models.Enum.OrderSenderStatusEnum.Pending}'");
             var ordersCount = clsUtil.str2int32(clsDBProcess.DBSelect(query.ToString(), true));
             if (ordersCount > 0)
             {

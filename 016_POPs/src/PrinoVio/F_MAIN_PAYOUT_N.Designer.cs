@@ -152,7 +152,7 @@ namespace PrinoVio
             this.pnlCenter.Row = 0;
             this.pnlCenter.Size = new System.Drawing.Size(1020, 721);
             this.pnlCenter.TabIndex = 205;
-            this.pnlCenter.WidthPercent = 0D;
+            this.pnlCenter.WidthPercent = 0F;
             // 
             // grpNetAmount
             // 
@@ -1246,7 +1246,7 @@ namespace PrinoVio
             this.posPanel9.Row = 0;
             this.posPanel9.Size = new System.Drawing.Size(17, 687);
             this.posPanel9.TabIndex = 3;
-            this.posPanel9.WidthPercent = 0D;
+            this.posPanel9.WidthPercent = 0F;
             // 
             // posPanel8
             // 
@@ -1259,7 +1259,7 @@ namespace PrinoVio
             this.posPanel8.Row = 0;
             this.posPanel8.Size = new System.Drawing.Size(17, 687);
             this.posPanel8.TabIndex = 2;
-            this.posPanel8.WidthPercent = 0D;
+            this.posPanel8.WidthPercent = 0F;
             // 
             // posPanel4
             // 
@@ -1274,7 +1274,7 @@ namespace PrinoVio
             this.posPanel4.Row = 0;
             this.posPanel4.Size = new System.Drawing.Size(1020, 17);
             this.posPanel4.TabIndex = 1;
-            this.posPanel4.WidthPercent = 0D;
+            this.posPanel4.WidthPercent = 0F;
             // 
             // posPanel5
             // 
@@ -1288,7 +1288,7 @@ namespace PrinoVio
             this.posPanel5.Row = 0;
             this.posPanel5.Size = new System.Drawing.Size(986, 17);
             this.posPanel5.TabIndex = 3;
-            this.posPanel5.WidthPercent = 0D;
+            this.posPanel5.WidthPercent = 0F;
             // 
             // posPanel6
             // 
@@ -1301,7 +1301,7 @@ namespace PrinoVio
             this.posPanel6.Row = 0;
             this.posPanel6.Size = new System.Drawing.Size(17, 17);
             this.posPanel6.TabIndex = 1;
-            this.posPanel6.WidthPercent = 0D;
+            this.posPanel6.WidthPercent = 0F;
             // 
             // posPanel7
             // 
@@ -1314,7 +1314,7 @@ namespace PrinoVio
             this.posPanel7.Row = 0;
             this.posPanel7.Size = new System.Drawing.Size(17, 17);
             this.posPanel7.TabIndex = 0;
-            this.posPanel7.WidthPercent = 0D;
+            this.posPanel7.WidthPercent = 0F;
             // 
             // pnlCenterTop
             // 
@@ -1329,7 +1329,7 @@ namespace PrinoVio
             this.pnlCenterTop.Row = 0;
             this.pnlCenterTop.Size = new System.Drawing.Size(1020, 17);
             this.pnlCenterTop.TabIndex = 0;
-            this.pnlCenterTop.WidthPercent = 0D;
+            this.pnlCenterTop.WidthPercent = 0F;
             // 
             // posPanel3
             // 
@@ -1343,7 +1343,7 @@ namespace PrinoVio
             this.posPanel3.Row = 0;
             this.posPanel3.Size = new System.Drawing.Size(986, 17);
             this.posPanel3.TabIndex = 3;
-            this.posPanel3.WidthPercent = 0D;
+            this.posPanel3.WidthPercent = 0F;
             // 
             // posPanel2
             // 
@@ -1356,7 +1356,7 @@ namespace PrinoVio
             this.posPanel2.Row = 0;
             this.posPanel2.Size = new System.Drawing.Size(17, 17);
             this.posPanel2.TabIndex = 1;
-            this.posPanel2.WidthPercent = 0D;
+            this.posPanel2.WidthPercent = 0F;
             // 
             // posPanel1
             // 
@@ -1369,7 +1369,7 @@ namespace PrinoVio
             this.posPanel1.Row = 0;
             this.posPanel1.Size = new System.Drawing.Size(17, 17);
             this.posPanel1.TabIndex = 0;
-            this.posPanel1.WidthPercent = 0D;
+            this.posPanel1.WidthPercent = 0F;
             // 
             // btnClose
             // 

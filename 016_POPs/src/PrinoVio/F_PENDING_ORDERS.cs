@@ -28,6 +28,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using POPs;
+using OrderStatusEnum = Models.Fenravan.Enum.OrderStatusEnum;
 
 namespace PrinoVio
 {
@@ -49,9 +50,9 @@ namespace PrinoVio
 
             me = this;
 
-            if (ORDER.F_ORD_MAIN_N.DefaultLanguage != null)
+            if (POPs.ORDER.F_ORD_MAIN_N.DefaultLanguage != null)
             {
-                menuLanguageField = ORDER.F_ORD_MAIN_N.DefaultLanguage.Value.ToString();
+                menuLanguageField = POPs.ORDER.F_ORD_MAIN_N.DefaultLanguage.Value.ToString();
             }
         }
 
@@ -524,7 +525,7 @@ namespace PrinoVio
             {
                 if (sourceType == SourceTypeEnum.FromDeliverect)
                 {
-                    await DeliverectController.Instance.ChangeStatus(sourceId, Deliverect.Enum.OrderStatus.InPreparation, "", DeliverectController.GetReceiptId(saleDate, checkNo));
+                    await DeliverectController.Instance.ChangeStatus(sourceId, Deliverect.Enum.OrderStatus.PREPARING, "", DeliverectController.GetReceiptId(saleDate, checkNo));
                 }
                 else if (sourceType == SourceTypeEnum.FromMenutree)
                 {
@@ -576,7 +577,7 @@ namespace PrinoVio
                 else if (sourceType == SourceTypeEnum.FromWelnetec)
                 {
                     var text = string.Format("Rejected By {0}", Util.GetStoreName());
-                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.RejectedByPOS, text);
+                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Rejected, text);
                     if (jresponse?.Success != true)
                     {
                         PME_Common.ShowMessageDialog("Error While Status Update");

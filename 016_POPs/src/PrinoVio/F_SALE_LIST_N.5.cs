@@ -44,7 +44,7 @@ namespace PrinoVio
 {
     public partial class F_SALE_LIST_N : POSForm
     {
-        private async void bt_void_Click(object sender, System.EventArgs e)
+        private async void Process(bool _close)
         {
             bool cardCheck = false;
             SqlCommand shell = new SqlCommand();
@@ -165,7 +165,7 @@ namespace PrinoVio
                 var confirmYes = false;
                 var couponId = String.Empty;
                 string couponNotes = clsDBProcess.DBSelect("SELECT Coupon FROM SALE_H WHERE HDATE='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8)
-                                                 + "' AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'", set_omit_query: true);
+                                                 + "' AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'");
                 if (!string.IsNullOrWhiteSpace(couponNotes))
                 {
                     confirmYes = PME_Common.ShowYesNoDialog(msgId: 7971);
@@ -208,7 +208,7 @@ namespace PrinoVio
                 else
                 {
                     var voucherCode = clsDBProcess.DBSelect("SELECT RefNo FROM SALE_VOUCHER WHERE HDATE='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8) + "' " +
-                                          "AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'", set_omit_query: true);
+                                          "AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'");
 
                     try
                     {
@@ -738,7 +738,7 @@ namespace PrinoVio
                     var tipRec = grdRefund.Rows[grdRefund.Row]["Tip"].ToString();
                     var checkNo = grdRefund.Rows[grdRefund.Row]["CHECKNO"].ToString();
 
-                    clsUtil.posInitializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.VoidReceipt, "1", checkNo, tipRec);
+                    DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.VoidReceipt, "1", checkNo, tipRec);
 
                 }
 

@@ -12,6 +12,7 @@ namespace POPs.Settle
     using System.Web;
     using System.Windows.Forms;
     using System.Xml.Serialization;
+    using POPs.Settle.Forms;
 
     public partial class F_CALC_CARD_N : POSForm
     {

@@ -13,6 +13,7 @@ using System.Collections;
 
 using EInvoice.Models;
 using System.Data.SqlClient;
+using PayPlus;
 using EInvoice;
 
 namespace POPs.Settle

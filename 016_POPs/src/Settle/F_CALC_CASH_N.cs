@@ -7,7 +7,7 @@ namespace POPs.Settle
 {
     /// <summary>
     /// Cash tender dialog. The amount received is keyed in on the keypad; GetResult hands back
-    /// the payment: what is applied to the balance, the change and the balance left after it.
+    /// the payment: the cash handed over, the change and the balance left after it.
     /// A refund pays back the whole amount, so the amount cannot be edited. A grouped delivery
     /// (isMultiDelivery) takes the same input; the caller turns its overpayment into cash over.
     /// </summary>
@@ -44,18 +44,17 @@ namespace POPs.Settle
         }
 
         /// <summary>
-        /// The balance left never goes below zero; what is received beyond the balance is change.
-        /// Example: balance 30, received 50 gives 30 paid, 20 change and 0 left; received 20 gives
-        /// 20 paid, no change and 10 left.
+        /// dpayed is the cash handed over; the balance left never goes below zero and what is
+        /// handed over beyond the balance is change. Example: balance 30, received 50 gives 20
+        /// change and 0 left; received 20 gives no change and 10 left.
         /// </summary>
         private void calcbal()
         {
             double received = clsUtil.str2float(txtRECV.Text == "" ? "0" : txtRECV.Text, false);
             double change = Math.Max(0d, received - m_orgbalance);
             m_payinfo.dorgbal = m_orgbalance;
-            m_payinfo.dCashPaid = received;
             m_payinfo.dchange = change;
-            m_payinfo.dpayed = received - change;
+            m_payinfo.dpayed = received;
             m_payinfo.dafterbal = Math.Max(0d, m_orgbalance - received);
             m_payinfo.strinst = "0";
             lblChange.Text = change.ToString(m_format);

@@ -4,6 +4,7 @@ namespace POPs.Settle
     using ZENMETOR.Util;
     using Models;
     using DorteRel.Common;
+    using PayPlus;
     using RENRAVEL.CustomControl.Buttons;
     using RENRAVEL.CustomControl.CheckedButtons;
     using PrintXP;

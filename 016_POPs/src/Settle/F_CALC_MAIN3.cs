@@ -299,7 +299,7 @@ namespace POPs.Settle
                         case TableChargeType.FixedCharge:
                             txtTableCharge.setvalue(charge);
                             break;
-                        case TableChargeType.OrderAmountCharge:
+                        case TableChargeType.PercentageCharge:
                             // CHARGE is a percentage here. A charge of 10 on a total of 50 gives
                             // 5.
                             txtTableCharge.setvalue((charge / 100) * totalAmt);

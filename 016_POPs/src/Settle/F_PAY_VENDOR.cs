@@ -630,12 +630,12 @@ namespace POPs.Settle
 
             if (!string.IsNullOrEmpty(this.txtNotes.Text))
             {
-                print.AddRichString(clsConfig.getprintmsg("6688") + ":", bold: 1);
-                print.AddRichString(this.txtNotes.Text, bold: 1);
+                print.AddRichString(clsConfig.getprintmsg("6688") + ":", boldSize: 1);
+                print.AddRichString(this.txtNotes.Text, boldSize: 1);
             }
 
             print.AddLine(1);
-            print.AddDoubleAlignmentRichString(clsConfig.getprintmsg("1454"), DorteRel.Helper.Util.PayTypeToStringType(PayType.GetPayTypeCode(payName)), bold: 1);
+            print.AddDoubleAlignmentRichString(clsConfig.getprintmsg("1454"), DorteRel.Helper.Util.PayTypeToStringType(PayType.GetPayTypeCode(payName)), boldSize: 1);
             if (payName == PayType.PayTypeName.CASH)
             {
                 string s = "";
@@ -655,7 +655,7 @@ namespace POPs.Settle
                 print.AddDoubleAlignmentRichString(clsConfig.getmsg(7324), s);
             }
             print.AddLine(1);
-            print.AddRichString(DateTime.Now.ToString(), bold: 1);
+            print.AddRichString(DateTime.Now.ToString(), boldSize: 1);
 
             // Prints only when the R00 port driver exists and the print mode is not screen-only.
             if (DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && DorteRel.Helper.Util.GetPrintMode(Models.Enum.PrintTo.Kitchen) != Models.Enum.PrintModeEnum.OnlyScreen)

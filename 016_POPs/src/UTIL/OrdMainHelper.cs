@@ -1271,7 +1271,7 @@ namespace POPs.UTIL
             {
                 flag = false;
                 DataTable dataTable = new DataTable();
-                clsDBProcess.DBSelect("SELECT FILED18 HasCloud, FILED17 ExpiryDate FROM BAS_D WHERE BASH_CODE='CF' AND BASD_CODE='169' AND FILED17>GETDATE() AND FILED18=1", dataTable, Log: true, IgnoreEmpty: true);
+                clsDBProcess.DBSelect("SELECT FILED18 HasCloud, FILED17 ExpiryDate FROM BAS_D WHERE BASH_CODE='CF' AND BASD_CODE='169' AND FILED17>GETDATE() AND FILED18=1", dataTable, Log: true);
                 // A missing or expired subscription only shows a message. The server call still
                 // runs.
                 if (dataTable.Rows.Count == 0)

@@ -51,6 +51,11 @@ namespace ZENMETOR.Util
             FN_Show();
         }
 
+        public void FN_Show(string message, Font font)
+        {
+            FN_Show(0, message, font);
+        }
+
         public void FN_Show(int seconds, string message, Font font)
         {
             this.lblMessage.Font = font;
@@ -88,6 +93,14 @@ namespace ZENMETOR.Util
             this.TopMost = true;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Name = "F_BAS_WAIT_PROGRESS";
+        }
+
+        /// <summary>Shows the window with the message as its caption.</summary>
+        public void FN_Show(string message)
+        {
+            this.Text = message;
+            this.Show();
+            this.Refresh();
         }
 
         public int UpdateProgressBar

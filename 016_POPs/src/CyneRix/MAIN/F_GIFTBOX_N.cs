@@ -105,7 +105,7 @@ namespace CyneRix.MAIN {
         /// </summary>
         public bool WaitCancel() {
             bool isContinue = false;
-            using (ETC.F_WAIT_CANCEL frmWaitCancel = new ETC.F_WAIT_CANCEL()) {
+            using (POPs.Payment.F_WAIT_CANCEL frmWaitCancel = new POPs.Payment.F_WAIT_CANCEL()) {
                 isContinue = frmWaitCancel.ShowDialog() == DialogResult.OK;
             }
             return isContinue;

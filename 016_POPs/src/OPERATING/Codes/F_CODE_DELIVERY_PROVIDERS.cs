@@ -39,7 +39,7 @@ namespace POPs.OPERATING.Codes
 
         private void SetCombo()
         {
-            cboProvider.DataSource = providers.Select(m => new k<int, string>(m.Id, m.Name)).ToList();
+            cboProvider.DataSource = providers.Select(m => new { m.Id, m.Name }).ToList();
             cboProvider.DisplayMember = "Name";
             cboProvider.ValueMember = "Id";
         }

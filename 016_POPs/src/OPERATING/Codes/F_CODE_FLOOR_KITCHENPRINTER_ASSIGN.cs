@@ -84,7 +84,7 @@ namespace POPs.OPERATING.Codes
             }
             var dtPrinters = new DataTable();
 
-            var dbm = cGlobal.GetDBManager(InformationType.COMMON);
+            var dbm = cGlobal.GetDBManager("COMMON");
             if (dbm.SelectQuery(query.ToString(), dtPrinters))
             {
                 foreach (DataRow row in dtPrinters.Rows)
@@ -152,7 +152,7 @@ namespace POPs.OPERATING.Codes
             sb.AppendLine("ORDER BY CATEGORY_NAME");
             sb.AppendLine();
 
-            DBManager manager = cGlobal.GetDBManager(InformationType.COMMON);
+            DBManager manager = cGlobal.GetDBManager("COMMON");
             DataTable dt = new DataTable();
 
             if (manager.SelectQuery(sb.ToString(), dt))
@@ -171,7 +171,7 @@ namespace POPs.OPERATING.Codes
             grdItem.Rows.Count = 1;
             grdKp.Rows.Count = 1;
 
-            DBManager manager = cGlobal.GetDBManager(InformationType.COMMON);
+            DBManager manager = cGlobal.GetDBManager("COMMON");
             DataTable dt = new DataTable();
 
             if (manager.SelectQuery("select NAME1,ITEM_CODE from ITEM where CATEGORY_CODE='" + EscapeSql(categoryCode) + "'", dt))

@@ -21,6 +21,7 @@ using RENRAVEL.CustomControl.ETC;
 using RENRAVEL.CustomControl.Panels;
 using Helper = DorteRel.Helper;
 using Repositories = DorteRel.Repositories;
+using Repositories = DorteRel.Repositories;
 
 namespace POPs.OPERATING.Operations;
 

@@ -403,7 +403,7 @@ namespace POPs.OPERATING.Operations
 
                 arrData = new string[6, 2];
 
-                var build = new POPs.UTIL.ReceiptBuilder<DocumentPrinter>(_al);
+                var build = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(_al);
                 build.AddHeader();
                 build.AddEmptyLine(1);
 

@@ -15,6 +15,8 @@ namespace POPs.OPERATING.Reports
 {
     public partial class F_REP_COUPONS : F_BASE
     {
+        // Rows and columns one page-up/down or left/right click scrolls the grids, as in the other report screens.
+        private enum BASCNST { Col = 5, Row = 9 }
         DataTable _dataTable = new DataTable();
         DorteRel.Common.CLS_COMMON cmm = new DorteRel.Common.CLS_COMMON();
         public F_REP_COUPONS()

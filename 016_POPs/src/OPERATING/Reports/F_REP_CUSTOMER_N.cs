@@ -266,7 +266,7 @@ namespace POPs.OPERATING.Reports
                 DataTable dt = MenuUtil.JoinTwoGrids(this.grdReport, this.grdDetail, 3, true, true, true);
                 posGrid1.DataSource = dt;
 
-                CYMEVIA_Common.HideColumnHandler(posGrid1);
+                PME_Common.HideColumnHandler(posGrid1);
 
                 string filename = clsConfig.getmsg("5471") + "_" + DateTime.Now.ToString("yyyyMMddHHmm");
                 MenuUtil.SaveGridToFiles(posGrid1, filename, true, clsConfig.getmsg("5471"),
@@ -340,14 +340,14 @@ namespace POPs.OPERATING.Reports
                 row["OrderType"] = dr["NAME"].ToString();
                 // Detail amounts are stored as text already formatted with PriceFormat, unlike the
                 // decimal columns in grdReport.
-                row["Amt"] = clsUtil.str2float(dr["AMT"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["DcAmt"] = clsUtil.str2float(dr["DC_AMT"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["Tax"] = clsUtil.str2float(dr["TAX"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["Tip"] = clsUtil.str2float(dr["TIP_AMT"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["Surcharge"] = clsUtil.str2float(dr["SURCHARGE"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["DelCharge"] = clsUtil.str2float(dr["DEL_CHARGE"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["OtherCharges"] = clsUtil.str2float(dr["OtherCharges"], false).ToString(CYMEVIA_Common.PriceFormat);
-                row["TotalAmt"] = clsUtil.str2float(dr["TAMT"], false).ToString(CYMEVIA_Common.PriceFormat);
+                row["Amt"] = clsUtil.str2float(dr["AMT"], false).ToString(PME_Common.PriceFormat);
+                row["DcAmt"] = clsUtil.str2float(dr["DC_AMT"], false).ToString(PME_Common.PriceFormat);
+                row["Tax"] = clsUtil.str2float(dr["TAX"], false).ToString(PME_Common.PriceFormat);
+                row["Tip"] = clsUtil.str2float(dr["TIP_AMT"], false).ToString(PME_Common.PriceFormat);
+                row["Surcharge"] = clsUtil.str2float(dr["SURCHARGE"], false).ToString(PME_Common.PriceFormat);
+                row["DelCharge"] = clsUtil.str2float(dr["DEL_CHARGE"], false).ToString(PME_Common.PriceFormat);
+                row["OtherCharges"] = clsUtil.str2float(dr["OtherCharges"], false).ToString(PME_Common.PriceFormat);
+                row["TotalAmt"] = clsUtil.str2float(dr["TAMT"], false).ToString(PME_Common.PriceFormat);
             }
 
             this.grdDetail.AutoSizeCols();

@@ -18,6 +18,8 @@ namespace POPs.OPERATING.Reports
     /// </summary>	
     public class F_REP_HOURS_N : POPs.ETC.F_BASE
     {
+        // Rows one page button scrolls the report grid, as in the other report screens.
+        private enum GridRow { DetailSmall = 9 }
         /// <summary>
         /// Required designer variable.
         /// </summary>

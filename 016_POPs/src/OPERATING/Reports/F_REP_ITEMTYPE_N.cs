@@ -292,14 +292,14 @@ namespace POPs.OPERATING.Reports
                 var receiptBuilder = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(printDataList);
                 receiptBuilder.AddHeader();
                 receiptBuilder.AddEmptyLine();
-                receiptBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("1876"), null, 3, DorteRel.Helper.Alignment.Centre);
+                receiptBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("1876"), null, 3, DorteRel.Helper.Alignment.Middle);
                 receiptBuilder.AddEmptyLine();
 
                 // With no rows in table 1, no range, body or footer is built and the printer is
                 // never opened.
                 if (ds.Tables[1].Rows.Count > 0)
                 {
-                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, DorteRel.Helper.Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}", null, 1, DorteRel.Helper.Alignment.Middle);
                     receiptBuilder.AddEmptyLine();
 
                     string language = ZENMETOR.Util.clsConfig.GeteEmployeeLang();
@@ -315,7 +315,7 @@ namespace POPs.OPERATING.Reports
 
                     receiptBuilder.AddDobuleLine();
 
-                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, DorteRel.Helper.Alignment.Centre);
+                    receiptBuilder.AddRichString($"{ZENMETOR.Util.clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}", 1, null, DorteRel.Helper.Alignment.Middle);
                     receiptBuilder.AddEmptyLine();
 
                     // The receipt goes to the port configured for "R00" and is built as a form.

@@ -170,18 +170,18 @@ namespace POPs.OPERATING.Reports
                     row["Guests"] = dt.AsEnumerable().Sum(m => clsUtil.str2int32(m["Person"].ToString()));
                     // Totals add up the same display-formatted values shown in each row, so the
                     // footer matches what the user sees rather than the raw amounts.
-                    row["SubTotal"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["Discount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["DC_AMT"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["Surcharge"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Surcharge"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["DELCHARGE"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["DEL_CHARGE"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["Tip"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["TIP_AMT"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["Tax"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Tax"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["Tamt"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Tamt"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                    row["VoucherAmt"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["VoucherValue"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
+                    row["SubTotal"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["Discount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["DC_AMT"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["Surcharge"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Surcharge"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["DELCHARGE"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["DEL_CHARGE"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["Tip"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["TIP_AMT"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["Tax"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Tax"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["Tamt"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["Tamt"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                    row["VoucherAmt"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["VoucherValue"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
                     row.Style = footerStyle["TotalHeader"];
                 }
                 grdHeader.Redraw = true;
-                CYMEVIA_Common.HideColumnHandler(grdHeader);
+                PME_Common.HideColumnHandler(grdHeader);
             }
             catch (Exception ex)
             {
@@ -267,7 +267,7 @@ namespace POPs.OPERATING.Reports
                 grdHeader.Row = -1;
                 DataTable dt = MenuUtil.JoinTwoGrids(grdHeader, grdDetail, 4, true, true, true);
                 posGrid1.DataSource = dt;
-                CYMEVIA_Common.HideColumnHandler(posGrid1);
+                PME_Common.HideColumnHandler(posGrid1);
                 // Exports the hidden joined grid rather than the visible grids, under the report
                 // title plus a yyyyMMddHHmm timestamp.
                 MenuUtil.SaveGridToFiles(posGrid1, clsConfig.getmsg("7225") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true,
@@ -378,7 +378,7 @@ namespace POPs.OPERATING.Reports
                 }
                 // Line tax is formatted with PriceFormat directly rather than through
                 // FN_Qty_Display, and its total is summed the same way.
-                row["Tax"] = clsUtil.str2float((drd["TAX"] == null ? null : drd["TAX"].ToString())).ToString(CYMEVIA_Common.PriceFormat);
+                row["Tax"] = clsUtil.str2float((drd["TAX"] == null ? null : drd["TAX"].ToString())).ToString(PME_Common.PriceFormat);
                 row["Amount"] = cmm.FN_Qty_Display((drd["AMT"] == null ? null : drd["AMT"].ToString()), BASQTY.BaseQty);
             }
             if (dt.Rows.Count > 0)
@@ -389,10 +389,10 @@ namespace POPs.OPERATING.Reports
                 // The quantity total is stored as a raw number with no format applied, unlike the
                 // other totals.
                 row["Qty"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(m["Qty"].ToString()));
-                row["UnitPrice"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["SPRICE"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                row["ItemDiscount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["ItemDiscount"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
-                row["Tax"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(m["TAX"].ToString())).ToString(CYMEVIA_Common.PriceFormat);
-                row["Amount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), BASQTY.BaseQty))).ToString(CYMEVIA_Common.PriceFormat);
+                row["UnitPrice"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["SPRICE"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                row["ItemDiscount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["ItemDiscount"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
+                row["Tax"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(m["TAX"].ToString())).ToString(PME_Common.PriceFormat);
+                row["Amount"] = dt.AsEnumerable().Sum(m => clsUtil.str2float(cmm.FN_Qty_Display(m["AMT"].ToString(), BASQTY.BaseQty))).ToString(PME_Common.PriceFormat);
                 row.Style = footerStyle["TotalDetails"];
             }
 

@@ -371,15 +371,15 @@ namespace POPs.OPERATING.Reports
             DorteRel.Helper.ReceiptBuilder<DocumentPrinter> rcpthd = new DorteRel.Helper.ReceiptBuilder<DocumentPrinter>(strlines);
             rcpthd.AddHeader();
             rcpthd.AddEmptyLine();
-            rcpthd.AddRichString(clsConfig.getmsg("6648"), null, 3, DorteRel.Helper.Alignment.Center);
+            rcpthd.AddRichString(clsConfig.getmsg("6648"), null, 3, DorteRel.Helper.Alignment.Middle);
             rcpthd.AddEmptyLine();
-            rcpthd.AddRichString(clsConfig.getmsg("6652") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(), null, 1, DorteRel.Helper.Alignment.Center);
+            rcpthd.AddRichString(clsConfig.getmsg("6652") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(), null, 1, DorteRel.Helper.Alignment.Middle);
             rcpthd.AddEmptyLine();
 
             for (int i = 0; i < dsResult.Tables[1].Rows.Count; i++)
             {
                 rcpthd.AddDobuleLine();
-                rcpthd.AddRichString(clsConfig.getmsg("1837") + " : " + dsResult.Tables[1].Rows[i]["EMPLOYEE_NAME"].ToString(), 1, null, DorteRel.Helper.Alignment.Center);
+                rcpthd.AddRichString(clsConfig.getmsg("1837") + " : " + dsResult.Tables[1].Rows[i]["EMPLOYEE_NAME"].ToString(), 1, null, DorteRel.Helper.Alignment.Middle);
                 rcpthd.AddLine();
                 rcpthd.AddEmptyLine();
 

@@ -325,7 +325,7 @@ namespace POPs.OPERATING.Reports
                 receipt.AddRichString(
                     content: clsConfig.getmsg("7051"),
                     size: 3,
-                    align: DorteRel.Helper.Alignment.Center
+                    align: DorteRel.Helper.Alignment.Middle
                 );
 
                 receipt.AddEmptyLine(1);
@@ -335,7 +335,7 @@ namespace POPs.OPERATING.Reports
                     receipt.AddRichString(
                         content: $"{clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}",
                         size: 1,
-                        align: DorteRel.Helper.Alignment.Center
+                        align: DorteRel.Helper.Alignment.Middle
                     );
                     receipt.AddEmptyLine(1);
 
@@ -370,7 +370,7 @@ namespace POPs.OPERATING.Reports
                     receipt.AddRichString(
                         content: $"{clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}",
                         @bold: 1,
-                        align: DorteRel.Helper.Alignment.Center
+                        align: DorteRel.Helper.Alignment.Middle
                     );
                     receipt.AddEmptyLine(1);
 

@@ -382,7 +382,7 @@ namespace POPs.OPERATING.Reports
         {
             if (CLS_COMMON.FN_Security(635))
             {
-                using (var f = new F_REP_DISCOUNT())
+                using (var f = new F_REP_DISCOUNT_NEW())
                     f.ShowDialog(this);
             }
         }
@@ -444,7 +444,7 @@ namespace POPs.OPERATING.Reports
         {
             if (CLS_COMMON.FN_Security(640))
             {
-                using (var f = new F_REP_DRIVETHRU_N())
+                using (var f = new F_REP_DETAIL_N(Models.Order.OrderTypeEnum.DriveThru))
                     f.ShowDialog();
             }
         }

@@ -16,6 +16,7 @@ using RENRAVEL.CustomControl;
 using DorteRel;
 using POPs.UTIL;
 using Models.CSharp;
+using Repositories = DorteRel.Repositories;
 
 
 namespace POPs.OPERATING.Settings

@@ -498,7 +498,7 @@ namespace POPs.OPERATING.Settings
                 }
             }
 
-            IDBManager mDM = cGlobal.GetDBManager("COMMON");
+            DBManager mDM = cGlobal.GetDBManager("COMMON");
 
             return mDM.ExecuteQuery(query.ToString());
         }
@@ -555,7 +555,7 @@ namespace POPs.OPERATING.Settings
                 }
             }
 
-            IDBManager mDM = cGlobal.GetDBManager("COMMON");
+            DBManager mDM = cGlobal.GetDBManager("COMMON");
 
             return mDM.ExecuteQuery(query.ToString());
         }

@@ -1225,7 +1225,7 @@ namespace POPs.OPERATING.Settings
                     // the save is refused. A max of 00:06:00 or later is accepted.
                     if ((picker_KDSDelayMax.Value - picker_KDSDelayMin.Value).TotalMinutes < 1)
                     {
-                        CYMEVIA_Common.ShowMessageDialog("The difference between Min and Max Delay must be greater or equal 1 Minute");
+                        PME_Common.ShowMessageDialog("The difference between Min and Max Delay must be greater or equal 1 Minute");
                         return;
                     }
                 }
@@ -1326,7 +1326,7 @@ namespace POPs.OPERATING.Settings
                     }
                     else if(result == DialogResult.No)
                     {
-                        if (CYMEVIA_Common.ShowYesNoDialog(8439, Color.Red, 14f))
+                        if (PME_Common.ShowYesNoDialog(8439, Color.Red, 14f))
                         {
                             isOverride = true;
                         }
@@ -1541,7 +1541,7 @@ namespace POPs.OPERATING.Settings
                 logofilePath = string.Empty;
                 if (errorLanguageID != 0)
                 {
-                    CYMEVIA_Common.ShowMessageDialog(errorLanguageID);
+                    PME_Common.ShowMessageDialog(errorLanguageID);
                 }
             }
         }

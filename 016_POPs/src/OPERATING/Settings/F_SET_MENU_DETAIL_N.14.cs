@@ -145,6 +145,9 @@ namespace POPs.OPERATING.Settings
 
         #endregion
 
+        // Whether the last search found an item.
+        private bool found;
+
         private void SearchAndNavigateTo(string textToFind)
         {
             try

@@ -27,7 +27,7 @@ namespace POPs.OPERATING.Settings
             sbQuery.AppendLine("      ,A.CATEGORY_NAME");
             // CNT counts only visible items of the F&B type in the category, so a category with
             // none shows 0.
-            sbQuery.AppendLine($"      ,(SELECT COUNT(*) FROM ITEM C WHERE C.CATEGORY_CODE = A.CATEGORY_CODE AND C.HIDE = 0 AND C.ITEMTYPE='{(int)ORG_ITEM_TYPE.Fb}') AS CNT");
+            sbQuery.AppendLine($"      ,(SELECT COUNT(*) FROM ITEM C WHERE C.CATEGORY_CODE = A.CATEGORY_CODE AND C.HIDE = 0 AND C.ITEMTYPE='{(int)ItemType.MenuItem}') AS CNT");
             sbQuery.AppendLine(" FROM ITEM_CATEGORY A");
             // The join can repeat a category once per item; the GROUP BY folds these back to one
             // row.
@@ -69,10 +69,10 @@ namespace POPs.OPERATING.Settings
             sbQuery.AppendLine("      ,A.CATEGORY_NAME");
             // The count is limited to visible inventory-type items, matching the extra join
             // condition below.
-            sbQuery.AppendLine($"      ,(SELECT COUNT(*) FROM ITEM C WHERE C.CATEGORY_CODE = A.CATEGORY_CODE AND C.HIDE = 0  AND C.ITEMTYPE='{(int)ORG_ITEM_TYPE.Inventory}') AS CNT");
+            sbQuery.AppendLine($"      ,(SELECT COUNT(*) FROM ITEM C WHERE C.CATEGORY_CODE = A.CATEGORY_CODE AND C.HIDE = 0  AND C.ITEMTYPE='{(int)ItemType.InvItemNonSalable}') AS CNT");
             sbQuery.AppendLine(" FROM ITEM_CATEGORY A");
             sbQuery.AppendLine(" LEFT OUTER JOIN ITEM B ON A.CATEGORY_CODE = B.CATEGORY_CODE");
-            sbQuery.AppendLine($"  AND B.ITEMTYPE='{(int)ORG_ITEM_TYPE.Inventory}'");
+            sbQuery.AppendLine($"  AND B.ITEMTYPE='{(int)ItemType.InvItemNonSalable}'");
             sbQuery.AppendLine("WHERE A.HIDE = 0 AND A.CATEGORY_CODE <> '9999' ");
             sbQuery.AppendLine("  AND A.CATEGORY_TYPE = 'I'");
             sbQuery.AppendLine("GROUP BY A.CATEGORY_CODE");
@@ -128,7 +128,7 @@ namespace POPs.OPERATING.Settings
             {
                 // The Inventory tab lists only inventory items; the other tab lists every type
                 // except 2. Item 100000 is left out of both.
-                sbQuery.AppendLine($"AND A.ITEM_CODE <> '100000'  AND A.ITEMTYPE='{(int)ORG_ITEM_TYPE.Inventory}'");
+                sbQuery.AppendLine($"AND A.ITEM_CODE <> '100000'  AND A.ITEMTYPE='{(int)ItemType.InvItemNonSalable}'");
             }
             else
             {

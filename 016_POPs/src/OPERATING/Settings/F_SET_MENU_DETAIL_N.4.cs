@@ -19,6 +19,8 @@ namespace POPs.OPERATING.Settings
 {
     public partial class F_SET_MENU_DETAIL_N : ZENMETOR.Util.POSForm
     {
+        // Which Egyptian e-invoice item code an imported row carries.
+        private enum CodeType { GSCode, EGSCode }
         #region Recipe
         /// <summary>
         /// Fills the recipe grid for one item and the size chosen in cboRecipeSizes, then adds a

@@ -25,6 +25,8 @@ namespace POPs.OPERATING.Settings
     /// </summary>
     public class F_SET_MENU_SIZE : POSForm
     {
+        // The grid the page buttons scroll: the last one clicked.
+        private enum Grid { Category, Item }
 
         private DataTable dtCategories = new DataTable();
         private DataTable dtItems = new DataTable();

@@ -358,7 +358,7 @@ namespace POPs.OPERATING.Settings
             // The other modes send the file path, so the printer uses the file as it is on disk.
             if (rdoAdvanced.Checked)
             {
-                builder.AddImage(pbLogo.Image, DorteRel.Helper.Alignment.Center);
+                builder.AddImage(pbLogo.Image, DorteRel.Helper.Alignment.Middle);
             }
             else
             {

@@ -12,6 +12,13 @@ namespace POPs.OPERATING.Settings
 {
     public partial class F_SET_TIP : POSForm
     {
+        // One choice of the tip-force combo: the stored value and its text.
+        private class cbItem
+        {
+            public string Value { get; }
+            public string Text { get; }
+            public cbItem(string value, string text) { Value = value; Text = text; }
+        }
         string m_bashcode = "CF";
 
         DataTable m_dataTable = new DataTable();

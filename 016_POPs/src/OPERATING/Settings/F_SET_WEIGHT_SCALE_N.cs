@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
+using static POPs.OPERATING.Settings.F_SET_PORTPROPERTY;
 
 namespace POPs.OPERATING.Settings
 {

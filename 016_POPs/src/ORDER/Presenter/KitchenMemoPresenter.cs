@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Models.Interface;
 using Models.KitchenMemo;
+using MenuItem = Models.KitchenMemo.MenuItem;
 
 namespace POPs.ORDER.Presenter
 {

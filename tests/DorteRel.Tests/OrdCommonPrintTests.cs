@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using DorteRel.Common;
+using Models.Enum;
+using Xunit;
+
+namespace DorteRel.Tests
+{
+    public class OrdCommonPrintTests
+    {
+        public OrdCommonPrintTests()
+        {
+            TestSetup.UseTaxes();
+            TestSetup.UseSettings(("CF100", 1, "Corner Cafe"));
+        }
+
+        private static DataTable Table(DataSet set, string name, string columns, params object[][] rows)
+        {
+            var table = set.Tables.Add(name);
+            foreach (string column in columns.Split(','))
+            {
+                table.Columns.Add(column.Trim());
+            }
+            foreach (object[] row in rows)
+            {
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        /// <summary>The order of two items as GetOrderBillDataSet reads it from ORDER_H/ORDER_D.</summary>
+        internal static DataSet OrderBillData()
+        {
+            var set = new DataSet();
+            Table(set, "HeaderTbl", "EMPNAME,CHECK_NO,SALEDATE,DRIVER_NAME,TABLENAME,TAB_CODE,CUSTOMERPHONE,CUSTOMERNAME,CUSTOMER_CODE,SUBTOTAL,DC_ALL,TAX,TOTALDUE,DC_RATE_BAS,DC_AMT,BUSI_TYPE,DEL_CHARGE,SURCHARGE,TIP_AMT,PAGER_NO,CustomerEmail,Coupon,CAR_NUMBER,TicketNumber,SOURCE_TYPE,FIRST_DATE,CollectDate,SPROVIDER_CODE,PAID,PAYCARD,TABLE_CHARGE,OLD_TABLE_CHARGE,TABLE_CHARGE_DC,SP_RefNo,NOTE,SUB_TOTAL,CombinedItems,ROUND_OFF,GrossSales,CancelPending",
+                new object[] { "Anna", "00042", "20260102", "", "T1", "0001", "", "", "", "152", "12", "13.82", "152", "", "0", "T", "0", "0", "0", "", "", "", "", "", "0", "2026-01-02 12:00:00", "", "", "0", "0", "0", "0", "0", "", "", "164", "0", "0", "137.61", "0" });
+            Table(set, "DetailsTbl", "ITEM_CODE,QTY,NAME1,NAME2,PRICE,LNO,DC_AMT,NAME,FILED1,FILED2,ManualDC,SNO,WEIGHTCHK,SEAT_NO,SEAT_NAME,REG_DATE,HALF,IsEntertainer,UnitCode,UNIT,MPRICE,UnitMPRICE,OriginalPrice,PrintOriginalPrice,ItemEventType,ItemEventAmount,TAX,Calories,HasModifier,HasKitchenMemo,HasCombo,DC_BAS,CATEGORY_NAME,ItemSize,TaxState,UserDefinedType_NAME2",
+                new object[] { "000001", "2", "Burger", "", "108", "0", "12", "", "", "", "0", "1", "0", null, "", "2026-01-02 12:00:00", "0", "0", "", "", "10", "5", "60", "0", "", "0", "9.82", "", "1", "0", "0", "", "Food", "", "1", "" },
+                new object[] { "000002", "1", "Juice", "", "44", "0", "0", "", "", "", "0", "2", "0", null, "", "2026-01-02 12:01:00", "0", "0", "", "", "0", "0", "44", "0", "", "0", "4", "", "0", "0", "0", "", "Drinks", "", "1", "" });
+            Table(set, "SizeTbl", "LNO,SNO,NAME");
+            Table(set, "SubItemsTbl", "QTY,LEVEL_NAME,NAME1,NAME2,PRICE,LNO,SNO,DC_AMT,PARENT_QTY,WEIGHTCHK");
+            Table(set, "ModifiersTbl", "SALEDATE,CHECK_NO,SNO,LNO,SORT_NO,MPRICE,NAME1,NAME2,TNAME,INAME,PRICE,PARENT_QTY,WEIGHTCHK",
+                new object[] { "20260102", "00042", "1", "0", "0", "5", "Extra - Cheese", "", "Extra", "Cheese", "10", "2", "0" });
+            Table(set, "AccountTbl", "NAME,FILED20,APPAMT,APPTYPE,IDSTR,APPNO,COMPANYNO,CARDCOMPANY_NAME,CASH_PAID,CASH_CHANGE,PAY_TYPE");
+            Table(set, "HouseAccountTbl", "CHECK_NO,Address,City,State,Zip,Street,Floor,Department,Extension,ContactPerson,Branch,CUSTOMERPHONE,NAME,DEL_MEMO");
+            Table(set, "ItemTaxesTbl", "ITEM_SNO,ITEM_LNO,ITEM_SUB_LNO,SnapshotTaxId,SnapshotTaxName,SnapshotTaxName2,SnapshotCode,SnapshotIsIncluded,SnapshotRate,TaxableAmount,TaxAmount,TaxFor,SnapshotFlag,EGYPT_ETAX,MRATaxType",
+                new object[] { "1", "0", "0", "1", "VAT", "", "V", "1", "10", "98.18", "9.82", "0", "0", "", "" },
+                new object[] { "2", "0", "0", "1", "VAT", "", "V", "1", "10", "40", "4", "0", "0", "", "" });
+            Table(set, "DeliveryCntTbl", "CNT", new object[] { "0" });
+            Table(set, "KitchenMemoTbl", "SNO,LNO,KITCHENMEMO");
+            Table(set, "TaxSummaryTbl", "SnapshotTaxId,SnapshotTaxName,SnapshotTaxName2,SnapshotCode,SnapshotIsIncluded,SnapshotRate,TaxableAmount,TaxAmount,TaxFor,SnapshotFlag,EGYPT_ETAX,MRATaxType");
+            Table(set, "HouseAccounBalanceTbl", "HOUSEACCOUNT,SETTLEMENT", new object[] { null, null });
+            return set;
+        }
+
+        [Fact]
+        public void DirectPrint_OrderBill_prints_the_bill_of_the_order_on_its_printer()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Task<byte[]> received = Task.Run(() =>
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (var data = new MemoryStream())
+                    {
+                        client.GetStream().CopyTo(data);
+                        return data.ToArray();
+                    }
+                });
+                var table = new POPs.TABLEINFO { saledate = "20260102", check_num = "00042", TotalAmount = 152, SubTotal = 164, strprocess = "T", EmpName = "Anna" };
+                string port = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+
+                new OrdCommon().DirectPrint_OrderBill(table, OrderBillData(), port, 1, ReceiptTypeEnum.Pos, "01");
+
+                Assert.True(received.Wait(10000));
+                string text = Encoding.GetEncoding(28591).GetString(received.Result);
+                foreach (string expected in new[] { "Corner Cafe", "300000000000003", "00-042", "Anna", "Burger", "98.00", "-12.00", "Juice", "44.00", "152.00" })
+                {
+                    Assert.Contains(expected, text);
+                }
+                Assert.True(text.IndexOf("Burger") < text.IndexOf("Juice"));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void DirectPrint_OrderBill_gives_nothing_for_an_order_without_rows()
+        {
+            var data = OrderBillData();
+            data.Tables["HeaderTbl"].Rows.Clear();
+            var table = new POPs.TABLEINFO { saledate = "20260102", check_num = "00042", strprocess = "T" };
+
+            Assert.Null(new OrdCommon().DirectPrint_OrderBill(table, data, "", 1, ReceiptTypeEnum.WithText, "01"));
+        }
+    }
+}

@@ -156,7 +156,7 @@ namespace DorteRel.Helper
                             failed.Add(itemCode);
                             continue;
                         }
-                        link = cdn.HttpBaseURL.TrimEnd('/') + "/" + relativePath;
+                        link = (cdn.HttpBaseURL ?? "").TrimEnd('/') + "/" + relativePath;
                         using (var cmd = new System.Data.SqlClient.SqlCommand("UPDATE ITEM SET MobImageUploadedLink = @link, MobImageUploadedChecksum = MobImageLocalChecksum, MobImageConfiguration = @conf WHERE ITEM_CODE = @itemCode"))
                         {
                             cmd.Parameters.AddWithValue("@link", link);

@@ -104,7 +104,7 @@ namespace POPs.OPERATING
             MInputDataError = 1244,
         }
 
-        public static void WordWrapGridColumnHeader(POSGrid grid, int defaultsize, decimal multiplier)
+        public static void WordWrapGridColumnHeader(this POSGrid grid, int defaultsize, decimal multiplier = 2)
         {
             try
             {
@@ -482,7 +482,7 @@ namespace POPs.OPERATING
         }
 
         public static void SaveGridToFiles(
-            POSGrid grid,
+            this POSGrid grid,
             string filename,
             bool openFolderAfterSave,
             string ReportName,
@@ -2401,7 +2401,7 @@ namespace POPs.OPERATING
             return formTitle.Text.Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm");
         }
 
-        public static void InitGridHeaderColumnsCaption(POSGrid grid)
+        public static void InitGridHeaderColumnsCaption(this POSGrid grid)
         {
             try
             {

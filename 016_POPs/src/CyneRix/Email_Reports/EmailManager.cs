@@ -370,7 +370,7 @@ namespace CyneRix.Email_Reports
                                     pageTables.WidthPercent = 100;
                                     pageTables.Row = 1;
                                     PageCell pageCell = new PageCell();
-                                    pageCell.Text = empCode.getempname();
+                                    pageCell.Text = clsUtil.getempname(empCode);
                                     pageCell.Alignment = HorizontalAlignment.Center;
                                     pageCell.Font = new Font("Tahoma", 12, FontStyle.Bold);
 
@@ -381,7 +381,7 @@ namespace CyneRix.Email_Reports
                                 // Slashes in the employee name are replaced so the name cannot add
                                 // path segments. The minute stamp means a rerun within the same
                                 // minute overwrites the earlier file.
-                                string f1 = Path.GetTempPath() + "\\" + eoName + "_" + empCode.getempname().Replace("/", "-").Replace("\\", "-") + "_" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xlsx";
+                                string f1 = Path.GetTempPath() + "\\" + eoName + "_" + clsUtil.getempname(empCode).Replace("/", "-").Replace("\\", "-") + "_" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xlsx";
                                 export.SaveGridToFiles(false, eoName, DateTime.Now.Date.ToShortDateString(), DateTime.Now.ToShortDateString(), f1);
                                 files.Add(f1);
                             }

@@ -99,7 +99,7 @@ namespace POPs.OPERATING.Reports
             // before the new data is added.
             this.grdDelivery.Rows.Count = 1;
 
-            this.MenuUtil.InitGridHeaderColumnsCaption(grdDelivery);
+            MenuUtil.InitGridHeaderColumnsCaption(grdDelivery);
 
             this.grdDelivery.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.SingleColumn;
             this.grdDelivery.Cols["HDATE"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
@@ -184,7 +184,7 @@ namespace POPs.OPERATING.Reports
             // The item grid is cleared on every reload, because a newly drawn list has no selected
             // order.
             this.grdDetail.DataSource = null;
-            this.MenuUtil.InitGridHeaderColumnsCaption(grdDetail);
+            MenuUtil.InitGridHeaderColumnsCaption(grdDetail);
             this.grdDetail.Rows.Count = 1;
         }
 

@@ -889,6 +889,23 @@ namespace POPs.OPERATING.Settings
             return defaultValue == "1";
         }
 
+        /// <summary>
+        /// The business period the menu group is flagged for in MENU_GROUP (BREAKFAST, LUNCH or
+        /// DINNER = 1); a group flagged for none of them is an all-day group (All, the DEFUALT column).
+        /// </summary>
+        private MenuTimeEnum GetMenuTimeThatBelongsToCurrentMenuGroup(string groupCode)
+        {
+            DataRow menuGroupData = GetMenuGroupData(groupCode);
+            foreach (MenuTimeEnum menuTime in new[] { MenuTimeEnum.Breakfast, MenuTimeEnum.Lunch, MenuTimeEnum.Dinner })
+            {
+                if (menuGroupData?[GetMenuTimeAsString(menuTime)]?.ToString() == "1")
+                {
+                    return menuTime;
+                }
+            }
+            return MenuTimeEnum.All;
+        }
+
         private DataRow GetMenuGroupData(string groupCode)
         {
             var dt = new DataTable();

@@ -141,7 +141,7 @@ namespace POPs.ORDER
                     this.pnlDineIn.Visible = true;
                     break;
 
-                case OrderTypeEnum.TakeOut:
+                case OrderTypeEnum.QServeTakout:
                     this.pnlTakeOut.Visible = true;
                     break;
 
@@ -149,7 +149,7 @@ namespace POPs.ORDER
                     this.pnlDriveThru.Visible = true;
                     break;
 
-                case OrderTypeEnum.EatIn:
+                case OrderTypeEnum.QServeEatin:
                     this.pnlEatIn.Visible = true;
                     break;
 

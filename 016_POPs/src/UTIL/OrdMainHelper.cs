@@ -23,7 +23,7 @@ namespace POPs.UTIL
     using System.Text;
     using System.Windows.Forms;
 
-    internal class OrdMainHelper
+    internal static class OrdMainHelper
     {
         /// <summary>
         /// Recalculates the whole grid and returns the totals. Discount rows are stripped and
@@ -1418,7 +1418,7 @@ namespace POPs.UTIL
         /// Collects child nodes of _node into _al, in grid order. With ball set it also recurses
         /// into grandchildren. The return value is always 0.
         /// </summary>
-        public static int GetChild(ZENMETOR.Util.POSGrid grdDatas, Node _node, bool ball, ArrayList _al)
+        public static int GetChild(this ZENMETOR.Util.POSGrid grdDatas, Node _node, bool ball, ArrayList _al)
         {
             for (int i = 1; i < grdDatas.Rows.Count; i++)
             {

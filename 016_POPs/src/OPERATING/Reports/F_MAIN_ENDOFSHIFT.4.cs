@@ -321,6 +321,8 @@ namespace POPs.OPERATING.Reports
 
         }
 
+        private System.ComponentModel.IContainer components = null;
+
         protected override void Dispose(bool disposing)
         {
             // The designer components container is disposed only on an explicit Dispose, not from

@@ -345,7 +345,7 @@ namespace POPs.OPERATING.Settings
                     {
                         // Asks the second screen to reload its content. Any error is swallowed so
                         // the save still counts.
-                        MAIN.F_MAIN_N.fdual.getContents();
+                        PrinoVio.F_MAIN_N.fdual.getContents();
                     }
                     catch { }
                 }

@@ -559,6 +559,11 @@ namespace POPs.OPERATING.Settings
 
                                         bool isServiceProviderRecordExist = DorteRel.Repositories.ServiceProviderRepository
                                             .IsServiceProviderItemRecordExists(serviceProvider.serviceProviderCode, serviceProvider.itemCode);
+                                        string UpdateServiceProviderItemQuery()
+                                        {
+                                            var priceData = new ServiceProviderItemPrice { Price = spitem.Price, serviceProviderCode = serviceProvider.serviceProviderCode, itemCode = serviceProvider.itemCode };
+                                            return getSqlUpdateServiceProviderItemPrice(ref priceData);
+                                        }
 
                                         if (!isItemExist || !isServiceProviderExist)
                                         {
@@ -643,6 +648,11 @@ namespace POPs.OPERATING.Settings
 
                                         bool isServiceProviderRecordExist = DorteRel.Repositories.ServiceProviderRepository
                                             .IsServiceProviderComboItemRecordExists(serviceProvider.serviceProviderCode, serviceProvider.itemCode);
+                                        string UpdateServiceProviderComboItemQuery()
+                                        {
+                                            var priceData = new ServiceProviderComboPrice { Price = spitem.Price, serviceProviderCode = serviceProvider.serviceProviderCode, itemCode = serviceProvider.itemCode };
+                                            return getSqlUpdateServiceProviderComboPrice(ref priceData);
+                                        }
 
                                         if (!isItemExist || !isServiceProviderExist)
                                         {
@@ -733,6 +743,11 @@ namespace POPs.OPERATING.Settings
 
                                         bool isServiceProviderRecordExist = DorteRel.Repositories.ServiceProviderRepository
                                                 .IsServiceProviderSizeRecordExists(serviceProvider.serviceProviderCode, serviceProvider.itemCode, serviceProvider.sizeCode);
+                                        string UpdateServiceProviderSizeQuery()
+                                        {
+                                            var priceData = new ServiceProviderItemSizePrice { price = spitemsize.price, serviceProviderCode = serviceProvider.serviceProviderCode, itemCode = serviceProvider.itemCode, sizeCode = serviceProvider.sizeCode };
+                                            return getSqlUpdateServiceProviderItemSizePrice(ref priceData);
+                                        }
 
                                         if (!isItemExist || !isItemSizeExist || !isServiceProviderExist)
                                         {

@@ -745,6 +745,16 @@ namespace POPs.OPERATING.Settings
             }
         }
 
+        /// <summary>Saves the menu group's slot (MENU_GROUP.LOCY, LOCZ).</summary>
+        private void UpdateMenuGroupLocation(string groupCode, int locY, int locZ)
+        {
+            var cmd = new System.Data.SqlClient.SqlCommand("UPDATE MENU_GROUP SET LOCY = @LOCY, LOCZ = @LOCZ WHERE GROUP_CODE = @GROUP_CODE");
+            cmd.Parameters.AddWithValue("@LOCY", locY);
+            cmd.Parameters.AddWithValue("@LOCZ", locZ);
+            cmd.Parameters.AddWithValue("@GROUP_CODE", groupCode);
+            ZENMETOR.Util.clsDBProcess.DBExec(cmd, true);
+        }
+
         private System.Tuple<int, int> FindSuitablePosition(string groupCode, int startLocY, int startLocZ)
         {
             var newLocY = startLocY;

@@ -991,7 +991,7 @@ namespace POPs.OPERATING
                             var cellStyle = (XSSFCellStyle)wb.CreateCellStyle();
                             XSSFFont fontStyle = (XSSFFont)wb.CreateFont();
 
-                            fontStyle.SetColor(new XSSFColor(Color.Red));
+                            fontStyle.SetColor(new XSSFColor(new byte[] { Color.Red.R, Color.Red.G, Color.Red.B }));
                             fontStyle.IsBold = true;
                             cellStyle.SetFont(fontStyle);
                             labelCell.CellStyle = cellStyle;
@@ -1227,7 +1227,7 @@ namespace POPs.OPERATING
             short size_increment = 2;
             XSSFFont font = (XSSFFont)wb.CreateFont();
             XSSFCellStyle style = (XSSFCellStyle)wb.CreateCellStyle();
-            style.SetFillForegroundColor(new XSSFColor(gridStyle.BackColor));
+            style.SetFillForegroundColor(new XSSFColor(new byte[] { gridStyle.BackColor.R, gridStyle.BackColor.G, gridStyle.BackColor.B }));
             style.FillPattern = FillPattern.SolidForeground;
 
             if (gridStyle.Border != null)
@@ -1237,7 +1237,7 @@ namespace POPs.OPERATING
                 style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
                 style.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
 
-                var col = new XSSFColor(gridStyle.Border.Color);
+                var col = new XSSFColor(new byte[] { gridStyle.Border.Color.R, gridStyle.Border.Color.G, gridStyle.Border.Color.B });
                 style.SetLeftBorderColor(col);
                 style.SetRightBorderColor(col);
                 style.SetTopBorderColor(col);
@@ -1256,7 +1256,7 @@ namespace POPs.OPERATING
                 font.IsItalic = gridStyle.Font.Italic;
             }
             font.FontHeightInPoints = (short)(gridStyle.Font.Size + size_increment);
-            font.SetColor(new XSSFColor(gridStyle.ForeColor));
+            font.SetColor(new XSSFColor(new byte[] { gridStyle.ForeColor.R, gridStyle.ForeColor.G, gridStyle.ForeColor.B }));
             style.SetFont(font);
 
             switch (gridStyle.TextAlign)
@@ -1333,7 +1333,7 @@ namespace POPs.OPERATING
                 hFont.FontHeightInPoints = (double)((short)font.Size);
                 if (foreColor.HasValue)
                 {
-                    hFont.SetColor(new XSSFColor(foreColor.Value));
+                    hFont.SetColor(new XSSFColor(new byte[] { foreColor.Value.R, foreColor.Value.G, foreColor.Value.B }));
                 }
                 else
                 {
@@ -1344,7 +1344,7 @@ namespace POPs.OPERATING
                 {
                     XSSFCellStyle style2 = (XSSFCellStyle)wb.CreateCellStyle();
                     style2.BorderBottom = NPOI.SS.UserModel.BorderStyle.None;
-                    style2.SetFillForegroundColor(new XSSFColor(backColor));
+                    style2.SetFillForegroundColor(new XSSFColor(new byte[] { backColor.R, backColor.G, backColor.B }));
                     style2.FillPattern = FillPattern.SolidForeground;
                     // Any cell with a background colour gets bold 10-point text, whatever the
                     // column font says.

@@ -95,6 +95,9 @@ namespace POPs.Settle
                     ProcessSettle_Cash();
                     break;
                 case "BL401":
+                    if (!PME_Common.UserLicense.HasLicense(Models.Enum.LicenseEnum.PaymentMethodCard))
+                        return;
+
                     // The terminal flag is cleared before credit and debit settlement only.
                     boolTerminal = false;
                     ProcessSettle_Credit();
@@ -103,6 +106,9 @@ namespace POPs.Settle
                     ProcessSettle_Check();
                     break;
                 case "BL403":
+                    if (!PME_Common.UserLicense.HasLicense(Models.Enum.LicenseEnum.StoredValueCard))
+                        return;
+
                     ProcessSettle_Gift();
                     break;
                 case "BL404":
@@ -137,6 +143,9 @@ namespace POPs.Settle
                     ProcessSettle_CreditNote();
                     break;
                 case "BL413":
+                    if (!PME_Common.UserLicense.HasLicense(Models.Enum.LicenseEnum.PósVoucherTickets))
+                        return;
+
                     ProcessSettle_Voucher();
                     break;
             }

@@ -39,7 +39,7 @@ using System.Net;
 
 namespace POPs.UTIL
 {
-    public static class PME_Common
+    public static partial class PME_Common
     {
         [DllImport("wininet.dll", EntryPoint = "InternetAttemptConnect", SetLastError = true)]
         public static extern int InternetAttemptConnect(uint res);

@@ -1364,14 +1364,14 @@ namespace POPs
         {
             switch (e.Status)
             {
-                case GDriveOperation.DownloadStatus.UnStarted:
+                case GDriveOperation.DownloadStatus.NotStarted:
                     {
                         // Download and upload events share one progress form; Completed sets it to
                         // 100 and hides it, Failed only hides it.
                         fwait_progress.UpdateProgressBar = 0;
                         break;
                     }
-                case GDriveOperation.DownloadStatus.StartedDownloading:
+                case GDriveOperation.DownloadStatus.Downloading:
                     {
                         fwait_progress.UpdateProgressBar = (int)e.BytesDownloaded;
                         break;
@@ -1398,12 +1398,12 @@ namespace POPs
         {
             switch (e.Status)
             {
-                case GDriveOperation.UploadStatus.StartedUploading:
+                case GDriveOperation.UploadStatus.Starting:
                     {
                         fwait_progress.UpdateProgressBar = 0;
                         break;
                     }
-                case GDriveOperation.UploadStatus.UploadInProgress:
+                case GDriveOperation.UploadStatus.Uploading:
                     {
                         fwait_progress.UpdateProgressBar = (int)e.BytesSent;
                         break;

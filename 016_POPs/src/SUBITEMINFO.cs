@@ -36,5 +36,23 @@ namespace POPs
         {
             return extend;
         }
+
+        /// <summary>The same chosen entry (sub-group, line, item, size and unit), whatever its quantity.</summary>
+        public bool EqualExQty(SUBITEMINFO other)
+        {
+            return subgrpidx == other.subgrpidx && lno == other.lno && itemcode == other.itemcode && sizeCode == other.sizeCode && UnitCode == other.UnitCode;
+        }
+    }
+
+    public static class SUBITEMINFOList
+    {
+        /// <summary>Takes the entry equal to item but for its quantity out of the list.</summary>
+        public static bool RemoveExQty(this List<SUBITEMINFO> list, SUBITEMINFO item)
+        {
+            int index = list.FindIndex(m => m.EqualExQty(item));
+            if (index < 0) return false;
+            list.RemoveAt(index);
+            return true;
+        }
     }
 }

@@ -42,6 +42,28 @@ namespace EgyptEInvoice
             public string scope { get; set; }
         }
 
+        /// <summary>
+        /// The two kinds of item code: a GS1 code (published) and an EGS code (the taxpayer's own).
+        /// </summary>
+        public enum CodeType { GSCode, EGSCode }
+
+        /// <summary>
+        /// One code the service returns: the published code value, or the item code of one of
+        /// the taxpayer's registered codes.
+        /// </summary>
+        public class Ecode
+        {
+            public string CodeLookupValue { get; set; }
+            public string ItemCode { get; set; }
+            public string CodeNamePrimaryLang { get; set; }
+            public string CodeNameSecondaryLang { get; set; }
+        }
+
+        public class CodesResult
+        {
+            public IList<Ecode> ECodes { get; set; } = new List<Ecode>();
+        }
+
         private static readonly HttpClient client = new HttpClient();
 
         private readonly IEgyptDataProvider provider;
@@ -121,6 +143,40 @@ namespace EgyptEInvoice
             var request = new HttpRequestMessage(method, baseUrl + url);
             request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", handle.Token.access_token);
             return request;
+        }
+
+        /// <summary>
+        /// The published codes of a type (GS1 or EGS) whose lookup value is code. Null when the
+        /// service refuses the search.
+        /// </summary>
+        public async Task<CodesResult> FindCodes(CodeType type, string code)
+        {
+            string url = "/api/v1.0/codetypes/" + (type == CodeType.GSCode ? "GS1" : "EGS") + "/codes?CodeLookupValue=" + Uri.EscapeDataString(code ?? "");
+            return await GetCodes(url).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// The EGS codes this taxpayer registered (active or not, of a request status, "" for
+        /// any), one page, narrowed to itemCode when it is given. Null when the service refuses.
+        /// </summary>
+        public async Task<CodesResult> GetRegisteredEGSCodes(bool active, string status, int pageSize, int pageNumber, string itemCode)
+        {
+            string url = "/api/v1.0/codetypes/requests/my?Active=" + active.ToString().ToLower() + "&Status=" + Uri.EscapeDataString(status ?? "")
+                + "&PageSize=" + pageSize + "&PageNumber=" + pageNumber + "&ItemCode=" + Uri.EscapeDataString(itemCode ?? "");
+            return await GetCodes(url).ConfigureAwait(false);
+        }
+
+        private async Task<CodesResult> GetCodes(string url)
+        {
+            using (var request = await AuthorizedRequest(HttpMethod.Get, url).ConfigureAwait(false))
+            using (var response = await client.SendAsync(request).ConfigureAwait(false))
+            {
+                string body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return null;
+                var result = JObject.Parse(string.IsNullOrWhiteSpace(body) ? "{}" : body)["result"];
+                return new CodesResult { ECodes = result?.ToObject<List<Ecode>>() ?? new List<Ecode>() };
+            }
         }
 
         /// <summary>

@@ -75,6 +75,12 @@ namespace ZENMETOR.Util
             return clsDBProcess.DBSelect(cmd, ds) == 0;
         }
 
+        /// <summary>Each row of cmd as a string[] in list.</summary>
+        public bool SelectQuery(SqlCommand cmd, ArrayList list)
+        {
+            return clsDBProcess.DBSelect(cmd, list) == 0;
+        }
+
         public bool ExecuteQuery(string sql)
         {
             return clsDBProcess.DBExec(sql, UseTransaction) == 0;

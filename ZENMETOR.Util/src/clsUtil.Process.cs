@@ -80,8 +80,8 @@ namespace ZENMETOR.Util
             Thread.CurrentThread.CurrentUICulture = culture;
         }
 
-        /// <summary>Adds the certificate of a .pfx file to the personal store of the location.</summary>
-        public static bool RegisterCertificate(string pfxFile, StoreLocation location, string password)
+        /// <summary>Adds the certificate of a .pfx file to the personal store of the location and returns it.</summary>
+        public static X509Certificate2 RegisterCertificate(string pfxFile, StoreLocation location, string password)
         {
             X509Certificate2 certificate = new X509Certificate2(pfxFile, password, X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.MachineKeySet);
             X509Store store = new X509Store(StoreName.My, location);
@@ -89,7 +89,7 @@ namespace ZENMETOR.Util
             {
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(certificate);
-                return true;
+                return certificate;
             }
             finally
             {

@@ -3,12 +3,14 @@ namespace DorteRel.Common
     public partial class OrdCommon
     {
         /// <summary>
-        /// Which copy of a card slip is printed.
+        /// Which copy of a card slip is printed. Only MERCHANT and CUSTOMER copies carry a copy
+        /// line; the others (the copies 016's settle screens print) print without one.
         /// </summary>
         public enum PrintTarget
         {
             MERCHANT,
-            CUSTOMER
+            CUSTOMER,
+            Cashier, Kitchen1, OpSales, OpKitchen, GST, Invoice
         }
 
         /// <summary>

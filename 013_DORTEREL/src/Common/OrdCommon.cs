@@ -42,7 +42,7 @@ namespace DorteRel.Common
 
         public enum OrderFormState
         {
-            CLOSED, WAITNOCALL, WAITING_INPUT, TAKEOUT, DELIVERY, TABLE
+            CLOSED, WAITNOCALL, WAITING_INPUT, TAKEOUT, DELIVERY, TABLE, EMP_TEMP_DATE_CHECK, MENUSCREEN, Disposed, None
         }
 
         int PRTMAXWITH = 42;

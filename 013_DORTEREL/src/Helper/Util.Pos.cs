@@ -167,6 +167,19 @@ namespace DorteRel.Helper
             return result;
         }
 
+        /// <summary>
+        /// Stores the address this POS is reached at (POS.LOCAL_IP).
+        /// </summary>
+        public static void SetPOSIP(string posId, string ip)
+        {
+            using (var cmd = new SqlCommand("UPDATE POS SET LOCAL_IP = @ip WHERE POS_ID = @posId"))
+            {
+                cmd.Parameters.AddWithValue("@ip", ip ?? "");
+                cmd.Parameters.AddWithValue("@posId", posId ?? "");
+                clsDBProcess.DBExec(cmd);
+            }
+        }
+
         private static string SelectByParameter(string sql, string value)
         {
             using (var cmd = new SqlCommand(sql))

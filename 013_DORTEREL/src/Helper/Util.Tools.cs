@@ -6,6 +6,8 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using RenneRix.Models;
+using ZENMETOR.Util;
 
 namespace DorteRel.Helper
 {
@@ -31,6 +33,54 @@ namespace DorteRel.Helper
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
             };
             return Process.Start(info);
+        }
+
+        /// <summary>
+        /// Starts the fiscal device tool (003, POPsSDC.exe, beside the running program) unless it
+        /// is already running.
+        /// </summary>
+        public static void RunSDCTool()
+        {
+            if (Process.GetProcessesByName("POPsSDC").Length > 0)
+                return;
+            Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "POPsSDC.exe"))
+            {
+                UseShellExecute = false,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+            });
+        }
+
+        /// <summary>
+        /// Tells POPsService to read its settings again ("init_config").
+        /// </summary>
+        public static void RefreshPOPsServiceSettings()
+        {
+            SendToPOPsService("init_config");
+        }
+
+        /// <summary>
+        /// Tells POPsService to (re)connect to the MenuTree hub ("menutree_force_connect").
+        /// </summary>
+        public static void ForceConnectMenuTree()
+        {
+            SendToPOPsService("menutree_force_connect");
+        }
+
+        /// <summary>
+        /// Sends a command to POPsService: over loopback on the device server, else at the server
+        /// IP in POSGLOBAL. A failure is logged; the caller goes on.
+        /// </summary>
+        private static async void SendToPOPsService(string command)
+        {
+            try
+            {
+                var ip = clsUtil.IsDeviceServer() ? IPAddress.Loopback : IPAddress.Parse(clsUtil.getServerIPFromPOSGLOBAL());
+                await Initializer.CommonucationCenter.GetSocketManagerForPOPsService().SendAndWaitForResponse(ip, new Request(command, null, "POPs"));
+            }
+            catch (Exception ex)
+            {
+                clsUtil.writeerrlog("Cannot send " + command + " to POPs Service" + Environment.NewLine + ex.ToString());
+            }
         }
 
         /// <summary>

@@ -417,7 +417,7 @@ namespace POPs.ORDER
             // current order is being held.
             if (grdDatas.Rows.Count == 1)
             {
-                using (F_WITHHOLD fw = new F_WITHHOLD(this.m_strProcess))
+                using (F_WITHHOLD fw = new F_WITHHOLD(m_strProcess))
                 {
                     // When option CF155, position 17, is on, old held orders are purged before the
                     // list is shown. The age comes from position 18 in minutes, or defaults to 24

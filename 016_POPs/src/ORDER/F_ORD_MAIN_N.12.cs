@@ -430,7 +430,7 @@ namespace POPs.ORDER
 
                 SQLAR.AddRange(new string[] { SQLSTR, SQLSTR2 });
 
-                flag = cGlobal.GetDBManager("DINE").SelectQuery((ICollection)SQLAR, tlist);
+                flag = cGlobal.GetDBManager("DINE").SelectQuery(SQLAR, tlist);
                 SQLAR = null;
 
                 POPs.DINE.F_DINE_FLVIEW_N.CheckSelect ct = new POPs.DINE.F_DINE_FLVIEW_N.CheckSelect();

@@ -12,6 +12,7 @@ using ZENMETOR.Util;
 using POPs.ORDER;
 using POPs.ORDER.Presenter;
 using static C1.Win.C1FlexGrid.C1FlexGrid;
+using POPs.UTIL;
 
 namespace POPs.ORDER
 {

@@ -648,7 +648,7 @@ namespace POPs.ORDER
             if (M_mnuitemcnts != null) M_mnuitemcnts.Dispose();
 
             // In execute-only mode, a cashier still signed in is signed out as the form closes.
-            if (PME_Common.CurrentMode == ModeTypeEnum.ExcuteOnly && IsCashieredIn()) btnCashierInOut_MouseClick(null, null);
+            if (PME_Common.CurrentMode == ModeTypeEnum.ExcuteOnly && DorteRel.Common.CLS_COMMON.Cashier_check()) btnCashierInOut_MouseClick(null, null);
 
             #endregion
             #endregion
@@ -734,7 +734,7 @@ namespace POPs.ORDER
                         switch (scannedObjects[0].Item1)
                         {
                             case 'I':
-                                AddItemToGrid(scannedObjects[0].Item2["ITEM_CODE"].ToString());
+                                AddItemToGrid(scannedObjects[0].Item2["ITEM_CODE"].ToString(), null);
                                 break;
                             case 'S':
                                 var barcodeSettings = new BarcodeSettings

@@ -183,7 +183,7 @@ namespace POPs.ORDER
                     {
                         // The customer is not looked up from a swipe during delivery processing.
                         if (m_strProcess != "DELIVERY" && !m_bFromDelivery)
-                            DisplayCustomerInfo(m_cardParser.PAN);
+                            DisplayCustomerInfo(m_cardParser.PAN, false);
                     }
                     m_cardParser.Clear();
                     m_cardParser = null;

@@ -42,7 +42,7 @@ namespace POPs.ORDER
 
             CheckCashierIn();
             // On a PME post type, the form refuses to open until a cashier is in.
-            if (clsConfig.GetPostype() == PostypeType.PME && IsCashieredIn() == false)
+            if (clsConfig.GetPostype() == PostypeType.PME && DorteRel.Common.CLS_COMMON.Cashier_check() == false)
             {               
                 Close();
                 return;
@@ -401,7 +401,7 @@ namespace POPs.ORDER
 
                 if (POPs.UTIL.PME_Common.CurrentMode == Models.Enum.ModeTypeEnum.PME)
                 {
-                    DisableFunctions(IsCashieredIn());
+                    DisableFunctions(DorteRel.Common.CLS_COMMON.Cashier_check());
                 }
 
                 AdjustLabels();

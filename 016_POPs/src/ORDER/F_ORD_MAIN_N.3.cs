@@ -277,6 +277,11 @@ namespace POPs.ORDER
             }
         }
 
+        private void btnMenuType_Click(object sender, EventArgs e)
+        {
+            SelectMenuType();
+        }
+
         private void SelectMenuType()
         {
             using (var frm = new F_SELECT_MENU_TYPE())

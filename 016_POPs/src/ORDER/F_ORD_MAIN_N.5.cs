@@ -105,7 +105,7 @@ namespace POPs.ORDER
 							// 5179 for takeout or bartab orders even if an earlier rule disabled
 							// it. Its background image is not restored, though, and its Tag is not
 							// set here.
-							if (this.m_strProcess == "TAKEOUT" || this.m_bIsFromBartab)
+							if (m_strProcess == "TAKEOUT" || this.m_bIsFromBartab)
 							{
 								if (text == "BL310")
 								{
@@ -141,23 +141,23 @@ namespace POPs.ORDER
 				string text = string.Empty;
 				// EATIN shares the "T" layout with TAKEOUT. An unknown process leaves the code
 				// empty, so every slot becomes an empty panel.
-				if (this.m_strProcess == "DINEIN")
+				if (m_strProcess == "DINEIN")
 				{
 					text = "D";
 				}
-				else if (this.m_strProcess == "TAKEOUT" || this.m_strProcess == "EATIN")
+				else if (m_strProcess == "TAKEOUT" || m_strProcess == "EATIN")
 				{
 					text = "T";
 				}
-				else if (this.m_strProcess == "DELIVERY")
+				else if (m_strProcess == "DELIVERY")
 				{
 					text = "E";
 				}
-				else if (this.m_strProcess == "CATERING")
+				else if (m_strProcess == "CATERING")
 				{
 					text = "A";
 				}
-				else if (this.m_strProcess == "DRIVETHRU")
+				else if (m_strProcess == "DRIVETHRU")
 				{
 					text = "C";
 				}
@@ -489,7 +489,7 @@ namespace POPs.ORDER
 		private void btnMenuGroupPrev_Click(object sender, EventArgs e)
 		{
 			// In TypeA mode, menu paging is blocked until a cashier is cashiered in.
-			if (POPs.UTIL.PME_Common.CurrentMode == ModeTypeEnum.TypeA && !this.IsCashieredIn())
+			if (POPs.UTIL.PME_Common.CurrentMode == ModeTypeEnum.TypeA && !DorteRel.Common.CLS_COMMON.Cashier_check())
 			{
 				return;
 			}
@@ -505,7 +505,7 @@ namespace POPs.ORDER
 
 		private void btnMenuGroupNext_Click(object sender, EventArgs e)
 		{
-			if (POPs.UTIL.PME_Common.CurrentMode == ModeTypeEnum.TypeA && !this.IsCashieredIn())
+			if (POPs.UTIL.PME_Common.CurrentMode == ModeTypeEnum.TypeA && !DorteRel.Common.CLS_COMMON.Cashier_check())
 			{
 				return;
 			}

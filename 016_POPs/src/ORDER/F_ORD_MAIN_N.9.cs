@@ -460,7 +460,7 @@ namespace POPs.ORDER
             {
                 #region 기능키
                 case "BL300":   //Modifier
-                    ProcessFunction_Modifier();
+                    ProcessFunction_Modifier(false);
                     break;
 
                 case "BL301":   //Void

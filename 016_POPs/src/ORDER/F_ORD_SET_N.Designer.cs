@@ -503,7 +503,7 @@ namespace POPs.ORDER
                 {
                     lstItems.RemoveExQty(cuinfo);
 
-                    if (!lstItems.Any(m => m.tm_code.NullB("").Trim().Equals(cuinfo.tm_code.NullB("").Trim(), StringComparison.CurrentCultureIgnoreCase)))
+                    if (!lstItems.Any(m => ZENMETOR.Util.clsUtil.IsNullToString(m.tm_code).Trim().Equals(ZENMETOR.Util.clsUtil.IsNullToString(cuinfo.tm_code).Trim(), StringComparison.CurrentCultureIgnoreCase)))
                     {
                         currButton.BaseColor = System.Drawing.Color.FromArgb(184, 201, 252);
                     }

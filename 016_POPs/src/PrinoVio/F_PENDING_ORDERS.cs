@@ -747,7 +747,7 @@ namespace PrinoVio
             };
             pendingOrderReceivedTimer.Start();
 
-            pendingOrderSoundManager.StartSoundPlayer(SOUND_PENDING_ORDER_FILE);
+            pendingOrderSoundManager.StartSoundPlayer(SOUND_PENDING_ORDER_FILE, true);
         }
 
         static void StopPendingOrderBeeb()

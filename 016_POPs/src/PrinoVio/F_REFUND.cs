@@ -258,7 +258,7 @@ namespace PrinoVio
                     DialogResult dlgr = default(DialogResult);
                     Models.PAYINFO payInfo = new Models.PAYINFO();
                     bool bknock = false;
-                    dlgr = POPs.Program.clsSattleCommon.ProcessVoid(clsUtil.str2float(grdPayCount.Rows[1]["APPAMT"].ToString(),false), m_recno + m_orgsno, false, out payInfo,out bknock, F_VOID.showCardFormHandler);
+                    dlgr = POPs.Program.clsSattleCommon.ProcessVoid(clsUtil.str2float(grdPayCount.Rows[1]["APPAMT"].ToString(),false), m_recno + m_orgsno, false, ref payInfo, ref bknock, F_VOID.showCardFormHandler);
 
                     if (dlgr == DialogResult.OK)
                     {

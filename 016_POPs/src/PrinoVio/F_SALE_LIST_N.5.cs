@@ -168,7 +168,7 @@ namespace PrinoVio
                                                  + "' AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'");
                 if (!string.IsNullOrWhiteSpace(couponNotes))
                 {
-                    confirmYes = PME_Common.ShowYesNoDialog(msgId: 7971);
+                    confirmYes = PME_Common.ShowYesNoDialog(7971);
                     using (var F_NOTES = new ZENMETOR.Util.F_INPUTTEXT(256, 3, set_omit_nl: true, set_omit_comma: true))
                     {
                         F_NOTES.Text = ZENMETOR.Util.clsConfig.getmsg("6688");
@@ -832,7 +832,7 @@ namespace PrinoVio
                     if (fisicalInvoice != null)
                     {
                         DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fisicalInvoice);
-                        clsOrdCommon.MakeSDCBill(fisicalInvoice, payInfo, PrintTypeEnum.BillVoid, clsUtil.getposid());
+                        clsOrdCommon.MakeSDCBill(fisicalInvoice, payInfo, PrintTypeEnum.BillVoid, clsUtil.getposid(), false);
                     }
                 }
                 execsql = "";

@@ -31,7 +31,7 @@ namespace POPs.UTIL
         /// and totalled, and the computed amounts are written back to each major row. Discount
         /// child rows are redrawn last.
         /// </summary>
-        public static CalcTotalResult CalcTotal(ref ZENMETOR.Util.POSGrid _grid, string StrProcess, TABLEINFO tABLEINFO, bool isFromOrderScreen, string serviceProviderCode = null, bool isNoSurcharge = false, bool isNoTax = false)
+        public static CalcTotalResult CalcTotal(ref ZENMETOR.Util.POSGrid _grid, string StrProcess, TABLEINFO tABLEINFO, bool isFromOrderScreen = false, string serviceProviderCode = null, bool isNoSurcharge = false, bool isNoTax = false)
         {
             try
             {
@@ -1982,7 +1982,7 @@ namespace POPs.UTIL
         /// row, after creating the header if needed. A blank course returns the first course
         /// header's index, or null when no course exists, so uncoursed items go before all courses.
         /// </summary>
-        internal static int? GetOrAddCourseHeaderRowIndex(ZENMETOR.Util.POSGrid grdDatas, string itemsCourse)
+        internal static int? GetOrAddCourseHeaderRowIndex(ZENMETOR.Util.POSGrid grdDatas, string itemsCourse = null)
         {
             int? result = null;
             if (!string.IsNullOrWhiteSpace(itemsCourse))

@@ -1536,7 +1536,7 @@ namespace POPs.UTIL
         /// A service provider's own flags take priority over the CF170 settings. Its six columns
         /// map in order to DineIn, TakeOut, EatIn, Delivery, Drivethru and Catering.
         /// </summary>
-        internal static Models.Order.OrderTypeEnum[] GetTypesOfAllowChangeOrderType(string strProcess, string serviceProviderCode)
+        internal static Models.Order.OrderTypeEnum[] GetTypesOfAllowChangeOrderType(string strProcess, string serviceProviderCode = null)
         {
             if(!string.IsNullOrWhiteSpace(serviceProviderCode))
             {

@@ -29,9 +29,12 @@ namespace DorteRel.Pipe.AccountingSystem
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
                     baseController = new LocalQuickbookController(AccountingSystemEnum.QuickbooksLocal, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;
+                // The data transfer tool offers Sage 200 beside Sage 50: both go through the
+                // Sage 50 controller, each with its own stored settings.
+                case AccountingSystemEnum.Sage200Local:
                 case AccountingSystemEnum.Sage50Local:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
-                    baseController = new LocalSage50Controller(AccountingSystemEnum.Sage50Local, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
+                    baseController = new LocalSage50Controller(system, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;
                 case AccountingSystemEnum.ZohoBooks:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<ZohoConnectionSettings>(system);

@@ -49,7 +49,7 @@ namespace POPs.OPERATING.Reports
             // When the receipt driver exists and the print mode is not the direct API, the
             // repository prints the report using the section checkboxes. Otherwise the lines are
             // built here and sent through the order printer.
-            if (POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(PrintTo.Receipt) !=  PrintModeEnum.DirectPrintApi)
+            if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(PrintTo.Receipt) !=  PrintModeEnum.DirectPrintApi)
             {
                 CashierRepository.PrintCashierOut(title, pos_id, hdate_from, hno, cashbox,
                     chkACashInOut.Checked, chkBSalesTotal.Checked, chkCTenderedfromSales.Checked,

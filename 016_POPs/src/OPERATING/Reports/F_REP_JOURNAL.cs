@@ -201,7 +201,7 @@ namespace POPs.OPERATING.Reports
                         var isVoid = row["AMTTYPE"].ToString() == "C";
                         var nodeText = (isVoid ? VOID_Text : string.Empty);
                         // Main Total Income
-                        var total = AddLine(grdReport, (nodeText) + clsConfig.getmsg(1917), clsUtil.str2float(row["AMT"].ToString()) /* Income*/, !isVoid);
+                        var incomeTotal = AddLine(grdReport, (nodeText) + clsConfig.getmsg(1917), clsUtil.str2float(row["AMT"].ToString()) /* Income*/, !isVoid);
                         if (CurrentFilter != null && CurrentFilter.BreakdownOption != F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.DoNotBreakdown)
                         {
                             if (CurrentFilter.BreakdownOption == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategoriesOverBusinessHours)
@@ -217,9 +217,9 @@ namespace POPs.OPERATING.Reports
                                         continue;
                                     // The total line becomes a tree node only once a matching
                                     // child line is added.
-                                    if (!total.IsNode)
+                                    if (!incomeTotal.IsNode)
                                     {
-                                        total.IsNode = true;
+                                        incomeTotal.IsNode = true;
                                     }
 
                                     AddLine(grdReport, nodeText + $"{catRow["CATEGORY_NAME"]} - {clsConfig.getmsg(6754)}" /* B-F */, clsUtil.str2float(catRow["Breakfast"].ToString()), !isVoid, 1);
@@ -235,9 +235,9 @@ namespace POPs.OPERATING.Reports
                                 {
                                     if (isVoid ^ clsUtil.str2Bool(catRow["IsVoided"]?.ToString()))
                                         continue;
-                                    if (!total.IsNode)
+                                    if (!incomeTotal.IsNode)
                                     {
-                                        total.IsNode = true;
+                                        incomeTotal.IsNode = true;
                                     }
 
                                     AddLine(grdReport, nodeText + $"{catRow["CATEGORY_NAME"]}", clsUtil.str2float(catRow["SALES"].ToString()), !isVoid, 1);

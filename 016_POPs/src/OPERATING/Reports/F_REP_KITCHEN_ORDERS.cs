@@ -555,7 +555,7 @@ namespace POPs.OPERATING.Reports
             {
                 // The full exception is written to the error log, and the user sees only a generic
                 // dialog.
-                ex.ToString().writeerrlog(true);
+                clsUtil.writeerrlog(ex.ToString(), true);
                 PME_Common.ShowDataProcessErrorDialog();
             }
         }

@@ -92,8 +92,8 @@ namespace POPs.OPERATING.Reports
                 
                 // This list of code rows is built but never read later in this method.
                 List<DataRow> codelist = new List<DataRow>();
-                codelist.AddRange(ZENMETOR.Util.clsConfig.codevals("PY"));
-                codelist.AddRange(ZENMETOR.Util.clsConfig.codevals("CP"));
+                codelist.AddRange(ZENMETOR.Util.clsConfig.codevals("PY", false));
+                codelist.AddRange(ZENMETOR.Util.clsConfig.codevals("CP", false));
                 DataRow[] rows = codelist.ToArray();
                 // Cutting the grid back to the header row removes data and totals from the
                 // previous load. Without it, each refresh would append to the old rows.

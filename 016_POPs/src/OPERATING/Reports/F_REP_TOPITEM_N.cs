@@ -96,12 +96,12 @@ namespace POPs.OPERATING.Reports
 
         private void btnDown_MouseClick(object sender, MouseEventArgs e)
         {
-            this.GridRowUpDown(this.grdReport, F_BASE.UpDown.Down);
+            this.GridRowUpDown(this.grdReport, F_BASE.UpDown.Down, 9);
         }
 
         private void btnUp_MouseClick(object sender, MouseEventArgs e)
         {
-            this.GridRowUpDown(this.grdReport, F_BASE.UpDown.Up);
+            this.GridRowUpDown(this.grdReport, F_BASE.UpDown.Up, 9);
         }
 
         /// <summary>

@@ -323,9 +323,9 @@ namespace POPs.OPERATING.Reports
                 receipt.AddEmptyLine(1);
 
                 receipt.AddRichString(
-                    content: clsConfig.getmsg("7051"),
-                    size: 3,
-                    align: DorteRel.Helper.Alignment.Middle
+                    text: clsConfig.getmsg("7051"),
+                    boldSize: 3,
+                    alignment: DorteRel.Helper.Alignment.Middle
                 );
 
                 receipt.AddEmptyLine(1);
@@ -333,9 +333,9 @@ namespace POPs.OPERATING.Reports
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     receipt.AddRichString(
-                        content: $"{clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}",
-                        size: 1,
-                        align: DorteRel.Helper.Alignment.Middle
+                        text: $"{clsConfig.getmsg("5293")} : {lbFrom.Text.Trim()} - {lbTo.Text.Trim()}",
+                        boldSize: 1,
+                        alignment: DorteRel.Helper.Alignment.Middle
                     );
                     receipt.AddEmptyLine(1);
 
@@ -368,9 +368,9 @@ namespace POPs.OPERATING.Reports
                     receipt.AddDobuleLine();
 
                     receipt.AddRichString(
-                        content: $"{clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}",
-                        @bold: 1,
-                        align: DorteRel.Helper.Alignment.Middle
+                        text: $"{clsConfig.getmsg("5299")} : {DateTime.Now.ToString()}",
+                        boldSize: 1,
+                        alignment: DorteRel.Helper.Alignment.Middle
                     );
                     receipt.AddEmptyLine(1);
 

@@ -389,7 +389,7 @@ namespace POPs.OPERATING.Settings
 			}
 		}
 
-		private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton CreateLineRadioButton(EventHandler eventHandler)
+		private RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton CreateLineRadioButton(EventHandler eventHandler = null)
 		{
 			RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton pBLineRadioButton = new RENRAVEL.CustomControl.CheckedButtons.PBLineRadioButton();
 			pBLineRadioButton.BackColor = Color.Transparent;

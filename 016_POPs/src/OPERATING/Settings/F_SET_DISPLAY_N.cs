@@ -477,7 +477,7 @@ namespace POPs.OPERATING.Settings
 
             // Both statements are passed together as one collection. The C00 update comes first,
             // then the C01 upsert.
-            return cGlobal.GetDBManager("COMMON").ExecuteQuery((System.Collections.ICollection)updateList);
+            return cGlobal.GetDBManager("COMMON").ExecuteQuery(updateList);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -489,7 +489,7 @@ namespace POPs.OPERATING.Settings
             // The stored image setting is read before the dialog opens so the description form
             // starts with it.
             cDesc.MobImageConfiguration = ZENMETOR.Util.clsUtil.str2int32(ZENMETOR.Util.clsDBProcess.DBSelect("SELECT MobImageConfiguration FROM MENU_GROUP WHERE GROUP_CODE = '" + SqlText(GetCheckedMenuGroupCode()) + "'", true));
-            using (var oDesc = new MAIN.F_SET_DESC(cDesc))
+            using (var oDesc = new F_SET_DESC(cDesc))
             {
                 oDesc.ShowDialog();
             }

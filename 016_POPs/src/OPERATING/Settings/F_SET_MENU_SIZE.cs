@@ -36,7 +36,7 @@ namespace POPs.OPERATING.Settings
         /// is loaded. Entries are matched by SizeCode when replaced and by SortCode when looked up
         /// per slot.
         /// </summary>
-        List<ItemSize> itemSizes = new List<ItemSize>();
+        List<Models.ItemSize> itemSizes = new List<Models.ItemSize>();
         /// <summary>
         /// Holds a Grid value, either Category or Item. It records which list was clicked last, so
         /// the shared up and down buttons scroll that grid. It starts at 0 until either grid is
@@ -257,7 +257,7 @@ namespace POPs.OPERATING.Settings
         {
             // The list and all eight buttons are cleared before the query. This keeps sizes from
             // one item from carrying over into the next.
-            itemSizes = new List<ItemSize>();
+            itemSizes = new List<Models.ItemSize>();
             ResetSizes();
             string ItemCode = string.Empty;
             if (grdItem.Rows[grdItem.Row].UserData != null)
@@ -278,7 +278,7 @@ namespace POPs.OPERATING.Settings
                 var c = pnlButtonSizes.Controls.OfType<PMenuCheckedButton>().Where(m => m.Name == "btnSize" + SortCode).SingleOrDefault();
                 if (c != null)
                 {
-                    var size = new ItemSize();
+                    var size = new Models.ItemSize();
                     size.SizeCode = dtSizes.Rows[i]["SizeCode"].ToString();
                     size.Name = dtSizes.Rows[i]["Size"].ToString();
                     size.Price = dtSizes.Rows[i]["Price"].ToString().str2float();
@@ -361,10 +361,10 @@ namespace POPs.OPERATING.Settings
             if (b.Tag != null)
             {
                 IsNew = false;
-                GetSizeDetails((ItemSize)b.Tag);
+                GetSizeDetails((Models.ItemSize)b.Tag);
                 // Keeps the SizeCode that was loaded, so UPDATE can find the original row even
                 // after a different size is picked for this slot.
-                lblOldSize.Text = ((ItemSize)b.Tag).SizeCode;
+                lblOldSize.Text = ((Models.ItemSize)b.Tag).SizeCode;
                 return;
             }
             else
@@ -378,7 +378,7 @@ namespace POPs.OPERATING.Settings
                 }
                 else
                 {
-                    GetSizeDetails((ItemSize)null);
+                    GetSizeDetails((Models.ItemSize)null);
                 }
             }
             // Only empty slots reach this point. They are unchecked and mark the next save as an
@@ -399,7 +399,7 @@ namespace POPs.OPERATING.Settings
             clsDBProcess.DBSelect(sb.ToString(), dtSize);
 
             var c = pnlButtonSizes.Controls.OfType<PMenuCheckedButton>().Where(m => m.BaseColor == Color.Green).SingleOrDefault();
-            ItemSize size = new ItemSize();
+            Models.ItemSize size = new Models.ItemSize();
             size.SizeCode = SizeCode;
             // Row 0 is read without a check, so a code with no BAS_D row throws. If the size is
             // used by several items, only the first joined row's prices are shown.
@@ -432,7 +432,7 @@ namespace POPs.OPERATING.Settings
         }
 
 
-        private void GetSizeDetails(ItemSize size)
+        private void GetSizeDetails(Models.ItemSize size)
         {
             if (size != null)
             {
@@ -533,7 +533,7 @@ namespace POPs.OPERATING.Settings
             if (txtSize.Tag != null)
             {
                 var c = pnlButtonSizes.Controls.OfType<PMenuCheckedButton>().Where(m => m.BaseColor == Color.Green).SingleOrDefault();
-                ItemSize size = (ItemSize)txtSize.Tag;
+                Models.ItemSize size = (Models.ItemSize)txtSize.Tag;
                 // The Tag object itself may already be in the list, and removing it before Add
                 // keeps it from being listed twice. A different object with the same SizeCode
                 // stays in the list.

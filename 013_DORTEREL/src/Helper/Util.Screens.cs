@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using Models.Enum;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using PrintXP.POSPrinter;
+using ZENMETOR.Util;
+
+namespace DorteRel.Helper
+{
+    /// <summary>
+    /// The helpers 016's screens call: control search, the tender screens' currency list,
+    /// receipt-printer slips, and the payment state of an order.
+    /// </summary>
+    public static partial class Util
+    {
+        /// <summary>
+        /// Every control under parent, at any depth, that is of one of the given types.
+        /// </summary>
+        public static IEnumerable<Control> GetAllControls(Control parent, params Type[] types)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (types.Any(t => t.IsInstanceOfType(control)))
+                    yield return control;
+                foreach (Control child in GetAllControls(control, types))
+                    yield return child;
+            }
+        }
+
+        /// <summary>
+        /// Every control of type T under parent, at any depth.
+        /// </summary>
+        public static IEnumerable<T> GetAllControls<T>(Control parent) where T : Control
+        {
+            return GetAllControls(parent, typeof(T)).Cast<T>();
+        }
+
+        /// <summary>
+        /// The three-letter codes of the currencies the framework knows, sorted, for a currency combo box.
+        /// </summary>
+        public static object[] GetCurrency()
+        {
+            return CultureInfo.GetCultures(CultureTypes.SpecificCultures)
+                .Select(c => { try { return new RegionInfo(c.Name).ISOCurrencySymbol; } catch (ArgumentException) { return null; } })
+                .Where(c => !string.IsNullOrEmpty(c)).Distinct().OrderBy(c => c).ToArray<object>();
+        }
+
+        /// <summary>
+        /// Prints a slip built with ReceiptBuilder on the receipt printer (R00). With included = 1
+        /// the store header is put before the rows.
+        /// </summary>
+        public static void PrintInReceiptPrinter(List<string[]> rows, int included = 0)
+        {
+            if (included == 1)
+            {
+                var header = new List<string[]>();
+                new ReceiptBuilder<DocumentPrinter>(header).AddHeader();
+                rows.InsertRange(0, header);
+            }
+            using (DocumentPrinter printer = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), PRINTHILL.clsPOSPrint.PRINTTYPE.USB, "R00"))
+            {
+                printer.PrintData(rows);
+            }
+        }
+
+        /// <summary>
+        /// An order's PAID column (0 unpaid, 1 paid, 2 part paid) as its status.
+        /// </summary>
+        public static PayStatusEnum GetOrdPaymentStatus(string paid)
+        {
+            return (PayStatusEnum)clsUtil.str2int32(paid);
+        }
+
+        /// <summary>
+        /// An order's PAYCARD column as its card type, null when it is blank.
+        /// </summary>
+        public static PayCardType? GetOrdPaymentCard(string payCard)
+        {
+            return string.IsNullOrWhiteSpace(payCard) ? (PayCardType?)null : (PayCardType)clsUtil.str2int32(payCard);
+        }
+
+        /// <summary>
+        /// Who collects the delivery charge, with the names the service-provider screen shows.
+        /// </summary>
+        public static string GetDelChargeCollector(ChargeCollector chargeCollector)
+        {
+            switch (chargeCollector)
+            {
+                case ChargeCollector.Restaurant:
+                    return clsConfig.getmsg("6666");
+                case ChargeCollector.ServiceProvider:
+                    return clsConfig.getmsg("6099");
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The tenders a check was paid with, by the names OrdCommon.CASHOPEN knows (PY100 cash,
+        /// PY101 card, PY102 check, PY103 gift card, PY104 house account, PY105 points).
+        /// </summary>
+        public static string[] GetTypesOfPaid(string saledate, string checkNo)
+        {
+            var names = new Dictionary<string, string> { { "PY100", "CASH" }, { "PY101", "CARD" }, { "PY102", "CHECK" }, { "PY103", "GIFTCARD" }, { "PY104", "INHOUSE" }, { "PY105", "POINT" } };
+            var table = new DataTable();
+            using (var cmd = new SqlCommand("SELECT DISTINCT PAY_TYPE FROM ORDER_AC WHERE SALEDATE = @SALEDATE AND CHECK_NO = @CHECK_NO"))
+            {
+                cmd.Parameters.AddWithValue("@SALEDATE", saledate ?? "");
+                cmd.Parameters.AddWithValue("@CHECK_NO", checkNo ?? "");
+                clsDBProcess.DBSelect(cmd, table, true);
+            }
+            return table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).Where(names.ContainsKey).Select(t => names[t]).ToArray();
+        }
+
+        /// <summary>
+        /// number cut (toward zero) to the given decimal places.
+        /// </summary>
+        public static double Truncate(double number, int decimals)
+        {
+            double scale = Math.Pow(10, decimals);
+            return Math.Truncate(number * scale) / scale;
+        }
+
+        /// <summary>
+        /// The SHA-256 of the text (UTF-8), in lower-case hex.
+        /// </summary>
+        public static string ComputeSha256Hash(string text)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")).Select(b => b.ToString("x2")));
+            }
+        }
+
+        /// <summary>
+        /// The JSON text indented for reading.
+        /// </summary>
+        public static string PrettyJson(string json)
+        {
+            return JToken.Parse(json).ToString(Formatting.Indented);
+        }
+
+        /// <summary>
+        /// The display name of an order source (its Description), the member name when it has none.
+        /// </summary>
+        public static string GetSourceTypeName(SourceTypeEnum sourceType)
+        {
+            var field = typeof(SourceTypeEnum).GetField(sourceType.ToString());
+            var description = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+            return description?.Description ?? sourceType.ToString();
+        }
+    }
+}

@@ -19,6 +19,7 @@ namespace Models
         public double TotalAmountWithoutTableCharge { get; set; }
         public double TotalCharges { get; set; }
         public double ChargesTaxAmount { get; set; }
+        public double TotalAmountWithoutTips { get; set; }
         public Order Order { get; set; }
 
         public CalcTotalResult()
@@ -45,6 +46,7 @@ namespace Models
             TotalAmountWithoutTableCharge = totalAmountWithoutTableCharge;
             TotalCharges = totalCharges;
             ChargesTaxAmount = chargesTax;
+            TotalAmountWithoutTips = totalAmountWithoutTip;
             Order = order;
         }
     }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace ZENMETOR.Util
 {
     /// <summary>clsUtil's conversions as extension methods of a value (a text or a cell).</summary>
@@ -36,6 +38,12 @@ namespace ZENMETOR.Util
         public static string ToSQLDatetime(this System.DateTime date, bool withTime = true)
         {
             return clsUtil.ToSQLDatetime(date, withTime);
+        }
+
+        /// <summary>The digits of a text in their order, e.g. "pnlUnits12" gives "12".</summary>
+        public static string GetNumbersFromString(this string value)
+        {
+            return new string((value ?? "").Where(char.IsDigit).ToArray());
         }
     }
 }

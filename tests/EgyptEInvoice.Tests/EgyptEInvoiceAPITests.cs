@@ -188,5 +188,23 @@ namespace EgyptEInvoice.Tests
                 Assert.Equal("no such submission", missing.message);
             }
         }
+
+        [Fact]
+        public async Task FindCodes_and_GetRegisteredEGSCodes_read_the_codes_of_the_reply()
+        {
+            string reply = "{\"result\":[{\"codeLookupValue\":\"6221234\",\"itemCode\":\"EG-1-6221234\"}],\"metadata\":{}}";
+            using (var server = new LocalServer(r => Route(r, reply, 200)))
+            {
+                var api = new EgyptEInvoiceAPI(new MemoryProvider(), server.Url.TrimEnd('/'), server.Url);
+
+                var gs1 = await api.FindCodes(EgyptEInvoiceAPI.CodeType.GSCode, "6221234");
+                Assert.Equal("6221234", gs1.ECodes.Single().CodeLookupValue);
+                Assert.Contains(server.Requests, o => o.PathAndQuery == "/api/v1.0/codetypes/GS1/codes?CodeLookupValue=6221234");
+
+                var mine = await api.GetRegisteredEGSCodes(true, "", 9999, 1, "EG-1-6221234");
+                Assert.Equal("EG-1-6221234", mine.ECodes.Single().ItemCode);
+                Assert.Contains(server.Requests, o => o.PathAndQuery == "/api/v1.0/codetypes/requests/my?Active=true&Status=&PageSize=9999&PageNumber=1&ItemCode=EG-1-6221234");
+            }
+        }
     }
 }

@@ -158,5 +158,58 @@ namespace DorteRel.Helper
             var description = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
             return description?.Description ?? sourceType.ToString();
         }
+
+        /// <summary>
+        /// The member name of an enum value.
+        /// </summary>
+        public static string GetEnumName<T>(T value) where T : struct
+        {
+            return Enum.GetName(typeof(T), value);
+        }
+
+        /// <summary>
+        /// The percentage a discount code (a DC row of BAS_D) takes off: its FILED1.
+        /// </summary>
+        public static double GetDiscountDefAmt(string discountCode)
+        {
+            return clsUtil.str2float(clsConfig.codevals(discountCode, 1));
+        }
+
+        /// <summary>
+        /// The number format with the given decimal places, e.g. "#,##0.000" for 3.
+        /// </summary>
+        public static string MakeDecimalFormat(int decimalPlaces)
+        {
+            return decimalPlaces > 0 ? "#,##0." + new string('0', decimalPlaces) : "#,##0";
+        }
+
+        /// <summary>
+        /// The name of a modifier add type (its BAS_D row): NAME2 for menu language 2 when it has
+        /// text, else NAME.
+        /// </summary>
+        public static string GetAddTypeName(string addTypeCode, int language)
+        {
+            string name2 = language == 2 ? clsConfig.codevals(addTypeCode, "NAME2") : null;
+            return !string.IsNullOrWhiteSpace(name2) ? name2 : clsConfig.codevals(addTypeCode, "NAME");
+        }
+
+        /// <summary>
+        /// The codes (BASH_CODE + BASD_CODE, e.g. "CP101") and names of the BAS_D rows of one header.
+        /// </summary>
+        public static Dictionary<string, string> GetAllBasdCodeName(string headerCode)
+        {
+            return clsConfig.codevals(headerCode, false).ToDictionary(r => r["BASH_CODE"].ToString().Trim() + r["BASD_CODE"].ToString().Trim(), r => r["NAME"].ToString());
+        }
+
+        /// <summary>
+        /// The date of a year that is the given weekday with dayPosition of the same weekdays
+        /// before it in that year (0 for the first), the reverse of GetDayPositionRelativeToYear.
+        /// </summary>
+        public static DateTime GetDateByDayPosition(int year, DayOfWeek dayOfWeek, int dayPosition)
+        {
+            DateTime first = new DateTime(year, 1, 1);
+            first = first.AddDays(((int)dayOfWeek - (int)first.DayOfWeek + 7) % 7);
+            return first.AddDays(7 * dayPosition);
+        }
     }
 }

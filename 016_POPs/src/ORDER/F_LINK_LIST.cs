@@ -242,7 +242,7 @@ public partial class F_LINK_LIST : POSForm
 			}
 			DataTable dataTable2 = new DataTable();
 			string sqlCmd = "SELECT dbo.F_GETTABLENAME(TAB_CODE) as TABLENAME,TAB_CODE,SALEDATE,CHECK_NO,TAB_LINK FROM dbo.F_GETMERGECHK('" + EscapeSql(m_tablcode) + "')";
-			clsDBProcess.DBSelect(sqlCmd, dataTable2, useMinorDB: true, usesortinquery: true);
+			clsDBProcess.DBSelect(sqlCmd, dataTable2);
 			// First throws if the chosen table is missing from the merge result. The catch below
 			// then shows the error dialog, and the form stays open with no change.
 			DataRow dataRow = dataTable2.Rows.OfType<DataRow>().First((DataRow x) => x["tab_code"]?.ToString() == m_tablcode);

@@ -39,8 +39,8 @@ namespace PrinoVio
                         // The currency total is the sum of denomination totals plus the loose
                         // cash.
                         var lbCashTotalValue = item.cashUnits.Sum(m => m.Total) + item.Cash;
-                        lbCashTotal.Text = lbCashTotalValue.ToString(item.currency.Code.CurrencyFormat());
-                        txtCash.Text = item.Cash.ToString(item.currency.Code.CurrencyFormat());
+                        lbCashTotal.Text = lbCashTotalValue.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
+                        txtCash.Text = item.Cash.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
 
                         if (item.cashUnits.Count > 0)
                         {
@@ -50,7 +50,7 @@ namespace PrinoVio
                                 // within this currency; a label without a matching unit leaves
                                 // unit null and throws on the next line.
                                 var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
-                                m.Text = unit.currency.Name + " " + unit.FaceValue.ToString(unit.currency.Code.CurrencyFormat());
+                                m.Text = unit.currency.Name + " " + unit.FaceValue.ToString(DorteRel.Helper.Util.GetCurrencyFormat(unit.currency.Code));
                             });
                             pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtQty")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
@@ -60,7 +60,7 @@ namespace PrinoVio
                             pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbTotal")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
                                 var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
-                                m.Text = unit.Total.ToString(unit.currency.Code.CurrencyFormat());
+                                m.Text = unit.Total.ToString(DorteRel.Helper.Util.GetCurrencyFormat(unit.currency.Code));
                             });
                         }
                     }
@@ -104,7 +104,7 @@ namespace PrinoVio
             // The handler is detached while reformatting so setting Text does not re-enter this
             // method.
             textbox.TextChanged -= new EventHandler(this.txtCash_TextChanged);
-            textbox.Text = string.Format("{0:" + (unitCash?.currency?.Code).CurrencyFormat() + "}", floatValue);
+            textbox.Text = string.Format("{0:" + DorteRel.Helper.Util.GetCurrencyFormat(unitCash?.currency?.Code) + "}", floatValue);
             textbox.TextChanged += new EventHandler(this.txtCash_TextChanged);
             // Formatting is applied even when no unit matches the panel; only the stored value and
             // total are skipped.
@@ -116,7 +116,7 @@ namespace PrinoVio
                 if (lbCashTotal != null)
                 {
                     var lbValue = unitCash.Cash + unitCash.cashUnits.Sum(m => m.Total);
-                    lbCashTotal.Text = lbValue.ToString((unitCash?.currency?.Code).CurrencyFormat());
+                    lbCashTotal.Text = lbValue.ToString(DorteRel.Helper.Util.GetCurrencyFormat(unitCash?.currency?.Code));
                 }
             }
             catch

@@ -36,6 +36,7 @@ using System.Data;
 using C1.Win.C1FlexGrid;
 using static DorteRel.Common.ORD_SENDER;
 using System.Net;
+using POPs.DELIVERY;
 
 namespace POPs.UTIL
 {

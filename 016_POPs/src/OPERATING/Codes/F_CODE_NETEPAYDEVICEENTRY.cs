@@ -13,6 +13,12 @@ namespace POPs.OPERATING.Codes
     /// </summary>
     public class F_CODE_NETEPAYDEVICEENTRY : POSForm
     {
+        // The values the form opened with, to tell whether anything was changed.
+        private class InitialControlData
+        {
+            public string DeviceName, DeviceID, PadType, CommInterface, Notes, WinDriverReq;
+            public char Hide, IsEMV;
+        }
         private InitialControlData initialControlData;
         private System.ComponentModel.IContainer components;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;

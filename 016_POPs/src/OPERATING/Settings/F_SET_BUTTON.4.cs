@@ -447,16 +447,16 @@ namespace POPs.OPERATING.Settings
 			}
 			try
 			{
-				DrawMainFormButton(isInit: false);
+				DrawMainFormButton(isDefault: false);
 				// The table screen is drawn only on PC, because the mobile build has no table
 				// layout.
 				if (clsConfig.appType == clsConfig.AppType.PC)
 				{
-					DrawTableFormButton(isInit: false);
+					DrawTableFormButton(isDefault: false);
 				}
-				DrawOrderFormButton(isInit: false);
-				DrawSettleFormButton(tlpSettle, isInit: false);
-				DrawSettleFormButton(tlpSettleDel, isInit: false);
+				DrawOrderFormButton(isDefault: false);
+				DrawSettleFormButton(tlpSettle, isDefault: false);
+				DrawSettleFormButton(tlpSettleDel, isDefault: false);
 			}
 			catch (Exception ex)
 			{
@@ -514,10 +514,10 @@ namespace POPs.OPERATING.Settings
 			switch (selectedIndex)
 			{
 			case 0:
-				DrawMainFormButton(isInit: true);
+				DrawMainFormButton(isDefault: true);
 				break;
 			case 1:
-				DrawTableFormButton(isInit: true);
+				DrawTableFormButton(isDefault: true);
 				break;
 			case 2:
 				switch (tabControl2.SelectedIndex)
@@ -526,26 +526,26 @@ namespace POPs.OPERATING.Settings
 					InitForm(tlpOrderD0, orderDRadioButton_CheckedChanged);
 					InitForm(tlpOrderD1, orderDRadioButton_CheckedChanged);
 					InitForm(tlpOrderD2, null);
-					DrawOrderFormButton_Dinein(isInit: true);
+					DrawOrderFormButton_Dinein(isDefault: true);
 					break;
 				case 1:
 					InitForm(tlpOrderT0, orderTRadioButton_CheckedChanged);
 					InitForm(tlpOrderT1, orderTRadioButton_CheckedChanged);
 					InitForm(tlpOrderT2, null);
-					DrawOrderFormButton_Takeout(isInit: true);
+					DrawOrderFormButton_Takeout(isDefault: true);
 					break;
 				case 2:
 					InitForm(tlpOrderE0, orderERadioButton_CheckedChanged);
 					InitForm(tlpOrderE1, orderERadioButton_CheckedChanged);
-					DrawOrderFormButton_Delivery(isInit: true);
+					DrawOrderFormButton_Delivery(isDefault: true);
 					break;
 				}
 				break;
 			// On the settlement tab, restoring defaults writes to the database at once. The other
 			// tabs only redraw, and their changes are not saved until a separate save.
 			case 3:
-				DrawSettleFormButton(tlpSettle, isInit: true);
-				DrawSettleFormButton(tlpSettleDel, isInit: true);
+				DrawSettleFormButton(tlpSettle, isDefault: true);
+				DrawSettleFormButton(tlpSettleDel, isDefault: true);
 				// This deletes every 'G' settlement page for this terminal, but only the current
 				// page is saved again below. Any other 'G' pages are not restored. 'M' pages are
 				// not cleared, and only the current 'M' page is rewritten.

@@ -100,7 +100,7 @@ namespace PrinoVio
 
             // Shifts the digits by the currency's decimal places, e.g. typed 1234 with 2 digits
             // gives 12.34.
-            var floatValue = value * Math.Pow(0.1, (unitCash?.currency?.Code).CurrencyDigits());
+            var floatValue = value * Math.Pow(0.1, DorteRel.Helper.Util.GetCurrencyDigits(unitCash?.currency?.Code));
             // The handler is detached while reformatting so setting Text does not re-enter this
             // method.
             textbox.TextChanged -= new EventHandler(this.txtCash_TextChanged);

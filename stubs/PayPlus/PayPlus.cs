@@ -289,6 +289,10 @@ namespace PayPlus
 
         public ResponseResult GetBalanceKeyed(CardInfo card) => ResponseResult.Failed();
 
+        public ResponseResult ActivateCard(CardInfo card) => ResponseResult.Failed();
+
+        public ResponseResult ActivateCardKeyed(CardInfo card) => ResponseResult.Failed();
+
         // The key opens the gateway's card-entry page; without a gateway there is none.
         public string GetTransportKey(CardInfo card) => null;
     }

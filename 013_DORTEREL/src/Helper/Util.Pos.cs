@@ -180,6 +180,24 @@ namespace DorteRel.Helper
             }
         }
 
+        /// <summary>
+        /// Logs a data initialisation (reset, accounting reset, ...) by the logged-in employee in
+        /// InitializationLogs, as the data-initialisation report reads it: logs is the message code
+        /// of what was done, subLogs a detail (may be null), from/to the date range.
+        /// </summary>
+        public static void InsertInitializationLog(string logs, string subLogs, string rangeFrom, string rangeTo)
+        {
+            using (var cmd = new SqlCommand("INSERT INTO InitializationLogs (EmployeeCode, Logs, SubLogs, RangeFrom, RangeTo, [Date]) VALUES (@emp, @logs, @subLogs, @from, @to, GETDATE())"))
+            {
+                cmd.Parameters.AddWithValue("@emp", clsUtil.getempno() ?? "");
+                cmd.Parameters.AddWithValue("@logs", logs ?? "");
+                cmd.Parameters.AddWithValue("@subLogs", (object)subLogs ?? System.DBNull.Value);
+                cmd.Parameters.AddWithValue("@from", rangeFrom ?? "");
+                cmd.Parameters.AddWithValue("@to", rangeTo ?? "");
+                clsDBProcess.DBExec(cmd);
+            }
+        }
+
         private static string SelectByParameter(string sql, string value)
         {
             using (var cmd = new SqlCommand(sql))

@@ -25,7 +25,7 @@ namespace DorteRel.Helper
         /// <summary>
         /// Every control under parent, at any depth, that is of one of the given types.
         /// </summary>
-        public static IEnumerable<Control> GetAllControls(Control parent, params Type[] types)
+        public static IEnumerable<Control> GetAllControls(this Control parent, params Type[] types)
         {
             foreach (Control control in parent.Controls)
             {
@@ -210,6 +210,30 @@ namespace DorteRel.Helper
             DateTime first = new DateTime(year, 1, 1);
             first = first.AddDays(((int)dayOfWeek - (int)first.DayOfWeek + 7) % 7);
             return first.AddDays(7 * dayPosition);
+        }
+
+        /// <summary>
+        /// The display name of an accounting-sync status (its [Language] message).
+        /// </summary>
+        public static string GetNameByStatus(Models.IntegrationAccSystem.Enum.AccountSystemLogStatusEnum status)
+        {
+            return clsConfig.getmsg(status);
+        }
+
+        /// <summary>
+        /// The name of an accounting-sync operation (the enum carries no display text: its member name).
+        /// </summary>
+        public static string GetNameByOperation(Models.IntegrationAccSystem.Enum.AccountSystemLogOperationEnum operation)
+        {
+            return operation.ToString();
+        }
+
+        /// <summary>
+        /// The name of an accounting-sync log line's type (its member name).
+        /// </summary>
+        public static string GetNameByLogType(Models.IntegrationAccSystem.Enum.AccountSystemLogTypeEnum logType)
+        {
+            return logType.ToString();
         }
     }
 }

@@ -20,6 +20,7 @@ namespace Models
         public double TotalCharges { get; set; }
         public double ChargesTaxAmount { get; set; }
         public double TotalAmountWithoutTips { get; set; }
+        public double TotalOrderDiscountByBill { get; set; }
         public Order Order { get; set; }
 
         public CalcTotalResult()
@@ -47,6 +48,7 @@ namespace Models
             TotalCharges = totalCharges;
             ChargesTaxAmount = chargesTax;
             TotalAmountWithoutTips = totalAmountWithoutTip;
+            TotalOrderDiscountByBill = billDiscountAmount;
             Order = order;
         }
     }

@@ -20,6 +20,11 @@ namespace ZENMETOR.Util
             return clsUtil.str2datetime(value);
         }
 
+        public static bool str2Bool(this object value)
+        {
+            return clsUtil.str2Bool(value);
+        }
+
         public static decimal str2decimal(this object value)
         {
             return clsUtil.str2decimal(value);

@@ -58,7 +58,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
         /// </summary>
         public string GetPricesFromat()
         {
-            return DorteRel.Helper.Util.GenerateNumberFormat(DorteRel.Helper.Util.Round);
+            return DorteRel.Helper.Util.MakeDecimalFormat(DorteRel.Helper.Util.Round);
         }
 
         public int GetDecimalPlaces()
@@ -369,7 +369,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 // The scale is turned into a number format string, so each unit displays
                 // quantities to its own number of decimals.
                 int scale = clsUtil.str2int32(unit["Scale"]);
-                string scaleFormat = DorteRel.Helper.Util.GenerateNumberFormat(scale);
+                string scaleFormat = DorteRel.Helper.Util.MakeDecimalFormat(scale);
                 measurementUnits.Add(new DtoModels.MeasurementUnit
                 {
                     Code = unit["Code"]?.ToString(),

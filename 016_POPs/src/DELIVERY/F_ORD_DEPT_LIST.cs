@@ -359,7 +359,7 @@ namespace POPs.DELIVERY
                 // well, and an SMS is sent when setting CF153 is "1".
                 if (clsDBProcess.DBSelect($"SELECT COUNT(*) FROM ORDER_RECEIVED WHERE SALEDATE =  '{saleDate}' AND CHECK_NO = '{checkNo}'", true) != "0")
                 {
-                    updateSQL.AppendLine($"UPDATE ORDER_RECEIVED SET STATUS = '{(byte)DorteRel.Common.Enums.OrderReceivedStatus.OntheWay}', LASTDATE=GETDATE() WHERE SALEDATE =  '{saleDate}' AND CHECK_NO = '{checkNo}'");
+                    updateSQL.AppendLine($"UPDATE ORDER_RECEIVED SET STATUS = '{(byte)Models.Enum.OrderSenderStatusEnum.Departured}', LASTDATE=GETDATE() WHERE SALEDATE =  '{saleDate}' AND CHECK_NO = '{checkNo}'");
 
                     if (clsConfig.codevals("CF153", 1) == "1")
                     {

@@ -182,7 +182,7 @@ namespace POPs.DINE
 
                     // A non-empty lock owner means another station holds the table, so the tap is
                     // ignored.
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }
@@ -418,7 +418,7 @@ namespace POPs.DINE
                 // 이용시간 초과
                 if (G_Function != 6 && ctl.StateCode == "3")
                 {
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }
@@ -438,7 +438,7 @@ namespace POPs.DINE
                     // Move/join skips reserved tables without showing the dialog.
                     if (IsCheckedState("BL200")) return;
 
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }
@@ -475,7 +475,7 @@ namespace POPs.DINE
                     }
                     else
                     {
-                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                             return;
 
                         // BL200 and BL216 both perform FN_MoveJoin and both skip reserved tables.
@@ -492,7 +492,7 @@ namespace POPs.DINE
                     }
                     else
                     {
-                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                             return;
 
                         this.FN_MoveJoin(ctl);
@@ -516,7 +516,7 @@ namespace POPs.DINE
                 if (IsCheckedState("BL206"))
                 {
 
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }
@@ -537,7 +537,7 @@ namespace POPs.DINE
                 if (this.IsCheckedState("BL207"))
                 {
 
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }
@@ -555,7 +555,7 @@ namespace POPs.DINE
 
                 if (this.IsCheckedState("BL212"))
                 {
-                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code) != "")
+                    if (DorteRel.Common.CLS_COMMON.FN_LockCheck(ctl.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
                     {
                         return;
                     }

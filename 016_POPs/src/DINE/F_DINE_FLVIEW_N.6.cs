@@ -18,7 +18,7 @@ using C1.Win.C1Schedule;
 namespace POPs.DINE {
 	public partial class F_DINE_FLVIEW_N : ZENMETOR.Util.POSForm
 	{
-        DorteRel.Repositories.DineInRepository.Moving G_Move = new DorteRel.Repositories.DineInRepository.Moving(0);
+        DorteRel.Repositories.DineInRepository.Moving G_Move = new DorteRel.Repositories.DineInRepository.Moving();
         CheckSelect Cs = new CheckSelect();
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace POPs.DINE {
 
             if (Moved == 1)//Merge
             {
-                if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 CLS_COMMON.FN_LockTable(uTable.Code);
                 ds = new DataSet();
                 ChkResult = new SortedList<String, Boolean>();
@@ -90,7 +90,7 @@ namespace POPs.DINE {
             else if (Moved == 2)//Move
             {
                 #region master move old codes
-                if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 CLS_COMMON.FN_LockTable(uTable.Code);
                 ds1 = new DataSet();
                 AList.AddRange(new String[] { DtlCheck, Dtl });
@@ -271,7 +271,7 @@ namespace POPs.DINE {
                         // This path calls FN_LockCheck again on a table that was locked at the top
                         // of this branch. It relies on FN_LockCheck returning "" for a lock this
                         // station already holds.
-                        if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                        if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                         if (G_Move.LINK != "")
                         {
                             fm = new F_BAS_MESSAGE(clsConfig.getmsg("1343"), string.Format(clsConfig.getmsg("1328"), G_Move.M_TABNAME, uTable.TableName), clsConfig.getmsg("1252"), clsConfig.getmsg("1253"), clsConfig.getmsg("1100"));
@@ -449,7 +449,7 @@ namespace POPs.DINE {
                     // If another station holds the lock, the table can't be opened. Otherwise the
                     // lock is taken first, and Cs is then given the table with an empty date and
                     // check number, which stands for a new check.
-                    if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                    if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
 
                     CLS_COMMON.FN_LockTable(uTable.Code);
 
@@ -462,7 +462,7 @@ namespace POPs.DINE {
             }
             else if (Moved == 3)//HMove/row
             {
-                if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 CLS_COMMON.FN_LockTable(uTable.Code);
                 DataTable ChkTable = new DataTable();
                 ChkResult = new SortedList<String, Boolean>();
@@ -478,7 +478,7 @@ namespace POPs.DINE {
             }
             else if (Moved == 4)//Check Print..
             {
-                if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 CLS_COMMON.FN_LockTable(uTable.Code);
                 ds2 = new DataSet();
                 AList.AddRange(new String[] { DtlCheck, Dtl });
@@ -534,7 +534,7 @@ namespace POPs.DINE {
             }
             else if (Moved == 5)//Scheduler
             {
-                if (CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 CLS_COMMON.FN_LockTable(uTable.Code);
                 ds2 = new DataSet();
                 AList.AddRange(new String[] { DtlCheck, Dtl });

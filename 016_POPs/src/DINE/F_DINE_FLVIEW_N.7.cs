@@ -49,7 +49,7 @@ namespace POPs.DINE
             if (Moved == 1)
             {
                 //현재테이블에서 상세이력보기
-                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 // The lock is taken before reading so that the orders cannot change while the
                 // dialogs below are open.
                 DorteRel.Common.CLS_COMMON.FN_LockTable(uTable.Code);
@@ -102,7 +102,7 @@ namespace POPs.DINE
             else if (Moved == 2)
             {
                 //현재테이블로 테이블 변경
-                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
                 DorteRel.Common.CLS_COMMON.FN_LockTable(uTable.Code);
 
                 ds1 = new DataSet();
@@ -211,7 +211,7 @@ namespace POPs.DINE
                     default:
                         // The lock is checked again here, but the table is not locked again; it
                         // was already locked above.
-                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code) != "") return false;
+                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "") return false;
 
                         if (G_Move.LINK != "")
                             fMSG = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1343"), String.Format(ZENMETOR.Util.clsConfig.getmsg("1328"), G_Move.M_TABNAME, uTable.TableName), ZENMETOR.Util.clsConfig.getmsg("1252"), ZENMETOR.Util.clsConfig.getmsg("1253"), ZENMETOR.Util.clsConfig.getmsg("1100"));

@@ -386,7 +386,7 @@ namespace POPs.DINE
                 return false;
             }
 
-            if (DorteRel.Common.CLS_COMMON.FN_LockCheck(cuinfo.tab_code) != "")
+            if (DorteRel.Common.CLS_COMMON.FN_LockCheck(cuinfo.tab_code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) != "")
             {
                 timer_Main.Start();
                 return false;

@@ -163,7 +163,7 @@ namespace POPs.ETC
                     // The QR code is scaled to 160x160 for the receipt. The temporary bitmap is
                     // disposed once it has been added.
                     using (Bitmap image = new Bitmap(pictureBox1.BackgroundImage, new Size(160, 160)))
-                        poler.AddImage(image, DorteRel.Helper.Alignment.Center);
+                        poler.AddImage(image, DorteRel.Helper.Alignment.Middle);
 
                     poler.AddEmptyLine(2);
 

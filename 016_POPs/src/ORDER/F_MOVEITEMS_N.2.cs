@@ -101,7 +101,7 @@ namespace POPs.ORDER
 
                         // A true result ends the method. The source panel is redrawn only when the
                         // update returns false.
-                        if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult, m_tinfo2.tablecode, (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(), ck: false, array))
+                        if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult, m_tinfo2.tablecode, (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(), MoveJoin: false, array))
                         {
                             return;
                         }
@@ -111,7 +111,7 @@ namespace POPs.ORDER
                         DineInRepository.Moving array1 = default;
                         array1.M_TABNAME = m_tinfo1.tablename;
                         array1.M_TABCODE = m_tinfo1.tablecode;
-                        if (DineInRepository.FN_Chked_UPDATE(_ds, ChkResult, m_tinfo2.tablecode, "1", ck: true, array1))
+                        if (DineInRepository.FN_Chked_UPDATE(_ds, ChkResult, m_tinfo2.tablecode, "1", MoveJoin: true, array1))
                         {
                             return;
                         }
@@ -176,7 +176,7 @@ namespace POPs.ORDER
                 {
                     DineInRepository.FN_Chked_UPDATE(ds, ChkResult, m_tinfo2.tablecode,
                        (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(),
-                        ck: false, saveForceCheckCloseData);
+                        MoveJoin: false, saveForceCheckCloseData);
                 }
             }
             else
@@ -247,7 +247,7 @@ namespace POPs.ORDER
 
                 DineInRepository.FN_Chked_UPDATE(_ds, ChkResult, m_tinfo2.tablecode,
                    "any",
-                   ck: true, saveForceCheckCloseData, forcePayID, forcePayNo);
+                   MoveJoin: true, saveForceCheckCloseData, forcePayID, forcePayNo);
             }
         }
 
@@ -399,7 +399,7 @@ namespace POPs.ORDER
                 if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult,
                                                     m_tinfo2.tablecode,
                                                     (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(),
-                                                    ck: false, saveForceCheckCloseData))
+                                                    MoveJoin: false, saveForceCheckCloseData))
                 {
                     // The dialog closes only when the repository update reports success.
                     Close();
@@ -477,7 +477,7 @@ namespace POPs.ORDER
                 // rather than a parameter.
                 if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult,
                                                     m_tinfo2.tablecode,
-                                                    "1", ck: true,
+                                                    "1", MoveJoin: true,
                                                     saveForceCheckCloseData, forcePayID, forcePayNo))
                 {
                     Close();

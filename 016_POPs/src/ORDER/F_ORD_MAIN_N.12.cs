@@ -499,7 +499,7 @@ namespace POPs.ORDER
                     {
                         // A table with no checks is locked and treated as a new, empty check,
                         // provided no other lock is held.
-                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null) == "")
+                        if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) == "")
                         {
                             DorteRel.Common.CLS_COMMON.FN_LockTable(uTable.Code);
 
@@ -515,7 +515,7 @@ namespace POPs.ORDER
             }
             else if (Moved == 3)
             {
-                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null) == "")
+                if (DorteRel.Common.CLS_COMMON.FN_LockCheck(uTable.Code, null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table) == "")
                 {
                     DorteRel.Common.CLS_COMMON.FN_LockTable(uTable.Code);
                     DataTable tlist = new DataTable();

@@ -136,7 +136,7 @@ namespace POPs.ORDER
                 if (string.IsNullOrWhiteSpace(m_tinfo.branch) &&
                     clsConfig.GetPostype() == PosTypeEnum.KOREANPOS)
                 {
-                    using (POPs.OPERATING.F_OPER_RESEND_N F_OPER_RESEND_N = new POPs.OPERATING.F_OPER_RESEND_N())
+                    using (POPs.OPERATING.F_OPER_RESEND_N F_OPER_RESEND_N = new POPs.OPERATING.F_OPER_RESEND_N(null))
                     {
                         if (F_OPER_RESEND_N.ShowDialog() == DialogResult.OK)
                         {
@@ -693,7 +693,7 @@ namespace POPs.ORDER
 
             if (string.IsNullOrWhiteSpace(m_tinfo.branch) && clsConfig.GetPostype() == PosTypeEnum.KOREANPOS)
             {
-                using (POPs.OPERATING.F_OPER_RESEND_N F_OPER_RESEND_N = new POPs.OPERATING.F_OPER_RESEND_N())
+                using (POPs.OPERATING.F_OPER_RESEND_N F_OPER_RESEND_N = new POPs.OPERATING.F_OPER_RESEND_N(null))
                 {
                     if (F_OPER_RESEND_N.ShowDialog() == DialogResult.OK)
                     {

@@ -86,13 +86,13 @@ namespace POPs.ORDER
                 System.Collections.ArrayList checkedItems = new System.Collections.ArrayList();
 
                 //체크된 상태의 메뉴들에 대해서 좌측 체크박스 항목에 보여줌.
-                outputMTList = grdDatas.FindRows("SUBPROCESS", "M");
+                outputMTList = new System.Collections.ArrayList(grdDatas.FindRows("SUBPROCESS", "M").ToArray());
                 // FindRows returns a new list, so appending the "X" rows and then the "S" rows
                 // builds one candidate list of stored, option and prepaid rows.
-                outputMTList.AddRange(grdDatas.FindRows("SUBPROCESS", "X"));
+                outputMTList.AddRange(grdDatas.FindRows("SUBPROCESS", "X").ToArray());
 
                 //Prepayed도 포함 시킨다.
-                outputMTList.AddRange(grdDatas.FindRows("SUBPROCESS", "S"));
+                outputMTList.AddRange(grdDatas.FindRows("SUBPROCESS", "S").ToArray());
 
                 // Free rows are skipped, along with rows whose whole quantity is used by a
                 // promotion. When BuyCount is set, PromoApplied must also be below it. Example:
@@ -147,7 +147,7 @@ namespace POPs.ORDER
                 // This second pass works only on "X" rows to decide how each one is offered. Some
                 // rows were already added by the first pass, so the duplicate check below keeps
                 // them from being listed twice.
-                destBTList = grdDatas.FindRows("SUBPROCESS", "X");
+                destBTList = new System.Collections.ArrayList(grdDatas.FindRows("SUBPROCESS", "X").ToArray());
 
                 foreach (Row curow in destBTList.OfType<Row>().Where(m =>
                 {

@@ -323,7 +323,7 @@ namespace POPs.ORDER
 
                 // A non-empty result from the lock check resets the form and redraws the check
                 // before the lock is taken below.
-                if (CLS_COMMON.FN_LockCheck(m_tinfo.tablecode, m_tinfo.saledate, m_tinfo.check_num, 0, TableCheckLockType.Order) != "")
+                if (CLS_COMMON.FN_LockCheck(m_tinfo.tablecode, m_tinfo.saledate, m_tinfo.check_num, 0, TableCheckLockType.CheckNO) != "")
                 {
                     setDefaultValue();
 

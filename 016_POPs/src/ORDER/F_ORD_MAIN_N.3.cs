@@ -146,7 +146,7 @@ namespace POPs.ORDER
                     // A non-empty result from the lock check means the order is held elsewhere, so
                     // the button and the shared flag are cleared and the current order stays
                     // loaded.
-                    if (CLS_COMMON.FN_LockCheck(m_tinfo.tablecode, defdate, checkno) != "")
+                    if (CLS_COMMON.FN_LockCheck(m_tinfo.tablecode, defdate, checkno, 0, DorteRel.Common.OrdCommon.TableCheckLockType.CheckNO) != "")
                     {
                         radioButton.LastCheckStatus = radioButton.Checked = IsAnyOrderButtonChecked = false;
                         return;

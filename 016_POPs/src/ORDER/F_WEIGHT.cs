@@ -397,7 +397,7 @@ namespace POPs.ORDER
             }
             if (Convert.ToInt32(e.KeyChar) == 13)
             {
-                ZENMETOR.Util.BASE.POSKeyPadEventArg eKeyPad = new ZENMETOR.Util.BASE.POSKeyPadEventArg(ZENMETOR.Util.BASE.KeyPadValue.ENTER, "\r", (char)13);
+                ZENMETOR.Util.BASE.POSKeyPadEventArg eKeyPad = new ZENMETOR.Util.BASE.POSKeyPadEventArg(ZENMETOR.Util.BASE.KeyPadValue.ENTER);
                 btnNum_POSKeyPadClick(null, eKeyPad);
             }
             // Only digits, '.' and Backspace reach the focused control; everything else is marked
@@ -640,7 +640,7 @@ namespace POPs.ORDER
             // passes null and does not.
             if (e != null)
             {
-                ZENMETOR.Util.BASE.POSKeyPadEventArg eKeyPad = new ZENMETOR.Util.BASE.POSKeyPadEventArg(ZENMETOR.Util.BASE.KeyPadValue.ENTER, "\r", (char)13);
+                ZENMETOR.Util.BASE.POSKeyPadEventArg eKeyPad = new ZENMETOR.Util.BASE.POSKeyPadEventArg(ZENMETOR.Util.BASE.KeyPadValue.ENTER);
                 btnNum_POSKeyPadClick(null, eKeyPad);
             }
         }

@@ -370,7 +370,7 @@ namespace PrinoVio
                         // 24 / 60 = 16). After it, the check-selection dialog opens so the old
                         // orders can be dealt with.
                         PME_Common.ShowMessageDialog(string.Format(clsConfig.getmsg(7283), intCnt, intSec / 24 / 60));
-                        using (POPs.Settle.F_SEL_CHECK_N F_SEL_CHECK_N = new POPs.Settle.F_SEL_CHECK_N())
+                        using (POPs.Settle.F_SEL_CHECK_N F_SEL_CHECK_N = new POPs.Settle.F_SEL_CHECK_N("", true))
                             F_SEL_CHECK_N.ShowDialog();
                         // Cash-out is not recorded while any such order remains. The user has to
                         // settle them and press Next again.

@@ -837,10 +837,7 @@ namespace PrinoVio
                                     .ToArray(),
                                 this.lbCashTotal.Text,
                                 this.meCash.Text,
-                                this.lbCash.Text,
-                                printer: null,
-                                skipErrors: false,
-                                charWidth: null);
+                                this.lbCash.Text);
                         }
                         catch
                         {

@@ -247,7 +247,7 @@ namespace PrinoVio
                 {
                     // An unknown password shows a message and reopens the dialog instead of
                     // returning to the main screen.
-                    string strEmpCode = ZENMETOR.Util.clsUtil.GetEmployeeCodeByPassword(f.Result, ZENMETOR.Util.clsUtil.getposid(), true, true);
+                    string strEmpCode = ZENMETOR.Util.clsUtil.GetEmployeeCodeByPassword(f.Result, ZENMETOR.Util.clsUtil.getposid());
 
                     if (strEmpCode.Trim() == "")
                     {

@@ -42,7 +42,7 @@ namespace PrinoVio
                 imgEInvoice.BackgroundImage = IconResource.warning;
                 currentKsaEinvoiceEvent = KSAEInvoiceEvents.Expired;
             }
-            else if (DorteRel.Initializer.KSAEInvoice.SubscriptionStatus != EInvoice.Models.KSAModels.SubscriptionStatus.Active)
+            else if (DorteRel.Initializer.KSAEInvoice.SubscriptionStatus != EInvoice.Models.KSAModels.SubscriptionStatus.Valid)
             {
                 lblEInvoice.Text = clsConfig.getmsg(8617);
                 lblEInvoice.ForeColor = Color.Red;
@@ -245,7 +245,7 @@ namespace PrinoVio
         {
             // The clock check only runs while the KSA e-invoice licence is enabled and the
             // subscription is Active. In every other state a wrong local clock is tolerated.
-            if (Util.IsKSAEInvoiceEnabled() && DorteRel.Initializer.KSAEInvoice.SubscriptionStatus == EInvoice.Models.KSAModels.SubscriptionStatus.Active)
+            if (Util.IsKSAEInvoiceEnabled() && DorteRel.Initializer.KSAEInvoice.SubscriptionStatus == EInvoice.Models.KSAModels.SubscriptionStatus.Valid)
             {
                 DateTime currentTime = DateTime.UtcNow;
                 DateTime? serverTime = clsUtil.GetServerTime();

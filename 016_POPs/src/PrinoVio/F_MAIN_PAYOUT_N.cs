@@ -452,7 +452,7 @@ namespace PrinoVio
             clsConfig.init();
             // getformat fills StrFormat, G_Flen and G_UpType. The maximum length it returns is
             // replaced by 15 on the next line.
-            clsConfig.getformat(true, "201", ref StrFormat, ref G_MaxLen, ref G_Flen, ref G_UpType);
+            clsConfig.getformat("201", ref StrFormat, ref G_MaxLen, ref G_Flen, ref G_UpType);
             G_MaxLen = 15;
 
             FN_Account_Load();

@@ -632,9 +632,8 @@ namespace PrinoVio
 		{
 			if (CLS_COMMON.FN_Security(506))
 			{
-				using (F_INPUTTEXT f_INPUTTEXT = new F_INPUTTEXT(128))
+				using (F_INPUTTEXT f_INPUTTEXT = new F_INPUTTEXT(128, this.lbNote.Text))
 				{
-					f_INPUTTEXT.RES = this.lbNote.Text;
 					if (f_INPUTTEXT.ShowDialog() == DialogResult.OK)
 					{
 						// The memo is capped at 128 characters, the same limit passed to the input

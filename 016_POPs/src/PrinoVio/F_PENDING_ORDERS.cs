@@ -168,7 +168,7 @@ namespace PrinoVio
                     r[0] = false;
                     // Orders of type "D" show the table name. Every other type shows the
                     // order-type text.
-                    r[1] = (busiType == "D") ? Util.GetTableNameByCode(tableCode) : PME_Common.GetOrderType(busiType);
+                    r[1] = (busiType == "D") ? clsConfig.getTableName(tableCode) : PME_Common.GetOrderType(busiType);
                     if (timePlaced.Days > 0)
                     {
                         // Assigned rather than appended, so the day line always starts the cell.

@@ -178,7 +178,7 @@ namespace PrinoVio
                             return;
                     }
 
-                    CouponRepository.InsertCouponNotes(couponNotes, grdRefund.Rows[grdRefund.Row]["CHECKNO"].ToString(), couponId: couponId, confirmYes);
+                    CouponRepository.InsertCouponNotes(couponNotes, grdRefund.Rows[grdRefund.Row]["CHECKNO"].ToString(), couponId, confirmYes);
                     try { F_MAIN_N.SyncCouponsNotes(); } catch { }
                 }
 
@@ -663,11 +663,11 @@ namespace PrinoVio
                         "SET @oldHno = '" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "';" + Environment.NewLine;
 
                     execsql += TaxesRepository.GetCopyTaxesFromSaleToAnotherQuery(
-                        hdate: "@oldHdate",
-                        hno: "@oldHno",
-                        hdateNew: "@NEWHDATE",
-                        hnoNew: "@NEWHNO",
-                        include_other_charge_query: true);
+                        oldHdate: "@oldHdate",
+                        oldHno: "@oldHno",
+                        newHdate: "@NEWHDATE",
+                        newHno: "@NEWHNO",
+                        isParameter: true);
                     execsql += ServiceProviderRepository.UpdateServiceProviderChargeOnRefund("@NEWHDATE", "@NEWHNO", "@oldHdate", "@oldHno");
                 }
                 else

@@ -704,7 +704,7 @@ namespace PrinoVio
 
         private async Task<bool> HandleChangeButton_Deliverect()
         {
-            using (var form = new ETC.F_TRACKING_CHANGE_STATUS_Deliverect())
+            using (var form = new POPs.ETC.F_TRACKING_CHANGE_STATUS_Deliverect())
             {
                 if (form.ShowDialog() == DialogResult.OK) 
                 {

@@ -51,7 +51,7 @@ namespace POPs.UTIL
                 }
                 Order order = new Order();
                 TABLEINFO mTinfo = tABLEINFO;
-                OrderHelper.SetOrderHeaderValues(order, default(CalcTotalResult), mTinfo, StrProcess, isNoTax, IsHoldState: false, serviceProviderCode, null, null, null, null, null, IsBookApi: false, IsPreBook: false, isNoSurcharge);
+                OrderHelper.SetOrderHeaderValues(order, default(CalcTotalResult), mTinfo, StrProcess, isNoTax, false, serviceProviderCode, null, null, null, null, null, false, false, isNoSurcharge);
                 // Discount and memo child rows have no LNO. They must be removed before anything
                 // counts rows or builds order items, or they would be counted as sub-lines.
                 RemoveDiscount(_grid);

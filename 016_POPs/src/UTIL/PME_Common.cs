@@ -2124,7 +2124,7 @@ namespace POPs.UTIL
 
                                 DorteRel.Repositories.OrderRepository.InsertOrder(order, 
                                     new InsertOrderBundle() { PrintKitchen = false, PrintOrder = false, PrintLabel = false }, 
-                                    Models.Enum.SourceTypeEnum.POS, saledate: saledate, checkNo: checkNo, orderCheckNo: "");
+                                    Models.Enum.SourceTypeEnum.POS, null, saledate: saledate, checkno: checkNo);
                                 
                                 return true;
                             }

@@ -203,7 +203,7 @@ namespace CyneRix.Email_Reports
                 string bName = clsConfig.codevals("CF100", 15);
                 // An empty configured business name falls back to the name from activation info.
                 bName = string.IsNullOrWhiteSpace(bName) ? ActiviationHelper.GetInfo(true).BusinessName : bName;
-                EmailSender.Send(bName + " " + emailSubject.ReplaceRestaurant() + DateTime.Now.ToString(), clsConfig.codevals("SR100", 1), files.ToArray(), "This is an automatic email. please do not reply to this email.");
+                EmailSender.Send(bName + " " + PME_Common.ReplaceRestaurant(emailSubject) + DateTime.Now.ToString(), clsConfig.codevals("SR100", 1), files.ToArray(), "This is an automatic email. please do not reply to this email.");
             }
             catch (Exception Exception)
             {
@@ -277,12 +277,12 @@ namespace CyneRix.Email_Reports
                     case SendReportEnum.DetailSalesReport:
                         using (F_REP_DETAIL_N f1 = new F_REP_DETAIL_N())
                         {
-                            F_REP_DETAIL_N.LoadGrid(hdate_from, hdate_to, f1.grdHeader, f1.grdDetail, f1.grdHouseAccount);
+                            F_REP_DETAIL_N.LoadGrid(hdate_from, hdate_to, f1.grdHeader, f1.grdDetail, f1.grdHouseAccount, new QueryFilterCollection(), false, null);
                             // Row -1 clears the header selection so JoinTwoGrids works on every
                             // header row, not only the selected one.
                             f1.grdHeader.Row = -1;
                             dt = MenuUtil.JoinTwoGrids(f1.grdHeader, f1.grdDetail, 4);
-                            f1.posGrid1.HideColumnHandler();
+                            PME_Common.HideColumnHandler(f1.posGrid1);
                             name = "Detail Sales_" + hdate_to;
                         }
                         break;
@@ -299,10 +299,10 @@ namespace CyneRix.Email_Reports
                     case SendReportEnum.SalesReportByCardTypes:
                         using (F_REP_CARDTYPES_N f3 = new F_REP_CARDTYPES_N())
                         {
-                            F_REP_CARDTYPES_N.LoadGrid(hdate_from, hdate_to, f3.grdHeader, f3.grdDetails);
+                            F_REP_CARDTYPES_N.LoadGrid(hdate_from, hdate_to, f3.grdHeader, f3.grdDetails, string.Empty, false);
                             f3.grdHeader.Row = -1;
                             dt = MenuUtil.JoinTwoGrids(f3.grdHeader, f3.grdDetails, 0);
-                            f3.posGrid1.HideColumnHandler();
+                            PME_Common.HideColumnHandler(f3.posGrid1);
                             name = "Sales Report By Card Types_" + hdate_to;
                         }
                         break;

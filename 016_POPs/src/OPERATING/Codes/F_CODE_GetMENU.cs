@@ -109,8 +109,8 @@ namespace POPs.OPERATING.Codes
                     loadingFrom.Show();
                     try
                     {
-                        await WelnetecController.ClearMenu(
-                            new Progress<double>(val => { loadingFrom.SetTitle("Clear Previous Menu..."); loadingFrom.SetValue(val); })
+                        await DorteRel.Initializer.WelnetecController.ClearMenu(
+                            new Progress<double>(val => { loadingFrom.SetTitle("Clear Previous Menu..."); loadingFrom.SetValue((int)val); })
                             );
                     }
                     catch (NotInitallizedException ex)
@@ -544,8 +544,8 @@ namespace POPs.OPERATING.Codes
                     try
                     {
                         await DeliverectController.Instance.UploadMenu(
-                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Images..."); loadingFrom.SetValue(val); }),
-                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Menu..."); loadingFrom.SetValue(val); })
+                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Images..."); loadingFrom.SetValue((int)val); }),
+                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Menu..."); loadingFrom.SetValue((int)val); })
                             );
                     }
                     catch (NotInitallizedException ex)
@@ -579,15 +579,15 @@ namespace POPs.OPERATING.Codes
                     loadingFrom.Show();
                     try
                     {
-                        await WelnetecController.ClearMenu(
-                            new Progress<double>(val => { loadingFrom.SetTitle("Clear Previous Menu..."); loadingFrom.SetValue(val); })
+                        await DorteRel.Initializer.WelnetecController.ClearMenu(
+                            new Progress<double>(val => { loadingFrom.SetTitle("Clear Previous Menu..."); loadingFrom.SetValue((int)val); })
                             );
 
                         // Images and menu report progress separately, so the bar restarts under a
                         // new title for each phase.
-                        await WelnetecController.UploadMenu(
-                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Images..."); loadingFrom.SetValue(val); }),
-                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Menu..."); loadingFrom.SetValue(val); }),
+                        await DorteRel.Initializer.WelnetecController.UploadMenu(
+                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Images..."); loadingFrom.SetValue((int)val); }),
+                            new Progress<double>(val => { loadingFrom.SetTitle("Uploading Menu..."); loadingFrom.SetValue((int)val); }),
                             Application.StartupPath
                             );
                     }

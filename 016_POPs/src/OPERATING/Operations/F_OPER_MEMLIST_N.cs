@@ -170,7 +170,7 @@ namespace POPs.OPERATING.Operations
         private void BWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             string strFormat = string.Empty;
-            clsConfig.getformat("110", out strFormat);
+            clsConfig.getformat("110", ref strFormat);
 
             txtCustomer.Enabled = false;
 

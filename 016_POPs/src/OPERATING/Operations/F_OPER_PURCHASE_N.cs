@@ -21,7 +21,6 @@ using RENRAVEL.CustomControl.ETC;
 using RENRAVEL.CustomControl.Panels;
 using Helper = DorteRel.Helper;
 using Repositories = DorteRel.Repositories;
-using Repositories = DorteRel.Repositories;
 
 namespace POPs.OPERATING.Operations;
 

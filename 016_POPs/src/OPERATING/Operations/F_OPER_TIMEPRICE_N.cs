@@ -165,7 +165,7 @@ namespace POPs.OPERATING.Operations
         private void F_OPER_TIMEPRICE_N_Load(object sender, EventArgs e)
         {
             clsConfig.init();
-            clsConfig.getformat(true, "201", ref StrFormat, ref G_MaxLen, ref G_Flen, ref G_UpType);
+            clsConfig.getformat("201", ref StrFormat, ref G_MaxLen, ref G_Flen, ref G_UpType);
             txtPrice.Text = "";
             FN_Timeprice_Load();
         }

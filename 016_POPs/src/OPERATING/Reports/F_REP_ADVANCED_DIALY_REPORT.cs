@@ -1027,9 +1027,9 @@ namespace POPs.OPERATING.Reports
                     {
                         var oldDate = hdateStr.FromHdateOrCheckLinkToDate();
                         if (CurrentFilter == null ||
-                            CurrentFilter.LinkingOptions == FilterClass.LinkingOptionsEnum.ByNumber)
+                            CurrentFilter.LinkingOptions == FilterClass.LinkingOptionsEnum.ByDate)
                         {
-                            // ByNumber, which is also the default when there is no filter, matches
+                            // ByDate, which is also the default when there is no filter, matches
                             // by day and month. For example, 15 March of an earlier year goes to
                             // the row for 15 March.
                             if (oldDate.Day == saleBusinessDate.Day && oldDate.Month == saleBusinessDate.Month)

@@ -462,7 +462,7 @@ namespace POPs.OPERATING.Reports
 
         private void btnExcel_MouseClick(object sender, MouseEventArgs e)
         {
-            MenuUtil.SaveGridToFiles(grdReport, (clsConfig.getmsg("6710"))?.Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), print: true, clsConfig.getmsg("6710"), lbFrom.Text, lbTo.Text);
+            MenuUtil.SaveGridToFiles(grdReport, (clsConfig.getmsg("6710"))?.Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, clsConfig.getmsg("6710"), lbFrom.Text, lbTo.Text);
         }
 
 

@@ -115,7 +115,7 @@ namespace POPs.OPERATING.Reports
 				DataTable dataTable = MenuUtil.JoinTwoGrids(grdHeader, grdDetails, 0, false, true, true);
 				posGrid1.DataSource = dataTable;
 				PME_Common.HideColumnHandler(posGrid1);
-				ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("1083").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), posGrid1, clsConfig.getmsg("1083"), lbFrom.Text, lbTo.Text, isPDF: false);
+				ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("1083").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), posGrid1, clsConfig.getmsg("1083"), lbFrom.Text, lbTo.Text);
 			}
 			catch
 			{

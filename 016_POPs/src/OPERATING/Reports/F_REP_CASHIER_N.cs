@@ -163,7 +163,7 @@ public class F_REP_CASHIER_N : F_BASE
 
     private void btnExcel_MouseClick(object sender, MouseEventArgs e)
     {
-        MenuUtil.SaveGridToFiles(grdCahier, clsConfig.getmsg("5393") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), is_sheet_title: true, clsConfig.getmsg("5393"), lbFrom.Text, lbTo.Text, grid_Save_Color: false);
+        MenuUtil.SaveGridToFiles(grdCahier, clsConfig.getmsg("5393") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, clsConfig.getmsg("5393"), lbFrom.Text, lbTo.Text, onlyVisibleFields: false);
     }
 
     private void btnUp_MouseClick(object sender, MouseEventArgs e)

@@ -127,7 +127,7 @@ namespace POPs.OPERATING.Reports
 		private void btnExcel_MouseClick(object sender, MouseEventArgs e)
 		{
 			string text = clsConfig.getmsg("7972").Replace("/", " ");
-			MenuUtil.SaveGridToFiles(grdReport, text + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), addReportTitle: true, text);
+			MenuUtil.SaveGridToFiles(grdReport, text + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, text);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)

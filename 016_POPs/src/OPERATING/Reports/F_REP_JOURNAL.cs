@@ -202,7 +202,7 @@ namespace POPs.OPERATING.Reports
                         var nodeText = (isVoid ? VOID_Text : string.Empty);
                         // Main Total Income
                         var incomeTotal = AddLine(grdReport, (nodeText) + clsConfig.getmsg(1917), clsUtil.str2float(row["AMT"].ToString()) /* Income*/, !isVoid);
-                        if (CurrentFilter != null && CurrentFilter.BreakdownOption != F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.DoNotBreakdown)
+                        if (CurrentFilter != null && CurrentFilter.BreakdownOption != F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.NoBreakdown)
                         {
                             if (CurrentFilter.BreakdownOption == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategoriesOverBusinessHours)
                             {

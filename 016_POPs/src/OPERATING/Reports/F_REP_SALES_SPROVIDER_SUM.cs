@@ -84,11 +84,10 @@ namespace POPs.OPERATING.Reports
             // "_<yyyyMMdd>1405".
             ReportEmailButton.OpenEmailDialog(
                 fileName: clsConfig.getmsg("6671").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"),
-                grd: this.grdReport,
-                hidRepName: clsConfig.getmsg("6671"),
-                strFromDate: lbFrom.Text,
-                strToDate: lbTo.Text,
-                chkTsum: false);
+                grid: this.grdReport,
+                ReportName: clsConfig.getmsg("6671"),
+                From: lbFrom.Text,
+                To: lbTo.Text);
         }
 
         #region 조회

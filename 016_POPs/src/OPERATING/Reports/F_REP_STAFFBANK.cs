@@ -135,7 +135,7 @@ public class F_REP_STAFFBANK : F_BASE
 
     private void btnExcel_MouseClick(object sender, MouseEventArgs e)
     {
-        MenuUtil.SaveGridToFiles(grdCahier, clsConfig.getmsg("5393") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), useBaseForm: true, clsConfig.getmsg("5393"), lbFrom.Text, lbTo.Text, useBaseLogo: false, (List<CellRange>)null, false, false, false);
+        MenuUtil.SaveGridToFiles(grdCahier, clsConfig.getmsg("5393") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, clsConfig.getmsg("5393"), lbFrom.Text, lbTo.Text, onlyVisibleFields: false, (List<CellRange>)null, false, false, false);
     }
 
     private void btnUp_MouseClick(object sender, MouseEventArgs e)
@@ -181,7 +181,7 @@ public class F_REP_STAFFBANK : F_BASE
             {
                 staffBank = grdCahier.Rows[grdCahier.Row]["CASHBOX"].ToString();
             }
-            new F_REP_STAFFBANK_OUT(hdatehno, shopSymbol, staffBank, paidOut: false).ShowDialog();
+            new F_REP_STAFFBANK_OUT(hdatehno, shopSymbol, staffBank, ShowPanel: false).ShowDialog();
         }
     }
 

@@ -103,10 +103,10 @@ namespace POPs.OPERATING.Reports
         private void btnExcel_MouseClick(object sender, MouseEventArgs e)
         {
             MenuUtil.SaveGridToFiles(grdReport, $"{clsConfig.getmsg("7051")}_{DateTime.Now.ToString("yyyyMMddHHmm")}",
-                isLocalExport: true,
-                reportName: clsConfig.getmsg("7051"),
-                fromDateRang: $"{lbFrom.Text}",
-                toDateRang: $"{lbTo.Text}");
+                openFolderAfterSave: true,
+                ReportName: clsConfig.getmsg("7051"),
+                From: $"{lbFrom.Text}",
+                To: $"{lbTo.Text}");
         }
 
         private void btnDown_MouseClick(object sender, MouseEventArgs e)

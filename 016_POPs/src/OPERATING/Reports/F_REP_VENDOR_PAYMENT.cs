@@ -212,8 +212,8 @@ namespace POPs.OPERATING.Reports
         private void btnExcel_MouseClick(object sender, MouseEventArgs e)
         {
             MenuUtil.SaveGridToFiles(this.grdVendor, ZENMETOR.Util.clsConfig.getmsg("7290") + "_" + DateTime.Now.ToString("yyyyMMddHHmm")
-                , mergeCells: true, title: ZENMETOR.Util.clsConfig.getmsg("7290"), dateFrom: lbFrom.Text, dateTo: lbTo.Text
-                , isHorizontal: false, mergedRanges: null, isTextAllData: false, isColumnWidthFixed: false, IsCalcGridColumnSumFooter: false);
+                , openFolderAfterSave: true, ReportName: ZENMETOR.Util.clsConfig.getmsg("7290"), From: lbFrom.Text, To: lbTo.Text
+                , onlyVisibleFields: false, listOfMergeCells: null, useAdvancedExcelImplementation: false, drawSheetsOnEachOther: false, wrapNewLines: false);
         }
 
         private void btnUp_MouseClick(object sender, MouseEventArgs e)

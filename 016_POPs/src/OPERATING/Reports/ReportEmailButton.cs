@@ -13,7 +13,7 @@ namespace POPs.OPERATING.Reports
     /// </summary>
     public static class ReportEmailButton
     {
-        public static void OpenEmailDialog(string fileName, POSGrid grid, string ReportName, string From, string To, bool onlyVisibleFields = false)
+        public static void OpenEmailDialog(string fileName, POSGrid grid, string ReportName, string From = null, string To = null, bool onlyVisibleFields = false)
         {
             string path;
             try
@@ -39,6 +39,9 @@ namespace POPs.OPERATING.Reports
                 PME_Common.HidePleaseWait();
             }
         }
+        public static void OpenEmailDialog(string fileName, POSGrid[] grids) =>
+            OpenEmailDialog(fileName, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(grids, m => new SheetGrid(m, null, false, true))), "EXCEL", "", null, null);
+
         public static void OpenEmailDialog(string fileName, SheetGrid[] sheets, string exportType, string ReportName, string From, string To)
         {
             string path;

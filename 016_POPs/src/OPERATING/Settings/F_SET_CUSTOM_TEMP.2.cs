@@ -87,7 +87,7 @@ namespace POPs.OPERATING.Settings
                 // blanked rather than left showing the previous modifier's entry.
                 if (!rows.Any(m => m["LOCY"].ToString() == i.ToString()))
                 {
-                    PMenuButton ADDBTN = ((PMenuButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + i.ToString()]);
+                    PMenuButton ADDBTN = ((PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()]);
                     ADDBTN.Tag = null;
                     ADDBTN.Text = string.Empty;
                     ADDBTN.MenuName = string.Empty;
@@ -100,7 +100,7 @@ namespace POPs.OPERATING.Settings
 
                 int intBtnNo = (Convert.ToInt32(cuaddinfo.addtypecode.Replace("MA", "")) - 99);
 
-                PMenuButton ADDTYPEBTN = ((PMenuButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + i.ToString()]);
+                PMenuButton ADDTYPEBTN = ((PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()]);
                 ADDTYPEBTN.Enabled = true;
                 ADDTYPEBTN.Tag = (ADDTYPEINFO)cuaddinfo;
 
@@ -139,7 +139,7 @@ namespace POPs.OPERATING.Settings
             // refreshed; enabled buttons without one are cleared to white.
             for (int i = 0; i < 8; i++)
             {
-                PMenuButton pBtn = ((PMenuButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + i.ToString()]);
+                PMenuButton pBtn = ((PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()]);
                 if (pBtn.Enabled == true)
                 {
                     if (pBtn.Tag != null)
@@ -399,7 +399,7 @@ namespace POPs.OPERATING.Settings
         {
             for (int i = 0; i < 8; i++)
             {
-                PMenuButton ADDBTN = ((PMenuButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + i.ToString()]);
+                PMenuButton ADDBTN = ((PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()]);
                 ADDBTN.Text = "";
                 ADDBTN.Tag = null;
             }
@@ -416,7 +416,7 @@ namespace POPs.OPERATING.Settings
             // selects btnADDTYPE6. Non-numeric digits throw FormatException.
             intBtnNo = (Convert.ToInt32(_addtype) - 99);
 
-            POSCHKButton button = (POSCHKButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + intBtnNo.ToString()];
+            POSCHKButton button = (POSCHKButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + intBtnNo.ToString()];
             button.SetColor();
             button.Checked = true;
         }
@@ -555,7 +555,7 @@ namespace POPs.OPERATING.Settings
             // Unlike DrawAdditional, this leaves BaseColor and Enabled unchanged.
             for (int i = 0; i < 8; i++)
             {
-                PMenuButton ADDBTN = ((PMenuButton)((POSTableLayoutPanel)tbPanel_AddTYPE).Controls["btnADDTYPE" + i.ToString()]);
+                PMenuButton ADDBTN = ((PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()]);
                 ADDBTN.Tag = null;
                 ADDBTN.Text = string.Empty;
                 ADDBTN.MenuName = string.Empty;

@@ -418,7 +418,7 @@ namespace POPs.OPERATING.Settings
                 addRow.UserData = dataRow;
             }
 
-            MenuUtil.ApplyGridHideStyle(grdItem);
+            MenuUtil.ApplyGridHideStyle(grdItem, true);
 
             grdItem.Cols[2].Visible = false;
 

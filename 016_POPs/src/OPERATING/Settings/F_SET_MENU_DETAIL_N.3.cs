@@ -270,14 +270,14 @@ namespace POPs.OPERATING.Settings
                 txtDineIn.setvalue(dr["DINEINPRICE"].ToString().str2float(false));
                 txtQserve.setvalue(dr["QSERVEPRICE"].ToString().str2float(false));
                 txtDelivery.setvalue(dr["DELIVERYPRICE"].ToString().str2float(false));
-                txtDriveThru.setvalue(dr["DRIVETHRUPRICE"]?.ToString().str2float(false));
+                txtDriveThru.setvalue(dr["DRIVETHRUPRICE"].ToString().str2float(false));
                 //1739
                 txtClientAppDefaultPrice.setvalue(dr["ClientAppPrice"].ToString().str2float(false));
                 txtClientAppTakeOutPrice.setvalue(dr["ClientAppTakeOutPrice"].ToString().str2float(false));
                 txtClientAppDeliveryPrice.setvalue(dr["ClientAppDeliveryPrice"].ToString().str2float(false));
 
-                txtPointPrice.setvalue(dr["POINTPRICE"]?.ToString().str2float(false));
-                txtClientAppPointPrice.setvalue(dr["ClientAppPointPrice"]?.ToString().str2float(false));
+                txtPointPrice.setvalue(dr["POINTPRICE"].ToString().str2float(false));
+                txtClientAppPointPrice.setvalue(dr["ClientAppPointPrice"].ToString().str2float(false));
 
                 // A zero order-type price falls back to the base PRICE. Example: PRICE 25.000 with
                 // DINEINPRICE 0 shows 25.000 under dine-in. A price deliberately stored as 0
@@ -380,7 +380,7 @@ namespace POPs.OPERATING.Settings
                 chkIsSyncable.Checked = String.IsNullOrWhiteSpace(dr["IsSyncable"].ToString()) || dr["IsSyncable"].ToString() == "1";
                 chkShowInWelnetec.Checked = dr["ShowInWelnetecIntegration"]?.ToString() == "1";
 
-                txtPoints.setvalue(dr["POINTS"]?.ToString().str2float(false));
+                txtPoints.setvalue(dr["POINTS"].ToString().str2float(false));
                 //1739<<<<<<<<<<<<<<<<<<<
                 txtClientAppPointReward.Text = (clsUtil.str2float(dr["ClientAppPoints"], false)).ToString(PME_Common.PriceFormat);
                 //---1739------------------

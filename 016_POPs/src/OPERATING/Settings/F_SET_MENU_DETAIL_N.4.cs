@@ -573,7 +573,7 @@ namespace POPs.OPERATING.Settings
 
                         if (type == CodeType.GSCode)
                         {
-                            var result = await EGYPTInvoice.FindCodes(type, code);
+                            var result = await EGYPTInvoice.FindCodes((EgyptEInvoice.EgyptEInvoiceAPI.CodeType)type, code);
 
                             // A GS1 code is accepted only if the lookup returns an entry whose
                             // CodeLookupValue exactly equals the code.

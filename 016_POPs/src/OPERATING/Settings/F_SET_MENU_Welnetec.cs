@@ -200,7 +200,7 @@ namespace POPs.OPERATING.Settings
                             await DorteRel.Initializer.WelnetecController.UploadMenuByDatatable(itemsToSaveInWelnetec.CopyToDataTable(), null, new Progress<double>(val =>
                             {
                                 loadingFrom.SetTitle("Uploading Menu...");
-                                loadingFrom.SetValue(val);
+                                loadingFrom.SetValue((int)val);
                             }));
                         }
                     }

@@ -87,7 +87,7 @@ namespace POPs.OPERATING.Settings
                         txtDriveThru.Text = txtConvRate.Text = txtAdditionalMenuTreeIntegrationCode.Text = "";
 
                         var service = cmbServiceProvider.DropDownControl as SelectServiceProvider;
-                        service.ClearSelection();
+                        service.ClearSelection(0);
                     }
 
 
@@ -98,7 +98,7 @@ namespace POPs.OPERATING.Settings
                 else
                 {
                     var service = cmbServiceProvider.DropDownControl as SelectServiceProvider;
-                    service.ClearSelection();
+                    service.ClearSelection(0);
 
                     IsNew = true;
                 }
@@ -232,11 +232,11 @@ namespace POPs.OPERATING.Settings
             {
                 if (!rows.Any(m => m["LOCY"].ToString() == i.ToString()))
                 {
-                    PMenuButton ADDBTN = (PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()];
-                    ADDBTN.Tag = null;
-                    ADDBTN.Text = string.Empty;
-                    ADDBTN.MenuName = string.Empty;
-                    ADDBTN.BaseColor = System.Drawing.Color.White;
+                    PMenuButton emptyBtn = (PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()];
+                    emptyBtn.Tag = null;
+                    emptyBtn.Text = string.Empty;
+                    emptyBtn.MenuName = string.Empty;
+                    emptyBtn.BaseColor = System.Drawing.Color.White;
                     continue;
                 }
                 ADDTYPEINFO addtypeinfo = GetAddTypeInfo(rows.Where(m => m["LOCY"].ToString() == i.ToString()).FirstOrDefault(), modinfo.modifier_hcode, modinfo.modifier_ecode, modinfo.name);
@@ -300,10 +300,10 @@ namespace POPs.OPERATING.Settings
                 {
                     if (!rows.Any(m => m["LOCY"].ToString() == i.ToString()))
                     {
-                        PMenuButton ADDBTN = (PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()];
-                        ADDBTN.Tag = null;
-                        ADDBTN.Text = string.Empty;
-                        ADDBTN.MenuName = string.Empty;
+                        PMenuButton emptyBtn = (PMenuButton)tbPanel_AddTYPE.Controls["btnADDTYPE" + i.ToString()];
+                        emptyBtn.Tag = null;
+                        emptyBtn.Text = string.Empty;
+                        emptyBtn.MenuName = string.Empty;
                         continue;
                     }
                     ADDTYPEINFO addtypeinfo = GetAddTypeInfo(rows.Where(m => m["LOCY"].ToString() == i.ToString()).FirstOrDefault(), modinfo.modifier_hcode, modinfo.modifier_ecode, modinfo.name);

@@ -308,7 +308,7 @@ namespace POPs.OPERATING.Settings
 
 		private void btnKeyboard_MouseClick(object sender, MouseEventArgs e)
 		{
-			_ = clsConfig.RunOSK(clsConfig.OSKType.FULL);
+			clsConfig.RunOSK(clsConfig.OSKType.FULL);
 		}
 
 		/// <summary>

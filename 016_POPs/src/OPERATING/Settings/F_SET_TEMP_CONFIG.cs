@@ -518,14 +518,14 @@ namespace POPs.OPERATING.Settings
 
                     clsDBProcess.DBSelect(strSqlItems.ToString(), dtItems, true, true);
 
-                    List<Models.ItemSize> lstS = new List<Models.ItemSize>();
+                    List<ItemSize> lstS = new List<ItemSize>();
                     // If the template has no visible items, the price and sorting screen is not
                     // opened, and this form stays open.
                     if (dtItems.Rows.Count > 0)
                     {
                         foreach (DataRow dr in dtItems.Rows)
                         {
-                            Models.ItemSize itemSizes = new Models.ItemSize();
+                            ItemSize itemSizes = new ItemSize();
                             itemSizes.ItemCode = dr["ITEM_CODE"]?.ToString();
                             itemSizes.SizeCode = dr["SizeCode"]?.ToString();
 

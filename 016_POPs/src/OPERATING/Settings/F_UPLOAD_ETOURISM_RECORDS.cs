@@ -78,7 +78,7 @@ namespace POPs.OPERATING.Settings
                         else if (ETourism.EnabledETourismBahrain) status = await eTourism.PreparePOSTBahrain(businessDate);
 
                         if (!status) failedUploads.Add(businessDate);
-                        frm.SetValue(frm.CurrentValue + oneProcess);
+                        frm.SetValue((int)(frm.CurrentValue + oneProcess));
                     }
                 }
 

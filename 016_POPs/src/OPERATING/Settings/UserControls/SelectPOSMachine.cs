@@ -186,6 +186,13 @@ namespace POPs.OPERATING.Settings.UserControls
             return posMachines;
         }
 
+        /// <summary>Ticks only the given machines (a table takes its group's choice).</summary>
+        public void SelectPOS(List<string> posIds)
+        {
+            ClearSelection();
+            posIds.ForEach(SelectPOS);
+        }
+
         public void SelectPOS(string posId)
         {
             var chkBox = tableLayoutPanel1.Controls.OfType<CheckBox>().FirstOrDefault(x => x.Tag?.ToString() == posId);

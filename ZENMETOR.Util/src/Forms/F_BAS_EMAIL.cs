@@ -29,8 +29,8 @@ namespace ZENMETOR.Util
             this.txtInput.MaxLength = maxLength > 0 ? maxLength : 32767;
             this.txtInput.SetBounds(10, 45, 600, 30);
             PBVirtualKeyboard keyboard = new PBVirtualKeyboard { Bounds = new Rectangle(10, 85, 600, 250), FocusedTextBox = this.txtInput };
-            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "Cancel" : clsConfig.getmsg("1100"), Size = new Size(105, 45), DialogResult = DialogResult.Cancel };
-            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110"), Size = new Size(105, 45), Name = "btnOK" };
+            Button btnCancel = new Button { Text = clsConfig.getmsg("1100") == "" ? "1100" : clsConfig.getmsg("1100"), Size = new Size(105, 45), DialogResult = DialogResult.Cancel };
+            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110"), Size = new Size(105, 45), Name = "btnOK" };
             btnOK.Click += new EventHandler(this.btnOK_Click);
             this.pnlButtons.Controls.Add(btnCancel);
             this.pnlButtons.Controls.Add(btnOK);

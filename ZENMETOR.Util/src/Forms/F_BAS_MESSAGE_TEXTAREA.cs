@@ -19,7 +19,7 @@ namespace ZENMETOR.Util
                 Text = text ?? "",
                 Name = "txtMessage",
             };
-            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "OK" : clsConfig.getmsg("5110"), Dock = DockStyle.Bottom, Height = 45, DialogResult = DialogResult.OK };
+            Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110"), Dock = DockStyle.Bottom, Height = 45, DialogResult = DialogResult.OK };
             this.Controls.Add(txtMessage);
             this.Controls.Add(btnOK);
             this.AcceptButton = btnOK;

@@ -213,6 +213,19 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
+        /// value written with the allowed digits of FM110; withThousands keeps the group separator,
+        /// otherwise it is left out, as in GetPriceFormat.
+        /// </summary>
+        public static string GetNumberByCurrentPrecision(object value, bool withThousands)
+        {
+            string numberFormat = string.Empty;
+            clsConfig.getformat("110", ref numberFormat);
+            if (!withThousands)
+                numberFormat = numberFormat.Replace("#,##", "").Replace(",", "");
+            return clsUtil.str2float(value, false).ToString(numberFormat);
+        }
+
+        /// <summary>
         /// The quantity format of a measurement unit (BAS_D UN row, FILED2), given as its code
         /// ("UN3") or its number ("3"); the quantity format of FM110 when the unit has none.
         /// </summary>

@@ -302,13 +302,5 @@ namespace POPs.OPERATING.Operations
         {
             SearchEmployeePayRoll();
         }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -296,7 +296,7 @@ namespace POPs.OPERATING.Settings
         private RENRAVEL.CustomControl.ETC.RichComboBox LastActiveRcb { get; set; }
         public string CategoryCode { get; set; }
         private List<string> egyptTaxeCodes { get; set; }
-        private IList<Ecode> userEGScodes { get; set; }
+        private IList<EgyptEInvoice.EgyptEInvoiceAPI.Ecode> userEGScodes { get; set; }
 
         private string imgPath = string.Empty;
 		private System.Data.DataTable dtSizes = new System.Data.DataTable();

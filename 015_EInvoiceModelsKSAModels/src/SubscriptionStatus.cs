@@ -1,13 +1,15 @@
 namespace EInvoice.Models.KSAModels
 {
     /// <summary>
-    /// Implicit values 0 to 3 follow member order.
+    /// Implicit values 0 to 5 follow member order.
     /// </summary>
     public enum SubscriptionStatus
     {
         NotActive,
         Valid,
         Expired,
-        FreePlan
+        FreePlan,
+        WaitingPayment,
+        NO_PERMISSION
     }
 }

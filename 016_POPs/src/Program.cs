@@ -593,7 +593,7 @@ namespace POPs
 
             // Registers this POS ID with its current IPv4 address before the order ports are
             // checked.
-            DorteRel.Helper.Util.SetPOSIP(clsUtil.getposid(), DorteRel.Helper.Util.GetLocalIPv4());
+            DorteRel.Helper.Util.SetPOSIP(clsUtil.getposid(), PME_Common.GetLocalIPv4(NetworkInterfaceType.Ethernet));
             clsOrdCommon.init();
             clsOrdCommon.CheckPorts();
             RecycleTables.Begin();
@@ -1075,7 +1075,7 @@ namespace POPs
         {
             bool restart = false;
 
-            RegInfo ServerInfo = ActiviationHelper.GetInfo(autoRenew: true);
+            RegInfo ServerInfo = ActiviationHelper.GetInfo(true);
 
             if (!ServerInfo.IsDemoLicenseForReseller())
             {

@@ -81,6 +81,20 @@ namespace ZENMETOR.Util
             return clsDBProcess.DBSelect(cmd, list) == 0;
         }
 
+        /// <summary>The first cell of sql in value ("" when there is none); false on an error.</summary>
+        public bool SelectQuery(string sql, ref string value)
+        {
+            return SelectQuery(new SqlCommand(sql), ref value);
+        }
+
+        public bool SelectQuery(SqlCommand cmd, ref string value)
+        {
+            DataTable dt = new DataTable();
+            bool ok = clsDBProcess.DBSelect(cmd, dt) == 0;
+            value = ok && dt.Rows.Count > 0 && dt.Columns.Count > 0 ? System.Convert.ToString(dt.Rows[0][0]) : "";
+            return ok;
+        }
+
         public bool ExecuteQuery(string sql)
         {
             return clsDBProcess.DBExec(sql, UseTransaction) == 0;

@@ -35,7 +35,7 @@ namespace ZENMETOR.Util
         CANCEL = OKCancel, YesCancel = OKCancel,
         YESNO = YesNo, YES_NO = YesNo, Yes_No = YesNo, btnYesNo = YesNo, YN = YesNo, eMBYN = YesNo, MB_YESNO = YesNo,
         YESorNO = YesNo, YesNoBtn = YesNo, YesNoSelected = YesNo,
-        OKCANCEL3 = YesNoCancel, BTNTHREE = YesNoCancel,
-        FourBtn = YesNoAllCancel, AllBtn = YesNoAllCancel,
+        OKCANCEL3 = YesNoCancel, BTNTHREE = YesNoCancel, AllBtn = YesNoCancel,
+        FourBtn = YesNoAllCancel,
     }
 }

@@ -217,6 +217,15 @@ namespace ZENMETOR.Util
                 .ToArray();
         }
 
+        /// <summary>The BAS_D row hcode/dcode itself, null when missing; with onlyShown a hidden row counts as missing.</summary>
+        public static DataRow codevals(string hcode, string dcode, bool onlyShown)
+        {
+            DataRow row = BasRow(hcode, dcode);
+            if (row != null && onlyShown && row.Table.Columns.Contains("HIDE") && Convert.ToString(row["HIDE"]).Trim() == "1")
+                return null;
+            return row;
+        }
+
         public static string codevalsCF(int dcode, int field)
         {
             return codevals("CF", dcode.ToString(), field);

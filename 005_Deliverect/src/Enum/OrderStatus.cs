@@ -24,7 +24,19 @@ namespace Deliverect.Enum
         CANCELED = 110,
         FAILED = 120,
         POS_RECEIVED_FAILED = 121,
-        PARSE_FAILED = 124
+        PARSE_FAILED = 124,
+        /// <summary>
+        /// States the POS's tracking screen names (016 F_TRAKING_ORDERS_GENERIC) that have no
+        /// Deliverect code: kept apart from Deliverect's numbers, never sent.
+        /// </summary>
+        AutoAccept = 1001,
+        IsPaid = 1002,
+        IsAccepted = 1003,
+        ChangesProposed = 1004,
+        Rejected = 1005,
+        ShippingProblem = 1006,
+        ShippingProblemSolved = 1007,
+        ShippingProblemLost = 1008
     }
 
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Data;
 using System.Windows.Forms;
 using Models;
 using Models.SDC.Fiji;
@@ -29,6 +30,18 @@ namespace DorteRel.Common
             payInfo = result.Item2;
             tryVoidFlag = result.Item3;
             return result.Item1 || !payInfo.Equals(default(PAYINFO)) ? DialogResult.OK : DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Completes the card pre-authorisation of drData (its SALE_AC row) with amount. No card
+        /// form or terminal in the code base completes a stored pre-authorisation (the card form's
+        /// TTYPE has sale, void, return, prepaid void and balance inquiry), so none is made: the
+        /// answer is Cancel, payInfo stays as it is and errorMessage says why.
+        /// </summary>
+        public DialogResult ProcessPreAuthVoid(DataRow drData, double amount, ref string errorMessage, ref PAYINFO payInfo)
+        {
+            errorMessage = "PREAUTH_COMPLETION_NOT_SUPPORTED";
+            return DialogResult.Cancel;
         }
     }
 }

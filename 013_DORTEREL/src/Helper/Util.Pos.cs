@@ -121,6 +121,71 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
+        /// An item's price for an order type, from its ITEM row: PRICE (Default, NORMAL, POS_PRICE),
+        /// DINEINPRICE, QSERVEPRICE (quick serve and pick-up), DELIVERYPRICE or DRIVETHRUPRICE.
+        /// </summary>
+        public static string GetItemPrice(string itemCode, Models.Order.ITEM_PRICE priceType)
+        {
+            string column;
+            switch (priceType)
+            {
+                case Models.Order.ITEM_PRICE.DineIn:
+                case Models.Order.ITEM_PRICE.POS_DINE_IN:
+                    column = "DINEINPRICE";
+                    break;
+                case Models.Order.ITEM_PRICE.QuickServe:
+                case Models.Order.ITEM_PRICE.QUISERVE:
+                case Models.Order.ITEM_PRICE.POS_QuickServe:
+                case Models.Order.ITEM_PRICE.PICKUP:
+                    column = "QSERVEPRICE";
+                    break;
+                case Models.Order.ITEM_PRICE.Delivery:
+                case Models.Order.ITEM_PRICE.POS_Delivery:
+                    column = "DELIVERYPRICE";
+                    break;
+                case Models.Order.ITEM_PRICE.DriveThru:
+                case Models.Order.ITEM_PRICE.POS_DriveThru:
+                    column = "DRIVETHRUPRICE";
+                    break;
+                default:
+                    column = "PRICE";
+                    break;
+            }
+            using (var cmd = new SqlCommand("SELECT " + column + " FROM ITEM WHERE ITEM_CODE = @itemCode"))
+            {
+                cmd.Parameters.AddWithValue("@itemCode", (object)itemCode ?? System.DBNull.Value);
+                return clsDBProcess.DBSelect(cmd, true);
+            }
+        }
+
+        /// <summary>
+        /// Copies the per-POS settings of sourcePosId onto targetPosId: its devices and ports
+        /// (POSUNIT rows) and its button layouts (BTNLOCATION rows) replace the target's, in one
+        /// transaction. Throws when the copy fails.
+        /// </summary>
+        public static void copyPOSSettings(string sourcePosId, string targetPosId)
+        {
+            var sql = new System.Text.StringBuilder();
+            sql.AppendLine("SELECT * INTO #UNIT FROM POSUNIT WHERE POS_ID = @source");
+            sql.AppendLine("UPDATE #UNIT SET POS_ID = @target");
+            sql.AppendLine("DELETE FROM POSUNIT WHERE POS_ID = @target");
+            sql.AppendLine("INSERT INTO POSUNIT SELECT * FROM #UNIT");
+            sql.AppendLine("DROP TABLE #UNIT");
+            sql.AppendLine("DELETE FROM BTNLOCATION WHERE POS_ID = @target");
+            sql.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
+            sql.AppendLine("SELECT FORMTYPE, @target, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK FROM BTNLOCATION WHERE POS_ID = @source");
+            using (var cmd = new SqlCommand(sql.ToString()))
+            {
+                cmd.Parameters.AddWithValue("@source", sourcePosId);
+                cmd.Parameters.AddWithValue("@target", targetPosId);
+                if (clsDBProcess.DBExec(cmd) != 0)
+                {
+                    throw new System.Exception("copyPOSSettings failed");
+                }
+            }
+        }
+
+        /// <summary>
         /// The price of one ORDER_D line.
         /// </summary>
         public static string GetItemPrice(string saleDate, string checkNo, string sno, string lno)

@@ -176,6 +176,53 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
+        /// The caption of an order's business type as the reports name it: delivery (1137) for a
+        /// delivery order, else take-out/eat-in 5452, dine-in 1134, delivery 1137, C 1136, A 6660
+        /// (as PME_Common.GetOrderType); another type is shown as it is.
+        /// </summary>
+        public static string BusiTypeToLanguageString(string busiType, bool isDelivery)
+        {
+            if (isDelivery)
+            {
+                return clsConfig.getmsg("1137");
+            }
+            switch (busiType)
+            {
+                case "T":
+                case "E":
+                    return clsConfig.getmsg("5452");
+                case "R":
+                    return clsConfig.getmsg("1137");
+                case "D":
+                    return clsConfig.getmsg("1134");
+                case "C":
+                    return clsConfig.getmsg("1136");
+                case "A":
+                    return clsConfig.getmsg("6660");
+                default:
+                    return busiType;
+            }
+        }
+
+        /// <summary>
+        /// A report's saved filter (JSON in POSGLOBAL.ini, [REPORT_FILTER] key dbCode); default
+        /// when none is saved.
+        /// </summary>
+        public static T LoadFilter<T>(string dbCode)
+        {
+            string json = clsUtil.readini("REPORT_FILTER", dbCode);
+            return string.IsNullOrWhiteSpace(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
+        }
+
+        /// <summary>
+        /// Saves a report's filter for LoadFilter.
+        /// </summary>
+        public static void SaveFilter<T>(string dbCode, T filter)
+        {
+            clsUtil.writeini("REPORT_FILTER", dbCode, JsonConvert.SerializeObject(filter));
+        }
+
+        /// <summary>
         /// The number format with the given decimal places, e.g. "#,##0.000" for 3.
         /// </summary>
         public static string MakeDecimalFormat(int decimalPlaces)

@@ -12,6 +12,7 @@ namespace DorteRel.Helper
     {
         private static TaxInfoEx taxInfoCache;
         private static ModeTypeEnum currentMode;
+        private static bool currentModeSet;
 
         #region Store
 
@@ -267,16 +268,38 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// The screen mode the POS runs in, as set by the host program.
+        /// The screen mode the POS runs in, as set by the host program. Until one is set, the mode
+        /// saved by SetCurrentMode(mode, true) is read back from POSGLOBAL.ini ([POS] MODE).
         /// </summary>
         public static ModeTypeEnum GetCurrentMode()
         {
+            if (!currentModeSet)
+            {
+                currentModeSet = true;
+                if (Enum.TryParse(clsUtil.readini("POS", "MODE"), out ModeTypeEnum saved))
+                {
+                    currentMode = saved;
+                }
+            }
             return currentMode;
         }
 
         public static void SetCurrentMode(ModeTypeEnum mode)
         {
             currentMode = mode;
+            currentModeSet = true;
+        }
+
+        /// <summary>
+        /// With save the mode is also kept for the next start (POSGLOBAL.ini [POS] MODE).
+        /// </summary>
+        public static void SetCurrentMode(ModeTypeEnum mode, bool save)
+        {
+            SetCurrentMode(mode);
+            if (save)
+            {
+                clsUtil.writeini("POS", "MODE", mode.ToString());
+            }
         }
 
         /// <summary>
@@ -286,6 +309,38 @@ namespace DorteRel.Helper
         {
             int version = clsUtil.getCurrentVersion();
             return (T)Convert.ChangeType(typeof(T) == typeof(string) ? (object)version.ToString() : version, typeof(T));
+        }
+
+        /// <summary>
+        /// Writes the price precision to BAS_D FM/101 as the number-format screen reads it back:
+        /// FILED3 the decimal places, FILED1 their format, FILED5 half rounding ("1"/"0"), FILED9
+        /// the round-down step (0 = off); then the settings are read again. Throws when the write
+        /// fails.
+        /// </summary>
+        public static void SetPOPsDecimalPlace(int decimals, bool halfRounding, int roundDownStep)
+        {
+            using (var cmd = new System.Data.SqlClient.SqlCommand("UPDATE BAS_D SET FILED3 = @decimals, FILED1 = @format, FILED5 = @half, FILED9 = @step WHERE BASH_CODE = 'FM' AND BASD_CODE = '101'"))
+            {
+                cmd.Parameters.AddWithValue("@decimals", decimals.ToString());
+                cmd.Parameters.AddWithValue("@format", MakeDecimalFormat(decimals));
+                cmd.Parameters.AddWithValue("@half", halfRounding ? "1" : "0");
+                cmd.Parameters.AddWithValue("@step", roundDownStep.ToString());
+                if (clsDBProcess.DBExec(cmd) != 0)
+                {
+                    throw new Exception("SetPOPsDecimalPlace failed");
+                }
+            }
+            RefreshSettings();
+        }
+
+        /// <summary>
+        /// The feature notes of the running version for the "what is new" screen. Nothing in the
+        /// code base holds or serves them (the update server's Versions.xml lists only feature
+        /// names per version, for the updater), so the list is empty.
+        /// </summary>
+        public static System.Threading.Tasks.Task<VersionFeatureInfo[]> GetCurrentVersionFeatures()
+        {
+            return System.Threading.Tasks.Task.FromResult(new VersionFeatureInfo[0]);
         }
 
         /// <summary>

@@ -344,6 +344,56 @@ namespace DorteRel.Helper
             return barcode.ToString();
         }
 
+        /// <summary>
+        /// The label-barcode layout chosen for weighed items: FILED20 of the 'BR' type whose code
+        /// SR104 FILED1 holds (F_SET_WEIGHT_SCALE_BARCODE); "" when none is chosen. Read from the
+        /// BAS_D rows clsConfig keeps.
+        /// </summary>
+        public static string GetCacheSelectedWeightBarcodeFormat()
+        {
+            return clsConfig.codevals(clsConfig.codevals("SR104", 1), 20);
+        }
+
+        /// <summary>
+        /// The label-barcode layout chosen for the other items: FILED19 of the same 'BR' type.
+        /// </summary>
+        public static string GetCacheSelectedNotWeightBarcodeFormat()
+        {
+            return clsConfig.codevals(clsConfig.codevals("SR104", 1), 19);
+        }
+
+        /// <summary>
+        /// The characters of barcode at the places where format holds part, e.g. format
+        /// "20IIIIIPPPPPC", barcode "2012345001509", part 'I' gives "12345".
+        /// </summary>
+        public static string GetValueBasedOnBarcodeFormat(string format, string barcode, char part)
+        {
+            var value = new System.Text.StringBuilder();
+            for (int i = 0; i < format.Length && i < barcode.Length; i++)
+            {
+                if (format[i] == part)
+                {
+                    value.Append(barcode[i]);
+                }
+            }
+            return value.ToString();
+        }
+
+        /// <summary>
+        /// Puts a decimal point before the last decimals digits, e.g. ("00150", 2) gives "001.50"
+        /// and ("5", 2) gives "0.05"; with no decimals the digits stay as they are.
+        /// </summary>
+        public static string PutDecimalPoint(string digits, int decimals)
+        {
+            digits = digits ?? "";
+            if (decimals <= 0)
+            {
+                return digits;
+            }
+            digits = digits.PadLeft(decimals + 1, '0');
+            return digits.Insert(digits.Length - decimals, ".");
+        }
+
         #endregion
     }
 }

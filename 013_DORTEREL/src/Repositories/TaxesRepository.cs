@@ -187,6 +187,21 @@ namespace DorteRel.Repositories
             return GetTaxesAndTaxGroups(TaxesRepository.GetTaxGroups(showDeleted), taxItems, getNoneTax);
 		}
 
+        /// <summary>
+        /// The tax picker's list: the "no tax" entry and the taxes, with includeTaxGroups also the
+        /// groups; with useTaxRateInName each name ends in its rate, e.g. "VAT (15%)".
+        /// </summary>
+        public static List<TaxCode> GetTaxesAndTaxGroups(bool includeTaxGroups, bool useTaxRateInName, bool showDeleted = false)
+        {
+            IEnumerable<TaxItem> taxItems = GetTaxItems(showDeleted).OrderBy(x => x.Id);
+            List<TaxCode> taxCodes = GetTaxesAndTaxGroups(includeTaxGroups ? TaxesRepository.GetTaxGroups(showDeleted) : new List<TaxGroup>(), taxItems);
+            if (useTaxRateInName)
+            {
+                taxCodes.Where(x => x.Id != -1).ToList().ForEach(x => x.Name = $"{x.Name} ({x.Rate:0.##}%)");
+            }
+            return taxCodes;
+        }
+
         public static List<TaxCode> GetTaxesAndTaxGroups(IEnumerable<TaxGroup> taxGroups, IEnumerable<TaxItem> taxItems, bool getNoneTax = true)
 		{
             List<TaxCode> taxCodes = new List<TaxCode>();

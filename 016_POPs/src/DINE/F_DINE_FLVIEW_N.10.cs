@@ -487,9 +487,6 @@ namespace POPs.DINE
             chargeTimer?.Dispose();
             pTable.BackgroundImage?.Dispose();
             pTable.BackgroundImage = null;
-            // The image pool is emptied last, after every table has dropped its own image
-            // reference.
-            PTableImagePool.Instance.ClearPool();
         }
         private void chkFire_CheckedChanged(object sender, EventArgs e)
         {

@@ -170,7 +170,7 @@ namespace POPs.DINE
                     btnCancel_Click(null, null);
                     break;
                 case "BL210":   //DRAWER
-                    cGlobal.TryOpenCashDraw();
+                    Program.clsOrdCommon.CASHOPEN();
                     break;
                 case "BL211":   //CASHIER
                     {

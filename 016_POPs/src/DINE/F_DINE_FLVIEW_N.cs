@@ -177,7 +177,7 @@ namespace POPs.DINE
                 posClock1.Location = new Point(posClock1.Location.X + 64, posClock1.Location.Y);
             }
 
-            if (clsConfig.codevals("CF146", (int)F_BAS_CODEHELP.CF146Enum.Cashier_Settle_Option) != "1")
+            if (clsConfig.codevals("CF146", 16 /* quick settlement */) != "1")
             {
                 chkTableTender.Visible = false;
                 flowLayoutPanel1.Width -= 64;
@@ -187,7 +187,7 @@ namespace POPs.DINE
                 posClock1.Location = new Point(posClock1.Location.X + 64, posClock1.Location.Y);
             }
 
-            if (clsConfig.codevals("CF146", (int)F_BAS_CODEHELP.CF146Enum.Use_Table_Filter) != "1")
+            if (clsConfig.codevals("CF146", 17 /* table search */) != "1")
             {
                 chkFilter.Visible = false;
                 flowLayoutPanel1.Width -= 64;
@@ -241,7 +241,7 @@ namespace POPs.DINE
             // thirty minutes. It runs alongside the timer, so the two passes may overlap once at
             // startup.
             Task.Run(() => ChargeTimer_Elapsed(null, null));
-            if(ZENMETOR.Util.clsConfig.codevals("CF184", (int)F_BAS_CODEHELP.CF184Enum.USE_FIRE)=="1")
+            if(ZENMETOR.Util.clsConfig.codevals("CF184", 2 /* courses */)=="1")
             {
                 chkFire.Visible = true;
             }
@@ -296,7 +296,7 @@ namespace POPs.DINE
                     // BL204) or (tag BL204 and cashier security fails). BL204 is forced off in
                     // either case, whatever ena says. ctrl.Tag must be non-null for every control
                     // in the panel, or ToString throws and the catch below runs.
-                    if (ZENMETOR.Util.clsConfig.GetPostype() != ZENMETOR.Util.clsConfig.PostypeEnum.Select
+                    if (ZENMETOR.Util.clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter
                         && ctrl.Tag.ToString() == "BL204"
                         || (ctrl.Tag.ToString() == "BL204" && !POPs.UTIL.PME_Common.CheckCashierSecurity()))
                     {
@@ -311,7 +311,7 @@ namespace POPs.DINE
 
                 // Table tender is allowed only on a Select POS whose cashier check and cashier
                 // security both pass. Otherwise it stays disabled even when ena is true.
-                if (ZENMETOR.Util.clsConfig.GetPostype() != ZENMETOR.Util.clsConfig.PostypeEnum.Select || !CLS_COMMON.Cashier_check() || !POPs.UTIL.PME_Common.CheckCashierSecurity())
+                if (ZENMETOR.Util.clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter || !CLS_COMMON.Cashier_check() || !POPs.UTIL.PME_Common.CheckCashierSecurity())
                 {
                     chkTableTender.Enabled = false;
                 }
@@ -367,9 +367,9 @@ namespace POPs.DINE
                     if (ctl != null) ctl.Enabled = true;
                     break;
                 case btnFunc.btnCheckOut:
-                    // If the user lacks CHKOUT_CANCEL rights, BL212 is unchecked but left in
-                    // whatever enabled state the general pass set.
-                    if (CLS_COMMON.FN_Security(GARRATOR.Util.CommonEnum.WORKFUNCENUM.CHKOUT_CANCEL) == false)
+                    // If the user lacks the right to work on checked-out tables (733), BL212 is
+                    // unchecked but left in whatever enabled state the general pass set.
+                    if (CLS_COMMON.FN_Security(733) == false)
                     {
                         ChangeCheckedState("BL212", false);
                     }
@@ -380,7 +380,8 @@ namespace POPs.DINE
                     }
                     break;
                 case btnFunc.btnReprint:
-                    if (CLS_COMMON.FN_Security(GARRATOR.Util.CommonEnum.WORKFUNCENUM.Reprint) == false)
+                    // 730 is the reprint right (as F_SALE_LIST_N's reprint).
+                    if (CLS_COMMON.FN_Security(730) == false)
                     {
                         ChangeCheckedState("BL214", false);
                     }

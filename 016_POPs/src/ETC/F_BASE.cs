@@ -111,17 +111,18 @@ namespace POPs.ETC
             this.footerStyle.Last().Value.ForeColor = Color.White;
             this.footerStyle.Last().Value.Font = new Font(grid.Font, FontStyle.Bold);
         }
-        protected void VisiblePanel(bool viewTop, bool viewRight, bool viewKeyboard)
+        /// <summary>Shows or hides the top panel, the right panel and (left) the keyboard panel.</summary>
+        protected void VisiblePanel(bool top, bool right = true, bool left = true)
         {
-            if (viewTop)
+            if (top)
                 this.pnTop.Visible = true;
             else
                 this.pnTop.Visible = false;
-            if (viewRight)
+            if (right)
                 this.pnRight.Visible = true;
             else
                 this.pnRight.Visible = false;
-            if (viewKeyboard)
+            if (left)
                 this.pnKeyboard.Visible = true;
             else
                 this.pnKeyboard.Visible = false;    
@@ -320,7 +321,7 @@ namespace POPs.ETC
 
         internal void SelectColumnsToShow(POSGrid grdProduct, Column[] colsToHide = null)
         {
-            using (var f = new POPs.OPERATING.Settings.F_SHOW_COLUMNS(grdProduct))
+            using (var f = new F_SHOW_COLUMNS(grdProduct))
             {
                 f.DisableColumns(colsToHide);
                 f.ShowDialog();

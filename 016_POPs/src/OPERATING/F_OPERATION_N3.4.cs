@@ -128,7 +128,7 @@ namespace POPs.OPERATING
         {
             try
             {
-                using var oF_OPER_PAY_SETUP_N = new F_OPER_PAY_SETUP();
+                using var oF_OPER_PAY_SETUP_N = new F_OPER_EMPPAYOPTION_N(); // the "Payroll Calculation" screen (title 2131, as this button)
                 oF_OPER_PAY_SETUP_N.ShowDialog();
             }
             catch (Exception ex)

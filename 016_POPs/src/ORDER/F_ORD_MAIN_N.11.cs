@@ -762,7 +762,7 @@ namespace POPs.ORDER
                 return;
             }
 
-            using (F_COMBINE_N f = new F_COMBINE_N(grdDatas, m_strProcess, m_tinfo))
+            using (POPs.Settle.F_COMBINE_LIST f = new POPs.Settle.F_COMBINE_LIST(m_tinfo.saledate + m_tinfo.check_num, m_tinfo.tablecode, DorteRel.Helper.OrderHelper.ToProcType(m_strProcess)))
             {
                 f.SetBounds(Location.X, Location.Y, 0, 0, BoundsSpecified.Location);
 

@@ -352,13 +352,13 @@ namespace POPs.ORDER
 
 		}
 		/// <summary>
-		/// Mapping rows have this lifecycle: a row is created as FAILED, and the finally block
+		/// Mapping rows have this lifecycle: a row is created as Error, and the finally block
 		/// always rewrites its status and the remote ids. An error or an unexpected result
-		/// therefore leaves the row FAILED or LOCAL rather than missing.
+		/// therefore leaves the row Error or NoAction rather than missing.
 		/// </summary>
 		private async Task SendToBranch(Models.OrderID orderID, Order order)
 		{
-			DorteRel.Common.ORD_SENDER.MappingEnum state = DorteRel.Common.ORD_SENDER.MappingEnum.LOCAL;
+			DorteRel.Common.ORD_SENDER.MappingEnum state = DorteRel.Common.ORD_SENDER.MappingEnum.NoAction;
 			string remoteSaleDate = null;
 			string remoteCheckNo = null;
 			try
@@ -395,7 +395,7 @@ namespace POPs.ORDER
 				updateQuery.AppendLine("        ,'" + EscapeSql(order.TableInfo.saledate) + "'");
 				updateQuery.AppendLine("        ,'" + EscapeSql(order.TableInfo.check_num) + "'");
 				// STATUS is stored as the integer value of the enum.
-				updateQuery.AppendLine("        ,'" + (int)DorteRel.Common.ORD_SENDER.MappingEnum.FAILED + "'");
+				updateQuery.AppendLine("        ,'" + (int)DorteRel.Common.ORD_SENDER.MappingEnum.Error + "'");
 				updateQuery.AppendLine("    )");
 				updateQuery.AppendLine("END");
 				clsDBProcess.DBExec(updateQuery.ToString());
@@ -413,9 +413,9 @@ namespace POPs.ORDER
 									clsUtil.str2int32(clsConfig.codevals("CF152", 4)));
 							switch (sendResult.Item1)
 							{
-								case DorteRel.Common.ORD_SENDER.SendOrderEnum.NotEnginCheckNo:
+								case DorteRel.Common.ORD_SENDER.SendOrderEnum.NoItemError:
 									{
-										state = DorteRel.Common.ORD_SENDER.MappingEnum.DECLINE;
+										state = DorteRel.Common.ORD_SENDER.MappingEnum.DontSend;
 										POPs.UTIL.PME_Common.ShowMessageDialog("NOT_ENGIN_CHECKNO");
 										break;
 									}
@@ -427,15 +427,15 @@ namespace POPs.ORDER
 										var remoteInfo = sendResult.Item2.Split(new char[] { '|' });
 										remoteSaleDate = remoteInfo[0];
 										remoteCheckNo = remoteInfo[1];
-										state = DorteRel.Common.ORD_SENDER.MappingEnum.ACCEPT;
+										state = DorteRel.Common.ORD_SENDER.MappingEnum.Sent;
 										break;
 									}
-								case DorteRel.Common.ORD_SENDER.SendOrderEnum.FailedDownload:
+								case DorteRel.Common.ORD_SENDER.SendOrderEnum.NonConnected:
 									{
 										state = BranchConnectionFailed(clsConfig.getmsg("6364") + Environment.NewLine + clsConfig.getmsg("6366"));
 										break;
 									}
-								case DorteRel.Common.ORD_SENDER.SendOrderEnum.FailedInsert:
+								case DorteRel.Common.ORD_SENDER.SendOrderEnum.Unknown:
 									{
 										state = BranchConnectionFailed(clsConfig.getmsg("6368") + Environment.NewLine + clsConfig.getmsg("6366"));
 										break;
@@ -444,11 +444,11 @@ namespace POPs.ORDER
 							}
 							break;
 						}
-					case DorteRel.Common.ORD_SENDER.ConnectionEnum.NotSupportStatusCode:
+					case DorteRel.Common.ORD_SENDER.ConnectionEnum.VersionOld:
 						{
 							POPs.UTIL.PME_Common.ShowMessageDialog(clsConfig.getmsg("6369") + Environment.NewLine + clsConfig.getmsg("6370") + Environment.NewLine + 
 								("BRANCH_SUPPORTED_VERSION"));
-							state = DorteRel.Common.ORD_SENDER.MappingEnum.DECLINE;
+							state = DorteRel.Common.ORD_SENDER.MappingEnum.DontSend;
 							break;
 						}
 					default:
@@ -471,16 +471,16 @@ namespace POPs.ORDER
 				finalQuery.AppendLine("      [REMOTE_SALEDATE] = " + (remoteSaleDate == null ? "NULL" : $"'{EscapeSql(remoteSaleDate.Replace("\"", "").Replace("[", "").Replace("]", ""))}'"));
 				finalQuery.AppendLine("      ,[REMOTE_CHECKNO] = " + (remoteCheckNo == null ? "NULL" : $"'{EscapeSql(remoteCheckNo.Replace("\"", "").Replace("[", "").Replace("]", ""))}'"));
 				finalQuery.AppendLine($"      ,[STATUS] = '{(int)state}'");
-				// The full order JSON is kept for every outcome except ACCEPT, so that the order
+				// The full order JSON is kept for every outcome except Sent, so that the order
 				// can be sent again later.
-				if (state != DorteRel.Common.ORD_SENDER.MappingEnum.ACCEPT)
+				if (state != DorteRel.Common.ORD_SENDER.MappingEnum.Sent)
 				{
 					finalQuery.AppendLine("      ,[MYORDER] = '" + JsonConvert.SerializeObject(order).Replace("'", "''") + "'");
 				}
 				finalQuery.AppendLine("WHERE LOCAL_SALEDATE = '" + EscapeSql(order.TableInfo.saledate) + "' AND LOCAL_CHECKNO = '" + EscapeSql(order.TableInfo.check_num) + "'");
 				clsDBProcess.DBExec(finalQuery.ToString());
 				// The sent alarm runs only for orders the branch accepted.
-				if (state == DorteRel.Common.ORD_SENDER.MappingEnum.ACCEPT)
+				if (state == DorteRel.Common.ORD_SENDER.MappingEnum.Sent)
 				{
 					F_TRAKING_ORDERS.RunSentAlarm(order.TableInfo.branch, order.TableInfo.saledate, order.TableInfo.check_num, remoteSaleDate,
 						remoteCheckNo);
@@ -491,8 +491,8 @@ namespace POPs.ORDER
 		private DorteRel.Common.ORD_SENDER.MappingEnum BranchConnectionFailed(string msgText)
 		{
 
-			// When this option is on, the user chooses between TRY_LATER (Yes) and FAILED (No).
-			// When it is off, the result is always FAILED and the user is told the order was added
+			// When this option is on, the user chooses between ToBeSend (Yes) and Error (No).
+			// When it is off, the result is always Error and the user is told the order was added
 			// to the resend list.
 			if (clsConfig.codevals("CF152", 1) == "1")
 			{
@@ -500,18 +500,18 @@ namespace POPs.ORDER
 				{
 					if (frm.ShowDialog() == DialogResult.OK)
 					{
-						return DorteRel.Common.ORD_SENDER.MappingEnum.TRY_LATER;
+						return DorteRel.Common.ORD_SENDER.MappingEnum.ToBeSend;
 					}
 					else
 					{
-						return DorteRel.Common.ORD_SENDER.MappingEnum.FAILED;
+						return DorteRel.Common.ORD_SENDER.MappingEnum.Error;
 					}
 				}
 			}
 			else
 			{
 				POPs.UTIL.PME_Common.ShowMessageDialog("ADDED_TO_RESEND_LIST");
-				return DorteRel.Common.ORD_SENDER.MappingEnum.FAILED;
+				return DorteRel.Common.ORD_SENDER.MappingEnum.Error;
 			}
 		}
 

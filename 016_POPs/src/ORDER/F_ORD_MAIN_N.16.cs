@@ -285,9 +285,9 @@ namespace POPs.ORDER
         }
         private void btnServer_Click(object sender, EventArgs e)
         {
-            // Changing the server requires the ChangeServer permission. Without it the click is
+            // Changing the server requires permission 207 (change server). Without it the click is
             // ignored.
-            if (!CLS_COMMON.FN_Security((int)EnumSecurityOper.ChangeServer))
+            if (!CLS_COMMON.FN_Security(207))
                 return;
 
             using (F_SELECT_EMP frm = new F_SELECT_EMP("Server"))

@@ -199,7 +199,7 @@ namespace POPs.ORDER
                     // The security prompt applies only to an order that already has a sale date
                     // and check number, and only when the line's DD is not blank.
                     if (!string.IsNullOrEmpty(m_tinfo.saledate) && !string.IsNullOrEmpty(m_tinfo.check_num))
-                        if (!ddEmpty && !CLS_COMMON.FN_Security((int)enmSecCode.ScsItemQtyPriceChange)) return;
+                        if (!ddEmpty && !CLS_COMMON.FN_Security(205)) return;
                     // Lines flagged DisableInvDeduction keep their quantity.
                     if (clsUtil.str2Bool(grdDatas.Rows[hti.Row]["DisableInvDeduction"]?.ToString())) return;
                     // A WEIGHT value of "1" on the parent marks a weighed item. It uses the weight
@@ -313,7 +313,7 @@ namespace POPs.ORDER
                                         // quantity is checked against the employee's meal limit at
                                         // the item's original price. If the limit is exceeded, the
                                         // edit is abandoned before any stock or grid change.
-                                        if (grdDatas.Rows[grdDatas.Row]["StaffMeal"] != null && grdDatas.Rows[grdDatas.Row]["StaffMeal"].GetType() == typeof(StaffMeal) && clsConfig.codevals("CF146", (int)enmEmpMeal.Quantity).ToString() == "1")
+                                        if (grdDatas.Rows[grdDatas.Row]["StaffMeal"] != null && grdDatas.Rows[grdDatas.Row]["StaffMeal"].GetType() == typeof(StaffMeal) && clsConfig.codevals("CF146", 14).ToString() == "1")
                                         {
                                             StaffMeal sm = (StaffMeal)grdDatas.Rows[grdDatas.Row]["StaffMeal"];
                                             ITEMDATA itemcd = new ITEMDATA();
@@ -321,7 +321,7 @@ namespace POPs.ORDER
                                             itemcd.price = float.Parse(PME_Common.GetItemOrgPrice(itemcd.itemcode, m_strProcess));
                                             if (!CheckEmployeeMeal(sm.EmpCode, ref itemcd, nqty))
                                             {
-                                                PME_Common.ShowMessageDialog((int)enmMsgCode.MEALEXCEEDED);
+                                                PME_Common.ShowMessageDialog(6298);
                                                 return;
                                             }
                                         }
@@ -475,7 +475,7 @@ namespace POPs.ORDER
                     // prompt.
                     if (!(grdDatas.Rows[hti.Row]["DISCOUNTCHK"]?.ToString().ToBool() ?? false))
                     {
-                        PME_Common.ShowMessageDialog((int)enmMsgCode.NONDISCOUNTABLEITEM);
+                        PME_Common.ShowMessageDialog("NONDISCOUNTABLEITEM");
                         return;
                     }
                     if (!string.IsNullOrEmpty(grdDatas.Rows[hti.Row]["PromoApplied"]?.ToString()))
@@ -505,7 +505,7 @@ namespace POPs.ORDER
                     {
                         return;
                     }
-                    if (CLS_COMMON.FN_Security((int)enmSecCode.DiscountSalesItem))
+                    if (CLS_COMMON.FN_Security(204))
                     {
                         string sSql;
                         // The list shows visible DC codes from BAS_D. Each code is BASH_CODE plus
@@ -590,7 +590,7 @@ namespace POPs.ORDER
                     }
                     if (ZENMETOR.Util.clsUtil.str2float(grdDatas.Rows[hti.Row]["QTY"]) < 0) return;
 
-                    if (!CLS_COMMON.FN_Security((int)enmSecCode.ScsPriceChange))
+                    if (!CLS_COMMON.FN_Security(205))
                     {
                         return;
                     }
@@ -599,7 +599,7 @@ namespace POPs.ORDER
                     {
                         bool check = false;
                         // The price keypad reopens until a price at or above the minimum is
-                        // entered, or the dialog is cancelled. Holding the ScsSales818 right lifts
+                        // entered, or the dialog is cancelled. Holding right 211 lifts
                         // the minimum.
                         while (!check)
                         {
@@ -609,8 +609,8 @@ namespace POPs.ORDER
                                 // An item missing from the menu table, or one with no
                                 // MinimumPrice, gives a minimum of 0.
                                 double price = M_mnuItem.Rows.OfType<DataRow>().Where(m => m["ITEM_CODE"].Equals(grdDatas.Rows[hti.Row]["ITEM_CODE"])).Select(m => clsUtil.str2float(m["MinimumPrice"])).FirstOrDefault();
-                                if (ZENMETOR.Util.clsUtil.str2float(frm.Result) < price && !CLS_COMMON.FN_Security((int)enmSecCode.ScsSales818))
-                                    PME_Common.ShowMessageDialog(string.Format(clsConfig.getmsg((int)enmMsgCode.MINLIMIT), price.ToString(PME_Common.PriceFormat)));
+                                if (ZENMETOR.Util.clsUtil.str2float(frm.Result) < price && !CLS_COMMON.FN_Security(211))
+                                    PME_Common.ShowMessageDialog(string.Format(clsConfig.getmsg(7107), price.ToString(PME_Common.PriceFormat)));
                                 else
                                 {
                                     grdDatas.Rows[hti.Row]["ORGPRICE"] = frm.Result;

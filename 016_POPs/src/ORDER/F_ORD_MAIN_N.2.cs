@@ -41,8 +41,8 @@ namespace POPs.ORDER
             btnMenuType.Text = menuTypeName;
 
             CheckCashierIn();
-            // On a PME post type, the form refuses to open until a cashier is in.
-            if (clsConfig.GetPostype() == PostypeType.PME && DorteRel.Common.CLS_COMMON.Cashier_check() == false)
+            // On a counter (cashier) POS, the form refuses to open until a cashier is in.
+            if (clsConfig.GetPostype() == Models.Enum.PosTypeEnum.Counter && DorteRel.Common.CLS_COMMON.Cashier_check() == false)
             {               
                 Close();
                 return;

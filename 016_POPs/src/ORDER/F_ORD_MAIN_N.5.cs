@@ -67,7 +67,7 @@ namespace POPs.ORDER
 								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
 								pbbimgButton.Enabled = false;
 							}
-							else if (processName == "DELIVERY" && isFromDelivery && text == "BL315" && clsConfig.GetPostype() == PROGRAM_TYPE.RESTAURANT_POS && CLS_COMMON.Cashier_check() && PME_Common.CheckCashierSecurity())
+							else if (processName == "DELIVERY" && isFromDelivery && text == "BL315" && clsConfig.GetPostype() == Models.Enum.PosTypeEnum.Counter && CLS_COMMON.Cashier_check() && PME_Common.CheckCashierSecurity())
 							{
 								if (text2 == "1" && text3 == "0" && text4 == "0")
 								{
@@ -81,7 +81,7 @@ namespace POPs.ORDER
 									pbbimgButton.Enabled = false;
 								}
 							}
-							else if ((clsConfig.GetPostype() != PROGRAM_TYPE.RESTAURANT_POS || !CLS_COMMON.Cashier_check() || !PME_Common.CheckCashierSecurity()) && (text == "BL313" || text == "BL314" || text == "BL315" || text == "BL336"))
+							else if ((clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter || !CLS_COMMON.Cashier_check() || !PME_Common.CheckCashierSecurity()) && (text == "BL313" || text == "BL314" || text == "BL315" || text == "BL336"))
 							{
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
 								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());

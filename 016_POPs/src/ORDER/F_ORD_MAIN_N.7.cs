@@ -120,14 +120,14 @@ namespace POPs.ORDER
 
             #region BarCode Scan / Weight Scanner
             // A weight scan supplies the quantity and size. The item stays open-priced only for a
-            // Decimal weight type on an item that is already open-priced; every other case turns
+            // quantity-based (weight) scan on an item that is already open-priced; every other case turns
             // the open-price prompt off.
             WeightScannedSettings WParam = settings as WeightScannedSettings;
             if (WParam != null)
             {
                 cudata.qty = WParam.Qty.ToString();
                 itemsize = WParam.Size;
-                if (WParam.Type == WeightType.Decimal && cudata.openchk)
+                if (WParam.Type == WeightScannedSettings.SettingsType.WeightBarcodeScanned_QtyBased && cudata.openchk)
                     cudata.openchk = true;
                 else
                     cudata.openchk = false;

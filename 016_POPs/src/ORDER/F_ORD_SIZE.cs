@@ -205,7 +205,7 @@ namespace POPs.ORDER
                     // business rule : a complimentary item may only use a size marked as complimentary
                     if (dtSizes.Rows.OfType<DataRow>().Any(m => m["SizeCode"].Equals(item.SizeCode) && !m["COMPLIMENTARY"].ToString().Equals("1")))
                     {
-                        POPs.UTIL.PME_Common.ShowMessageDialog((int)POPs.UTIL.InformationMsg.Message.Item_has_no_complimentary);
+                        POPs.UTIL.PME_Common.ShowMessageDialog("Item_has_no_complimentary");
                         return;
                     }
                     // Only Price is zeroed. OriginalPrice keeps the looked-up value.
@@ -214,7 +214,7 @@ namespace POPs.ORDER
                 DialogResult = DialogResult.OK;
                 return;
             }
-            POPs.UTIL.PME_Common.ShowMessageDialog((int)POPs.UTIL.InformationMsg.Message.Please_Choose_Size);
+            POPs.UTIL.PME_Common.ShowMessageDialog("Please_Choose_Size");
         }
 
         private void btnSize_Click(object sender, EventArgs e)
@@ -302,9 +302,9 @@ namespace POPs.ORDER
 
         private void btnPriceExchange_Click(object sender, EventArgs e)
         {
-            // Price changes need the size price change permission. Without it the button does
+            // Price changes need permission 205 (price change). Without it the button does
             // nothing.
-            var security = CLS_COMMON.FN_Security(SecurityDesc.F_MENU_SIZE_PRICE_CHANGE);
+            var security = CLS_COMMON.FN_Security(205);
             if (!security)
                 return;
 

@@ -359,7 +359,7 @@ namespace POPs.ORDER
                     string empCode = null;
                     if (!string.IsNullOrEmpty(m_tinfo.check_num) && !string.IsNullOrEmpty(m_tinfo.saledate))
                     {
-                        Models.SecurityResult security = DorteRel.Common.CLS_COMMON.FN_Security_Adv(ExecSecurityCode.AllClear);
+                        Models.SecurityResult security = DorteRel.Common.CLS_COMMON.FN_Security_Adv(202);
                         if (!security.IsAuthorized)
                         {
                             return;
@@ -510,7 +510,7 @@ namespace POPs.ORDER
         /// </summary>
         private void btnPlus_Click(object sender, System.EventArgs e)
         {
-            if (!CLS_COMMON.FN_Security((int)PosDataSet.SecurityAction.PlusOrderItem))
+            if (!CLS_COMMON.FN_Security(202))
             {
                 return;
             }
@@ -566,7 +566,7 @@ namespace POPs.ORDER
 
         private void btnMinus_Click(object sender, System.EventArgs e)
         {
-            if (!CLS_COMMON.FN_Security_Adv((int)PosDataSet.SecurityAction.PlusOrderItem).IsAuthorized)
+            if (!CLS_COMMON.FN_Security_Adv(202).IsAuthorized)
             {
                 return;
             }
@@ -691,7 +691,7 @@ namespace POPs.ORDER
                 string empCode = null;
                 if (!string.IsNullOrEmpty(m_tinfo.check_num) && !string.IsNullOrEmpty(m_tinfo.saledate))
                 {
-                    var security = CLS_COMMON.FN_Security_Adv(ExecSecurityCode.AllClear);
+                    var security = CLS_COMMON.FN_Security_Adv(202);
 
                     if (!security.IsAuthorized)
                     {
@@ -915,7 +915,7 @@ namespace POPs.ORDER
                 // enabled.
                 if (!OrdMainHelper.hasCancel(grdDatas, grdDatas.Rows[grdDatas.Row]))
                 {
-                    var security = CLS_COMMON.FN_Security_Adv(ExecSecurityCode.VoidLineItem);
+                    var security = CLS_COMMON.FN_Security_Adv(202);
                     if (!security.IsAuthorized)
                     {
                         return;

@@ -458,6 +458,14 @@ namespace PrinoVio
         {
             SelectListBox = 4;
         }
+
+        /// <summary>
+        /// The end-of-day box is read when the cashier-out is confirmed; ticking it changes nothing
+        /// on the screen.
+        /// </summary>
+        private void chkEnd_CheckedChanged(object sender, EventArgs e)
+        {
+        }
         #endregion
 
         private void btnPrintSales_MouseClick(object sender, MouseEventArgs e)

@@ -12,21 +12,21 @@ namespace PrinoVio
     {
         /// <summary>
         /// Fills the visible panels from foreignUnits for the current page; each page offset is
-        /// CurrentPage * 2 added to a panel's SortCode.
+        /// CurrentPage * 2 added to a panel's number (the digits of its name).
         /// </summary>
         private void RetrieveData()
         {
             InitData();
-            // Only the unit whose SortCode equals the largest panel SortCode plus the page offset
+            // Only the unit whose SortCode equals the largest panel number plus the page offset
             // is loaded here, e.g. max 2 on page 1 selects SortCode 4.
-            var SortCode = pnlCenter.Controls.OfType<PBTitleGroupBox>().Max(m => m.SortCode) + (CurrentPage * 2);
+            var SortCode = pnlCenter.Controls.OfType<PBTitleGroupBox>().Max(m => PME_Common.GetNumbersFromString(m.Name).str2int32()) + (CurrentPage * 2);
             if (foreignUnits != null && foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList().Count > 0)
             {
                 foreach (var item in foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList())
                 {
                     // Subtracting the page offset maps the unit's SortCode back to the panel that
                     // shows it; SingleOrDefault throws if two panels share a SortCode.
-                    var pnlUnits = pnlCenter.Controls.OfType<PBTitleGroupBox>().Where(m => m.SortCode.ToString().CompareTo((item.SortCode - (CurrentPage * 2)).ToString()) == 0).SingleOrDefault();
+                    var pnlUnits = pnlCenter.Controls.OfType<PBTitleGroupBox>().Where(m => PME_Common.GetNumbersFromString(m.Name).str2int32().ToString().CompareTo((item.SortCode - (CurrentPage * 2)).ToString()) == 0).SingleOrDefault();
                     if (pnlUnits != null)
                     {
                         var lbCurrencyName = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCurrencyName")).SingleOrDefault();
@@ -46,21 +46,21 @@ namespace PrinoVio
                         {
                             pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbMoney")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                // Denominations are matched by the control's Tag against CodeId
-                                // within this currency; a label without a matching unit leaves
-                                // unit null and throws on the next line.
-                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
-                                m.Text = unit.currency.Name + " " + unit.FaceValue.ToString(DorteRel.Helper.Util.GetCurrencyFormat(unit.currency.Code));
+                                // Denominations of this currency are matched by the control's Tag
+                                // against UnitCode; a label without a matching unit leaves unit
+                                // null and throws on the next line.
+                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
+                                m.Text = item.currency.Name + " " + unit.Unit.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
                             });
                             pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtQty")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
+                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
                                 m.Text = (unit.Qty).ToString();
                             });
                             pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbTotal")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                var unit = item.cashUnits.Where(x => x.CodeId.Equals(m.Tag.ToString()) && x.currency.Code.Equals(item.currency.Code)).SingleOrDefault();
-                                m.Text = unit.Total.ToString(DorteRel.Helper.Util.GetCurrencyFormat(unit.currency.Code));
+                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
+                                m.Text = unit.Total.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
                             });
                         }
                     }

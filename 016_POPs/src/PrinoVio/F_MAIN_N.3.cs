@@ -725,7 +725,7 @@ namespace PrinoVio
         #endregion
 
         #region CASHIER SECUTITY
-        private void CashierInMouseUp()
+        internal void CashierInMouseUp()
         {
             // Either permission 401 or 107 is enough to open a cashier.
             if (CLS_COMMON.FN_Security(401) || CLS_COMMON.FN_Security(107))
@@ -777,7 +777,7 @@ namespace PrinoVio
             SetButtonLayout();
         }
 
-        private async void CashierOutMouseUp()
+        internal async void CashierOutMouseUp()
         {
             // "XX" is the denied result. Otherwise the result is read as "employeeCode*flag",
             // where the flag "X" hides the cash-out display.

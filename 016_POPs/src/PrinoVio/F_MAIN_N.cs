@@ -137,9 +137,9 @@ namespace PrinoVio
         }
 
         /// <summary>
-        /// Finds pickup orders that have no last status yet, grouped per branch with their sale
-        /// date range. It then asks each branch for completed orders and stores the returned status
-        /// on the matching mapping row.
+        /// Finds the orders sent to branches (CallCenterSender) that have no last status yet,
+        /// grouped per branch with their sale date range. It then asks each branch for completed
+        /// orders and stores the returned status on the matching mapping row.
         /// </summary>
         private void BranchesOrdersStatus_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -151,7 +151,7 @@ namespace PrinoVio
                     query.AppendLine("SELECT MIN(H.SALEDATE) DateFrom, MAX(H.SALEDATE) AS DateTo, H.BRANCH_CODE");
                     query.AppendLine("FROM ORDER_H H WITH (NOLOCK)");
                     query.AppendLine("INNER JOIN ORDER_MAPPING M WITH (NOLOCK) ON M.LOCAL_SALEDATE=H.SALEDATE AND M.LOCAL_CHECKNO=H.CHECK_NO");
-                    query.AppendLine($"WHERE M.ORDER_LASTSTATUS IS NULL AND H.SOURCE_TYPE={(int)OrderSource.PickUp}");
+                    query.AppendLine($"WHERE M.ORDER_LASTSTATUS IS NULL AND H.SOURCE_TYPE={(int)SourceTypeEnum.CallCenterSender}");
                     query.AppendLine($"GROUP BY H.BRANCH_CODE");
                     DataTable dt = new DataTable();
                     clsDBProcess.DBSelect(query.ToString(), dt, true, true);

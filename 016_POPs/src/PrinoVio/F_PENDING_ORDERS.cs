@@ -568,7 +568,7 @@ namespace PrinoVio
             {
                 if (sourceType == SourceTypeEnum.FromDeliverect)
                 {
-                    await DeliverectController.Instance.ChangeStatus(sourceId, Deliverect.Enum.OrderStatus.RejectedByPOS, "Rejected By POS", DeliverectController.GetReceiptId(saleDate, checkNo));
+                    await DeliverectController.Instance.ChangeStatus(sourceId, DeliverectController.REJECT_STATE, "Rejected By POS", DeliverectController.GetReceiptId(saleDate, checkNo));
                 }
                 else if (sourceType == SourceTypeEnum.FromMenutree)
                 {

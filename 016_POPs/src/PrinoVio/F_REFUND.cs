@@ -519,7 +519,7 @@ namespace PrinoVio
 
                         clsOrdCommon.Printout(fcalc2.GetBillinfo());
 
-                        DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.REFUND, new object[] { "0", strpoint, _returnAmount });
+                        DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.CancelledOrder, new object[] { "0", strpoint, _returnAmount });
 
                         this.DialogResult = DialogResult.OK;
                     }

@@ -738,7 +738,7 @@ namespace PrinoVio
                     var tipRec = grdRefund.Rows[grdRefund.Row]["Tip"].ToString();
                     var checkNo = grdRefund.Rows[grdRefund.Row]["CHECKNO"].ToString();
 
-                    DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.VoidReceipt, "1", checkNo, tipRec);
+                    DorteRel.Initializer.CommonucationCenter?.NotifyServer.SendNotify(POPsManagemntNotificationType.CancelledOrder, "1", checkNo, tipRec);
 
                 }
 

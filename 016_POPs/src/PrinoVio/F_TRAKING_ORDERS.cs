@@ -185,7 +185,7 @@ namespace PrinoVio
                         string trycount = row["TRYCOUNT"]?.ToString();
                         // Only orders whose mapping is "sent" have a remote id to ask the branch
                         // about. Every other mapping state is shown locally with its try count.
-                        if (status == MappingEnum.sent)
+                        if (status == MappingEnum.Sent)
                         {
                             data.Add(new StatusOrder { BranchCode = branchMapping, RemoteSaleDate = RemoteSaleDate, RemoteCheckNo = RemoteCheckNo, GridRow = rData });
                         }
@@ -248,42 +248,42 @@ namespace PrinoVio
                             var statusCaption = PME_Common.GetCallCenterOrderStatusText(played[i].Key.Value);
                             switch (played[i].Key.Value)
                             {
-                                case StatusEnum.completed:
+                                case StatusEnum.Complated:
 
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Green);
                                     break;
-                                case StatusEnum.ready:
+                                case StatusEnum.Departured:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Purple);
 
                                     break;
-                                case StatusEnum.progress:
+                                case StatusEnum.InProcess:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Brown);
 
                                     break;
-                                case StatusEnum.accepted:
+                                case StatusEnum.Arival:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Blue);
 
                                     break;
-                                case StatusEnum.placed:
+                                case StatusEnum.Pending:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Brown);
 
                                     break;
-                                case StatusEnum.rejected:
+                                case StatusEnum.Rejected:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.Red);
 
                                     break;
-                                case StatusEnum.unacceptable:
+                                case StatusEnum.NotFound:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     SetFetchColorOnUIThread(row, Color.DimGray);
 
                                     break;
-                                case StatusEnum.unsent:
+                                case StatusEnum.Cancelled:
                                     SetFetchTextOnUIThread(row, statusCaption, played[i].Value);
                                     break;
                             }
@@ -702,7 +702,7 @@ namespace PrinoVio
                     string branchCode = clsDBProcess.DBSelect(string.Format("SELECT BRANCH_CODE FROM ORDER_H WHERE SALEDATE = '{0}' AND CHECK_NO = '{1}'", SaleDate, CheckNo), true);
                     // Only orders whose mapping exists and is not "sent" are offered for resend;
                     // the others are skipped without a message.
-                    if (!string.IsNullOrEmpty(status) && int.Parse(status) != (int)MappingEnum.sent)
+                    if (!string.IsNullOrEmpty(status) && int.Parse(status) != (int)MappingEnum.Sent)
                     {
                         using (F_OPER_RESEND_N form = new F_OPER_RESEND_N(branchCode))
                         {
@@ -745,7 +745,7 @@ namespace PrinoVio
                     string status = clsDBProcess.DBSelect(string.Format("SELECT STATUS FROM ORDER_MAPPING WHERE LOCAL_SALEDATE = '{0}' AND LOCAL_CHECKNO = '{1}'", SaleDate, CheckNo), true);
                     // The button enables if at least one checked order has a mapping not in the
                     // "sent" state. This costs one query per checked row on every toggle.
-                    if (!string.IsNullOrEmpty(status) && int.Parse(status) != (int)MappingEnum.sent)
+                    if (!string.IsNullOrEmpty(status) && int.Parse(status) != (int)MappingEnum.Sent)
                     {
                         btnSend.Enabled = true;
                     }
@@ -841,7 +841,7 @@ namespace PrinoVio
                     {
                         // Without force, only pending orders below the retry limit from CF152 are
                         // sent.
-                        sendToCenter = tryCount < maxCount && orginalState == MappingEnum.pending;
+                        sendToCenter = tryCount < maxCount && orginalState == MappingEnum.ToBeSend;
                     }
                     else
                     {
@@ -849,49 +849,50 @@ namespace PrinoVio
                     }
                     if (sendToCenter)
                     {
-                        MappingEnum receivedStatus = MappingEnum.pending;
+                        MappingEnum receivedStatus = MappingEnum.ToBeSend;
                         Order order = OrderRepository.GetOrder(new OrderID { SaleDate = localSaledate, CheckNo = localCheckNo });
                         switch (await ORD_SENDER.CheckBranchByBranchCode(branch, 10))
                         {
-                            case ConnectionEnum.completed:
+                            case ConnectionEnum.Connected:
                                 {
                                     Tuple<SendOrderEnum, string> status = await ORD_SENDER.SendToBranch(branch, order, new OrderID(localSaledate, localCheckNo, lastDate), PME_Common.GetRemoteOrderID(localSaledate, localCheckNo), int.Parse(clsConfig.codevals("CF152", 4)));
                                     switch (status.Item1)
                                     {
-                                        case SendOrderEnum.completed:
-                                            // The SendOrderEnum "completed" result is recorded as
-                                            // a canceled mapping, the same as a failed connection.
-                                            receivedStatus = MappingEnum.canceled;
+                                        case SendOrderEnum.NoItemError:
+                                            // A NoItemError result (an item the branch cannot
+                                            // map) is recorded as DontSend, as is an old branch
+                                            // version.
+                                            receivedStatus = MappingEnum.DontSend;
                                             break;
-                                        case SendOrderEnum.progress:
-                                            // A "progress" reply carries the remote id as
+                                        case SendOrderEnum.Success:
+                                            // A Success reply carries the remote id as
                                             // "saledate|checkno"; both parts are required, or the
                                             // indexing throws.
                                             string[] remoteOrderID = status.Item2.Split('|');
                                             remoteSaleDate = remoteOrderID[0];
                                             remoteCheckNo = remoteOrderID[1];
-                                            receivedStatus = MappingEnum.sent;
+                                            receivedStatus = MappingEnum.Sent;
                                             break;
-                                        case SendOrderEnum.reject:
-                                        case SendOrderEnum.marked:
-                                            // A reject or marked reply, or a branch still
-                                            // connecting, leaves the state as it was, but TRYCOUNT
+                                        case SendOrderEnum.Unknown:
+                                        case SendOrderEnum.NonConnected:
+                                            // An Unknown or NonConnected reply, or a branch not
+                                            // connected, leaves the state as it was, but TRYCOUNT
                                             // still goes up.
                                             receivedStatus = orginalState;
                                             break;
                                     }
                                 }
                                 break;
-                            case ConnectionEnum.progress:
+                            case ConnectionEnum.NonConnected:
                                 receivedStatus = orginalState;
                                 break;
                             default:
-                                receivedStatus = MappingEnum.canceled;
+                                receivedStatus = MappingEnum.DontSend;
                                 break;
                         }
                         var SqlCommand = new StringBuilder();
                         SqlCommand.AppendLine("UPDATE ORDER_MAPPING SET TRYCOUNT = TRYCOUNT + 1 ");
-                        if (receivedStatus == MappingEnum.sent)
+                        if (receivedStatus == MappingEnum.Sent)
                         {
                             SqlCommand.AppendLine($", STATUS = '{(int)receivedStatus}', MYORDER = NULL, REMOTE_SALEDATE = '{remoteSaleDate.Replace("'", "''")}' , REMOTE_CHECKNO = '{remoteCheckNo.Replace("'", "''")}' ");
                         }
@@ -905,11 +906,11 @@ namespace PrinoVio
 
                         // The alarm fires only on the attempt that reaches the limit exactly. A
                         // forced resend past the limit does not repeat it.
-                        if (tryCount + 1 == maxCount && receivedStatus != MappingEnum.sent)
+                        if (tryCount + 1 == maxCount && receivedStatus != MappingEnum.Sent)
                         {
                             RunNotSendAlarm(localCheckNo);
                         }
-                        if (receivedStatus == MappingEnum.sent)
+                        if (receivedStatus == MappingEnum.Sent)
                         {
                             RunSentAlarm(branch, localSaledate, localCheckNo, remoteSaleDate, remoteCheckNo);
                         }
@@ -950,10 +951,10 @@ namespace PrinoVio
                     {
                         switch (played.First().Key)
                         {
-                            case StatusEnum.placed:
+                            case StatusEnum.Pending:
                                 await Task.Delay(5000);
                                 continue;
-                            case StatusEnum.rejected:
+                            case StatusEnum.Rejected:
                                 PlayRejectAlarm(localCheckNo);
                                 stoped = true;
                                 continue;

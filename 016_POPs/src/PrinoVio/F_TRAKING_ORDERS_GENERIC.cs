@@ -154,22 +154,22 @@ namespace PrinoVio
                         case OrderStatus.IsPaid:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("1660"), clsConfig.getmsg("1660")));
                             break;
-                        case OrderStatus.Accepted:
+                        case OrderStatus.ACCEPTED:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("8295"), clsConfig.getmsg("8295")));
                             break;
-                        case OrderStatus.InPreparation:
+                        case OrderStatus.PREPARING:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("8294"), clsConfig.getmsg("8294")));
                             break;
-                        case OrderStatus.InDelivery:
+                        case OrderStatus.IN_DELIVERY:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("8296"), clsConfig.getmsg("8296")));
                             break;
-                        case OrderStatus.Finalized:
+                        case OrderStatus.FINALIZED:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("8297"), clsConfig.getmsg("8297")));
                             break;
-                        case OrderStatus.IsPrepared:
+                        case OrderStatus.PREPARED:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("8298"), clsConfig.getmsg("8298")));
                             break;
-                        case OrderStatus.Cancelled:
+                        case OrderStatus.CANCELED:
                             this.cmbEvent.Items.Add(new KeyValuePair<string, string>(clsConfig.getmsg("1736"), clsConfig.getmsg("1736")));
                             break;
                         default:
@@ -381,7 +381,7 @@ namespace PrinoVio
                     var eventDate = order.statusHistory == null ? DateTime.Now : order.statusHistory.OrderByDescending(x => x.timeStamp).First().timeStamp.ToLocalTime();
                     switch (order.status)
                     {
-                        case OrderStatus.New:
+                        case OrderStatus.NEW:
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Gray);
                             break;
@@ -397,7 +397,7 @@ namespace PrinoVio
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Olive);
                             break;
-                        case OrderStatus.Failed:
+                        case OrderStatus.FAILED:
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Red);
                             break;
@@ -405,27 +405,27 @@ namespace PrinoVio
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Purple);
                             break;
-                        case OrderStatus.Accepted:
+                        case OrderStatus.ACCEPTED:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("8295"), eventDate);
                             SetFetchColorOnUIThread(row, Color.Blue);
                             break;
-                        case OrderStatus.InPreparation:
+                        case OrderStatus.PREPARING:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("8294"), eventDate);
                             SetFetchColorOnUIThread(row, Color.DarkBlue);
                             break;
-                        case OrderStatus.InDelivery:
+                        case OrderStatus.IN_DELIVERY:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("8296"), eventDate);
                             SetFetchColorOnUIThread(row, Color.DarkMagenta);
                             break;
-                        case OrderStatus.Finalized:
+                        case OrderStatus.FINALIZED:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("8297"), eventDate);
                             SetFetchColorOnUIThread(row, Color.DarkOliveGreen);
                             break;
-                        case OrderStatus.IsPrepared:
+                        case OrderStatus.PREPARED:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("8298"), eventDate);
                             SetFetchColorOnUIThread(row, Color.Green);
                             break;
-                        case OrderStatus.ReadyForPickup:
+                        case OrderStatus.READY_FOR_PICKUP:
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Green);
                             break;
@@ -433,7 +433,7 @@ namespace PrinoVio
                             SetFetchTextOnUIThread(row, order.status.ToString(), eventDate);
                             SetFetchColorOnUIThread(row, Color.Brown);
                             break;
-                        case OrderStatus.Cancelled:
+                        case OrderStatus.CANCELED:
                             SetFetchTextOnUIThread(row, clsConfig.getmsg("1736"), eventDate);
                             SetFetchColorOnUIThread(row, Color.DarkGray);
                             break;
@@ -670,7 +670,7 @@ namespace PrinoVio
                         // These remote states are treated as final; selecting any order in one of
                         // them disables Change Status. All other states keep checking the next
                         // row.
-                        if (eventStateDeliverect.In(OrderStatus.Rejected, OrderStatus.Cancelled, OrderStatus.ReadyForPickup, OrderStatus.Failed, OrderStatus.ShippingProblem, OrderStatus.IsPrepared) == false)
+                        if (eventStateDeliverect.In(OrderStatus.Rejected, OrderStatus.CANCELED, OrderStatus.READY_FOR_PICKUP, OrderStatus.FAILED, OrderStatus.ShippingProblem, OrderStatus.PREPARED) == false)
                             continue;
 
                         noOrderIsFinalized = false;
@@ -729,11 +729,11 @@ namespace PrinoVio
                             {
                                 await DeliverectController.Instance.ChangeStatus(sourceId, form.SelectedStatus.Value, receiptId: DeliverectController.GetReceiptId(saleDate, checkNo));
 
-                                // For IsPrepared the same status change is sent a second time, and
+                                // For PREPARED the same status change is sent a second time, and
                                 // after that the local order or sale is finalized so it drops out
                                 // of this list, whose queries keep only rows that are not
                                 // finalized.
-                                if (form.SelectedStatus.Value == OrderStatus.IsPrepared)
+                                if (form.SelectedStatus.Value == OrderStatus.PREPARED)
                                 {
                                     await DeliverectController.Instance.ChangeStatus(sourceId, form.SelectedStatus.Value, receiptId: DeliverectController.GetReceiptId(saleDate, checkNo));
 
@@ -756,7 +756,7 @@ namespace PrinoVio
                         var canRefresh = true;
                         if (orderSelectdAndHasRemoteId)
                         {
-                            if (form.SelectedStatus.Value == OrderStatus.Cancelled)
+                            if (form.SelectedStatus.Value == OrderStatus.CANCELED)
                             {
                                 if (PME_Common.ShowYesNoDialog(8301))
                                 {
@@ -764,7 +764,7 @@ namespace PrinoVio
                                         canRefresh = false;
                                 }
                             }
-                            else if (form.SelectedStatus.Value == OrderStatus.IsPrepared)
+                            else if (form.SelectedStatus.Value == OrderStatus.PREPARED)
                             {
                                 if (PME_Common.ShowYesNoDialog(8300))
                                 {

@@ -190,16 +190,17 @@ namespace POPs.Settle
                 // block re-enables them on both success and failure.
                 u_BAS_NUMLOCK_N1.Enabled = txtRECV.Enabled = false;
 
-                benefitPayProcessor = new BenefitPay();
+                benefitPayProcessor = new BenefitPay(benefitPaySettings);
                 await benefitPayProcessor.ConnectAsync();
 
-                var qrResult = await benefitPayProcessor.GetQRAndReferenceNumber(benefitPaySettings.MerchantID, benefitPaySettings.AppID, m_payinfo.dpayed, cmbCurrency.Text, benefitPaySettings.SecretKey);
+                // This screen has no check number: the reference is the time of the request alone.
+                var qrResult = await benefitPayProcessor.GetQRAndReferenceNumber(null, m_payinfo.dpayed, cmbCurrency.Text);
 
                 // On success the wait indicator is hidden here; the catch path shows an error
                 // dialog without this call.
                 POPs.UTIL.PME_Common.HidePleaseWait();
 
-                OnQRReceived(qrResult.Item1, qrResult.Item2);
+                OnQRReceived(qrResult.QRImage, qrResult.RefNumber);
                 return;
             }
             catch (Exception e)
@@ -241,7 +242,7 @@ namespace POPs.Settle
 
                 var qrData = await benefitPayProcessor.WaitForPayment();
                 POPs.UTIL.PME_Common.ShowPleaseWait();
-                if (await benefitPayProcessor.VaildatePayment(benefitPaySettings.MerchantID, qrData))
+                if ((await benefitPayProcessor.VaildatePayment(qrData)).Item1)
                 {
                     POPs.UTIL.PME_Common.HidePleaseWait();
                     DialogResult = DialogResult.OK;

@@ -414,10 +414,10 @@ namespace POPs.Settle
             if (!CheckIfOrderExists(m_chkinfo))
                 return;
 
-            // Reprinting to the kitchen requires both keys and the KitchenReprint permission.
+            // Reprinting to the kitchen requires both keys and permission 712 (kitchen reprint).
             if (!string.IsNullOrEmpty(m_chkinfo.saledate)
                 && !string.IsNullOrEmpty(m_chkinfo.check_num)
-                && CLS_COMMON.FN_Security(Sec.KitchenReprint))
+                && CLS_COMMON.FN_Security(712))
             {
                 using (F_KITCHENREPRINT f = new F_KITCHENREPRINT(m_chkinfo.tab_code, m_chkinfo.saledate, m_chkinfo.check_num))
                 {
@@ -430,7 +430,7 @@ namespace POPs.Settle
             string strEMPNO = clsUtil.getempno();
             // The employee who authorised the change, not the logged-in one, is written to
             // REG_EMPCODE.
-            SecurityResult auth = CLS_COMMON.FN_Security_Adv(Sec.OrderMemoHoldOther);
+            SecurityResult auth = CLS_COMMON.FN_Security_Adv(207);
             if (!auth.IsAuthorized)
                 return;
             strEMPNO = auth.EmployeeAuthorized;

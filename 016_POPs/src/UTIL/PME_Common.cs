@@ -263,13 +263,13 @@ namespace POPs.UTIL
         {
             switch (mappingEnum)
             {
-                case MappingEnum.FullyMapped:
+                case MappingEnum.Sent:
                     return clsConfig.getmsg("6424");
 
-                case MappingEnum.PartiallyMapped:
+                case MappingEnum.Error:
                     return clsConfig.getmsg("1309");
 
-                case MappingEnum.NotMapped:
+                case MappingEnum.DontSend:
                     return clsConfig.getmsg("6425");
 
                 default:
@@ -329,30 +329,31 @@ namespace POPs.UTIL
             Program.mainForm.ShowDelivery_CT(phone, closeAfterFinish, true);
         }
 
-        internal static string GetCallCenterOrderStatusText(StatusEnum status)
+        /// <summary>
+        /// The text of a call-center order status reported by its branch; a status without a text
+        /// of its own (Complated, NotFound) shows its name.
+        /// </summary>
+        internal static string GetCallCenterOrderStatusText(ORD_SENDER.StatusEnum status)
         {
             switch (status)
             {
-                case StatusEnum.Preparing:
+                case ORD_SENDER.StatusEnum.InProcess:
                     return clsConfig.getmsg("6384"); // Processing
 
-                case StatusEnum.Delivering:
+                case ORD_SENDER.StatusEnum.Departured:
                     return clsConfig.getmsg("5515"); // Delivering
 
-                case StatusEnum.Waiting_Cancel_Acceptation:
+                case ORD_SENDER.StatusEnum.Cancelled:
                     return clsConfig.getmsg("6390"); // Canceled
 
-                case StatusEnum.Waiting_Approve:
+                case ORD_SENDER.StatusEnum.Pending:
                     return clsConfig.getmsg("6386"); // Waiting
 
-                case StatusEnum.Approved_Cancellation:
+                case ORD_SENDER.StatusEnum.Rejected:
                     return clsConfig.getmsg("6001"); // Rejected
 
-                case StatusEnum.PickUp:
+                case ORD_SENDER.StatusEnum.Arival:
                     return clsConfig.getmsg("6387"); // Ready for Pick Up
-
-                case StatusEnum.Accepted_Canceling:
-                    return clsConfig.getmsg("6388"); // Accepted Cancellation
 
                 default: return status.ToString();
             }
@@ -1447,11 +1448,11 @@ namespace POPs.UTIL
         /// <summary>
         /// Returns null unless the dialog ends with OK.
         /// </summary>
-        public static string InputText(int? lblTitleLanguageCode = null, int? lblMessageLanguageCode = null
-            , Func<string, bool> validateFunc = null, Action<string> onWriting = null)
+        public static string InputText(int? msgTextId = null, int? hint = null
+            , Func<string, bool> validationDelegate = null, Action<string> onWriting = null)
         {
-            using (F_INPUT_TEXT fInputText = new F_INPUT_TEXT(lblTitleLanguageCode, lblMessageLanguageCode
-                , validateFunc, onWriting))
+            using (F_INPUT_TEXT fInputText = new F_INPUT_TEXT(msgTextId, hint
+                , validationDelegate, onWriting))
             {
                 if (fInputText.ShowDialog() == DialogResult.OK)
                     return fInputText.Result;

@@ -32,13 +32,13 @@ namespace POPs.UTIL
                     var openTable = commandData[0]?.ToString();
                     var openOrderNumber = commandData[1]?.ToString();
 
-                    if (openTable != null && orderForm.GetOpenTable() == openTable)
+                    if (openTable != null && orderForm.GetTableInfo?.tablecode == openTable)
                         return true;
 
                     if (openOrderNumber != null)
                     {
-                        var openOrderID = orderForm.GetOpenBill();
-                        if (openOrderID.SaleDate + openOrderID.CheckNo == openOrderNumber)
+                        var openOrderID = orderForm.GetTableInfo;
+                        if (openOrderID?.saledate + openOrderID?.check_num == openOrderNumber)
                             return true;
                     }
 

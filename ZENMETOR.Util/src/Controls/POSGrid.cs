@@ -113,5 +113,20 @@ namespace ZENMETOR.Util
                 }
             return ranges;
         }
+
+        /// <summary>Adds to list the child nodes of node, in row order; with all their children too, each after its parent.</summary>
+        public void GetChild(Node node, bool all, System.Collections.ArrayList list)
+        {
+            for (int i = 1; i < this.Rows.Count; i++)
+            {
+                Node parent = this.Rows[i].Node.GetNode(NodeTypeEnum.Parent);
+                if (parent != null && parent.Row == node.Row)
+                {
+                    list.Add(this.Rows[i].Node);
+                    if (all && this.Rows[i].Node.Children != 0)
+                        GetChild(this.Rows[i].Node, all, list);
+                }
+            }
+        }
     }
 }

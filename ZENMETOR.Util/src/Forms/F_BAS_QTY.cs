@@ -32,8 +32,22 @@ namespace ZENMETOR.Util
         /// <summary>Raised with each character typed, before the dialog decides whether to take it.</summary>
         public event Action<char> KeyPressed;
 
-        /// <summary>The entry; null until the dialog is accepted.</summary>
-        public string Result { get; private set; }
+        private string result;
+
+        /// <summary>
+        /// The entry; null until the dialog is accepted. Set before the dialog shows, the entry
+        /// starts with that text (the first key replaces it).
+        /// </summary>
+        public string Result
+        {
+            get { return result; }
+            set
+            {
+                result = value;
+                this.txtValue.Text = value;
+                this.txtValue.SelectAll();
+            }
+        }
 
         public F_BAS_QTY(string title, string msg, BASQTY type = BASQTY.QTY)
         {

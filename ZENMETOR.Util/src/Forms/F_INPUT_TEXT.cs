@@ -11,16 +11,36 @@ namespace ZENMETOR.Util
     /// </summary>
     public class F_INPUT_TEXT : POSForm
     {
+        /// <summary>Checks (and may correct) the entry; a refusal names the message id to show.</summary>
+        public delegate bool TextBoxValidation(TextBox textBox, out string errorMessageCode);
+
         private readonly TextBox txtInput = new TextBox { Font = new Font("Tahoma", 14f), Name = "txtInput" };
         private readonly Func<string, bool> validate;
+        private readonly TextBoxValidation validateBox;
 
         public string Result { get; private set; }
 
         public F_INPUT_TEXT(int titleId, int messageId, Func<string, bool> validate = null)
+            : this((int?)titleId, messageId, validate, null)
+        {
+        }
+
+        /// <summary>Starts with text; validate may correct the entry or refuse it with a message.</summary>
+        public F_INPUT_TEXT(int titleId, int messageId, string text, TextBoxValidation validate)
+            : this((int?)titleId, messageId, null, null)
+        {
+            this.validateBox = validate;
+            this.txtInput.Text = text;
+        }
+
+        /// <summary>A missing id leaves its text empty; onWriting gets the entry at every change.</summary>
+        public F_INPUT_TEXT(int? titleId, int? messageId, Func<string, bool> validate, Action<string> onWriting)
         {
             this.validate = validate;
-            this.Text = clsConfig.getmsg(titleId);
-            POSLabel lblMessage = new POSLabel { Text = clsConfig.getmsg(messageId), Bounds = new Rectangle(10, 10, 600, 30) };
+            this.Text = titleId.HasValue ? clsConfig.getmsg(titleId.Value) : "";
+            if (onWriting != null)
+                this.txtInput.TextChanged += (s, e) => onWriting(this.txtInput.Text);
+            POSLabel lblMessage = new POSLabel { Text = messageId.HasValue ? clsConfig.getmsg(messageId.Value) : "", Bounds = new Rectangle(10, 10, 600, 30) };
             this.txtInput.SetBounds(10, 45, 600, 30);
             PBVirtualKeyboard keyboard = new PBVirtualKeyboard { Bounds = new Rectangle(10, 85, 600, 250), FocusedTextBox = this.txtInput };
             Button btnOK = new Button { Text = clsConfig.getmsg("5110") == "" ? "5110" : clsConfig.getmsg("5110"), Bounds = new Rectangle(390, 345, 105, 45), Name = "btnOK" };
@@ -43,6 +63,18 @@ namespace ZENMETOR.Util
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            string errorMessageCode = null;
+            if (validateBox != null && !validateBox(this.txtInput, out errorMessageCode))
+            {
+                if (!string.IsNullOrEmpty(errorMessageCode))
+                {
+                    using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(this.Text, clsConfig.getmsg(errorMessageCode)))
+                        f.ShowDialog();
+                }
+                this.txtInput.SelectAll();
+                this.txtInput.Focus();
+                return;
+            }
             string text = this.txtInput.Text;
             if (validate != null && !validate(text))
             {

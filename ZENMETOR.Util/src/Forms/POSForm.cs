@@ -22,9 +22,18 @@ namespace ZENMETOR.Util
         {
         }
 
+        /// <summary>Set by the screens that ask for their controls' tooltips (F_LINK_LIST).</summary>
+        protected readonly bool useToolTip;
+
         public POSForm(bool isChange)
         {
             this.isChange = isChange;
+        }
+
+        public POSForm(bool isChange = false, bool usetooltip = false)
+            : this(isChange)
+        {
+            this.useToolTip = usetooltip;
         }
 
         protected override void OnLoad(EventArgs e)

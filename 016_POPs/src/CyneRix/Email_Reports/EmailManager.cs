@@ -382,7 +382,7 @@ namespace CyneRix.Email_Reports
                                 // path segments. The minute stamp means a rerun within the same
                                 // minute overwrites the earlier file.
                                 string f1 = Path.GetTempPath() + "\\" + eoName + "_" + clsUtil.getempname(empCode).Replace("/", "-").Replace("\\", "-") + "_" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xlsx";
-                                export.SaveGridToFiles(false, eoName, DateTime.Now.Date.ToShortDateString(), DateTime.Now.ToShortDateString(), f1);
+                                MenuUtil.SaveGridToFiles(export, false, eoName, DateTime.Now.Date.ToShortDateString(), DateTime.Now.ToShortDateString(), f1);
                                 files.Add(f1);
                             }
                         }

@@ -95,7 +95,7 @@ namespace POPs.OPERATING.Codes
                     this.Close();
                 }
                 else
-                    PME_Common.ShowAskToSaveBeforeExit(saveFunction: () =>
+                    PME_Common.ShowAskToSaveBeforeExit(saveYes: () =>
                     {
                         // On a failed save the form stays open so the entered values are not lost.
                         if (UpdateSelected())
@@ -103,7 +103,7 @@ namespace POPs.OPERATING.Codes
                             this.DialogResult = DialogResult.OK;
                             this.Close();
                         }
-                    }, notSaveFunction: () =>
+                    }, saveNo: () =>
                     {
                         this.DialogResult = DialogResult.Cancel;
                         this.Close();

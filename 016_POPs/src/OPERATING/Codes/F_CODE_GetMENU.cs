@@ -158,12 +158,12 @@ namespace POPs.OPERATING.Codes
                     // Check if the target branch is reachable
                     clinet = await Program.PopsManagementServer.GetNewSignalRManager();
                     var res = await ORD_SENDER.CheckBranchByProductKey(productKey, 10, clinet);
-                    if (res == ORD_SENDER.ConnectionEnum.Online)
+                    if (res == ORD_SENDER.ConnectionEnum.Connected)
                     {
                         PME_Common.HidePleaseWait();
                         canSync = true;
                     }
-                    else if (res == ORD_SENDER.ConnectionEnum.Invalid)
+                    else if (res == ORD_SENDER.ConnectionEnum.VersionOld)
                     {
                         PME_Common.HidePleaseWait();
                         PME_Common.ShowMessageDialog("Please update the target branch");

@@ -173,7 +173,7 @@ namespace POPs.OPERATING.Codes
 
             try
             {
-                EmailSender.Send($"{"POPs Restaurant Reports_".ReplaceRestaurant()}" + DateTime.Now.ToString(), txtEmail.Text.Trim(), fileLists.ToArray(), "This is an automatic email. please do not reply to this email.", false);
+                EmailSender.Send($"{PME_Common.ReplaceRestaurant("POPs Restaurant Reports_")}" + DateTime.Now.ToString(), txtEmail.Text.Trim(), fileLists.ToArray(), "This is an automatic email. please do not reply to this email.", false);
 
                 // The wait form is closed on both the success and the failure path, because it
                 // stays open until Close is called.

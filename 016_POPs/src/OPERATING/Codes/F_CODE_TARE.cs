@@ -157,24 +157,24 @@ namespace POPs.OPERATING.Codes
                 try
                 {
                     string sourceunit = clsConfig.codeval(clsConfig.codevals(clsConfig.GetMODEL("W00"), 5));
-                    WeightInfo.WeightUnit targetd = WeightInfo.WeightUnit.UNKNOWN;
+                    WeightInfo.WeightUnit targetd = WeightInfo.WeightUnit.unknown;
 
                     switch (unit)
                     {
                         case "Kg":
-                            targetd = WeightInfo.WeightUnit.KGS;
+                            targetd = WeightInfo.WeightUnit.kilogram;
                             break;
                         case "Ea":
-                            targetd = WeightInfo.WeightUnit.EA;
+                            targetd = WeightInfo.WeightUnit.piece;
                             break;
                         case "g":
-                            targetd = WeightInfo.WeightUnit.GMS;
+                            targetd = WeightInfo.WeightUnit.gram;
                             break;
                         case "oz":
-                            targetd = WeightInfo.WeightUnit.OZS;
+                            targetd = WeightInfo.WeightUnit.ounce;
                             break;
                         case "lb":
-                            targetd = WeightInfo.WeightUnit.LBS;
+                            targetd = WeightInfo.WeightUnit.pound;
                             break;
                     }
 

@@ -510,9 +510,9 @@ namespace POPs.OPERATING.Codes
 		      ",1," + clsUtil.str2float(txtAmount.Text, false).ToString() + ",0" + Environment.NewLine +
 		      ",0,'" + Program.clsOrdCommon.convprocess(m_tinfo.strprocess) + "','" + clsUtil.getempno() + "',getdate(),0,'')");
 
-            // Both inserts go to DBExec in one call. A return of 1 tells the caller the order
+            // Both inserts go to the database in one batch. A return of 1 tells the caller the order
             // exists and can be settled.
-            if (clsDBProcess.DBExec(strsql) == 0)
+            if (cGlobal.GetDBManager("COMMON").ExecuteQuery(strsql))
             {
                 return 1;
             }

@@ -561,7 +561,7 @@ namespace POPs.OPERATING.Operations
                 Thread thDataReplace = new Thread(() =>
                 {
                     Program.fwait.FN_Show();
-                    if (excel.ExportXLS(NewPath, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Customers" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx", ds,isHeaders:true))
+                    if (excel.ExportXLS(NewPath, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Customers" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx", ds,HasHeader:true))
                     {
                         using (F_BAS_MESSAGE fi = new F_BAS_MESSAGE(clsConfig.getmsg("6207"), clsConfig.getmsg("6208").Replace("{0}", Environment.GetFolderPath(Environment.SpecialFolder.Desktop)).Replace("{1}", "Customers" + DateTime.Now.ToString("yyyyMMdd") + ".xlsx")))
                         {

@@ -425,7 +425,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 		catch (Exception ex)
 		{
 			PME_Common.ShowDataProcessErrorDialog();
-			clsUtil.writeerrlog("Error Loading Vendor Invoices " + Environment.NewLine + ex, is_admin: true);
+			clsUtil.writeerrlog("Error Loading Vendor Invoices " + Environment.NewLine + ex, true);
 		}
 	}
 
@@ -863,7 +863,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 					TaxValues = _calcResult.TaxValues[i]
 				});
 			}
-			Repositories.PurchaseRepository.InsertPurchaseOrder(purchase, isUpdate: true, isImageChanged: isImageChange);
+			Repositories.PurchaseRepository.InsertPurchaseOrder(purchase, Update: true, isImagechange: isImageChange);
 			return true;
 		}
 		catch (Exception exception)
@@ -964,7 +964,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 					TaxValues = _calcResult.TaxValues[i]
 				});
 			}
-			Repositories.PurchaseRepository.InsertPurchaseOrder(purchase, isUpdate: false, isImageChanged: isImageChange);
+			Repositories.PurchaseRepository.InsertPurchaseOrder(purchase, Update: false, isImagechange: isImageChange);
 			return true;
 		}
 		catch (Exception exception)
@@ -1224,7 +1224,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 	/// </summary>
 	private Models.PurchaseCalcTotal DoCalculateAmount(Models.PurchaseCalcTotal? previousResult = null)
 	{
-		Models.TaxInfoEx taxInfo = Helper.Util.GetTaxInfo(billForBranch: true);
+		Models.TaxInfoEx taxInfo = Helper.Util.GetTaxInfo();
 		Dictionary<string, double> itemDiscountAccumlator = new Dictionary<string, double>();
 		Dictionary<int, List<Models.TaxValues>> rowTaxValues = new Dictionary<int, List<Models.TaxValues>>();
 		TaxCalculation taxCalc = new TaxCalculation(taxInfo, !taxInfo.RoundOnTotal);

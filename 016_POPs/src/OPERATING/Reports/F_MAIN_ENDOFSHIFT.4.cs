@@ -231,7 +231,7 @@ namespace POPs.OPERATING.Reports
             {
                 // If there is no communication center, the null-conditional skips the call without
                 // raising an error.
-                Initializer.CommonucationCenter?.NotifyServer.SendNotify(DorteRel.Common.POPsManagemntNotificationType.CashierClosed, "0", cahierIn, cashierOut, cashover);
+                Initializer.CommonucationCenter?.NotifyServer.SendNotify(DorteRel.Common.POPsManagemntNotificationType.CashierOut, "0", cahierIn, cashierOut, cashover);
             }
             catch (Exception)
             {

@@ -453,7 +453,7 @@ namespace POPs.OPERATING.Reports
                 // An empty list is never sent to the printer.
                 if (_alPrint.Count > 0)
                 {
-                    Program.clsOrdCommon.Printout(_alPrint, (string)null);
+                    Program.clsOrdCommon.Printout(_alPrint);
                 }
             }
         }

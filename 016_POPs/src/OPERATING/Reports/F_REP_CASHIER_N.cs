@@ -118,7 +118,7 @@ public class F_REP_CASHIER_N : F_BASE
         {
         }
 
-        dataSet.Tables.Add(DorteRel.Repositories.ReportsRepository.SPC_CASHIER_BANK_INFO(fromDate, tDate, IsUTC: false));
+        dataSet.Tables.Add(DorteRel.Repositories.ReportsRepository.SPC_CASHIER_BANK_INFO(fromDate, tDate));
         if (dataSet.Tables[0].Rows.Count > 0)
         {
             int num = 1;

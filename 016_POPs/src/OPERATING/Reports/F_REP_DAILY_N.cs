@@ -185,7 +185,7 @@ namespace POPs.OPERATING.Reports
                     nrow["DEL_CHARGE"] = clsUtil.str2float(row["DEL_CHARGE"].ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
                     nrow["TableCharge"] = clsUtil.str2float(row["TableCharge"].ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
                     nrow["TAMT"] = clsUtil.str2float(row["TAMT"].ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
-                    double cash = FillPaymentCols(grdReport, nrow, hdate.ToString("yyyyMMdd"));
+                    double cash = FillPaymentCols(grdReport, nrow, hdate.ToString("yyyyMMdd"), null);
                 }
                 grdReport.Tree.Column = grdReport.Cols.Fixed; // start tree column
                 grdReport.Tree.Style = TreeStyleFlags.Symbols | TreeStyleFlags.Lines; // full tree with lines

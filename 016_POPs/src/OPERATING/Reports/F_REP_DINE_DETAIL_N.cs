@@ -226,7 +226,7 @@ namespace POPs.OPERATING.Reports {
                 grdHeader.Row = -1;
                 // The export joins each receipt with whichever lower grid is showing, items or
                 // payments.
-                DataTable header = MenuUtil.JoinTwoGrids(grdHeader, grdDetail.Visible ? grdDetail : grdPayment, keys: 4, isDetailGridTree: true, autoFit: true);
+                DataTable header = MenuUtil.JoinTwoGrids(grdHeader, grdDetail.Visible ? grdDetail : grdPayment, 4);
                 posGrid1.DataSource = header;
                 PME_Common.HideColumnHandler(posGrid1);
 
@@ -423,7 +423,7 @@ namespace POPs.OPERATING.Reports {
                 grdHouseAccount.Enabled = false;
 
                 grdHeader.Row = -1;
-                DataTable header = MenuUtil.JoinTwoGrids(grdHeader, grdDetail.Visible ? grdDetail : grdPayment, keys: 4, isDetailGridTree: true, autoFit: true);
+                DataTable header = MenuUtil.JoinTwoGrids(grdHeader, grdDetail.Visible ? grdDetail : grdPayment, 4);
                 posGrid1.DataSource = header;
                 PME_Common.HideColumnHandler(posGrid1);
                 MenuUtil.SaveGridsToFiles(new POSGrid[] { posGrid1, grdHouseAccount  }, 

@@ -115,7 +115,7 @@ namespace POPs.OPERATING.Reports
                 DataTable dtHeader = ReportsRepository.REP_SalesDetailsVoucher_Header(this.lbFrom.Text, this.lbTo.Text, filters, this.TimeSelected);
 
                 // === INSERT PAYMENT COLUMNS ===
-                LoadPayments(this.lbFrom.Text, this.lbTo.Text, this.TimeSelected);
+                LoadPayments(this.lbFrom.Text, this.lbTo.Text, this.TimeSelected, Models.Enum.PaymentMethodsReportType.SalesOnly);
                 // Payment columns from the previous load are removed before new ones are inserted
                 // at index 13. Without this, each reload would add another set of columns.
                 RemovePaymentCols(grdHeader);

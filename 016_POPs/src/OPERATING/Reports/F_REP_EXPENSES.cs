@@ -96,7 +96,7 @@ namespace POPs.OPERATING.Reports
             // rows instead of adding to them.
             grdExpense.Rows.Count = 1;
 
-            dt = ReportsRepository.REP_Expense(lbFrom.Text, lbTo.Text, txtInvNo: txtInvNo.Text, reportType: TimeSelected);
+            dt = ReportsRepository.REP_Expense(lbFrom.Text, lbTo.Text, InvNo: txtInvNo.Text, timeSelected: TimeSelected);
             // An empty result leaves just the header, with no totals row.
             if (dt.Rows.Count > 0)
             {

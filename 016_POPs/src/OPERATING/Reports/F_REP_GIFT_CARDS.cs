@@ -23,6 +23,9 @@ namespace POPs.OPERATING.Reports
         private string endDate;
         private FilterDetailSales CurrentFilter;
         private QueryFilterCollection filters = new QueryFilterCollection();
+        // The column after which JoinTwoGrids puts the detail columns; no file held this enum, 4 is
+        // the position the other header/detail reports join at.
+        private enum ReportType { SaleType = 4 }
 
         public F_REP_GIFT_CARDS()
         {

@@ -173,7 +173,7 @@ namespace POPs.OPERATING.Reports
                 // show on the branch line.
                 rw[1] = dr["NAME"].ToString() + " " + clsConfig.getmsg("1585");
 
-                rw[2] = cmm.FN_Qty_Display(dr["CNT"].ToString(), 0, isCurrency: false);
+                rw[2] = cmm.FN_Qty_Display(dr["CNT"].ToString(), 0);
                 rw[3] = "";
                 rw[4] = "";
                 rw[5] = "";

@@ -1005,8 +1005,8 @@ namespace POPs.OPERATING.Reports
             // DoEvents lets the new window paint before the awaited query runs on the UI thread.
             Application.DoEvents();
             // The query uses the current range, time selection and employee code. The code may be
-            // empty, meaning no employee filter.
-            await taxForm.QueryEmployee(lbFrom.Text, lbTo.Text, TimeSelected, txtEmployeeName.Tag?.ToString());
+            // empty, meaning no employee filter. Sales taxes only, as F_REP_TOTAL_SALES_N asks them.
+            await taxForm.QueryEmployee(lbFrom.Text, lbTo.Text, TimeSelected, txtEmployeeName.Tag?.ToString(), true, false, false, false);
 
         }
     }

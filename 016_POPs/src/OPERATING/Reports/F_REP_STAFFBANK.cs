@@ -208,7 +208,7 @@ public class F_REP_STAFFBANK : F_BASE
         string date = text.Substring(0, 8);
         string passcode = text.Substring(8, 4);
         int pos_id = Convert.ToInt32(grdCahier.Rows[grdCahier.Row]["POSID"].ToString());
-        CashierRepository.PrintStaffBankOut("6775", pos_id, date, passcode, staffBank, usekitchen: true, useCashinPrint: true, useCashoutPrint: true, showDifference: true, printPreview: true, starCommandPrint: false);
+        CashierRepository.PrintStaffBankOut("6775", pos_id, date, passcode, staffBank);
     }
 
     protected override void Dispose(bool disposing)

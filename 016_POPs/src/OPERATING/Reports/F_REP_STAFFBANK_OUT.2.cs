@@ -773,7 +773,7 @@ namespace POPs.OPERATING.Reports
             // pending payments, or to completed payments by card type: credit, debit and provider
             // cash.
             ca.ServiceTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox);
-            ca.SproviderPaidOnDeliveryTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Pending);
+            ca.SproviderPaidOnDeliveryTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Pending, null);
             ca.SproviderPaidCreditTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.VISA_MASTER);
             ca.SproviderPaidDebitTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.DebitCard);
             ca.SproviderPaidSPCashTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.Cash);

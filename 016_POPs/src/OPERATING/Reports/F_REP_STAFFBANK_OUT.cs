@@ -128,6 +128,25 @@ namespace POPs.OPERATING.Reports
             DialogResult = DialogResult.Cancel;
         }
 
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// The section check buttons' states, in the order PrintStaffBankOut takes them, for a
+        /// caller that prints after the dialog closes (as F_MAIN_ENDOFSHIFT.GetPrintSections).
+        /// </summary>
+        public void GetPrintSections(out bool PrintCashIn, out bool PrintSalesTotal, out bool PrintTenderedFromSales,
+            out bool PrintServiceProvider, out bool PrintHouseAccountSummary)
+        {
+            PrintCashIn = chkACashInOut.Checked;
+            PrintSalesTotal = chkBSalesTotal.Checked;
+            PrintTenderedFromSales = chkCTenderedfromSales.Checked;
+            PrintServiceProvider = chkDServiceProvider.Checked;
+            PrintHouseAccountSummary = chkEHouseAccountSummary.Checked;
+        }
+
         private List<DataSet> GetDailyCashout()
         {
             var result = new List<DataSet>();

@@ -337,7 +337,7 @@ namespace POPs.OPERATING.Reports
 
 
             //Head
-            logbuilder.AddTripleAlignmentRichString(clsConfig.getprintmsg("6947"), clsConfig.getprintmsg("1102"), clsConfig.getprintmsg("1652"), Fontstyle: 1, Fontsize: 1);
+            logbuilder.AddTripleAlignmentRichString(clsConfig.getprintmsg("6947"), clsConfig.getprintmsg("1102"), clsConfig.getprintmsg("1652"));
             logbuilder.AddLine();
 
             //테이블그룹 수 만큼 조회
@@ -349,7 +349,7 @@ namespace POPs.OPERATING.Reports
                 var GroupCount = clsUtil.str2int32(dsResult.Tables[1].Rows[i]["TOTAL"]?.ToString()).ToString();
                 var GroupTotalProceedMoney = clsUtil.str2float(dsResult.Tables[1].Rows[i]["TABLE_CHARGE"]?.ToString()).ToString(PME_Common.PriceFormat);
 
-                logbuilder.AddTripleAlignmentRichString(GroupName, GroupCount, GroupTotalProceedMoney, Fontstyle: 1, Fontsize: 1);
+                logbuilder.AddTripleAlignmentRichString(GroupName, GroupCount, GroupTotalProceedMoney);
             }
 
             arr.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "LINE2", ""));

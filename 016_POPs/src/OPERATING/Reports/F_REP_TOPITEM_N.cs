@@ -367,12 +367,12 @@ namespace POPs.OPERATING.Reports
                 // With no result rows, nothing is sent to the printer.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    rBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("5293") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim(), contentMaxLength: 1);
+                    rBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("5293") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim());
                     rBuilder.AddEmptyLine();
                     string _lang = ZENMETOR.Util.clsConfig.GeteEmployeeLang();
                     // Each receipt line has two columns. The left column is quantity and name, and
                     // the right column is total and percent, each padded by InsertSpace.
-                    rBuilder.AddDoubleAlignmentRichString(InsertSpace(clsConfig.getprintmsg("1344"), clsConfig.getprintmsg("5209"), 10), InsertSpace(clsConfig.getprintmsg("1523"), clsConfig.getprintmsg("1887"), 10), contentMaxLength: 1);
+                    rBuilder.AddDoubleAlignmentRichString(InsertSpace(clsConfig.getprintmsg("1344"), clsConfig.getprintmsg("5209"), 10), InsertSpace(clsConfig.getprintmsg("1523"), clsConfig.getprintmsg("1887"), 10));
                     rBuilder.AddLine(1);
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
@@ -384,8 +384,7 @@ namespace POPs.OPERATING.Reports
                                     ZENMETOR.Util.clsUtil.str2float(ds.Tables[0].Rows[i]["TOTAL"].ToString()).ToString(
                                         POPs.UTIL.PME_Common.PriceFormat), string.Format("({0:c})", (ZENMETOR.Util.clsUtil.str2float(
                                         ds.Tables[0].Rows[i]["%"].ToString())).ToString("0.#") + " %"),
-                                10),
-                            contentMaxLength: 1);
+                                10));
                     }
                     rBuilder.AddDobuleLine();
                     rBuilder.AddRichString(ZENMETOR.Util.clsConfig.getmsg("5299") + " : " + System.DateTime.Now.ToString(), 1);

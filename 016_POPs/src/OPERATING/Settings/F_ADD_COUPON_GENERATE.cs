@@ -69,7 +69,7 @@ namespace POPs.OPERATING.Settings {
             }
             strbld.AppendLine("ORDER BY ID DESC");
             DataTable dt = new DataTable();
-            clsDBProcess.DBSelect(strbld.ToString(), dt, runAsTransaction: true, keepConnectionOpen: true);
+            clsDBProcess.DBSelect(strbld.ToString(), dt, runAsTransaction: true);
             grdCoupons.Redraw = false;
 
             foreach (DataRow row in dt.Rows) {
@@ -180,7 +180,7 @@ namespace POPs.OPERATING.Settings {
                         strbld.AppendLine("INSERT INTO @randomNumbers (num) VALUES('" + rndNumb.Replace("'", "''") + "')");
                     }
                     strbld.AppendLine("Select num from @randomNumbers where num not in (select couponno from coupons)");
-                    clsDBProcess.DBSelect(strbld.ToString(), dtRes, runAsTransaction: true, keepConnectionOpen: true);
+                    clsDBProcess.DBSelect(strbld.ToString(), dtRes, runAsTransaction: true);
                     bool noNewCoupons = true;
                     if (generatedCoupons.Count < count) {
                         foreach (DataRow dr in dtRes.Rows) {

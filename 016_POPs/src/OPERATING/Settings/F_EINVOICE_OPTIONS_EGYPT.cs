@@ -227,7 +227,7 @@ namespace POPs.OPERATING.Settings
             stringBuilder.AppendLine("BEGIN");
             stringBuilder.AppendLine("INSERT INTO POS_EGYPT_EINVOICE_CONFIG (POS_ID,CLIENT_ID,CLIENT_SECRET1,POSOSVERSION) VALUES ('" + clsUtil.getposid() + "','" + EscapeSql(tbClientId.Text.Trim()) + "','" + EscapeSql(tbClientSecret.Text.Trim()) + "','" + EscapeSql(tbPosOsVersion.Text.Trim()) + "')");
             stringBuilder.AppendLine("END");
-            clsDBProcess.DBSelect(stringBuilder.ToString(), firts: true);
+            clsDBProcess.DBSelect(stringBuilder.ToString());
             // The serial number is not part of the SQL above. It is stored only through the data
             // provider together with the OS version.
             DorteRel.Initializer.EgyptDataProvider.SaveSerialNumberAndOSVersion(tbSerialNumber.Text.Trim(), tbPosOsVersion.Text.Trim());
@@ -289,7 +289,7 @@ namespace POPs.OPERATING.Settings
             {
                 tbPostalZone.Text = string.Empty;
             }
-            TokenHandle obj;
+            EgyptEInvoice.EgyptEInvoiceAPI.TokenHandle obj;
             // ValidatePOS runs only when the config table has at least one row for any POS. Any
             // exception from it is logged and counted as not activated.
             if (clsUtil.str2int32(clsDBProcess.DBSelect("SELECT COUNT(*) FROM POS_EGYPT_EINVOICE_CONFIG").ToString()) > 0)

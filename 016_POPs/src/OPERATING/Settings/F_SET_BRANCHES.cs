@@ -434,9 +434,9 @@ namespace POPs.OPERATING.Settings
 
                 var testResult = await ORD_SENDER.CheckBranchByProductKey(KeysGenerator.GetKeyWithSlashes(productKey));
 
-                if (testResult == ORD_SENDER.ConnectionEnum.OK) POPs.UTIL.PME_Common.ShowMessageDialog("Connection OK");
-                else if (testResult == ORD_SENDER.ConnectionEnum.NeedUpdateBranch) POPs.UTIL.PME_Common.ShowMessageDialog("Please update the target branch");
-                else if (testResult == ORD_SENDER.ConnectionEnum.Error) POPs.UTIL.PME_Common.ShowMessageDialog("Connection Failed");
+                if (testResult == ORD_SENDER.ConnectionEnum.Connected) POPs.UTIL.PME_Common.ShowMessageDialog("Connection OK");
+                else if (testResult == ORD_SENDER.ConnectionEnum.VersionOld) POPs.UTIL.PME_Common.ShowMessageDialog("Please update the target branch");
+                else if (testResult == ORD_SENDER.ConnectionEnum.NonConnected) POPs.UTIL.PME_Common.ShowMessageDialog("Connection Failed");
             }
             catch { POPs.UTIL.PME_Common.ShowMessageDialog("Connection Failed"); }
             

@@ -810,7 +810,7 @@ namespace POPs.OPERATING.Settings
             this.tableLayoutPanel1.Controls.Add(this.pbLineRadioButton59, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.pbLineRadioButton60, 0, 1);
             this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
+            // InitializeComponentPart3 is a lost designer part (no file holds it): not called.
             this.InitializeComponentPart4();
             this.InitializeComponentPart5();
             this.InitializeComponentPart6();

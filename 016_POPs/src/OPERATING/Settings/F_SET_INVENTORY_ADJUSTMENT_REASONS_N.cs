@@ -633,8 +633,8 @@ namespace POPs.OPERATING.Settings
 
             foreach (var item in enumValues)
             {
-                // Each name must parse as an AdjustmentType member.
-                result |= (int)ClsUtil.str2enum<AdjustmentTypeEnum>(item);
+                // Each name is parsed as an AdjustmentType member (one that does not parse counts as 0).
+                result |= (int)Models.CSharp.StringExtensions.ToEnum<AdjustmentTypeEnum>(item);
             }
             return result;
         }

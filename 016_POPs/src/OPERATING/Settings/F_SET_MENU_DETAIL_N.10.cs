@@ -176,7 +176,7 @@ namespace POPs.OPERATING.Settings
                 string active = dr["Active"]?.ToString();
                 double consumeQty = clsUtil.str2float(dr["ConsumeQty"]);
                 // UnitCode must be at least two characters long, or Substring throws.
-                string unitFormat = Util.GetUnitFormatOnly(unitCode.Substring(2)).ToString();
+                string unitFormat = Util.GetUnitFormat(unitCode.Substring(2)).ToString();
                 row[0] = active == "1";
                 row["Weight"] = weightName;
                 row["QtyConsume"] = consumeQty.ToString(unitFormat);

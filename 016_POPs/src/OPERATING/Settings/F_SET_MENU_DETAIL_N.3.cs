@@ -525,7 +525,7 @@ namespace POPs.OPERATING.Settings
             QueryFilterCollection filter = new QueryFilterCollection();
             List<string> itemCodes = new List<string>();
             itemCodes.Add(dr["ITEM_CODE"]?.ToString());
-            ActiveOrUpcomingPromotionItemOrGroupFilter filter2 = new ActiveOrUpcomingPromotionItemOrGroupFilter(ItemCodes: itemCodes);
+            ActiveOrUpcomingPromotionItemOrGroupFilter filter2 = new ActiveOrUpcomingPromotionItemOrGroupFilter(itemCodes, null, null, null, null, false);
             filter.AddFilter(filter2);
 
             List<HappyHour> happyHours = OffersRepository.GetHappyHoursHeader(filter);

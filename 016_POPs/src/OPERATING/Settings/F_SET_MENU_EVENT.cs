@@ -927,14 +927,14 @@ namespace POPs.OPERATING.Settings
                                     break;
                                 case 1: // 날짜별
                                     clsDBProcess.DBExec(String.Format(" INSERT INTO ITEM_EVENT\r\n(BUSI_TYPE, ITEM_CODE, SNO, WEEKTYPE, START_DATE, END_DATE, START_TIME, END_TIME, PRICE, NOTE) VALUES \r\n('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}', '{8}', '{9}')",
-                                        type, item_code, "1", "8", dtpStartDate.Value.FormatDateToString(), dtpEndDate.Value.FormatDateToString(), dtpStartTime.Value.FormatTimeToString(), dtpEndTime.Value.FormatTimeToString(), Rank, reason),
+                                        type, item_code, "1", "8", dtpStartDate.Value.ToString("yyyyMMdd"), dtpEndDate.Value.ToString("yyyyMMdd"), dtpStartTime.Value.ToString("HHmm"), dtpEndTime.Value.ToString("HHmm"), Rank, reason),
                                         true);
                                     break;
                                 case 0: // 주간별
                                     foreach (int i in GetSelectedDay())
                                     {
                                         clsDBProcess.DBExec(String.Format(" INSERT INTO ITEM_EVENT\r\n(BUSI_TYPE, ITEM_CODE, SNO, WEEKTYPE, START_TIME, END_TIME, PRICE, NOTE) VALUES \r\n('{0}', '{1}', '{2}', '{3}', '{4}', '{5}', '{6}', '{7}')",
-                                        type, item_code, i.ToString(), i.ToString(), dtpStartTime.Value.FormatTimeToString(), dtpEndTime.Value.FormatTimeToString(), Rank, reason),
+                                        type, item_code, i.ToString(), i.ToString(), dtpStartTime.Value.ToString("HHmm"), dtpEndTime.Value.ToString("HHmm"), Rank, reason),
                                         true);
                                     }
                                     break;
@@ -995,7 +995,7 @@ namespace POPs.OPERATING.Settings
         {
             if (txtbox_note.Text.Length >= 256)
             {
-                txtbox_note.Text = txtbox_note.Text.Truncate(256);
+                txtbox_note.Text = Models.CSharp.StringExtensions.Truncate(txtbox_note.Text, 256);
             }
         }
 

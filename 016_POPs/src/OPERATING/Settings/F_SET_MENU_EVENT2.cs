@@ -218,18 +218,18 @@ namespace POPs.OPERATING.Settings
             {
                 string itemCode = dtResult.Rows[i]["ITEM_CODE"].ToString();
                 string price = dtResult.Rows[i]["PRICE"].ToString();
-                string priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.PRICE1);
+                string priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.Default);
                 if (priceName == price)
                 {
-                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.PRICE_QSERVE);
+                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.QuickServe);
                 }
                 if (priceName == price)
                 {
-                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.PRICE_DELIVERY);
+                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.Delivery);
                 }
                 if (priceName == price)
                 {
-                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.PRICE_DRIVETHRU);
+                    priceName = DorteRel.Helper.Util.GetItemPrice(itemCode, ITEM_PRICE.DriveThru);
                 }
                 Row row = this.grdItem.Rows.Add();
                 // Column 0 holds the tick state as a bool. btnNext_Click, grdItem_Click and

@@ -211,8 +211,8 @@ namespace POPs.OPERATING.Settings
             {
                 int row = GetCheckedMenuGroupButtonPosition();
 
-                var _deliveryMenuGroup = Models.CSharp.StringExtensions.ToBool(clsConfig.codevals("CF171", defaultValue: 15)); //Settings => DeliveryMenuGroup
-                var _allowMenuGroupTimeAssign = Models.CSharp.StringExtensions.ToBool(clsConfig.codevals("CF155", defaultValue: 13)); //Settings => AllowMenuGroupTimeAssign
+                var _deliveryMenuGroup = Models.CSharp.StringExtensions.ToBool(clsConfig.codevals("CF171", 15)); //Settings => DeliveryMenuGroup
+                var _allowMenuGroupTimeAssign = Models.CSharp.StringExtensions.ToBool(clsConfig.codevals("CF155", 13)); //Settings => AllowMenuGroupTimeAssign
                 // Blocks a new group on the default menu time when the same row and page are
                 // already used by another menu time. This applies only when time assignment is
                 // allowed and delivery menu groups are off.

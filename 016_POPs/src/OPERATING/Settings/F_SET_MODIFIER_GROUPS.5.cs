@@ -238,7 +238,7 @@ namespace POPs.OPERATING.Settings
 
             try
             {
-                var response = DorteRel.Repositories.ModifierRepository.InsertModifierItem(modifierItem);
+                DorteRel.Repositories.ModifierRepository.InsertModifierItem(modifierItem);
                 // The inner catch covers only the refresh after a successful insert. The outer
                 // catch means the insert call itself failed.
                 try
@@ -368,7 +368,7 @@ namespace POPs.OPERATING.Settings
             {
                 // The update goes through the same repository call as the insert. The third value
                 // in POPsParams, the existing item code, is what tells the two apart.
-                var response = DorteRel.Repositories.ModifierRepository.InsertModifierItem(modifierItem);
+                DorteRel.Repositories.ModifierRepository.InsertModifierItem(modifierItem);
                 LoadDBInfo();
                 fn_dispmenuitem(tag.modifier_hcode, ItemsPage);
                 BindTemplates();

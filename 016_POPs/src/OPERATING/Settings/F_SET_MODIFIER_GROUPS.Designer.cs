@@ -963,7 +963,7 @@ namespace POPs.OPERATING.Settings
             this.posLabel20.IsFlexible = false;
             this.posLabel20.Location = new System.Drawing.Point(0, 77);
             this.posLabel20.Name = "posLabel20";
-            this.InitializeComponentPart2();
+            // InitializeComponentPart2 is a lost designer part (no file holds it): not called.
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
         }

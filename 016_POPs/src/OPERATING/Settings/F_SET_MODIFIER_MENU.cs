@@ -175,7 +175,7 @@ namespace POPs.OPERATING.Settings
 
 		private void DrawItemList(DataTable dtResult)
 		{	
-			string format=$"{cGlobal.CurrencyCD}{POPs.UTIL.PME_Utils.OPS_Comma}{cGlobal.Ifmt.ItemPrice}0";
+			string format=this.m_strFormat; // the price format read on Load (FM110)
 			// Column 0 holds the tick box and is set to false for every loaded row. grdItem_Click
 			// toggles it instead of the grid's editor.
 			this.grdItem.Rows.Count=1;

@@ -1005,7 +1005,7 @@ namespace POPs.OPERATING.Settings
 
             // A test authorisation through the driver. Any response code other than "00" shows the
             // driver's response message.
-            var tranResult = crediMax.VFI_GetAuth("1", "1", "1", "", "11", ref responseCode, ref responseMessage);
+            crediMax.VFI_GetAuth("1", "1", "1", "", "11", ref responseCode, ref responseMessage);
 
             if (responseCode != "00")
             {
@@ -1046,7 +1046,7 @@ namespace POPs.OPERATING.Settings
             }
             else if (cmbModel.SelectedValue?.ToString() == "808")
             {
-                using (var eCR_Config = new F_SET_EcrConfig(ecrConfig, isNBB: true))
+                using (var eCR_Config = new F_SET_EcrConfig(ecrConfig, NBB: true))
                 {
                     if (eCR_Config.ShowDialog() != DialogResult.Cancel)
                     {

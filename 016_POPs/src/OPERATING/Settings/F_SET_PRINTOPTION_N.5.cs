@@ -331,7 +331,7 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine(", FILED4 = N'" + clsUtil.str2float(this.txtMatrixBottomMarginRcp.Text, false) + "'");
             // The helper chooses between a value and NULL. A null selection reaches it as null
             // through the ?. operator.
-            sb.AppendLine(", FILED5 = "+ DorteRel.Helper.Util.GetValueOrNULL(cboMatrixPageSizeRcp.SelectedValue?.ToString(), allowLiteralString: true));
+            sb.AppendLine(", FILED5 = "+ DorteRel.Helper.Util.GetValueOrNULL(cboMatrixPageSizeRcp.SelectedValue?.ToString()));
             sb.AppendLine(", FILED6 = N'" + stdMatrixSaveReceiptDisplayMode + "'");
             sb.AppendLine(", FILED7 = N'" + Convert.ToInt32(this.chkDotMatrixPrintOnHeadLetterReceipt.Checked) + "'");
             sb.AppendLine(", FILED8 = N'" + Convert.ToInt32(this.chkDotNetMatrixPrintSeqNumber.Checked) + "'");
@@ -400,7 +400,7 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine(", FILED2 = N'" + this.txtMatrixFooterMsgOrd.Text.Replace("'", "''").Trim() + "'");
             sb.AppendLine(", FILED3 = N'" + clsUtil.str2float(this.txtMatrixTopMarginOrd.Text, false) + "'");
             sb.AppendLine(", FILED4 = N'" + clsUtil.str2float(this.txtMatrixBottomMarginOrd.Text, false) + "'");
-            sb.AppendLine(", FILED5 = " + DorteRel.Helper.Util.GetValueOrNULL(cboMatrixPageSizeOrd.SelectedValue?.ToString(), allowLiteralString: true));
+            sb.AppendLine(", FILED5 = " + DorteRel.Helper.Util.GetValueOrNULL(cboMatrixPageSizeOrd.SelectedValue?.ToString()));
             sb.AppendLine(", FILED6 = N'" + stdMatrixSaveOrderDisplayMode + "'");
             sb.AppendLine(", FILED7 = N'" + Convert.ToInt32(this.chkDotMatrixPrintOnHeadLetterOrder.Checked) + "'");
             sb.AppendLine(" WHERE BASH_CODE = 'CF'");

@@ -531,7 +531,7 @@ namespace POPs.OPERATING.Settings
                 newRecipe.BarCode = txtBarcode.Text;
                 newRecipe.Price = clsUtil.str2float(txtPrice.Text);
                 newRecipe.Cost = clsUtil.str2float(txtCost.Text);
-                newRecipe.availability = App.HaveDivision ? Models.Enum.ItemAvailability.SHOW_ALL : Models.Enum.ItemAvailability.STORE_ONLY;
+                newRecipe.availability = Models.Enum.ItemAvailability.Available; // USECHK 0, in POPs (App.HaveDivision, a division flag, is defined nowhere)
                 newRecipe.DiscountApplied = false;
                 newRecipe.PointApplied = false;
                 newRecipe.WeightedItem = chkWeight.Checked;
@@ -581,7 +581,7 @@ namespace POPs.OPERATING.Settings
                 recipe.BarCode = txtBarcode.Text;
                 recipe.Price = clsUtil.str2float(txtPrice.Text);
                 recipe.Cost = clsUtil.str2float(txtCost.Text);
-                recipe.availability = App.HaveDivision ? Models.Enum.ItemAvailability.SHOW_ALL : Models.Enum.ItemAvailability.STORE_ONLY;
+                recipe.availability = Models.Enum.ItemAvailability.Available; // USECHK 0, in POPs (App.HaveDivision, a division flag, is defined nowhere)
                 recipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.StorageItem;
                 recipe.Unit = cboUnit.SelectedValue?.ToString();
                 recipe.UnitIn = cboPackUnit.SelectedValue?.ToString();
@@ -601,7 +601,7 @@ namespace POPs.OPERATING.Settings
                 }
 
                 recipe.ShowInWelnetecIntegration = chkShowInWelnetec.Checked;
-                recipe.AllowUpdateEvenWhenEmpty(nameof(ItemMenu.CategoryCode), nameof(ItemMenu.ItemName), nameof(ItemMenu.BarCode), nameof(ItemMenu.Price), nameof(ItemMenu.Cost), nameof(ItemMenu.Tax1), nameof(ItemMenu.availability), nameof(ItemMenu.itemType), nameof(ItemMenu.Unit), nameof(ItemMenu.UnitIn), nameof(ItemMenu.SafeIV), nameof(ItemMenu.Hide), nameof(ItemMenu.Disposable), nameof(ItemMenu.MinLevel), nameof(ItemMenu.AutoOrderQty), nameof(ItemMenu.WeightedItem), nameof(ItemMenu.TaxId), nameof(ItemMenu.TaxType));
+                recipe.AllowUpdateEvenWhenEmpty(new string[] { nameof(ItemMenu.CategoryCode), nameof(ItemMenu.ItemName), nameof(ItemMenu.BarCode), nameof(ItemMenu.Price), nameof(ItemMenu.Cost), nameof(ItemMenu.Tax1), nameof(ItemMenu.availability), nameof(ItemMenu.itemType), nameof(ItemMenu.Unit), nameof(ItemMenu.UnitIn), nameof(ItemMenu.SafeIV), nameof(ItemMenu.Hide), nameof(ItemMenu.Disposable), nameof(ItemMenu.MinLevel), nameof(ItemMenu.AutoOrderQty), nameof(ItemMenu.WeightedItem), nameof(ItemMenu.TaxId), nameof(ItemMenu.TaxType) });
                 SettingsRepository.UpdateItem(recipe, true);
 
                 

@@ -14,16 +14,18 @@ namespace POPs.OPERATING.Settings
 	{
         private void PrepareControls()
 		{
-			this.pendingList.Add(SourceTypeEnum.네이버, false);
-			this.pendingList.Add(SourceTypeEnum.배민, false);
-			this.pendingList.Add(SourceTypeEnum.요기요, false);
-			this.pendingList.Add(SourceTypeEnum.배달의민족, false);
-			this.pendingList.Add(SourceTypeEnum.배달이음, false);
-			this.pendingList.Add(SourceTypeEnum.자사앱, false);
-			this.pendingList.Add(SourceTypeEnum.쿠팡이츠, false);
-			this.pendingList.Add(SourceTypeEnum.PopsApp, false);
-            this.pendingList.Add(SourceTypeEnum.Deliveroo, false);
-            this.pendingList.Add(SourceTypeEnum.PopsRestaurantPlus, false);
+			// The sources in the order of SourceTypeEnum (Call Center ... WhatsApp), which is the
+			// order of the labels below (the two POPs W+ entries are Counter and Waiter).
+			this.pendingList.Add(SourceTypeEnum.FromCallCenterServer, false);
+			this.pendingList.Add(SourceTypeEnum.FromPOPsCloud, false);
+			this.pendingList.Add(SourceTypeEnum.FromPOPsWPlusCounter, false);
+			this.pendingList.Add(SourceTypeEnum.FromMyPOPs, false);
+			this.pendingList.Add(SourceTypeEnum.FromPOPsWPlusWaiter, false);
+			this.pendingList.Add(SourceTypeEnum.FromPOPsKiosk, false);
+			this.pendingList.Add(SourceTypeEnum.FromPOPsClientApp, false);
+			this.pendingList.Add(SourceTypeEnum.FromMenutree, false);
+            this.pendingList.Add(SourceTypeEnum.FromDeliverect, false);
+            this.pendingList.Add(SourceTypeEnum.FromPOPsEnterprise, false);
             this.pendingList.Add(SourceTypeEnum.FromWhatsApp, false);
 
             // These eleven entries line up by position with the eleven sources added to

@@ -107,7 +107,7 @@ namespace POPs.OPERATING.Settings
             try
             {
                 var products =
-                    await DorteRel.Pipe.WebApps.MetaWhatsAppController.POPsMenuToMetaCatalog(false, null);
+                    await DorteRel.Pipe.WebApps.MetaWhatsAppController.CyneRixMenuToMetaCatalog(false, null);
 
                 popsItems = products.Select(m => (ProductItem)m).ToList();
             }

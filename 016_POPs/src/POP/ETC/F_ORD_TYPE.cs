@@ -74,7 +74,7 @@ namespace POP.ETC
 
             {
                 // Cancelling the quick-serve subtype dialog does not cancel this one; it falls
-                // back to plain QuickServe.
+                // back to take-out (QServeTakout).
                 using (F_QSERVE_TYPE frm = new F_QSERVE_TYPE())
                 {
                     if (frm.ShowDialog() == DialogResult.OK)
@@ -83,7 +83,7 @@ namespace POP.ETC
                     }
                     else
                     {
-                        OrdType = OrderTypeEnum.QuickServe;
+                        OrdType = OrderTypeEnum.QServeTakout;
                     }
                 }
             }

@@ -309,17 +309,28 @@ namespace C1.Win.C1FlexGrid
 
         public void AutoSizeCols()
         {
-            for (int c = 0; c < Cols.Count; c++) AutoSizeCol(c);
+            AutoSizeCols(0);
+        }
+
+        // extraSpace: pixels added to each column's fitted width.
+        public void AutoSizeCols(int extraSpace)
+        {
+            for (int c = 0; c < Cols.Count; c++) AutoSizeCol(c, extraSpace);
         }
 
         public void AutoSizeCol(int col)
+        {
+            AutoSizeCol(col, 0);
+        }
+
+        private void AutoSizeCol(int col, int extraSpace)
         {
             using (var g = CreateGraphics())
             {
                 int width = 0;
                 for (int r = 0; r < Rows.Count; r++)
                     width = Math.Max(width, (int)g.MeasureString(GetDataDisplay(r, col), StyleOf(r, col).Font).Width + 6 + (col == Tree.Column ? TreeIndent(r) : 0));
-                Cols[col].Width = width;
+                Cols[col].Width = width + extraSpace;
             }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for ComponentOne's C1FlexGrid (commercial, served by no registry): the grid's data side. It holds rows,
 // columns and cells, binds to a list (DataTable, DataView, DataSet or list of objects), keeps the selection,
-// finds, sorts, and writes subtotal and tree rows. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
+// finds, sorts, writes subtotal and tree rows and saves its cells as text. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -589,6 +589,25 @@ namespace C1.Win.C1FlexGrid
             return list;
         }
 
+        // Writes the cells as text, one line a row: comma-separated (quoted where needed) or tab-separated.
+        public void SaveGrid(string fileName, FileFormatEnum format, FileFlags flags, System.Text.Encoding encoding)
+        {
+            bool fixedToo = (flags & FileFlags.IncludeFixedCells) != 0;
+            char sep = format == FileFormatEnum.TextTab ? '\t' : ',';
+            using (var w = new System.IO.StreamWriter(fileName, false, encoding))
+                for (int r = fixedToo ? 0 : Rows.Fixed; r < Rows.Count; r++)
+                {
+                    var cells = new List<string>();
+                    for (int c = fixedToo ? 0 : Cols.Fixed; c < Cols.Count; c++)
+                    {
+                        string text = GetDataDisplay(r, c);
+                        if (sep == ',' && text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0) text = "\"" + text.Replace("\"", "\"\"") + "\"";
+                        cells.Add(text);
+                    }
+                    w.WriteLine(string.Join(sep.ToString(), cells));
+                }
+        }
+
         public void Subtotal(AggregateEnum function)
         {
             if (function != AggregateEnum.Clear) throw new ArgumentException("Subtotal needs the columns to total", "function");
@@ -603,15 +622,24 @@ namespace C1.Win.C1FlexGrid
 
         public void Subtotal(AggregateEnum function, int groupOn, int groupOnCol, int totalOnCol, string caption)
         {
+            Subtotal(function, groupOn, groupOnCol, groupOnCol, totalOnCol, caption);
+        }
+
+        // Groups on the columns groupFrom..groupTo: a new group starts where any of them changes.
+        public void Subtotal(AggregateEnum function, int groupOn, int groupFrom, int groupTo, int totalOnCol, string caption)
+        {
             if (function == AggregateEnum.Clear) { Subtotal(function); return; }
+            int groupOnCol = groupTo;
             var data = new List<Row>();
             for (int i = Rows.Fixed; i < Rows.Count; i++) if (Rows[i].subtotal == null) data.Add(Rows[i]);
             var groups = new List<List<Row>>();
-            if (groupOn < 0 || groupOnCol < 0) groups.Add(data);
+            if (groupOn < 0 || groupFrom < 0 || groupTo < 0) { groups.Add(data); groupOnCol = -1; }
             else
                 foreach (var r in data)
                 {
-                    if (groups.Count == 0 || !Equals(groups[groups.Count - 1][0][groupOnCol], r[groupOnCol])) groups.Add(new List<Row>());
+                    bool same = groups.Count > 0;
+                    for (int c = groupFrom; same && c <= groupTo; c++) same = Equals(groups[groups.Count - 1][0][c], r[c]);
+                    if (!same) groups.Add(new List<Row>());
                     groups[groups.Count - 1].Add(r);
                 }
             var grand = Aggregate(AggregateEnum.Sum, data, totalOnCol);

@@ -67,6 +67,11 @@ namespace C1.Win.C1FlexGrid
         Both = 32
     }
 
+    public enum FileFormatEnum { TextComma, TextTab }
+
+    [Flags]
+    public enum FileFlags { None = 0, IncludeFixedCells = 1 }
+
     [Flags]
     public enum SortFlags { None = 0, Ascending = 1, Descending = 2 }
 

@@ -410,6 +410,12 @@ namespace C1.Win.C1FlexGrid
             return col;
         }
 
+        public void Add(int count)
+        {
+            for (int i = 0; i < count; i++) list.Add(new Column(grid));
+            grid.Changed();
+        }
+
         public Column Insert(int index)
         {
             var col = new Column(grid);

@@ -41,7 +41,7 @@ namespace CyneRix.OPERATING.Settings
                 // Refresh needs the key read at load; with no info nothing is requested.
                 if (info != null)
                 {
-                    var allCapabilities = REST_Helper.GetKeyCapabilities(new CyneRixAuthService.Models.CyneRixData
+                    var allCapabilities = REST_Helper.GetKeyCapabilities(new POPsAuthService.Models.POPsData
                     {
                         productKey = info.Product_Key,
                         UserData = new object[] { clsUtil.IsDeviceServer() ? null : clsUtil.GetServerKey() }

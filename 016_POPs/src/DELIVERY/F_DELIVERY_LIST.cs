@@ -13,7 +13,7 @@ namespace POPs.DELIVERY
     /// The open delivery orders (ORDER_DEL of an open ORDER_H), oldest first, with their driver
     /// and departure time. Departure sends the selected orders out with the employee who passed
     /// the delivery security (the constructor's code) or, when none did, with the driver picked
-    /// from the list (CheckEmpCode). Scan opens the barcode departure screen (F_ORD_DEPT_LIST).
+    /// from the list (CheckEmpCode).
     /// </summary>
     public class F_DELIVERY_LIST : POSForm
     {
@@ -35,10 +35,8 @@ namespace POPs.DELIVERY
             this.ClientSize = new Size(780, 500);
             Button btnDeparture = new Button { Text = "Departure", Bounds = new Rectangle(10, 440, 140, 50) };
             Button btnClose = new Button { Text = "Close", Bounds = new Rectangle(630, 440, 140, 50), DialogResult = DialogResult.Cancel };
-            Button btnScan = new Button { Text = "Scan", Bounds = new Rectangle(160, 440, 140, 50) };
             btnDeparture.Click += (s, e) => FN_Departure();
-            btnScan.Click += (s, e) => { using (F_ORD_DEPT_LIST f = new F_ORD_DEPT_LIST("")) f.ShowDialog(); FN_Load(); };
-            this.Controls.AddRange(new Control[] { grdOrders, btnDeparture, btnScan, btnClose });
+            this.Controls.AddRange(new Control[] { grdOrders, btnDeparture, btnClose });
             this.CancelButton = btnClose;
             this.Load += (s, e) => FN_Load();
         }

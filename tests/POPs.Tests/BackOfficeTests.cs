@@ -1,0 +1,200 @@
+// The back office (016_POPs/src/OPERATING, issue 17), with the database a closed port of this
+// machine so that every query fails at once as when the server is down: a report grid's Excel
+// export as the report screens' Excel button writes it (MenuUtil.SaveGrid, read back with NPOI,
+// over an older file of the same name); the item-type report's category query for a chosen period
+// and its "sold only" filter (F_REP_ITEMTYPE_N, the text read from the error log the failed query
+// leaves); the setup wizard (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and
+// the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
+// are given (PaymentMethodsRows).
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using POPs.CustomCtrl;
+using POPs.ETC;
+using POPs.OPERATING;
+using POPs.OPERATING.Reports;
+using POPs.OPERATING.Settings;
+using Xunit;
+using ZENMETOR.Util;
+
+namespace POPs.Tests
+{
+    public class BackOfficeTests
+    {
+        public BackOfficeTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
+        }
+
+        [Fact]
+        public void Report_grid_exports_to_an_excel_sheet_below_the_header_rows_replacing_an_older_file()
+        {
+            var table = new DataTable();
+            table.Columns.Add("CATEGORY", typeof(string));
+            table.Columns.Add("QTY", typeof(int));
+            table.Columns.Add("AMOUNT", typeof(decimal));
+            table.Rows.Add("Drinks", 12, 30.5m);
+            table.Rows.Add("Desserts", 3, 1250m);
+            string file = Path.Combine(Path.GetTempPath(), "BackOfficeTests_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            // The user picked the name of a larger earlier export and confirmed the overwrite.
+            File.WriteAllBytes(file, Enumerable.Repeat((byte)'x', 200000).ToArray());
+            try
+            {
+                using (var grid = new POSGrid())
+                {
+                    grid.DataSource = table;
+                    // What the Excel button's SaveGridToFiles runs once the save dialog gives the file.
+                    MenuUtil.SaveGrid(new[] { new SheetGrid(grid, null, false, true) }, file, "EXCEL", "Item Type", "2031-02-03", "2031-02-17", false);
+                }
+
+                byte[] bytes = File.ReadAllBytes(file);
+                // A zip (xlsx) ends with its end-of-central-directory record; old bytes after it spoil the file.
+                Assert.Equal("PK\u0005\u0006", Encoding.ASCII.GetString(bytes, bytes.Length - 22, 4));
+                using (var stream = new MemoryStream(bytes))
+                {
+                    ISheet sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                    // Grid row 0 (captions) lands on sheet row 13; column 0 is the grid's fixed column.
+                    Assert.Equal(new[] { "CATEGORY", "QTY", "AMOUNT" }, Enumerable.Range(1, 3).Select(c => sheet.GetRow(13).GetCell(c).StringCellValue));
+                    Assert.Equal("Drinks", sheet.GetRow(14).GetCell(1).StringCellValue);
+                    Assert.Equal(12, sheet.GetRow(14).GetCell(2).NumericCellValue);
+                    Assert.Equal("30.5", sheet.GetRow(14).GetCell(3).StringCellValue);
+                    Assert.Equal("Desserts", sheet.GetRow(15).GetCell(1).StringCellValue);
+                    Assert.Equal(3, sheet.GetRow(15).GetCell(2).NumericCellValue);
+                    Assert.Equal("1250", sheet.GetRow(15).GetCell(3).StringCellValue);
+                    Assert.Null(sheet.GetRow(16));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Item_type_report_asks_for_the_categories_sold_in_the_chosen_period_only_when_sold_only_is_on()
+        {
+            using (var report = new F_REP_ITEMTYPE_N())
+            {
+                SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3, 8, 30, 0).ToString());
+                SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17, 23, 15, 0).ToString());
+                report.EnableTime = true;
+                var soldOnly = (CheckBox)typeof(F_REP_ITEMTYPE_N).GetField("cboSoldOnly", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+
+                string sql = FailedQueryOf(() => soldOnly.Checked = true);
+                Assert.Contains("FROM SALE_D SD", sql);
+                Assert.Contains("WHERE SD.HDATE BETWEEN '20310203' AND '20310217' AND SD.REG_DATE BETWEEN '2031-02-03 08:30:00' AND '2031-02-17 23:15:00'", sql);
+
+                sql = FailedQueryOf(() => soldOnly.Checked = false);
+                Assert.Contains("FROM ITEM_CATEGORY A", sql);
+                Assert.DoesNotContain("BETWEEN", sql);
+            }
+        }
+
+        [Fact]
+        public void Setup_wizard_reads_POPsWizardConfig_and_shows_its_steps_in_SNO_order()
+        {
+            string config = Path.Combine(Environment.CurrentDirectory, "POPsWizardConfig.xml");
+            var set = new DataSet("POPsWizardConfig");
+            DataTable flow = set.Tables.Add("WzFlow");
+            flow.Columns.Add("SNO", typeof(int));
+            flow.Columns.Add("CODE");
+            flow.Rows.Add(2, "TAX");
+            flow.Rows.Add(1, "PRINTER");
+            DataTable forms = set.Tables.Add("WzForms");
+            forms.Columns.Add("CODE");
+            forms.Columns.Add("LANGUAGEID");
+            forms.Columns.Add("FORMNAME");
+            forms.Rows.Add("TAX", "1360", typeof(F_SET_TAX_DEFINITION_N).FullName);
+            forms.Rows.Add("PRINTER", "1001", typeof(F_SET_POSPRINTER).FullName);
+            set.WriteXml(config, XmlWriteMode.WriteSchema);
+            try
+            {
+                using (var wizard = new F_OPERATION_WZ_N())
+                {
+                    Invoke(wizard, "F_OPERATION_WZ_N_Shown", null, EventArgs.Empty);
+                    Form first = wizard.OwnedForms.Single();
+                    Assert.IsType<F_SET_POSPRINTER>(first);
+
+                    // The printer step always lets the wizard go on; it closes and the tax step follows.
+                    Invoke(wizard, "btnNext_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.True(first.IsDisposed);
+                    Form second = wizard.OwnedForms.Single(f => !f.IsDisposed);
+                    Assert.IsType<F_SET_TAX_DEFINITION_N>(second);
+                    second.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(config);
+            }
+            // Without the file the wizard is not built at all.
+            Assert.ThrowsAny<IOException>(() => new F_OPERATION_WZ_N());
+        }
+
+        [Fact]
+        public void End_of_day_tender_rows_total_the_counts_and_amounts_they_are_given()
+        {
+            var counts = new DataTable();
+            counts.Columns.Add("PY100", typeof(int));
+            counts.Columns.Add("PY101", typeof(int));
+            counts.Columns.Add("CP1", typeof(int));
+            counts.Rows.Add(3, 2, 1);
+            var sums = new DataTable();
+            sums.Columns.Add("PY100", typeof(decimal));
+            sums.Columns.Add("PY101", typeof(decimal));
+            sums.Rows.Add(1250.25m, 80.5m);
+
+            using (var tenders = new PaymentMethodsRows())
+            {
+                tenders.SetDataFilter(counts, sums);
+                Assert.Equal(6, tenders.GetTotalCount());
+                // A tender without an amount column counts nothing; 1,250.25 reads back with its thousands.
+                Assert.Equal(1330.75, tenders.GetTotalAmount(), 2);
+
+                // A later period without sales replaces the earlier rows.
+                tenders.SetDataFilter(counts.Clone(), sums.Clone());
+                Assert.Equal(0, tenders.GetTotalCount());
+                Assert.Equal(0, tenders.GetTotalAmount());
+            }
+        }
+
+        private static void SetField(object target, Type type, string name, string text)
+        {
+            ((Control)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target)).Text = text;
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>The SQL the action sent, as the failed query writes it into today's error log.</summary>
+        private static string FailedQueryOf(Action action)
+        {
+            string log = Path.Combine(clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            long start = File.Exists(log) ? new FileInfo(log).Length : 0;
+            action();
+            using (var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Position = start;
+                string text = new StreamReader(stream).ReadToEnd();
+                int begin = text.IndexOf("SELECT '' AS CATEGORY_CODE", StringComparison.Ordinal);
+                Assert.True(begin >= 0, "no category query in the error log");
+                int end = text.IndexOf("ORDER BY CATEGORY_CODE", begin, StringComparison.Ordinal);
+                return text.Substring(begin, end - begin);
+            }
+        }
+    }
+}

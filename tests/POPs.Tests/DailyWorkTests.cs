@@ -1,0 +1,367 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Models.Enum;
+using Models.Interface;
+using Models.KitchenMemo;
+using POPs.DELIVERY;
+using POPs.ORDER;
+using POPs.ORDER.Presenter;
+using POPs.Settle;
+using Xunit;
+using ZENMETOR.Util;
+using MenuItem = Models.KitchenMemo.MenuItem;
+
+namespace POPs.Tests
+{
+    /// <summary>
+    /// The daily work behind the order, settle and delivery screens that runs without the
+    /// database (issue 16): splitting a four-item check evenly and by item (F_SPLIT_N), moving
+    /// items to another check and back (F_MOVEITEMS_N), the cash a grouped-delivery settlement
+    /// puts on each check (F_CALC_MAIN_N), the kitchen memo presenter, and the delivery map page
+    /// for a customer's address (clsMap). The database is a closed port of this machine, so the
+    /// screens' look-ups fail at once, and the checks are put on the screens as their loaders
+    /// would leave them; the map's geocoder is answered by a proxy on 127.0.0.1.
+    /// </summary>
+    public class DailyWorkTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public DailyWorkTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
+        }
+
+        private static object Get(object target, string field)
+        {
+            return target.GetType().GetField(field, Private).GetValue(target);
+        }
+
+        private static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, Private).SetValue(target, value);
+        }
+
+        private static MethodInfo Method(Type type, string name)
+        {
+            return type.GetMethod(name, Private);
+        }
+
+        private static F_SPLIT_N.Order FourItemCheck()
+        {
+            var order = new F_SPLIT_N.Order();
+            order.SetSurcharge();
+            order.AddItem(new F_SPLIT_N.Item { m_strSNO = "1", m_strLNO = "0", m_strItem_Code = "SOUP", m_strName1 = "Soup", m_dQty = 1, m_dPrice = 12 });
+            order.AddItem(new F_SPLIT_N.Item { m_strSNO = "2", m_strLNO = "0", m_strItem_Code = "STEAK", m_strName1 = "Steak", m_dQty = 1, m_dPrice = 30 });
+            order.AddItem(new F_SPLIT_N.Item { m_strSNO = "3", m_strLNO = "0", m_strItem_Code = "WINE", m_strName1 = "Wine", m_dQty = 2, m_dPrice = 9 });
+            order.AddItem(new F_SPLIT_N.Item { m_strSNO = "4", m_strLNO = "0", m_strItem_Code = "CAKE", m_strName1 = "Cake", m_dQty = 1, m_dPrice = 6 });
+            return order;
+        }
+
+        private static double Total(F_SPLIT_N.Order order)
+        {
+            return order.Items.Sum(i => i.m_dQty * i.m_dPrice);
+        }
+
+        [Fact]
+        public void Split_shares_a_four_item_check_evenly_and_moves_chosen_items_to_a_new_check()
+        {
+            // Evenly among three guests, as evenSplit does once its rows are loaded: two new
+            // checks of every line at a third of the price, and the original cut to the third.
+            using (var even = new F_SPLIT_N("DINEIN", 3, new TABLEINFO()))
+            {
+                F_SPLIT_N.Order check = FourItemCheck();
+                Set(even, "m_order", check);
+                MethodInfo splitForGuests = typeof(F_SPLIT_N).GetMethod("SplitOrder", Private, null, new[] { typeof(int), typeof(AmtSplitTypeEnum), typeof(double), typeof(double) }, null);
+                for (int guest = 0; guest < 3 - 1; guest++)
+                    splitForGuests.Invoke(even, new object[] { 3, AmtSplitTypeEnum.EvenSplit, 0d, 0d });
+                foreach (F_SPLIT_N.Item item in check.GetAllItem())
+                    check.UpdateOriginalOrder(item.m_strSNO, 3);
+
+                var shares = ((List<F_SPLIT_N.Order>)Get(even, "m_splitOrder")).Concat(new[] { check }).ToList();
+                Assert.Equal(3, shares.Count);
+                foreach (F_SPLIT_N.Order share in shares)
+                {
+                    Assert.Equal(new[] { "1", "2", "3", "4" }, share.Items.Select(i => i.m_strSNO).OrderBy(s => s));
+                    Assert.Equal(22d, Total(share), 6);
+                    Assert.Equal(2d, share.GetItem("3").m_dQty);
+                }
+            }
+
+            // By item: the steak whole and one of the two wines go to a new check.
+            using (var byItem = new F_SPLIT_N("DINEIN", new TABLEINFO { tablecode = "T1" }))
+            {
+                F_SPLIT_N.Order check = FourItemCheck();
+                Set(byItem, "m_order", check);
+                check.ChangeItemSelected(true, "2");
+                check.ChangeItemSelected(true, "3");
+                check.GetItem("3").m_dSplitQty = 1;
+                Method(typeof(F_SPLIT_N), "btnSplit_MouseClick").Invoke(byItem, new object[] { null, null });
+
+                var checks = (List<F_SPLIT_N.Order>)Get(byItem, "m_splitOrder");
+                Assert.Single(checks);
+                Assert.Equal(new[] { "2:1", "3:1" }, checks[0].Items.Select(i => i.m_strSNO + ":" + i.m_dQty));
+                Assert.Equal(new[] { "1:1", "3:1", "4:1" }, check.Items.Select(i => i.m_strSNO + ":" + i.m_dQty));
+                Assert.Equal(66d, Total(checks[0]) + Total(check));
+                Assert.Empty(check.GetSelectedItem(true));
+
+                // Every line left chosen, none in part: that would only rebuild the check, so
+                // nothing moves and the choice is cleared.
+                check.ChangeAllItemSeleted(true);
+                Method(typeof(F_SPLIT_N), "btnSplit_MouseClick").Invoke(byItem, new object[] { null, null });
+                Assert.Single(checks);
+                Assert.Equal(3, check.Items.Count);
+                Assert.Empty(check.GetSelectedItem(true));
+            }
+        }
+
+        [Fact]
+        public void MoveItems_moves_chosen_items_to_the_target_check_and_a_right_click_brings_them_back()
+        {
+            var source = new TABLEINFO { tablecode = "T1", tablename = "Table 1" };
+            var target = new TABLEINFO { tablecode = "T2", tablename = "Table 2", saledate = "20261214", check_num = "0002" };
+            var checks = new SortedList<string, bool> { { "20261214-0001", true } };
+            using (var form = new F_MOVEITEMS_N("DINEIN", source, target, checks, POPs.DINE.F_DINE_FLVIEW_N.MoveJoinCheckCount.One, new DataSet()))
+            {
+                var from = new F_MOVEITEMS_N.Order();
+                from.SetSurcharge();
+                from.AddItem(new F_MOVEITEMS_N.Item { m_strSNO = "1", m_strItem_Code = "SOUP", m_strName1 = "Soup", m_dQty = 1, m_dPrice = 12 });
+                from.AddItem(new F_MOVEITEMS_N.Item { m_strSNO = "2", m_strItem_Code = "STEAK", m_strName1 = "Steak", m_dQty = 1, m_dPrice = 30 });
+                from.AddItem(new F_MOVEITEMS_N.Item { m_strSNO = "3", m_strItem_Code = "WINE", m_strName1 = "Wine", m_dQty = 3, m_dPrice = 9 });
+                var to = new F_MOVEITEMS_N.Order();
+                to.SetSurcharge();
+                to.AddItem(new F_MOVEITEMS_N.Item { m_strSNO = "1", m_strItem_Code = "WATER", m_strName1 = "Water", m_dQty = 1, m_dPrice = 2 });
+                Set(form, "m_order", from);
+                Set(form, "m_order2", to);
+
+                from.ChangeItemSelected(true, "2");
+                from.ChangeItemSelected(true, "3");
+                from.GetItem("3").m_dSplitQty = 1;
+                Method(typeof(F_MOVEITEMS_N), "btnSplit_MouseClick").Invoke(form, new object[] { null, null });
+
+                Assert.Equal(new[] { "Soup:1", "Wine:2" }, from.Items.Select(i => i.m_strName1 + ":" + i.m_dQty));
+                var targetPanel = (Control)Get(form, "posFlowLayoutPanel2");
+                Func<string[]> shown = () => targetPanel.Controls.Cast<Control>().Select(b => b.Tag as F_MOVEITEMS_N.Item).Where(i => i != null).Select(i => i.m_strName1 + ":" + i.m_dQty).ToArray();
+                Assert.Equal(new[] { "Water:1", "Steak:1", "Wine:1" }, shown());
+
+                // A right click on a moved item sends it back: the part wine joins its line, the
+                // whole steak returns as a line, and the target keeps only its own water.
+                MethodInfo mouseUp = Method(typeof(F_MOVEITEMS_N), "ItemButton_MouseUp");
+                var right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+                mouseUp.Invoke(form, new object[] { targetPanel.Controls[2], right });
+                mouseUp.Invoke(form, new object[] { targetPanel.Controls[1], right });
+
+                Assert.Equal(new[] { "Soup:1", "Steak:1", "Wine:3" }, from.Items.Select(i => i.m_strName1 + ":" + i.m_dQty));
+                Assert.Empty((System.Collections.IList)Get(form, "m_splitOrder"));
+                Assert.Equal(new[] { "Water:1" }, shown());
+            }
+        }
+
+        [Fact]
+        public void Settle_spreads_the_cash_of_a_grouped_delivery_over_its_checks()
+        {
+            // F_CALC_MAIN_N's constructor reads its button layout from SQL Server and throws
+            // without it, so the screen is taken bare with the balances filldata would collect.
+            var settle = (F_CALC_MAIN_N)FormatterServices.GetUninitializedObject(typeof(F_CALC_MAIN_N));
+            GC.SuppressFinalize(settle);
+            var first = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0001" };
+            var second = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0002" };
+            var byProvider = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0003", IsProviderPaid = true };
+            var settled = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0004" };
+            Set(settle, "moneyCollection", new List<KeyValuePair<Models.SCHKINFO, string>>
+            {
+                new KeyValuePair<Models.SCHKINFO, string>(first, "1,030.00"),
+                new KeyValuePair<Models.SCHKINFO, string>(second, "25.00"),
+                new KeyValuePair<Models.SCHKINFO, string>(byProvider, "40.00"),
+                new KeyValuePair<Models.SCHKINFO, string>(settled, "0.00"),
+            });
+            MethodInfo share = Method(typeof(F_CALC_MAIN_N), "CalculateInsertionBalance");
+            var tendered = new Models.PAYINFO { dorgbal = 1095, dpayed = 1040 };
+            Func<Models.SCHKINFO, double, Models.PAYINFO?> pay = (check, cash) =>
+            {
+                var args = new object[] { tendered, cash, check, 4 };
+                var result = (Models.PAYINFO?)share.Invoke(settle, args);
+                Assert.Equal(1040d, ((Models.PAYINFO)args[0]).dpayed);
+                return result;
+            };
+
+            // 1,040.00 handed over: the first check takes its whole 1,030.00 ...
+            Models.PAYINFO? one = pay(first, 1040);
+            Assert.Equal(1030d, one.Value.dpayed);
+            Assert.Equal(0d, one.Value.dchange);
+            // ... the second only the 10.00 left, 15.00 short of its balance ...
+            Models.PAYINFO? two = pay(second, 1040 - 1030);
+            Assert.Equal(10d, two.Value.dpayed);
+            Assert.Equal(15d, two.Value.dchange);
+            // ... a check the provider paid is settled in full whatever cash is left, and a
+            // settled check gets no payment.
+            Assert.Equal(40d, pay(byProvider, 0).Value.dpayed);
+            Assert.Null(pay(settled, 0));
+        }
+
+        private sealed class MemoView : IKitchenMemoView
+        {
+            public event EventHandler<EventArgs> EventFormLoad;
+            public event EventHandler<EventArgs> EventCustomerInput;
+            public event EventHandler<EventArgs> EventAllShow;
+            public event EventHandler<EventArgs> EventClear;
+            public event EventHandler<EventClickKitchenMemoGroupArgs> EventClickKitchenMemoGroup;
+            public event BoolEventHandler<EventClickKitchenMemoArgs> EventClickKitchenMemo;
+            public event EventHandler<EventChangeOrderArgs> EventChangeOrderList;
+            public event EventHandler<EventArgs> EventKitchenGroupNextPage;
+            public event EventHandler<EventArgs> EventKitchenGroupPrePage;
+            public event EventHandler<EventClickKitchenMemoArgs> EventDeleteKitchenMemo;
+
+            public string Title;
+            public List<KitchenMemoGroup> Groups;
+            public KitchenMemoGroup Memos;
+            public BaseKitchenMemoObject Grid;
+
+            public void Load() { EventFormLoad(this, EventArgs.Empty); }
+            public void Pick(MenuItem line) { EventChangeOrderList(this, new EventChangeOrderArgs(line.SNO, line.Level, line.LNO, line.GetItemCode, line.ItemName)); }
+            public bool Click(string group, string memo, bool on) { return EventClickKitchenMemo(this, new EventClickKitchenMemoArgs(group, memo, "", on)); }
+            public void Clear() { EventClear(this, EventArgs.Empty); }
+
+            public string GetStartAppPath { get { return Path.GetTempPath(); } }
+            public int GetKG_PAGE_BASE { get { return 8; } }
+            public void SetTitle(string itemName, Image img) { Title = itemName; }
+            public void LoadKitchenMemoGroup(List<KitchenMemoGroup> groups, int page) { Groups = groups; }
+            public void LoadKitchenMemo(KitchenMemoGroup group) { Memos = group; }
+            public void SetKitchenMemoAndGroup(KitchenMemoGroup group) { }
+            public void LoadGridKitchenMemo(BaseKitchenMemoObject menu) { Grid = menu; }
+            public void LoadGridOrder(OrderList ordList) { }
+            public void LoadKitchenMemoGroupCount(BaseKitchenMemoObject memuItem) { }
+            public DialogResult ShowForm() { return DialogResult.OK; }
+            public void CloseForm() { }
+        }
+
+        private sealed class MemoService : IKitchenMemoService
+        {
+            public List<KitchenMemoGroup> GetKitchenMemoGroup(bool isIncludeMemos)
+            {
+                var all = new KitchenMemoGroup("KG000", "Cooking");
+                all.AddKitchenMemo(new KitchenMemos("KM", "003", "KG000", "Well done"));
+                all.AddKitchenMemo(new KitchenMemos("KM", "004", "KG000", "Rare"));
+                return new List<KitchenMemoGroup> { all };
+            }
+
+            public List<KitchenMemoGroup> GetKitchenMemoGroup(string itemCode, bool isIncludeMemos)
+            {
+                var fries = new KitchenMemoGroup("KG001", "Fries");
+                fries.AddKitchenMemo(new KitchenMemos("KM", "001", "KG001", "No salt"));
+                return new List<KitchenMemoGroup> { fries };
+            }
+
+            public bool IsExistsItemKitchenMemo(string itemCode) { return itemCode == "FRIES"; }
+        }
+
+        [Fact]
+        public void KitchenMemoPresenter_puts_the_memos_picked_for_each_line_on_that_line()
+        {
+            var steak = new MenuItem("1", "0", "0", "STEAK", "Steak");
+            var fries = new MenuItem("2", "0", "0", "FRIES", "Fries");
+            var lines = new OrderList();
+            lines.AddOrder(new OrderList.Order(steak));
+            lines.AddOrder(new OrderList.Order(fries));
+            var view = new MemoView();
+            var presenter = new KitchenMemoPresenter(view, new MemoService(), lines);
+
+            // The screen opens on the last line; the fries have memos of their own.
+            view.Load();
+            Assert.Equal("Fries", view.Title);
+            view.Pick(fries);
+            Assert.Equal("KG001", view.Memos.GetGroupCode);
+            Assert.True(view.Click("KG001", "KM001", true));
+            Assert.False(view.Click("KG001", "", true));
+            Assert.False(view.Click("KG000", "KM003", true));
+
+            // The steak has none, so every group is offered; a memo picked twice and dropped once
+            // is gone, and Clear empties the line.
+            view.Pick(steak);
+            Assert.Equal("Steak", view.Title);
+            Assert.Equal("KG000", view.Groups.Single().GetGroupCode);
+            Assert.True(view.Click("KG000", "KM003", true));
+            Assert.True(view.Click("KG000", "KM004", true));
+            Assert.True(view.Click("KG000", "KM004", false));
+            Assert.Same(steak, view.Grid);
+
+            Assert.Same(lines, presenter.GetOrderList);
+            Assert.Equal(new[] { "No salt" }, fries.GetKitchenMemos.Select(m => m.GetKitchenMemo));
+            Assert.Equal(new[] { "Well done" }, steak.GetKitchenMemos.Select(m => m.GetKitchenMemo));
+            Assert.True(steak.IsEdit && fries.IsEdit);
+
+            view.Clear();
+            Assert.Equal(0, steak.GetKitchenMemoCount);
+            Assert.Equal(1, fries.GetKitchenMemoCount);
+        }
+
+        [Fact]
+        public void DeliveryMap_page_centres_and_marks_the_customers_geocoded_address()
+        {
+            // The geocoder is the program's own URL; a proxy on this machine answers it.
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            string asked = null;
+            Task answer = Task.Run(() =>
+            {
+                using (TcpClient client = proxy.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    var request = new StringBuilder();
+                    var buffer = new byte[4096];
+                    while (!request.ToString().Contains("\r\n\r\n"))
+                    {
+                        int read = stream.Read(buffer, 0, buffer.Length);
+                        if (read <= 0) break;
+                        request.Append(Encoding.ASCII.GetString(buffer, 0, read));
+                    }
+                    asked = request.ToString().Split('\r')[0];
+                    byte[] body = Encoding.UTF8.GetBytes("<GeocodeResponse><status>OK</status><result><geometry><location><lat>51.5007292</lat><lng>-0.1246254</lng></location></geometry></result></GeocodeResponse>");
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/xml\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(body, 0, body.Length);
+                }
+            });
+
+            IWebProxy before = WebRequest.DefaultWebProxy;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string html;
+            try
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)proxy.LocalEndpoint).Port);
+                // A comma-decimal locale must not reach the script's numbers.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                html = new clsMap(new Size(800, 600)).GetAddress("10+Downing+Street+London");
+                Assert.True(answer.Wait(10000), "the geocoder was not asked");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                WebRequest.DefaultWebProxy = before;
+                proxy.Stop();
+            }
+
+            Assert.Contains("address=10+Downing+Street+London", asked);
+            Assert.Contains("width: 760px; height: 550px", html);
+            Assert.Contains("L.map('mapid').setView([51.5007292, -0.1246254], 13);", html);
+            Assert.Contains("L.marker([51.5007292, -0.1246254]).addTo(map)", html);
+            Assert.Contains("<b>Deliver To Here</b>", html);
+        }
+    }
+}

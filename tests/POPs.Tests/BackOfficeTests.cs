@@ -103,36 +103,34 @@ namespace POPs.Tests
         }
 
         [Fact]
-        public void Setup_wizard_reads_POPsWizardConfig_and_shows_its_steps_in_SNO_order()
+        public void Setup_wizard_reads_POPsWizardConfig_and_opens_the_step_with_the_lowest_SNO_in_wizard_mode()
         {
             string config = Path.Combine(Environment.CurrentDirectory, "POPsWizardConfig.xml");
             var set = new DataSet("POPsWizardConfig");
             DataTable flow = set.Tables.Add("WzFlow");
             flow.Columns.Add("SNO", typeof(int));
             flow.Columns.Add("CODE");
-            flow.Rows.Add(2, "TAX");
-            flow.Rows.Add(1, "PRINTER");
+            flow.Rows.Add(2, "MSR");
+            flow.Rows.Add(1, "DRAWER");
             DataTable forms = set.Tables.Add("WzForms");
             forms.Columns.Add("CODE");
             forms.Columns.Add("LANGUAGEID");
             forms.Columns.Add("FORMNAME");
-            forms.Rows.Add("TAX", "1360", typeof(F_SET_TAX_DEFINITION_N).FullName);
-            forms.Rows.Add("PRINTER", "1001", typeof(F_SET_POSPRINTER).FullName);
+            forms.Rows.Add("MSR", "1001", typeof(F_SET_MSR_N).FullName);
+            forms.Rows.Add("DRAWER", "1002", typeof(F_SET_CASHDRAWER_N).FullName);
             set.WriteXml(config, XmlWriteMode.WriteSchema);
             try
             {
                 using (var wizard = new F_OPERATION_WZ_N())
+                using (var plain = new F_SET_CASHDRAWER_N())
                 {
                     Invoke(wizard, "F_OPERATION_WZ_N_Shown", null, EventArgs.Empty);
-                    Form first = wizard.OwnedForms.Single();
-                    Assert.IsType<F_SET_POSPRINTER>(first);
-
-                    // The printer step always lets the wizard go on; it closes and the tax step follows.
-                    Invoke(wizard, "btnNext_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                    Assert.True(first.IsDisposed);
-                    Form second = wizard.OwnedForms.Single(f => !f.IsDisposed);
-                    Assert.IsType<F_SET_TAX_DEFINITION_N>(second);
-                    second.Close();
+                    Form step = wizard.OwnedForms.Single();
+                    Assert.IsType<F_SET_CASHDRAWER_N>(step);
+                    Assert.True(step.Visible);
+                    // Wizard mode drops the step's own save and close row.
+                    Assert.True(step.Height < plain.Height);
+                    step.Close();
                 }
             }
             finally

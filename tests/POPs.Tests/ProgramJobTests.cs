@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -19,7 +21,8 @@ namespace POPs.Tests
 {
     /// <summary>
     /// The POS program's own helpers that run without the database (issue 15): ExcelHelper writing
-    /// tables to an .xlsx (read back with NPOI); MqttBrokerManager on the 004 broker at 127.0.0.1
+    /// tables to an .xlsx and filling a copied template as the back-office exports do (both read
+    /// back with NPOI); MqttBrokerManager on the 004 broker at 127.0.0.1
     /// (its fixed port 1884) as the POS uses it: connect, a settings-change message out, the
     /// kitchen's order-ready and item-ready messages in as notices on the main form, then the
     /// link closed; and 013's ReceiptBuilder laying out receipt entries for the DocumentPrinter.
@@ -62,13 +65,57 @@ namespace POPs.Tests
         }
 
         [Fact]
+        public void ExcelHelper_fills_a_template_copy_under_its_header_and_moves_it_to_the_destination()
+        {
+            string template = Path.Combine(Path.GetTempPath(), "pops-template-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string destination = template.Replace("template", "export");
+            var book = new XSSFWorkbook();
+            book.CreateSheet("Vendors").CreateRow(0).CreateCell(0).SetCellValue("Vendor");
+            using (var stream = File.Create(template))
+                book.Write(stream);
+            var data = new DataSet();
+            data.Tables.Add("Vendors").Columns.Add("Vendor");
+            data.Tables[0].Rows.Add("Acme");
+            data.Tables[0].Rows.Add("Brill");
+            data.Tables.Add("Extra").Columns.Add("Note");
+            data.Tables[1].Rows.Add("second table");
+            try
+            {
+                Assert.True(new POPs.UTIL.ExcelHelper().ExportXLS(template, destination, data, true));
+
+                Assert.False(File.Exists(template));
+                using (var stream = File.OpenRead(destination))
+                {
+                    var export = new XSSFWorkbook(stream);
+                    ISheet vendors = export.GetSheet("Vendors");
+                    Assert.Equal(new[] { "Vendor", "Acme", "Brill" }, Enumerable.Range(0, 3).Select(r => vendors.GetRow(r).GetCell(0).StringCellValue).ToArray());
+                    Assert.Equal("second table", export.GetSheet("Extra").GetRow(1).GetCell(0).StringCellValue);
+                }
+            }
+            finally
+            {
+                File.Delete(template);
+                File.Delete(destination);
+            }
+        }
+
+        [Fact]
         public async Task MqttBrokerManager_passes_the_POS_messages_through_the_local_broker()
         {
             string dir = Path.Combine(Path.GetTempPath(), "pops-mqtt-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            // [DB] DBIP on this machine makes the POS the device server, which connects to localhost.
-            File.WriteAllText(Path.Combine(dir, "POSGLOBAL.ini"), "[DB]\r\nDBIP=127.0.0.1\r\n[POS]\r\nPOS_ID=7\r\n");
+            // The shipped POSGLOBAL.ini with [DB] DBIP on this machine, which makes the POS the device
+            // server that connects to localhost, and POS 7.
             string savedPath = clsUtil.m_path;
+            string ini = Path.Combine(dir, "POSGLOBAL.ini");
+            File.Copy(clsUtil.IniPath(), ini);
+            clsUtil.writeini(ini, "DB", "DBIP", "127.0.0.1");
+            clsUtil.writeini(ini, "POS", "POS_ID", "7");
+            // The main form's captions come from the database: a closed port of 127.0.0.1 makes them fail fast.
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            clsDBProcess.SetConnectionString("127.0.0.1," + ((IPEndPoint)closed.LocalEndpoint).Port, "POPSR", "sa", "x", 1);
+            closed.Stop();
             var broker = new mqtt_broker.MqttServer(1884);
             await broker.Start();
             var kitchen = new mqtt_broker.MqttClient("127.0.0.1", 1884);

@@ -4,6 +4,9 @@ using System.IO;
 using System.Threading;
 using Xunit;
 
+// The POS keeps its settings, database connection and error log in statics: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace POPs.Tests
 {
     /// <summary>

@@ -621,9 +621,7 @@ namespace POPs.OPERATING
         {
             try
             {
-                // OpenOrCreate does not empty an existing file, so a shorter workbook can leave
-                // old bytes at the end.
-                using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
                 {
                     var wb = new XSSFWorkbook();
                     var sh = wb.CreateSheet("Sheet1");
@@ -711,7 +709,7 @@ namespace POPs.OPERATING
                         } //for (int c = 0; c < grid.Cols.Count; c++)
                     } ///for (int r = 0; r < grid.Rows.Count; r++)
                     wb.Write(file); wb.Close();
-                } //using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                } //using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
             }
             catch (Exception)
             {
@@ -958,7 +956,7 @@ namespace POPs.OPERATING
                 // Rows 0 to 12 are kept free for the store header that ExcelHeader writes into the
                 // finished file afterwards.
                 int headersAndMetaInfoNumberOfLines = 13;
-                using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
                 {
                     var wb = new XSSFWorkbook();
                     ISheet sh = null;
@@ -1208,7 +1206,7 @@ namespace POPs.OPERATING
                         sheetCounter++;
                     } ////foreach (SheetGrid sheet in sheets)
                     wb.Write(file); wb.Close();
-                } //using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                } //using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
             }
             catch (Exception ex)
             {
@@ -3088,7 +3086,7 @@ namespace POPs.OPERATING
 
         public static void SaveTableToExcel(string FileName, DataSet dataSet, string[] headers, bool onlyVisibleFields=default)
         { 
-            using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))  
+            using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))  
             {
                 var wb = new XSSFWorkbook();
                 var sh = wb.CreateSheet("Sheet1");
@@ -3165,7 +3163,7 @@ namespace POPs.OPERATING
         {
             try
             {
-                using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
                 {
                     var wb = new XSSFWorkbook();
                     var sh = wb.CreateSheet("Sheet1");
@@ -3279,7 +3277,7 @@ namespace POPs.OPERATING
                         headersAndMetaInfoNumberOfLines++;
                     }  // for (int n = 0; n < grids.Count(); n++)
                     wb.Write(file); wb.Close();
-                } //using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write))
+                } //using (FileStream file = new FileStream(FileName, FileMode.Create, FileAccess.Write))
             }
             catch (Exception ex)
             {
@@ -3289,9 +3287,7 @@ namespace POPs.OPERATING
 
         public static void ExportPageToExcel(string fileName, ExportPage exportPage)
         {
-            // OpenOrCreate keeps an existing file's length, so old trailing bytes can stay after a
-            // shorter write.
-            using (FileStream file = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream file = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
                 var wb = new XSSFWorkbook();
                 var sh = wb.CreateSheet("Sheet1");

@@ -7,7 +7,8 @@ namespace ZENMETOR.Util
     /// <summary>
     /// The base of the suite's screens. When a screen loads, each control takes its caption in the
     /// current language: a control with a LanguageID reads that message id, any other control a
-    /// numeric Tag; an unknown id leaves the designer text.
+    /// numeric Tag; an unknown id leaves the designer text. An empty combo box tagged with several
+    /// ids ("id|id|...") takes their messages as its items.
     /// </summary>
     public class POSForm : Form
     {
@@ -54,6 +55,15 @@ namespace ZENMETOR.Util
                     string text = clsConfig.getmsg(id);
                     if (!string.IsNullOrEmpty(text))
                         control.Text = text;
+                }
+                // A combo box tagged "id|id|..." lists those messages in that order (screens read
+                // the chosen position, e.g. F_OPER_EMPSCHEDULE's weekday, F_SET_TAX_N's tax modes).
+                else if (control is ComboBox combo && control.Tag is string ids && ids.Contains("|")
+                    && combo.DataSource == null && combo.Items.Count == 0)
+                {
+                    foreach (string item in ids.Split('|'))
+                        if (item.Trim().Length > 0)
+                            combo.Items.Add(clsConfig.getmsg(item.Trim()));
                 }
                 ApplyLanguage(control.Controls);
             }

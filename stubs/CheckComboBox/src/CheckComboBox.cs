@@ -62,6 +62,8 @@ namespace CheckComboBox
         {
             get
             {
+                // Mono's Control constructor reads Text before the combo box has made its items.
+                if (Items == null) return string.Empty;
                 List<CheckComboBoxItem> items = Items.OfType<CheckComboBoxItem>().ToList();
                 if (items.Count > 0 && items.All(i => i.CheckState) && AllCheckedText != null)
                     return AllCheckedText;

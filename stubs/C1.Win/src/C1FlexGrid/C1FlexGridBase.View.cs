@@ -38,7 +38,7 @@ namespace C1.Win.C1FlexGrid
 
         private void InitView()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             BackColor = SystemColors.Window;
             vbar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
             hbar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };
@@ -390,7 +390,8 @@ namespace C1.Win.C1FlexGrid
         {
             if (!redraw) return;
             var g = e.Graphics;
-            g.Clear(BackColor);
+            // A transparent grid (designers set it) shows its parent's background, painted before OnPaint.
+            if (BackColor.A == 255) g.Clear(BackColor);
             var rows = RowLayout();
             var cols = ColLayout();
             bool highlight = HighLight == HighLightEnum.Always || (HighLight == HighLightEnum.WithFocus && ContainsFocus);

@@ -430,17 +430,17 @@ namespace POPs.ETC
             }
 
             // The grid size comes from setting BT304. An empty setting or a negative number falls
-            // back to FiveXSix (19, as F_SET_MENU_N and F_ORD_MAIN_N do); any other number is cast
-            // straight to MenuGridSize. This must run before GenerateButtons, which builds one
-            // button per cell of the resized grid.
+            // back to FourXFive (five rows of four); any other number is cast straight to
+            // MenuGridSize. This must run before GenerateButtons, which builds one button per cell
+            // of the resized grid.
             if (string.IsNullOrWhiteSpace(clsConfig.codevals("BT304", 1)))
             {
-                F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, MenuGridSize.FiveXSix);
+                F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, MenuGridSize.FourXFive);
             }
             else
             {
                 var setValue = clsUtil.str2int32(clsConfig.codevals("BT304", 1));
-                F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, setValue < 0 ? MenuGridSize.FiveXSix : (MenuGridSize)setValue);
+                F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, setValue < 0 ? MenuGridSize.FourXFive : (MenuGridSize)setValue);
             }
 
             // Rebuilding the buttons removes every earlier item button together with its handlers,

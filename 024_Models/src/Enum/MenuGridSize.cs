@@ -56,6 +56,5 @@ namespace Models.Enum
         FiveXFive,
         [Description("5x6")]
         FiveXSix,
-        H5_W4
     }
 }

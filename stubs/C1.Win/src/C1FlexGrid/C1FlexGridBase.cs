@@ -1,6 +1,10 @@
 // Stand-in for ComponentOne's C1FlexGrid (commercial, served by no registry): the grid's data side. It holds rows,
 // columns and cells, binds to a list (DataTable, DataView, DataSet or list of objects), keeps the selection,
 // finds, sorts, writes subtotal and tree rows and saves its cells as text. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
+// ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the 016 form
+// .resx files hold it: "Columns:" then comma-separated entries, each "Name" or "Name=Caption", empty for an unnamed
+// column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. Any other
+// string is kept and ignored, as the placeholders in the .resx files are.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -100,6 +104,7 @@ namespace C1.Win.C1FlexGrid
         private void ApplyColumnInfo(string info)
         {
             if (string.IsNullOrEmpty(info)) return;
+            if (info.StartsWith("Columns:", StringComparison.Ordinal)) { ApplyColumnList(info.Substring(8)); return; }
             int colon = info.IndexOf("Columns:", StringComparison.Ordinal);
             if (colon < 0) return;
             var head = info.Substring(0, colon).Split(',');
@@ -127,6 +132,23 @@ namespace C1.Win.C1FlexGrid
                         case "Style": column.StyleNew.ParseString(pair.Value); break;
                     }
                 }
+            }
+        }
+
+        // The plain list: "#,A,B=Caption of B,,D" gives a fixed column, then A, B, an unnamed one and D.
+        private void ApplyColumnList(string list)
+        {
+            var entries = list.Split(',');
+            Cols.Count = entries.Length;
+            Cols.Fixed = entries.TakeWhile(e => e.Trim() == "#").Count();
+            for (int i = 0; i < entries.Length; i++)
+            {
+                var entry = entries[i].Trim();
+                if (entry == "#") entry = string.Empty;
+                int eq = entry.IndexOf('=');
+                var name = eq < 0 ? entry : entry.Substring(0, eq).Trim();
+                Cols[i].Name = name.Length == 0 ? null : name;
+                Cols[i].Caption = eq < 0 ? (name.Length == 0 ? null : name) : entry.Substring(eq + 1).Trim();
             }
         }
 

@@ -177,7 +177,7 @@ namespace POPs.DINE
                 posClock1.Location = new Point(posClock1.Location.X + 64, posClock1.Location.Y);
             }
 
-            if (clsConfig.codevals("CF146", 16 /* quick settlement */) != "1")
+            if (clsConfig.codevals("CF146", (int)F_BAS_CODEHELP.CF146Enum.Cashier_Settle_Option) != "1")
             {
                 chkTableTender.Visible = false;
                 flowLayoutPanel1.Width -= 64;
@@ -187,7 +187,7 @@ namespace POPs.DINE
                 posClock1.Location = new Point(posClock1.Location.X + 64, posClock1.Location.Y);
             }
 
-            if (clsConfig.codevals("CF146", 17 /* table search */) != "1")
+            if (clsConfig.codevals("CF146", (int)F_BAS_CODEHELP.CF146Enum.Use_Table_Filter) != "1")
             {
                 chkFilter.Visible = false;
                 flowLayoutPanel1.Width -= 64;
@@ -241,7 +241,7 @@ namespace POPs.DINE
             // thirty minutes. It runs alongside the timer, so the two passes may overlap once at
             // startup.
             Task.Run(() => ChargeTimer_Elapsed(null, null));
-            if(ZENMETOR.Util.clsConfig.codevals("CF184", 2 /* courses */)=="1")
+            if(ZENMETOR.Util.clsConfig.codevals("CF184", (int)F_BAS_CODEHELP.CF184Enum.USE_FIRE)=="1")
             {
                 chkFire.Visible = true;
             }

@@ -182,12 +182,14 @@ namespace DorteRel
 
         }
         /// <summary>
-        /// This is public so the KSA client can be rebuilt after its settings change.
+        /// This is public so the KSA client can be rebuilt after its settings change. The second
+        /// KSA argument is true only when FILED13 of the SR/113 BAS_D row is exactly "1".
         /// </summary>
         public static void InitKSAEInvoice()
         {
             KSAEInvoiceDataProvider = new KSADataProvider(clsUtil.getposid());
-            KSAEInvoice = new KSA(KSAEInvoiceDataProvider);
+            KSAEInvoice = new KSA(KSAEInvoiceDataProvider,
+                clsDBProcess.DBSelect(@"SELECT FILED13 FROM BAS_D WHERE BASH_CODE = 'SR' AND BASD_CODE = 113") == "1");
         }
         
         /// <summary>

@@ -23,10 +23,15 @@ namespace EInvoice
         /// One HTTP client per KSA instance; its constructor reads configuration and sets the
         /// process-wide TLS protocol.
         /// </summary>
-        private readonly KSAClientV21 client = new KSAClientV21();
+        private readonly KSAClientV21 client;
 
-        public KSA(IKSADataProvider dataProvider)
+        /// <summary>
+        /// useSandbox (the back office's testing option) sends to ZatcaBaseURL_Sandbox, as the
+        /// config's UseSandbox=1 does.
+        /// </summary>
+        public KSA(IKSADataProvider dataProvider, bool useSandbox = false)
         {
+            this.client = new KSAClientV21(useSandbox);
             // Throws NullReferenceException when the "OurHelperAPIBaseURL" key is absent from the
             // dll config.
             this.ourHelperAPIBaseURL = Util.OpenConfiguration().AppSettings.Settings["OurHelperAPIBaseURL"].Value;

@@ -17,13 +17,13 @@ namespace EInvoice
         private readonly HttpClient client;
         private bool disposedValue;
 
-        public KSAClientV21()
+        public KSAClientV21(bool useSandbox)
         {
             var cfg = Util.OpenConfiguration();
 
-            // Only the exact value "1" selects the sandbox; any other value, including "true",
-            // uses production.
-            string baseURL = cfg.AppSettings.Settings["UseSandbox"].Value == "1" ? cfg.AppSettings.Settings["ZatcaBaseURL_Sandbox"].Value : cfg.AppSettings.Settings["ZatcaBaseURL"].Value;
+            // useSandbox, or the exact config value "1", selects the sandbox; any other config
+            // value, including "true", uses production.
+            string baseURL = useSandbox || cfg.AppSettings.Settings["UseSandbox"].Value == "1" ? cfg.AppSettings.Settings["ZatcaBaseURL_Sandbox"].Value : cfg.AppSettings.Settings["ZatcaBaseURL"].Value;
             client = new HttpClient();
             client.BaseAddress = new Uri(baseURL);
             client.DefaultRequestHeaders.TryAddWithoutValidation("Accept-Version", "V2");

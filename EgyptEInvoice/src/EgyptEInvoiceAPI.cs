@@ -257,8 +257,8 @@ namespace EgyptEInvoice
             receipt.header.uuid = "";
             try
             {
-                // Dates stay text, exactly as they are sent.
-                var json = JsonConvert.DeserializeObject<JToken>(JsonConvert.SerializeObject(receipt), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+                // Dates stay text and amounts decimal (182.40 stays 182.40), exactly as they are sent.
+                var json = JsonConvert.DeserializeObject<JToken>(JsonConvert.SerializeObject(receipt), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal });
                 using (var sha = SHA256.Create())
                 {
                     byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(Canonical(json)));

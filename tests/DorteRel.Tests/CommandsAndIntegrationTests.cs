@@ -34,6 +34,18 @@ namespace DorteRel.Tests
         }
 
         [Fact]
+        public void CommandReceived_calculate_tax_takes_its_flag_as_inclusive_or_exclusive()
+        {
+            // GST (id 2, record type 0: a tax item; 5%, set up exclusive) on 105, as a remote caller sends it.
+            var inclusive = (TaxCalcResult)new CommandsReceiver().CommandReceived("calculate_tax", new object[] { "105", "2", "0", null, true }, null, default(SenderType), "127.0.0.1", out Exception error);
+            var exclusive = (TaxCalcResult)new CommandsReceiver().CommandReceived("calculate_tax", new object[] { "105", "2", "0", null, false }, null, default(SenderType), "127.0.0.1", out error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { 100.0, 5 }, new[] { inclusive.Amount, inclusive.TaxAmount });
+            Assert.Equal(new[] { 105.0, 5.25 }, new[] { exclusive.Amount, exclusive.TaxAmount });
+        }
+
+        [Fact]
         public void CommandReceived_prints_a_remote_print_job_on_the_printer_at_the_port()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);

@@ -5,6 +5,9 @@ using EygptEInvoice.EgyptModels.GetReceiptModels;
 using EygptEInvoice.EgyptModels.SubmitReceiptModels;
 using System;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using TestServer;
 using Xunit;
@@ -145,6 +148,27 @@ namespace EgyptEInvoice.Tests
                 Assert.Equal("Bearer tok-1", post.Headers["Authorization"]);
                 Assert.Contains("\"uuid\":\"" + uuid1 + "\"", post.Body);
                 Assert.Equal(uuid1, r1.header.uuid);
+            }
+        }
+
+        [Fact]
+        public async Task ReceiptSubmission_uuid_is_the_hash_of_the_amounts_as_sent()
+        {
+            var receipt = Receipt("R-1", 182.40m);
+            using (var server = new LocalServer(r => Route(r, "{}")))
+            {
+                var api = new EgyptEInvoiceAPI(new MemoryProvider(), server.Url.TrimEnd('/'), server.Url);
+                await api.ReceiptSubmission(new SubmitReceipt.SubmitReceiptModel { receipts = new[] { receipt } });
+
+                // The portal's side: the receipt as sent, uuid blank, each value as the body writes
+                // it ("NAME""value", nulls left out; this receipt has no arrays).
+                string body = server.Requests.Single(o => o.PathAndQuery == "/api/v1/receiptsubmissions").Body.Replace(receipt.header.uuid, "");
+                Assert.Contains("\"totalAmount\":182.40", body);
+                string canonical = string.Concat(Regex.Matches(body, "\"(\\w+)\":(\"[^\"]*\"|[^,{}\\[\\]]+|\\{)").Cast<Match>()
+                    .Where(m => m.Groups[2].Value != "null")
+                    .Select(m => "\"" + m.Groups[1].Value.ToUpperInvariant() + "\"" + (m.Groups[2].Value == "{" ? "" : "\"" + m.Groups[2].Value.Trim('"') + "\"")));
+                using (var sha = SHA256.Create())
+                    Assert.Equal(string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(canonical)).Select(b => b.ToString("x2"))), receipt.header.uuid);
             }
         }
 

@@ -1481,8 +1481,8 @@ namespace DorteRel.Common
                             TaxRecordEnum taxRecordEnum = (TaxRecordEnum)clsUtil.str2int32(commandData[2]?.ToString());
                             TaxValuesFor? taxValuesFor = this.GetOptionalCommandData<TaxValuesFor?>(commandData, 3, false);
                             bool isInclusive = this.GetOptionalCommandData<bool?>(commandData, 4, false) ?? true;
-                            TaxCalculation taxCalculation = new TaxCalculation(Util.GetTaxInfo(true), isInclusive);
-                            result = taxCalculation.CalculateTaxValue(taxType, taxRecordEnum, originalAmount, taxValuesFor, TaxCalculation.ForceCalcMethod.Default, 1);
+                            TaxCalculation taxCalculation = new TaxCalculation(Util.GetTaxInfo(true));
+                            result = taxCalculation.CalculateTaxValue(taxType, taxRecordEnum, originalAmount, taxValuesFor, isInclusive ? TaxCalculation.ForceCalcMethod.Inclusive : TaxCalculation.ForceCalcMethod.Exclusive, 1);
                         }
                         else if (commandName == "menutree_force_connect")
                         {

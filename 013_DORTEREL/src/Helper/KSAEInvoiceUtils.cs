@@ -39,8 +39,8 @@ namespace DorteRel.Helper
         public static async Task SyncInvoices(string signInvoicesByPosId)
         {
             // Reuses the shared controller when the POS matches; otherwise builds a controller
-            // scoped to the requested POS.
-            var kasController = Initializer.KSAEInvoiceDataProvider.PosID == signInvoicesByPosId ? Initializer.KSAEInvoice : new EInvoice.KSA(new KSADataProvider(signInvoicesByPosId));
+            // scoped to the requested POS, on the sandbox when SR113 field 13 (the testing option) is "1".
+            var kasController = Initializer.KSAEInvoiceDataProvider.PosID == signInvoicesByPosId ? Initializer.KSAEInvoice : new EInvoice.KSA(new KSADataProvider(signInvoicesByPosId), clsConfig.codevals("SR113", 13) == "1");
             //verify subscribtion
             if (kasController.SubscriptionStatus != SubscriptionStatus.Valid)
                 throw new Exception("E-Invoice Subscription is not valid for POS #" + signInvoicesByPosId);

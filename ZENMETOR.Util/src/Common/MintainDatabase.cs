@@ -30,8 +30,8 @@ namespace ZENMETOR.Util.Common
 
         /// <summary>
         /// The folder of a backup kind (BAS_D CF fields as the restore screen reads them): C closing
-        /// (CF138), S scheduled (CF139), D weekday (CF140), U service (CF175), others (M, K, I) CF141;
-        /// zip files of U and CF141 kinds go to FILED2.
+        /// (CF138), S scheduled (CF139), D weekday (CF140), U service (CF175 FILED1, zipped or not),
+        /// others (M, K, I) CF141; zip files of CF141 kinds go to FILED2.
         /// </summary>
         public static string GetBackupFolder(string type, bool zip)
         {
@@ -40,7 +40,7 @@ namespace ZENMETOR.Util.Common
                 case "C": return clsConfig.codevals("CF138", 2);
                 case "S": return clsConfig.codevals("CF139", 2);
                 case "D": return clsConfig.codevals("CF140", 2);
-                case "U": return clsConfig.codevals("CF175", zip ? 2 : 1);
+                case "U": return clsConfig.codevals("CF175", 1);
                 default: return clsConfig.codevals("CF141", zip ? 2 : 1);
             }
         }
@@ -48,7 +48,8 @@ namespace ZENMETOR.Util.Common
         /// <summary>
         /// Backs POPSR up to PBBK_&lt;type&gt;_&lt;yyyyMMddHHmmssff&gt;.bak in the kind's folder (as a
         /// copy-only backup when copyOnly), zipped to .zip when zip, and keeps only the newest
-        /// keepCount files of the kind (CF141 field 20, else 10). Returns the file name and its folder.
+        /// keepCount files of the kind (CF141 field 20, else 10). Returns the file name and its folder;
+        /// for a zip, the file name and the zip's full path (the file the service uploads).
         /// </summary>
         public static Tuple<string, string> RunDatabaseBackup(string type, bool copyOnly, int? keepCount, bool zip)
         {
@@ -78,7 +79,7 @@ namespace ZENMETOR.Util.Common
             foreach (string old in Directory.GetFiles(folder, "PBBK_" + type + "_*" + Path.GetExtension(file)).OrderByDescending(f => f).Skip(keep))
                 File.Delete(old);
 
-            return Tuple.Create(file, folder);
+            return Tuple.Create(file, zip ? Path.Combine(folder, file) : folder);
         }
     }
 }

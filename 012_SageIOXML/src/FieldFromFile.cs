@@ -86,10 +86,10 @@ namespace Sage.IO.XML
             stRead.Close();
 
             //assign inc index and copy all char to the end
-            string invalidChar = testLine.Substring(linePosition - 2, 1);
-            // linePosition must be at least 2. For a position of 10, characters 0 to 7 are kept,
-            // character 8 is escaped, and the rest resumes from index 9.
-            nl = testLine.Substring(0, linePosition - 2);
+            string invalidChar = testLine.Substring(linePosition - 1, 1);
+            // linePosition is 1-based. For a position of 10, characters 0 to 8 are kept,
+            // character 9 is escaped, and the rest resumes from index 10.
+            nl = testLine.Substring(0, linePosition - 1);
 
             //if character is xml element or attribute, don't change it
             if (System.Security.SecurityElement.Escape(invalidChar).Trim() != String.Empty)
@@ -97,7 +97,7 @@ namespace Sage.IO.XML
             else
                 nl = nl + invalidChar;
 
-            nl = nl + testLine.Substring(linePosition - 1);
+            nl = nl + testLine.Substring(linePosition);
 
             // WriteLine rewrites every line ending with the platform newline.
             file.WriteLine(nl);

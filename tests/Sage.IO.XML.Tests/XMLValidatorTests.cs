@@ -52,6 +52,26 @@ namespace Sage.IO.XML.Tests
         }
 
         [Fact]
+        public void ValidateXMLFile_repairs_an_invalid_character_at_the_start_of_a_line_and_keeps_every_line()
+        {
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "sage50rebuilder"));
+            var bytes = new System.Collections.Generic.List<byte>(Encoding.ASCII.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<PAW_Customers>\n<Name>\n"));
+            bytes.Add(0xE9);
+            bytes.AddRange(Encoding.ASCII.GetBytes("mile</Name>\n<ID>C1</ID>\n</PAW_Customers>\n"));
+            string path = Write(bytes.ToArray());
+            try
+            {
+                XMLValidator.ValidateXMLFile(path);
+
+                var doc = new XmlDocument();
+                doc.Load(path);
+                Assert.Equal("\n\uFFFDmile", doc.DocumentElement["Name"].InnerText);
+                Assert.Equal("C1", doc.DocumentElement["ID"].InnerText);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
         public void ValidateXMLFile_returns_quietly_on_a_malformed_file()
         {
             byte[] content = Encoding.UTF8.GetBytes("<PAW_Customers><ID>C1</PAW_Customers>");

@@ -153,6 +153,10 @@ namespace POPsSDC
         {
             if (EnsureAppIsConfigured())
             {
+                // The set-up wizard's Finish starts the app itself (EnableSDC).
+                if (IsStarted)
+                    return;
+
                 var sdcStatus = SDCRepository.GetSDCTypeAndEnvironment();
 
                 switch (sdcStatus.Item1)
@@ -217,6 +221,11 @@ namespace POPsSDC
 
         public void CongiureVSDC(SDCEnvorinment envorinment)
         {
+            // On the first set-up the wizard configures the V-SDC before Start has made or begun
+            // one, and its tax page calls the V-SDC with the certificate loaded here.
+            if (CurrentSDC == null)
+                CurrentSDC = new VSDC();
+
             var vsdcCerts = SDCRepository.GetVSDCCertificateNameAndPAC(envorinment);
 
             CurrentSDC.Configure(new VSDCConfig
@@ -227,10 +236,7 @@ namespace POPsSDC
                 IsLiveMode = envorinment == SDCEnvorinment.Live
             });
 
-            if (Program.App.CurrentSDC.IsBegan)
-            {
-                Program.App.CurrentSDC.Refresh();
-            }
+            Program.App.CurrentSDC.Refresh();
         }
 
         public void HandleException(Exception ex)
@@ -256,6 +262,7 @@ namespace POPsSDC
             {
                 _notifyIconController.ChangeStatus(StatusEnum.NotConfigured);
                 ShowConfigurationPage();
+                sdcStatus = SDCRepository.GetSDCTypeAndEnvironment();
             }
 
             if (sdcStatus.Item1.HasValue)

@@ -362,6 +362,10 @@ namespace POPsSDC.Forms.Config
             }
             else
                 rdoRegisterCertificate.Checked = true;
+
+            // The choice may already be checked (the Designer checks "register new"), which raises
+            // no CheckedChanged, so its panel is shown here.
+            ShowPanel(rdoSelectCetificate.Checked ? rdoSelectCetificate : rdoRegisterCertificate);
         }
 
         async private System.Threading.Tasks.Task<Models.SDC.Fiji.TaxAuthority> LoadPage4Data()

@@ -10,10 +10,11 @@ using POPs.UTIL;
 namespace POPs.DELIVERY
 {
     /// <summary>
-    /// The open delivery orders (ORDER_DEL of an open ORDER_H), oldest first, with their driver
-    /// and departure time. Departure sends the selected orders out with the employee who passed
-    /// the delivery security (the constructor's code) or, when none did, with the driver picked
-    /// from the list (CheckEmpCode).
+    /// The open delivery orders not yet departed (ORDER_DEL of an open ORDER_H, STATE not '1' as
+    /// PME_Common.Departure sets it), oldest first, with their driver and departure time.
+    /// Departure sends the selected orders out with the employee who passed the delivery security
+    /// (the constructor's code) or, when none did, with the driver picked from the list
+    /// (CheckEmpCode).
     /// </summary>
     public class F_DELIVERY_LIST : POSForm
     {
@@ -62,7 +63,7 @@ namespace POPs.DELIVERY
                 + ", dbo.F_GETCUSTOMERNAME(OH.CUSTOMER_CODE) AS CUSTOMERNAME"
                 + ", dbo.F_GETEMPNAME(OD.DEL_EMPCODE) AS DEL_EMPNAME, OD.DEP_DATE"
                 + " FROM ORDER_DEL OD INNER JOIN ORDER_H OH ON OD.SALEDATE = OH.SALEDATE AND OD.CHECK_NO = OH.CHECK_NO AND OD.TAB_CODE = OH.TAB_CODE"
-                + " WHERE OH.HIDE = 0 ORDER BY OH.FIRST_DATE");
+                + " WHERE OH.HIDE = 0 AND ISNULL(OD.STATE, '0') <> '1' ORDER BY OH.FIRST_DATE");
             if (clsDBProcess.DBSelect(cmd, dtOrders) != 0)
                 return;
             grdOrders.DataSource = dtOrders;

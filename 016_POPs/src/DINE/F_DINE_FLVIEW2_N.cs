@@ -15,7 +15,8 @@ namespace POPs.DINE
     /// filters (smoking, window, booth, privacy, and at least MaxGuest seats when above 0) and
     /// ticks the ones in the list it was given. A tick adds the table to that list (Result_arr,
     /// table code to name) at once and an untick removes it; the caller restores its copy on
-    /// Cancel. Tables already in the list stay listed when they miss the filters.
+    /// Cancel. Tables already in the list stay listed when they miss the filters. The time box
+    /// (F_SEL_TIME's HH:mm picker) shows Result_Time; OK keeps its day and takes the box's time.
     /// </summary>
     public class F_DINE_FLVIEW2_N : POSForm
     {
@@ -30,6 +31,7 @@ namespace POPs.DINE
 
         private readonly CheckedListBox lstTables = new CheckedListBox { Bounds = new Rectangle(10, 73, 595, 360), CheckOnClick = true };
         private readonly List<KeyValuePair<string, string>> shown = new List<KeyValuePair<string, string>>();
+        private readonly DateTimePicker dtpTime = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Font = new Font("Tahoma", 20f, FontStyle.Bold), Bounds = new Rectangle(10, 448, 160, 40) };
 
         public F_DINE_FLVIEW2_N(SortedList<string, string> tables)
         {
@@ -39,9 +41,9 @@ namespace POPs.DINE
             this.ClientSize = new Size(615, 503);
             Button btnOK = new Button { Text = clsConfig.getmsg("1252"), Bounds = new Rectangle(355, 443, 120, 50) };
             Button btnCancel = new Button { Text = clsConfig.getmsg("1100"), Bounds = new Rectangle(485, 443, 120, 50), DialogResult = DialogResult.Cancel };
-            btnOK.Click += (s, e) => this.DialogResult = DialogResult.OK;
+            btnOK.Click += (s, e) => { Result_Time = Result_Time.Date + dtpTime.Value.TimeOfDay; this.DialogResult = DialogResult.OK; };
             lstTables.ItemCheck += lstTables_ItemCheck;
-            this.Controls.AddRange(new Control[] { btnFilter01, btnFilter02, btnFilter03, btnFilter04, lstTables, btnOK, btnCancel });
+            this.Controls.AddRange(new Control[] { btnFilter01, btnFilter02, btnFilter03, btnFilter04, lstTables, dtpTime, btnOK, btnCancel });
             this.CancelButton = btnCancel;
         }
 
@@ -54,6 +56,7 @@ namespace POPs.DINE
         public void FN_BtnInit(TableInfo info, DataRow dr)
         {
             s_TableInfo = info;
+            dtpTime.Value = Result_Time;
             FN_Load();
             foreach (PBCheckedButton b in new[] { btnFilter01, btnFilter02, btnFilter03, btnFilter04 })
                 b.CheckedChanged += (s, e) => { FN_ReadFilters(); FN_Load(); };

@@ -38,7 +38,7 @@ namespace POPs.DINE
         private void FN_Load()
         {
             SqlCommand cmd = new SqlCommand("SELECT R.*, dbo.F_GETCUSTOMERNAME(R.CUSTOMER_CODE) AS CUSTOMER_NAME FROM RESERVATION R "
-                + "WHERE R.RESERVATION_TYPE = @type AND R.HDATE >= CONVERT(CHAR(8), GETDATE(), 112) ORDER BY R.HDATE, R.HNO");
+                + "WHERE R.RESERVATION_TYPE = @type AND R.RESERVATION_DATE >= CONVERT(CHAR(8), GETDATE(), 112) ORDER BY R.RESERVATION_DATE, R.HNO");
             cmd.Parameters.AddWithValue("@type", g_Gubun);
             clsDBProcess.DBSelect(cmd, dtList);
             lstRes.Items.Clear();

@@ -332,7 +332,7 @@ namespace POPs.ETC
         {
             switch (reportType)
             {
-                case Models.Enum.PaymentMethodsReportType.SalesOnly:
+                default:
                     dtPayments = DorteRel.Repositories.ReportsRepository.GetSalesPaymentMethods(from, to, timeSelected, isSale);
 
                     break;

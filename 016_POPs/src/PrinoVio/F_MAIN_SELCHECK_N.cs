@@ -9,8 +9,9 @@ namespace PrinoVio
     /// <summary>
     /// Picks checks among the open checks of a table (the rows of the data set's first table:
     /// SALEDATE, CHECK_NO). CheckResult holds one "SALEDATE-CHECK_NO" key per check, true where
-    /// the check is ticked. Unless several may be ticked, ticking one clears the others. OK, Print
-    /// and Settle hand the ticked checks back (OK); New Check asks for a new check (NewCheck, Cancel).
+    /// the check is ticked. Unless several may be ticked, ticking one clears the others. OK hands
+    /// the ticked checks back (OK), and only once one is ticked; New Check asks for a new check
+    /// (NewCheck, Cancel). No caller tells Print or Settle from OK, so both stay hidden.
     /// </summary>
     public class F_MAIN_SELCHECK_N : ZENMETOR.Util.POSForm
     {
@@ -39,11 +40,9 @@ namespace PrinoVio
             BtnPrint = NewButton("Print", 90);
             BtnSettle = NewButton("Settle", 170);
             BtnNewCheck = NewButton("New Check", 250);
-            BtnNewCheck.Visible = false;
+            BtnNewCheck.Visible = BtnPrint.Visible = BtnSettle.Visible = false;
             Button cancel = NewButton("Cancel", 330);
             ok.Click += (s, e) => Done(DialogResult.OK);
-            BtnPrint.Click += (s, e) => Done(DialogResult.OK);
-            BtnSettle.Click += (s, e) => Done(DialogResult.OK);
             BtnNewCheck.Click += (s, e) => { NewCheck = true; Done(DialogResult.Cancel); };
             cancel.Click += (s, e) => Done(DialogResult.Cancel);
             this.Controls.AddRange(new Control[] { lstChecks, ok, BtnPrint, BtnSettle, BtnNewCheck, cancel });
@@ -63,6 +62,8 @@ namespace PrinoVio
 
         private void Done(DialogResult result)
         {
+            // OK with nothing ticked keeps the picker open.
+            if (result == DialogResult.OK && lstChecks.CheckedIndices.Count == 0) return;
             for (int i = 0; i < lstChecks.Items.Count; i++)
                 CheckResult[(string)lstChecks.Items[i]] = lstChecks.GetItemChecked(i);
             this.DialogResult = result;

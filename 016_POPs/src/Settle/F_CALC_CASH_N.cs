@@ -17,6 +17,8 @@ namespace POPs.Settle
 
         private bool m_isRefund;
 
+        private bool m_typed;
+
         private string m_format = "";
 
         private Models.PAYINFO m_payinfo;
@@ -82,9 +84,18 @@ namespace POPs.Settle
                     calcbal();
                     base.DialogResult = DialogResult.OK;
                     return;
+                case KeyPadValue.Backspace:
+                    if (!m_isRefund && txtRECV.Text.Length > 0)
+                        txtRECV.Text = txtRECV.Text.Remove(txtRECV.Text.Length - 1);
+                    m_typed = true;
+                    break;
                 default:
-                    if (!m_isRefund)
-                        txtRECV.Text = (txtRECV.Text == "0" ? "" : txtRECV.Text) + e.KeyPadStringValue;
+                    // The first digit typed replaces the prefilled balance.
+                    if (!m_isRefund && e.KeyPadStringValue != "")
+                    {
+                        txtRECV.Text = (!m_typed || txtRECV.Text == "0" ? "" : txtRECV.Text) + e.KeyPadStringValue;
+                        m_typed = true;
+                    }
                     break;
             }
             calcbal();

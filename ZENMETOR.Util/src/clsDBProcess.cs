@@ -78,14 +78,17 @@ namespace ZENMETOR.Util
 
         private static string GetConnectionString(string database)
         {
-            return new SqlConnectionStringBuilder
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder
             {
                 DataSource = dpIP,
                 InitialCatalog = database,
                 UserID = username,
                 Password = password,
-                ConnectTimeout = timeout,
-            }.ConnectionString;
+            };
+            // A timeout of 0 (none given) leaves SqlClient's default rather than waiting for ever.
+            if (timeout > 0)
+                builder.ConnectTimeout = timeout;
+            return builder.ConnectionString;
         }
 
         /// <summary>A new, closed connection to the current database.</summary>
@@ -95,8 +98,8 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>
-        /// Tries the connection: 0 when it opens, -1 when the server answers but refuses the
-        /// database or the login (the database needs repair), -2 when the server can't be reached.
+        /// Tries the connection: 0 when it opens, -1 when the database is damaged (it needs repair),
+        /// -2 when the server can't be reached, -3 when the server refuses the database or the login.
         /// </summary>
         public static int OpenDB()
         {
@@ -115,12 +118,13 @@ namespace ZENMETOR.Util
                 // 945/926 database not recovered or suspect.
                 switch (ex.Number)
                 {
-                    case 4060:
-                    case 4064:
-                    case 18456:
                     case 945:
                     case 926:
                         return -1;
+                    case 4060:
+                    case 4064:
+                    case 18456:
+                        return -3;
                     default:
                         return -2;
                 }

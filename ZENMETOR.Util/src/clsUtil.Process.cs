@@ -112,8 +112,8 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>
-        /// The employee whose password is given on this POS (the POS's own password for that
-        /// employee when set, else the login password); "" when none.
+        /// The employee whose password is given for this POS (the POS's own password for that
+        /// employee when set, else the login password), assigned to it or not; "" when none.
         /// </summary>
         public static string GetEmployeeCodeByPassword(string loginPassword, string posId)
         {

@@ -36,5 +36,20 @@ namespace ZENMETOR.Util.Tests
                 clsDBProcess.FlasAsNotInitallized();
             }
         }
+
+        // 025's ApiConfig gives no timeout (0): SqlClient's default applies, not Connect Timeout=0 (for ever).
+        [Fact]
+        public void No_timeout_given_leaves_the_connect_timeout_to_SqlClient()
+        {
+            clsDBProcess.SetConnectionString("127.0.0.1," + ClosedPort(), "POPSR", "sa", "x", 0);
+            try
+            {
+                Assert.DoesNotContain("Timeout", clsDBProcess.GetConnectionString());
+            }
+            finally
+            {
+                clsDBProcess.FlasAsNotInitallized();
+            }
+        }
     }
 }

@@ -131,8 +131,13 @@ namespace ZENMETOR.Util
                 this.DialogResult = DialogResult.OK;
                 return;
             }
-            string empno = clsUtil.GetEmployeeCodeByPassword(password, clsUtil.getposid()).Trim();
-            if (empno == "")
+            string posId = clsUtil.getposid();
+            string empno = clsUtil.GetEmployeeCodeByPassword(password, posId).Trim();
+            // GetEmployeeCodeByPassword finds an employee of any POS: only one assigned to this POS logs in.
+            System.Data.SqlClient.SqlCommand onPos = new System.Data.SqlClient.SqlCommand("SELECT TOP 1 1 FROM EMPLOYEE_POS WHERE EMPLOYEE_CODE = @emp AND POS_ID = @posId");
+            onPos.Parameters.AddWithValue("@emp", empno);
+            onPos.Parameters.AddWithValue("@posId", posId);
+            if (empno == "" || clsDBProcess.DBSelect(onPos) != "1")
             {
                 using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(clsConfig.getmsg("5378"), clsConfig.getmsg("5377")))
                     f.ShowDialog(this);

@@ -3,7 +3,7 @@ namespace Models
     /// <summary>
     /// The totals of one order calculation.
     /// </summary>
-    public class CalcTotalResult
+    public struct CalcTotalResult
     {
         public double ItemsGrossSales { get; set; }
         public double ItemsNetSales { get; set; }

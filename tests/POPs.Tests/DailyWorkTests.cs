@@ -176,8 +176,13 @@ namespace POPs.Tests
         [Fact]
         public void Settle_spreads_the_cash_of_a_grouped_delivery_over_its_checks()
         {
-            // F_CALC_MAIN_N's constructor reads its button layout from SQL Server and throws
-            // without it, so the screen is taken bare with the balances filldata would collect.
+            // Constructed for a check as the order screen's settle does: the form and its
+            // resources load, then LoadFunction reads the tender buttons' layout (BTNLOCATION,
+            // BAS_D) from SQL Server and throws without it ...
+            var check = new Models.SCHKINFO { tab_code = "1000", saledate = "20261214", check_num = "0001", strprocess = "TAKEOUT" };
+            Exception noLayout = Assert.Throws<Exception>(() => new F_CALC_MAIN_N(check, PAYTYPE.MIX, false, true));
+            Assert.Contains("LoadFunction", noLayout.StackTrace);
+            // ... so the screen is taken bare with the balances filldata would collect.
             var settle = (F_CALC_MAIN_N)FormatterServices.GetUninitializedObject(typeof(F_CALC_MAIN_N));
             GC.SuppressFinalize(settle);
             var first = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0001" };

@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using POPs.ORDER;
+using Xunit;
+using ZENMETOR.Util;
+
+namespace POPs.Tests
+{
+    /// <summary>
+    /// Order entry (F_ORD_MAIN_N, issue 23): items picked on the menu buttons of a new check land
+    /// in the order grid. The database is a closed port of this machine.
+    /// </summary>
+    public class OrderEntryTests
+    {
+        public OrderEntryTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
+        }
+
+        [Fact]
+        public void Two_menu_items_picked_on_a_new_check_are_in_the_order_grid_with_their_quantities_and_prices()
+        {
+            // The totals read their tax groups from SQL Server: the order screen says it could
+            // not, and that message is dismissed.
+            using (var dismiss = new Timer { Interval = 200 })
+            using (var order = new F_ORD_MAIN_N("TAKEOUT"))
+            {
+                dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
+                dismiss.Start();
+                // A new takeout check, as the main screen's takeout button opens it.
+                order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
+                MethodInfo click = typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                click.Invoke(order, new object[] { new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, left });
+                click.Invoke(order, new object[] { new PMenuButton { Tag = Item("COLA", "Cola", 3f, "2") }, left });
+
+                POSGrid grid = order.OrderItemsGrid;
+                Assert.Equal(new[] { "1 Burger 1 @12.5 = 12.5", "2 Cola 2 @3 = 6" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r =>
+                    grid.Rows[r]["SNO"] + " " + grid.Rows[r]["NAME1"] + " " + clsUtil.str2float(grid.Rows[r]["QTY"]) + " @" + clsUtil.str2float(grid.Rows[r]["ORGPRICE"]) + " = " + clsUtil.str2float(grid.Rows[r]["PRICE"])));
+            }
+        }
+
+        /// <summary>A menu button's item as fn_dispmnuitem's MakeItemData builds it from the menu row.</summary>
+        private static ITEMDATA Item(string code, string name, float price, string qty)
+        {
+            return new ITEMDATA { itemcode = code, groupcode = "G1", name1 = name, name2 = "", price = price, qty = qty, subprocess = 'X', tax1chk = "0", tax2chk = "0", tax3chk = "0", tm_code = "" };
+        }
+    }
+}

@@ -226,8 +226,8 @@ namespace DataTransferTool
         private void SetControllers()
         {
             // LocalPrivolia
-            Controllers.Add(AccountingSystemEnum.Sage50Local,
-                IntegrationFactory.GetIntegrationController(AccountingSystemEnum.Sage50Local) as LocalBaseController);
+            Controllers.Add(AccountingSystemEnum.Privolia,
+                IntegrationFactory.GetIntegrationController(AccountingSystemEnum.Privolia) as LocalBaseController);
             // LocalSage200
             Controllers.Add(AccountingSystemEnum.Sage200Local,
                 IntegrationFactory.GetIntegrationController(AccountingSystemEnum.Sage200Local) as LocalBaseController);
@@ -830,7 +830,7 @@ namespace DataTransferTool
                 configPage.workflowPage.chkInsertTaxAsLine.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertTaxAsLine;
                 configPage.workflowPage.chkTaxIncluded.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.UseTaxIncluded;
                 configPage.workflowPage.rdoSalesStratigyInvoice.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Invoice;
-                configPage.workflowPage.rdoSalesStratigySummery.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryJernal;
+                configPage.workflowPage.rdoSalesStratigySummery.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery;
                 configPage.workflowPage.chkSplitPaymentByEachCustomer.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SplitPaymentsInSummeryJournal;
                 configPage.workflowPage.chkInsertHouseAccountInvoice.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
                 configPage.workflowPage.chkdontCustomer.IsChecked = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.DontInsertCustomer;
@@ -849,7 +849,7 @@ namespace DataTransferTool
                 configPage.mappingObjPage.PayOutCreditAccount.SelectedValue1 = Me.SelectedController.ConfigurationSettings.MappingConfig.JernalAccounts.SingleOrDefault(o => o.Key == "PAYOUT JERNAL CREDIT ACCOUNT").Value;
 
                 // 2 Taxes
-                var summeryPlusInvoice = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryJernal && Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
+                var summeryPlusInvoice = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery && Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
                 foreach (var pair in Me.SelectedController.ConfigurationSettings.MappingConfig.TaxesMapEx)
                 {
                     // Tax rows from both grids are matched by their Tag against the saved TaxCode.
@@ -895,7 +895,7 @@ namespace DataTransferTool
                 }
                 // The summary-journal accounts reuse the first column of the same charge rows,
                 // under different keys, and add the sales and charity rows.
-                if (Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryJernal)
+                if (Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery)
                 {
                     configPage.mappingObjPage.salesRow.SelectedValue1 = Me.SelectedController.ConfigurationSettings.MappingConfig.ChargesMap.SingleOrDefault(o => o.Key == "SALES JERNAL ACCOUNT").Value;
                     configPage.mappingObjPage.surchargeRow.SelectedValue1 = Me.SelectedController.ConfigurationSettings.MappingConfig.ChargesMap.SingleOrDefault(o => o.Key == "SALES SURCHARGE JERNAL ACCOUNT").Value;
@@ -959,7 +959,7 @@ namespace DataTransferTool
                 //sync config
                 configPage.schedualPage.rdInstant.IsChecked = true;
 
-                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.CASHOUT))
+                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.AfterCashierout))
                 {
                     configPage.schedualPage.rdCashierOut.IsChecked = true;
                 }
@@ -968,7 +968,7 @@ namespace DataTransferTool
                     configPage.schedualPage.rdCashierOut.IsChecked = false;
                 }
 
-                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.Invoice))
+                if (Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Contains(SyncTypeEnum.AfterEachInvoice))
                 {
                     configPage.schedualPage.rdAfterInvoice.IsChecked = true;
                 }
@@ -1057,7 +1057,7 @@ namespace DataTransferTool
 
                 if (configPage.workflowPage.rdoSalesStratigySummery.IsChecked == true)
                 {
-                    Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy = SalesSyncStatrigyEnum.SummeryJernal;
+                    Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy = SalesSyncStatrigyEnum.Summery;
                     Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SplitPaymentsInSummeryJournal = configPage.workflowPage.chkSplitPaymentByEachCustomer.IsChecked == true;
                     Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal = configPage.workflowPage.chkInsertHouseAccountInvoice.IsChecked == true;
                 }
@@ -1074,7 +1074,7 @@ namespace DataTransferTool
                 Me.SelectedController.ConfigurationSettings.MappingConfig.JernalAccounts.Add(new KeyValue<string, Entry>("PAYOUT JERNAL CREDIT ACCOUNT", configPage.mappingObjPage.PayOutCreditAccount.SelectedValue1));
 
                 // 2 Taxes
-                var summeryPlusInvoice = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryJernal && Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
+                var summeryPlusInvoice = Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery && Me.SelectedController.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
                 foreach
                     (var item in configPage.mappingObjPage.taxesGrid.Children.OfType<MappingRowMultiCombo>()
                     .Concat(configPage.mappingObjPage.taxesToppacoGrid.Children.OfType<MappingRowMultiCombo>()))
@@ -1191,11 +1191,11 @@ namespace DataTransferTool
 
                 if (configPage.schedualPage.rdCashierOut.IsChecked == true)
                 {
-                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.CASHOUT);
+                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.AfterCashierout);
                 }
                 if (configPage.schedualPage.rdAfterInvoice.IsChecked == true)
                 {
-                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.Invoice);
+                    Me.SelectedController.ConfigurationSettings.SyncConfig.SyncType.Add(SyncTypeEnum.AfterEachInvoice);
                 }
 
                 // Shutdown after sync can be true only when cashier-out sync is selected. In every

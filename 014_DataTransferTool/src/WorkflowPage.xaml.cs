@@ -23,7 +23,7 @@ namespace DataTransferTool
         /// The events offered by default; InvoicesOptions receives this same array when the Events
         /// button is clicked.
         /// </summary>
-        public InvoiceEvents[] InvoiceEvents { get; set; } = { Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.None, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.CCVoid, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.CashRefund, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.GiftCardLoad };
+        public InvoiceEvents[] InvoiceEvents { get; set; } = { Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Create, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.CCVoid, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.CashRefund, Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.GiftCardLoad };
         /// <summary>
         /// The page relies on MainWindow.Me already existing, since it subscribes to its step
         /// events during construction.

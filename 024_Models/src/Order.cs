@@ -38,11 +38,7 @@ namespace Models
             /// GiftCard uses a blank letter code.
             /// </summary>
             [BusinessType(' ', "GIFTCARD", LogicalOrderTypeEnum.GiftCard, LangCode = "1735")]
-            GiftCard = 8,
-            Advance, AppOrder, CALLCENTER, Call, DI, DP, DayClose, DeliveryOnly, GK, General, HD, InShop,
-            Kiosk, ONLINE_PAYMENT, OT, PICKUP, POP, POPs, POS, PRODUCT, TA, Tables, Taxi_, Voucher, WEBORDER,
-            WO, WOUT,
-            DT, PI, UB, FD, Edfaly
+            GiftCard = 8
         }
         /// <summary>
         /// This numbering does not match OrderTypeEnum, so convert through a mapping rather than a
@@ -56,8 +52,7 @@ namespace Models
             Delivery = 3,
             DriveThru = 4,
             MobileAppTakeOut = 5,
-            MobileAppDelivery = 6,
-            NORMAL, PICKUP, POS_DINE_IN, POS_Delivery, POS_DriveThru, POS_PRICE, POS_QuickServe, QUISERVE
+            MobileAppDelivery = 6
         }
         /// <summary>
         /// The backing field for IsDisableTableCharge, because its setter has a side effect.

@@ -56,7 +56,7 @@ namespace DorteRel.Tests
         private LocalSage50Controller Controller(string dataPath, Dictionary<string, Func<object[], object>> builder = null)
         {
             var controller = (LocalSage50Controller)Activator.CreateInstance(typeof(LocalSage50Controller), BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new object[] { AccountingSystemEnum.Sage50Local, new BaseConfigSettings(), new LocalConnectionSettings { DataPath = dataPath }, "1" }, null);
+                new object[] { AccountingSystemEnum.Privolia, new BaseConfigSettings(), new LocalConnectionSettings { DataPath = dataPath }, "1" }, null);
             if (builder != null)
                 typeof(BaseController).GetProperty("DataBuilder", BindingFlags.NonPublic | BindingFlags.Instance)
                     .SetValue(controller, new SaleBuilder(builder).GetTransparentProxy());

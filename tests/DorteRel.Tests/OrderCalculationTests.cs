@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
 using DorteRel.Common;
 using DorteRel.Helper;
+using DorteRel.Repositories;
 using Models;
 using Models.Enum;
+using ZENMETOR.Util;
 using Xunit;
 
 namespace DorteRel.Tests
@@ -33,6 +39,46 @@ namespace DorteRel.Tests
             OrderItem burger = order.OrderItems.Find(x => x.Name == "Burger");
             Assert.Equal(89.25, burger.NetSales, 2);
             Assert.Equal(9.82, burger.TaxAmount, 2);
+        }
+
+        [Theory]
+        [InlineData(Order.OrderTypeEnum.QServeTakout, 5)]
+        [InlineData(Order.OrderTypeEnum.DriveThru, 11)]
+        [InlineData(Order.OrderTypeEnum.Delivery, 10)]
+        public void The_no_tax_setting_the_back_office_saves_for_an_order_type_takes_the_tax_off_its_orders(Order.OrderTypeEnum orderType, int cf178Field)
+        {
+            // CF178 fields as TaxesRepository.SaveTaxesSettings writes them: 5 take-out,
+            // 10 delivery, 11 drive-thru.
+            TestSetup.UseSettings(("T1100", 2, "1"), ("CF178", cf178Field, "1"));
+            var order = TestSetup.TwoItemOrder();
+            order.OrderType = orderType;
+
+            var result = new OrderCalculation(order).Calculate();
+
+            Assert.Equal(0, result.TotalTax, 2);
+        }
+
+        [Fact]
+        public void A_happy_hour_order_type_read_from_its_BUSI_TYPE_letter_is_named_by_its_own_message()
+        {
+            var language = new DataTable();
+            language.Columns.Add("ID");
+            language.Columns.Add("ENG");
+            language.Rows.Add("1136", "Drive-thru");
+            language.Rows.Add("6660", "Catering");
+            FieldInfo messages = typeof(clsConfig).GetField("messages", BindingFlags.NonPublic | BindingFlags.Static);
+            object loaded = messages.GetValue(null);
+            messages.SetValue(null, language.Rows.Cast<DataRow>().ToDictionary(r => (string)r["ID"]));
+            try
+            {
+                var orderTypes = new List<Order.OrderTypeEnum> { "C".ToProcType() };
+
+                Assert.Equal("Drive-thru", OffersRepository.GetHappyHourOrderTypes(orderTypes, new List<HappyHourServiceProvider>()));
+            }
+            finally
+            {
+                messages.SetValue(null, loaded);
+            }
         }
 
         [Fact]

@@ -2371,7 +2371,7 @@ namespace DorteRel.Common
                 PreviousAmount = oldGratuity,
                 AppliedAmount = gratuity,
                 OrderAmount = chkOrderAmt,
-                ApplyType = GratuityApplyType.Insert ,
+                ApplyType = GratuityApplyType.Manual ,
                 AuthEmployeeCode = authEmployeeCode ?? clsUtil.getempno(), 
                 RegEmployeeCode = regEmployeeCode ?? clsUtil.getempno() ,
                 PosId = clsUtil.getposid(),

@@ -446,7 +446,7 @@ namespace DorteRel.Common
                             }
                             try
                             {
-                                EmaarProcessor.MonthlyInstance.RunEmaarProcessor(EmmarSendTypeEnum.MonthlyProcess);
+                                EmaarProcessor.MonthlyInstance.RunEmaarProcessor(EmmarSendTypeEnum.Causal);
                             }
                             catch (Exception ex)
                             {
@@ -454,7 +454,7 @@ namespace DorteRel.Common
                             }
                             try
                             {
-                                EmaarProcessor.DailyInstance.RunEmaarProcessor(EmmarSendTypeEnum.DailyProcess);
+                                EmaarProcessor.DailyInstance.RunEmaarProcessor(EmmarSendTypeEnum.Dialy);
                             }
                             catch (Exception ex)
                             {

@@ -108,7 +108,7 @@ namespace DorteRel.Common
 
                 switch (type)
                 {
-                    case EmmarSendTypeEnum.Monthly:
+                    case EmmarSendTypeEnum.Causal:
                         // Monthly mode reports the whole previous calendar month.
                         hdate = Util.GetHDate(DateTime.Now.AddMonths(-1));
                         date = hdate.FromHdateOrCheckLinkToDate();
@@ -176,7 +176,7 @@ namespace DorteRel.Common
 
             switch (type)
             {
-                case EmmarSendTypeEnum.Monthly:
+                case EmmarSendTypeEnum.Causal:
                     // Monthly window: the reported month plus one must be the current month of the
                     // current year, and today must be no later than day 5. For example, March data
                     // is accepted from 1 to 5 April and refused from 6 April. December data is
@@ -237,7 +237,7 @@ namespace DorteRel.Common
 
 
             }
-            else if (type == EmmarSendTypeEnum.Monthly)
+            else if (type == EmmarSendTypeEnum.Causal)
             {
                 salesInfo.UnitNo = clsConfig.codevals("CF180", 1);
                 salesInfo.LeaseCode = clsConfig.codevals("CF180", 2);
@@ -269,7 +269,7 @@ namespace DorteRel.Common
             bool devMode = clsUtil.str2Bool(clsConfig.codevals("CF180", 5));
             switch (type)
             {
-                case EmmarSendTypeEnum.Monthly:
+                case EmmarSendTypeEnum.Causal:
                     if (devMode)
                         url = @"https://apidev.emaar.com/etenantsales/casualsales";
                     else

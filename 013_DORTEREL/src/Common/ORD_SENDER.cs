@@ -43,7 +43,7 @@ namespace DorteRel.Common
                     CommandName = "place_order",
                     CommandData = new object[] {
                                                 order,
-                                                SourceTypeEnum.CallCenter,
+                                                SourceTypeEnum.FromCallCenterServer,
                                                 null,
                                                 string.IsNullOrWhiteSpace(remoteID?.SaleDate) ? null : remoteID?.SaleDate,
                                                 string.IsNullOrWhiteSpace(remoteID?.CheckNo) ? null : remoteID?.CheckNo,

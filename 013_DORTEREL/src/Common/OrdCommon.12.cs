@@ -315,7 +315,7 @@ namespace DorteRel.Common
                         case Models.Enum.PrintTypeEnum.SALE:
                             _al.Add($@"Receipt");
                             break;
-                        case Models.Enum.PrintTypeEnum.catTipAdjust:
+                        case Models.Enum.PrintTypeEnum.TIPADJUST:
                             _al.Add($@"Tip Adjust");
                             break;
                         case Models.Enum.PrintTypeEnum.VOIDED:

@@ -184,7 +184,7 @@ namespace DorteRel.Common
 
 
             String qry = " select * from sale_ac where hdate = '" + SqlText(_hdate) + "' and hno = '" + SqlText(_hno) + "' ";
-            if (_enmPrintType != PrintTypeEnum.refounding) { qry += " and recall_end is null and cancel_sno = 0 "; }
+            if (_enmPrintType != PrintTypeEnum.REFUND) { qry += " and recall_end is null and cancel_sno = 0 "; }
             if (_sno != "") { qry += " AND sno = '" + SqlText(_sno) + "' "; }
             String tm = clsDBProcess.DBSelect("select tamt from sale_h where hdate = '" + SqlText(_hdate) + "' and hno = '" + SqlText(_hno) + "' ");
             // dt is never filled here, so CreatePayInfo always sees zero rows and the receipt
@@ -273,7 +273,7 @@ namespace DorteRel.Common
                 object returnObj = null;
 
                 String qry = " select * from sale_ac where hdate = '" + SqlText(_hdate) + "' and hno = '" + SqlText(_hno) + "' ";
-                if (_enmPrintType != PrintTypeEnum.refounding) { qry += " and recall_end is null and cancel_sno = 0 "; }
+                if (_enmPrintType != PrintTypeEnum.REFUND) { qry += " and recall_end is null and cancel_sno = 0 "; }
                 if (_sno != "") { qry += " AND sno = '" + SqlText(_sno) + "' "; }
                 // DBSelect with a DataTable fills dt and returns the row count; the receipt is
                 // built only when no unvoided payment rows match, so a sale with payment rows

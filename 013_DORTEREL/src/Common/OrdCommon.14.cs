@@ -44,7 +44,7 @@ namespace DorteRel.Common
                 int i3 = Convert.ToInt32(clsConfig.codevals("CF120", 5));
             }
             string subqtyult1 = "";
-            if (_enmPrintType == PrintTypeEnum.VOID1 || _enmPrintType == PrintTypeEnum.VOID1_1)
+            if (_enmPrintType == PrintTypeEnum.VOIDED || _enmPrintType == PrintTypeEnum.VOID1_1)
                 subqtyult1 = " * -1";
 
             SqlCommand sqlCmd = new SqlCommand();
@@ -77,7 +77,7 @@ namespace DorteRel.Common
             // prints.
             sbSQL.AppendLine(", CASE WHEN ITEM.WEIGHTCHK =0 AND OD.QTY = 0.5 AND ITEM.NAME2 <> '' AND ITEM.NAME2 IS NOT NULL THEN ITEM.NAME2 + ' (Half)' ELSE ITEM.NAME2 END AS NAME2 ");
             sbSQL.AppendLine(", CASE WHEN ITEM.WEIGHTCHK =0 AND OD.QTY = 0.5 THEN " + DIPrice + " * 0.5 ELSE " + DIPrice + " END ");
-            // Sub-item lines (LNO not 0) are taken off the parent price. For VOID1 and VOID1_1 the
+            // Sub-item lines (LNO not 0) are taken off the parent price. For VOIDED and VOID1_1 the
             // sub-item sum is negated first, so that subtraction adds it back.
             sbSQL.AppendLine("- ISNULL(SUM(SI.SPRICE * SI.QTY " + subqtyult1 + "),0)");
 
@@ -146,8 +146,8 @@ namespace DorteRel.Common
                     sbSQL.AppendLine("WHERE A.RECALL_END IS NULL AND ISNULL(A.CANCEL_SNO, 0) = 0");    // 정상 결제건
                     break;
 
-                case PrintTypeEnum.VOID1:
-                    // VOID1 shows only cancelled payments that were not recalled. Every other
+                case PrintTypeEnum.VOIDED:
+                    // VOIDED shows only cancelled payments that were not recalled. Every other
                     // print type gets all payment rows.
                     sbSQL.AppendLine("WHERE A.RECALL_END IS NULL AND ISNULL(A.CANCEL_SNO, 0) <> 0");    // 취소건
                     break;
@@ -399,9 +399,9 @@ namespace DorteRel.Common
             System.Data.DataTable dt = new System.Data.DataTable();
             string sql = " select * from sale_ac where hdate = @hdate and hno = @hno ";
 
-            // Only VOID1 keeps cancelled and recalled payment rows. All other types see live
+            // Only VOIDED keeps cancelled and recalled payment rows. All other types see live
             // payments only.
-            if (_enmPrintType != PrintTypeEnum.VOID1)
+            if (_enmPrintType != PrintTypeEnum.VOIDED)
             {
                 sql += " and recall_end is null and cancel_sno = 0 ";
             }

@@ -377,13 +377,14 @@ namespace DorteRel.Common
             // char.Parse throws unless BUSI_TYPE is exactly one character.
             OrderTypeEnum OrderType = char.Parse(busiType).ToProcType();
 
-            // DT, TA, PI, UB and FD orders print a configured message instead of the table name.
+            // Delivery, drive-thru, take-out, eat-in and catering orders print a configured message
+            // instead of the table name.
             // Other order types keep the name from F_GETTABLENAME.
-            if (OrderType == OrderTypeEnum.DT) tableName = clsConfig.getprintmsg("1137");
-            else if (OrderType == OrderTypeEnum.TA) tableName = clsConfig.getprintmsg("1136");
-            else if (OrderType == OrderTypeEnum.PI) tableName = clsConfig.getprintmsg("5452");
-            else if (OrderType == OrderTypeEnum.UB) tableName = clsConfig.getprintmsg("5451");
-            else if (OrderType == OrderTypeEnum.FD)
+            if (OrderType == OrderTypeEnum.Delivery) tableName = clsConfig.getprintmsg("1137");
+            else if (OrderType == OrderTypeEnum.DriveThru) tableName = clsConfig.getprintmsg("1136");
+            else if (OrderType == OrderTypeEnum.QServeTakout) tableName = clsConfig.getprintmsg("5452");
+            else if (OrderType == OrderTypeEnum.QServeEatin) tableName = clsConfig.getprintmsg("5451");
+            else if (OrderType == OrderTypeEnum.Catering)
             {
                 if(bDeliveryCount) tableName = clsConfig.getprintmsg("6661");
                 else tableName = clsConfig.getprintmsg("6660");

@@ -228,11 +228,11 @@ namespace DorteRel.Common
             }
             // When tax codes are shown, taxValues must not be null, or the Where call throws.
             // Codes are joined with commas and wrapped in brackets, for example "(S1,S2)".
-            string surchargeTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.E_Invoicing_ServiceCharge).Select(x => x.SnapshotCode)) : "";
+            string surchargeTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.Surcharge).Select(x => x.SnapshotCode)) : "";
             if (!string.IsNullOrEmpty(surchargeTaxCodes)) surchargeTaxCodes = $"({surchargeTaxCodes})";
-            string dcTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.E_Invoicing_DeliveryCharge).Select(x => x.SnapshotCode)) : "";
+            string dcTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.DeleveryCharge).Select(x => x.SnapshotCode)) : "";
             if (!string.IsNullOrEmpty(dcTaxCodes)) dcTaxCodes = $"({dcTaxCodes})";
-            string tableServiceTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.E_Invoicing_TableCharge).Select(x => x.SnapshotCode)) : "";
+            string tableServiceTaxCodes = surchargeDisplayTaxCode ? string.Join(",", taxValues.Where(x => x.ValueFor == TaxValuesFor.TableCharge).Select(x => x.SnapshotCode)) : "";
             if (!string.IsNullOrEmpty(tableServiceTaxCodes)) tableServiceTaxCodes = $"({tableServiceTaxCodes})";
             if (str2float(surcharge) != 0)
             {

@@ -471,7 +471,7 @@ namespace DorteRel.Common
 
             switch (_table.sourceType)
             {
-                case Models.Enum.SourceTypeEnum.CallCenter:
+                case Models.Enum.SourceTypeEnum.FromCallCenterServer:
                     VendorCloud = "(Call Center)";
                     break;
                 case Models.Enum.SourceTypeEnum.FromPOPsCloud:

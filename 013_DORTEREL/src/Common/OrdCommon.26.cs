@@ -22,7 +22,7 @@ namespace DorteRel.Common
             // Printing stays off unless the printer kind is cashier, receipt or KDS and its flag
             // reads exactly "1"; any other target leaves this false and nothing is printed.
             bool DISCINFOPRINT = false;
-            var footerdesctype = DicountFooterPrintType.NONE;
+            var footerdesctype = DicountFooterPrintType.DicountName;
             switch (printTo)
             {
                 case Models.Enum.PrintTo.CashierPrinter:
@@ -40,15 +40,15 @@ namespace DorteRel.Common
 
             if (DISCINFOPRINT)
             {
-                // NAME is the default key, used for NONE and for any type not matched in the
+                // NAME is the default key, used for DicountName and for any type not matched in the
                 // switch.
                 string GrouprBy = "NAME";
                 switch (footerdesctype)
                 {
-                    case DicountFooterPrintType.BYATTRIBUTENAME:
+                    case DicountFooterPrintType.UserDefinedType:
                         GrouprBy = "UserDefinedType_NAME2";
                         break;
-                    case DicountFooterPrintType.BYCATEGORYNAME:
+                    case DicountFooterPrintType.Category:
                         GrouprBy = "CATEGORY_NAME";
                         break;
                 }
@@ -71,7 +71,7 @@ namespace DorteRel.Common
                                                 .GroupBy(x => x[GrouprBy]?.ToString())
                                                 .Select(x => new
                                                 {
-                                                    Name = footerdesctype == DicountFooterPrintType.NONE && (x.All(y => y["DC_BAS"]?.ToString() == "DC998") || x.All(y => y["DC_BAS"]?.ToString() == "DC999")) ? "Discount" : x.Key,
+                                                    Name = footerdesctype == DicountFooterPrintType.DicountName && (x.All(y => y["DC_BAS"]?.ToString() == "DC998") || x.All(y => y["DC_BAS"]?.ToString() == "DC999")) ? "Discount" : x.Key,
                                                     Percent = x.Key,
                                                     AMT = x.Select(y =>
                                                     {
@@ -84,7 +84,7 @@ namespace DorteRel.Common
                                                 }).ToList().ForEach(r =>
                                                 {
                                                     // The name is printed directly followed by the group
-                                                    // key; under NONE, when every row in a group has
+                                                    // key; under DicountName, when every row in a group has
                                                     // DC_BAS DC998, or every row has DC999, the text is
                                                     // "Discount" plus the key.
                                                     PrintDoubleLineInTwoLanguages(

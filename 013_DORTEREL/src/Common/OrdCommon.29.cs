@@ -183,7 +183,7 @@ namespace DorteRel.Common
                             }
                             else
                             {
-                                InsertHeader( list, bas_cut, ((string[])pdRetsl[0])[12], key.Substring(0, 13), _Rush, isReprint, isUpdate, PlaceType: Models.Enum.SourceTypeEnum.EMPTY, fireCourse: fireCourse);
+                                InsertHeader( list, bas_cut, ((string[])pdRetsl[0])[12], key.Substring(0, 13), _Rush, isReprint, isUpdate, PlaceType: Models.Enum.SourceTypeEnum.Self, fireCourse: fireCourse);
                             }
                             if (isKitchenOutputCourseActive || clsConfig.codevals("CF161", 7) == "1")
                                 PrintOrderHeader(list, Models.Enum.PrintTo.Kitchen, 1104);

@@ -253,17 +253,17 @@ namespace DorteRel.Common
                     string placeTypeStr = "";
                     switch (PlaceType)
                     {
-                        case SourceTypeEnum.CallCenter:
+                        case SourceTypeEnum.FromCallCenterServer:
                             placeTypeStr = "(Call Center)";
                             break;
                         case SourceTypeEnum.FromPOPsCloud:
                             placeTypeStr = "(POPs Cloud)";
                             break;
-                        case SourceTypeEnum.PopsWPlus:
-                        case SourceTypeEnum.B2BCustomerOrdering:
+                        case SourceTypeEnum.FromPOPsWPlusCounter:
+                        case SourceTypeEnum.FromPOPsWPlusWaiter:
                             placeTypeStr = "(POPsW+ Order)";
                             break;
-                        case SourceTypeEnum.MyPOPsCustomerOrdering:
+                        case SourceTypeEnum.FromMyPOPs:
                             placeTypeStr = "(MyPOPs Order)";
                             break;
                         default:

@@ -293,7 +293,7 @@ namespace DorteRel.Common
                             case PrintTypeEnum.Invoice:
                                 arr.Add(DocumentPrinter.GetContent("STR", "", ProvideInvoiceTitle()));
                                 break;
-                            case PrintTypeEnum.Receipt:
+                            case PrintTypeEnum.SALE:
                                 arr.Add(DocumentPrinter.GetContent("STR", "", ZENMETOR.Util.clsConfig.getprintmsg("6047")));
                                 break;
                             case PrintTypeEnum.CreditNoteForKitchen:
@@ -312,7 +312,7 @@ namespace DorteRel.Common
                             case PrintTypeEnum.Invoice:
                                 arr.Add(DocumentPrinter.GetContent("STR", "", ProvideInvoiceTitle()));
                                 break;
-                            case PrintTypeEnum.Receipt:
+                            case PrintTypeEnum.SALE:
                                 arr.Add(DocumentPrinter.GetContent("STR", "", ZENMETOR.Util.clsConfig.getprintmsg("6047")));
                                 break;
                             case PrintTypeEnum.CreditNoteForKitchen:
@@ -625,7 +625,7 @@ namespace DorteRel.Common
                         case PrintTypeEnum.Invoice:
                             ttl = ZENMETOR.Util.clsConfig.getprintmsg("1443");
                             break;
-                        case PrintTypeEnum.Receipt:
+                        case PrintTypeEnum.SALE:
                             ttl = ZENMETOR.Util.clsConfig.getprintmsg("6047");
                             break;
                         case PrintTypeEnum.CreditNoteForKitchen:

@@ -305,7 +305,7 @@ namespace DorteRel.Common
                     case BarcodePrintEnum.QRCode:
                         rcp.AddQRCode(refno, 3);
                         break;
-                    case BarcodePrintEnum.BAR128:
+                    case BarcodePrintEnum.Barcode:
                         rcp.AddBarcode(refno);
                         break;
                 }

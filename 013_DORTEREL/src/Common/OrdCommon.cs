@@ -422,7 +422,7 @@ namespace DorteRel.Common
                 // delivery + tip + table charge + round-off. For sales, the stored TAMT is used.
                 string total = isSale ? "OH.TAMT" : "(AMT-DC_ALL+TAX+SURCHARGE+DEL_CHARGE + TIP_AMT + ISNULL(OH.TABLE_CHARGE,0) + ROUND_OFF)";
                 string rate = isSale ? "DC.BAS_DC" : "OH.DC_RATE_BAS";
-                Dictionary<string, object> padData = Initializer.clsOrdCommon.GetMatrixCommonParams(PrintTypeEnum.Bill, PrintTo.Bill, _strsaledate, _check_no);
+                Dictionary<string, object> padData = Initializer.clsOrdCommon.GetMatrixCommonParams(PrintTypeEnum.SALE, PrintTo.Bill, _strsaledate, _check_no);
                 padData.Add("tableName", orderTable);
                 padData.Add("saleDateCol", saleDateColumn);
                 padData.Add("checkNoCol", checkNoColumn);

@@ -189,21 +189,21 @@ namespace DorteRel.Common
                     case Order.OrderTypeEnum.DineIn:
                         removeOrderTax = clsConfig.codevals("CF178", 2).ToBool();
                         break;
-                    case Order.OrderTypeEnum.OT:
-                    case Order.OrderTypeEnum.PICKUP:
+                    case Order.OrderTypeEnum.QServeTakout:
+                    case Order.OrderTypeEnum.MobileAppTakeOut:
                         removeOrderTax = clsConfig.codevals("CF178", 3).ToBool() || clsConfig.codevals("CF178", 5).ToBool();
                         break;
-                    case Order.OrderTypeEnum.DriveThru:
+                    case Order.OrderTypeEnum.QServeEatin:
                         removeOrderTax = clsConfig.codevals("CF178", 3).ToBool() || clsConfig.codevals("CF178", 4).ToBool();
                         break;
-                    case Order.OrderTypeEnum.WEBORDER:
-                    case Order.OrderTypeEnum.ONLINE_PAYMENT:
+                    case Order.OrderTypeEnum.Delivery:
+                    case Order.OrderTypeEnum.MobileAppDelivery:
                         removeOrderTax = clsConfig.codevals("CF178", 10).ToBool();
                         break;
-                    case Order.OrderTypeEnum.CALLCENTER:
+                    case Order.OrderTypeEnum.DriveThru:
                         removeOrderTax = clsConfig.codevals("CF178", 11).ToBool();
                         break;
-                    case Order.OrderTypeEnum.PRODUCT:
+                    case Order.OrderTypeEnum.Catering:
                         removeOrderTax = clsConfig.codevals("CF178", 12).ToBool();
                         break;
                 }
@@ -655,7 +655,7 @@ namespace DorteRel.Common
             {
                 if (isTaxInclusive && taxId.HasValue)
                 {
-                    grossPercentageToRemove += taxType.Value == TaxRecordEnum.FromTaxGroups
+                    grossPercentageToRemove += taxType.Value == TaxRecordEnum.Group
                                                ? taxInfo.TaxGroups.FirstOrDefault(x => x.Id == taxId).Rate
                                                : taxInfo.TaxItems.FirstOrDefault(x => x.Id == taxId).Rate;
                     isTaxRemovedFromGrossSales = true;
@@ -671,7 +671,7 @@ namespace DorteRel.Common
                 {
                     // The surcharge's own tax is added as a percentage of gross. For example, a
                     // 10% surcharge taxed at 5% adds 0.5 to the total rate.
-                    grossPercentageToRemove += taxInfo.SurchargeTaxCode.TaxRecordType == TaxRecordEnum.FromTaxGroups ? (m_tinfo.dSurcharge_Rate * (taxInfo.TaxGroups.FirstOrDefault(x => x.Id == taxInfo.SurchargeTaxCode.Id).Rate / 100)).clsRound() : (m_tinfo.dSurcharge_Rate * (taxInfo.TaxItems.FirstOrDefault(x => x.Id == taxInfo.SurchargeTaxCode.Id).Rate / 100)).clsRound();
+                    grossPercentageToRemove += taxInfo.SurchargeTaxCode.TaxRecordType == TaxRecordEnum.Group ? (m_tinfo.dSurcharge_Rate * (taxInfo.TaxGroups.FirstOrDefault(x => x.Id == taxInfo.SurchargeTaxCode.Id).Rate / 100)).clsRound() : (m_tinfo.dSurcharge_Rate * (taxInfo.TaxItems.FirstOrDefault(x => x.Id == taxInfo.SurchargeTaxCode.Id).Rate / 100)).clsRound();
                     isTaxRemovedFromGrossSales = true;
                 }
 

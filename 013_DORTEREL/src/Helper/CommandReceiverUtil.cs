@@ -106,13 +106,13 @@ namespace DorteRel.Helper
                         double tax3 = item.Tax3;
                         bool taxIncluded = clsUtil.str2Bool(item.Saleman ?? "0");
                         item.OriginalPrice = item.OverridePrice;
-                        var tax = taxInfo.TaxItems.Find(x => x.Rate == rate && x.IsIncluded == taxIncluded && x.Flag == TaxFlag.None && x.Active);
+                        var tax = taxInfo.TaxItems.Find(x => x.Rate == rate && x.IsIncluded == taxIncluded && x.Flag == TaxFlag.Standard && x.Active);
                         if (tax != null)
                         {
                             item.TaxId = tax.Id;
                             item.TaxType = TaxRecordEnum.TaxItem;
                             item.TaxValues = new List<Models.TaxValues>();
-                            item.TaxValues.Add(new Models.TaxValues(tax.Id.Value, tax.Name, tax.SecondName, tax.Code, taxIncluded, tax.Rate, tax3, item.Tax1, TaxValuesFor.Item, TaxFlag.None));
+                            item.TaxValues.Add(new Models.TaxValues(tax.Id.Value, tax.Name, tax.SecondName, tax.Code, taxIncluded, tax.Rate, tax3, item.Tax1, TaxValuesFor.Item, TaxFlag.Standard));
                         }
                     }
                     item.Saleman = null;
@@ -135,14 +135,14 @@ namespace DorteRel.Helper
             {
                 if (sourceType == SourceTypeEnum.FromPOPsClientApp || sourceType == SourceTypeEnum.Online)
                 {
-                    if (order.TableInfo.coupon.couponType == CouponTypeEnum.Percentage)
+                    if (order.TableInfo.coupon.couponType == CouponTypeEnum.DiscountOnTotalBill)
                     {
                         OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.Percentage, order.TableInfo.coupon.Percentage, order.TableInfo.coupon.CouponNo, order.TableInfo, false);
                         OrderHelper.CalcTotal(order);
                         return;
                     }
 
-                    if (order.TableInfo.coupon.couponType == CouponTypeEnum.Amount)
+                    if (order.TableInfo.coupon.couponType == CouponTypeEnum.FixedAmount)
                     {
                         OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.Amount, order.TableInfo.coupon.Percentage, order.TableInfo.coupon.CouponNo, order.TableInfo, false);
                         OrderHelper.CalcTotal(order);
@@ -1164,7 +1164,7 @@ namespace DorteRel.Helper
             var splitOrders = new List<SplitBillHelper.Order>();
             SplitBillHelper.Order originalOrder = SplitBillHelper.MakeOrgSplitSet(SplitBillHelper.LoadOrgOrderDatabase(saleDate, checkNo));
 
-            if (splitBillType == SplitBillEnum.BySeat)
+            if (splitBillType == SplitBillEnum.SeatSplit)
             {
                 int seatIndex = 0;
                 foreach (var seat in originalOrder.Items.GroupBy(x => x.m_strSeatNo))
@@ -1181,7 +1181,7 @@ namespace DorteRel.Helper
                 foreach (var item in splitOrders.SelectMany(x => x.Items))
                     originalOrder.RemoveItem(item.m_strSNO);
             }
-            else if (splitBillType == SplitBillEnum.ByGuest && clsUtil.str2int32(guestNum) > 1)
+            else if (splitBillType == SplitBillEnum.EvenSplit && clsUtil.str2int32(guestNum) > 1)
             {
                 for (int guest = 1; guest < clsUtil.str2int32(guestNum); guest++)
                 {

@@ -367,9 +367,9 @@ namespace DorteRel.Helper
                     CreditPercent = 0,
                     DebitPercent = 0,
                     CashPercent = 0,
-                    chargeCollector = Models.Enum.ChargeCollector.ThyCompany,
+                    chargeCollector = Models.Enum.ChargeCollector.Restaurant,
                     DelCharge = 0,
-                    Refunder = Models.Enum.ChargeCollector.ThyCompany
+                    Refunder = Models.Enum.ChargeCollector.Restaurant
                 });
             return sProviderCode;
         }
@@ -793,7 +793,7 @@ namespace DorteRel.Helper
             double dcprice = 0;
             // Only POS bills check the coupon online; a rejected coupon is cleared from the bill
             // and no discount is set.
-            if (bill.sourceType == SourceTypeEnum.Pos)
+            if (bill.sourceType == SourceTypeEnum.Self)
             {
                 var result = OrderHelper.UpdateCouponStatusCloud(couponNo, "1", !string.IsNullOrWhiteSpace(bill.saledate) ? bill.saledate + bill.check_num : null, bill, showMessages: showMessages);
                 if (result == false)
@@ -812,7 +812,7 @@ namespace DorteRel.Helper
                     bashCode = "DC997";
                     dcprice = 0;
                     break;
-                case DiscountTypeEnum.Value:
+                case DiscountTypeEnum.Amount:
                     dcccDrice = 0;
                     dcRate = 0;
                     bashCode = "DC997";

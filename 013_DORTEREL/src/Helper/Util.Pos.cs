@@ -121,7 +121,7 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// An item's price for an order type, from its ITEM row: PRICE (Default, NORMAL, POS_PRICE),
+        /// An item's price for an order type, from its ITEM row: PRICE (Default),
         /// DINEINPRICE, QSERVEPRICE (quick serve and pick-up), DELIVERYPRICE or DRIVETHRUPRICE.
         /// </summary>
         public static string GetItemPrice(string itemCode, Models.Order.ITEM_PRICE priceType)
@@ -130,21 +130,15 @@ namespace DorteRel.Helper
             switch (priceType)
             {
                 case Models.Order.ITEM_PRICE.DineIn:
-                case Models.Order.ITEM_PRICE.POS_DINE_IN:
                     column = "DINEINPRICE";
                     break;
                 case Models.Order.ITEM_PRICE.QuickServe:
-                case Models.Order.ITEM_PRICE.QUISERVE:
-                case Models.Order.ITEM_PRICE.POS_QuickServe:
-                case Models.Order.ITEM_PRICE.PICKUP:
                     column = "QSERVEPRICE";
                     break;
                 case Models.Order.ITEM_PRICE.Delivery:
-                case Models.Order.ITEM_PRICE.POS_Delivery:
                     column = "DELIVERYPRICE";
                     break;
                 case Models.Order.ITEM_PRICE.DriveThru:
-                case Models.Order.ITEM_PRICE.POS_DriveThru:
                     column = "DRIVETHRUPRICE";
                     break;
                 default:

@@ -82,8 +82,8 @@ namespace DorteRel.PublicApi
                 List<InventoryTransferDTO> outlet = new List<InventoryTransferDTO>();
                 List<Models.OPERTATING.Operations.PurchaseType> transTypes = new List<Models.OPERTATING.Operations.PurchaseType>()
                 {
-                   Models.OPERTATING.Operations.PurchaseType.InventoryOutput,
-                   Models.OPERTATING.Operations.PurchaseType.InventoryInput
+                   Models.OPERTATING.Operations.PurchaseType.TransferToAnotherBranch,
+                   Models.OPERTATING.Operations.PurchaseType.TransferFromAnotherBranch
                 };
                 DataTable db = new DataTable();
                 db = GetInventoryChangeQuery(new DateTimePair(from, to), transTypes);
@@ -109,8 +109,8 @@ namespace DorteRel.PublicApi
                 List<InventoryAdjustmentDTO> outlet = new List<InventoryAdjustmentDTO>();
                 List<Models.OPERTATING.Operations.PurchaseType> adjTypes = new List<Models.OPERTATING.Operations.PurchaseType>()
                 {
-                    Models.OPERTATING.Operations.PurchaseType.AdjustmentPlus,
-                    Models.OPERTATING.Operations.PurchaseType.AdjustmentMinus
+                    Models.OPERTATING.Operations.PurchaseType.Adjust,
+                    Models.OPERTATING.Operations.PurchaseType.Dispose
                 };
                 DataTable db = new DataTable();
                 db = GetInventoryChangeQuery(new DateTimePair(from, to), adjTypes);
@@ -258,12 +258,12 @@ namespace DorteRel.PublicApi
         {
             switch (htype)
             {
-                case Models.OPERTATING.Operations.PurchaseType.AdjustmentPlus:
-                    return TransactionAdjustmentType.Added;
-                case Models.OPERTATING.Operations.PurchaseType.AdjustmentMinus:
-                    return TransactionAdjustmentType.Substracted;
+                case Models.OPERTATING.Operations.PurchaseType.Adjust:
+                    return TransactionAdjustmentType.Adjust;
+                case Models.OPERTATING.Operations.PurchaseType.Dispose:
+                    return TransactionAdjustmentType.Dispose;
                 default:
-                    return TransactionAdjustmentType.Added;
+                    return TransactionAdjustmentType.Adjust;
             }
         }
     }

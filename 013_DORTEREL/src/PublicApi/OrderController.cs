@@ -229,8 +229,8 @@ namespace DorteRel.PublicApi
                 ServiceProviderCode = !string.IsNullOrWhiteSpace(row["SPROVIDER_CODE"].ToString()) ? row["SPROVIDER_CODE"]?.ToString() : null,
                 PaidToServiceProviderBy = !string.IsNullOrWhiteSpace(row["PAYCARD"].ToString()) ? (PayCardType)clsUtil.str2int32(row["PAYCARD"]) : (PayCardType?)null,
                 IsPaidToServiceProvider = row["PAID"].ToString().ToBool(),
-                ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.ServiceCharge),
-                DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.Delivery),
+                ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.Surcharge),
+                DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.DeleveryCharge),
                 TableChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 3), DetailsTaxesTaxValuesFor.TableCharge),
                 Details = details
             };

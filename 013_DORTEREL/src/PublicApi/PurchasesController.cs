@@ -92,7 +92,7 @@ namespace DorteRel.PublicApi
                                 GetPurchaseDetail(d,
                                     PopulateTaxesModel(
                                         dataDetailsTaxes.Select($"HDATE = '{d["HDATE"]}' AND HNO = '{d["HNO"]}' AND SNO = '{d["SNO"]}' AND HTYPE = '{d["HTYPE"]}'"),
-                                    DetailsTaxesTaxValuesFor.Total)));
+                                    DetailsTaxesTaxValuesFor.Item)));
                         }
 
                         // Header taxes match on HDATE, HNO and HTYPE only, so HTYPE keeps an order
@@ -209,14 +209,14 @@ namespace DorteRel.PublicApi
                 GrossAmount = clsUtil.str2float(row["AMT"]?.ToString()),
                 NetAmount = clsUtil.str2float(row["NetAmount"]?.ToString()),
                 TotalAmount = clsUtil.str2float(row["TOTALAMT"]?.ToString()),
-                DiscountType = (clsUtil.str2int32(row["DiscType"]?.ToString()) == 0) ? DiscountType.Percent : DiscountType.Fixed,
+                DiscountType = (clsUtil.str2int32(row["DiscType"]?.ToString()) == 0) ? DiscountType.Percent : DiscountType.Amount,
                 TotalDiscount = clsUtil.str2float(row["DISCOUNT"]?.ToString()),
                 TotalTax = clsUtil.str2float(row["VAT"]?.ToString()),
                 TotalPaidAmount = clsUtil.str2float(row["PaidAmount"]?.ToString()),
                 CreatedDate = DateTime.Parse(row["CreatedDate"]?.ToString()),
                 POS_ID = row["POS_ID"]?.ToString(),
                 IsTaxInclusive = taxesRows.Any(x => x["SnapshotIsIncluded"]?.ToString() == "1"),
-                Taxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 0), DetailsTaxesTaxValuesFor.Total),
+                Taxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 0), DetailsTaxesTaxValuesFor.Item),
 
                 Details = details
             };

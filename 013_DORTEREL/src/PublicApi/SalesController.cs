@@ -230,7 +230,7 @@ namespace DorteRel.PublicApi
 			// Blank or whitespace codes are returned as null rather than an empty string.
 			sale.ServiceProviderCode = !string.IsNullOrWhiteSpace(row["SPROVIDER_CODE"].ToString()) ?  row["SPROVIDER_CODE"]?.ToString() :null;
 			sale.IsPaidToServiceProvider = row["PAID"].ToString().ToBool() ;
-			sale.ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.ServiceCharge);
+			sale.ServiceChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 1), DetailsTaxesTaxValuesFor.Surcharge);
 			sale.DeliveryChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 2), DetailsTaxesTaxValuesFor.DeleveryCharge);
 			sale.TableChargeTaxes = PopulateTaxesModel(taxesRows.Where(x => clsUtil.str2int32(x["TaxFor"]) == 3), DetailsTaxesTaxValuesFor.TableCharge);
 			sale.Details = details;

@@ -253,7 +253,7 @@ namespace DorteRel.Repositories
             q.AppendLine("   ,RegDate = GETDATE()");
             q.AppendLine(string.Format("WHERE SYSTEM_CODE = '{0}' AND LogID = '{1}'", (int)system, logID));
 
-            if(status == Models.IntegrationAccSystem.Enum.AccountSystemLogStatusEnum.Success)
+            if(status == Models.IntegrationAccSystem.Enum.AccountSystemLogStatusEnum.Done)
             {
                 q.AppendLine("DELETE FROM ACT_SYS_INTEGRATION_LOG_PAYMENT WHERE CheckNumber = '" + EscapeSql(localCheckNumber) + "'");
             }

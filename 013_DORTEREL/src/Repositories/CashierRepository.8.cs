@@ -469,7 +469,7 @@ namespace DorteRel.Repositories
                     // Invoice, whatever syncType is passed in.
                     if (isSameShop && AccountingSystemRepository.IsConfigured(accountType)
                         && AccountingSystemRepository.GetConfigSettings(accountType)
-                        .SyncConfig.SyncType.Contains(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration.SyncTypeEnum.Invoice))
+                        .SyncConfig.SyncType.Contains(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration.SyncTypeEnum.AfterEachInvoice))
                     {
                         // With no previous sync the range starts at the database's current time,
                         // so the first run covers an almost empty window.

@@ -316,7 +316,7 @@ namespace DorteRel.Repositories
 		public static bool IsEmployeeDriver()
         {
 			StringBuilder query = new StringBuilder();
-			query.AppendLine($"SELECT EmpRule FROM EMPLOYEE WHERE EMPLOYEE_CODE='{clsUtil.getempno()}' AND EmpRule='{(int)EmpRulesEnum.Deliveryman}'");
+			query.AppendLine($"SELECT EmpRule FROM EMPLOYEE WHERE EMPLOYEE_CODE='{clsUtil.getempno()}' AND EmpRule='{(int)EmpRulesEnum.Driver}'");
 			var result = clsDBProcess.DBSelect(query.ToString());
 			return !string.IsNullOrWhiteSpace(result);
 		}
@@ -497,7 +497,7 @@ namespace DorteRel.Repositories
 		/// </summary>
 		private static string SetAllowCashDrawerQuery(ref StringBuilder script, POPsEmployee employee)
 		{
-			if (employee.Rule == EmpRulesEnum.Deliveryman)
+			if (employee.Rule == EmpRulesEnum.Driver)
 			{
                 script.AppendLine("IF NOT EXISTS (SELECT BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='CB' AND FILED2=@EMPLOYEE_CODE)");
                 script.AppendLine("BEGIN");
@@ -514,7 +514,7 @@ namespace DorteRel.Repositories
 		/// </summary>
 		private static string SetAllowCashDrawerUpdateQuery(ref StringBuilder script ,POPsEmployee employee)
 		{
-			if (employee.Rule == EmpRulesEnum.Deliveryman)
+			if (employee.Rule == EmpRulesEnum.Driver)
 			{
                 script.AppendLine("IF NOT EXISTS (SELECT BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='CB' AND FILED2=@EMPLOYEE_CODE)");
                 script.AppendLine("BEGIN");

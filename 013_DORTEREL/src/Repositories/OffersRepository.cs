@@ -795,7 +795,7 @@ namespace DorteRel.Repositories
             {
                 case Models.Enum.HappyHourTypeEnum.Always: return clsConfig.getmsg(7191);
                 case Models.Enum.HappyHourTypeEnum.Range: return clsConfig.getmsg(1842);
-                case Models.Enum.HappyHourTypeEnum.NextXItems: return clsConfig.getmsg(1839);
+                case Models.Enum.HappyHourTypeEnum.Default: return clsConfig.getmsg(1839);
                 default: return clsConfig.getmsg(7191);
             }
         }
@@ -852,16 +852,16 @@ namespace DorteRel.Repositories
                     case Models.Order.OrderTypeEnum.Delivery:
                         sb.AppendLine(clsConfig.getmsg(1137));
                         break;
-                    case Models.Order.OrderTypeEnum.Call:
+                    case Models.Order.OrderTypeEnum.DriveThru:
                         sb.AppendLine(clsConfig.getmsg(1136));
                         break;
-                    case Models.Order.OrderTypeEnum.DriveThru:
+                    case Models.Order.OrderTypeEnum.Catering:
                         sb.AppendLine(clsConfig.getmsg(6660));
                         break;
-                    case Models.Order.OrderTypeEnum.Kiosk:
+                    case Models.Order.OrderTypeEnum.MobileAppTakeOut:
                         sb.AppendLine(clsConfig.getmsg(7922));
                         break;
-                    case Models.Order.OrderTypeEnum.AppOrder:
+                    case Models.Order.OrderTypeEnum.MobileAppDelivery:
                         sb.AppendLine(clsConfig.getmsg(7923));
                         break;
                 }
@@ -879,8 +879,8 @@ namespace DorteRel.Repositories
         {
             switch (amountType)
             {
-                case Models.Enum.AmountTypeEnum.MoneyOff: return clsConfig.getmsg(1218);
-                case Models.Enum.AmountTypeEnum.PercentOff: return clsConfig.getmsg(6670);
+                case Models.Enum.AmountTypeEnum.Amount: return clsConfig.getmsg(1218);
+                case Models.Enum.AmountTypeEnum.Percentage: return clsConfig.getmsg(6670);
                 default: return clsConfig.getmsg(1218);
             }
         }

@@ -473,7 +473,7 @@ namespace DorteRel.Repositories
                     dict.Add("SOURCE_ID", Util.GetValueOrNULL(sourceID, true));
                 }
 
-                dict.Add("BRANCH_CODE", sourceType == SourceTypeEnum.Terminal ? m_tinfo.branch : "NULL");
+                dict.Add("BRANCH_CODE", sourceType == SourceTypeEnum.CallCenterSender ? m_tinfo.branch : "NULL");
 
                 dict.Add("NOTE", Util.GetValueOrNULL(order.Note, true));
                 dict.Add("CUSTOMER_CODE", "@CUSTOMERCODE");
@@ -727,8 +727,8 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine(", '" + m_tinfo.check_num + "', '" + clsUtil.ToSQLDatetime(m_tinfo.CollectDate) + "')");
                     sqlCmd.AppendLine("");
                 }
-                // SourceType Terminal-1 and POS-0
-                if (sourceType != SourceTypeEnum.POS && sourceType != SourceTypeEnum.Terminal)
+                // SourceType CallCenterSender-1 and Self-0
+                if (sourceType != SourceTypeEnum.Self && sourceType != SourceTypeEnum.CallCenterSender)
                 {
                     var StatusAutoAccept = clsConfig.codevals("CF153", 2)?.Split(',').Where(p => !string.IsNullOrWhiteSpace(p)).Select(p => (SourceTypeEnum)int.Parse(p.ToString())) ?? new List<SourceTypeEnum>();
                     if (StatusAutoAccept.Contains(sourceType))
@@ -769,7 +769,7 @@ namespace DorteRel.Repositories
                 sqlCmd.AppendLine("UPDATE ORDER_H ");
                 sqlCmd.AppendLine("SET ORDER_MODEL = " + Util.GetValueOrNULL(JsonConvert.SerializeObject(order), true));
                 sqlCmd.AppendLine($", HIDE = '{(isPending || order.HoldOrder ? "1" : "0")}'");
-                if (order.OrderType == ApiOrder.OrderTypeEnum.QServeTakout || order.OrderType == ApiOrder.OrderTypeEnum.Voucher)
+                if (order.OrderType == ApiOrder.OrderTypeEnum.QServeTakout)
                 {
                     sqlCmd.AppendLine(", CUSTOMERNAME = N'" + customername?.Replace("'", "''") + "'");
                     sqlCmd.AppendLine(", CUSTOMERPHONE = '" + customerphone?.Replace("'", "''") + "' ");

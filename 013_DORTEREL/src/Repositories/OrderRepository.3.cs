@@ -89,7 +89,7 @@ namespace DorteRel.Repositories
 
 
 
-                if (order.PayStatus == PayStatusEnum.PaidByServiceProvider)
+                if (order.PayStatus == PayStatusEnum.Paid)
                 {
                     pointDataList = new List<PointAppliedItem>();
 
@@ -254,7 +254,7 @@ namespace DorteRel.Repositories
             // the local HIDE update happens whether or not it succeeds.
             switch (source)
             {
-                case SourceTypeEnum.CallCenter:
+                case SourceTypeEnum.FromCallCenterServer:
                     var branch = GetBranchCode(saledate, checkno);
                     // The remote id is the sale date and check number joined with no separator.
                     var targetSourceId = saledate + checkno;

@@ -37,7 +37,7 @@ namespace DorteRel.Repositories
                 var remoteId = appOrderData[4];
                 var taskRelation = appOrderData[5];
 
-                if (sourceType == SourceTypeEnum.MyPopsDeliverectApp)
+                if (sourceType == SourceTypeEnum.FromDeliverect)
                 {
                     await DeliverectController.Instance.ChangeStatus(appOrderId, Deliverect.Enum.OrderStatus.CANCELED, "Cancelled by POS", DeliverectController.GetReceiptId(saledate, checkno));
                 }
@@ -87,7 +87,7 @@ namespace DorteRel.Repositories
                 PrintKitchen = true,
                 PosID = clsUtil.getposid()
             },
-                SourceTypeEnum.POS,
+                SourceTypeEnum.Self,
                 null,
                 SaleDate,
                 CheckNo,

@@ -100,7 +100,7 @@ namespace DorteRel.Repositories
                 PrintOrder = printOrder,
                 PrintKitchen = false,
                 PosID = posID
-            }, SourceTypeEnum.POS, null, saleDate, checkNo, null, false);
+            }, SourceTypeEnum.Self, null, saleDate, checkNo, null, false);
 
             int billIndex = 0;
             Order lastOrder = oldO;
@@ -191,7 +191,7 @@ namespace DorteRel.Repositories
                     PrintOrder = printOrder,
                     PrintKitchen = false,
                     PosID = posID
-                },SourceTypeEnum.POS, null);
+                },SourceTypeEnum.Self, null);
                 result.Add(orderID);
                 billIndex++;
             });

@@ -138,12 +138,12 @@ namespace DorteRel.Repositories
 
             if (showOnlyExceededPeriod)
             {
-                query.AppendLine($"AND DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) > (@OrdersPeriod * 24 * 60) AND A.BUSI_TYPE!='{OrderHelper.FromProcType(Order.OrderTypeEnum.Edfaly)}'");
+                query.AppendLine($"AND DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) > (@OrdersPeriod * 24 * 60) AND A.BUSI_TYPE!='{OrderHelper.FromProcType(Order.OrderTypeEnum.Catering)}'");
             }
 
             if (posType == PosTypeEnum.Edfaly)
             {
-                query.AppendLine($"AND (A.SOURCE_TYPE!={Convert.ToInt32(SourceTypeEnum.Pos)} OR (A.SOURCE_TYPE={Convert.ToInt32(SourceTypeEnum.Pos)} AND DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) <= (24 * 60)))");
+                query.AppendLine($"AND (A.SOURCE_TYPE!={Convert.ToInt32(SourceTypeEnum.Self)} OR (A.SOURCE_TYPE={Convert.ToInt32(SourceTypeEnum.Self)} AND DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) <= (24 * 60)))");
             }
 
             sqlCommand.CommandText = query.ToString();

@@ -427,7 +427,7 @@ namespace DorteRel.Repositories
 
                 if (item.TaxId != null)
                 {
-                    if (item.TaxType == TaxRecordEnum.DesignatedTax)
+                    if (item.TaxType == TaxRecordEnum.TaxItem)
                     {
                         sb.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {item.TaxId.Value}");
                     }

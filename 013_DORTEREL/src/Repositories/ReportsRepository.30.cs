@@ -212,7 +212,7 @@ namespace DorteRel.Repositories
             strBuild.AppendLine(@"FROM SAH s");
             strBuild.AppendLine("LEFT OUTER JOIN VendorPayment vp ON s.HDATE = vp.HDATE AND s.HNO = vp.HNO AND s.HTYPE = vp.HTYPE");
             strBuild.AppendLine(Helper.Util.FromToClause("WHERE", "s.HDATE", "s.REG_DATE", From, To, timeSelected));
-            strBuild.AppendLine(" AND s.HTYPE = '" + (purchaseType == Models.Enum.LoadPurchaseDataIntent.VendorReturns ? "24" : "23") + "'");
+            strBuild.AppendLine(" AND s.HTYPE = '" + (purchaseType == Models.Enum.LoadPurchaseDataIntent.PurchaseReturn ? "24" : "23") + "'");
             strBuild.AppendLine("GROUP BY s.HDATE, s.HNO, s.CUSTOMER_CODE, s.InvNo,s.AMT, s.DiscType, s.DISCOUNT, s.TOTALAMT, s.VAT, s.HTYPE,s.REG_DATE,s.POS_ID");
             var table = new DataTable();
             clsDBProcess.DBSelect(strBuild.ToString(), table, true, true);
@@ -227,7 +227,7 @@ namespace DorteRel.Repositories
             strBuild.AppendLine(@", (s.AMT + s.VAT - ISNULL(s.DISCOUNT,0)) TOTALAMT");
             strBuild.AppendLine(@"FROM SAD s");
             strBuild.AppendLine(@"JOIN ITEM I ON I.ITEM_CODE = S.ITEM_CODE");
-            strBuild.AppendLine(@"WHERE s.HDATE = '" + (hdate ?? "").Replace("'", "''") + "' AND s.HNO = '" + (hno ?? "").Replace("'", "''") + "' AND s.HTYPE = '" + (purchaseType == Models.Enum.LoadPurchaseDataIntent.VendorReturns ? "24" : "23") + "'");
+            strBuild.AppendLine(@"WHERE s.HDATE = '" + (hdate ?? "").Replace("'", "''") + "' AND s.HNO = '" + (hno ?? "").Replace("'", "''") + "' AND s.HTYPE = '" + (purchaseType == Models.Enum.LoadPurchaseDataIntent.PurchaseReturn ? "24" : "23") + "'");
             var table = new DataTable();
             clsDBProcess.DBSelect(strBuild.ToString(), table, true, true);
             return table;

@@ -44,7 +44,7 @@ namespace DorteRel.Repositories
 
             switch (status)
             {
-                case SaleStatusEnum.ONLYINVOICE:
+                case SaleStatusEnum.Normal:
                     sbQuery.AppendLine("SELECT HDATE, HNO, CHECK_LINK, TAMT, REG_DATE ");
                     sbQuery.AppendLine(", (SELECT MAX(AC.REG_DATE) FROM SALE_AC AC WHERE HDATE = H.HDATE AND HNO = H.HNO) AS AC_LASTDATE");
                     sbQuery.AppendLine(", (SELECT C.LASTNAME FROM CUSTOMER C WHERE C.CUSTOMER_CODE = H.CUSTOMER_CODE) AS CUSTOMERNAME");
@@ -60,7 +60,7 @@ namespace DorteRel.Repositories
                         sbQuery.AppendLine("AND H.HDATE+H.HNO IN (SELECT HDATE+HNO FROM #HOUSE_ACCOUNT_SALES)");
                     break;
                 case SaleStatusEnum.VOIDED:
-                case SaleStatusEnum.REFUNDED:
+                case SaleStatusEnum.RefundOnly:
                     if (status == SaleStatusEnum.VOIDED)
                         selectClause = "V";
                     else
@@ -93,7 +93,7 @@ namespace DorteRel.Repositories
                     if (onlyHouseAccount)
                         sbQuery.AppendLine("AND H.HDATE+H.HNO IN (SELECT HDATE+HNO FROM #HOUSE_ACCOUNT_SALES)");
                     break;
-                case SaleStatusEnum.CANCELLED:
+                case SaleStatusEnum.CancelledOnly:
                     selectClause = "C";
 
                     sbQuery.AppendLine("SELECT HDATE, HNO, CHECK_LINK, TAMT, REG_DATE ");

@@ -110,7 +110,7 @@ namespace DorteRel.Repositories
             catch { }
         }
 
-        public static void SendInvoiceToAccountingSoftware(string hdate, string hno, WorkFlow_InvoicesConfiguration.InvoiceEvents @event = WorkFlow_InvoicesConfiguration.InvoiceEvents.None)
+        public static void SendInvoiceToAccountingSoftware(string hdate, string hno, WorkFlow_InvoicesConfiguration.InvoiceEvents @event = WorkFlow_InvoicesConfiguration.InvoiceEvents.Create)
         {
             // The whole posting runs in the background, so this method returns before any
             // accounting system is touched. Errors only reach the error log.
@@ -127,24 +127,24 @@ namespace DorteRel.Repositories
                      {
                          try
                          {
-                             // None is sent to every system. Any other event goes only to systems
+                             // Create is sent to every system. Any other event goes only to systems
                              // whose workflow invoice config lists that event.
-                             if (@event != WorkFlow_InvoicesConfiguration.InvoiceEvents.None && !system.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(@event))
+                             if (@event != WorkFlow_InvoicesConfiguration.InvoiceEvents.Create && !system.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(@event))
                                 return;
 
-                             // None keeps the Open status. The status decides which version of the
+                             // Create keeps the Normal status. The status decides which version of the
                              // sale GetCheckLinkBetween returns.
-                             var saleStatus = SaleStatusEnum.Open;
+                             var saleStatus = SaleStatusEnum.Normal;
                              switch (@event)
                              {
-                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.ReturnOrVoid:
-                                     saleStatus = SaleStatusEnum.Voided;
+                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund:
+                                     saleStatus = SaleStatusEnum.VOIDED;
                                      break;
-                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.Close:
+                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.Void:
                                      saleStatus = SaleStatusEnum.Closed;
                                      break;
-                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.PaymentsPosted:
-                                     saleStatus = SaleStatusEnum.PaymentsApplied;
+                                 case WorkFlow_InvoicesConfiguration.InvoiceEvents.ChangePaymentMethod:
+                                     saleStatus = SaleStatusEnum.PAID;
                                      break;
                              }
 
@@ -152,7 +152,7 @@ namespace DorteRel.Repositories
                              // that system is skipped.
                              var sale = GetCheckLinkBetween(hdate, hdate, hno, saleStatus).First();
 
-                             if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.PaymentsPosted)
+                             if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.ChangePaymentMethod)
                              {
                                  system.Connect();
                                  system.ChangeInvoicePaymentMethod(sale);
@@ -162,21 +162,21 @@ namespace DorteRel.Repositories
                              {
                                  system.Connect();
 
-                                 if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.None)
+                                 if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Create)
                                  {
                                      system.InsertInvoice(sale);
                                  }
-                                 else if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.ReturnOrVoid)
+                                 else if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund)
                                  {
                                      system.RefundInvoice(sale);
                                  }
-                                 else if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Close)
+                                 else if (@event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Void)
                                  {
                                      system.VoidInvoice(sale);
                                  }
 
-                                 // The second argument is true only for ReturnOrVoid and Close.
-                                 system.InsertPayments(sale, @event == WorkFlow_InvoicesConfiguration.InvoiceEvents.ReturnOrVoid || @event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Close);
+                                 // The second argument is true only for Refund and Void.
+                                 system.InsertPayments(sale, @event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund || @event == WorkFlow_InvoicesConfiguration.InvoiceEvents.Void);
 
                                  system.Disconnect();
                              }

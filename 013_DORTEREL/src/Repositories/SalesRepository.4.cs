@@ -92,14 +92,14 @@ namespace DorteRel.Repositories
             string AccountCode = clsDBProcess.DBSelect($"SELECT AccountCode FROM SERVICE_PROVIDER WHERE SPROVIDER_CODE='{EscapeSqlLiteral(Convert.ToString(dr["SPROVIDER_CODE"]))}'", true);
 
             PayCardType paycard = (PayCardType)clsUtil.str2int32(dr["PAYCARD"]);
-            // Card types other than Card, InCash and PrePaid map to Other.
+            // Card types other than Card, Cash and PrePaid map to Other.
             PaymentMethodsEnum paymentMethod = PaymentMethodsEnum.OTHER;
             if (paycard == PayCardType.Card)
                 paymentMethod = PaymentMethodsEnum.BankCard;
-            else if (paycard == PayCardType.InCash)
+            else if (paycard == PayCardType.Cash)
                 paymentMethod = PaymentMethodsEnum.CASH;
             else if (paycard == PayCardType.PrePaid)
-                paymentMethod = PaymentMethodsEnum.Other1;
+                paymentMethod = PaymentMethodsEnum.OTHER;
 
             // No point items are passed, so this path writes no ORDER_AC_POINTS rows.
             AppenedInsertServiceProviderPaidQuery(sbQuery, res, tabCode, saledate, checkNo, posID, cashBox, empCode, delEmpCode, AccountCode, paymentMethod);

@@ -151,7 +151,7 @@ namespace DorteRel.Repositories
                 {
                     if (result.PayCard == PayCardType.POSTransaction || result.PayCard == PayCardType.InvitationByCard)
                     {
-                        result.Payments.Add(new POPsInvoicePayment { Amount = clsUtil.str2decimal(result.TotalAmount), PaymentMethod = result.PayCard == PayCardType.POSTransaction ? PaymentMethodsEnum.POSTransaction : PaymentMethodsEnum.Card });
+                        result.Payments.Add(new POPsInvoicePayment { Amount = clsUtil.str2decimal(result.TotalAmount), PaymentMethod = result.PayCard == PayCardType.POSTransaction ? PaymentMethodsEnum.POSTransaction : PaymentMethodsEnum.CREDIT_CARD });
                     }
                     else
                     {
@@ -194,7 +194,7 @@ namespace DorteRel.Repositories
                 {
                     var item = new POPsInvoiceItem
                     {
-                        LineType = itemRow["LNO"].ToString() == "0" ? SalesInvoiceItemType.MainItem : SalesInvoiceItemType.ModifierItem,
+                        LineType = itemRow["LNO"].ToString() == "0" ? SalesInvoiceItemType.Item : SalesInvoiceItemType.SubItem,
                         Sort = clsUtil.str2int32(itemRow["SNO"].ToString()),
                         AddedByEmployeeCode = itemRow["REG_EMPCODE"].ToString(),
                         DiscountAmount = clsUtil.str2decimal(itemRow["DC_AMT"].ToString()),

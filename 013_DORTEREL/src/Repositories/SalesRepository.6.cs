@@ -122,7 +122,7 @@ namespace DorteRel.Repositories
                 var newhdate = dtOutParams.Rows[0][0].ToString();
                 var newhno = dtOutParams.Rows[0][1].ToString();
                 SendInvoiceToAccountingSoftware(newhdate, newhno,
-                    Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Voiding);
+                    Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Void);
 
                 str.Clear();
                 // DELETE PAGER WAITING

@@ -344,7 +344,7 @@ namespace DorteRel.Repositories
                     return PaymentMethods.PaymentMethodsEnums.CD.ToString();
                 case PaymentMethodsEnum.CHECK:
                     return PaymentMethods.PaymentMethodsEnums.CHG.ToString();
-                case PaymentMethodsEnum.TRANSFER:
+                case PaymentMethodsEnum.WIRETRANSFER:
                     return PaymentMethods.PaymentMethodsEnums.EWT.ToString();
                 case PaymentMethodsEnum.MASTERCARD:
                     return PaymentMethods.PaymentMethodsEnums.CC.ToString();

@@ -299,13 +299,13 @@ namespace DorteRel.Repositories
         // reported as CASH.
         switch (popsPaymentMethod)
         {
-            case PaymentMethodsEnum.CACH:
+            case PaymentMethodsEnum.CASH:
                 return SalesTransactionType.CASH.ToString();
 
-            case PaymentMethodsEnum.CARD:
+            case PaymentMethodsEnum.CREDIT_CARD:
                 return SalesTransactionType.CARD.ToString();
 
-            case PaymentMethodsEnum.gift:
+            case PaymentMethodsEnum.GIFTCARD:
                 return SalesTransactionType.GIFT.ToString();
 
             default:

@@ -20,7 +20,7 @@ namespace DorteRel.Repositories
 {
     public class SettingsRepository : BaseRepository
     {
-        public static DataSet GetMenuSet(List<MenuJoin> menuJoin, string SelectedID = null, CategoryType categoryType = CategoryType.Sales)
+        public static DataSet GetMenuSet(List<MenuJoin> menuJoin, string SelectedID = null, CategoryType categoryType = CategoryType.MenuCategory)
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.AppendLine("SELECT '0' NO,CATEGORY_CODE,* FROM ITEM_CATEGORY");
@@ -540,7 +540,7 @@ namespace DorteRel.Repositories
             }
             sbSql.AppendLine();
 
-            if (item.itemType == ItemType.Regular)
+            if (item.itemType == ItemType.MenuItem)
             {
                 var categoryName = clsDBProcess.DBSelect($"SELECT CATEGORY_NAME FROM ITEM_CATEGORY WHERE CATEGORY_CODE='{item.CategoryCode.ToSqlString()}'",true);
                 sbSql.AppendLine(InsertMenuGroup(categoryName));
@@ -622,7 +622,7 @@ namespace DorteRel.Repositories
                 foreach (ItemMenu item in lstItems)
                 {
                     DataRow existItem = ItemRepository.GetItemByName(item.ItemName);
-                    DataRow category = ItemRepository.GetCategoryByNameAndType(item.CategoryName, item.itemType == ItemType.Regular ? "S" : "I");
+                    DataRow category = ItemRepository.GetCategoryByNameAndType(item.CategoryName, item.itemType == ItemType.MenuItem ? "S" : "I");
                     TaxItem TaxItem = null;
                     TaxGroup TaxGroup = null;
                     if (item.TaxItem != null)
@@ -794,7 +794,7 @@ namespace DorteRel.Repositories
                             sbSql.AppendLine($"INSERT INTO ITEM_PRINT(ITEM_CODE, BAS_PT) VALUES (@ITEM_CODE, '{posName}')");
                         }
 
-                        if (item.itemType == ItemType.Regular || item.itemType == ItemType.POSModifiers)
+                        if (item.itemType == ItemType.MenuItem || item.itemType == ItemType.POSModifiers)
                         {
                             sbSql.AppendLine("IF (SELECT COUNT(ITEM_CODE) FROM MENU_ITEM WHERE ITEM_CODE=@ITEM_CODE) = 0");
                             sbSql.AppendLine("BEGIN");
@@ -1257,10 +1257,10 @@ namespace DorteRel.Repositories
 
             switch (categoryType)
             {
-                case CategoryType.Sales:
+                case CategoryType.MenuCategory:
                     strCatType = "CATEGORY_TYPE = 'S'";
                     break;
-                case CategoryType.Inventory:
+                case CategoryType.InventoryCategory:
                     strCatType = "CATEGORY_TYPE = 'I'";
                     break;
             }
@@ -1274,10 +1274,10 @@ namespace DorteRel.Repositories
 
             switch (categoryType)
             {
-                case CategoryType.Sales:
+                case CategoryType.MenuCategory:
                     strMType = "ITEMTYPE='0'";
                     break;
-                case CategoryType.Inventory:                    
+                case CategoryType.InventoryCategory:                    
                     strMType = "ITEMTYPE<>'0'";
                     break;
             }

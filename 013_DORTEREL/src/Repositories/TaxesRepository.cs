@@ -232,7 +232,7 @@ namespace DorteRel.Repositories
                     Name = grp.Name,
                     Code = grp.Code,
                     TaxRecordType = TaxRecordEnum.Group,
-                    TaxFlag = TaxFlag.Taxable,
+                    TaxFlag = TaxFlag.Standard,
                     Rate = grp.Rate,
                     IsInclusive = grp.IsIncluded,
                 });

@@ -59,7 +59,7 @@ namespace DataTransferTool.Page
                 {
                     // Create entries in the array are ignored here because Create is always added
                     // on OK.
-                    if (item == InvoiceEvents.ChangePaymentType)
+                    if (item == InvoiceEvents.ChangePaymentMethod)
                     {
                         ChangePaymentMethod = true;
                     }
@@ -86,12 +86,12 @@ namespace DataTransferTool.Page
             var invEvents = new List<Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents>();
 
             // Create is always first in the result; optional events follow in the fixed order
-            // ChangePaymentType, Refund, Void.
+            // ChangePaymentMethod, Refund, Void.
             invEvents.Add(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Create);
 
             if (ChangePaymentMethod)
             {
-                invEvents.Add(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.ChangePaymentType);
+                invEvents.Add(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.ChangePaymentMethod);
             }
 
             if (Refund)

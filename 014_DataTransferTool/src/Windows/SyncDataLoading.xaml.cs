@@ -46,7 +46,7 @@ namespace DataTransferTool.Windows
         {
             get
             {
-                return SyncData.Count(o => o.Status == AccountSystemLogStatusEnum.Success);
+                return SyncData.Count(o => o.Status == AccountSystemLogStatusEnum.Done);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DataTransferTool.Windows
         {
             get
             {
-                return SyncData.Count(o => o.Status == AccountSystemLogStatusEnum.Failed);
+                return SyncData.Count(o => o.Status == AccountSystemLogStatusEnum.Error);
             }
         }
         public int TotalDiscarded
@@ -191,12 +191,12 @@ namespace DataTransferTool.Windows
             if (checksInPOPs == null)
                 return;
 
-            if ((controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.InvoiceEventStatrigy && controller.ConfigurationSettings.WorkflowInvoiceConfig.DoInsertInvoice) || controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal)
+            if ((controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Invoice && controller.ConfigurationSettings.WorkflowInvoiceConfig.DoInsertInvoice) || controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal)
             {
                 paymentToInsert = new List<SaleID>();
                 var operation = AccountingSystemLogRepository.GetPaymentLinkOfDoneInvoices(controller.SystemType, From, To, _useRegDate);
 
-                var syncToSummerySales = SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, onlyHouseAccount: true);
+                var syncToSummerySales = SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Normal, _useRegDate, onlyHouseAccount: true);
 
                 foreach (var check in checksInPOPs)
                 {
@@ -206,7 +206,7 @@ namespace DataTransferTool.Windows
                     if (check.TAMT == 0)
                         continue;
 
-                    if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy != SalesSyncStatrigyEnum.InvoiceEventStatrigy && syncToSummerySales != null && syncToSummerySales.Contains(check))
+                    if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy != SalesSyncStatrigyEnum.Invoice && syncToSummerySales != null && syncToSummerySales.Contains(check))
                         continue;
 
                     if (controller is ZohoBooksController && !string.IsNullOrWhiteSpace(check.SaleType))
@@ -236,7 +236,7 @@ namespace DataTransferTool.Windows
 
         private void TryAddSummeryServiceProviderExpense()
         {
-            if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryEventStatrigy && controller.ConfigurationSettings.WorkFlowServiceProviderConfig.DoInsert)
+            if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery && controller.ConfigurationSettings.WorkFlowServiceProviderConfig.DoInsert)
             {
                 serviceProviderExpenseToInsert = new List<ServiceProviderTenderID>();
                 var operation = AccountingSystemLogRepository.GetServiceProviderExpenseIDOfDoneSummery(controller.SystemType, From, To, _useRegDate);
@@ -262,7 +262,7 @@ namespace DataTransferTool.Windows
 
         private void TryAddSummery()
         {
-            if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryEventStatrigy)
+            if (controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery)
             {
                 summeryToInsert = new List<CashieroutID>();
                 var operation = AccountingSystemLogRepository.GetSummeryIDOfDoneSummery(controller.SystemType, From, To, _useRegDate);
@@ -340,20 +340,20 @@ namespace DataTransferTool.Windows
 
         private void TryAddChecks()
         {
-            if ((controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.InvoiceEventStatrigy && controller.ConfigurationSettings.WorkflowInvoiceConfig.DoInsertInvoice) || controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal)
+            if ((controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Invoice && controller.ConfigurationSettings.WorkflowInvoiceConfig.DoInsertInvoice) || controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal)
             {
                 List<SaleID> validList = new List<SaleID>();
                 bool _insertHouseAccountInvoiceInSummeryJournalCase =
-                    controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.SummeryEventStatrigy
+                    controller.ConfigurationSettings.WorkflowInvoiceConfig.SalesSyncStatrigy == SalesSyncStatrigyEnum.Summery
                     && controller.ConfigurationSettings.WorkflowInvoiceConfig.InsertHouseAccountInvoiceInSummeryJournal;
                 checksInPOPs = new List<SaleID>();
-                checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Confirmed, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
+                checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Normal, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund))
-                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Refund, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
+                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.RefundOnly, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.Void))
-                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Void, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
+                    checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.VOIDED, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
 
                 if (controller.ConfigurationSettings.WorkflowInvoiceConfig.Events.Contains(WorkFlow_InvoicesConfiguration.InvoiceEvents.InvoiceIsReopened))
                     checksInPOPs.AddRange(SalesRepository.GetCheckLinkBetween(From, To, SaleStatusEnum.Reopened, _useRegDate, onlyHouseAccount: _insertHouseAccountInvoiceInSummeryJournalCase));
@@ -761,7 +761,7 @@ namespace DataTransferTool.Windows
             string objectName = null;
             try
             {
-                objToInsert.Status = AccountSystemLogStatusEnum.InProgress;
+                objToInsert.Status = AccountSystemLogStatusEnum.Working;
                 switch (operation)
                 {
                     case AccountSystemLogOperationEnum.NewInvoice:
@@ -782,7 +782,7 @@ namespace DataTransferTool.Windows
                         // Several operations return nothing, so success is assumed whenever no
                         // exception is thrown.
                         controller.ChangeInvoicePaymentMethod(saleID);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.RefundInvoice:
                         saleID = (SaleID)GridMapping[objToInsert];
@@ -798,37 +798,37 @@ namespace DataTransferTool.Windows
                         var AcPayment = (HAPaymentID)GridMapping[objToInsert];
                         objectName = AcPayment.ToLocalRef();
                         controller.InsertHouseAccountsPayments(AcPayment);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.InsertCashieroutIn:
                         var cashID = (CashID)GridMapping[objToInsert];
                         objectName = cashID.ToCashLink();
                         controller.InsertCashierIn(cashID);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.PayIn:
                         cashID = (CashID)GridMapping[objToInsert];
                         objectName = cashID.ToCashLink();
                         controller.InsertPayIn(cashID);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.PayOut:
                         cashID = (CashID)GridMapping[objToInsert];
                         objectName = cashID.ToCashLink();
                         controller.InsertPayOut(cashID);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.Summery:
                         var cashierID = (CashieroutID)GridMapping[objToInsert];
                         objectName = cashierID.ToCashierLink();
                         controller.InsertSummeryJournal(cashierID);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                     case AccountSystemLogOperationEnum.ServiceProviderExpense:
                         var tender = (ServiceProviderTenderID)GridMapping[objToInsert];
                         objectName = tender.ToLink();
                         controller.InsertServiceProviderExpense(tender);
-                        objToInsert.Status = AccountSystemLogStatusEnum.Success;
+                        objToInsert.Status = AccountSystemLogStatusEnum.Done;
                         break;
                 }
             }
@@ -843,7 +843,7 @@ namespace DataTransferTool.Windows
                 }
 
                 errorList?.AddErrorItem(new ErrorItem() { Name = objectName, ErrorMsg = errorMsg });
-                objToInsert.Status = AccountSystemLogStatusEnum.Failed;
+                objToInsert.Status = AccountSystemLogStatusEnum.Error;
             }
             finally
             {

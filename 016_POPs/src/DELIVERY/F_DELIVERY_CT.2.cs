@@ -53,7 +53,7 @@ namespace POPs.DELIVERY
             m_Customer.MiddleName = _dataTable.Rows[0]["MIDDLEINITIAL"].ToString();
             m_Customer.LastName = _dataTable.Rows[0]["LASTNAME"].ToString();
             // The stored sex code maps "W" to Female and "M" to Male; any other value, including
-            // an empty or null column, becomes Genders.None.
+            // an empty or null column, becomes Genders.NotUse.
             if (_dataTable.Rows[0]["SEX"].ToString() == "W")
             {
                 m_Customer.Gender = Genders.Female;
@@ -64,7 +64,7 @@ namespace POPs.DELIVERY
             }
             else
             {
-                m_Customer.Gender = Genders.None;
+                m_Customer.Gender = Genders.NotUse;
             }
             m_Customer.Memo = _dataTable.Rows[0]["NOTE"].ToString();
             m_Customer.GroupCode = _dataTable.Rows[0]["CUSTOMER_GROUP"].ToString();

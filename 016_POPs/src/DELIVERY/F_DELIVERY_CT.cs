@@ -458,7 +458,7 @@ namespace POPs.DELIVERY
             else if (chkFemale.Checked)
                 m_Customer.Gender = Genders.Female;
             else
-                m_Customer.Gender = Genders.Unknown;
+                m_Customer.Gender = Genders.NotUse;
 
             m_Customer.Memo = txtCustomerMemo.Text.Trim();
 

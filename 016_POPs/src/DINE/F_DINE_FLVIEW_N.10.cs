@@ -380,7 +380,7 @@ namespace POPs.DINE
             var result = FBM.ShowDialog();
             if (result == DialogResult.OK)
             {
-                return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.TEMPORARY, null);
+                return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.TodayOnly, null);
             }
             else if (result == DialogResult.No)
             {
@@ -388,7 +388,7 @@ namespace POPs.DINE
                 if (fm.ShowDialog() == DialogResult.OK)
                 {
                     var dateTimeStr = Convert.ToDateTime(fm.Result);
-                    return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.DATE, dateTimeStr);
+                    return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.SpecificDate, dateTimeStr);
                 }
                 else
                 {
@@ -397,7 +397,7 @@ namespace POPs.DINE
                     using var F_BAS_MESSAGE_ALWAYS = new F_BAS_MESSAGE(clsConfig.getmsg("1690"), clsConfig.getmsg("6969"), MsgBtn.OKCANCEL);
                     if (F_BAS_MESSAGE_ALWAYS.ShowDialog() == DialogResult.OK)
                     {
-                        return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.DATE, DateTime.Now);
+                        return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.SpecificDate, DateTime.Now);
                     }
                     else
                     {
@@ -407,7 +407,7 @@ namespace POPs.DINE
             }
             else if (result == DialogResult.Cancel)
             {
-                return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.EVER, null);
+                return Tuple.Create<Models.Enum.PeriodEnum?, DateTime?>(Models.Enum.PeriodEnum.Permanently, null);
             }
             else
             {

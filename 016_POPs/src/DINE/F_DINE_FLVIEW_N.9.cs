@@ -54,7 +54,7 @@ namespace POPs.DINE
                             if (result != null)
                             {
                                 StringBuilder sb = new StringBuilder();
-                                if (result.Item1 == PeriodEnum.현영업일 || result.Item1 == PeriodEnum.현영업일1회)
+                                if (result.Item1 == PeriodEnum.TodayOnly || result.Item1 == PeriodEnum.SpecificDate)
                                 {
                                     string BussinessDay = clsDBProcess.DBSelect("SELECT dbo.F_HDATE(GETDATE(),'" + Util.GetOpenningTime() + "')");
                                     if (selectedTables != null)
@@ -87,7 +87,7 @@ namespace POPs.DINE
                                         sb.AppendLine();
                                     }
                                 }
-                                else if (result.Item1 == PeriodEnum.다음판매시)
+                                else if (result.Item1 == PeriodEnum.Permanently)
                                 {
                                     if (selectedTables != null)
                                     {

@@ -1406,7 +1406,7 @@ namespace POPs.DINE
 
                 if (rdoDepositCard.Checked)
                 {
-                    using (F_CALC_CARD2_N f = new F_CALC_CARD2_N(clsUtil.str2float(txtDeposit.Text, false), false, false, null, PaymentLocalSource.Unknown))
+                    using (F_CALC_CARD2_N f = new F_CALC_CARD2_N(clsUtil.str2float(txtDeposit.Text, false), false, false, null, PaymentLocalSource.notDefined))
                     {
                         paymentType = string.Empty;
                         if (f.ShowDialog() == DialogResult.OK)

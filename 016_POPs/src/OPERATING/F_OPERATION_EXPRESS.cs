@@ -46,11 +46,11 @@ namespace POPs.OPERATING
         /// </summary>
         private void InitExpressSwitch() {
             switch (PME_Common.CurrentMode) {
-                case ModeTypeEnum.oversea:
+                case ModeTypeEnum.Normal:
                     btnExpressToggle.Text = clsConfig.getmsg(7111);
                     btnExpressToggle.Image = IconResource.express_icon;
                     break;
-                case ModeTypeEnum.ae:
+                case ModeTypeEnum.Express:
                     btnExpressToggle.Text = clsConfig.getmsg(7122);
                     btnExpressToggle.Image =IconResource.building;
                     break;
@@ -175,19 +175,19 @@ namespace POPs.OPERATING
             // prompt appears.
             if (CLS_COMMON.FN_Security(509))
             {
-                // The mode flips between oversea and ae. Any other mode keeps its value, so
+                // The mode flips between Normal and Express. Any other mode keeps its value, so
                 // confirming just saves the current mode again.
                 ModeTypeEnum newType = PME_Common.CurrentMode;
-                // Message 7113 is the prompt for switching from oversea; 7112 is used when leaving
-                // ae.
+                // Message 7113 is the prompt for switching from Normal; 7112 is used when leaving
+                // Express.
                 int promptMsg = 7113;
                 switch (newType)
                 {
-                    case ModeTypeEnum.oversea:
-                         newType = ModeTypeEnum.ae;
+                    case ModeTypeEnum.Normal:
+                         newType = ModeTypeEnum.Express;
                         break;
-                    case ModeTypeEnum.ae:
-                        newType = ModeTypeEnum.oversea;
+                    case ModeTypeEnum.Express:
+                        newType = ModeTypeEnum.Normal;
                         promptMsg = 7112;
                         break;
                     default:

@@ -688,7 +688,7 @@ namespace POPs.OPERATING
         }
 
         /// <summary>
-        /// Switches the till between NORMAL and FAST service. The new mode is stored before the
+        /// Switches the till between Normal and Express service. The new mode is stored before the
         /// restart is offered, and the restart happens only on OK.
         /// </summary>
         private void btnToggleExpress_MouseClick(object sender, MouseEventArgs e)
@@ -698,19 +698,19 @@ namespace POPs.OPERATING
             if (CLS_COMMON.FN_Security(509))
             {
                 ModeTypeEnum newMode = PME_Common.CurrentMode;
-                // 7113 is the prompt for moving to FAST. Only the FAST branch changes it, to 7112,
-                // for moving back to NORMAL.
+                // 7113 is the prompt for moving to Express. Only the Express branch changes it, to
+                // 7112, for moving back to Normal.
                 int msgId = 7113;
 
-                // Only NORMAL and FAST swap. Any other current mode takes the default branch,
+                // Only Normal and Express swap. Any other current mode takes the default branch,
                 // which leaves newMode and msgId unchanged, so confirming re-applies the same mode
                 // with message 7113.
                 switch (newMode)
                 {
                     case ModeTypeEnum.Normal:
-                        newMode = ModeTypeEnum.FAST;
+                        newMode = ModeTypeEnum.Express;
                         break;
-                    case ModeTypeEnum.FAST:
+                    case ModeTypeEnum.Express:
                         newMode = ModeTypeEnum.Normal;
                         msgId = 7112;
                         break;

@@ -96,8 +96,8 @@ namespace POPs.ORDER
                 case Group_Discount_Type.Category:
                     grid_groups.AddRange(grid_valrows.OfType<Row>().GroupBy(row => new { CATEGORY_CODE = row["CATEGORY_CODE"]?.ToString(), CATEGORY_NAME = row["CATEGORY_NAME"]?.ToString() }).ToArray());
                     break;
-                case Group_Discount_Type.Menu:
-                    // In Menu mode only rows that have both a user-defined code and name are
+                case Group_Discount_Type.UserDefined:
+                    // In UserDefined mode only rows that have both a user-defined code and name are
                     // grouped. The other rows get no button.
                     grid_groups.AddRange(grid_valrows.OfType<Row>().Where(row => !clsUtil.IsNullOrEmpty(row["UserDefinedType_CODE"]?.ToString()) && !clsUtil.IsNullOrEmpty(row["UserDefinedType_NAME2"]?.ToString())).GroupBy(row => new { CATEGORY_CODE = row["UserDefinedType_CODE"]?.ToString(), CATEGORY_NAME = row["UserDefinedType_NAME2"]?.ToString() }).ToArray());
                     break;

@@ -241,16 +241,16 @@ namespace POPs.ORDER
             bool? result = false;
             switch (coupon.couponType)
             {
-                case CouponTypeEnum.TargetBillInPercent:
-                    OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.DiscountRate, coupon.Percentage, coupon.CouponNo, m_tinfo);
+                case CouponTypeEnum.DiscountOnTotalBill:
+                    OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.Percentage, coupon.Percentage, coupon.CouponNo, m_tinfo);
                     result = true;
                     break;
-                case CouponTypeEnum.targetBillInAbsoluteAmount:
-                    OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.DiscountValue, coupon.Amount, coupon.CouponNo, m_tinfo);
+                case CouponTypeEnum.FixedAmount:
+                    OrderHelper.ApplyDiscountOnCurrentBill(DiscountTypeEnum.Amount, coupon.Amount, coupon.CouponNo, m_tinfo);
                     result = true;
                     break;
-                case CouponTypeEnum.DiscountSpecificItems:
-                case CouponTypeEnum.AlwaysFreeItemSpecificItems:
+                case CouponTypeEnum.DiscountOnSpecificItems:
+                case CouponTypeEnum.FreeItems:
                     result = CouponSpecificItems(coupon);
                     // A null result means the user backed out, so no message is shown.
                     if (bool.Equals(result, true))
@@ -341,7 +341,7 @@ namespace POPs.ORDER
                     }
                 }
 
-                if (coupon.couponType == CouponTypeEnum.AlwaysFreeItemSpecificItems)
+                if (coupon.couponType == CouponTypeEnum.FreeItems)
                 {
                     foreach (string itemCode in coupon.Items)
                     {
@@ -380,7 +380,7 @@ namespace POPs.ORDER
                         }
                     }
                 }
-                else if (coupon.couponType == CouponTypeEnum.DiscountSpecificItems)
+                else if (coupon.couponType == CouponTypeEnum.DiscountOnSpecificItems)
                 {
                     foreach (string itemCode in coupon.Items)
                     {

@@ -405,7 +405,7 @@ namespace POPs.ORDER
                 // current balance.
                 string custpoint = DorteRel.Repositories.SalesRepository.GetCustomerPoints(custcode);
 
-                Program.clsOrdCommon.RePrintChecks(HDATE, HNO, PrintTypeEnum.None, 0, "", ReceiptTypeEnum.CreditReceipt, 1, custpoint);
+                Program.clsOrdCommon.RePrintChecks(HDATE, HNO, PrintTypeEnum.EMPTY, 0, "", ReceiptTypeEnum.CreditReceipt, 1, custpoint);
 
                 dt.Dispose();
             }

@@ -230,10 +230,10 @@ namespace POPs.ORDER
 						m_tinfo.saledate,
 						m_tinfo.check_num,
 						order.TableCode,
-						ReservationStatus.Arrived);
+						ReservationStatus.CheckedIn);
 					if (reservation.ReservationTables.Count > 0 &&
 						reservation.ReservationTables.Any(table => table.TabCode == order.TableCode) &&
-						reservation.ReservationStatus == ReservationStatus.Arrived)
+						reservation.ReservationStatus == ReservationStatus.CheckedIn)
                     {
 						var payType = reservation.PaymentType;
 						var cardCompanyCode = reservation.CardCompanyCode;
@@ -258,7 +258,7 @@ namespace POPs.ORDER
 									Data1 = cardCompanyCode,
 									Data2 = cardCompanyCode,
 									Amount = amt,
-									PayType = (payType == "PY100") ? PaymentMethodsEnum.CASH : PaymentMethodsEnum.CARD //NOT SHOW
+									PayType = (payType == "PY100") ? PaymentMethodsEnum.CASH : PaymentMethodsEnum.CREDIT_CARD //NOT SHOW
 								}
 							};
 
@@ -282,8 +282,8 @@ namespace POPs.ORDER
 						item.Name = name;
                     }
 				}
-				SourceTypeEnum source = SourceTypeEnum.POS;
-				if (!string.IsNullOrWhiteSpace(this.m_tinfo.branch)) source = SourceTypeEnum.MIDDLE;
+				SourceTypeEnum source = SourceTypeEnum.Self;
+				if (!string.IsNullOrWhiteSpace(this.m_tinfo.branch)) source = SourceTypeEnum.CallCenterSender;
 				// On a reorder, the sale date and check number are passed empty, so the insert
 				// creates a new check instead of overwriting the old one.
 				Models.OrderID orderID = OrderRepository.InsertOrder(order, iorder, source, null,

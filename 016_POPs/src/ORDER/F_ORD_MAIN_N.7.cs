@@ -296,7 +296,7 @@ namespace POPs.ORDER
                                         string q = clsDBProcess.DBSelect("SELECT QTY FROM ITEM WHERE ITEM_CODE = '" + cudata.itemcode?.Replace("'", "''") + "'", true);
                                         double paytmpqty = clsUtil.str2float(q ?? "") + PurchaseOrderQty;
                                         // 비정상 메뉴인 경우 실재고를 주문수량 만큼 업데이트하지 않고, 구매전표를 생성함.
-                                        PurchaseOrders po = new PurchaseOrders { type = PurchaseType.OutOfStockInit };
+                                        PurchaseOrders po = new PurchaseOrders { type = PurchaseType.NewPurchase };
                                         po.PurchaseDate = clsUtil.str2datetime(DateTime.Now.ToShortDateString()).ToString("yyyyMMdd");
                                         po.TotalAmount = 0;
                                         po.Notes = "(Out 0f Stock Item) So Edit QTY When Make Order";
@@ -854,12 +854,12 @@ namespace POPs.ORDER
                 grdDatas.TopRow = grdDatas.Rows.Count - 1;
                 QtyChanged = false;         
                 
-                // After an item is added, a Percent or Amount coupon is dropped and totals
-                // recalculated when CouponSpecificItems returns true.
+                // After an item is added, a DiscountOnTotalBill or FixedAmount coupon is dropped and
+                // totals recalculated when CouponSpecificItems returns true.
                 if (m_tinfo.coupon != null)
                 {
-                    if (m_tinfo.coupon.couponType == CouponTypeEnum.Percent ||
-                       m_tinfo.coupon.couponType == CouponTypeEnum.Amount)
+                    if (m_tinfo.coupon.couponType == CouponTypeEnum.DiscountOnTotalBill ||
+                       m_tinfo.coupon.couponType == CouponTypeEnum.FixedAmount)
                     {
                         if (CouponSpecificItems(m_tinfo.coupon) == true) 
                         {

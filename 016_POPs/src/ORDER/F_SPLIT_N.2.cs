@@ -145,7 +145,7 @@ namespace POPs.ORDER
 							return;
 						}
 					}
-					if (splitType.GetValueOrDefault() == AmtSplitTypeEnum.AmtSplit)
+					if (splitType.GetValueOrDefault() == AmtSplitTypeEnum.ManualSplit)
 					{
 						using (F_BAS_QTY f_BAS_QTY2 = new F_BAS_QTY(clsConfig.getmsg("7099"), clsConfig.getmsg("7100"), BASQTY.CUSTOMER))
 						{
@@ -355,7 +355,7 @@ namespace POPs.ORDER
 					case AmtSplitTypeEnum.EvenSplit:
 						itemToAdd = this.m_order.GetCloneItemAndRemove(item.m_strSNO, guestNum);
 						break;
-					case AmtSplitTypeEnum.AmtSplit:
+					case AmtSplitTypeEnum.ManualSplit:
 						itemToAdd = this.m_order.GetCloneItemAndRemove(item.m_strSNO, ratio);
 						// The ratio is set on the new check for every item moved, and the last
 						// value set is the one that holds.

@@ -806,7 +806,7 @@ namespace POPs.ORDER
                             OrderHelper.CalcTotal(order);
                             OrderRepository.InsertOrder(order,
                                 new DorteRel.Repositories.Bundle.InsertOrderBundle() { PrintKitchen = chkKitchenPrint, PrintOrder = false },
-                                Models.Enum.SourceTypeEnum.POSRES,
+                                Models.Enum.SourceTypeEnum.Self,
                                 null,
                                 m_tinfo.saledate,
                                 m_tinfo.check_num,

@@ -531,7 +531,7 @@ namespace POPs.ORDER {
                         button.Radius = 0;
                         button.Ready = false;
                         button.Size = new System.Drawing.Size(220, 77);
-                        button.SourceType = Models.Enum.SourceTypeEnum.None;
+                        button.SourceType = Models.Enum.SourceTypeEnum.Self;
                         button.TabIndex = tabIndex;
                         button.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         button.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;

@@ -362,7 +362,7 @@ namespace PrinoVio
                     // Counts open orders whose first entry is older than the limit. Hidden orders,
                     // orders that already have a state, and day-close orders are left out, so only
                     // live, unfinished orders stop the cash-out.
-                    sql.AppendLine(string.Format("SELECT COUNT(*) FROM ORDER_H WHERE DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) > {0} AND HIDE = 0 AND ISNULL(STATE, '') = '' AND BUSI_TYPE!='{1}'", intSec, DorteRel.Helper.OrderHelper.FromProcType(Models.Order.OrderTypeEnum.DayClose)));
+                    sql.AppendLine(string.Format("SELECT COUNT(*) FROM ORDER_H WHERE DATEDIFF(MINUTE,FIRST_DATE,GETDATE()) > {0} AND HIDE = 0 AND ISNULL(STATE, '') = '' AND BUSI_TYPE!='{1}'", intSec, DorteRel.Helper.OrderHelper.FromProcType(Models.Order.OrderTypeEnum.Catering)));
                     int intCnt = clsUtil.str2int32(clsDBProcess.DBSelect(sql.ToString(), true));
                     if (intCnt > 0)
                     {

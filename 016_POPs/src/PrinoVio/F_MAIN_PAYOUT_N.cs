@@ -301,7 +301,7 @@ namespace PrinoVio
 
                 if (selectedTax != null)
                 {
-                    if (selectedTax.TaxRecordType == TaxRecordEnum.TaxName)
+                    if (selectedTax.TaxRecordType == TaxRecordEnum.TaxItem)
                     {
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {selectedTax.Id}");
                     }
@@ -1030,7 +1030,7 @@ namespace PrinoVio
 
                 if (selectedTax is TaxCode taxCode)
                 {
-                    if (taxCode.TaxRecordType == TaxRecordEnum.TaxName)
+                    if (taxCode.TaxRecordType == TaxRecordEnum.TaxItem)
                     {
                         sbQuery.AppendLine($"   SELECT @taxRate = Rate FROM Taxes WHERE Id = {taxCode.Id}");
                     }

@@ -541,7 +541,7 @@ namespace PrinoVio
                         PME_Common.ShowMessageDialog("Error While Status Update");
                     }
                 }
-                else if (sourceType == SourceTypeEnum.MetaWhatsapp)
+                else if (sourceType == SourceTypeEnum.FromWhatsApp)
                 {
                     var phone = GetCustomerPhone(saleDate, checkNo, true);
                     // The language is the last '|' segment of sourceId. For example "x|ar" gives
@@ -583,7 +583,7 @@ namespace PrinoVio
                         PME_Common.ShowMessageDialog("Error While Status Update");
                     }
                 }
-                else if (sourceType == SourceTypeEnum.MetaWhatsapp)
+                else if (sourceType == SourceTypeEnum.FromWhatsApp)
                 {
                     var phone = GetCustomerPhone(saleDate, checkNo, true);
                     var lang = sourceId?.Split('|')?.LastOrDefault() ?? "en";

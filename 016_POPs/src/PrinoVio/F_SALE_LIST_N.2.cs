@@ -350,7 +350,7 @@ namespace PrinoVio
 
                         if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
-                            clsOrdCommon.Direct_MakeFinalCheck(text2.Substring(0, 8), text2.Substring(8, 4), "", default(PAYINFO), false, PrintTypeEnum.RECEIPT, true, true, 0.0, "",
+                            clsOrdCommon.Direct_MakeFinalCheck(text2.Substring(0, 8), text2.Substring(8, 4), "", default(PAYINFO), false, PrintTypeEnum.SALE, true, true, 0.0, "",
                                 Convert.ToInt32(clsConfig.codevals("CF120", 3))
                                 );
                         }
@@ -429,7 +429,7 @@ namespace PrinoVio
                     else
                     {
                         string s = DorteRel.Repositories.SalesRepository.GetCustomerPoints(cu_num);
-                        clsOrdCommon.RePrintChecks(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintTypeEnum.RECEIPT, RemainBalance, vncode, ReceiptTypeEnum.Normal, nPrintCount, s);
+                        clsOrdCommon.RePrintChecks(cuno.Substring(0, 8), cuno.Substring(8, 4), PrintTypeEnum.SALE, RemainBalance, vncode, ReceiptTypeEnum.Normal, nPrintCount, s);
                     }
                 }
             }

@@ -730,7 +730,7 @@ namespace PrinoVio
                 // if not is a return mode (void) request print EInvoice here
                 if (!_close)
                 {
-                    if (DorteRel.Helper.Util.IsSDCEnabled() && !PME_Common.AddFijiInvoiceToQueueBySale(hdateNodash, hnoGrid, PrintIntentEnum.returnReceipt))
+                    if (DorteRel.Helper.Util.IsSDCEnabled() && !PME_Common.AddFijiInvoiceToQueueBySale(hdateNodash, hnoGrid, PrintIntentEnum.Refund))
                     {
                         return;
                     }
@@ -779,7 +779,7 @@ namespace PrinoVio
                         clsUtil.writeerrlog(ex.Message, true);
                     }
                 }
-                SalesRepository.SendInvoiceToAccountingSoftware(newhdate, newhno, _close ? BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.OnReturnInvoice : BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.OnVoidInvoice);
+                SalesRepository.SendInvoiceToAccountingSoftware(newhdate, newhno, _close ? BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund : BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Void);
 
                 SalesRepository.SendOrGenerateEInvoice(newhdate, newhno, clsUtil.getposid());
 

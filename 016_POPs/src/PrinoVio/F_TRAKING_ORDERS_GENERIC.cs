@@ -67,7 +67,7 @@ namespace PrinoVio
             switch (_pageConfiguration)
             {
                 case PageConfiguration.CallCenter:
-                    _currrentSourceType = SourceTypeEnum.CallCenter;
+                    _currrentSourceType = SourceTypeEnum.FromCallCenterServer;
                     break;
                 case PageConfiguration.Deliverect:
                     _currrentSourceType = SourceTypeEnum.FromDeliverect;

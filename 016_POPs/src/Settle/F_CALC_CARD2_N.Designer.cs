@@ -23,7 +23,7 @@ namespace POPs.Settle
 		private DorteRel.PayMethodProcessors.PayTerminalBase payTerminal;
 		private string refNumber;
 		private Models.Enum.PaymentLocalSource PaymentSource;
-		public F_CALC_CARD2_N(double _balance, bool _isRefund, bool _isMultiDelivery = false, string _refNumber = "", Models.Enum.PaymentLocalSource _PaymentSource = Models.Enum.PaymentLocalSource.NONE5)
+		public F_CALC_CARD2_N(double _balance, bool _isRefund, bool _isMultiDelivery = false, string _refNumber = "", Models.Enum.PaymentLocalSource _PaymentSource = Models.Enum.PaymentLocalSource.notDefined)
 		{
 			this.m_format = "";
 			this.m_ctlmaxidx = 6;
@@ -505,19 +505,19 @@ namespace POPs.Settle
 			string result = string.Empty;
 			switch (this.PaymentSource)
 			{
-				case Models.Enum.PaymentLocalSource.NONE0:
+				case Models.Enum.PaymentLocalSource.Tender:
 					result = "TN";
 					break;
-				case Models.Enum.PaymentLocalSource.NONE1:
+				case Models.Enum.PaymentLocalSource.ChangePaymentMethod:
 					result = "CM";
 					break;
-				case Models.Enum.PaymentLocalSource.NONE2:
+				case Models.Enum.PaymentLocalSource.HouseAccount:
 					result = "H";
 					break;
-				case Models.Enum.PaymentLocalSource.NONE4:
+				case Models.Enum.PaymentLocalSource.EmployeeCommession:
 					result = "E";
 					break;
-				case Models.Enum.PaymentLocalSource.NONE5:
+				case Models.Enum.PaymentLocalSource.notDefined:
 					result = "";
 					break;
 			}

@@ -411,7 +411,7 @@ namespace POPs.Settle
             // card section.
             if (_enmCardType == PayType.CardType.CARD)
             {
-                lsPrintCommand.AddRange(DirectCreditCardInfo(strCustomerName, _sPayInfo, PRTMAXWITH, PrintTypeEnum.Receipt));
+                lsPrintCommand.AddRange(DirectCreditCardInfo(strCustomerName, _sPayInfo, PRTMAXWITH, PrintTypeEnum.SALE));
 
                 if (_strTarget == "Merchant")
                 {
@@ -599,7 +599,7 @@ namespace POPs.Settle
         lsResultData.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
         // The amount label follows the print type. Any other type prints no amount line after the
         // bold switch.
-        if (_enmPrintType == Models.Enum.PrintTypeEnum.Receipt)
+        if (_enmPrintType == Models.Enum.PrintTypeEnum.SALE)
         {
             lsResultData.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content("  AUTHORIZED AMOUNT : ", _sPayInfo.dpayed.ToString(m_strPriceFormat))));
         }

@@ -481,7 +481,7 @@ namespace POPs.Settle
                         // For a keyed card, the reference is the current date as yyMMdd followed
                         // by the customer code. For example, a code of C001 gives six digits then
                         // "C001".
-                        f = new F_CALC_CARD2_N(this.m_cMisu.AccountReceivableAmount, false, false, DateTime.Now.ToString("yyMMdd") + this.m_cMisu.CustomerCode, Models.Enum.PaymentLocalSource.GENERAL);
+                        f = new F_CALC_CARD2_N(this.m_cMisu.AccountReceivableAmount, false, false, DateTime.Now.ToString("yyMMdd") + this.m_cMisu.CustomerCode, Models.Enum.PaymentLocalSource.HouseAccount);
                     }
                     break;
                 case PayType.PayTypeName.CHECK:

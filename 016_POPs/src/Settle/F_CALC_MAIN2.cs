@@ -85,7 +85,7 @@ namespace POPs.Settle
         string m_refundreason = string.Empty;
         private readonly bool isTaxInclusive;
         private PayStatusEnum payStatus = PayStatusEnum.Unpaid;
-        private ChargeCollector RefundProcessor = ChargeCollector.Cashier;
+        private ChargeCollector RefundProcessor = ChargeCollector.Restaurant;
         string SPCode = string.Empty;
 
         int _currentPageTlpSettle;
@@ -373,7 +373,7 @@ namespace POPs.Settle
 
             // The complete button is only enabled here when refunds for this provider are handled
             // by the provider instead of the cashier.
-            if (RefundProcessor == ChargeCollector.RefundProcessor)
+            if (RefundProcessor == ChargeCollector.ServiceProvider)
             {
                 btnComplete.Enabled = true;
             }
@@ -483,52 +483,52 @@ namespace POPs.Settle
             {
                 case "BL400":
                     if (arr[0] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL401":
                     if (arr[1] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL402":
                     if (arr[2] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL403":
                     if (arr[4] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL404":
                     if (arr[1] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL405":
                     if (arr[6] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             if (hcount != "0")
                                 isEnable = true;
 
                     break;
                 case "BL406":
                     if (arr[3] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             if (hcount != "0")
                                 isEnable = true;
                     break;
 
                 case "BL407":
                     if (arr[1] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL408":
                     // BL408 does not read SETTLE_BTN. It depends only on this POS's postype being
                     // "0".
-                    if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                    if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                     {
                         string posType = clsDBProcess.DBSelect($"select postype from pos where pos_id = '{SqlValue(clsUtil.getposid())}'");
                         if (posType == "0")
@@ -542,13 +542,13 @@ namespace POPs.Settle
                 case "BL410":
                 case "BL411":
                     if (arr[0] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 case "BL412":
                 case "BL413":
                     if (arr[1] == "1")
-                        if (RefundProcessor == ChargeCollector.Cashier || payStatus == PayStatusEnum.Unpaid)
+                        if (RefundProcessor == ChargeCollector.Restaurant || payStatus == PayStatusEnum.Unpaid)
                             isEnable = true;
                     break;
                 default:

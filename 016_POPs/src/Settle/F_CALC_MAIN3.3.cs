@@ -411,7 +411,7 @@ namespace POPs.Settle
             PAYINFO res;
             // Manual card entry. It is recorded with pay type PY101, the same as a card payment,
             // but with APPTYPE '3'.
-            using (F_CALC_CARD2_N settle = new F_CALC_CARD2_N(clsUtil.str2float(clsUtil.str2float(txtBAL1.Text, false), false), false, false, m_recno, PaymentLocalSource.Settle))
+            using (F_CALC_CARD2_N settle = new F_CALC_CARD2_N(clsUtil.str2float(clsUtil.str2float(txtBAL1.Text, false), false), false, false, m_recno, PaymentLocalSource.Tender))
             {
                 dlgrs = settle.ShowDialog();
                 if (dlgrs == DialogResult.OK)

@@ -167,7 +167,7 @@ namespace POPs.Settle
                             }
                             m_minamount = 0;
                             result = updatetip();
-                            data.ApplyType = Models.GratuityApplyType.GUEST_COUNT;
+                            data.ApplyType = Models.GratuityApplyType.MandatoryByPerson;
                             break;
                         }
                     //Gratuity
@@ -178,7 +178,7 @@ namespace POPs.Settle
                             m_minamount = 0;
                             m_minguestnum = 0;
                             result = updatetip();
-                            data.ApplyType = Models.GratuityApplyType.GRATUITY;
+                            data.ApplyType = Models.GratuityApplyType.MandatoryNoCondition;
                             break;
                         }
                     //Check amount
@@ -190,7 +190,7 @@ namespace POPs.Settle
                             }
                             m_minguestnum = 0;
                             result = updatetip();
-                            data.ApplyType = Models.GratuityApplyType.CHECK_AMOUNT;
+                            data.ApplyType = Models.GratuityApplyType.MandatoryByAmount;
                             break;
                         }
                 }

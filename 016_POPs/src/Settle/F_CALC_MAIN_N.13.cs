@@ -72,7 +72,7 @@ namespace POPs.Settle
         private void btnPrint_Click(object sender, EventArgs e)
         {
             alcheck.Clear();
-            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "", new Models.PAYINFO(), Models.Enum.PrintTypeEnum.BILL, clsUtil.getposid());
+            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "", new Models.PAYINFO(), Models.Enum.PrintTypeEnum.SALE, clsUtil.getposid());
             Program.clsOrdCommon.Printout(alcheck);
             alcheck.Clear();
         }

@@ -225,7 +225,7 @@ namespace POPs.Settle
                                 // Customer points are loaded just before the bill is built so the
                                 // printed bill carries them.
                                 res.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                                Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, alcheck, "CASH", res, PrintTypeEnum.BILL, clsUtil.getposid());
+                                Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, alcheck, "CASH", res, PrintTypeEnum.SALE, clsUtil.getposid());
                                 Program.clsOrdCommon.Printout(alcheck);
                                 // alcheck is cleared after printing, so a check that was printed
                                 // here is not passed back through m_outcheck.
@@ -267,7 +267,7 @@ namespace POPs.Settle
                         else
                         {
                             res.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                            Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.BILL, clsUtil.getposid());
+                            Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.SALE, clsUtil.getposid());
                             Program.clsOrdCommon.Printout(this.alcheck);
                             this.alcheck.Clear();
                         }
@@ -323,7 +323,7 @@ namespace POPs.Settle
                     else
                     {
                         res.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                        Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.BILL, clsUtil.getposid());
+                        Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.SALE, clsUtil.getposid());
                         Program.clsOrdCommon.Printout(this.alcheck);
                         this.alcheck.Clear();
                     }
@@ -351,7 +351,7 @@ namespace POPs.Settle
                     else
                     {
                         res.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                        Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.BILL, clsUtil.getposid());
+                        Program.clsOrdCommon.MakeCheckBill(this.m_chkinfo.saledate, this.m_chkinfo.check_num, this.alcheck, "CASH", res, PrintTypeEnum.SALE, clsUtil.getposid());
                         Program.clsOrdCommon.Printout(this.alcheck);
                         this.alcheck.Clear();
                     }

@@ -166,7 +166,7 @@ namespace POPs.Settle
                         if (m_billprtopt == BILLPRINTOPT.PRINT_AFTER_SETTLE && chkRepceipt.Checked && printMode != PrintModeEnum.NoPrint && pInfo.dafterbal > 0)
                         {
                             pInfo.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);  // 정산할때 Points 정보 넣어주기
-                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "CHECK", pInfo, PrintTypeEnum.Bill, clsUtil.getposid());
+                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "CHECK", pInfo, PrintTypeEnum.SALE, clsUtil.getposid());
                             Program.clsOrdCommon.Printout(alcheck);
                             // alcheck is cleared after printing so the pages are not handed out
                             // again through m_outcheck.
@@ -385,7 +385,7 @@ namespace POPs.Settle
                         if (m_billprtopt == BILLPRINTOPT.PRINT_AFTER_SETTLE && chkRepceipt.Checked && printMode != PrintModeEnum.NoPrint && pInfo.dafterbal > 0)
                         {
                             pInfo.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);  // 정산할때 Points 정보 넣어주기
-                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "GIFT", pInfo, PrintTypeEnum.Bill, clsUtil.getposid());
+                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "GIFT", pInfo, PrintTypeEnum.SALE, clsUtil.getposid());
                             Program.clsOrdCommon.Printout(alcheck);
                             alcheck.Clear();
                         }
@@ -430,7 +430,7 @@ namespace POPs.Settle
                 return;
             }
 
-            using (var frm = new F_CALC_CARD2_N(clsUtil.str2float(clsUtil.str2float(txtBAL1.Text), false), false, IsMultiDelivery(), m_chkinfo.saledate + m_chkinfo.check_num, PaymentLocalSource.OP))
+            using (var frm = new F_CALC_CARD2_N(clsUtil.str2float(clsUtil.str2float(txtBAL1.Text), false), false, IsMultiDelivery(), m_chkinfo.saledate + m_chkinfo.check_num, PaymentLocalSource.Tender))
             {
                 DialogResult res = frm.ShowDialog(this);
 

@@ -83,7 +83,7 @@ namespace POPs.Settle
                     && res.dafterbal > 0)
                 {
                     res.strcustomercode = m_customercode;
-                    Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, makeCheckBill_Type, res, PrintTypeEnum.Receipt, clsUtil.getposid());
+                    Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, makeCheckBill_Type, res, PrintTypeEnum.SALE, clsUtil.getposid());
                     Program.clsOrdCommon.Printout(alcheck);
                     alcheck.Clear();
                 }
@@ -131,7 +131,7 @@ namespace POPs.Settle
                     //Get updated Customer Points from the cloud
                     res.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
                     //We are disaplaying an open bill receipt. Will update the receipt after settlement to close it.
-                    Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, makeCheckBill_Type, res, PrintTypeEnum.Receipt, clsUtil.getposid());
+                    Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, makeCheckBill_Type, res, PrintTypeEnum.SALE, clsUtil.getposid());
                     Program.clsOrdCommon.Printout(alcheck);
                     alcheck.Clear();
                 }
@@ -279,7 +279,7 @@ namespace POPs.Settle
                         {
                             //Get updated Customer Points from the cloud
                             payInfo.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "INHOUSE", payInfo, PrintTypeEnum.Receipt, clsUtil.getposid());
+                            Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "INHOUSE", payInfo, PrintTypeEnum.SALE, clsUtil.getposid());
                             Program.clsOrdCommon.Printout(alcheck);
                             alcheck.Clear();
                         }
@@ -459,7 +459,7 @@ namespace POPs.Settle
                     {
                         //Get updated Customer Points from the cloud
                         payInfo.CustomerPoints = SalesRepository.GetCustomerPoints(m_customercode);
-                        Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "POINT", payInfo, PrintTypeEnum.Receipt, clsUtil.getposid());
+                        Program.clsOrdCommon.MakeCheckBill(m_chkinfo.saledate, m_chkinfo.check_num, alcheck, "POINT", payInfo, PrintTypeEnum.SALE, clsUtil.getposid());
                         Program.clsOrdCommon.Printout(alcheck);
                         alcheck.Clear();
                     }

@@ -374,7 +374,7 @@ namespace POPs.Settle
             {
                 foreach (var chk in checks)
                 {
-                    bool fijiIvoiceAdded = POPs.UTIL.PME_Common.AddFijiInvoiceToQueueByOrder(chk.saledate, chk.check_num, PrintIntentEnum.OriginalInvoice);
+                    bool fijiIvoiceAdded = POPs.UTIL.PME_Common.AddFijiInvoiceToQueueByOrder(chk.saledate, chk.check_num, PrintIntentEnum.Sale);
                     // With a single order, failing to queue the invoice stops the close; with
                     // several orders a failure is passed over.
                     if (checks.Count == 1 && !fijiIvoiceAdded) return false;

@@ -199,7 +199,7 @@ namespace POPs.Settle
                     PAYINFO rek = new PAYINFO();
                     // The reference passed to the card dialog is today's date as yyyyMMdd followed
                     // by the employee code.
-                    using (var form = new F_CALC_CARD2_N(Balance,false,false, DateTime.Now.ToString("yyyyMMdd") + employeeCode, Models.Enum.PaymentLocalSource.SalesCommission))
+                    using (var form = new F_CALC_CARD2_N(Balance,false,false, DateTime.Now.ToString("yyyyMMdd") + employeeCode, Models.Enum.PaymentLocalSource.EmployeeCommession))
                     {
                         if (form.ShowDialog() == DialogResult.OK)
                         {

@@ -87,10 +87,10 @@ namespace POPs.Settle
             // 8-character date followed by the 5-character check number. Quotes are doubled before
             // the value goes into the IN list. Source type '1' and hidden orders are never listed.
             sbSQL.AppendLine("WHERE OH.SALEDATE+OH.CHECK_NO IN (" + string.Join(", ", ChecksNum.Select(m => { return "'" + m?.Replace("'", "''") + "'"; })) + ") AND OH.HIDE = 0 AND OH.SOURCE_TYPE <> '1'");
-            // DI and DP list both 'T' and 'E' business types. Every other order type lists only
-            // its single mapped business type, so only orders of the same service as the main
-            // order can be combined.
-            sbSQL.AppendLine("AND " + ((orderType == Models.Order.OrderTypeEnum.DI || orderType == Models.Order.OrderTypeEnum.DP) ? "(OH.BUSI_TYPE='T' OR OH.BUSI_TYPE='E')" : "OH.BUSI_TYPE='" + OrderHelper.FromProcType(orderType).ToString() + "'"));
+            // Take-out and eat-in list both 'T' and 'E' business types. Every other order type
+            // lists only its single mapped business type, so only orders of the same service as
+            // the main order can be combined.
+            sbSQL.AppendLine("AND " + ((orderType == Models.Order.OrderTypeEnum.QServeTakout || orderType == Models.Order.OrderTypeEnum.QServeEatin) ? "(OH.BUSI_TYPE='T' OR OH.BUSI_TYPE='E')" : "OH.BUSI_TYPE='" + OrderHelper.FromProcType(orderType).ToString() + "'"));
             sbSQL.AppendLine("GROUP BY OH.SALEDATE, OH.CHECK_NO");
             sbSQL.AppendLine("     , (OH.AMT + OH.TAX + OH.SURCHARGE + OH.DEL_CHARGE - OH.DC_ALL + OH.TIP_AMT + OH.ROUND_OFF)");
             sbSQL.AppendLine("     , OH.FIRST_DATE");

@@ -97,7 +97,7 @@ namespace POPs.Settle
             txtPercent.Text         = amountType == AmountTypeEnum.Percentage ? (sprovider.Percent * 100).ToString("f3") : (sprovider.Percent).ToString(PME_Common.PriceFormat);
             switch (amountType)
             {
-                case AmountTypeEnum.Price:
+                case AmountTypeEnum.Amount:
                     lblAmountType.Text = clsConfig.getmsg(7145);
                     break;
                 case AmountTypeEnum.Percentage:

@@ -288,7 +288,7 @@ namespace POPs.Settle
             if (!CanPay())
                 return;
 
-            Models.Enum.CashPaymentTypeEnum cashType = Models.Enum.CashPaymentTypeEnum.Cash;
+            Models.Enum.CashPaymentTypeEnum cashType = Models.Enum.CashPaymentTypeEnum.Cashbox;
 
             var query = new StringBuilder();
             if (payName == PayType.PayTypeName.CASH)
@@ -304,11 +304,11 @@ namespace POPs.Settle
                     var result = form.ShowDialog();
                     if (result == DialogResult.OK)
                     {
-                        cashType = Models.Enum.CashPaymentTypeEnum.PettyCash;
+                        cashType = Models.Enum.CashPaymentTypeEnum.Other;
                     }
                     else if (result == DialogResult.No)
                     {
-                        cashType = Models.Enum.CashPaymentTypeEnum.Cash;
+                        cashType = Models.Enum.CashPaymentTypeEnum.Cashbox;
                     }
                     else if (result == DialogResult.Cancel)
                     {
@@ -644,10 +644,10 @@ namespace POPs.Settle
                 {
                     switch (cashPaymentType)
                     {
-                        case Models.Enum.CashPaymentTypeEnum.PettyCash:
+                        case Models.Enum.CashPaymentTypeEnum.Other:
                             s = clsConfig.getmsg(7326);
                             break;
-                        case Models.Enum.CashPaymentTypeEnum.Cash:
+                        case Models.Enum.CashPaymentTypeEnum.Cashbox:
                             s = clsConfig.getmsg(6896);
                             break;
                     }

@@ -51,13 +51,13 @@ namespace POPs.Settle
                                 FilterOrders(filterColumns);
                                 break;
 
-                            case Models.Enum.OrderSearchEnum.Phone:
+                            case Models.Enum.OrderSearchEnum.Customer:
                                 filterColumns.Add(new KeyValuePair<string, string>("PHONE", searchResult.SearchValue.ToString()));
                                 filterColumns.Add(new KeyValuePair<string, string>("MOBILE", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;
 
-                            case Models.Enum.OrderSearchEnum.Del:
+                            case Models.Enum.OrderSearchEnum.OrderType:
                                 filterColumns.Add(new KeyValuePair<string, string>("BUSI_TYPE", searchResult.SearchValue.ToString()));
                                 // Delivery and pickup share BUSI_TYPE, so IsDelivery narrows the
                                 // match to one of them.
@@ -78,12 +78,12 @@ namespace POPs.Settle
                                 filterColumns.Add(new KeyValuePair<string, string>("CAR_NUMBER", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;
-                            case OrderSearchEnum.TableNumber:
+                            case OrderSearchEnum.TableInfo:
                                 filterColumns.Add(new KeyValuePair<string, string>("TAB_CODE", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;
 
-                            case OrderSearchEnum.ProviderOrderNo:
+                            case OrderSearchEnum.ServiceProvider:
                                 filterColumns.Add(new KeyValuePair<string, string>("SPROVIDER_CODE", searchResult.SearchValue.ToString()));
                                 FilterOrders(filterColumns);
                                 break;

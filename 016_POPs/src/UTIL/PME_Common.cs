@@ -2125,7 +2125,7 @@ namespace POPs.UTIL
 
                                 DorteRel.Repositories.OrderRepository.InsertOrder(order, 
                                     new InsertOrderBundle() { PrintKitchen = false, PrintOrder = false, PrintLabel = false }, 
-                                    Models.Enum.SourceTypeEnum.POS, null, saledate: saledate, checkno: checkNo);
+                                    Models.Enum.SourceTypeEnum.Self, null, saledate: saledate, checkno: checkNo);
                                 
                                 return true;
                             }

@@ -51,9 +51,9 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels
                 }
                 // The request's print flag can only be turned off below, never on.
                 bool doPrintOrder = request.PrintOrder;
-                if (request.Order.OrderType == Models.Order.OrderTypeEnum.POS)
+                if (request.Order.OrderType == Models.Order.OrderTypeEnum.DineIn)
                 {
-                    // For POS orders, the config value CF121 equal to "0" turns order printing
+                    // For dine-in orders, the config value CF121 equal to "0" turns order printing
                     // off.
                     if (ZENMETOR.Util.clsConfig.codevals("CF121", 16) == "0")
                         doPrintOrder = false;

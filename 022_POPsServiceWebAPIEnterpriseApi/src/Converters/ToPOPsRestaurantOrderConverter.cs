@@ -54,7 +54,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Converters
                 TotalCharges = (double)order.TotalCharges,
                 TotalChargesTaxes = (double)order.ChargesTaxAmount,
                 PaymemtMethods = ConvertEnterprisePaymentsToPOPs(order.Payments),
-                IsDelivery = order.OrderType == Order.OrderTypeEnum.Delivery || order.OrderType == Order.OrderTypeEnum.DeliveryOnly
+                IsDelivery = order.OrderType == Order.OrderTypeEnum.Delivery || order.OrderType == Order.OrderTypeEnum.MobileAppDelivery
             };
             // Phone falls back to the MOBILE column when PHONE is blank or whitespace; a missing
             // customer leaves Customer unset.

@@ -152,7 +152,7 @@ namespace POPsService
 
 			try
 			{
-				DorteRel.Common.EmaarProcessor.DailyInstance.RunEmaarProcessor(Models.Enum.EmmarSendTypeEnum.Recurring);
+				DorteRel.Common.EmaarProcessor.DailyInstance.RunEmaarProcessor(Models.Enum.EmmarSendTypeEnum.Dialy);
 			}
 			catch (Exception ex)
 			{
@@ -161,7 +161,7 @@ namespace POPsService
 
 			try
 			{
-				DorteRel.Common.EmaarProcessor.MonthlyInstance.RunEmaarProcessor(Models.Enum.EmmarSendTypeEnum.LastInvoice);
+				DorteRel.Common.EmaarProcessor.MonthlyInstance.RunEmaarProcessor(Models.Enum.EmmarSendTypeEnum.Causal);
 			}
 			catch (Exception ex)
 			{

@@ -174,11 +174,11 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             model.CouponNumber = couponNumber;
             switch ((Models.Enum.CouponTypeEnum)ZENMETOR.Util.clsUtil.str2int32(row["CouponType"]))
             {
-                case Models.Enum.CouponTypeEnum.ItemFixedAmount:
+                case Models.Enum.CouponTypeEnum.DiscountOnSpecificItems:
                     model.CouponType = DtoModels.Enums.CouponType.OnItems;
                     model.DiscountRef = "DC997";
                     break;
-                case Models.Enum.CouponTypeEnum.OnBillTotalAmount:
+                case Models.Enum.CouponTypeEnum.DiscountOnTotalBill:
                     model.CouponType = DtoModels.Enums.CouponType.OnBillTotalAmount;
                     model.DiscountRef = "DC997";
                     break;

@@ -176,11 +176,11 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 case PayMethod.Cash:
                     return PaymentMethodsEnum.CASH;
                 case PayMethod.Card:
-                    return PaymentMethodsEnum.Card;
+                    return PaymentMethodsEnum.CREDIT_CARD;
                 case PayMethod.ComplimentaryPayment:
                     return PaymentMethodsEnum.ComplimentaryPayment;
                 case PayMethod.HouseAccount:
-                    return PaymentMethodsEnum.HouseAccount;
+                    return PaymentMethodsEnum.INHOUSE;
                 case PayMethod.Credit:
                     return PaymentMethodsEnum.GIFTCARD;
                 case PayMethod.Qlub:

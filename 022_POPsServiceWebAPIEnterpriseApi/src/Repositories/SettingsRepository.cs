@@ -92,13 +92,13 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             // DiscountName.
             switch ((Models.Enum.DicountFooterPrintType)clsUtil.str2int32(clsConfig.codevalsCF(182, 5)))
             {
-                case Models.Enum.DicountFooterPrintType.Name:
+                case Models.Enum.DicountFooterPrintType.DicountName:
                     invoiceDiscountDetailsField = DiscountDetailsField.DiscountName;
                     break;
                 case Models.Enum.DicountFooterPrintType.UserDefinedType:
                     invoiceDiscountDetailsField = DiscountDetailsField.UserDefinedType;
                     break;
-                case Models.Enum.DicountFooterPrintType.CategoryName:
+                case Models.Enum.DicountFooterPrintType.Category:
                     invoiceDiscountDetailsField = DiscountDetailsField.CategoryName;
                     break;
                 default:
@@ -108,13 +108,13 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             DiscountDetailsField orderDiscountDetailsField = DiscountDetailsField.DiscountName;
             switch ((Models.Enum.DicountFooterPrintType)clsUtil.str2int32(clsConfig.codevalsCF(161, 15)))
             {
-                case Models.Enum.DicountFooterPrintType.Name:
+                case Models.Enum.DicountFooterPrintType.DicountName:
                     orderDiscountDetailsField = DiscountDetailsField.DiscountName;
                     break;
                 case Models.Enum.DicountFooterPrintType.UserDefinedType:
                     orderDiscountDetailsField = DiscountDetailsField.UserDefinedType;
                     break;
-                case Models.Enum.DicountFooterPrintType.CategoryName:
+                case Models.Enum.DicountFooterPrintType.Category:
                     orderDiscountDetailsField = DiscountDetailsField.CategoryName;
                     break;
                 default:

@@ -60,7 +60,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     TableCode = row["TableCode"].ToString().Trim(),
                     TableGroupCode = row["TableGroupCode"].ToString().Trim(),
                     Name = row["Name"].ToString().Trim(),
-                    State = tableStatus.Contains(row["State"].str2int32()) ? (TableStateEnum)(row["State"].str2int32()) : TableStateEnum.Unknown,
+                    State = tableStatus.Contains(row["State"].str2int32()) ? (TableStateEnum)(row["State"].str2int32()) : TableStateEnum.Other,
                     LinkTableCode = row["LinkTableCode"].ToString().Trim(),
                     LockPosId = row["LockPosId"].ToString().Trim(),
                     RegDate = string.IsNullOrWhiteSpace(row["RegDate"].ToString()) ? DateTime.Now : DateTime.Parse(row["RegDate"].ToString()),
@@ -140,7 +140,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     TableCode = row["TableCode"].ToString().Trim(),
                     TableGroupCode = row["TableGroupCode"].ToString().Trim(),
                     Name = row["Name"].ToString().Trim(),
-                    State = tableStatus.Contains(row["State"].str2int32()) ? (TableStateEnum)(row["State"].str2int32()) : TableStateEnum.Unknown,
+                    State = tableStatus.Contains(row["State"].str2int32()) ? (TableStateEnum)(row["State"].str2int32()) : TableStateEnum.Other,
                     LinkTableCode = row["LinkTableCode"].ToString().Trim(),
                     LockPosId = row["LockPosId"].ToString().Trim(),
                     RegDate = string.IsNullOrWhiteSpace(row["RegDate"].ToString()) ? DateTime.Now : DateTime.Parse(row["RegDate"].ToString()),
@@ -232,7 +232,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     }).ToList(),
                     Guests = x.Sum(y => y["PERSON"].ToString().str2int32()),
                     LastUpdate = x.Max(y => Util.ParseToDateTimeOrNull(y["LAST_DATE"].ToString())),
-                    State = statuses.Contains(x.First()["State"].str2int32()) ? (TableStateEnum)(x.First()["State"].str2int32()) : x.Where(y => !string.IsNullOrWhiteSpace(y["OrderCode"].ToString())).Count() == 0 ? TableStateEnum.Available : TableStateEnum.Unknown
+                    State = statuses.Contains(x.First()["State"].str2int32()) ? (TableStateEnum)(x.First()["State"].str2int32()) : x.Where(y => !string.IsNullOrWhiteSpace(y["OrderCode"].ToString())).Count() == 0 ? TableStateEnum.Free : TableStateEnum.Other
                 });
 
             return Task.FromResult(tableStatuses.ToList());

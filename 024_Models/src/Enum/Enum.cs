@@ -21,8 +21,7 @@ namespace Models.Enum
     public enum CategoryType
     {
         MenuCategory,
-        InventoryCategory,
-        ITEM, Inventory, Item, Sales
+        InventoryCategory
     }
 
 
@@ -36,8 +35,7 @@ namespace Models.Enum
     {
         NoPrint = 0,
         QRCode = 1,
-        Barcode = 2,
-        BAR128, PrintBarcode, PrintQR
+        Barcode = 2
     }
 
     public enum AccountTypeEnum
@@ -45,8 +43,7 @@ namespace Models.Enum
         Normal = 0,
         EmployeePay = 'S',
         Expense = 'E',
-        EmpExpense = 'M',
-        Employee, Employee_and_Expense, None
+        EmpExpense = 'M'
     }
 
     public enum ComponentType
@@ -89,8 +86,7 @@ namespace Models.Enum
     public enum CalculateBy
     {
         Percentage,
-        Amount,
-        Fixed, PriceBase
+        Amount
     }
     public enum CalculatePer
     {
@@ -102,7 +98,7 @@ namespace Models.Enum
         Cashier,
         Waiter,
         Driver,
-        All, CASH, Deliveryman, EmpCode, None, OpenCheck, RegisterEmpCode, SALESREPORT, USAGE
+        All, CASH, EmpCode, None, OpenCheck, RegisterEmpCode, SALESREPORT, USAGE
     }
 
     public enum UpdateType
@@ -117,7 +113,7 @@ namespace Models.Enum
         Item,
         ModifierItem,
         Size,
-        Customer, ItemMenu, MenuItem, MenuItemSize, MenuModifier, SDK_MENU_ITEM, SizeItem, menu
+        Customer, SDK_MENU_ITEM
     }
 
     public enum PaymentType
@@ -148,15 +144,13 @@ namespace Models.Enum
     public enum CashPaymentTypeEnum
     {
         Cashbox = 0,
-        Other = 1,
-        Cash, PettyCash
+        Other = 1
     }
 
     public enum Group_Discount_Type
     {
         Category,
-        UserDefined,
-        Menu
+        UserDefined
     }
 
     public enum CHARGE_TYPE
@@ -339,36 +333,31 @@ namespace Models.Enum
         [Language("7650")]
         Dialy = 1,
         [Language("7652")]
-        Causal = 0,
-        DailyProcess = 2, LastInvoice = 3, Monthly = 4, MonthlyProcess = 5, Recurring = 6
+        Causal = 0
     }
 
     public enum DicountFooterPrintType
     {
         DicountName,
         UserDefinedType,
-        Category,
-        BYATTRIBUTENAME, BYCATEGORYNAME, CategoryName, NONE, Name
+        Category
     }
     public enum AmtSplitTypeEnum
     {
         EvenSplit,
-        ManualSplit,
-        AmtSplit
+        ManualSplit
     }
 
     public enum DiscountTypeEnum
     {
         Amount = 1,
-        Percentage = 0,
-        DiscountRate = 2, DiscountValue = 3, Value = 4
+        Percentage = 0
     }
 
     public enum AmountTypeEnum
     {
         Amount,
-        Percentage,
-        MoneyOff, PercentOff, Price
+        Percentage
     }
 
 
@@ -376,8 +365,7 @@ namespace Models.Enum
     public enum CouponGenerateTypeEnum
     {
         Automatically,
-        Manually,
-        Random
+        Manually
 
     }
 
@@ -398,9 +386,7 @@ namespace Models.Enum
         [Language("7146")]
         FixedAmount,
         [Language("7150")]
-        FreeItems,
-        AlwaysFreeItemSpecificItems, Amount, DiscountSpecific, DiscountSpecificItems, ItemFixedAmount,
-        OnBillTotalAmount, Percent, Percentage, TargetBillInPercent, targetBillInAbsoluteAmount
+        FreeItems
     }
 
     public enum HandleTaxOptions
@@ -418,7 +404,7 @@ namespace Models.Enum
         ZohoBooks,
         CyneRixAccounting,
         Daftra,
-        Sage200Local, Sage50Local, SyscoNET
+        Sage200Local, SyscoNET
 
     }
 
@@ -439,16 +425,13 @@ namespace Models.Enum
         Day = 0,
         Range = 8,
         Default = 9,
-        ALLTIME = 16, AllDay = 32, Always = 64, Compaign = 128, Dynamic = 256, EveryDay = 512,
-        HAPPYHOURS = 1024, HappyHour = 2048, NextXItems = 4096, NormalTime = 8192, Storewide = 16384,
-        TEMPORARY = 32768, UNIVERSAL = 65536, WEEKLY = 131072, WITHITEMPROMOTION = 262144
+        Always = 64, Dynamic = 256, EveryDay = 512, HAPPYHOURS = 1024, WITHITEMPROMOTION = 262144
     }
 
     public enum ChargeCollector
     {
         Restaurant = 0,
-        ServiceProvider,
-        Cashier, RefundProcessor, ThyCompany
+        ServiceProvider
     }
 }
 
@@ -493,7 +476,7 @@ namespace Models
         Cancelled = 9,
         Rejected = 10,
         Confirmed = 11,
-        Arrived, Booked, NoShow, RunOut
+        NoShow, RunOut
     }
 
     public enum MenuTimeEnum
@@ -502,7 +485,7 @@ namespace Models
         Lunch,
         Dinner,
         Default,
-        All, Unknown, delivery, inside, outside
+        Unknown, delivery, inside, outside
     }
 
     public enum TableStateEnum
@@ -514,15 +497,14 @@ namespace Models
         CheckOut = 4,
         Holded = 5,
         Other = -1,
-        Available = 6, Closed = 7, Unknown = 8
+        Closed = 7
     }
 
     public enum Genders
     {
         Female,
         Male,
-        NotUse,
-        None, Unknown, Unspecified
+        NotUse
     }
     public enum Prefixes
     {
@@ -549,8 +531,7 @@ namespace Models
     public enum SalesInvoiceItemType
     {
         Item,
-        SubItem,
-        MainItem, ModifierItem
+        SubItem
     }
 
     public enum SalesInvoiceDiscountType
@@ -562,15 +543,13 @@ namespace Models
     public enum DiscountType
     {
         Percent = 0,
-        Amount = 1,
-        Fixed
+        Amount = 1
     }
 
     public enum AccumType
     {
         Amount = 0,
-        Menu = 1,
-        MenuIem, Payment
+        Menu = 1
     }
 
     public enum PageSize
@@ -584,6 +563,6 @@ namespace Models
         MandatoryByPerson,
         MandatoryNoCondition,
         MandatoryByAmount,
-        ApplyGratuity, CHECK_AMOUNT, ChangeGratuity, GRATUITY, GUEST_COUNT, GratuityCancel, Insert, Waistage
+        ApplyGratuity, ChangeGratuity, GratuityCancel, Waistage
     }
 }

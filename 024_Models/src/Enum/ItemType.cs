@@ -12,7 +12,6 @@ namespace Models.Enum
         MenuItem,
         InvItemNonSalable,
         InvItemSalable,
-        FOOD, InventoryItem, Item, ItemInventory, ItemMenu, NormalItem, POSModifiers, Regular, Retail, STOCK,
-        Service, Shop, StorageItem, CATERING
+        FOOD, Item, NormalItem, POSModifiers, Retail, STOCK, Service, Shop, CATERING
     }
 }

@@ -8,7 +8,6 @@ namespace Models.Enum
         LeftJoin,
         InnerJoin,
         RightJoin,
-        CrossJoin,
-        JOIN
+        CrossJoin
     }
 }

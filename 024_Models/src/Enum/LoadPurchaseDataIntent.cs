@@ -8,6 +8,6 @@ namespace Models.Enum
         PurchaseOrder,
         PurchaseReturn,
         VendorPayment,
-        Default, InvoicedEntryTransaction, TaxInvoice, VendorReturns
+        TaxInvoice
     }
 }

@@ -8,7 +8,6 @@ namespace Models.Enum
         Default,
         Breakfast,
         Lunch,
-        Dinner,
-        All
+        Dinner
     }
 }

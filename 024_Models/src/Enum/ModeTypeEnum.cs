@@ -9,9 +9,9 @@ namespace Models.Enum
         /// </summary>
         Normal,
         Express,
-        ADMIN, BarCode, Blind_Close, DELIVERY, EatIn, EditMode, ExcuteOnly, FAST, FASTORDER, FRONT,
+        ADMIN, BarCode, Blind_Close, DELIVERY, EatIn, EditMode, ExcuteOnly, FASTORDER, FRONT,
         F_BEAUTY_EXPRESS, F_BEAUTY_FULL, F_Payment, FoodOrder, Kiosk, MT, Middleeast, ModeType_Restaurant,
         OPERATING, PME, POPsOde_Office, POS, Quickservice, RESTAURANT, Restaurant, TAKEAWAY, TOKEN,
-        TakeOutKiosk, Training, TypeA, Windowed, ZERO, ae, oversea
+        TakeOutKiosk, Training, TypeA, Windowed, ZERO
     }
 }

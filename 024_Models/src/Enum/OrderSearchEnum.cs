@@ -24,9 +24,6 @@ namespace Models.Enum
         SaleNo = 512,
         Employee = 1024,
         Vendor = 2048,
-        Date = 4096,
-        BillNumber = 8192, CusNum = 16384, Del = 32768, DriverCode = 65536, None = 131072, OrderBy = 262144,
-        OrderDate = 524288, OrderSource = 1048576, OrderStatusId = 2097152, Phone = 4194304,
-        ProviderOrderNo = 8388608, RequestNumber = 16777216, TableCode = 33554432, TableNumber = 67108864
+        Date = 4096
     }
 }

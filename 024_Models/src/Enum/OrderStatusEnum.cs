@@ -14,7 +14,7 @@ namespace Models.Enum
         Complated,
         NotFound,
         Arival,
-        Delivered, Hold, OutForDelivery, Processing, ReadyForDelivery,
+        Delivered, Hold, OutForDelivery, ReadyForDelivery,
         RECEIVED
     }
 }

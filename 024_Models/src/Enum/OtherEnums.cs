@@ -46,9 +46,9 @@ namespace Models.Enum
         CreditCard,
         DebitCard,
         Cash,
-        AMEX, Awaiting, Balance, Card, CashCard, DELIVERY, Delivery, HouseAccount, Hps, InCash,
+        AMEX, Awaiting, Balance, Card, CashCard, DELIVERY, Delivery, HouseAccount, Hps,
         InvitationByCard, KNET, MSTR, Master, NAPAY, Network, OtherCard, Others, PAY, POSTransaction,
-        PrePaid, SAMSUNG_CARE, SPCash, SalesType1, VISA, VISA_MASTER, ServiceProvider
+        PrePaid, SAMSUNG_CARE, SalesType1, VISA, ServiceProvider
     }
 
     public enum PayStatusEnum
@@ -59,8 +59,7 @@ namespace Models.Enum
         Unpaid,
         Paid,
         ParialPaid,
-        A, ALL, All, AwaitPay, Credit, DELIVERY, Done, PaidByServiceProvider, PaidOnDelivery, Pending,
-        Success, T, TobePaid
+        ALL, All, Credit, DELIVERY, PaidOnDelivery, Pending, Success, T
     }
 
     public enum PaymentLocalSource
@@ -77,7 +76,7 @@ namespace Models.Enum
         /// </summary>
         EmployeeCommession = 4,
         notDefined,
-        GENERAL, ManualCredit, NONE0, NONE1, NONE2, NONE4, NONE5, OP, SalesCommission, Settle, Unknown
+        ManualCredit
     }
 
     public enum PaymentMethodsEnum
@@ -115,8 +114,8 @@ namespace Models.Enum
         /// Qlub has no Language key, so no localized name is available for it.
         /// </summary>
         Qlub,
-        BankCard, CACH, CARD, Card, ELECTRONIC, HouseAccount, MASTERCARD, MEAndMPGS, Other1, POSTransaction,
-        PaymentLink, ROUND, TRANSFER, Tabby, TabbyCredit, TableCharge, TerminalCard, Unknown, VISA, gift
+        BankCard, ELECTRONIC, MASTERCARD, MEAndMPGS, POSTransaction, PaymentLink, ROUND, Tabby,
+        TabbyCredit, TableCharge, TerminalCard, Unknown, VISA
     }
 
     public enum PaymentMethodsReportType
@@ -133,9 +132,7 @@ namespace Models.Enum
         /// </summary>
         TodayOnly,
         SpecificDate,
-        Permanently,
-        DATE, EVER, TEMPORARY,
-        현영업일, 현영업일1회, 다음판매시
+        Permanently
     }
 
     public enum PosTypeEnum
@@ -172,8 +169,7 @@ namespace Models.Enum
         RePrintSale, // using reprint button from Shift or from Sale (Logout payment form to update data from Customer form is not use this)
         Refund,
         Void,
-        CopyInvoice, NormalInvoice, OriginalInvoice, Preview, SalesReturnCancellation, nonFiscalVoucher,
-        returnReceipt
+        Preview, SalesReturnCancellation, nonFiscalVoucher
     }
 
     public enum PrintModeEnum
@@ -230,12 +226,11 @@ namespace Models.Enum
         TIPADJUST,
         VOIDED,
         REFUND,
-        BILL, Bill, BillVoid, CARD, CUSTOMER, Cancel, CheckOriginal, CheckRefund, CheckVoid, Client, Credit,
+        BillVoid, CARD, CUSTOMER, Cancel, CheckOriginal, CheckRefund, CheckVoid, Client, Credit,
         CreditNoteForKitchen, CustomerCopy, EstimateBill, FINAL, FinalInvoice, InterimReceipt, Invoice,
-        NORMALWITHOUTTAX, None, Normal, Original, PREVIEW, PRINT, PRINT_FINAL, PrintReturn, PrintWithECR,
-        Pulldoorfirstpay, Pulldoorsecondpay, REBILL, RECEIPT, REPRINT, Receipt, ReceiptForRefund,
-        RevocationInvoice, SalesInvoice, Sales_Check, SettlePrint, SimporaryInvoice, VOID1, VOID1_1,
-        VatCreditNote, catTipAdjust, refounding, tendering,
+        NORMALWITHOUTTAX, Normal, Original, PREVIEW, PRINT, PRINT_FINAL, PrintReturn, PrintWithECR,
+        Pulldoorfirstpay, Pulldoorsecondpay, REBILL, REPRINT, ReceiptForRefund, RevocationInvoice,
+        SalesInvoice, Sales_Check, SettlePrint, SimporaryInvoice, VOID1_1, VatCreditNote, tendering,
         PrePrint, Sold
     }
 
@@ -302,8 +297,7 @@ namespace Models.Enum
         CancelledOnly = 2,
         RefundOnly = 3,
         ChangePaymentMethodOnly = 4,
-        CANCELLED, Closed, Confirmed, ONLYINVOICE, Open, PAID, PaymentsApplied, REFUNDED, Refund, Reopened,
-        VOIDED, Void, Voided
+        Closed, PAID, Reopened, VOIDED
     }
 
     public enum SalesByHourType
@@ -330,7 +324,7 @@ namespace Models.Enum
         Automatically,
         SelectedArea,
         Manually,
-        Cities_Blocks, None
+        Cities_Blocks
     }
 
     public enum SenderTypeEnum
@@ -351,7 +345,7 @@ namespace Models.Enum
         EvenSplit,
         SeatSplit,
         ItemSplit,
-        All, ByGuest, BySeat
+        All
     }
 
     public enum SubProcess
@@ -392,8 +386,7 @@ namespace Models.Enum
 
     public enum TaxRecordEnum
     {
-        TaxItem, Group,
-        DesignatedTax, FromTaxGroups, Main, TaxName
+        TaxItem, Group
     }
 
     public enum TaxValuesFor
@@ -405,7 +398,7 @@ namespace Models.Enum
         [Language("1376")]Surcharge,
         [Language("1517")]DeleveryCharge,
         [Language("6631")]TableCharge,
-        DefaultValues, E_Invoicing_DeliveryCharge, E_Invoicing_ServiceCharge, E_Invoicing_TableCharge, Sales
+        DefaultValues
     }
 
     public enum UsageStatusEnum

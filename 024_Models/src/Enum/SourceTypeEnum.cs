@@ -39,11 +39,7 @@ namespace Models.Enum
         /// </summary>
         [Description("WhatsApp")]
         FromWhatsApp,
-        AT, Aggregator, B2BCustomerOrdering, CHANNEL, CallCenter, CallClient, CallServer, Callcenter,
-        Catering, CloudApi, Counter, Deliveroo, Delivery, DiningTable, EMPTY, LOCAL, MIDDLE, MenuApp,
-        MetaWhatsapp, Mobile_Web, MyPOPsCustomerOrdering, MyPOPsTablet, NONE, None, Online, POP,
-        POPsOrderNow, POPsWeb, POPsWelnetec, POS, POSOrder, POSRES, PopsApp, PopsRestaurantPlus, PopsWPlus,
-        Pos, Store, TABLET, TOUCH, Talabat, Terminal, TootCart, UberEats, WEB, Waiter,
-        MyPoPSApp, MyPopsDeliverectApp, Update
+        AT, Aggregator, CHANNEL, Catering, Deliveroo, DiningTable, MenuApp, Online, POSOrder,
+        PopsApp, PopsRestaurantPlus, Store, TootCart, UberEats, MyPoPSApp, Update
     }
 }

@@ -7,8 +7,7 @@ namespace Models.Enum
         /// </summary>
         Standard, Exempted, OutOfScope, Toppaco,
         AtHeaderLevel, AtHeaderLevelEx, Default, Delivery, DeliveryFee, Excl, ExistAndException,
-        ExistAndOutSCope, Gratuity, Included1, NONE, NoTax, None, Normal, Printed, Ratio, Service,
-        ServiceCharge, Since, Surcharge, TAX_EXEMPT, Temp, WITHOUT_VAT, ZERO_RATED, taxVoided,
-        Taxable
+        ExistAndOutSCope, Gratuity, Included1, NONE, NoTax, Printed, Ratio, Service, ServiceCharge,
+        Since, Surcharge, TAX_EXEMPT, Temp, WITHOUT_VAT, ZERO_RATED, taxVoided
     }
 }

@@ -5,8 +5,7 @@ namespace Models.IntegratorsDTOs
         /// <summary>
         /// Mirrors TaxValuesFor member by member, without the Language keys.
         /// </summary>
-        Item, Surcharge, DeleveryCharge, TableCharge,
-        Delivery, ServiceCharge, Total
+        Item, Surcharge, DeleveryCharge, TableCharge
     }
 
     public enum MenuLanguageTypeEnum
@@ -39,7 +38,6 @@ namespace Models.IntegratorsDTOs
         /// <summary>
         /// Adjust is 0 and is the default.
         /// </summary>
-        Adjust, Dispose,
-        Added, Substracted
+        Adjust, Dispose
     }
 }

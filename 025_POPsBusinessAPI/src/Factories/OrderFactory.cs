@@ -45,7 +45,7 @@ namespace POPs.Business.API.Factories
                 checkNo = x.CheckNo;
             }
 
-            var y = OrderRepository.InsertOrder(obj, bundle,SourceTypeEnum.None, null, saleDate, checkNo, "");
+            var y = OrderRepository.InsertOrder(obj, bundle,SourceTypeEnum.Self, null, saleDate, checkNo, "");
             // Concatenating the returned key rebuilds the code, e.g. date "20240101" and check
             // "0005" give "202401010005".
             obj.OrderCode = y.SaleDate + y.CheckNo;

@@ -32,7 +32,7 @@ namespace DorteRel.Pipe.AccountingSystem
                 // The data transfer tool offers Sage 200 beside Sage 50: both go through the
                 // Sage 50 controller, each with its own stored settings.
                 case AccountingSystemEnum.Sage200Local:
-                case AccountingSystemEnum.Sage50Local:
+                case AccountingSystemEnum.Privolia:
                     connectionSettings = AccountingSystemRepository.GetConnectionSettings<LocalConnectionSettings>(system);
                     baseController = new LocalSage50Controller(system, AccountingSystemRepository.GetConfigSettings(system), (LocalConnectionSettings)connectionSettings, AccountingSystemRepository.GetPosID(system));
                     break;

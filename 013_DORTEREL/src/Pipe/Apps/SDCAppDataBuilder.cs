@@ -204,13 +204,13 @@ namespace DorteRel.Pipe.Apps {
             // point back to the original document. Void is sent as a refund transaction. Any other
             // intent leaves InvoiceNumber unset.
             switch (printingIntnet) {
-                case PrintIntentEnum.NormalInvoice:
+                case PrintIntentEnum.Sale:
                     nfi.InvoiceNumber = invoiceNumber;
                     nfi.IT = "Normal";
                     nfi.TT = "sale";
                     break;
 
-                case PrintIntentEnum.CopyInvoice:
+                case PrintIntentEnum.RePrintSale:
                     nfi.InvoiceNumber = $"C-{invoiceNumber}";
                     nfi.ReferentDocumentNumber = GetReferentDocumentNumber(saleRow, fromSaleH);
                     nfi.IT = "Copy";

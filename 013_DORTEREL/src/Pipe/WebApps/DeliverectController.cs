@@ -414,7 +414,7 @@ namespace DorteRel.Pipe.WebApps
                     break;
             }
 
-            order.PayStatus = deliverectOrder.orderIsAlreadyPaid ? Models.Enum.PayStatusEnum.Paid : Models.Enum.PayStatusEnum.TobePaid;
+            order.PayStatus = deliverectOrder.orderIsAlreadyPaid ? Models.Enum.PayStatusEnum.Paid : Models.Enum.PayStatusEnum.Unpaid;
             if (deliverectOrder.payment != null)
             {
                 switch (deliverectOrder.payment.type)

@@ -1141,7 +1141,7 @@ namespace DorteRel.Pipe.WebApps
                 {
                     case 0: //Cash on delivery
                         order.PayCard = Models.Enum.PayCardType.Awaiting;
-                        order.PayStatus = Models.Enum.PayStatusEnum.AwaitPay;
+                        order.PayStatus = Models.Enum.PayStatusEnum.Unpaid;
                         break;
                     case 1:
                         order.PayCard = Models.Enum.PayCardType.Cash;
@@ -1160,7 +1160,7 @@ namespace DorteRel.Pipe.WebApps
                         break;
                     default:
                         order.PayCard = Models.Enum.PayCardType.Awaiting;
-                        order.PayStatus = Models.Enum.PayStatusEnum.AwaitPay;
+                        order.PayStatus = Models.Enum.PayStatusEnum.Unpaid;
                         break;
                 }
 
@@ -1507,14 +1507,14 @@ namespace DorteRel.Pipe.WebApps
             }
 
             // Status defaults to Booked for any value not listed below.
-            ReservationStatus status = ReservationStatus.Booked;
+            ReservationStatus status = ReservationStatus.Pending;
             switch (reservation.Status)
             {
                 case TableReservationStatusEnum.Pending:
-                    status = ReservationStatus.Booked;
+                    status = ReservationStatus.Pending;
                     break;
                 case TableReservationStatusEnum.Confirmed:
-                    status = ReservationStatus.Arrived;
+                    status = ReservationStatus.CheckedIn;
                     break;
                 case TableReservationStatusEnum.Cancelled:
                     status = ReservationStatus.Cancelled;
@@ -1581,26 +1581,26 @@ namespace DorteRel.Pipe.WebApps
         }
 
         /// <summary>
-        /// Maps service order types to local ones. Schedule and Pickup both become General, and
-        /// unknown types are handled as POPs.
+        /// Maps service order types to local ones. Courier becomes Delivery, Schedule and Pickup
+        /// both become take-out, and unknown types are handled as Delivery.
         /// </summary>
         private Models.Order.OrderTypeEnum GetMenutreeOrderType(MenutreeOrderTypeEnum type)
         {
             switch(type)
             {
                 case MenutreeOrderTypeEnum.DineIn: 
-                    return Models.Order.OrderTypeEnum.Tables;
+                    return Models.Order.OrderTypeEnum.DineIn;
                 case MenutreeOrderTypeEnum.TakeOut: 
-                    return Models.Order.OrderTypeEnum.POP;
+                    return Models.Order.OrderTypeEnum.QServeTakout;
                 case MenutreeOrderTypeEnum.Delivery: 
-                    return Models.Order.OrderTypeEnum.POPs;
+                    return Models.Order.OrderTypeEnum.Delivery;
                 case MenutreeOrderTypeEnum.Courier: 
-                    return Models.Order.OrderTypeEnum.Taxi_;
+                    return Models.Order.OrderTypeEnum.Delivery;
                 case MenutreeOrderTypeEnum.Schedule:
                 case MenutreeOrderTypeEnum.Pickup:
-                    return Models.Order.OrderTypeEnum.General;
+                    return Models.Order.OrderTypeEnum.QServeTakout;
                 default: 
-                    return Models.Order.OrderTypeEnum.POPs;
+                    return Models.Order.OrderTypeEnum.Delivery;
             }
         }
 

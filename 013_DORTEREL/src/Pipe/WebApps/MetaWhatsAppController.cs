@@ -1426,7 +1426,7 @@ namespace DorteRel.Pipe.WebApps
             int taxId = ZENMETOR.Util.clsUtil.str2int32(row["TaxId"]?.ToString());
             double amount = (double)ZENMETOR.Util.clsUtil.str2decimal(row["PRICE"]?.ToString());
             Models.Enum.TaxRecordEnum taxType = (Models.Enum.TaxRecordEnum) ZENMETOR.Util.clsUtil.str2int32(row["TaxType"]?.ToString());
-            Models.TaxCalcResult t = m_taxCalculation.CalculateTaxValue(taxId, taxType, amount, Models.Enum.TaxValuesFor.Sales, DorteRel.Common.TaxCalculation.ForceCalcMethod.Default, 1);
+            Models.TaxCalcResult t = m_taxCalculation.CalculateTaxValue(taxId, taxType, amount, Models.Enum.TaxValuesFor.Item, DorteRel.Common.TaxCalculation.ForceCalcMethod.Default, 1);
             return (decimal)(t.Amount + t.TaxAmount);
 
         }

@@ -104,7 +104,7 @@ namespace DorteRel.Pipe.WebApps
                             PrintKitchen = true,
                             PrintOrder = true
                         },
-                        SourceTypeEnum.POPsWelnetec,
+                        SourceTypeEnum.FromWelnetec,
                         order.welnetecOrderId);
 
                     if (result.IsInPendingState == true)

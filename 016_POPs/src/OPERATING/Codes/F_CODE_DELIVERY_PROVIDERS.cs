@@ -78,7 +78,7 @@ namespace POPs.OPERATING.Codes
                 {
                     switch (provider.SendOrderStrategy)
                     {
-                        case SendOrderStrategyEnum.None:
+                        case SendOrderStrategyEnum.NoAction:
                             rdoAuto.Checked = rdoManual.Checked = rdoCities.Checked = rdoBlocks.Checked = false;
                             break;
                         case SendOrderStrategyEnum.Automatically:

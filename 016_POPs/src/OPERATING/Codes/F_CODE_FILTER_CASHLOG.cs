@@ -38,7 +38,7 @@ namespace POPs.OPERATING.Codes
         {
             AccountSystemLogStatusEnum.Y,
             AccountSystemLogStatusEnum.N,
-            AccountSystemLogStatusEnum.WIP,
+            AccountSystemLogStatusEnum.Working,
             AccountSystemLogStatusEnum.NA,
         };
         private void btnClose_Click(object sender, EventArgs e)

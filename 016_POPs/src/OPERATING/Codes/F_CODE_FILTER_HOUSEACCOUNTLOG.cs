@@ -34,10 +34,10 @@ namespace POPs.OPERATING.Codes
 		private readonly List<AccountSystemLogStatusEnum> allowedStatus =
 			new List<AccountSystemLogStatusEnum>()
 			{
-				AccountSystemLogStatusEnum.Success,
+				AccountSystemLogStatusEnum.Done,
 				AccountSystemLogStatusEnum.Transmitted,
-				AccountSystemLogStatusEnum.Failed,
-				AccountSystemLogStatusEnum.Waiting
+				AccountSystemLogStatusEnum.Error,
+				AccountSystemLogStatusEnum.Pending
 			};
 
 		private bool _isDown;

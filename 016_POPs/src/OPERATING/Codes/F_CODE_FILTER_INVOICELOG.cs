@@ -70,7 +70,7 @@ public class F_CODE_FILTER_INVOICELOG : POSForm
     /// </summary>
     private readonly List<AccountSystemLogStatusEnum> allowedStatus = new List<AccountSystemLogStatusEnum>
     {
-        AccountSystemLogStatusEnum.SentSucceed,
+        AccountSystemLogStatusEnum.Done,
         AccountSystemLogStatusEnum.CloudOnlySyncSucceed,
         AccountSystemLogStatusEnum.DueToRetryInvoice,
         AccountSystemLogStatusEnum.NoAccountingIntegrationConfigured,
@@ -199,7 +199,7 @@ public class F_CODE_FILTER_INVOICELOG : POSForm
         {
             chkVoidInvoice.Checked = true;
         }
-        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.ChangePayment))
+        if (filter.SelectedOperations.Contains(AccountSystemLogOperationEnum.ChangePaymentMethodInvoice))
         {
             chkChangePayment.Checked = true;
         }
@@ -306,7 +306,7 @@ public class F_CODE_FILTER_INVOICELOG : POSForm
         
         if (chkChangePayment.Checked)
         {
-            selected.Add(AccountSystemLogOperationEnum.ChangePayment);
+            selected.Add(AccountSystemLogOperationEnum.ChangePaymentMethodInvoice);
         }
 
         return selected.ToArray();

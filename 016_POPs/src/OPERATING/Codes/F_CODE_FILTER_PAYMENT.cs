@@ -45,10 +45,10 @@ namespace POPs.OPERATING.Codes
 
         private readonly List<AccountSystemLogStatusEnum> allowedStatus = new List<AccountSystemLogStatusEnum>
         {
-            AccountSystemLogStatusEnum.Successed,
-            AccountSystemLogStatusEnum.Failed,
+            AccountSystemLogStatusEnum.Done,
+            AccountSystemLogStatusEnum.Error,
             AccountSystemLogStatusEnum.Pending,
-            AccountSystemLogStatusEnum.Running
+            AccountSystemLogStatusEnum.Working
         };
 
         public F_CODE_FILTER_PAYMENT(FilterData filter)

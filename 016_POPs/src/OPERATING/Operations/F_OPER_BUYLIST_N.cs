@@ -370,7 +370,7 @@ namespace POPs.OPERATING.Operations
             sdgSave.Filter = "PDF Document|*.pdf";
             sdgSave.DefaultExt = "*.txt";
 
-            DataSet pData = PurchaseRepository.LoadPurchaseData(hDate, hNo, LoadPurchaseDataIntent.Default);
+            DataSet pData = PurchaseRepository.LoadPurchaseData(hDate, hNo, LoadPurchaseDataIntent.PurchaseOrder);
 
             // The save dialog opens only when both the header and detail tables hold rows.
             // Otherwise the click does nothing.

@@ -352,7 +352,7 @@ namespace POPs.OPERATING.Operations
                 }
                 else
                 {
-                    m_Customer.Gender = Genders.Unspecified;
+                    m_Customer.Gender = Genders.NotUse;
                 }
                 m_Customer.AcceptMail = (dt.Rows[0]["MAILRECEIVED"].ToString() == "1") ? true : false;
                 m_Customer.AcceptMessage = (dt.Rows[0]["SMSRECEIVED"].ToString() == "1") ? true : false;

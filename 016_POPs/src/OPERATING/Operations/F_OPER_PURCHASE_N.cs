@@ -775,7 +775,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 		{
 			Models.OPERTATING.Operations.PurchaseOrders purchase = new Models.OPERTATING.Operations.PurchaseOrders
 			{
-				type = ((openType == F_OPER_BUYLIST_N.OpenType.PurchaseReturn) ? Models.OPERTATING.Operations.PurchaseType.PurchaseReturn : Models.OPERTATING.Operations.PurchaseType.Order),
+				type = ((openType == F_OPER_BUYLIST_N.OpenType.PurchaseReturn) ? Models.OPERTATING.Operations.PurchaseType.PurchaseReturn : Models.OPERTATING.Operations.PurchaseType.NewPurchase),
 				PurchaseDate = hdate,
 				HNO = hno,
 				Vendor = txtVendor.Tag?.ToString(),
@@ -879,7 +879,7 @@ public partial class F_OPER_PURCHASE_N : POSForm
 		{
 			Models.OPERTATING.Operations.PurchaseOrders purchase = new Models.OPERTATING.Operations.PurchaseOrders
 			{
-				type = ((openType == F_OPER_BUYLIST_N.OpenType.PurchaseReturn) ? Models.OPERTATING.Operations.PurchaseType.PurchaseReturn : Models.OPERTATING.Operations.PurchaseType.Order),
+				type = ((openType == F_OPER_BUYLIST_N.OpenType.PurchaseReturn) ? Models.OPERTATING.Operations.PurchaseType.PurchaseReturn : Models.OPERTATING.Operations.PurchaseType.NewPurchase),
 				PurchaseDate = clsUtil.str2datetime(lblDate.Text).ToString("yyyyMMdd"),
 				Vendor = txtVendor.Tag?.ToString(),
 				InvNo = ((openType == F_OPER_BUYLIST_N.OpenType.PurchaseReturn) ? (string.IsNullOrWhiteSpace(cboInvNo.SelectedValue?.ToString()) ? null : cboInvNo.SelectedValue?.ToString()) : txtInvNo.Text),

@@ -332,19 +332,19 @@ namespace POPs.OPERATING.Operations
                 switch (this.searchResult.SearchType)
                 {
                     //Request Number Condition
-                    case OrderSearchEnum.RequestNumber:
+                    case OrderSearchEnum.SaleNo:
                         sql.AppendLine(string.Format("AND A.RequestNo='{0}'", EscapeSql(this.searchResult.SearchValue?.ToString())));
                         this.txtSearch.Text = clsConfig.getmsg(7313) + ": " + this.searchResult.SearchValue?.ToString();
                         break;
 
                     //Requested By Condition
-                    case OrderSearchEnum.OrderBy:
+                    case OrderSearchEnum.Employee:
                         sql.AppendLine(string.Format("AND A.RegEmp='{0}'", EscapeSql(this.searchResult.SearchValue?.ToString())));
                         this.txtSearch.Text = clsConfig.getmsg(7327) + ": " + clsUtil.getempname(this.searchResult.SearchValue?.ToString());
                         break;
 
                     //Request Date Condition
-                    case OrderSearchEnum.OrderDate:
+                    case OrderSearchEnum.Date:
                         sql.AppendLine("AND A.RequestDate='" + clsUtil.str2datetime(this.searchResult.SearchValue?.ToString()).ToString("yyyyMMdd") + "'");
                         this.txtSearch.Text = clsConfig.getmsg(7315) + ": " + this.searchResult.SearchValue?.ToString();
                         break;

@@ -47,7 +47,7 @@ namespace POPs.OPERATING.Operations
         {
             try
             {
-                DataTable categories = SettingsRepository.GetMenuSet(null, null, Models.Enum.CategoryType.Item).Tables[0];
+                DataTable categories = SettingsRepository.GetMenuSet(null, null, Models.Enum.CategoryType.InventoryCategory).Tables[0];
                 DataRow dr = categories.NewRow();
                 dr["CATEGORY_NAME"] = ZENMETOR.Util.clsConfig.getmsg("1613");
                 // The "all categories" entry is inserted at index 0 with no CATEGORY_CODE, so its

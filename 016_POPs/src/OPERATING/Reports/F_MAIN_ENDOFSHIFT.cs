@@ -215,7 +215,7 @@ namespace POPs.OPERATING.Reports
             // what the cashier saw.
             SendNotify(lbABeginningBalance.Text, lbACashierOut.Text, lbACashOverShort.Text);
 
-            DorteRel.Repositories.CashierRepository.TryRunAccountingIntegration(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration.SyncTypeEnum.CASHOUT);
+            DorteRel.Repositories.CashierRepository.TryRunAccountingIntegration(Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.SyncConfiguration.SyncTypeEnum.AfterCashierout);
 
             // The image is captured before the dialog result is set, so it is taken while the form
             // is still open.

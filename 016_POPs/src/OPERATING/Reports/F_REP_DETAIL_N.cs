@@ -71,7 +71,7 @@ namespace POPs.OPERATING.Reports
 
         /// <summary>
         /// This chains to the string-argument constructor with the order type name. The filters
-        /// built from it are then replaced by a single order type filter. Only WOUT changes the
+        /// built from it are then replaced by a single order type filter. Only Catering changes the
         /// visible columns and the title tag.
         /// </summary>
         public F_REP_DETAIL_N(Order.OrderTypeEnum orderType) : this(orderType.ToString())
@@ -82,13 +82,11 @@ namespace POPs.OPERATING.Reports
             this.filters.AddFilter(orderTypeFilter);
             switch (orderType)
             {
-                case Order.OrderTypeEnum.DI:
-                case Order.OrderTypeEnum.TA:
-                case Order.OrderTypeEnum.HD:
-                case Order.OrderTypeEnum.GK:
-                case Order.OrderTypeEnum.WO:
+                case Order.OrderTypeEnum.DineIn:
+                case Order.OrderTypeEnum.DriveThru:
+                case Order.OrderTypeEnum.Delivery:
                     break;
-                case Order.OrderTypeEnum.WOUT:
+                case Order.OrderTypeEnum.Catering:
                     this.grdHeader.Cols["Balance"].Visible = true;
                     this.grdHeader.Cols["CollectDate"].Visible = true;
                     this.grdHeader.Cols["OrgSplitCheckNo"].Visible = false;

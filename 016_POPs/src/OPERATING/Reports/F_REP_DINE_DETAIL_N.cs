@@ -88,9 +88,9 @@ namespace POPs.OPERATING.Reports {
             filters.AddFilter(orderTypeQueryFilter);
 
             switch (orderType) {
-                // Advance orders show an outstanding balance and a collection date; the
+                // Catering orders show an outstanding balance and a collection date; the
                 // split-check column is hidden and the title tag is switched.
-                case Models.Order.OrderTypeEnum.Advance:
+                case Models.Order.OrderTypeEnum.Catering:
                     grdHeader.Cols["Balance"].Visible = true;
                     grdHeader.Cols["CollectDate"].Visible = true;
                     grdHeader.Cols["OrgSplitCheckNo"].Visible = false;

@@ -107,7 +107,7 @@ namespace POPs.OPERATING.Reports
                     gRow["Hno"] = dRow["Hno"];
 
                     Image img = null;
-                    // Any status not listed, including Errored, gets the warning icon.
+                    // Any status not listed, including Error, gets the warning icon.
                     switch (reportStatus)
                     {
                         case ReportingStatusEnum.WaitingAcceptance:
@@ -194,8 +194,8 @@ namespace POPs.OPERATING.Reports
                     var validationStatus = (ReportingStatusEnum)clsUtil.str2int32(dr["ValidationStatus"].ToString());
 
                     // Send is enabled only when either the submission or the validation status is
-                    // Errored.
-                    btnSend.Enabled = reportStatus == ReportingStatusEnum.Errored || validationStatus == ReportingStatusEnum.Errored;
+                    // Error.
+                    btnSend.Enabled = reportStatus == ReportingStatusEnum.Error || validationStatus == ReportingStatusEnum.Error;
                     return;
                 }
             }

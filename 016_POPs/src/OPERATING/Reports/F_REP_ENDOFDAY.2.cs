@@ -303,9 +303,9 @@ namespace POPs.OPERATING.Reports
             }
             ca.ServiceTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox);
             ca.SproviderPaidOnDeliveryTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.T, null);
-            ca.SproviderPaidCreditTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.A, PayCardType.CreditCard);
-            ca.SproviderPaidDebitTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.A, PayCardType.DebitCard);
-            ca.SproviderPaidSPCashTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.A, PayCardType.Cash);
+            ca.SproviderPaidCreditTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.Paid, PayCardType.CreditCard);
+            ca.SproviderPaidDebitTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.Paid, PayCardType.DebitCard);
+            ca.SproviderPaidSPCashTotal = ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, PayStatusEnum.Paid, PayCardType.Cash);
 
             ca.providerSales = ReportsRepository.ServiceProviderSalesDetail(hdate_from, hno, pos_id, cashbox);
 

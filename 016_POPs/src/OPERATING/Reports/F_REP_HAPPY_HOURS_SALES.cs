@@ -109,7 +109,7 @@ namespace POPs.OPERATING.Reports
 
                 // The shown period depends on the promotion type. Open-ended types run from
                 // registration to today while active, or to the cancel date once cancelled.
-                // TEMPORARY uses its fixed start and end. For any other type the labels keep their
+                // Range uses its fixed start and end. For any other type the labels keep their
                 // previous text.
                 switch (happyHour.PromotionType)
                 {
@@ -117,7 +117,7 @@ namespace POPs.OPERATING.Reports
                         lbFrom.Text = happyHour.RegDate.ToShortDateString();
                         lbTo.Text = happyHour.Active ? DateTime.Now.ToShortDateString() : happyHour.CancelDate.ToShortDateString();
                         break;
-                    case HappyHourTypeEnum.TEMPORARY:
+                    case HappyHourTypeEnum.Range:
                         lbFrom.Text = happyHour.StartDate.ToShortDateString();
                         lbTo.Text = happyHour.EndDate.ToShortDateString();
                         break;

@@ -97,7 +97,7 @@ namespace POPs.OPERATING.Reports
           r["RefNumber"] = dr["RefNumber"].ToString();
           r["TicketNumber"] = dr["TicketNumber"].ToString();
           // Only a successful report has a meaningful time; every other status shows "-".
-          r["ReportedDateTime"] = status == ReportingStatusEnum.Success ? dr["StatusChangedAt"].ToString() : "-";
+          r["ReportedDateTime"] = status == ReportingStatusEnum.Reported ? dr["StatusChangedAt"].ToString() : "-";
 
           // With sender true (LoadReport) the status name is written as text; otherwise the cell
           // is left empty and an icon is shown instead, and any unlisted status gets the warning
@@ -113,7 +113,7 @@ namespace POPs.OPERATING.Reports
             switch (status)
             {
               case ReportingStatusEnum.Pending: image = IconResource.wating; break;
-              case ReportingStatusEnum.Success: image = IconResource.correct; break;
+              case ReportingStatusEnum.Reported: image = IconResource.correct; break;
               case ReportingStatusEnum.Fatal_Error: image = IconResource.busy; break;
               default:
                 image = IconResource.warning;
@@ -184,11 +184,11 @@ namespace POPs.OPERATING.Reports
               btnSend.Enabled = false;
               break;
 
-            case ReportingStatusEnum.Success:
+            case ReportingStatusEnum.Reported:
               btnSend.Enabled = false;
               break;
 
-            case ReportingStatusEnum.Not_Reported:
+            case ReportingStatusEnum.NOT_REPORTED:
               btnSend.Enabled = true;
               break;
 
@@ -226,7 +226,7 @@ namespace POPs.OPERATING.Reports
                 return;
               }
             }
-            else if (status == ReportingStatusEnum.Not_Reported)
+            else if (status == ReportingStatusEnum.NOT_REPORTED)
             {
               // The XML is saved before reporting, and both calls take the same HDATE and HNO,
               // which identify the invoice row.

@@ -311,17 +311,17 @@ namespace POPs.OPERATING.Reports
         {
             switch (sourceType)
             {
-                case SourceTypeEnum.CallCenter:
+                case SourceTypeEnum.FromCallCenterServer:
                     return "From Call Center";
-                case SourceTypeEnum.CloudApi:
+                case SourceTypeEnum.FromPOPsCloud:
                     return "From POPs Cloud";
-                case SourceTypeEnum.Counter:
+                case SourceTypeEnum.FromPOPsWPlusCounter:
                     return "From POPs W+ (Counter)";
-                case SourceTypeEnum.Waiter:
+                case SourceTypeEnum.FromPOPsWPlusWaiter:
                     return "From POPs W+ (Waiter)";
                 case SourceTypeEnum.FromMyPOPs:
                     return "From MyPOPs";
-                case SourceTypeEnum.NONE:
+                case SourceTypeEnum.Self:
                     return "Local";
                 default:
                     return sourceType.ToString();

@@ -277,17 +277,17 @@ namespace POPs.OPERATING.Reports
         {
             switch (sourceType)
             {
-                case SourceTypeEnum.POP:
+                case SourceTypeEnum.FromCallCenterServer:
                     return "From Call Center";
-                case SourceTypeEnum.WEB:
+                case SourceTypeEnum.FromPOPsCloud:
                     return "From POPs Cloud";
-                case SourceTypeEnum.TOUCH:
+                case SourceTypeEnum.FromPOPsWPlusCounter:
                     return "From POPs W+ (Counter)";
-                case SourceTypeEnum.TABLET:
+                case SourceTypeEnum.FromPOPsWPlusWaiter:
                     return "From POPs W+ (Waiter)";
-                case SourceTypeEnum.Mobile_Web:
+                case SourceTypeEnum.FromMyPOPs:
                     return "From MyPOPs";
-                case SourceTypeEnum.LOCAL:
+                case SourceTypeEnum.Self:
                     return "Local";
                 default:
                     return sourceType.ToString();

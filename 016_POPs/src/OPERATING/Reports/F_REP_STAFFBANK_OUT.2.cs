@@ -774,9 +774,9 @@ namespace POPs.OPERATING.Reports
             // cash.
             ca.ServiceTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox);
             ca.SproviderPaidOnDeliveryTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Pending, null);
-            ca.SproviderPaidCreditTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.VISA_MASTER);
-            ca.SproviderPaidDebitTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.DebitCard);
-            ca.SproviderPaidSPCashTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Done, Models.Enum.PayCardType.Cash);
+            ca.SproviderPaidCreditTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.CreditCard);
+            ca.SproviderPaidDebitTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.DebitCard);
+            ca.SproviderPaidSPCashTotal = DorteRel.Repositories.ReportsRepository.ServiceProviderTotal(hdate_from, hno, pos_id, cashbox, Models.Enum.PayStatusEnum.Paid, Models.Enum.PayCardType.Cash);
             ca.providerSales = DorteRel.Repositories.ReportsRepository.ServiceProviderSalesDetail(hdate_from, hno, pos_id, cashbox);
 
             // SalesTotal is item total plus tax, surcharge, delivery charge and round-off, minus

@@ -29,7 +29,7 @@ namespace POPs.OPERATING.Settings {
             InitializeComponent();
             this.coupon = coupon;
             this.newCoupon = newCoupon;
-            if (coupon.couponGenerateType == CouponGenerateTypeEnum.Random) {
+            if (coupon.couponGenerateType == CouponGenerateTypeEnum.Automatically) {
                 grdCoupons.AllowEditing = false;
             } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manually) {
                 grdCoupons.AllowEditing = true;
@@ -156,7 +156,7 @@ namespace POPs.OPERATING.Settings {
                     // counted.
                     for (int i = 0; i < count;) {
                         string rndString = "undefined";
-                        if (coupon.couponGenerateType == CouponGenerateTypeEnum.Random) {
+                        if (coupon.couponGenerateType == CouponGenerateTypeEnum.Automatically) {
                             rndString = clsUtil.GenerateRandomNumber(digits);
                         } else if (coupon.couponGenerateType == CouponGenerateTypeEnum.Manually) {
                             rndString = PME_Common.InputText(7160, 7161, null, null);

@@ -187,7 +187,7 @@ namespace POPs.OPERATING.Settings
                 });
             }
 
-            var dsResult = SettingsRepository.GetMenuSet(_workers, PromID, Models.Enum.CategoryType.ITEM);
+            var dsResult = SettingsRepository.GetMenuSet(_workers, PromID, Models.Enum.CategoryType.MenuCategory);
             DrawItemList(dsResult);
         }
 

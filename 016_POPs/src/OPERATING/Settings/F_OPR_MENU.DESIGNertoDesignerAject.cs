@@ -240,7 +240,7 @@ namespace POPs.OPERATING.Settings
 
             sbQuery.AppendLine(" WHERE A.HIDE = 0 ");
             // Only the two inventory item types are listed as possible ingredients.
-            sbQuery.AppendLine(string.Format("AND A.ITEMTYPE IN ({0}, {1})", (int)Models.Enum.ItemType.ItemInventory, (int)Models.Enum.ItemType.InventoryItem));
+            sbQuery.AppendLine(string.Format("AND A.ITEMTYPE IN ({0}, {1})", (int)Models.Enum.ItemType.InvItemNonSalable, (int)Models.Enum.ItemType.InvItemSalable));
             if (!string.IsNullOrEmpty(recipeGroupCode))
             {
                 sbQuery.AppendLine(string.Format("   AND A.CATEGORY_CODE = '{0}'", EscapeSqlString(recipeGroupCode)));
@@ -832,7 +832,7 @@ namespace POPs.OPERATING.Settings
                                     sbQuery.AppendLine("SELECT @ItemCode = ITEM_CODE FROM ITEM WHERE NAME1 = N'" + itemName + "'");
                                     sbQuery.AppendLine("SELECT @RecipeItemCode = ITEM_CODE FROM ITEM");
                                     sbQuery.AppendLine("INNER JOIN ITEM_CATEGORY ic ON ITEM.CATEGORY_CODE = ic.CATEGORY_CODE");
-                                    sbQuery.AppendLine(string.Format("WHERE ITEM.ITEMTYPE != '{0}' AND ISNULL(ITEM.HIDE,0)=0 AND NAME1 = N'{1}'", Convert.ToInt32(Models.Enum.ItemType.ItemMenu), recipeItemName));
+                                    sbQuery.AppendLine(string.Format("WHERE ITEM.ITEMTYPE != '{0}' AND ISNULL(ITEM.HIDE,0)=0 AND NAME1 = N'{1}'", Convert.ToInt32(Models.Enum.ItemType.MenuItem), recipeItemName));
 
                                     // When the size cell is blank, @SizeCode stays NULL. Later
                                     // statements turn it into the blank default size with ISNULL.

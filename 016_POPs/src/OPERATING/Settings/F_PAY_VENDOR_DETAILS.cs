@@ -53,7 +53,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.lblVendorName.Text = this.userData["VendorName"].ToString();
     this.lblInvoiceNo.Text = this.userData["InvNo"].ToString();
     this.lblInvoiceDate.Text = this.userData["REG_DATE"].ToString();
-    DataSet purchaseData = PurchaseRepository.LoadPurchaseData(this.userData["HDATE"].ToString(), this.userData["HNO"].ToString(), LoadPurchaseDataIntent.InvoicedEntryTransaction);
+    DataSet purchaseData = PurchaseRepository.LoadPurchaseData(this.userData["HDATE"].ToString(), this.userData["HNO"].ToString(), LoadPurchaseDataIntent.VendorPayment);
     // Items are read from the second table, so the returned DataSet must hold at least two tables.
     foreach (DataRow row in purchaseData.Tables[1].Rows)
     {

@@ -157,11 +157,11 @@ namespace POPs.OPERATING.Settings
 
                 btnItems.Click += new EventHandler(btnItems_Click);
 
-                // Only for Storewide promotions 
-                if (i.PromotionType == HappyHourTypeEnum.Storewide)
+                // Only for Range promotions 
+                if (i.PromotionType == HappyHourTypeEnum.Range)
                 {
-                    // Status colouring from dates applies only to Storewide promotions. A
-                    // Storewide row that fits none of the three branches keeps the grid's default
+                    // Status colouring from dates applies only to Range promotions. A
+                    // Range row that fits none of the three branches keeps the grid's default
                     // style.
                     if (i.StartDate <= DateTime.Now && i.EndDate >= DateTime.Now)
                     {
@@ -189,19 +189,19 @@ namespace POPs.OPERATING.Settings
                 row["GroupName"] = i.GroupName;
                 row["Classification"] = OffersRepository.GetHappyHourClassification(i.PromotionType);
 
-                // A HappyHour shows only the time of day, a Storewide shows the full start and end
-                // date, and an AllDay shows blank times. Any other type leaves both cells empty.
+                // A Day shows only the time of day, a Range shows the full start and end
+                // date, and a Default shows blank times. Any other type leaves both cells empty.
                 switch (i.PromotionType)
                 {
-                    case HappyHourTypeEnum.HappyHour:
+                    case HappyHourTypeEnum.Day:
                         row["StartTime"] = i.StartDate.ToShortTimeString();
                         row["EndTime"] = i.EndDate.ToShortTimeString();
                         break;
-                    case HappyHourTypeEnum.Storewide:
+                    case HappyHourTypeEnum.Range:
                         row["StartTime"] = i.StartDate;
                         row["EndTime"] = i.EndDate;
                         break;
-                    case HappyHourTypeEnum.AllDay:
+                    case HappyHourTypeEnum.Default:
                         row["StartTime"] = string.Empty;
                         row["EndTime"] = string.Empty;
                         break;
@@ -300,11 +300,11 @@ namespace POPs.OPERATING.Settings
                     return;
                 }
 
-                // Only an active, upcoming Storewide promotion reaches the edit form. A running
-                // Storewide one and every non-Storewide one are refused with 7905, and an expired
-                // one with 7906. For example, a Storewide promotion starting tomorrow can be
+                // Only an active, upcoming Range promotion reaches the edit form. A running
+                // Range one and every non-Range one are refused with 7905, and an expired
+                // one with 7906. For example, a Range promotion starting tomorrow can be
                 // edited; one that started an hour ago cannot.
-                if (userdata.PromotionType == HappyHourTypeEnum.Storewide)
+                if (userdata.PromotionType == HappyHourTypeEnum.Range)
                 {
                     if (userdata.StartDate <= DateTime.Now && userdata.EndDate >= DateTime.Now)
                     {
@@ -342,10 +342,10 @@ namespace POPs.OPERATING.Settings
                 bool isActive = false;
 
                 // isActive marks a promotion that is currently in effect, meaning a running
-                // Storewide one or any non-Storewide one. Those ask for confirmation with 7908, an
-                // upcoming Storewide one with 7635, and an expired Storewide one cannot be deleted
+                // Range one or any non-Range one. Those ask for confirmation with 7908, an
+                // upcoming Range one with 7635, and an expired Range one cannot be deleted
                 // at all.
-                if (hHour.PromotionType == HappyHourTypeEnum.Storewide)
+                if (hHour.PromotionType == HappyHourTypeEnum.Range)
                 {
                     if (hHour.StartDate <= DateTime.Now && hHour.EndDate >= DateTime.Now)
                     {

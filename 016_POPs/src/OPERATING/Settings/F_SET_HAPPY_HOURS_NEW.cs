@@ -118,7 +118,7 @@ namespace POPs.OPERATING.Settings
                 // This must follow the combo assignment above, since its SelectedValueChanged
                 // handler overwrites both date pickers. Other promotion types keep the values the
                 // handler set.
-                if (happyHour.PromotionType == HappyHourTypeEnum.UNIVERSAL || happyHour.PromotionType == HappyHourTypeEnum.WEEKLY)
+                if (happyHour.PromotionType == HappyHourTypeEnum.Range || happyHour.PromotionType == HappyHourTypeEnum.Day)
                 {
                     dtpStartDate.Value = happyHour.StartDate;
                     dtpEndDate.Value = happyHour.EndDate;
@@ -175,8 +175,8 @@ namespace POPs.OPERATING.Settings
             dt.Columns.Add(col2);
 
             dt.Rows.Add(new Object[] { 0, clsConfig.getmsg("1199") });  //Weekly
-            dt.Rows.Add(new Object[] { (Int32)HappyHourTypeEnum.UNIVERSAL, clsConfig.getmsg("1842") });  //Universal
-            dt.Rows.Add(new Object[] { (Int32)HappyHourTypeEnum.ALLTIME, clsConfig.getmsg("1839") });  //All Time. No Expiry Date 
+            dt.Rows.Add(new Object[] { (Int32)HappyHourTypeEnum.Range, clsConfig.getmsg("1842") });  //Universal
+            dt.Rows.Add(new Object[] { (Int32)HappyHourTypeEnum.Default, clsConfig.getmsg("1839") });  //All Time. No Expiry Date 
 
             // DisplayMember and ValueMember are set before DataSource so that
             // SelectedValueChanged, raised by the binding, sees the Int32 ID and not a DataRowView
@@ -266,7 +266,7 @@ namespace POPs.OPERATING.Settings
 
                 // Types other than these two store the same fixed placeholder for both start and
                 // end.
-                if (happyHour.PromotionType == HappyHourTypeEnum.UNIVERSAL || happyHour.PromotionType == HappyHourTypeEnum.WEEKLY)
+                if (happyHour.PromotionType == HappyHourTypeEnum.Range || happyHour.PromotionType == HappyHourTypeEnum.Day)
                 {
                     happyHour.StartDate = dtpStartDate.Value;
                     happyHour.EndDate = dtpEndDate.Value;

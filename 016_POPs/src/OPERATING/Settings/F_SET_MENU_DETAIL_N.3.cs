@@ -539,7 +539,7 @@ namespace POPs.OPERATING.Settings
                 // Only campaigns are styled by date. Other promotion types always count as active.
                 // A campaign whose start or end equals the current time at a boundary may match
                 // none of the branches and keeps the default style.
-                if (item.PromotionType == HappyHourTypeEnum.Compaign)
+                if (item.PromotionType == HappyHourTypeEnum.Range)
                 {
                     if (item.StartDate <= DateTime.Now && item.EndDate >= DateTime.Now)
                     {
@@ -572,17 +572,17 @@ namespace POPs.OPERATING.Settings
                 switch (item.PromotionType)
                 {
 
-                    case HappyHourTypeEnum.HappyHour:
+                    case HappyHourTypeEnum.Day:
                         // Happy hours recur daily, so only the time of day is shown. Campaigns
                         // show full dates.
                         gRowGroups["StartTime"] = item.StartDate.ToShortTimeString();
                         gRowGroups["EndTime"] = item.EndDate.ToShortTimeString();
                         break;
-                    case HappyHourTypeEnum.Compaign:
+                    case HappyHourTypeEnum.Range:
                         gRowGroups["StartTime"] = item.StartDate;
                         gRowGroups["EndTime"] = item.EndDate;
                         break;
-                    case HappyHourTypeEnum.NormalTime:
+                    case HappyHourTypeEnum.Default:
                         gRowGroups["StartTime"] = string.Empty;
                         gRowGroups["EndTime"] = string.Empty;
                         break;

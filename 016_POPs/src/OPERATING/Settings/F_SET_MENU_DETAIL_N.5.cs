@@ -200,7 +200,7 @@ namespace POPs.OPERATING.Settings
 
             var strCommission = "0";
             strCommission = chkSaleCommision.Checked ? "1" : "0";
-            var voucherType = rdoVoucherPercent.Checked ? CalculateBy.Percentage : CalculateBy.Fixed;
+            var voucherType = rdoVoucherPercent.Checked ? CalculateBy.Percentage : CalculateBy.Amount;
             var subprocess = dataRow["SUBPROCESS"]?.ToString();
 
             StringBuilder sb = new StringBuilder();

@@ -63,7 +63,7 @@ namespace POPs.OPERATING.Settings
             }
             else
             {
-                calculateBy = CalculateBy.PriceBase;
+                calculateBy = CalculateBy.Amount;
             }
 
             StringBuilder sb = new StringBuilder();

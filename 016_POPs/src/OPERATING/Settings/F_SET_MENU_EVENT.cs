@@ -263,10 +263,10 @@ namespace POPs.OPERATING.Settings
                 Row row = this.grdItem.Rows.Add();
                 string item_code = dtResult.Rows[i]["ITEM_CODE"].ToString();
                 string price = dtResult.Rows[i]["PRICE"].ToString();
-                string POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.NORMAL);
-                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.PICKUP);
+                string POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.Default);
+                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.QuickServe);
                 if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.DineIn);
-                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.QUISERVE);
+                if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.QuickServe);
                 if (POSPrice == price) POSPrice = DorteRel.Helper.Util.GetItemPrice(item_code, Models.Order.ITEM_PRICE.Delivery);
                 row[0] = false;
                 row[1] = dtResult.Rows[i]["NAME1"].ToString();

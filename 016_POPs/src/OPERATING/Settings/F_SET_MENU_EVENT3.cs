@@ -585,7 +585,7 @@ namespace POPs.OPERATING.Settings
                     this.chkDriveThru.Checked = false;
                     // The reference price shown depends on the order type. The price list for that
                     // type is looked up, not the item's base price.
-                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.POS_PRICE)).ToString(this.m_strFormat);
+                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.Default)).ToString(this.m_strFormat);
                     break;
                 case "D":
                     this.chkDineIn.Checked = true;
@@ -593,7 +593,7 @@ namespace POPs.OPERATING.Settings
                     this.chkDelivery.Checked = false;
                     this.chkQServe.Checked = false;
                     this.chkDriveThru.Checked = false;
-                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.POS_DINE_IN)).ToString(this.m_strFormat);
+                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.DineIn)).ToString(this.m_strFormat);
                     break;
                 case "R":
                     this.chkDelivery.Checked = true;
@@ -601,7 +601,7 @@ namespace POPs.OPERATING.Settings
                     this.chkDineIn.Checked = false;
                     this.chkQServe.Checked = false;
                     this.chkDriveThru.Checked = false;
-                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.POS_Delivery)).ToString(this.m_strFormat);
+                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.Delivery)).ToString(this.m_strFormat);
                     break;
                 case "T":
                     this.chkQServe.Checked = true;
@@ -609,7 +609,7 @@ namespace POPs.OPERATING.Settings
                     this.chkDineIn.Checked = false;
                     this.chkDelivery.Checked = false;
                     this.chkDriveThru.Checked = false;
-                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.POS_QuickServe)).ToString(this.m_strFormat);
+                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.QuickServe)).ToString(this.m_strFormat);
                     break;
                 case "C":
                     this.chkDriveThru.Checked = true;
@@ -617,7 +617,7 @@ namespace POPs.OPERATING.Settings
                     this.chkDefault.Checked = false;
                     this.chkDineIn.Checked = false;
                     this.chkDelivery.Checked = false;
-                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.POS_DriveThru)).ToString(this.m_strFormat);
+                    this.txtPrice.Text = clsUtil.str2float(Util.GetItemPrice(nSelectedRowItemItemCode, Order.ITEM_PRICE.DriveThru)).ToString(this.m_strFormat);
                     break;
             }
 

@@ -29,7 +29,7 @@ namespace POPs.OPERATING.Settings
             {
                 case 0:
                     _showDefault = true;
-                    menuTime = MenuTimeEnum.All;
+                    menuTime = MenuTimeEnum.Default;
                     break;
                 case 1:
                     _showBreakFast = true;
@@ -141,7 +141,7 @@ namespace POPs.OPERATING.Settings
                 sbQuery.AppendLine($"WHERE LOCY = '{newLocY}' and LOCZ = '{newLocZ}' AND GROUP_CODE != '{SqlText(GetCheckedMenuGroupCode())}'");
                 switch (period)
                 {
-                    case MenuPeriodEnum.All:
+                    case MenuPeriodEnum.Default:
                         sbQuery.AppendLine("AND DEFUALT = '1'");
                         break;
                     case MenuPeriodEnum.Breakfast:
@@ -160,7 +160,7 @@ namespace POPs.OPERATING.Settings
 
             // Each period is checked only if it is switched on. The first clash stops the checks,
             // so the message appears once.
-            if (_showDefault && HasOtherGroupAtPositionInPeriod(MenuPeriodEnum.All))
+            if (_showDefault && HasOtherGroupAtPositionInPeriod(MenuPeriodEnum.Default))
             {
                 PME_Common.ShowMessageDialog(7117);
                 return true;
@@ -291,7 +291,7 @@ namespace POPs.OPERATING.Settings
                 builder.AppendLine("WHERE GROUP_CODE = '" + SqlText(GetCheckedMenuGroupCode()) + "'");
                 switch (period)
                 {
-                    case MenuPeriodEnum.All:
+                    case MenuPeriodEnum.Default:
                         builder.AppendLine("AND DEFUALT = '1'");
                         break;
                     case MenuPeriodEnum.Breakfast:
@@ -307,7 +307,7 @@ namespace POPs.OPERATING.Settings
                 return ZENMETOR.Util.clsDBProcess.DBSelect(builder.ToString(), true) != "0";
             }
 
-            if (_showDefault && !HasGroupInPeriod(MenuPeriodEnum.All))
+            if (_showDefault && !HasGroupInPeriod(MenuPeriodEnum.Default))
             {
                 POPs.UTIL.PME_Common.ShowMessageDialog(7118);
                 return false;
@@ -430,7 +430,7 @@ namespace POPs.OPERATING.Settings
                 builder.AppendLine($"WHERE LOCX = '{newLocX}' AND LOCY = '{newLocY}' and LOCZ = '{newLocZ}' AND GROUP_CODE != '{SqlText(GetCheckedMenuCode())}'");
                 switch (period)
                 {
-                    case MenuPeriodEnum.All:
+                    case MenuPeriodEnum.Default:
                         builder.AppendLine("AND DEFUALT = '1'");
                         break;
                     case MenuPeriodEnum.Breakfast:
@@ -446,7 +446,7 @@ namespace POPs.OPERATING.Settings
                 return ZENMETOR.Util.clsDBProcess.DBSelect(builder.ToString(), true) != "0";
             }
 
-            if (_showDefault && HasOtherItemAtPositionInPeriod(MenuPeriodEnum.All))
+            if (_showDefault && HasOtherItemAtPositionInPeriod(MenuPeriodEnum.Default))
             {
                 POPs.UTIL.PME_Common.ShowMessageDialog(7119);
                 return true;
@@ -817,7 +817,7 @@ namespace POPs.OPERATING.Settings
                         if (menuGroupData != null)
                         {
                             // The column name comes from GetMenuTimeAsString, so for
-                            // MenuTimeEnum.All this compares the DEFUALT columns.
+                            // MenuTimeEnum.Default this compares the DEFUALT columns.
                             var sameMenuPeriod = row[GetMenuTimeAsString(menuTime) ?? ""]?.ToString() == menuGroupData[GetMenuTimeAsString(menuTime) ?? ""]?.ToString();
                             if (!sameMenuPeriod)
                             {
@@ -901,7 +901,7 @@ namespace POPs.OPERATING.Settings
 
         /// <summary>
         /// The business period the menu group is flagged for in MENU_GROUP (BREAKFAST, LUNCH or
-        /// DINNER = 1); a group flagged for none of them is an all-day group (All, the DEFUALT column).
+        /// DINNER = 1); a group flagged for none of them is an all-day group (Default, the DEFUALT column).
         /// </summary>
         private MenuTimeEnum GetMenuTimeThatBelongsToCurrentMenuGroup(string groupCode)
         {
@@ -913,7 +913,7 @@ namespace POPs.OPERATING.Settings
                     return menuTime;
                 }
             }
-            return MenuTimeEnum.All;
+            return MenuTimeEnum.Default;
         }
 
         private DataRow GetMenuGroupData(string groupCode)

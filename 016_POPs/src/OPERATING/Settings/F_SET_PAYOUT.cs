@@ -172,7 +172,7 @@ namespace POPs.OPERATING.Settings
                 Details details = (Details)rdoDetais.Tag;
                 txtName.Text = details.Name;
                 UpdateDeleteButton(details.Hide);
-                if (details.CustType == AccountTypeEnum.Employee)
+                if (details.CustType == AccountTypeEnum.EmployeePay)
                 {
                     chkEmployee.Checked = true;
                 }
@@ -180,7 +180,7 @@ namespace POPs.OPERATING.Settings
                 {
                     chkExpense.Checked = true;
                 }
-                else if (details.CustType == AccountTypeEnum.Employee_and_Expense)
+                else if (details.CustType == AccountTypeEnum.EmpExpense)
                 {
                     chkEmployee.Checked = true;
                     chkExpense.Checked = true;
@@ -353,12 +353,12 @@ namespace POPs.OPERATING.Settings
         private void DetailsAppend(PBRadioButton btnHeader, PBRadioButton btnDetails)
         {
             StringBuilder SQL = new StringBuilder();
-            AccountTypeEnum custType = AccountTypeEnum.None; // 사원, 경비
+            AccountTypeEnum custType = AccountTypeEnum.Normal; // 사원, 경비
             var header = (Header)btnHeader.Tag;
             var temp = clsUtil.str2int32(header.Code.Left(2));
             if (chkEmployee.Checked)
             {
-                custType = AccountTypeEnum.Employee;
+                custType = AccountTypeEnum.EmployeePay;
             }
             if (chkExpense.Checked)
             {
@@ -366,7 +366,7 @@ namespace POPs.OPERATING.Settings
             }
             if (chkEmployee.Checked && chkExpense.Checked)
             {
-                custType = AccountTypeEnum.Employee_and_Expense;
+                custType = AccountTypeEnum.EmpExpense;
             }
 
             string accountName = txtName.Text.Replace("'", "''").Trim();

@@ -104,7 +104,7 @@ namespace POPs.OPERATING.Settings
         private bool LocalSaveProcess()
         {
             // Anything other than paid amount is saved as menu item.
-            var accumType = chkPayments.Checked ? AccumType.Payment : AccumType.MenuIem; //0.지불금액별 1.메뉴아이템별
+            var accumType = chkPayments.Checked ? AccumType.Amount : AccumType.Menu; //0.지불금액별 1.메뉴아이템별
             var memorialDayAlarm = chkMemorialDayAlarm.Checked;
             var pointAlarm = mskPointAlarm.Text.str2float();
             var cashrate = mskPointCash.Text.str2float();

@@ -242,7 +242,7 @@ namespace POPs.OPERATING.Settings
             else if (this.rdoOrderUserDefinedType.Checked)
                 footerPrintValue = DicountFooterPrintType.UserDefinedType;
             else if (this.rdoOrderCategoryName.Checked)
-                footerPrintValue = DicountFooterPrintType.CategoryName;
+                footerPrintValue = DicountFooterPrintType.Category;
 
             // When a value exists, the enum's integer is stored, not its name.
             string strFooterPrintType = footerPrintValue.HasValue ? ((int)footerPrintValue.Value).ToString() : "";
@@ -475,7 +475,7 @@ namespace POPs.OPERATING.Settings
             else if (this.rdoReciptUserDefinedType.Checked)
                 footerPrintValue = DicountFooterPrintType.UserDefinedType;
             else if (this.rdoReciptCategoryName.Checked)
-                footerPrintValue = DicountFooterPrintType.CategoryName;
+                footerPrintValue = DicountFooterPrintType.Category;
 
             // As with the order footer, no checked radio stores an empty string.
             strFooterPrintType = footerPrintValue.HasValue ? ((int)footerPrintValue.Value).ToString() : "";

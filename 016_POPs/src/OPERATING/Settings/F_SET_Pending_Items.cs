@@ -144,8 +144,8 @@ namespace POPs.OPERATING.Settings
 			string sourceType = string.Empty;
 			switch (source)
 			{
-				case SourceTypeEnum.Callcenter:
-				case SourceTypeEnum.Delivery:
+				case SourceTypeEnum.FromCallCenterServer:
+				case SourceTypeEnum.CallCenterSender:
 					{
 						sourceType = "Call Center";
 						break;
@@ -155,8 +155,8 @@ namespace POPs.OPERATING.Settings
 						sourceType = "POPs Cloud";
 						break;
 					}
-				case SourceTypeEnum.POPsWeb:
-				case SourceTypeEnum.POPsOrderNow:
+				case SourceTypeEnum.FromPOPsWPlusCounter:
+				case SourceTypeEnum.FromPOPsWPlusWaiter:
 					{
 						sourceType = "POPsW+";
 						break;

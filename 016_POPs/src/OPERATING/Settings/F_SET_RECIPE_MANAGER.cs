@@ -52,7 +52,7 @@ namespace POPs.OPERATING.Settings
         {
             menuJoin.Add(new MenuJoin
             {
-                joinType = JoinType.JOIN,
+                joinType = JoinType.InnerJoin,
                 tableJoin = "CUSTOMER",
                 JoinColumns = new string[] { "CUSTOMER_CODE", "I.VENDOR" },
                 SelectColumns = new[] { "CUSTOMER_CODE", "LASTNAME" }
@@ -105,7 +105,7 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void LoadCategory()
         {
-            dsInventory = SettingsRepository.GetMenuSet(menuJoin, null, CategoryType.Inventory);
+            dsInventory = SettingsRepository.GetMenuSet(menuJoin, null, CategoryType.InventoryCategory);
             if (dsInventory.Tables.Count > 0)
             {
                 var categories = dsInventory.Tables[0].Rows.OfType<DataRow>().Where(m => ((m["HIDE"]?.ToString() == "0"))).Select(m => new { CATEGORY_CODE = m["CATEGORY_CODE"].ToString(), CATEGORY_NAME = m["CATEGORY_NAME"].ToString() }).ToList();
@@ -201,7 +201,7 @@ namespace POPs.OPERATING.Settings
         /// <param name="selectedCategory">현재 선택된 레시피 카테고리 </param>
         private void LoadRecipeList(string selectedCategory)
         {
-            dsInventory = SettingsRepository.GetMenuSet(menuJoin, null, CategoryType.Inventory);
+            dsInventory = SettingsRepository.GetMenuSet(menuJoin, null, CategoryType.InventoryCategory);
             DrawRecipeList(selectedCategory);
         }
 
@@ -545,7 +545,7 @@ namespace POPs.OPERATING.Settings
                 newRecipe.Disposable = chkDisposable.Checked;
                 newRecipe.SafeIV = clsUtil.str2float(txtPackSize.Text);
                 newRecipe.ManageIV = 0;
-                newRecipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.StorageItem;
+                newRecipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.InvItemNonSalable;
                 newRecipe.MinLevel = clsUtil.str2float(txtMinimumLevel.Text);
                 newRecipe.AutoOrderQty = clsUtil.str2float(txtAutoOrderQty.Text);
                 newRecipe.Vendors = (cmbVendor.DropDownControl as SelectVendor)?.GetSelectedVendors();
@@ -582,7 +582,7 @@ namespace POPs.OPERATING.Settings
                 recipe.Price = clsUtil.str2float(txtPrice.Text);
                 recipe.Cost = clsUtil.str2float(txtCost.Text);
                 recipe.availability = Models.Enum.ItemAvailability.Available; // USECHK 0, in POPs (App.HaveDivision, a division flag, is defined nowhere)
-                recipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.StorageItem;
+                recipe.itemType = chkSalableItem.Checked ? ItemType.MenuItem : ItemType.InvItemNonSalable;
                 recipe.Unit = cboUnit.SelectedValue?.ToString();
                 recipe.UnitIn = cboPackUnit.SelectedValue?.ToString();
                 recipe.SafeIV = clsUtil.str2float(txtPackSize.Text);

@@ -150,13 +150,13 @@ namespace POPs.OPERATING.Settings
 		}
 
 		/// <summary>
-		/// The class combo offers only Normal and DeliveryFee, so taxes with any other flag cannot
+		/// The class combo offers only Standard and DeliveryFee, so taxes with any other flag cannot
 		/// be given or shown a class here.
 		/// </summary>
 		private void InitControls()
 		{
 			Dictionary<Models.Enum.TaxFlag, string> Classes = new Dictionary<Models.Enum.TaxFlag, string>();
-			Classes.Add(TaxFlag.Normal, clsConfig.getmsg(8385));
+			Classes.Add(TaxFlag.Standard, clsConfig.getmsg(8385));
 			Classes.Add(TaxFlag.DeliveryFee, clsConfig.getmsg(8386));
 			LoadEgyptTaxCodes();
 			cboTaxClass.DisplayMember = "Value";
@@ -333,10 +333,10 @@ namespace POPs.OPERATING.Settings
 			txtName2.Text = string.Empty;
 			txtCode.Text= string.Empty;
 			txtRate.Text = string.Empty;
-			// A new tax defaults to exclusive pricing and the Normal class, with a minimum of 0.
+			// A new tax defaults to exclusive pricing and the Standard class, with a minimum of 0.
 			rdoTaxExclusive.Checked = true;
 			rdoTaxIncluded.Checked = false;
-			cboTaxClass.SelectedValue = TaxFlag.Normal;
+			cboTaxClass.SelectedValue = TaxFlag.Standard;
 			tbBreakdownLbl.Text = string.Empty;
 			tbBreakdownLblSecondary.Text = string.Empty;
 			cboEgyptTaxType.SelectedIndex = -1;
@@ -434,7 +434,7 @@ namespace POPs.OPERATING.Settings
 					return false;
 				}
 				// Every save writes Active = true, and a null class selection falls back to
-				// Normal.
+				// Standard.
 				Models.TaxItem taxItem = new Models.TaxItem
 				{
 					Name = txtName.Text.Trim(),
@@ -444,7 +444,7 @@ namespace POPs.OPERATING.Settings
 					Rate = txtRate.Text.str2float(),
 					Active = true,
 					RegEmployee = clsUtil.getempno(),
-					Flag = ((cboTaxClass.SelectedValue == null) ? TaxFlag.Normal : ((TaxFlag)cboTaxClass.SelectedValue)),
+					Flag = ((cboTaxClass.SelectedValue == null) ? TaxFlag.Standard : ((TaxFlag)cboTaxClass.SelectedValue)),
 					BreakdownLabel = tbBreakdownLbl.Text,
 					BreakdownLabelSecondary = tbBreakdownLblSecondary.Text,
 					EgyptTaxType = (cboEgyptTaxType.SelectedValue == null) ? string.Empty : DorteRel.Helper.Util.GetEnumName<E_TAXTypeCODE>((E_TAXTypeCODE)cboEgyptTaxType.SelectedValue),

@@ -100,10 +100,10 @@ namespace POPs.OPERATING.Settings
                         // applied here.
                         chkPrintBarcode.Checked = chkPrintQR.Checked = false;
                         break;
-                    case BarcodePrintEnum.PrintQR:
+                    case BarcodePrintEnum.QRCode:
                         chkPrintQR.Checked = true;
                         break;
-                    case BarcodePrintEnum.PrintBarcode:
+                    case BarcodePrintEnum.Barcode:
                         chkPrintBarcode.Checked = true;
                         break;
                 }
@@ -193,11 +193,11 @@ namespace POPs.OPERATING.Settings
                 BarcodePrintEnum barcodePrint;
                 if (chkPrintQR.Checked)
                 {
-                    barcodePrint = BarcodePrintEnum.PrintQR;
+                    barcodePrint = BarcodePrintEnum.QRCode;
                 }
                 else if (chkPrintBarcode.Checked)
                 {
-                    barcodePrint = BarcodePrintEnum.PrintBarcode;
+                    barcodePrint = BarcodePrintEnum.Barcode;
                 }
                 else
                 {

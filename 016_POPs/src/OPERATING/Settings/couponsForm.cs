@@ -120,7 +120,7 @@ namespace POPs.OPERATING.Settings
                 strSQL.AppendLine("AND (1 = 2");
                 if (chkDiscountSpecificItems.Checked)
                 {
-                    strSQL.AppendLine(string.Format("OR C.CouponType = {0}", (int)Models.Enum.CouponTypeEnum.DiscountSpecific));
+                    strSQL.AppendLine(string.Format("OR C.CouponType = {0}", (int)Models.Enum.CouponTypeEnum.DiscountOnSpecificItems));
                 }
                 if (chkDiscountTotalBill.Checked)
                 {

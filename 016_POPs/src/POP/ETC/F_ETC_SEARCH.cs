@@ -154,7 +154,7 @@ namespace POP.ETC
             {
                 if (F.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.BillNumber, F.Result);
+                    SearchResult = new OrderSearch(OrderSearchEnum.SaleNo, F.Result);
                     return true;
                 }
             }
@@ -196,7 +196,7 @@ namespace POP.ETC
             {
                 if (F.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.OrderDate, F.Result);
+                    SearchResult = new OrderSearch(OrderSearchEnum.Date, F.Result);
                     return true;
                 }
             }

@@ -137,7 +137,7 @@ namespace POP.ETC
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.DriverCode, frm.GetSelEmpcode());
+                    SearchResult = new OrderSearch(OrderSearchEnum.Driver, frm.GetSelEmpcode());
                     return true;
                 }
             }
@@ -163,9 +163,7 @@ namespace POP.ETC
             {
                 if (frm2.ShowDialog() == DialogResult.OK)
                 {
-                    // Check number searches use OrderSearchEnum.None as their kind, unlike every
-                    // other method here.
-                    SearchResult = new OrderSearch(OrderSearchEnum.None, frm2.Result);
+                    SearchResult = new OrderSearch(OrderSearchEnum.CheckNum, frm2.Result);
                     return true;
                 }
             }
@@ -178,7 +176,7 @@ namespace POP.ETC
             {
                 if (frm2.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.CusNum, frm2.Result);
+                    SearchResult = new OrderSearch(OrderSearchEnum.Customer, frm2.Result);
                     return true;
                 }
             }
@@ -221,7 +219,7 @@ namespace POP.ETC
                 {
                     // The status is stored as its string form, so consumers must parse it back to
                     // compare.
-                    SearchResult = new OrderSearch(OrderSearchEnum.OrderStatusId, frm.OrdStatus.ToString());
+                    SearchResult = new OrderSearch(OrderSearchEnum.OrderStatus, frm.OrdStatus.ToString());
                     return true;
                 }
             }
@@ -234,7 +232,7 @@ namespace POP.ETC
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.OrderSource, frm.OrdSource);
+                    SearchResult = new OrderSearch(OrderSearchEnum.SourceType, frm.OrdSource);
                     return true;
                 }
             }
@@ -247,7 +245,7 @@ namespace POP.ETC
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    SearchResult = new OrderSearch(OrderSearchEnum.TableCode,frm.TableCode);
+                    SearchResult = new OrderSearch(OrderSearchEnum.TableInfo,frm.TableCode);
                     return true;
                 }
             }

@@ -36,21 +36,21 @@ namespace POP.ETC
 
             if (radioButton.Name == btnSelf.Name)
             {
-                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.POS };
+                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.Self };
             }
             else if (radioButton.Name == btnCallServer.Name)
             {
-                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.CallServer };
+                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.FromCallCenterServer };
             }
             else if (radioButton.Name == btnCallClient.Name)
             {
-                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.CallClient };
+                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.CallCenterSender };
             }
             else if (radioButton.Name == btnPOPsWPlus.Name)
             {
                 // This button maps to two sources, so callers must not assume the array holds a
                 // single entry.
-                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.Talabat, SourceTypeEnum.MyPOPsTablet };
+                OrdSource = new SourceTypeEnum[] { SourceTypeEnum.FromPOPsWPlusCounter, SourceTypeEnum.FromPOPsWPlusWaiter };
             }
             else if (radioButton.Name == btnMyPOPs.Name)
             {

@@ -84,7 +84,7 @@ namespace POP.ETC
 			}
 			else if (pBRadioButton.Name == btnProcessing.Name)
 			{
-				OrdStatus = OrderStatusEnum.Processing;
+				OrdStatus = OrderStatusEnum.InProcess;
 			}
 			else if (pBRadioButton.Name == btnRejected.Name)
 			{

@@ -36,7 +36,7 @@ namespace POP.ETC
             // mapping.
             if (btn_sender.Name == btnEatIn.Name)
             {
-                OrdType = OrderTypeEnum.InShop;
+                OrdType = OrderTypeEnum.QServeEatin;
             }
             else if (btn_sender.Name == btnTakeOut.Name)
             {

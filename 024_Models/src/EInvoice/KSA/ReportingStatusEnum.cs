@@ -6,7 +6,7 @@ namespace Models.EInvoice.KSA
         Reported = 1,
         Failed = 2,
         Discarded = 3,
-        Error, Errored, Fatal_Error, NOT_REPORTED, None, NotReportedDueToError, Not_Reported,
-        REPORTED_REJECTED, Ready, Retry, Success, ValidatedWithWarnings, WaitingAcceptance, REPORTED_WITH_WARNINGS
+        Error, Fatal_Error, NOT_REPORTED, None, NotReportedDueToError, REPORTED_REJECTED, Ready,
+        Retry, ValidatedWithWarnings, WaitingAcceptance, REPORTED_WITH_WARNINGS
     }
 }

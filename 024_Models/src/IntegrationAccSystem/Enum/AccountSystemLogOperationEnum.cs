@@ -6,6 +6,6 @@ namespace Models.IntegrationAccSystem.Enum
         /// One member per kind of synced operation; the values are implicit 0 to 10.
         /// </summary>
         NewInvoice, ChangePaymentMethodInvoice, RefundInvoice, VoidInvoice, HouseAccountPayment, CashierIn, PayIn, PayOut, Summery, ServiceProviderExpense, Payment,
-        CASHIER_OUT, CashIn, ChangePayment, Insert, InsertCashieroutIn, Refund
+        InsertCashieroutIn
     }
 }

@@ -15,10 +15,8 @@ namespace Models.IntegrationAccSystem.Enum
         [Language("7830")]ReadyToSync,
         [Language("7829")]AlreadyExists,
         [Language("7831")]InvNotFound,
-        CloudOnlySyncSucceed, Discarded, DueToRetryInvoice, FAILED, Failed, INVALID, Ignored, InProgress,
-        Inserted, InvalidAccountingIntegrationConfigured, InvoiceAlreadyExist, InvoiceAlreadyExists, N, NA,
-        NOT_FOUND, NOT_SAVED, NoAccountingIntegrationConfigured, NotFoundInAccountingSystem, NotInserted,
-        PROCESSING, RUN, Running, SAVED, SENT, SUCCEEDED, SentSucceed, Success, Successed, Transmitted, WIP,
-        Waiting, Y
+        CloudOnlySyncSucceed, Discarded, DueToRetryInvoice, INVALID, Ignored,
+        InvalidAccountingIntegrationConfigured, N, NA, NOT_SAVED, NoAccountingIntegrationConfigured,
+        NotInserted, SAVED, SENT, Transmitted, Y
     }
 }

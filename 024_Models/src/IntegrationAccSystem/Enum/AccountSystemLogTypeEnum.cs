@@ -5,7 +5,6 @@ namespace Models.IntegrationAccSystem.Enum
         /// <summary>
         /// Begin is 0, so new members belong at the end to keep stored numbers.
         /// </summary>
-        Begin, WorkProgress, End, Warning, Error,
-        INFORMATION, SUCCEEDED, UNKNOWN
+        Begin, WorkProgress, End, Warning, Error
     }
 }

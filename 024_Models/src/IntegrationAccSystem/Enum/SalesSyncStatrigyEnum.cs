@@ -6,7 +6,6 @@ namespace Models.IntegrationAccSystem.Enum
         /// Invoice is 0 and syncs each sale; Summery syncs shift summaries.
         /// </summary>
         Invoice,
-        Summery,
-        InvoiceEventStatrigy, SummeryEventStatrigy, SummeryJernal
+        Summery
     }
 }

@@ -6,7 +6,6 @@ namespace Models.IntegrationAccSystem.ParametersEnum
         /// JustInvoice is 0, so lines are left out unless IncludeLines is asked for.
         /// </summary>
         JustInvoice,
-        IncludeLines,
-        BasicParemter, FullParameters, IncludeLineItems, None
+        IncludeLines
     }
 }

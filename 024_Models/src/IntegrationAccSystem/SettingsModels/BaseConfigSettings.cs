@@ -55,9 +55,7 @@ namespace Models.IntegrationAccSystem.SettingsModels
                 Void = 1,
                 Refund = 2,
                 ChangePaymentMethod = 4,
-                CCVoid = 8, CashRefund = 16, ChangePaymentType = 32, Close = 64, GiftCardLoad = 128,
-                InvoiceIsReopened = 256, None = 512, OnReturnInvoice = 1024, OnVoidInvoice = 2048,
-                PaymentsPosted = 4096, ReturnOrVoid = 8192, Voiding = 16384
+                CCVoid = 8, CashRefund = 16, GiftCardLoad = 128, InvoiceIsReopened = 256
             }
 
             public bool DoInsertInvoice { get; set; } = true;
@@ -196,7 +194,7 @@ namespace Models.IntegrationAccSystem.SettingsModels
                 AtBusinessHour = 3,
                 AtPOPsShutdown = 4,
                 AfterEachInvoice = 5,
-                CASHOUT, EOD, EndDay, Invoice, Manual, OrderUpdate
+                EOD, EndDay, Manual, OrderUpdate
             }
 
             /// <summary>

@@ -15,6 +15,6 @@ namespace Models.OPERTATING.Operations
         TransferToAnotherBranch = 91,
         TransferFromAnotherBranch = 92,
         PurchaseReturn = 24,
-        AdjustmentMinus, AdjustmentPlus, InventoryInput, InventoryOutput, Order, OutOfStockInit, Receiving
+        Receiving
     }
 }

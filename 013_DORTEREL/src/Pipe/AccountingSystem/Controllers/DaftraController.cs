@@ -210,7 +210,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 ProgressHandler.Report(new InvoiceProgressData(0, sale));
                 ProgressHandler.Report(new InvoiceProgressData(100, sale));
                 Handler.RefundInvoiceInsertPayments(paymentlogID, sale);
-                return AccountSystemLogStatusEnum.Inserted;
+                return AccountSystemLogStatusEnum.Done;
             }
 
             ProgressHandler.Report(new InvoiceProgressData(5, sale));
@@ -256,11 +256,11 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     ProgressHandler.Report(new InvoiceProgressData(90, sale));
                     // The Daftra id returned here is what GetInvoice and
                     // ChangeInvoicePaymentMethod later look up for this sale.
-                    AccountingSystemLogRepository.UpdateInvoiceLog(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.Insert, AccountSystemLogStatusEnum.Inserted, sale, response.Id);
+                    AccountingSystemLogRepository.UpdateInvoiceLog(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.NewInvoice, AccountSystemLogStatusEnum.Done, sale, response.Id);
                     Handler.PaymentInserted(paymentlogID, sale);
 
                     ProgressHandler.Report(new InvoiceProgressData(100, sale));
-                    return AccountSystemLogStatusEnum.Inserted;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 catch (Exception ex)
                 {
@@ -380,7 +380,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     accountPOPsList.AddRange(jAccResp.Data.Select(o => new Entry(o.JournalAccount.Id.ToString(), o.JournalAccount.Name)));
 
                     var taxResp = daftraRequest.Get<TaxResponse>(domain + "api2/taxes.json");
-                    taxPOPsList.AddRange(taxResp.data.Select(o => new Entry(o.Tax.Id.ToString(), o.Tax.Name + " (" + o.Tax.Value + "%)") { Data1 = TaxFlag.None }));
+                    taxPOPsList.AddRange(taxResp.data.Select(o => new Entry(o.Tax.Id.ToString(), o.Tax.Name + " (" + o.Tax.Value + "%)") { Data1 = TaxFlag.Standard }));
                     // When tax is inserted as an invoice line, products are offered in place of
                     // taxes.
                     if (ConfigurationSettings.WorkflowInvoiceConfig.InsertTaxAsLine)
@@ -433,7 +433,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             ProgressHandler.Report(new InvoiceProgressData((double)20, salesId));
             Handler.InvoiceInsertedInAcccountingSystem(invoicelogID, salesId);
             ProgressHandler.Report(new InvoiceProgressData((double)100, salesId));
-            return AccountSystemLogStatusEnum.Inserted;
+            return AccountSystemLogStatusEnum.Done;
         }
 
         public override IEnumerable<Tuple<object, AccountSystemLogStatusEnum>> AfterSyncObjects(AccountSystemLogOperationEnum operation, Action<Exception> errorHandler)
@@ -621,11 +621,11 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             payPlusObjectPrefix = "I:";
                             productCode = payPlusObjectPrefix + ItemRepository.GetItemCodeByName(bItem.Name);
                             break;
-                        case BusinessTypeEnum.MenuModifier:
+                        case BusinessTypeEnum.ModifierItem:
                             menuItem = DataBuilder.MakeModifierItem(bItem.Name);
                             payPlusObjectPrefix = "M:";
                             break;
-                        case BusinessTypeEnum.MenuItemSize:
+                        case BusinessTypeEnum.Size:
                             menuItem = DataBuilder.MakeSizeItem(bItem.Name);
                             payPlusObjectPrefix = "S:";
                             productCode = payPlusObjectPrefix + ItemRepository.GetItemCodeByName(bItem.Name.Split('-')[0].Trim()) + "-" + bItem.Name.Split('-')[1].Trim();
@@ -695,7 +695,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
         #region Invoice
 
-        public override object GetInvoice(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.None)
+        public override object GetInvoice(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.JustInvoice)
         {
             return HandleError(() =>
             {
@@ -734,7 +734,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 if (sourceInvoice == null)
                 {
                     Handler.InvoiceNotExistsInAcccountingSystem(logId, saleId);
-                    return AccountSystemLogStatusEnum.NotFoundInAccountingSystem;
+                    return AccountSystemLogStatusEnum.InvNotFound;
                 }
 
                 var invId = sourceInvoice.Invoice.Id;
@@ -744,7 +744,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 if (alreadyInserted.Any(m => m.RefundReceipt.Subscription_id == invId))
                 {
                     Handler.InvoiceAlreadyExistsInAcccountingSystem(logId, saleId);
-                    return AccountSystemLogStatusEnum.InvoiceAlreadyExists;
+                    return AccountSystemLogStatusEnum.AlreadyExists;
                 }
 
                 ProgressHandler.Report(new InvoiceProgressData(20, saleId));
@@ -901,14 +901,14 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
                 // we need to update the credit notes here along with the payments as daftra has only 1 gl account for AccoutType+AccountID
                 // which means cash account can only be used once
-                AccountingSystemLogRepository.CreateInvoiceLogEntry(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.Refund,
-                    AccountSystemLogStatusEnum.Inserted, saleId, response.Id.ToString());
-                AccountingSystemLogRepository.CreatePaymentLogEntry(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.Refund,
-                    AccountSystemLogStatusEnum.Inserted, saleId, response.Id.ToString());
+                AccountingSystemLogRepository.CreateInvoiceLogEntry(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.RefundInvoice,
+                    AccountSystemLogStatusEnum.Done, saleId, response.Id.ToString());
+                AccountingSystemLogRepository.CreatePaymentLogEntry(AccountingSystemEnum.Daftra, AccountSystemLogOperationEnum.RefundInvoice,
+                    AccountSystemLogStatusEnum.Done, saleId, response.Id.ToString());
                 Handler.RefundInvoiceInsertPayments(logId, saleId);
 
                 ProgressHandler.Report(new InvoiceProgressData(100, saleId));
-                return AccountSystemLogStatusEnum.Inserted;
+                return AccountSystemLogStatusEnum.Done;
             });
         }
 
@@ -980,7 +980,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 int logId = -1;
                 try
                 {
-                    logId = Handler.InsertCashierInBegin(cashID, AccountSystemLogOperationEnum.CashIn);
+                    logId = Handler.InsertCashierInBegin(cashID, AccountSystemLogOperationEnum.CashierIn);
                     ProgressHandler.Report(new CashProgressData(0, cashID));
 
                     //delete old journal if already exits

@@ -523,7 +523,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             var responseDetail = lastReponse.Detail;
                             Handler.InvoiceInsertedInAcccountingSystem(logID, saleAccounting);
 
-                            return AccountSystemLogStatusEnum.Success;
+                            return AccountSystemLogStatusEnum.Done;
                         }
                         throw Handler.InvoiceInsertFailedInAccountingSystem(logID, lastReponse.StatusCode.ToString(), lastReponse.StatusMessage, saleAccounting);
                     }
@@ -584,7 +584,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 }
             }
         }
-        public override object GetInvoice(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.None)
+        public override object GetInvoice(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.JustInvoice)
         {
             return WrapRequest((s, e) =>
             {
@@ -594,7 +594,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 InvoiceQueryRq.ORInvoiceQuery.InvoiceFilter.ORRefNumberFilter.RefNumberFilter.RefNumber.SetValue(FromCheckLinkToInvoiceRef(saleAccounting.CheckLink));
                 InvoiceQueryRq.ORInvoiceQuery.InvoiceFilter.ORRefNumberFilter.RefNumberFilter.MatchCriterion.SetValue(QBFC13Lib.ENMatchCriterion.mcStartsWith);
                 InvoiceQueryRq.ORInvoiceQuery.InvoiceFilter.ORRefNumberFilter.RefNumberFilter.MatchCriterion.SetValue(QBFC13Lib.ENMatchCriterion.mcEndsWith);
-                if (parameters == InvoiceFetchParameters.IncludeLineItems)
+                if (parameters == InvoiceFetchParameters.IncludeLines)
                     InvoiceQueryRq.IncludeLineItems.SetValue(true);
                 var responseList = s.DoRequests(e);
                 var response = responseList.ResponseList.GetAt(0);
@@ -605,7 +605,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             });
         }
 
-        public object GetCreditNote(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.None)
+        public object GetCreditNote(SaleID saleAccounting, InvoiceFetchParameters parameters = InvoiceFetchParameters.JustInvoice)
         {
             return WrapRequest((s, e) =>
             {
@@ -615,7 +615,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 CrRq.ORTxnQuery.TxnFilter.ORRefNumberFilter.RefNumberFilter.RefNumber.SetValue(FromCheckLinkToInvoiceRef(saleAccounting.CheckLink));
                 CrRq.ORTxnQuery.TxnFilter.ORRefNumberFilter.RefNumberFilter.MatchCriterion.SetValue(QBFC13Lib.ENMatchCriterion.mcStartsWith);
                 CrRq.ORTxnQuery.TxnFilter.ORRefNumberFilter.RefNumberFilter.MatchCriterion.SetValue(QBFC13Lib.ENMatchCriterion.mcEndsWith);
-                if (parameters == InvoiceFetchParameters.IncludeLineItems)
+                if (parameters == InvoiceFetchParameters.IncludeLines)
                     CrRq.IncludeLineItems.SetValue(true);
                 var responseList = s.DoRequests(e);
                 var response = responseList.ResponseList.GetAt(0);
@@ -657,7 +657,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     if (theInvoice.BalanceRemaining.GetValue() == 0)
                     {
                         Handler.PaymentInserted(logID, sale);
-                        return AccountSystemLogStatusEnum.Success;
+                        return AccountSystemLogStatusEnum.Done;
                     }
                     CalcPayment(logID, sale, (decimal)theInvoice.BalanceRemaining.GetValue(), false,
                         (payMethod, amount) =>
@@ -684,7 +684,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                         }
                     ProgressHandler.Report(new InvoiceProgressData(100, sale));
                     Handler.PaymentInserted(logID, sale);
-                    return AccountSystemLogStatusEnum.Success;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 catch (System.Exception ex)
                 {
@@ -962,7 +962,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 MenuItem theItem = null;
                 switch (item.TokenType)
                 {
-                    case Models.Enum.BusinessTypeEnum.menu:
+                    case Models.Enum.BusinessTypeEnum.Item:
                         theItem = DataBuilder.MakeMenuItem(item.Name);
                         break;
                     case Models.Enum.BusinessTypeEnum.ModifierItem:
@@ -1045,7 +1045,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     }
                     var x = s.DoRequests(e);
                     Handler.VoidInvoiceDone(logID, saleId);
-                    return AccountSystemLogStatusEnum.Success;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 catch (Exception ex)
                 {
@@ -1082,7 +1082,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     }
                     s.DoRequests(e);
                     Handler.RefundInvoiceDone(logID, saleId);
-                    return AccountSystemLogStatusEnum.Success;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 catch (Exception ex)
                 {

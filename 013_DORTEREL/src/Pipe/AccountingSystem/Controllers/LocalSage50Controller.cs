@@ -21,7 +21,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
     using DorteRel.Pipe.AccountingSystem.DataBuilders;
 
     /// <summary>
-    /// The local Sage 50 integration that IntegrationFactory creates for Sage50Local. It opens the
+    /// The local Sage 50 integration that IntegrationFactory creates for Privolia. It opens the
     /// company file of the connection settings through Sage 50's COM server (023's
     /// Sage50Application) and moves the sales, payments, customers, items, journals and inventory
     /// adjustments through 023's BO/TO objects, which exchange import/export files with that
@@ -158,11 +158,11 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 if (!AddInvoice(salesId))
                 {
                     Handler.InvoiceAlreadyExistsInAcccountingSystem(logID, salesId);
-                    return AccountSystemLogStatusEnum.Success;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 Handler.InvoiceProcessed(logID, salesId);
                 Handler.InvoiceInsertedInAcccountingSystem(logID, salesId);
-                return AccountSystemLogStatusEnum.Success;
+                return AccountSystemLogStatusEnum.Done;
             }
             catch (Exception ex)
             {
@@ -180,7 +180,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
         /// </summary>
         private bool AddInvoice(SaleID salesId)
         {
-            if (GetInvoice(salesId, InvoiceFetchParameters.None) != null)
+            if (GetInvoice(salesId, InvoiceFetchParameters.JustInvoice) != null)
                 return false;
             Invoice invoice = DataBuilder.MakeInvoice(salesId);
             var invoices = new TOSalesInvoiceCollection();
@@ -228,7 +228,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             int logID = Handler.PaymentInsertStarted(sale);
             try
             {
-                var invoice = GetInvoice(sale, InvoiceFetchParameters.None) as TOSalesInvoice;
+                var invoice = GetInvoice(sale, InvoiceFetchParameters.JustInvoice) as TOSalesInvoice;
                 if (invoice == null)
                     throw Handler.InvoiceNotFound(sale);
                 decimal balance = invoice.RowCollection.Cast<TOSalesInvoiceRow>().Sum(o => o.Amount)
@@ -236,7 +236,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 if (balance == 0)
                 {
                     Handler.PaymentInserted(logID, sale);
-                    return AccountSystemLogStatusEnum.Success;
+                    return AccountSystemLogStatusEnum.Done;
                 }
                 var receipts = new TOReceiptCollection();
                 CalcPayment(logID, sale, balance, refund, (payment, amount) => receipts.Add(MakeReceipt(invoice, payment.ID, payment.Name, amount)));
@@ -244,7 +244,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     TOReceipt.SaveAll(Company(new TOReceiptSettings()), null, receipts);
                 ProgressHandler.Report(new InvoiceProgressData(100, sale));
                 Handler.PaymentInserted(logID, sale);
-                return AccountSystemLogStatusEnum.Success;
+                return AccountSystemLogStatusEnum.Done;
             }
             catch (Exception ex)
             {
@@ -378,7 +378,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             ProgressHandler.Report(new InvoiceProgressData(0, saleId));
             try
             {
-                var invoice = GetInvoice(saleId, InvoiceFetchParameters.None) as TOSalesInvoice;
+                var invoice = GetInvoice(saleId, InvoiceFetchParameters.JustInvoice) as TOSalesInvoice;
                 if (invoice != null)
                 {
                     var creditMemo = new TOSalesInvoice { CustomerID = invoice.CustomerID, ReferenceNumber = invoice.ReferenceNumber, Date = invoice.Date, IsCreditMemo = true, ApplyToInvoiceNumber = invoice.ReferenceNumber };
@@ -389,7 +389,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     TOSalesInvoice.SaveAll(Company(new TOSalesInvoiceSettings()), null, invoices);
                 }
                 Handler.VoidInvoiceDone(logID, saleId);
-                return AccountSystemLogStatusEnum.Success;
+                return AccountSystemLogStatusEnum.Done;
             }
             catch (Exception ex)
             {
@@ -410,7 +410,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
             ProgressHandler.Report(new InvoiceProgressData(0, saleId));
             try
             {
-                var invoice = GetInvoice(saleId, InvoiceFetchParameters.None) as TOSalesInvoice;
+                var invoice = GetInvoice(saleId, InvoiceFetchParameters.JustInvoice) as TOSalesInvoice;
                 if (invoice == null)
                     throw Handler.InvoiceNotFound(saleId);
                 Invoice refund = DataBuilder.MakeRefundInvoice(saleId);
@@ -427,7 +427,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 invoices.Add(creditMemo);
                 TOSalesInvoice.SaveAll(Company(new TOSalesInvoiceSettings()), null, invoices);
                 Handler.RefundInvoiceDone(logID, saleId);
-                return AccountSystemLogStatusEnum.Success;
+                return AccountSystemLogStatusEnum.Done;
             }
             catch (Exception ex)
             {

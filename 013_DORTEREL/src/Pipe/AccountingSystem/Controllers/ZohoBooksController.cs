@@ -283,7 +283,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			return HandleError(() => {
 				var processId = Handler.PaymentInsertStarted(sale);
 				try {
-					var invoiceRet = (SalesInvoice)GetInvoice(sale, InvoiceFetchParameters.BasicParemter);
+					var invoiceRet = (SalesInvoice)GetInvoice(sale, InvoiceFetchParameters.JustInvoice);
 					if (invoiceRet == null)
 						throw Handler.InvoiceNotFound(sale);
 					// An invoice with nothing left to pay is only marked as sent; no payment
@@ -291,7 +291,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					if (invoiceRet.balance == 0) {
 						zohoRequest.Post<Response>(null, BaseUrl + "invoices/" + invoiceRet.invoice_id + "/status/sent?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID);
 						Handler.PaymentInserted(processId, sale);
-						return AccountSystemLogStatusEnum.Success;
+						return AccountSystemLogStatusEnum.Done;
 					}
 					DataBuilder.MakePaymentsMethod(sale);
 					// The last callback marks the invoice as sent once payment allocation has
@@ -322,7 +322,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					});
 					ProgressHandler.Report(new InvoiceProgressData(100, sale));
 					Handler.PaymentInserted(processId, sale);
-					return AccountSystemLogStatusEnum.Success;
+					return AccountSystemLogStatusEnum.Done;
 
 				} catch (Exception ex) {
 					throw Handler.InvoicePaymentError(processId, sale, ex);
@@ -395,7 +395,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 
 		public override void DeletePayments(SaleID SaleID) {
 			HandleError<object>(() => {
-				var sale = (SalesInvoice)GetInvoice(SaleID, InvoiceFetchParameters.BasicParemter);
+				var sale = (SalesInvoice)GetInvoice(SaleID, InvoiceFetchParameters.JustInvoice);
 
 				if (sale == null)
 					throw Handler.InsertInvoiceFirst(SaleID);
@@ -420,7 +420,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					return zohoRequest.Get<PaymentResponse>(BaseUrl + "customerpayments?" + organization).Payments3
 						.Select(o => new PaymentID(DateTime.Parse(o.date, CultureInfo.InvariantCulture), o.payment_id, null)).ToArray();
 
-				var sale = (SalesInvoice)GetInvoice(saleAccounting, InvoiceFetchParameters.BasicParemter);
+				var sale = (SalesInvoice)GetInvoice(saleAccounting, InvoiceFetchParameters.JustInvoice);
 				if (sale == null)
 					throw Handler.InsertInvoiceFirst(saleAccounting);
 				return zohoRequest.Get<PaymentResponse>(BaseUrl + "invoices/" + sale.invoice_id + "/payments?" + organization).Payments3
@@ -584,7 +584,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					}
 					Handler.InvoiceProcessed(processId, salesId);
 					Handler.InvoiceInsertedInAcccountingSystem(processId, salesId);
-					return AccountSystemLogStatusEnum.Success;
+					return AccountSystemLogStatusEnum.Done;
 				} catch (Exception ex) {
 					ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
 					// A rejection whose message starts with "invoice" and contains "already
@@ -592,7 +592,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					// sale again is not treated as an error.
 					if (ex.Message.ToLower().StartsWith("invoice") && ex.Message.ToLower().Contains("already exists")) {
 						Handler.InvoiceAlreadyExistsInAcccountingSystem(processId, salesId);
-						return AccountSystemLogStatusEnum.InvoiceAlreadyExist;
+						return AccountSystemLogStatusEnum.AlreadyExists;
 					}
 					throw Handler.InvoiceInsertFailedInAccountingSystem(processId, salesId, ex);
 				} finally {
@@ -732,7 +732,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 				return RunIntoTimeoutHandler(() => {
 					MenuItem item = null;
 					switch (bitem.TokenType) {
-						case Models.Enum.BusinessTypeEnum.ItemMenu:
+						case Models.Enum.BusinessTypeEnum.Item:
 							item = DataBuilder.MakeMenuItem(bitem.Name);
 							break;
 						case Models.Enum.BusinessTypeEnum.ModifierItem:
@@ -814,7 +814,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 				// The invoice is found by its number, which is built from the check link. Full
 				// details take a second request using the invoice id.
 				var invoice = zohoRequest.Get<SalesInvoiceResponse>(BaseUrl + "invoices?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID + "&invoice_number=" + FromCheckLinkToInvoiceRef(saleAccounting.CheckLink)).Invoices.FirstOrDefault();
-				if (parameters == InvoiceFetchParameters.FullParameters && invoice != null)
+				if (parameters == InvoiceFetchParameters.IncludeLines && invoice != null)
 					return (SalesInvoice)zohoRequest.Get<SalesInvoiceResponse>(BaseUrl + "invoices/" + invoice.invoice_id + "?organization_id=" + GetConnectionSettings<ZohoConnectionSettings>().OrgnaizationID).InvoiceReturn;
 				else return invoice;
 			});
@@ -836,7 +836,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 				processId = Handler.RefundInvoiceStarted(saleId);
 				ProgressHandler.Report(new InvoiceProgressData(0, saleId));
 
-				SalesInvoice invoice = (SalesInvoice)GetInvoice(saleId,InvoiceFetchParameters.FullParameters);
+				SalesInvoice invoice = (SalesInvoice)GetInvoice(saleId,InvoiceFetchParameters.IncludeLines);
 				if (invoice == null) throw Handler.InsertInvoiceFirst(saleId);
 				var targetInv = DataBuilder.MakeRefundInvoice(saleId);
 				ProgressHandler.Report(new InvoiceProgressData(20, saleId));
@@ -894,7 +894,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					}
 				}
 				Handler.RefundInvoiceDone(processId, saleId);
-				return AccountSystemLogStatusEnum.Success;
+				return AccountSystemLogStatusEnum.Done;
 			} catch (Exception ex) {
 				// A failure before the refund was registered has no process id, so it is reported
 				// as a general failure.

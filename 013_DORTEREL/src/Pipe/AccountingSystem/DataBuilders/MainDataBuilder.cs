@@ -209,7 +209,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 {
                     foreach (var tax in taxes)
                     {
-                        if (CanInsertTax(tax.SnapshotTaxId, TaxRecordEnum.Main))
+                        if (CanInsertTax(tax.SnapshotTaxId, TaxRecordEnum.TaxItem))
                         {
                             // Every grouped tax must be mapped, otherwise the whole invoice fails.
                             mainLine = this.CreateChargeLine<InvoiceLine>(invoice, InvoiceLineType.TaxLine, tax.TaxAmount, tax.SnapshotRate, tax.SnapshotTaxId.ToString(), false);
@@ -229,7 +229,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     var whiteTaxes = taxes.Where(x => x.SnapshotFlag == 3).ToList();
                     foreach (var snapshot in whiteTaxes)
                     {
-                        if (CanInsertTax(clsUtil.str2int32(snapshot.SnapshotTaxId), TaxRecordEnum.Main))
+                        if (CanInsertTax(clsUtil.str2int32(snapshot.SnapshotTaxId), TaxRecordEnum.TaxItem))
                         {
                             mainLine = this.CreateChargeLine<InvoiceLine>(invoice, InvoiceLineType.TaxLine, snapshot.TaxAmount, snapshot.SnapshotRate, snapshot.SnapshotTaxId.ToString(), false);
                             if (mainLine != null)
@@ -251,7 +251,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                     
                     foreach (var tax in standaradTaxes)
                     {
-                        TaxCode code = new TaxCode(tax.Field<int>("SnapshotTaxId"), TaxRecordEnum.Main) { Rate = clsUtil.str2float(tax.Field<decimal>("SnapshotRate").ToString(), false) };
+                        TaxCode code = new TaxCode(tax.Field<int>("SnapshotTaxId"), TaxRecordEnum.TaxItem) { Rate = clsUtil.str2float(tax.Field<decimal>("SnapshotRate").ToString(), false) };
                         var item = sale.Tables["SALE_D"].Rows.OfType<DataRow>().Where(x => x["SNO"].ToString() == tax["SNO"].ToString() && ((x["LNO"].ToString() == tax["LNO"].ToString()))).FirstOrDefault();
                         if (item != null)
                         {
@@ -717,11 +717,11 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             string name = ItemRepository.GetNameByItemCode(detail["ITEM_SUBMENU"].ToString()).Trim();
             if (!string.IsNullOrWhiteSpace(detail["ItemSize"]?.ToString()))
             {
-                name = Controller.GetDisplayItemName(BusinessTypeEnum.SizeItem, name + " - " + ItemRepository.GetSizeNameByCode(detail["ItemSize"]?.ToString()).Trim());
+                name = Controller.GetDisplayItemName(BusinessTypeEnum.Size, name + " - " + ItemRepository.GetSizeNameByCode(detail["ItemSize"]?.ToString()).Trim());
             }
             else
             {
-                name = Controller.GetDisplayItemName(BusinessTypeEnum.MenuItem, name);
+                name = Controller.GetDisplayItemName(BusinessTypeEnum.Item, name);
             }
             return name.Trim();
         }
@@ -875,11 +875,11 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 string itemName = "";
                 if (addSizeName && !string.IsNullOrWhiteSpace(sizeName))
                 {
-                    itemName = Controller.GetDisplayItemName(BusinessTypeEnum.SizeItem, row["NAME1"]?.ToString().Trim() + " - " + sizeName.Trim());
+                    itemName = Controller.GetDisplayItemName(BusinessTypeEnum.Size, row["NAME1"]?.ToString().Trim() + " - " + sizeName.Trim());
                 }
                 else
                 {
-                    itemName = Controller.GetDisplayItemName(BusinessTypeEnum.MenuItem, row["NAME1"].ToString().Trim());
+                    itemName = Controller.GetDisplayItemName(BusinessTypeEnum.Item, row["NAME1"].ToString().Trim());
                 }
 
                 MenuItem rootItem = new MenuItem();
@@ -1279,7 +1279,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                             journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Credit)
                             {
                                 //the tax flag was configured then use it
-                                AccountID = string.IsNullOrWhiteSpace(taxDrData["SnapshotFlag"].ToString()) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).SingleOrDefault().Value.ID : ((TaxFlag)clsUtil.str2int32(taxDrData["SnapshotFlag"].ToString())).In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevel) ?? false).SingleOrDefault().Value.ID : Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Key?.Id.ToString() == taxDrData["SnapshotTaxId"].ToString() && o.Key?.TaxRecordType == TaxRecordEnum.Main).SingleOrDefault().Value?.ID,
+                                AccountID = string.IsNullOrWhiteSpace(taxDrData["SnapshotFlag"].ToString()) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).SingleOrDefault().Value.ID : ((TaxFlag)clsUtil.str2int32(taxDrData["SnapshotFlag"].ToString())).In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevel) ?? false).SingleOrDefault().Value.ID : Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Key?.Id.ToString() == taxDrData["SnapshotTaxId"].ToString() && o.Key?.TaxRecordType == TaxRecordEnum.TaxItem).SingleOrDefault().Value?.ID,
                                 Amount = Controller.ToControllerFraction(clsUtil.str2decimal(taxDrData["TaxAmount"]?.ToString())),
                                 CustomerOrVendorCode = null,
                                 EmployeeCode = clsUtil.getempno(),
@@ -1402,7 +1402,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                             journalEntry.JournalLines.Add(new JournalEntryLine(JournalEntryLine.TypeEnum.Debit)
                             {
                                 //the tax flag was configured then use it
-                                AccountID = string.IsNullOrWhiteSpace(taxDrData["SnapshotFlag"].ToString()) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).SingleOrDefault().Value.ID : ((TaxFlag)clsUtil.str2int32(taxDrData["SnapshotFlag"].ToString())).In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevel) ?? false).SingleOrDefault().Value.ID : Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Key?.Id.ToString() == taxDrData["SnapshotTaxId"].ToString() && o.Key?.TaxRecordType == TaxRecordEnum.Main).SingleOrDefault().Value?.ID,
+                                AccountID = string.IsNullOrWhiteSpace(taxDrData["SnapshotFlag"].ToString()) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevelEx) ?? false).SingleOrDefault().Value.ID : ((TaxFlag)clsUtil.str2int32(taxDrData["SnapshotFlag"].ToString())).In(TaxFlag.AtHeaderLevel, TaxFlag.AtHeaderLevelEx) ? Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Value.Data1?.Equals(TaxFlag.AtHeaderLevel) ?? false).SingleOrDefault().Value.ID : Controller.ConfigurationSettings.MappingConfig.TaxesMapEx.Where(o => o.Key?.Id.ToString() == taxDrData["SnapshotTaxId"].ToString() && o.Key?.TaxRecordType == TaxRecordEnum.TaxItem).SingleOrDefault().Value?.ID,
                                 Amount = Controller.ToControllerFraction(clsUtil.str2decimal(taxDrData["TaxAmount"]?.ToString())),
                                 CustomerOrVendorCode = null,
                                 EmployeeCode = clsUtil.getempno(),

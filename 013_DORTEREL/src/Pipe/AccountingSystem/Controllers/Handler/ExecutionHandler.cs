@@ -53,7 +53,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             if (logID == -1)
                 return;
             // The link and amount columns are written only when the status ends the run.
-            // Intermediate statuses such as PROCESSING or READY_TO_SYNC only append a detail line.
+            // Intermediate statuses such as Working or ReadyToSync only append a detail line.
             // With a null cashID the detail line is still written.
             if (cashID != null && logStatus.IsLogEndedStatus())
                 AccountingSystemLogRepository.WriteToCashLog(_controller.SystemType, logID, logStatus, cashID.ToCashLink(), logStatus.IsLogEndedStatus() ? cashID.ToCashLink() : null, _controller.ToControllerFraction(cashID.Amt), amtInAccount);
@@ -149,9 +149,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// </summary>
         private int CreateNewCashLog(string msg, AccountSystemLogTypeEnum logType, AccountSystemLogOperationEnum operation, CashID cashID)
         {
-            // Every new cash run starts in RUN status. The returned id must be passed to the later
+            // Every new cash run starts in Working status. The returned id must be passed to the later
             // Done or Error call so that the same row is closed.
-            int logID = AccountingSystemLogRepository.CreateCashLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, cashID);
+            int logID = AccountingSystemLogRepository.CreateCashLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, cashID);
 
             // The opening message becomes the first detail line of the new row.
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
@@ -164,9 +164,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// </summary>
         private int CreateNewSummeryLog(string msg, AccountSystemLogTypeEnum logType, AccountSystemLogOperationEnum operation, CashieroutID cashierID)
         {
-            // Opens a summary (cashier-out) row in RUN status. The id ties later Done or Error
+            // Opens a summary (cashier-out) row in Working status. The id ties later Done or Error
             // calls to this row.
-            int logID = AccountingSystemLogRepository.CreateSummeryLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, cashierID);
+            int logID = AccountingSystemLogRepository.CreateSummeryLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, cashierID);
 
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
 
@@ -178,9 +178,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// </summary>
         private int CreateNewServiceProviderExpenseLog(string msg, AccountSystemLogTypeEnum logType, AccountSystemLogOperationEnum operation, ServiceProviderTenderID cashierID)
         {
-            // Opens a service-provider expense row in RUN status. The id is needed to close the
+            // Opens a service-provider expense row in Working status. The id is needed to close the
             // row later.
-            int logID = AccountingSystemLogRepository.CreateCreateNewServiceProviderExpenseLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, cashierID);
+            int logID = AccountingSystemLogRepository.CreateCreateNewServiceProviderExpenseLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, cashierID);
 
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
 
@@ -192,9 +192,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         /// </summary>
         private int CreateNewHouesePaymentLog(string msg, AccountSystemLogTypeEnum logType, AccountSystemLogOperationEnum operation, HAPaymentID paymentID)
         {
-            // Opens a house-account payment row in RUN status. The id is needed to close the row
+            // Opens a house-account payment row in Working status. The id is needed to close the row
             // later.
-            int logID = AccountingSystemLogRepository.CreateHouseAccountLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, paymentID);
+            int logID = AccountingSystemLogRepository.CreateHouseAccountLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, paymentID);
 
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
 
@@ -208,7 +208,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         {
             // Dereferences saleID.CheckLink, so a null saleID throws NullReferenceException before
             // any row is created. The invoice reference is stored as soon as the row is opened.
-            int logID = AccountingSystemLogRepository.CreateInvoiceLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, saleID, _controller.FromCheckLinkToInvoiceRef(saleID.CheckLink));
+            int logID = AccountingSystemLogRepository.CreateInvoiceLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, saleID, _controller.FromCheckLinkToInvoiceRef(saleID.CheckLink));
 
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
 
@@ -221,7 +221,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         private int CreateNewPaymentLog(string msg, AccountSystemLogTypeEnum logType, AccountSystemLogOperationEnum operation, SaleID saleID)
         {
             // Same as the invoice log, but the row is opened under the payment operation.
-            int logID = AccountingSystemLogRepository.CreatePaymentLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.RUN, saleID, _controller.FromCheckLinkToInvoiceRef(saleID.CheckLink));
+            int logID = AccountingSystemLogRepository.CreatePaymentLogEntry(_controller.SystemType, operation, AccountSystemLogStatusEnum.Working, saleID, _controller.FromCheckLinkToInvoiceRef(saleID.CheckLink));
 
             AccountingSystemLogRepository.WriteNewDetailsLog(_controller.SystemType, logID, msg, logType);
 
@@ -275,9 +275,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Error while inserting invoice: #" + SaleID.CheckLink + "\n" + ex.Message;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            // Marks the invoice row FAILED. This is an ending status, so the references and
+            // Marks the invoice row Error. This is an ending status, so the references and
             // amounts are filled in.
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, SaleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, SaleID);
             return ex;
         }
 
@@ -307,8 +307,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "";
             if (error == ItemNotValidException.NotValidType.NAME)
                 msg += "Name already exists or Name is invalid";
-            // Reported with the SUCCEEDED log type.
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            // Reported with the End log type.
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
             return new ItemNotValidException(msg);
         }
 
@@ -319,20 +319,20 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         public void InvoiceReadyToSyncInAcccountingSystem(int logID, SaleID SaleID)
         {
             string msg = "Invoice #" + SaleID.CheckLink + " is ready to sync now";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, SaleID);
         }
 
         /// <summary>
-        /// SUCCEEDED ends the row and records the invoice reference and amount.
+        /// Done ends the row and records the invoice reference and amount.
         /// </summary>
         public void InvoiceInsertedInAcccountingSystem(int logID, SaleID SaleID)
         {
             string msg = "Invoice #" + SaleID.CheckLink + " has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, SaleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, SaleID);
         }
 
         /// <summary>
@@ -342,21 +342,21 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         public void InvoiceAlreadyExistsInAcccountingSystem(int logID, SaleID SaleID)
         {
             string msg = "Invoice #" + SaleID.CheckLink + " is already exists in the accounting system";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.AlreadyExists, SaleID);
         }
 
         /// <summary>
-        /// NOT_FOUND is written with the SUCCEEDED log type.
+        /// InvNotFound is written with the End log type.
         /// </summary>
         public void InvoiceNotExistsInAcccountingSystem(int logID, SaleID SaleID)
         {
 
             string msg = "Invoice #" + SaleID.CheckLink + " is Not exists in the accounting system";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.NOT_FOUND, SaleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.InvNotFound, SaleID);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         {
 
             string msg = "Payment #" + SaleID.CheckLink + " is already exists in the accounting system";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
             WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.AlreadyExists, SaleID);
         }
@@ -377,43 +377,43 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         public void InvoiceAllInsertedInAcccountingSystem()
         {
             string msg = "Insert all succeded";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         /// <summary>
-        /// The message is fixed and does not include the customer. The row is marked FAILED.
+        /// The message is fixed and does not include the customer. The row is marked Error.
         /// </summary>
         internal Exception CustomerDoesntExists(int logID, HAPaymentID paymentID)
         {
             string msg = "Cannot insert house account payment: The customer has doesn't exitsts";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, paymentID);
             return new Exception(msg);
         }
 
         /// <summary>
-        /// Batch summary with the SUCCEEDED log type; it notifies only.
+        /// Batch summary with the End log type; it notifies only.
         /// </summary>
         public void InvoiceAllInsertedButHasFailInAcccountingSystem()
         {
             string msg = "Invoices have been inserted, but some can not be inserted";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         /// <summary>
-        /// Batch summary with the SUCCEEDED log type; it notifies only.
+        /// Batch summary with the End log type; it notifies only.
         /// </summary>
         internal void InvoiceAllFailedInAcccountingSystem()
         {
             string msg = "Failed to insert all invoices";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         internal void ItemServiceInsertedInAccountingSystem(string name)
         {
             string msg = "Item inserted: " + name;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         /// <summary>
@@ -422,19 +422,19 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void ItemServiceNotInsertedInAccountingSystem(string name, Exception ex)
         {
             string msg = "Item Not-inserted: " + name + " -" + ex.Message;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         internal void InvoiceFetched(string refNum)
         {
             string msg = "Invoice Fetched: " + refNum;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.INFORMATION);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.WorkProgress);
         }
 
         internal void InvoiceAllFetched(string items)
         {
             string msg = "Invoice All Fetched: " + items;
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int InvoiceInsertStarted(SaleID SaleID)
         {
             string msg = "Insert Invoice Strated";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.NewInvoice, SaleID);
         }
@@ -456,20 +456,20 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int PaymentInsertStarted(SaleID SaleID)
         {
             string msg = "Insert Payment Strated";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewPaymentLog(msg, logType, AccountSystemLogOperationEnum.Payment, SaleID);
         }
 
         /// <summary>
-        /// PROCESSING keeps the row open; only a detail line is added.
+        /// Working keeps the row open; only a detail line is added.
         /// </summary>
         internal void InvoiceProcessed(int logID, SaleID saleID)
         {
             string msg = "Invoice processed: #" + saleID.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleID);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleID);
         }
 
         internal Exception PaymentMethodInNotMapped(string paymentMethodCode)
@@ -524,7 +524,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void PaymentsIdsAllFetched(string ids)
         {
             string msg = "Getting payments Ids ... " + ids + "Succeded";
-            OnExecutionChanged(msg, AccountSystemLogTypeEnum.SUCCEEDED);
+            OnExecutionChanged(msg, AccountSystemLogTypeEnum.End);
         }
 
         /// <summary>
@@ -581,14 +581,14 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         }
 
         /// <summary>
-        /// Closes the payment row as SUCCEEDED.
+        /// Closes the payment row as Done.
         /// </summary>
         internal void PaymentInserted(int logID, SaleID SaleID)
         {
             string msg = "Payments for invoice #" + SaleID.CheckLink + " has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, SaleID);
+            WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, SaleID);
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void PaymentReadyToSync(int logID, SaleID SaleID)
         {
             string msg = "Payments for invoice #" + SaleID.CheckLink + " has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
             WriteToPaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, SaleID);
         }
@@ -626,29 +626,29 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int ChangePaymentMethodBegin(SaleID saleId)
         {
             string msg = "Changing payment method for invoice#: " + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.ChangePaymentMethodInvoice, saleId);
         }
 
         /// <summary>
-        /// The PROCESSING detail for the delete phase. It comes before
+        /// The Working detail for the delete phase. It comes before
         /// ChangePaymentMethodInsertPayments.
         /// </summary>
         internal void ChangePaymentMethodDeletePayments(int logID, SaleID saleId)
         {
             string msg = "Delete Payments on invoice #" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         internal void ChangePaymentMethodInsertPayments(int logID, SaleID saleId)
         {
             string msg = "Insert Payments on invoice #" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void ChangePaymentMethodDone(int logID, SaleID saleId, decimal amtInAccount)
         {
             string msg = "Payments on invoice #" + saleId.CheckLink + " has been changed";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, saleId, amtInAccount);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, saleId, amtInAccount);
         }
 
         internal void ChangePaymentMethodFailed(int logID, SaleID saleId)
@@ -668,18 +668,18 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Payments on invoice #" + saleId.CheckLink + " has been Failed";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
         }
 
         /// <summary>
-        /// The message uses SaleID.ToString(). The row is marked FAILED.
+        /// The message uses SaleID.ToString(). The row is marked Error.
         /// </summary>
         internal Exception CannotChangePayment(int logID, SaleID saleId, int statusCode, string statusMessage)
         {
             string msg = $"Error while changing invoice #{saleId}\n{statusCode} ({statusMessage})";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
@@ -689,7 +689,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int RefundInvoiceStarted(SaleID saleId)
         {
             string msg = "Refunding invoice#: " + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.RefundInvoice, saleId);
         }
@@ -702,35 +702,35 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while refunding invoice #{saleId})";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
         internal void RefundInvoiceDeletePayments(int logID, SaleID saleId)
         {
             string msg = "Delete Payments on invoice #" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         internal void RefundInvoiceInsertPayments(int logID, SaleID saleId)
         {
             string msg = "Insert Payments on invoice #" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         /// <summary>
-        /// Overload used for HTTP-style status failures. The row is marked FAILED.
+        /// Overload used for HTTP-style status failures. The row is marked Error.
         /// </summary>
         internal Exception RefundInvoiceError(int logID, SaleID saleId, int statusCode, string statusMessage)
         {
             string msg = $"Error while refund invoice ({saleId.CheckLink})\n{statusCode} ({statusMessage})";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
@@ -739,7 +739,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while changing payment of invoice: " + saleId.CheckLink + "\n" + ex.Message;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
@@ -751,16 +751,16 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Error while refunding invoice/payment: " + saleId.CheckLink + "\n" + ex.Message;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
         internal void RefundInvoiceDone(int logID, SaleID saleId)
         {
             string msg = "Refunding invoice #" + saleId.CheckLink + " has been done";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, saleId);
         }
 
         /// <summary>
@@ -769,7 +769,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void RefundInvoiceReadyToSync(int logID, SaleID saleId)
         {
             string msg = "Refunding invoice #" + saleId.CheckLink + " is ready to sync";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
             WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.ReadyToSync, saleId);
         }
@@ -781,25 +781,25 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void CashierInDone(int logID, CashID id, decimal accountingAmount)
         {
             string msg = $"Cashier-In ({id.Amt}) beginning balance has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, id, accountingAmount);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, id, accountingAmount);
         }
 
         internal void PayInDone(int logID, CashID id, decimal accountingAmount)
         {
             string msg = $"Pay-in amount ({id.Amt}) has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, id, accountingAmount);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, id, accountingAmount);
         }
 
         internal void PayOutDone(int logID, CashID id, decimal accountingAmount)
         {
             string msg = $"Pay-out amount ({id.Amt}) has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, id, accountingAmount);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, id, accountingAmount);
         }
 
         /// <summary>
@@ -808,7 +808,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int VoidInvoiceStarted(SaleID saleId)
         {
             string msg = "Refunding invoice#: " + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewInvoiceLog(msg, logType, AccountSystemLogOperationEnum.VoidInvoice, saleId);
         }
@@ -816,9 +816,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void VoidInvoiceDeletePayments(int logID, SaleID saleId)
         {
             string msg = "Delete Payments on invoice #" + saleId.CheckLink;
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         /// <summary>
@@ -827,9 +827,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void VoidInvoiceDone(int logID, SaleID saleId, decimal? accountingAmount = null)
         {
             string msg = "Void invoice #" + saleId.CheckLink + " has been done";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, saleId, accountingAmount);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, saleId, accountingAmount);
         }
 
         internal Exception VoidInvoiceError(int logID, SaleID saleId, int statusCode, string statusMessage)
@@ -837,7 +837,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while voiding invoice/payment: {saleId.CheckLink}\n{statusCode} ({statusMessage})";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg);
         }
 
@@ -849,20 +849,20 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while voiding invoice/payment: {saleId}\n{ex.Message}";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, saleId);
             return new Exception(msg, ex);
         }
 
         /// <summary>
-        /// PROCESSING is used deliberately so the invoice row stays open while the house-account
+        /// Working is used deliberately so the invoice row stays open while the house-account
         /// balance is unpaid.
         /// </summary>
         internal void WaitForHouseAccountPayment(int logID, SaleID saleId)
         {
             string msg = $"House account payment has been inserted, The invoice: #{saleId} will remains open until the customer pays";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.INFORMATION;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.WorkProgress;
             OnExecutionChanged(msg, logType);
-            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.PROCESSING, saleId);
+            WriteToInvoiceLog(logID, msg, logType, AccountSystemLogStatusEnum.Working, saleId);
         }
 
         /// <summary>
@@ -871,7 +871,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int HouseAccountPaymentStarted(HAPaymentID paymentID)
         {
             string msg = "Insert House Account Payment Started...";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewHouesePaymentLog(msg, logType, AccountSystemLogOperationEnum.HouseAccountPayment, paymentID);
         }
@@ -879,9 +879,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void HouseAccountPaymentInserted(int logID, HAPaymentID paymentID)
         {
             string msg = $"Payment To ({paymentID.CustomerCode}) has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, paymentID);
         }
 
         internal Exception CannotInsertPayment(int logID, string paymentMethod, HAPaymentID paymentID)
@@ -889,7 +889,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Error while inserting payment: " + paymentMethod;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, paymentID);
             return new Exception(msg);
         }
 
@@ -902,19 +902,19 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while inserting payment: {paymentMethod}\n{statusCode} ({statusMessage})";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, paymentID);
             return new Exception(msg);
         }
 
         /// <summary>
-        /// The row is marked FAILED.
+        /// The row is marked Error.
         /// </summary>
         internal Exception NoBalanceRemaningForCustomer(int logID, HAPaymentID paymentID)
         {
             string msg = "Cannot insert house account payment: The customer has no remaining amount";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, AccountSystemLogTypeEnum.Error);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, paymentID);
             return new Exception(msg);
         }
 
@@ -926,7 +926,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "House Account payment to customer (" + paymentID.CustomerName + ") has been failed\n" + ex.Message;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, paymentID);
+            WriteToHousePaymentLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, paymentID);
             throw new Exception(msg);
         }
 
@@ -947,14 +947,14 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         }
 
         /// <summary>
-        /// The row is marked FAILED. The original exception is reduced to its message.
+        /// The row is marked Error. The original exception is reduced to its message.
         /// </summary>
         internal Exception InsertCashierInError(int logID, CashID cashID, Exception ex)
         {
             string msg = $"Error while inserting cashier-in beginning balance: {cashID.Amt}\n{ex.Message}";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, cashID);
             return new Exception(msg);
         }
 
@@ -963,7 +963,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while inserting Pay-in amount: {cashID.Amt}\n{ex.Message}";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, cashID);
             return new Exception(msg);
         }
 
@@ -972,7 +972,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while inserting Pay-out amount: {cashID.Amt}\n{ex.Message}";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, cashID);
+            WriteToCashLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, cashID);
             return new Exception(msg);
         }
 
@@ -983,7 +983,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = "Error while inserting cashier out record: (from " + shift.CashierInTimestamp.ToString() + " to " + shift.CashierOutTimestamp.Value.ToString() + ")\n" + ex.Message;
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToSummeryLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, shift);
+            WriteToSummeryLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, shift);
             return new Exception(msg);
         }
 
@@ -993,7 +993,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
             string msg = $"Error while inserting service provider expenses record: ({tenderID.RegDate.GetValueOrDefault()})\n{ex.Message}";
             AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Error;
             OnExecutionChanged(msg, logType);
-            WriteToServiceProviderExpenseLog(logID, msg, logType, AccountSystemLogStatusEnum.FAILED, tenderID);
+            WriteToServiceProviderExpenseLog(logID, msg, logType, AccountSystemLogStatusEnum.Error, tenderID);
             return new Exception(msg);
         }
 
@@ -1004,7 +1004,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int InsertCashierInBegin(CashID cashID, AccountSystemLogOperationEnum operation)
         {
             string msg = "Inserting cashier-in beginning balance";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewCashLog(msg, logType, operation, cashID);
         }
@@ -1012,7 +1012,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int InsertPayInBegin(CashID cashID, AccountSystemLogOperationEnum operation)
         {
             string msg = "Inserting Pay-in amount";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewCashLog(msg, logType, operation, cashID);
         }
@@ -1020,7 +1020,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int InsertPayOutBegin(CashID cashID, AccountSystemLogOperationEnum operation)
         {
             string msg = "Inserting Pay-out amount";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewCashLog(msg, logType, operation, cashID);
         }
@@ -1044,14 +1044,14 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         }
 
         /// <summary>
-        /// Opens a summary row under CASHIER_OUT.
+        /// Opens a summary row under Summery.
         /// </summary>
         internal int InsertSummeryJournalStarted(CashieroutID shift)
         {
             string msg = "Inserting Summery Journal Entry";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
-            return CreateNewSummeryLog(msg, logType, AccountSystemLogOperationEnum.CASHIER_OUT, shift);
+            return CreateNewSummeryLog(msg, logType, AccountSystemLogOperationEnum.Summery, shift);
         }
 
         /// <summary>
@@ -1060,7 +1060,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal int InsertServiceProviderExpsenseJournalStarted(ServiceProviderTenderID shift)
         {
             string msg = "Inserting Service Provider Expense";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.UNKNOWN;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.Begin;
             OnExecutionChanged(msg, logType);
             return CreateNewServiceProviderExpenseLog(msg, logType, AccountSystemLogOperationEnum.ServiceProviderExpense, shift);
         }
@@ -1068,18 +1068,18 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers.Handler
         internal void InsertServiceProviderExpsenseJournalDone(int logID, ServiceProviderTenderID tenderID)
         {
             string msg = $"Service provider expense record ({tenderID.RegDate.GetValueOrDefault()}) has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToServiceProviderExpenseLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, tenderID);
+            WriteToServiceProviderExpenseLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, tenderID);
         }
 
         internal void InesertSummeryJournalDone(int logID, CashieroutID shift)
         {
             // CashierOutTimestamp must have a value, or .Value throws before the row is closed.
             string msg = "Cashier-out record (from " + shift.CashierInTimestamp.ToString() + " to " + shift.CashierOutTimestamp.Value.ToString() + ") has been inserted";
-            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.SUCCEEDED;
+            AccountSystemLogTypeEnum logType = AccountSystemLogTypeEnum.End;
             OnExecutionChanged(msg, logType);
-            WriteToSummeryLog(logID, msg, logType, AccountSystemLogStatusEnum.SUCCEEDED, shift);
+            WriteToSummeryLog(logID, msg, logType, AccountSystemLogStatusEnum.Done, shift);
         }
         #endregion
     }

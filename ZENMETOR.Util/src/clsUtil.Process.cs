@@ -159,23 +159,23 @@ namespace ZENMETOR.Util
             return new string(bytes.Select(b => chars[b % chars.Length]).ToArray());
         }
 
-        /// <summary>The data as a zip archive of one entry.</summary>
+        /// <summary>The data as GZip data, the suite's ".zip" form (as GoogleDriveAPI's Gtools writes it).</summary>
         public static byte[] CompressToZip(byte[] data)
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-                using (Stream entry = zip.CreateEntry("data").Open())
-                    entry.Write(data, 0, data.Length);
+                using (GZipStream zip = new GZipStream(ms, CompressionMode.Compress, true))
+                    zip.Write(data, 0, data.Length);
                 return ms.ToArray();
             }
         }
 
-        /// <summary>Writes the first entry of the zip file zipPath to targetPath.</summary>
+        /// <summary>Writes the GZip data of the ".zip" file zipPath, unpacked, to targetPath.</summary>
         public static void DeCompressZip(string zipPath, string targetPath)
         {
-            using (ZipArchive zip = ZipFile.OpenRead(zipPath))
-                zip.Entries[0].ExtractToFile(targetPath, true);
+            using (GZipStream zip = new GZipStream(File.OpenRead(zipPath), CompressionMode.Decompress))
+            using (FileStream target = File.Create(targetPath))
+                zip.CopyTo(target);
         }
 
         /// <summary>The MD5 of the data as hex text (null for no data).</summary>

@@ -91,7 +91,7 @@ namespace POPsService.Tests
 		}
 
 		[Fact]
-		public async Task ZippedServiceBackupGoesToTheBackupFolderAndUpToDrive()
+		public async Task ZippedServiceBackupGoesToTheBackupFolderUpToDriveAndBack()
 		{
 			string folder = Directory.CreateDirectory(Path.Combine(dir, "backup")).FullName;
 			// CF175 as the back office saves it: FILED1 the folder, FILED2 the enable flag.
@@ -111,7 +111,11 @@ namespace POPsService.Tests
 			await Task.Run(() => drive.Upload(zipFiles.Item2, false));
 
 			Assert.Equal(Path.Combine(folder, zipFiles.Item1), zipFiles.Item2);
-			Assert.Equal(new[] { zipFiles.Item1 }, drive.GetDriveFiles().ConvertAll(f => f.Name));
+			var uploaded = drive.GetDriveFiles();
+			Assert.Equal(new[] { zipFiles.Item1 }, uploaded.ConvertAll(f => f.Name));
+			// Restored as F_SET_RESTORE_Drive_N does: the zip comes back as the original .bak.
+			string restored = await drive.DownLoad(uploaded[0].Name, uploaded[0].Id, Directory.CreateDirectory(Path.Combine(dir, "restore")).FullName, uploaded[0].Type);
+			Assert.Equal("POPSR backup", File.ReadAllText(restored));
 		}
 	}
 }

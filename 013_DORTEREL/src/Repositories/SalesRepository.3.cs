@@ -138,10 +138,10 @@ namespace DorteRel.Repositories
                              switch (@event)
                              {
                                  case WorkFlow_InvoicesConfiguration.InvoiceEvents.Refund:
-                                     saleStatus = SaleStatusEnum.VOIDED;
+                                     saleStatus = SaleStatusEnum.RefundOnly;
                                      break;
                                  case WorkFlow_InvoicesConfiguration.InvoiceEvents.Void:
-                                     saleStatus = SaleStatusEnum.Closed;
+                                     saleStatus = SaleStatusEnum.VOIDED;
                                      break;
                                  case WorkFlow_InvoicesConfiguration.InvoiceEvents.ChangePaymentMethod:
                                      saleStatus = SaleStatusEnum.PAID;

@@ -730,7 +730,7 @@ namespace PrinoVio
                 // if not is a return mode (void) request print EInvoice here
                 if (!_close)
                 {
-                    if (DorteRel.Helper.Util.IsSDCEnabled() && !PME_Common.AddFijiInvoiceToQueueBySale(hdateNodash, hnoGrid, PrintIntentEnum.Refund))
+                    if (DorteRel.Helper.Util.IsSDCEnabled() && !PME_Common.AddFijiInvoiceToQueueBySale(hdateNodash, hnoGrid, PrintIntentEnum.Void))
                     {
                         return;
                     }

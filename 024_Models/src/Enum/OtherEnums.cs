@@ -297,7 +297,7 @@ namespace Models.Enum
         CancelledOnly = 2,
         RefundOnly = 3,
         ChangePaymentMethodOnly = 4,
-        Closed, PAID, Reopened, VOIDED
+        PAID, Reopened, VOIDED
     }
 
     public enum SalesByHourType

@@ -108,7 +108,7 @@ namespace POPs.Tests
             // server that connects to localhost, and POS 7.
             string savedPath = clsUtil.m_path;
             string ini = Path.Combine(dir, "POSGLOBAL.ini");
-            File.Copy(clsUtil.IniPath(), ini);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(PrinoVio.F_MAIN_N).Assembly.Location), "POSGLOBAL.ini"), ini);
             clsUtil.writeini(ini, "DB", "DBIP", "127.0.0.1");
             clsUtil.writeini(ini, "POS", "POS_ID", "7");
             // The main form's captions come from the database: a closed port of 127.0.0.1 makes them fail fast.

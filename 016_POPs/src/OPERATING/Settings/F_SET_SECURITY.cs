@@ -75,6 +75,8 @@ namespace POPs.OPERATING.Settings
             DataTable dt = new DataTable();
             if (cGlobal.GetDBManager("COMMON").SelectQuery(sbSql.ToString(), dt))
             {
+                // The grid's CODE column holds the employee code, as the level code in LEVEL mode.
+                dt.Columns["EMPLOYEE_CODE"].ColumnName = "CODE";
                 grdGRADE.FillGrid(dt);
             }
         }
@@ -369,6 +371,8 @@ namespace POPs.OPERATING.Settings
       DataTable dt = new DataTable();
       if (cGlobal.GetDBManager("COMMON").SelectQuery(sbSql.ToString(), dt))
       {
+        // The text column is named after the language; the grid's NAME column (2) shows it.
+        dt.Columns[2].ColumnName = "NAME";
         grdSecurity.FillGrid(dt);
       }
     }

@@ -3,7 +3,8 @@
 // finds, sorts, writes subtotal and tree rows and saves its cells as text. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
 // ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the 016 form
 // .resx files hold it: "Columns:" then comma-separated entries, each "Name" or "Name=Caption", empty for an unnamed
-// column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. Any other
+// column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. A name may
+// end in ":Type", a System type (say "SEL:Boolean"), which becomes the column's DataType. Any other
 // string is kept and ignored, as the placeholders in the .resx files are.
 using System;
 using System.Collections;
@@ -147,6 +148,9 @@ namespace C1.Win.C1FlexGrid
                 if (entry == "#") entry = string.Empty;
                 int eq = entry.IndexOf('=');
                 var name = eq < 0 ? entry : entry.Substring(0, eq).Trim();
+                int colon = name.IndexOf(':');
+                Cols[i].DataType = colon < 0 ? null : Type.GetType("System." + name.Substring(colon + 1).Trim(), true);
+                if (colon >= 0) name = name.Substring(0, colon).Trim();
                 Cols[i].Name = name.Length == 0 ? null : name;
                 Cols[i].Caption = eq < 0 ? (name.Length == 0 ? null : name) : entry.Substring(eq + 1).Trim();
             }
@@ -213,14 +217,16 @@ namespace C1.Win.C1FlexGrid
         }
 
         // Writes a cell: into the bound item where the row and column are bound, else into the row. With coerce,
-        // a value is changed to the column's DataType; false tells that it could not be.
+        // a value is changed to the column's DataType ("1"/"0" to a Boolean one as true/false); false tells that it could not be.
         public bool SetData(int row, int col, object value, bool coerce)
         {
             var r = Rows[row];
             var c = Cols[col];
             if (coerce && c.DataType != null && value != null && !(value is DBNull) && !c.DataType.IsInstanceOfType(value))
             {
-                try { value = Convert.ChangeType(value, Nullable.GetUnderlyingType(c.DataType) ?? c.DataType, CultureInfo.CurrentCulture); }
+                var type = Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
+                if (type == typeof(bool) && (value as string == "1" || value as string == "0")) value = (string)value == "1";
+                try { value = Convert.ChangeType(value, type, CultureInfo.CurrentCulture); }
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return false; }
             }
             var prop = BoundProperty(r, c);

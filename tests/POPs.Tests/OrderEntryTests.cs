@@ -47,6 +47,38 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void A_click_on_an_order_lines_QTY_cell_opens_the_quantity_keypad_and_takes_the_new_quantity()
+        {
+            using (var dismiss = new Timer { Interval = 200 })
+            using (var order = new F_ORD_MAIN_N("TAKEOUT"))
+            {
+                bool keypad = false;
+                dismiss.Tick += (s, e) =>
+                {
+                    foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel;
+                    foreach (var q in Application.OpenForms.OfType<F_BAS_QTY>().ToList()) { keypad = true; q.Result = "3"; q.DialogResult = DialogResult.OK; }
+                };
+                dismiss.Start();
+                order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
+                var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(order, new object[] { new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, left });
+
+                // The layout gives every column the default width: the grid is widened to bring QTY,
+                // the fourth column, on screen. The click is the grid's mouse down, then its MouseClick.
+                POSGrid grid = order.OrderItemsGrid;
+                grid.Width = 500;
+                var cell = grid.GetCellRect(1, grid.Cols["QTY"].Index);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+
+                Assert.True(keypad);
+                Assert.Equal("3", grid.Rows[1]["QTY"]);
+            }
+        }
+
         /// <summary>A menu button's item as fn_dispmnuitem's MakeItemData builds it from the menu row.</summary>
         private static ITEMDATA Item(string code, string name, float price, string qty)
         {

@@ -576,22 +576,23 @@ namespace C1.Win.C1FlexGrid
         private int sortCol = -1;
         private bool sortDescending;
 
+        // In the row modes Col and ColSel stay on the clicked column (handlers test ColSel against it); IsSelected
+        // still highlights the whole row.
         private void SelectRowOrCell(int r, int c, Keys modifiers)
         {
-            int lastCol = Cols.Count - 1;
             switch (SelectionMode)
             {
                 case SelectionModeEnum.Row:
-                    Select(r, c, r, lastCol);
+                    Select(r, c);
                     break;
                 case SelectionModeEnum.RowRange:
-                    if ((modifiers & Keys.Shift) != 0 && row >= Rows.Fixed) Select(row, col, r, lastCol);
-                    else Select(r, c, r, lastCol);
+                    if ((modifiers & Keys.Shift) != 0 && row >= Rows.Fixed) Select(row, col, r, c);
+                    else Select(r, c);
                     break;
                 case SelectionModeEnum.ListBox:
                     if ((modifiers & Keys.Control) != 0) Rows[r].Selected = !Rows[r].Selected;
                     else { foreach (var x in Rows.list) x.Selected = false; Rows[r].Selected = true; }
-                    Select(r, c, r, lastCol);
+                    Select(r, c);
                     Invalidate();
                     break;
                 case SelectionModeEnum.CellRange:
@@ -731,7 +732,7 @@ namespace C1.Win.C1FlexGrid
             var args = new RowColEventArgs(r, c);
             OnBeforeEdit(args);
             if (args.Cancel) return false;
-            Select(r, c, r, SelectionMode == SelectionModeEnum.Row || SelectionMode == SelectionModeEnum.ListBox ? Cols.Count - 1 : c);
+            Select(r, c);
             ShowCell(r, c);
             var rect = GetCellRect(r, c);
             var style = StyleOf(r, c);

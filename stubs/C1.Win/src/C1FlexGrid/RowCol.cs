@@ -148,10 +148,16 @@ namespace C1.Win.C1FlexGrid
             set { if (grid.Cols.Fixed > 0) grid.SetData(Index, 0, value); }
         }
 
-        // The row's place in the bound list; -1 when it is bound to none.
+        // The row's place in the bound list (-1 when it is bound to none); in an unbound grid its place among the rows
+        // that are neither fixed nor node (subtotal, tree) rows, -1 for those.
         public int DataIndex
         {
-            get { return dataItem == null || grid.BoundList == null ? -1 : grid.BoundList.IndexOf(dataItem); }
+            get
+            {
+                if (grid.BoundList != null) return dataItem == null ? -1 : grid.BoundList.IndexOf(dataItem);
+                int i = Index, fixedRows = grid.Rows.Fixed;
+                return i < fixedRows || isNode ? -1 : grid.Rows.list.Skip(fixedRows).Take(i - fixedRows).Count(r => !r.isNode);
+            }
         }
 
         public void Move(int indexNew)

@@ -286,7 +286,7 @@ namespace POPs.OPERATING.Settings
                     {
                         var c = ((char)(key % 10));
                         key = key / 10;
-                        foreach (Row row in grdItem.Rows)
+                        foreach (Row row in grdItem.Rows.OfType<Row>().Skip(grdItem.Rows.Fixed))
                         {
                             var format = ((DataRow)row.UserData)["_format"]?.ToString() ?? "";
                             if (c == format[0])

@@ -5,7 +5,8 @@
 // and its "sold only" filter (F_REP_ITEMTYPE_N, the text read from the error log the failed query
 // leaves); the setup wizard (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and
 // the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
-// are given (PaymentMethodsRows).
+// are given (PaymentMethodsRows); and the security tasks' Save of the ticks the screen loaded
+// (F_SET_SECURITY_TASKS, issue 33, its SQL read from the error log).
 using System;
 using System.Data;
 using System.IO;
@@ -168,6 +169,29 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void Security_tasks_save_writes_each_task_as_its_loaded_tick()
+        {
+            // The rows as the tasks query gives them: SEL '1' for an active task.
+            var table = new DataTable();
+            foreach (string column in new[] { "CODE", "SEL", "NAME", "FILED20" }) table.Columns.Add(column);
+            table.Rows.Add("SU100", "1", "Void", "5001");
+            table.Rows.Add("SU101", "0", "Refund", "5002");
+
+            using (var dismiss = new Timer { Interval = 200 })
+            using (var tasks = new F_SET_SECURITY_TASKS())
+            {
+                // The save fails without the server; its message is dismissed.
+                dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
+                dismiss.Start();
+                Invoke(tasks, "DrawGrid", table);
+
+                string sql = FailedQueryOf(() => Invoke(tasks, "btnSave_MouseClick", tasks, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), "UPDATE BAS_D", "BASD_CODE = '101'");
+                Assert.Equal("UPDATE BAS_D SET HIDE = '0' WHERE BASH_CODE = 'SU' AND BASD_CODE = '100' UPDATE BAS_D SET HIDE = '1' WHERE BASH_CODE = 'SU' AND BASD_CODE = '101'",
+                    string.Join(" ", sql.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)));
+            }
+        }
+
         private static void SetField(object target, Type type, string name, string text)
         {
             ((Control)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target)).Text = text;
@@ -178,8 +202,8 @@ namespace POPs.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        /// <summary>The SQL the action sent, as the failed query writes it into today's error log.</summary>
-        private static string FailedQueryOf(Action action)
+        /// <summary>The SQL the action sent, from first to last, as the failed query writes it into today's error log.</summary>
+        private static string FailedQueryOf(Action action, string first = "SELECT '' AS CATEGORY_CODE", string last = "ORDER BY CATEGORY_CODE")
         {
             string log = Path.Combine(clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
@@ -188,10 +212,10 @@ namespace POPs.Tests
             {
                 stream.Position = start;
                 string text = new StreamReader(stream).ReadToEnd();
-                int begin = text.IndexOf("SELECT '' AS CATEGORY_CODE", StringComparison.Ordinal);
-                Assert.True(begin >= 0, "no category query in the error log");
-                int end = text.IndexOf("ORDER BY CATEGORY_CODE", begin, StringComparison.Ordinal);
-                return text.Substring(begin, end - begin);
+                int begin = text.IndexOf(first, StringComparison.Ordinal);
+                Assert.True(begin >= 0, "no " + first + " in the error log");
+                int end = text.IndexOf(last, begin, StringComparison.Ordinal);
+                return text.Substring(begin, end + last.Length - begin);
             }
         }
     }

@@ -388,8 +388,8 @@ namespace POPs.OPERATING.Operations
                 DataRow dtRow = Grid1.Rows[i].UserData as DataRow;
                 string itemCode = dtRow["ITEM_CODE"].ToString();
                 string customerCode = txtVendor.Tag.ToString();
-                // Throws if the hide cell holds text that is not a boolean. An empty string from a
-                // null column also fails Convert.ToBoolean.
+                // Column 5 is a Boolean column: the grid holds HIDE's "1"/"0" as true/false, and an
+                // empty HIDE (an item not yet assigned) leaves the cell empty, which saves as "0".
                 string hide = Convert.ToBoolean(Grid1.GetData(i, 5)) ? "1" : "0";
                 var taxInfo = ((Grid1.Rows[i]["TAX"] as HostedControl)._ctl as RENRAVEL.CustomControl.ETC.RichComboBox
                         ).DropDownControl as SelectTax;

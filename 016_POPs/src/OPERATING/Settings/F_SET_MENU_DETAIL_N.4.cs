@@ -278,8 +278,8 @@ namespace POPs.OPERATING.Settings
             foreach (DataRow dr in dtResult.Rows)
             {
                 Row row = grdKitchenPrinterList.Rows.Add();
-                // An empty ITEM_CODE means the printer is not assigned. Column 0 holds the text
-                // "0" or "1", not a bool.
+                // An empty ITEM_CODE means the printer is not assigned. Column 0 is a Boolean
+                // column, so the grid holds "0" or "1" as false or true.
                 row[0] = (dr["ITEM_CODE"].ToString().Trim() == "") ? "0" : "1";
                 row[1] = dr["NAME"].ToString();
                 row.UserData = dr;

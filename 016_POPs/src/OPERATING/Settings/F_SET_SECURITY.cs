@@ -204,8 +204,8 @@ namespace POPs.OPERATING.Settings
       sbSql.AppendLine(" ");
       cmdList.Add(sbSql.ToString());
 
-      // Row 0 is the header. A null SEL counts as unchecked. Any other value is cast to bool, so
-      // the cell must hold a bool.
+      // Row 0 is the header. A null SEL counts as unchecked. Any other value is cast to bool: SEL
+      // is a Boolean column, so the grid holds the SQL's '1'/'0' as true/false.
       for (int intRow = 1; intRow < this.grdSecurity.Rows.Count; intRow++)
       {
         string check = string.Empty;

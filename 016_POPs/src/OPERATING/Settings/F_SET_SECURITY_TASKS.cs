@@ -114,8 +114,8 @@ namespace POPs.OPERATING.Settings
             for (int i = 1; i < grdSecurity.Rows.Count; i++)
             {  
                 sqlCmd.AppendLine("UPDATE BAS_D ");
-                // This inverts the load mapping: ticked is written as HIDE '0'. The value must
-                // parse as a boolean, otherwise Convert throws.
+                // This inverts the load mapping: ticked is written as HIDE '0'. SEL is a Boolean
+                // column, so the grid holds the load's "1"/"0" as true/false.
                 sqlCmd.AppendLine($"SET HIDE = '{(Convert.ToBoolean(grdSecurity.Rows[i]["SEL"]) ? "0" : "1")}' ");   //SEL
                 sqlCmd.AppendLine($"WHERE BASH_CODE = 'SU' AND BASD_CODE = '{grdSecurity.Rows[i]["CODE"].ToString().Substring(2).Replace("'", "''")}' ");
             }

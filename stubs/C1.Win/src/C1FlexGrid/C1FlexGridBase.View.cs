@@ -538,10 +538,16 @@ namespace C1.Win.C1FlexGrid
 
         // ---- mouse and keys ----
 
+        // The MouseDown event comes after the grid has moved to the clicked cell: handlers read Row and Col as that cell.
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (!Focused) Focus();
+            MouseDownOnCell(e);
             base.OnMouseDown(e);
+        }
+
+        private void MouseDownOnCell(MouseEventArgs e)
+        {
             if (e.Button != MouseButtons.Left) return;
             var hit = HitTest(e.X, e.Y);
             if (hit.Row < 0 || hit.Column < 0) return;

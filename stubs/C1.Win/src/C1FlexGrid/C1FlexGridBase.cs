@@ -217,12 +217,13 @@ namespace C1.Win.C1FlexGrid
         }
 
         // Writes a cell: into the bound item where the row and column are bound, else into the row. With coerce,
-        // a value is changed to the column's DataType ("1"/"0" to a Boolean one as true/false); false tells that it could not be.
+        // a value in a scrollable row is changed to the column's DataType ("1"/"0" to a Boolean one as true/false); false
+        // tells that it could not be. A check on a fixed row stays beside its caption.
         public bool SetData(int row, int col, object value, bool coerce)
         {
             var r = Rows[row];
             var c = Cols[col];
-            if (coerce && c.DataType != null && value != null && !(value is DBNull) && !c.DataType.IsInstanceOfType(value))
+            if (coerce && row >= Rows.Fixed && c.DataType != null && value != null && !(value is DBNull) && !c.DataType.IsInstanceOfType(value))
             {
                 var type = Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
                 if (type == typeof(bool) && (value as string == "1" || value as string == "0")) value = (string)value == "1";
@@ -268,7 +269,7 @@ namespace C1.Win.C1FlexGrid
         public void SetCellCheck(int row, int col, CheckEnum check)
         {
             var value = GetData(row, col);
-            if (value is bool || (Cols[col].DataType == typeof(bool) && check != CheckEnum.None))
+            if (row >= Rows.Fixed && (value is bool || (Cols[col].DataType == typeof(bool) && check != CheckEnum.None)))
                 SetData(row, col, check == CheckEnum.Checked);
             else
                 cellChecks[Key(row, col)] = check;

@@ -151,6 +151,7 @@ namespace POPs.OPERATING.Codes
             // grdItem
             // 
             this.grdItem.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdItem.AllowEditing = false;
             this.grdItem.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdItem.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdItem.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)

@@ -556,6 +556,7 @@ namespace POPs.OPERATING.Settings
             this.txtSearch.Click += new EventHandler(this.txtSearch_Click);
             this.txtSearch.TextChanged += new EventHandler(this.txtSearch_TextChanged);
             this.grdLanguage.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdLanguage.AllowEditing = false;
             this.grdLanguage.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdLanguage.AllowSorting = AllowSortingEnum.None;
             this.grdLanguage.Anchor = AnchorStyles.None;

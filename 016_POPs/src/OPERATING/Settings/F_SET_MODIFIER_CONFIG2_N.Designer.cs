@@ -612,6 +612,7 @@ namespace POPs.OPERATING.Settings
             // grdModifierEntity
             // 
             this.grdModifierEntity.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdModifierEntity.AllowEditing = false;
             this.grdModifierEntity.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Free;
             this.grdModifierEntity.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdModifierEntity.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;

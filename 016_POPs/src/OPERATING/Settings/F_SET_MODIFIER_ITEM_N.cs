@@ -1533,6 +1533,7 @@ namespace POPs.OPERATING.Settings
             this.grdAdditionalType.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
             this.grdAdditionalType.BRightSearch = false;
             this.grdAdditionalType.ColumnInfo = resources.GetString("grdAdditionalType.ColumnInfo");
+            this.grdAdditionalType.Cols[0].AllowEditing = false; // grdAdditionalType_Click toggles the tick, not the grid's editor
             this.grdAdditionalType.ExtendLastCol = true;
             this.grdAdditionalType.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.None;
             this.grdAdditionalType.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -110,6 +110,7 @@ namespace POP.ETC
             // grdTable
             // 
             this.grdTable.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdTable.AllowEditing = false;
             this.grdTable.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdTable.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdTable.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;

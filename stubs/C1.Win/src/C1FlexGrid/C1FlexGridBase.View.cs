@@ -328,8 +328,10 @@ namespace C1.Win.C1FlexGrid
             using (var g = CreateGraphics())
             {
                 int width = 0;
+                // A Boolean column's cells and checked cells leave room for the check box painted beside the text.
                 for (int r = 0; r < Rows.Count; r++)
-                    width = Math.Max(width, (int)g.MeasureString(GetDataDisplay(r, col), StyleOf(r, col).Font).Width + 6 + (col == Tree.Column ? TreeIndent(r) : 0));
+                    width = Math.Max(width, (int)g.MeasureString(GetDataDisplay(r, col), StyleOf(r, col).Font).Width + 6 + (col == Tree.Column ? TreeIndent(r) : 0)
+                        + (Cols[col].DataType == typeof(bool) || GetCellCheck(r, col) != CheckEnum.None ? 16 : 0));
                 Cols[col].Width = width + extraSpace;
             }
         }

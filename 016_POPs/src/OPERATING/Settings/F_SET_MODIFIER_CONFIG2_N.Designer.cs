@@ -303,6 +303,7 @@ namespace POPs.OPERATING.Settings
             // grdModifierGroup
             // 
             this.grdModifierGroup.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdModifierGroup.AllowEditing = false;
             this.grdModifierGroup.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdModifierGroup.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdModifierGroup.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));

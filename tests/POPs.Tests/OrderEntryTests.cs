@@ -65,10 +65,8 @@ namespace POPs.Tests
                 typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(order, new object[] { new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, left });
 
-                // The layout gives every column the default width: the grid is widened to bring QTY,
-                // the fourth column, on screen. The click is the grid's mouse down, then its MouseClick.
+                // The click is the grid's mouse down, then its MouseClick.
                 POSGrid grid = order.OrderItemsGrid;
-                grid.Width = 500;
                 var cell = grid.GetCellRect(1, grid.Cols["QTY"].Index);
                 var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
                 foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })

@@ -4,7 +4,8 @@
 // ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the 016 form
 // .resx files hold it: "Columns:" then comma-separated entries, each "Name" or "Name=Caption", empty for an unnamed
 // column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. A name may
-// end in ":Type", a System type (say "SEL:Boolean"), which becomes the column's DataType. Any other
+// end in ":Type", a System type (say "SEL:Boolean"), which becomes the column's DataType; then, before any "=Caption",
+// "/Width" gives the width in pixels, "/0" hides the column (say "#/0,SNO/0,QTY/34,PRICE:Double/55=Amount"). Any other
 // string is kept and ignored, as the placeholders in the .resx files are.
 using System;
 using System.Collections;
@@ -141,13 +142,17 @@ namespace C1.Win.C1FlexGrid
         {
             var entries = list.Split(',');
             Cols.Count = entries.Length;
-            Cols.Fixed = entries.TakeWhile(e => e.Trim() == "#").Count();
+            Cols.Fixed = entries.TakeWhile(e => e.Split('/')[0].Trim() == "#").Count();
             for (int i = 0; i < entries.Length; i++)
             {
                 var entry = entries[i].Trim();
-                if (entry == "#") entry = string.Empty;
                 int eq = entry.IndexOf('=');
                 var name = eq < 0 ? entry : entry.Substring(0, eq).Trim();
+                int slash = name.IndexOf('/');
+                Cols[i].Width = slash < 0 ? -1 : int.Parse(name.Substring(slash + 1), CultureInfo.InvariantCulture);
+                Cols[i].Visible = Cols[i].Width != 0;
+                if (slash >= 0) name = name.Substring(0, slash).Trim();
+                if (name == "#") name = string.Empty;
                 int colon = name.IndexOf(':');
                 Cols[i].DataType = colon < 0 ? null : Type.GetType("System." + name.Substring(colon + 1).Trim(), true);
                 if (colon >= 0) name = name.Substring(0, colon).Trim();

@@ -338,8 +338,8 @@ namespace EInvoice
         /// </summary>
         public async Task<ReportingResponse> SendInvoice(InvoiceDescriber invoice)
         {
-            // A missing production certificate makes the indexing below throw a
-            // NullReferenceException.
+            // A missing production certificate gives empty credentials, which the authority
+            // refuses.
             var pcsid = this.DataProvider.GetProductionCSIDAndSecret();
 
             // Only simplified types are reported; every other type throws.

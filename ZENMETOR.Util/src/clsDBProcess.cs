@@ -289,11 +289,13 @@ namespace ZENMETOR.Util
             return cells;
         }
 
-        /// <summary>The cells of the first row as texts, or null when there is none.</summary>
+        /// <summary>The cells of the first row as texts; one "" per column of the result when it has no row; null on an error.</summary>
         public static string[] DBSelectOneRow(string sql, bool Log = false)
         {
-            DataRow row = DBSelectOneRow2(sql, Log);
-            return row == null ? null : ToStrings(row);
+            DataTable dt = new DataTable();
+            if (DBSelect(sql, dt, Log) != 0)
+                return null;
+            return dt.Rows.Count == 0 ? Enumerable.Repeat("", dt.Columns.Count).ToArray() : ToStrings(dt.Rows[0]);
         }
 
         /// <summary>The first row, or null when there is none.</summary>

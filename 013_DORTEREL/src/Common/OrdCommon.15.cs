@@ -374,7 +374,9 @@ namespace DorteRel.Common
             var tableName = arr[0];
             var busiType = arr[1];
             var bDeliveryCount = arr[2] != "0";
-            // char.Parse throws unless BUSI_TYPE is exactly one character.
+            // No row (the check is no longer open) gives the empty name; char.Parse throws unless
+            // BUSI_TYPE is exactly one character.
+            if (busiType == "") return tableName;
             OrderTypeEnum OrderType = char.Parse(busiType).ToProcType();
 
             // Delivery, drive-thru, take-out, eat-in and catering orders print a configured message

@@ -103,7 +103,7 @@ namespace DorteRel.Converters
                     if (dr["CUSTOMER_CODE"]?.ToString() != "10000000")
                     {
                         var customer = clsDBProcess.DBSelectOneRow("SELECT FIRSTNAME, LASTNAME, PHONE, CUSTOMER_CODE, CUSTOMER_CARD FROM CUSTOMER WHERE CUSTOMER_CODE = '" + EscapeSql(dr["CUSTOMER_CODE"].ToString()) + "'");
-                        if (customer != null && customer.Length > 0)
+                        if (customer != null && customer[3] != "")
                         {
                             order.Customer = new CustomerInfo
                             {
@@ -121,7 +121,7 @@ namespace DorteRel.Converters
                 {
                     var addressArr = clsDBProcess.DBSelectOneRow("SELECT Address, City, State, Street, Zip, ContactPerson, Floor, Branch, Department, Extension, Longitude, Latitude FROM CUSTOMER_ADDRESS WHERE ADDRESS_CODE = '" + EscapeSql(dtOrderDel["ADDRESS_CODE"].ToString()) + "'");
 
-                    if (addressArr != null && addressArr.Length > 0)
+                    if (addressArr != null && addressArr.Any(a => a != ""))
                     {
                         order.DeliveryInfo = new DeliveryInfo
                         {

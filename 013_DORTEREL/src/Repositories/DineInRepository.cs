@@ -291,6 +291,8 @@ namespace DorteRel.Repositories
                 query.AppendLine("GROUP BY H.NOTAX, H.DISABLE_TABLE_CHARGE, H.TotalDiscount");
 
                 string[] orderData = clsDBProcess.DBSelectOneRow(query.ToString());
+                // No row (no item left on the check) leaves the table charge as it is.
+                if (orderData[1] == "") return;
                 bool notax = orderData[0].ToBool();
                 bool disableTableCharge = orderData[1].ToBool();
                 double orderAmount = clsUtil.str2float(orderData[2], false);

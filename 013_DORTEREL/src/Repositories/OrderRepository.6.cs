@@ -372,7 +372,7 @@ namespace DorteRel.Repositories
                         
             sql.AppendLine($"UPDATE H SET H.SOURCE_STATUS = '{orderUpdated.Status}' FROM ORDER_RECEIVED H INNER JOIN ORDER_H O ON O.SALEDATE = H.SALEDATE AND O.CHECK_NO = H.CHECK_NO WHERE O.SOURCE_ID = '{welnetecOrderId}' ");
             var saleDate_CheckNo = clsDBProcess.DBSelectOneRow(sql.ToString(), true);
-            if (saleDate_CheckNo.Length == 0) return null;
+            if (saleDate_CheckNo.Length == 0 || saleDate_CheckNo[0] == "") return null;
 
             var order = OrderHelper.GenerateOrderFromExistsRecord(saleDate_CheckNo[0], saleDate_CheckNo[1]);
             switch (orderUpdated.PaymentMethod)

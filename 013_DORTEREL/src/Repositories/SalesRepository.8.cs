@@ -127,7 +127,7 @@ namespace DorteRel.Repositories
             // PAY_TYPE holds the head code joined to the detail code padded to three characters.
             // For example, "PY" with code 103 gives "PY103", and code 5 gives "PY5  ".
             query.AppendLine("SELECT NAME FROM BAS_D WHERE BASH_CODE+CAST(BASD_CODE AS CHAR(3)) = @TYPE");
-            // Returns null when the query gives no row.
+            // Returns "" when the query gives no row.
             return clsDBProcess.DBSelectOneRow(query.ToString())?[0];
         }
         #region KSA

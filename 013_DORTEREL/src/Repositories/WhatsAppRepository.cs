@@ -35,7 +35,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine($"WHERE CustomerNumber = '{Esc(phone)}' AND DATEDIFF(DAY,REG_DATE,GETDATE()) = 0");
 			sb.AppendLine("ORDER BY REG_DATE DESC");
 			var res = await clsDBProcess.DBSelectOneRowAsync(sb.ToString());
-			if (res == null || res.Length < 1)
+			if (res == null || res.Length < 1 || res[0] == "")
 			{
 				return null;
 			}

@@ -1402,6 +1402,8 @@ public partial class F_OPER_PURCHASE_N : POSForm
 		if (cboInvNo.SelectedIndex > 0 && string.IsNullOrWhiteSpace(hdate) && Grid1.Rows.Count == 2)
 		{
 			string[] purchaseKey = clsDBProcess.DBSelectOneRow("SELECT HDATE, HNO FROM SAH WHERE InvNo = N'" + cboInvNo.Text.Replace("'", "''") + "' AND HTYPE = '23'", true);
+			// An invoice no longer on file copies nothing.
+			if (purchaseKey[0] == "") return;
 			DataSet dsResult = Repositories.PurchaseRepository.LoadPurchaseData(purchaseKey[0], purchaseKey[1], Models.Enum.LoadPurchaseDataIntent.PurchaseOrder);
 			DrawPurchaseData(dsResult);
 		}

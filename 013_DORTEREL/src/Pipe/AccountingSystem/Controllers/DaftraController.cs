@@ -949,7 +949,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
                 daftraInvoice.First_name = GetValueOrDefault(clientResp.First_name, "");
                 daftraInvoice.Last_name = GetValueOrDefault(clientResp.Last_name, "");
-                daftraInvoice.Invoice_id = Convert.ToInt64(AccountingSystemLogRepository.GetDaftraInvoiceId(sale));
+                daftraInvoice.Invoice_id = (long)clsUtil.str2decimal(AccountingSystemLogRepository.GetDaftraInvoiceId(sale));
                 daftraInvoice.Notes = "";
                 daftraInvoice.Phone1 = GetValueOrDefault(clientResp.Phone1, "");
                 daftraInvoice.Phone2 = GetValueOrDefault(clientResp.Phone2, "");

@@ -132,6 +132,7 @@ namespace POPs.Settle
             // grdVendor
             // 
             this.grdVendor.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdVendor.AllowEditing = false;
             this.grdVendor.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdVendor.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdVendor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 

@@ -1,6 +1,7 @@
 // Stand-in for ComponentOne's C1FlexGrid (commercial, served by no registry): the grid's data side. It holds rows,
 // columns and cells, binds to a list (DataTable, DataView, DataSet or list of objects), keeps the selection,
 // finds, sorts, writes subtotal and tree rows and saves its cells as text. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
+// A cell's check is the one set on it, else its Boolean value's; a Boolean column's data cell with no value is unticked.
 // ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the 016 form
 // .resx files hold it: "Columns:" then comma-separated entries, each "Name" or "Name=Caption", empty for an unnamed
 // column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. A name may
@@ -268,6 +269,8 @@ namespace C1.Win.C1FlexGrid
             if (cellChecks.TryGetValue(Key(row, col), out check)) return check;
             var value = GetData(row, col);
             if (value is bool) return (bool)value ? CheckEnum.Checked : CheckEnum.Unchecked;
+            // A Boolean column's data cell that holds no value shows an unticked box (a subtotal row's, none).
+            if (row >= Rows.Fixed && Rows[row].subtotal == null && Cols[col].DataType == typeof(bool) && (value == null || value is DBNull || value as string == "")) return CheckEnum.Unchecked;
             return CheckEnum.None;
         }
 
@@ -460,7 +463,7 @@ namespace C1.Win.C1FlexGrid
 
         private PropertyDescriptor BoundProperty(Row r, Column c)
         {
-            if (r.dataItem == null || boundProps == null || c.Name == null) return null;
+            if (r.dataItem == null || boundProps == null || c.Name.Length == 0) return null;
             return boundProps.Find(c.Name, true);
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for ComponentOne's C1FlexGrid (commercial, served by no registry): rows, columns and their collections.
-// A row holds its own cell values, or reads and writes the list item it is bound to.
+// A row holds its own cell values, or reads and writes the list item it is bound to. An unnamed column's Name reads "";
+// a lookup by "" (or null) finds the first unnamed column.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -196,9 +197,10 @@ namespace C1.Win.C1FlexGrid
 
         public override int Index { get { return grid.Cols.IndexOf(this); } }
 
+        // "" for a column that has no name.
         public string Name
         {
-            get { return name; }
+            get { return name ?? string.Empty; }
             set { name = value; }
         }
 
@@ -403,7 +405,7 @@ namespace C1.Win.C1FlexGrid
 
         public int IndexOf(string name)
         {
-            return list.FindIndex(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
+            return list.FindIndex(c => string.Equals(c.Name, name ?? string.Empty, StringComparison.OrdinalIgnoreCase));
         }
 
         public bool Contains(string name) { return IndexOf(name) >= 0; }

@@ -291,8 +291,9 @@ namespace DorteRel.Repositories
                 query.AppendLine("GROUP BY H.NOTAX, H.DISABLE_TABLE_CHARGE, H.TotalDiscount");
 
                 string[] orderData = clsDBProcess.DBSelectOneRow(query.ToString());
-                // No row (no item left on the check) leaves the table charge as it is.
-                if (orderData[1] == "") return;
+                // No row (no item left on the check) leaves the table charge as it is; a row's
+                // DISABLE_TABLE_CHARGE may be NULL ("").
+                if (string.Concat(orderData) == "") return;
                 bool notax = orderData[0].ToBool();
                 bool disableTableCharge = orderData[1].ToBool();
                 double orderAmount = clsUtil.str2float(orderData[2], false);

@@ -908,7 +908,11 @@ namespace DorteRel.Repositories
             query.AppendLine("INNER JOIN TEMPLET_LOCATION L ON L.TM_CODE = D.TM_CODE AND L.MODIFIER_HCODE = D.MODIFIER_HCODE AND L.MODIFIER_ECODE = D.MODIFIER_ECODE");
             query.AppendLine("LEFT JOIN BAS_D B ON B.BASH_CODE = LEFT(ADDITIONAL_CODE, 2) AND B.BASD_CODE = RIGHT(ADDITIONAL_CODE, 3)");
             query.AppendLine("WHERE ISNULL(L.HIDE, 0) = 0  AND D.MODIFIER_HCODE = '" + SqlText(modifierHCode) + "' AND D.MODIFIER_ECODE = '" + SqlText(modifierECode) + "' AND D.ADDITIONAL_CODE = '" + SqlText(additionalCode) + "'");
-            return clsDBProcess.DBSelectOneRow(query.ToString(), true);
+            // No row (the add-on is no longer in the template) gives no cells; an add-on whose
+            // code has no BAS_D name gives "" names; a failed query gives null.
+            DataTable dt = new DataTable();
+            if (clsDBProcess.DBSelect(query.ToString(), dt, true) != 0) return null;
+            return dt.Rows.Count == 0 ? new string[0] : dt.Rows[0].ItemArray.Select(Convert.ToString).ToArray();
         }
 
         private static string SqlText(object value)

@@ -278,7 +278,7 @@ namespace DorteRel.Pipe.WebApps
                                 // parts throws IndexOutOfRange.
                                 var modData = option.Id.Replace("OPT_", "").Split('-');
                                 var addData = ModifierRepository.GetAdditionalName(modData[0], modData[1], modData[2]);
-                                if (addData.Length > 0 && addData[0] != "")
+                                if (addData.Length > 0)
                                 {
                                     var modifier = new Models.Modifier
                                     {

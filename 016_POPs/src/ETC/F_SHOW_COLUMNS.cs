@@ -24,7 +24,7 @@ namespace POPs.ETC
             {
                 Column col = grid.Cols[i];
                 columns.Add(col);
-                lstColumns.Items.Add((string.IsNullOrEmpty(col.Caption) ? col.Name : col.Caption) ?? string.Empty, col.Visible);
+                lstColumns.Items.Add(string.IsNullOrEmpty(col.Caption) ? col.Name : col.Caption, col.Visible);
             }
             lstColumns.ItemCheck += LstColumns_ItemCheck;
         }

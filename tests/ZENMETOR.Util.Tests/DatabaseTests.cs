@@ -1,9 +1,7 @@
-using System;
 using System.Data;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
+using TestServer;
 using Xunit;
 using ZENMETOR.Util;
 
@@ -40,73 +38,24 @@ namespace ZENMETOR.Util.Tests
             }
         }
 
-        private static byte[] ReadPacket(Stream s)
-        {
-            var data = new MemoryStream();
-            byte[] head = new byte[8];
-            do
-            {
-                ReadFully(s, head);
-                var body = new byte[(head[2] << 8 | head[3]) - 8];
-                ReadFully(s, body);
-                data.Write(body, 0, body.Length);
-            } while ((head[1] & 1) == 0);
-            return data.ToArray();
-        }
-
-        private static void ReadFully(Stream s, byte[] b)
-        {
-            for (int n = 0, r; n < b.Length; n += r)
-                if ((r = s.Read(b, n, b.Length - n)) == 0)
-                    throw new EndOfStreamException();
-        }
-
-        private static void Reply(Stream s, params byte[] tokens)
-        {
-            s.Write(new byte[] { 4, 1, (byte)((tokens.Length + 8) >> 8), (byte)(tokens.Length + 8), 0, 0, 1, 0 }, 0, 8);
-            s.Write(tokens, 0, tokens.Length);
-        }
-
-        // SQL Server stood in for by a TDS listener on 127.0.0.1: it accepts the login and answers
-        // the query with its two nvarchar columns (FILED1, FILED2) and no row.
+        // The query is answered with its two nvarchar columns (FILED1, FILED2) and no row.
         [Fact]
         public void DBSelectOneRow_gives_one_empty_text_per_column_when_the_query_returns_no_row()
         {
-            var sql = new TcpListener(IPAddress.Loopback, 0);
-            sql.Start();
-            new Thread(() =>
+            using (var sql = new LocalSqlServer(request => new byte[] { 0x81, 2, 0,
+                0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'1', 0,
+                0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'2', 0,
+                0xFD, 0x10, 0, 0xC1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }))
             {
+                clsDBProcess.SetConnectionString(sql.Server, "POPSR", "sa", "x", 5);
                 try
                 {
-                    using (var client = sql.AcceptTcpClient())
-                    {
-                        var s = client.GetStream();
-                        ReadPacket(s);
-                        Reply(s, 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 7, 0xD0, 0, 0, 2);
-                        ReadPacket(s);
-                        Reply(s, 0xAD, 12, 0, 1, 0x74, 0, 0, 4, 1, (byte)'S', 0, 15, 0, 7, 0xD0, 0xE3, 8, 0, 7, 5, 9, 4, 0xD0, 0, 0x34, 0,
-                            0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-                        ReadPacket(s);
-                        Reply(s, 0x81, 2, 0,
-                            0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'1', 0,
-                            0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'2', 0,
-                            0xFD, 0x10, 0, 0xC1, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-                        ReadPacket(s);
-                    }
+                    Assert.Equal(new[] { "", "" }, clsDBProcess.DBSelectOneRow("SELECT FILED1, FILED2 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = 183"));
                 }
-                catch (Exception)
+                finally
                 {
+                    clsDBProcess.FlasAsNotInitallized();
                 }
-            }) { IsBackground = true }.Start();
-            clsDBProcess.SetConnectionString("127.0.0.1," + ((IPEndPoint)sql.LocalEndpoint).Port, "POPSR", "sa", "x", 5);
-            try
-            {
-                Assert.Equal(new[] { "", "" }, clsDBProcess.DBSelectOneRow("SELECT FILED1, FILED2 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = 183"));
-            }
-            finally
-            {
-                clsDBProcess.FlasAsNotInitallized();
-                sql.Stop();
             }
         }
 

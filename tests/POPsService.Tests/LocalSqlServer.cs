@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace TestServer
+{
+    /// <summary>
+    /// SQL Server stood in for by a TDS listener on 127.0.0.1 at a free port: it accepts one
+    /// connection's pre-login and login, hands the request after them to the test's handler and
+    /// sends back the tokens the handler returns.
+    /// </summary>
+    public sealed class LocalSqlServer : IDisposable
+    {
+        /// <summary>A DONE token: the request is over.</summary>
+        public static readonly byte[] Done = { 0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
+
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+        /// <summary>The server name for clsDBProcess.SetConnectionString.</summary>
+        public string Server { get; }
+
+        public LocalSqlServer(Func<byte[], byte[]> handler)
+        {
+            listener.Start();
+            Server = "127.0.0.1," + ((IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(() => Serve(handler)) { IsBackground = true }.Start();
+        }
+
+        private void Serve(Func<byte[], byte[]> handler)
+        {
+            try
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var s = client.GetStream();
+                    Read(s);
+                    // Pre-login: version 15.0, no encryption.
+                    Reply(s, 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 15, 0, 7, 0xD0, 0, 0, 2);
+                    Read(s);
+                    // Login ack (TDS 7.4, server "S"), the collation, done.
+                    Reply(s, 0xAD, 12, 0, 1, 0x74, 0, 0, 4, 1, (byte)'S', 0, 15, 0, 7, 0xD0, 0xE3, 8, 0, 7, 5, 9, 4, 0xD0, 0, 0x34, 0,
+                        0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+                    Reply(s, handler(Read(s)));
+                    Read(s);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private static byte[] Read(Stream s)
+        {
+            var data = new MemoryStream();
+            byte[] head = new byte[8];
+            do
+            {
+                Fill(s, head);
+                var body = new byte[(head[2] << 8 | head[3]) - 8];
+                Fill(s, body);
+                data.Write(body, 0, body.Length);
+            } while ((head[1] & 1) == 0);
+            return data.ToArray();
+        }
+
+        private static void Fill(Stream s, byte[] b)
+        {
+            for (int n = 0, r; n < b.Length; n += r)
+                if ((r = s.Read(b, n, b.Length - n)) == 0)
+                    throw new EndOfStreamException();
+        }
+
+        private static void Reply(Stream s, params byte[] tokens)
+        {
+            s.Write(new byte[] { 4, 1, (byte)((tokens.Length + 8) >> 8), (byte)(tokens.Length + 8), 0, 0, 1, 0 }, 0, 8);
+            s.Write(tokens, 0, tokens.Length);
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+}

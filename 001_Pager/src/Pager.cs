@@ -259,7 +259,14 @@ namespace Pager
                 // Make the request in a thread in case of executing form UI, then wait if form is not blocked
                 new Thread(() =>
                 {
-                    PagerManager.Instance.CallPager(number, transmitterBASCode, callBack);
+                    try
+                    {
+                        PagerManager.Instance.CallPager(number, transmitterBASCode, callBack);
+                    }
+                    catch
+                    {
+                        result = false;
+                    }
                 })
                 { IsBackground = true }.Start();
                 while (!result.HasValue && watch.ElapsedMilliseconds < 10000)

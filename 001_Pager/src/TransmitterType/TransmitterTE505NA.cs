@@ -49,6 +49,9 @@ namespace Pager.TransmitterType
                 {
                     this.OpenSerialPort();
                     this.DisLink();
+                    // The answer to the disconnect is dropped, without blocking if none comes.
+                    System.Threading.Thread.Sleep(500);
+                    this.SerialPort.DiscardInBuffer();
                     this.DataSendCallBack = (a, e) => this.SendToPager_CallBack(number);
                     this.SerialPort.DataReceived += this.DataSendCallBack;
                     List<byte> dataPacket = new List<byte>();

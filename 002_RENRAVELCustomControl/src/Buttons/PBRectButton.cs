@@ -138,7 +138,7 @@ namespace RENRAVEL.CustomControl.Buttons
             rect.Y += 1;
 
             using (GraphicsPath gp = GetRectanglePath(rect))
-                using (Pen p = new Pen(Color.DimGray, 2f)) g.DrawPath(p, gp);
+                using (Pen p = new Pen(InnerStrokeColor, 2f)) g.DrawPath(p, gp);
         }
 
         private void DrawOuterStroke(Graphics g)
@@ -150,7 +150,7 @@ namespace RENRAVEL.CustomControl.Buttons
             // The pen is centred on the path, so half of the 3-pixel stroke on the top and left
             // falls outside the client area and is clipped.
             using (GraphicsPath gp = GetRectanglePath(rect))
-                using (Pen p = new Pen(Color.Black, 3f)) g.DrawPath(p, gp);
+                using (Pen p = new Pen(OuterStrokeColor, 3f)) g.DrawPath(p, gp);
         }
 
         /// <summary>

@@ -32,7 +32,10 @@ namespace POPsSDC
                     try
                     {
                         App.Start();
-                        Application.Run();
+                        if (App.IsStarted)
+                        {
+                            Application.Run();
+                        }
                     }
                     catch (Models.SDCException ex)
                     {

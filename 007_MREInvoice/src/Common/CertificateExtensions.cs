@@ -148,12 +148,10 @@ namespace MR_EInvoice.Common
 
                         privateKey = keyPair.Private;
 
-                        // Load the certificate
-                        var certParser = new X509CertificateParser();
-                        using (var cert = File.OpenRead(""))
-                            certificate = certParser.ReadCertificate(cert);
+                        // A .key file holds the key alone, and no certificate path is given.
+                        certificate = null;
 
-                        break;
+                        return;
                     default:
                         break;
                 }

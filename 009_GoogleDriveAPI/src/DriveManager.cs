@@ -55,6 +55,16 @@ namespace GoogleDriveAPI
             => value?.Replace("\\", "\\\\").Replace("'", "\\'");
 
         /// <summary>
+        /// Returns the ID of the first non-trashed folder with this exact name, or null.
+        /// </summary>
+        private string FindFolderId(string name)
+        {
+            var request = ConnectionManager.GetDriveService().Files.List();
+            request.Q = $"mimeType = 'application/vnd.google-apps.folder' and name = '{EscapeQueryValue(name)}' and trashed = false";
+            return request.Execute().Files.FirstOrDefault()?.Id;
+        }
+
+        /// <summary>
         /// Throws when the file name would resolve outside the folder, e.g. "..\x.zip"; the
         /// trailing separator stops "C:\Save" matching "C:\Saved".
         /// </summary>
@@ -224,9 +234,12 @@ namespace GoogleDriveAPI
             FilesResource.ListRequest request = ConnectionManager.GetDriveService().Files.List();
 
             var query = new List<string>();
-            // A folder name given here is used directly as a parent ID in the query.
-            if ((parentFolderName ?? _directoryId) != null)
-                query.Add("'" + EscapeQueryValue(parentFolderName ?? _directoryId) + "' in parents");
+            // A folder name given here is resolved to its folder ID before the query.
+            var parentId = parentFolderName == null ? _directoryId : FindFolderId(parentFolderName);
+            if (parentFolderName != null && parentId == null)
+                return googleDriveFiles;
+            if (parentId != null)
+                query.Add("'" + EscapeQueryValue(parentId) + "' in parents");
 
             if (fileName != null)
                 query.Add(((query.Count > 0) ? "and" : "") + " name contains '" + EscapeQueryValue(fileName) + "'");
@@ -246,7 +259,7 @@ namespace GoogleDriveAPI
 
                 foreach (var file in reqResult.Files)
                 {
-                    googleDriveFiles.Add(new GoogleDriveFile(file.Name, Utils.BytesToString((long)file.Size), file.ModifiedTime, file.MimeType, file.Id, file.Md5Checksum));
+                    googleDriveFiles.Add(new GoogleDriveFile(file.Name, Utils.BytesToString(file.Size ?? 0), file.ModifiedTime, file.MimeType, file.Id, file.Md5Checksum));
                 }
 
                 pageToken = reqResult.NextPageToken;
@@ -280,14 +293,7 @@ namespace GoogleDriveAPI
         /// </summary>
         public async Task<string> EnsureFolderExists(string name)
         {
-            var request = ConnectionManager.GetDriveService().Files.List();
-            request.Q = $"mimeType = 'application/vnd.google-apps.folder' and name = '{EscapeQueryValue(name)}'";
-            var existing = request.Execute();
-
-            if (existing.Files.Count > 0)
-                return existing.Files[0].Id;
-            else
-                return await CreateFolder(name);
+            return FindFolderId(name) ?? await CreateFolder(name);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for Google.Apis.Drive.v3 (not served): the part of Drive's search query language that the
-// callers write: name and mimeType with "=", "!=" and "contains", "'id' in parents", joined by
-// and / or / not and parentheses.
+// callers write: name and mimeType with "=", "!=" and "contains", "'id' in parents", and trashed
+// (a deleted file is gone here, so every file reads "false"), joined by and / or / not and
+// parentheses.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -119,6 +120,7 @@ namespace Google.Apis.Drive.v3
             {
                 case "name": field = f => f.Name; break;
                 case "mimeType": field = f => f.MimeType; break;
+                case "trashed": field = f => "false"; break;
                 default: throw new NotSupportedException("Field '" + token + "' is not kept by this stand-in.");
             }
             var op = Take();

@@ -80,9 +80,9 @@ namespace GoogleDriveAPI.Helpers
                 {
                     using (GZipStream decompressionStream = new GZipStream(stream, CompressionMode.Decompress))
                     {
-                        // OpenOrCreate does not truncate, so a larger earlier file leaves old
-                        // bytes after the new content.
-                        using (FileStream targetStream = new FileStream(writeTo, FileMode.OpenOrCreate, FileAccess.Write))
+                        // Create truncates an existing file, so no old bytes remain after the
+                        // new content.
+                        using (FileStream targetStream = new FileStream(writeTo, FileMode.Create, FileAccess.Write))
                         {
                             decompressionStream.CopyTo(targetStream);
                         }

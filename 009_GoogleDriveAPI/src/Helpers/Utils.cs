@@ -31,9 +31,9 @@ namespace GoogleDriveAPI.Helpers
         public static void MemoryStreamToFileStream(MemoryStream stream, string savePath)
         {
 
-            // OpenOrCreate does not truncate, so writing over a larger existing file leaves its
+            // Create truncates an existing file, so writing over a larger existing file leaves no
             // old tail.
-            using (FileStream writer = new FileStream(savePath, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream writer = new FileStream(savePath, FileMode.Create, FileAccess.Write))
             {
                 try
                 {
@@ -43,7 +43,7 @@ namespace GoogleDriveAPI.Helpers
                 catch (Exception ex)
                 {
                     Utils.WriteToFile(ex.Message + " Convert Memory stream Error.\n");
-                    return;
+                    throw;
                 }
             }
         }

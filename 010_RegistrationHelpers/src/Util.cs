@@ -121,7 +121,7 @@ namespace RegistrationHelpers
                         if (SwitchServersWhenStatusCode.HasValue)
                         {
                             var httpEx = ex as WebException;
-                            if (httpEx != null && httpEx.Status == SwitchServersWhenStatusCode.Value)
+                            if (httpEx == null || httpEx.Status != SwitchServersWhenStatusCode.Value)
                                 break;
                         }
 

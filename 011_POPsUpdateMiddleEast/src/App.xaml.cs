@@ -29,6 +29,7 @@ namespace POPs_UpdateMiddleEast
         public static string DBUserName { get; set; }
         public static string DBUserPass { get; set; }
         public static bool UseTestingServer { get; set; }
+        private static Mutex thisApp;
 
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -48,9 +49,9 @@ namespace POPs_UpdateMiddleEast
             bool createdNew;
             string mutexName = Assembly.GetExecutingAssembly().GetName().Name;
             // The mutex is named after the assembly, so a second copy of the updater sees
-            // createdNew false and shuts down. The local keeps the mutex held for the life of the
-            // app.
-            var thisApp = new Mutex(true, mutexName, out createdNew);
+            // createdNew false and shuts down. The static field keeps the mutex held for the life
+            // of the app.
+            thisApp = new Mutex(true, mutexName, out createdNew);
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
             if (createdNew)

@@ -15,6 +15,8 @@ namespace POPs_UpdateMiddleEast.Classes
 
         public event Action<double> DownloadProgress;
 
+        public event Action<string> DownloadError;
+
         private WebClient wc;
 
         public delegate void StatusChangedArgs(string status);
@@ -37,7 +39,7 @@ namespace POPs_UpdateMiddleEast.Classes
 
             wc.Credentials = new NetworkCredential(username, password);
             wc.BaseAddress = "ftp://" + host;
-            wc.DownloadFileCompleted += (s, o) => { DownloadDataComplete?.Invoke(); };
+            wc.DownloadFileCompleted += (s, o) => { if (o.Error == null && !o.Cancelled) DownloadDataComplete?.Invoke(); else DownloadError?.Invoke(o.Error?.Message); };
             wc.DownloadProgressChanged += (s, o) => DownloadProgress?.Invoke((Convert.ToDouble(o.BytesReceived) / Convert.ToDouble(o.UserState)) * 100);
         }
 

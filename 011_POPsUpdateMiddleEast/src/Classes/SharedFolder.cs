@@ -15,7 +15,7 @@ namespace POPs_UpdateMiddleEast.Classes
 				if (files.Length == 0)
                     return null;
                 var dbVersion = localVersion;
-                var maxVersion = Int32.Parse(files.OrderBy(o => o.Name).Max(o => o.Name));
+                var maxVersion = files.Max(o => Int32.Parse(o.Name));
 
                 if (dbVersion < maxVersion)
                 {
@@ -68,7 +68,7 @@ namespace POPs_UpdateMiddleEast.Classes
 						
 						if (sectionInside.Length > 0)
 						{
-							lastVersion = v;
+							lastVersion = Math.Max(lastVersion, v);
 						}
 					}
 				}

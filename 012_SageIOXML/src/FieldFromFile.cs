@@ -24,8 +24,8 @@ namespace Sage.IO.XML
             }
             catch (XmlException xe)
             {
-                // Any other XmlException is swallowed here, so the method returns without
-                // reporting that the file failed to load.
+                // Any other XmlException is rethrown, so the caller learns that the file
+                // failed to load.
                 if (xe.Message.Contains("Invalid character in the given encoding"))
                 {
                     if (xe.LineNumber != 0)
@@ -37,9 +37,11 @@ namespace Sage.IO.XML
                             // Each pass escapes one character, so the check repeats until the file
                             // loads or a different error occurs.
                             ValidateXMLFile(xmlFilename);
+                            return;
                         }
                     }
                 }
+                throw;
             }
         }
 

@@ -72,13 +72,13 @@ namespace Sage.IO.XML.Tests
         }
 
         [Fact]
-        public void ValidateXMLFile_returns_quietly_on_a_malformed_file()
+        public void ValidateXMLFile_throws_on_a_malformed_file_and_leaves_it_as_it_is()
         {
             byte[] content = Encoding.UTF8.GetBytes("<PAW_Customers><ID>C1</PAW_Customers>");
             string path = Write(content);
             try
             {
-                XMLValidator.ValidateXMLFile(path);
+                Assert.Throws<XmlException>(() => XMLValidator.ValidateXMLFile(path));
                 Assert.Equal(content, File.ReadAllBytes(path));
             }
             finally { File.Delete(path); }

@@ -863,7 +863,7 @@ namespace DorteRel.Common
 
                                 if (SecurityResult_2 != "X" && SecurityResult_2 != "")
                                 {
-                                    if (SecurityResult_3 != "X" && SecurityResult_2 != "")
+                                    if (SecurityResult_3 != "X" && SecurityResult_3 != "")
                                     {
                                         if (TrainingMode)
                                         {
@@ -928,7 +928,7 @@ namespace DorteRel.Common
 
                                 if (SecurityResult_2 != "X" && SecurityResult_2 != "")
                                 {
-                                    if (SecurityResult_3 != "X" && SecurityResult_2 != "")
+                                    if (SecurityResult_3 != "X" && SecurityResult_3 != "")
                                     {
                                         if (TrainingMode)
                                         {
@@ -2266,7 +2266,7 @@ namespace DorteRel.Common
                 }
             }
 
-            return err;
+            return _retsl;
         }
 
         

@@ -125,7 +125,7 @@ namespace DorteRel.Common
                             result = new object[]
                             {
                                 OrderRepository.GetReceivedOrderStatus(tabCode, checkNo),
-                                CommandReceiverUtil.IsLock(windowIDD, tabCode, checkNo, tableCheckLockType, null)
+                                CommandReceiverUtil.IsLock(tabCode, null, checkNo, tableCheckLockType, windowIDD)
                             };
                         }
                         else if (commandName == "submit_evaluation")
@@ -855,7 +855,7 @@ namespace DorteRel.Common
                             string employeePassword = this.GetOptionalCommandData<string>(commandData, 11, false);
                             bool onlyCashOpen = this.GetOptionalCommandData<bool>(commandData, 12, false);
                             PaymentMethodsEnum paymentMethodsEnum = this.GetOptionalCommandData<PaymentMethodsEnum?>(commandData, 13, false).GetValueOrDefault();
-                            string responsiblePassword = commandData[14]?.ToString();
+                            string responsiblePassword = this.GetOptionalCommandData<string>(commandData, 14, false);
                             ReceiptTypeEnum receiptTypeEnum = this.GetOptionalCommandData<ReceiptTypeEnum?>(commandData, 15, false).GetValueOrDefault();
                             List<PointAppliedItem> pointItems = this.GetOptionalCommandData<List<PointAppliedItem>>(commandData, 16, true) ?? new List<PointAppliedItem>();
 

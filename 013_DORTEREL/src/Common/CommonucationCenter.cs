@@ -112,7 +112,7 @@ namespace DorteRel.Common
                     }
 
                     defaultSignalManager = await NewSignalRManager(SignalRUsername, CommandsReceiver);
-                    defaultSignalManager.ConnectionLost += SignalrConnectionLost;
+                    defaultSignalManager.ConnectionLost += () => SignalrConnectionLost?.Invoke();
                     if (clsUtil.getPOPsDatValue("POPs", "ENABLE_SIGNALR_LOG") == "1")
                     {
                         defaultSignalManager.ConnectedEvent += () => { clsUtil.writeinfolog("signalr: connected"); };

@@ -77,7 +77,8 @@ namespace DorteRel.Common
                     // restarts it, so the next run starts 10 minutes after the previous one
                     // finishes and runs never overlap.
                     etourismTimer.AutoReset = false;
-                    etourismTimer.Elapsed += (sender, e) => ETourismTimer_Elapsed(sender, e);
+                    etourismTimer.Elapsed -= ETourismTimer_Elapsed;
+                    etourismTimer.Elapsed += ETourismTimer_Elapsed;
                     etourismTimer.Interval = (1000 * 10) * 60; // 10 Minutes
                     etourismTimer.Start();
                 }
@@ -101,11 +102,13 @@ namespace DorteRel.Common
 
                 if (EnabledETourismBahrain && ValidatePeriodBahrain(previousHdate))
                 {
-                    await PreparePOSTBahrain(previousHdate);
-                    // After a Bahrain upload attempt, Dubai waits for a later tick. When both are
-                    // enabled, Dubai runs only once the Bahrain marker matches the date, or on a
-                    // tick where Bahrain validation fails.
-                    return;
+                    // After a successful Bahrain upload, Dubai waits for a later tick. When both are
+                    // enabled, Dubai runs once the Bahrain marker matches the date, on a tick where
+                    // Bahrain validation fails, or after a failed Bahrain upload.
+                    if (await PreparePOSTBahrain(previousHdate))
+                    {
+                        return;
+                    }
                 }
 
                 if (EnabledETourismDubai && ValidatePeriodDubai(previousHdate))

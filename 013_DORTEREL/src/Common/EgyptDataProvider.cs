@@ -1,6 +1,7 @@
 using EygptEInvoice.Common;
 using ZENMETOR.Util;
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Models;
@@ -63,7 +64,9 @@ namespace DorteRel.Common
 
         public DateTime? GetOnboardingDate()
         {
-            var result = clsDBProcess.DBSelect("SELECT CertOnBoardDate FROM POS_EGYPT_EINVOICE_CONFIG", true);
+            var command = new SqlCommand("SELECT REG_DATE FROM POS_EGYPT_EINVOICE_CONFIG WHERE POS_ID = @posId");
+            command.Parameters.AddWithValue("@posId", this.PosID);
+            var result = clsDBProcess.DBSelect(command, true);
             if (!String.IsNullOrWhiteSpace(result))
                 return DateTime.Parse(result);
             return null;

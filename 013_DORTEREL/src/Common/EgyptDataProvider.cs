@@ -32,12 +32,12 @@ namespace DorteRel.Common
             {
                 sb.AppendLine("INSERT INTO POS_EGYPT_EINVOICE_CONFIG");
                 sb.AppendLine("(");
-                sb.AppendLine("POS_ID,");
+                sb.AppendLine("POS_ID" + (obj.Values.Any(o => o != null) ? "," : ""));
                 sb.AppendLine(string.Join(", ", obj.Keys.Where(o => obj[o] != null).ToArray()));
                 sb.AppendLine(")");
                 sb.AppendLine("VALUES");
                 sb.AppendLine("(");
-                sb.AppendLine("'"+Escape(this.PosID)+"',");
+                sb.AppendLine("'"+Escape(this.PosID)+"'" + (obj.Values.Any(o => o != null) ? "," : ""));
                 sb.AppendLine(string.Join(", ", obj.Values.Where(o => o != null).Select(x => "'"+Escape(x)+"'").ToArray()));
                 sb.AppendLine(")");
             }

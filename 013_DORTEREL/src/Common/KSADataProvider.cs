@@ -4,6 +4,7 @@ using Models;
 using DorteRel.Helper;
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
@@ -39,7 +40,7 @@ namespace DorteRel.Common
                 builder.AppendLine("INSERT INTO POS_KSA_EINVOICE_CONFIG"); // Start of insert 
                 builder.AppendLine("(");
                 // Cols
-                builder.AppendLine("POS_ID,");
+                builder.AppendLine("POS_ID" + (obj.Values.Any(o => o != null) ? "," : ""));
                 // Null values are left out of both the column list and the value list, so an
                 // insert lets those columns take their defaults; keys and values must be filtered
                 // the same way to stay aligned.
@@ -47,7 +48,7 @@ namespace DorteRel.Common
                 builder.AppendLine(")");
                 builder.AppendLine("VALUES");
                 builder.AppendLine("(");
-                builder.AppendLine("'" + SqlEscape(PosID) + "',");
+                builder.AppendLine("'" + SqlEscape(PosID) + "'" + (obj.Values.Any(o => o != null) ? "," : ""));
                 // Values
                 builder.AppendLine(string.Join(", ", obj.Values.Where(o => o != null).ToArray().Select(x => "'" + SqlEscape(x) + "'").ToArray()));
                 builder.AppendLine(")");
@@ -88,9 +89,10 @@ namespace DorteRel.Common
 
         public DateTime? GetOnboardingDate()
         {
-            // This query has no POS_ID filter, so it reads whichever row the select returns rather
-            // than this terminal's row.
-            var result = clsDBProcess.DBSelect("SELECT OnboardingDate FROM POS_KSA_EINVOICE_CONFIG", true);
+            // Reads this terminal's row by POS_ID.
+            var command = new SqlCommand("SELECT OnboardingDate FROM POS_KSA_EINVOICE_CONFIG WHERE POS_ID = @posId");
+            command.Parameters.AddWithValue("@posId", PosID);
+            var result = clsDBProcess.DBSelect(command, true);
             if (!string.IsNullOrWhiteSpace(result))
             {
                 // DateTime.Parse throws if the stored text is not a date in the current culture.

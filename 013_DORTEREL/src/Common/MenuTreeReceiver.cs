@@ -18,17 +18,32 @@ namespace DorteRel.Common
     {
         public object CommandReceived(string commandName, object[] commandData, string commandTag, SenderType senderType, string senderConnectionAddress, out Exception exception)
         {
-            // Errors are logged inside HandleMessage, so the out exception is always null and the
+            // Errors are logged inside HandleMessage and returned through the out exception; the
             // return is always null.
             exception = null;
-            return HandleMessage(commandName, commandData);
+            try
+            {
+                return HandleMessage(commandName, commandData);
+            }
+            catch (Exception ex)
+            {
+                exception = ex;
+                return null;
+            }
         }
 
         public void OnMessageReceived(MenuTreeMessage message)
         {
             // The message data is wrapped as a one-element array so both entry points share the
             // same handler.
-            HandleMessage(message.action, new object[] { message.data });
+            try
+            {
+                HandleMessage(message.action, new object[] { message.data });
+            }
+            catch (Exception)
+            {
+                // Already logged inside HandleMessage.
+            }
         }
 
         private object HandleMessage(string commandName, object[] commandData)
@@ -64,7 +79,7 @@ namespace DorteRel.Common
                 else if (commandName == "notify_order_paid")
                 {
                     // Unlike the arrival case, commandData is not checked first; a null or empty
-                    // array throws here and is only logged.
+                    // array throws here and is logged.
                     var order = JsonConvert.DeserializeObject<Order>(commandData[0]?.ToString());
                     PayCardType cardType = PayCardType.Cash;
                     // Payment types 1 and 4 both map to Network; any unlisted value keeps the Cash
@@ -100,6 +115,7 @@ namespace DorteRel.Common
             catch (Exception ex)
             {
                 clsUtil.writeerrlog(ex.ToString(), true);
+                throw;
             }
             return null;
         }

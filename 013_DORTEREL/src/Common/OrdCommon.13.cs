@@ -187,8 +187,9 @@ namespace DorteRel.Common
             if (_enmPrintType != PrintTypeEnum.REFUND) { qry += " and recall_end is null and cancel_sno = 0 "; }
             if (_sno != "") { qry += " AND sno = '" + SqlText(_sno) + "' "; }
             String tm = clsDBProcess.DBSelect("select tamt from sale_h where hdate = '" + SqlText(_hdate) + "' and hno = '" + SqlText(_hno) + "' ");
-            // dt is never filled here, so CreatePayInfo always sees zero rows and the receipt
-            // carries no card details; the query built above is not run.
+            // dt is filled by the query built above, so CreatePayInfo sees the payment rows and
+            // the receipt carries their card details.
+            clsDBProcess.DBSelect(qry, dt, true);
             PAYINFO PI = CreatePayInfo(_hdate, _hno, dt, _enmPrintType, clsConfig.codevals("CF143", 1), tm, cusCode);
             ArrayList alt = new ArrayList();
             MakeFinalCheck(_hdate, _hno, alt, PI, true, _enmPrintType, true, ReceiptTypeEnum.Normal, 1);

@@ -99,7 +99,7 @@ namespace DorteRel.Common
             sbSQL.AppendLine("LEFT JOIN SALE_D SI ON SI.HDATE = OD.HDATE AND SI.HNO = OD.HNO AND SI.SNO = OD.SNO AND SI.LNO!=0");
             sbSQL.AppendLine("WHERE OD.HDATE = @hdate AND OD.HNO = @hno AND OD.LNO = 0");
             sbSQL.AppendLine("GROUP BY ITEM.WEIGHTCHK, OD.QTY, ITEM.NAME1, ITEM.NAME2, SDC.DC_AMT, OD.PRICE, OD.SPRICE, BD.NAME, BD.FILED1, BD.FILED2, OD.SNO, OD.LNO, OD.IsEntertainer, ITEM.UNIT");
-            sbSQL.AppendLine(", OD.TAX1, OD.TAX2, OD.TAX3, OD.TaxState, OD.TAXTYPE2, OD.TAXTYPE3, OD.OriginalPrice, OD.PrintOriginalPrice, OD.ItemEventType, OD.ItemEventAmount");
+            sbSQL.AppendLine(", OD.TAX, OD.TAX1, OD.TAX2, OD.TAX3, OD.TaxState, OD.TAXTYPE2, OD.TAXTYPE3, OD.OriginalPrice, OD.PrintOriginalPrice, OD.ItemEventType, OD.ItemEventAmount");
 
             sbSQL.AppendLine("");
             sbSQL.AppendLine("SELECT OD.HDATE, OD.HNO, OD.SNO, OD.LNO, BD.NAME AS NAME ");

@@ -562,8 +562,8 @@ namespace DorteRel.Common
                 reportParams.Add("UOMTitle", UOMTitle);
                 reportParams.Add("QtyTitle", QtyTitle);
                 reportParams.Add("RateTitle", RateTitle);
-                reportParams.Add("AmountTitle", discountTitle);
-                reportParams.Add("discountTitle", AmountTitle);
+                reportParams.Add("AmountTitle", AmountTitle);
+                reportParams.Add("discountTitle", discountTitle);
                 reportParams.Add("NoOfItemsTitle", NoOfItemsTitle);
                 reportParams.Add("SubTotalTitle", SubTotalTitle);
                 reportParams.Add("TotalDiscountTitle", TotalDiscountTitle);

@@ -249,9 +249,9 @@ namespace DorteRel.Common
             {
                 double tableChargeValue = str2float(tableCharge);
                 double tableChargeDiscountValue = str2float(tableChargeDiscount);
-                // tableServices is parsed from the bracketed tax code string, not from an amount.
+                // tableServices is the old table charge amount that was moved.
                 // The test on 7512 compares against that value.
-                double tableServices = str2float(tableServiceTaxCodes);
+                double tableServices = str2float(oldTableCharge);
                 if (tableChargeValue != 0)
                 {
                     // The codes already carry brackets when they are present, so this label gets a

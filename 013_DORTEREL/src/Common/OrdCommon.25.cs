@@ -219,8 +219,8 @@ namespace DorteRel.Common
 
                 _arr.Add(GetContent("FONT", "FONT0", ""));
                 string customerPhone = string.Empty;
-                // The phone number falls back to table 6, which throws if that table has no row.
-                if (String.IsNullOrEmpty(_table.CustomerPhone))
+                // The phone number falls back to table 6 when that table has a row.
+                if (String.IsNullOrEmpty(_table.CustomerPhone) && da.Tables[6].Rows.Count > 0)
                 {
                     customerPhone = da.Tables[6].Rows[0]["CUSTOMERPHONE"].ToString();
                 }

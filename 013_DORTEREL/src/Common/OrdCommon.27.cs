@@ -201,14 +201,14 @@ namespace DorteRel.Common
                     tax += sumOfQtyRows.Sum(x => clsUtil.str2float(x["TAX"].ToString()));
 
                     // Add taxes for this line and all similar lines
-                    taxVaues.AddRange(TaxValues.FromDataRowsToTaxValues(da.Tables["ItemTaxesTbl"].Rows.OfType<DataRow>().Where(x =>
+                    taxVaues = TaxValues.FromDataRowsToTaxValues(da.Tables["ItemTaxesTbl"].Rows.OfType<DataRow>().Where(x =>
                                             (clsUtil.str2float(x["ITEM_SNO"]) == clsUtil.str2float(curow["SNO"])
                                             && clsUtil.str2float(x["ITEM_LNO"]) == clsUtil.str2float(curow["LNO"])
                                             && x["ITEM_SUB_LNO"].ToString() == "0")
                                             || sumOfQtyRows.Any(y => clsUtil.str2float(x["ITEM_SNO"]) == clsUtil.str2float(y["SNO"])
                                             && clsUtil.str2float(x["ITEM_LNO"]) == clsUtil.str2float(y["LNO"])
                                             && x["ITEM_SUB_LNO"].ToString() == "0")
-                                            )));
+                                            ));
                 }
 
                 // Voided tax snapshots are left out of the printed tax amount.
@@ -333,7 +333,7 @@ namespace DorteRel.Common
                     receiptBuilder.AddStringsInColumns(itemColsDef, new string[] { barcodeTitle, qty, name1, unitPrice.ToString(strformat), taxCode, strTax, orignalPriceValue.ToString(strformat) }, forceRedBlack, 1, 1, null, 5);
 
                     string print_text3 = "<<" + clsConfig.getprintmsg("7398") + ">>";
-                    receiptBuilder.AddStringsInColumns(itemColsDef, new string[] { PrintKitchenMemo ? "" : null, "", print_text3, "", "", "", (clsUtil.str2float(curow["OriginalPrice"]) * -1).ToString(strformat) }, forceRedBlack, 1, 1, null, 5);
+                    receiptBuilder.AddStringsInColumns(itemColsDef, new string[] { PrintKitchenMemo ? "" : null, "", print_text3, "", "", "", (orignalPriceValue * -1).ToString(strformat) }, forceRedBlack, 1, 1, null, 5);
                 }
                 else
                 {

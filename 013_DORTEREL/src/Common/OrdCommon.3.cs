@@ -243,8 +243,8 @@ namespace DorteRel.Common
             // The house-account query needs the customer code, so it is read into a variable
             // before the balance query runs.
             _strsql.AppendLine("DECLARE @customerCode CHAR(8)");
-            _strsql.AppendLine("SELECT @customerCode = OH.CUSTOMER_CODE FROM ORDER_H OH");
-            _strsql.AppendLine("WHERE OH.SALEDATE = @saledate AND OH.CHECK_NO = @check_no");
+            _strsql.AppendLine("SELECT @customerCode = OH.CUSTOMER_CODE FROM " + tableName + "_H OH");
+            _strsql.AppendLine("WHERE OH." + saleDateCol + " = @saledate AND OH." + checkNoCol + " = @check_no");
 
             // Charges to the house account and settlements are stacked with UNION ALL and summed;
             // the balance is their difference. With no rows for the customer both sums come back

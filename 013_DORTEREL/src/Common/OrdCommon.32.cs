@@ -367,14 +367,15 @@ namespace DorteRel.Common
                             else  //Annulled Order
                             {
                                 // For voided lines, sub-items with TNO above 1 print with no
-                                // quantity; the empty check guards only the first Convert, and the
-                                // next condition converts TNO again.
+                                // quantity; an empty TNO is treated as below 2 in the checks that
+                                // follow.
                                 if (i["TNO"] != "" && Convert.ToInt32(i["TNO"]) > 1)
                                     addQty = "";
                                 // The void banner prints once per voided parent line, where LNO
                                 // and TNO are both below 2, not for each voided modifier under it;
-                                // a missing LNO or TNO converts to 0 and a non-numeric one throws.
-                                if (Convert.ToInt32(i["LNO"]) < 2 && Convert.ToInt32(i["TNO"]) < 2)
+                                // a missing LNO or TNO converts to 0, an empty TNO counts as below 2,
+                                // and any other non-numeric value throws.
+                                if (Convert.ToInt32(i["LNO"]) < 2 && (i["TNO"] == "" || Convert.ToInt32(i["TNO"]) < 2))
                                 {
                                     _arr.Add(POSPrinter.DocumentPrinter.GetContent("FONT", "FONT1", ""));
                                     _arr.Add(POSPrinter.DocumentPrinter.GetContent("STR", "REVR", clsConfig.getprintmsg("5373")));
@@ -434,7 +435,7 @@ namespace DorteRel.Common
                                             }
                                             else
                                             {
-                                                if (Convert.ToInt32(i["TNO"]) > 1)
+                                                if (i["TNO"] != "" && Convert.ToInt32(i["TNO"]) > 1)
                                                     _arr.Add(POSPrinter.DocumentPrinter.GetContent("STR", "REVR", misaddQty + addQty + "   " + i["NAME"]));
                                                 else
                                                     _arr.Add(POSPrinter.DocumentPrinter.GetContent("STR", "REVR", misaddQty + addQty + " " + i["NAME"]));

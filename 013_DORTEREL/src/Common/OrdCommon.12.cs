@@ -110,9 +110,8 @@ namespace DorteRel.Common
                 if (clsConfig.codevals("CF109", 17) == "1")
                 {
                     // When CF109 flag 17 is set, the unit tax of items with TaxState 2 is
-                    // subtracted from the printed price. OD.TAX divided by QTY assumes QTY is
-                    // never zero.
-                    sb.AppendLine($@"- CASE WHEN OD.TaxState=2 THEN OD.TAX / OD.QTY ELSE 0 END");
+                    // subtracted from the printed price. A zero quantity subtracts nothing.
+                    sb.AppendLine($@"- CASE WHEN OD.TaxState=2 AND OD.QTY <> 0 THEN OD.TAX / OD.QTY ELSE 0 END");
                 }
                 sb.AppendLine($@"AS PRICE ");
                 sb.AppendLine($@", LNO, SDC.DC_AMT, BD.NAME, BD.FILED1, BD.FILED2, OD.SNO, ITEM.WEIGHTCHK, OD.SPRICE - OD.PRICE AS MPRICE ");

@@ -85,7 +85,7 @@ namespace DorteRel.Common
             {
                 // When config CF109 position 17 is "1", per-unit tax is taken out of the price for
                 // lines with TaxState 2. Example: TAX 3 on QTY 2 takes 1.5 off each unit.
-                sbSQL.AppendLine("- CASE WHEN OD.TaxState=2 THEN OD.TAX / OD.QTY ELSE 0 END");
+                sbSQL.AppendLine("- CASE WHEN OD.TaxState=2 AND OD.QTY <> 0 THEN OD.TAX / OD.QTY ELSE 0 END");
             }
 
             sbSQL.AppendLine("AS PRICE ");
@@ -95,8 +95,8 @@ namespace DorteRel.Common
             sbSQL.AppendLine("JOIN ITEM ON OD.ITEM_SUBMENU = ITEM.ITEM_CODE");
             sbSQL.AppendLine("LEFT OUTER JOIN SALE_DC SDC ON OD.HDATE = SDC.HDATE AND OD.HNO = SDC.HNO AND SDC.SALE_DID = OD.SNO");
             sbSQL.AppendLine("LEFT OUTER JOIN BAS_D BD ON BD.BASH_CODE = LEFT(SDC.BAS_DC, 2) AND BD.BASD_CODE = RIGHT(SDC.BAS_DC, 3)");
-            sbSQL.AppendLine("LEFT JOIN SALE_M OM ON OM.HDATE = OD.HDATE AND OM.HNO = OD.HNO AND OM.SNO = OD.SNO AND OM.LNO = OD.LNO");
-            sbSQL.AppendLine("LEFT JOIN SALE_D SI ON SI.HDATE = OD.HDATE AND SI.HNO = OD.HNO AND SI.SNO = OD.SNO AND SI.LNO!=0");
+            sbSQL.AppendLine("OUTER APPLY (SELECT SUM(M.MPRICE) AS MPRICE FROM SALE_M M WHERE M.HDATE = OD.HDATE AND M.HNO = OD.HNO AND M.SNO = OD.SNO AND M.LNO = OD.LNO) OM");
+            sbSQL.AppendLine("OUTER APPLY (SELECT SUM(C.SPRICE * C.QTY) AS SPRICE, 1 AS QTY FROM SALE_D C WHERE C.HDATE = OD.HDATE AND C.HNO = OD.HNO AND C.SNO = OD.SNO AND C.LNO!=0) SI");
             sbSQL.AppendLine("WHERE OD.HDATE = @hdate AND OD.HNO = @hno AND OD.LNO = 0");
             sbSQL.AppendLine("GROUP BY ITEM.WEIGHTCHK, OD.QTY, ITEM.NAME1, ITEM.NAME2, SDC.DC_AMT, OD.PRICE, OD.SPRICE, BD.NAME, BD.FILED1, BD.FILED2, OD.SNO, OD.LNO, OD.IsEntertainer, ITEM.UNIT");
             sbSQL.AppendLine(", OD.TAX, OD.TAX1, OD.TAX2, OD.TAX3, OD.TaxState, OD.TAXTYPE2, OD.TAXTYPE3, OD.OriginalPrice, OD.PrintOriginalPrice, OD.ItemEventType, OD.ItemEventAmount");

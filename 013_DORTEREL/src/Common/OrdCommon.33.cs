@@ -37,7 +37,7 @@ namespace DorteRel.Common
             // spliced into the SQL text, so it must stay one of these two fixed column names.
             if (clsConfig.codevals("CF124", 7) == "1")
             {
-                _curr_Gujaratheader = "H.SERVER_EMPCODE";
+                _curr_Gujaratheader = "SERVER_EMPCODE";
             }
             else
             {
@@ -77,6 +77,7 @@ namespace DorteRel.Common
                     var finalCheckDataSet = GetFinalCheckDataSet(recNo, checkNo, customerCode, _curr_Gujaratheader, _enmPrintType);
 
                     MakeOrderBill2(finalCheckDataSet, recNo, checkNo, true);
+                    return;
                 }
                 else
                 {
@@ -130,6 +131,7 @@ namespace DorteRel.Common
             sql.AppendLine("SELECT dbo.F_GETTABLENAME(H.TAB_CODE) AS TNAME, H.BUSI_TYPE, H.HDATE, H.HNO ");
             sql.AppendLine($", dbo.F_GETEMPNAME(H.{_curr_Gujaratheader}) AS EMPNAME, H.CHECK_LINK, H.REG_DATE, H.TicketNumber ");
             sql.AppendLine(", CASE WHEN D.HDATE IS NOT NULL THEN '1' ELSE '0' END AS IsDelivery, H.TAB_CODE");
+            sql.AppendLine(", H.TABLE_CHARGE, H.OLD_TABLE_CHARGE, H.TABLE_CHARGE_DC, H.TAX");
             sql.AppendLine("FROM SALE_H H");
             sql.AppendLine("LEFT JOIN SALE_DEL D ON D.HDATE=H.HDATE AND D.HNO=H.HNO");
             sql.AppendLine("WHERE H.HDATE + H.HNO = @recno");
@@ -149,7 +151,7 @@ namespace DorteRel.Common
             {
                 // For lines whose tax state is 2, the tax per unit is taken out of the printed
                 // price. For example, TAX 3.00 on QTY 2 takes 1.50 off each unit.
-                sql.AppendLine("- CASE WHEN SD.TaxState=2 THEN SD.TAX / SD.QTY ELSE 0 END");
+                sql.AppendLine("- CASE WHEN SD.TaxState=2 AND SD.QTY <> 0 THEN SD.TAX / SD.QTY ELSE 0 END");
             }
             sql.AppendLine("as PRICE, SD.DC_AMT, IT.NAME2, IT.WEIGHTCHK ");
             sql.AppendLine(",SDC.DC_AMT,BD.NAME,BD.FILED1,BD.FILED2, ISNULL(SUM(OM.MPRICE),0) AS MPRICE,SUBSTRING(IT.UNIT,3,3) UnitCode, SD.DC_BAS");
@@ -157,11 +159,11 @@ namespace DorteRel.Common
             sql.AppendLine("JOIN ITEM IT ON SD.ITEM_SUBMENU = IT.ITEM_CODE ");
             sql.AppendLine("LEFT OUTER JOIN SALE_DC SDC ON SD.HDATE = SDC.HDATE AND SD.HNO = SDC.HNO AND SDC.SALE_DID = SD.SNO ");
             sql.AppendLine("LEFT OUTER JOIN BAS_D BD ON BD.BASH_CODE = LEFT(SDC.BAS_DC,2) AND BD.BASD_CODE = RIGHT(SDC.BAS_DC,3) ");
-            sql.AppendLine("LEFT JOIN SALE_M OM ON OM.HDATE = SD.HDATE AND OM.HNO = SD.HNO AND OM.SNO = SD.SNO AND OM.LNO = SD.LNO");
-            sql.AppendLine("LEFT JOIN SALE_D SI ON SI.HDATE = SD.HDATE AND SI.HNO = SD.HNO AND SI.SNO = SD.SNO AND SI.LNO!=0");
+            sql.AppendLine("OUTER APPLY (SELECT SUM(M.MPRICE) AS MPRICE FROM SALE_M M WHERE M.HDATE = SD.HDATE AND M.HNO = SD.HNO AND M.SNO = SD.SNO AND M.LNO = SD.LNO) OM");
+            sql.AppendLine("OUTER APPLY (SELECT SUM(C.SPRICE * C.QTY) AS SPRICE, 1 AS QTY FROM SALE_D C WHERE C.HDATE = SD.HDATE AND C.HNO = SD.HNO AND C.SNO = SD.SNO AND C.LNO!=0) SI");
             sql.AppendLine("WHERE SD.HDATE + SD.HNO = @recno AND SD.LNO = '0' ");
             sql.AppendLine("GROUP BY SD.SNO, SD.LNO, SD.QTY, IT.NAME1, SD.SPRICE, SD.DC_AMT, IT.NAME2, IT.WEIGHTCHK ");
-            sql.AppendLine(", SDC.DC_AMT, BD.NAME, BD.FILED1, BD.FILED2, IT.UNIT, SD.TaxState, SD.TAX1, SD.TAXTYPE2, SD.TAX2, SD.TAXTYPE3, SD.TAX3, SD.DC_BAS");
+            sql.AppendLine(", SDC.DC_AMT, BD.NAME, BD.FILED1, BD.FILED2, IT.UNIT, SD.TaxState, SD.TAX, SD.TAX1, SD.TAXTYPE2, SD.TAX2, SD.TAXTYPE3, SD.TAX3, SD.DC_BAS");
 
             sql.AppendLine();
             sql.AppendLine(@"SELECT OD.HDATE, OD.HNO, OD.SNO, OD.LNO, BD.NAME AS NAME ");
@@ -381,6 +383,7 @@ namespace DorteRel.Common
             // Each pass builds one complete copy and sends it to the receipt printer on its own.
             for (int i = 0; i < repeat; ++i)
             {
+                result.Clear();
                 #region Heaher
                 if (UtilHill.clsConfig.codevals("CF120", 1) == "1")
                 {
@@ -892,9 +895,8 @@ namespace DorteRel.Common
                     result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ""));
                 }
 
-                // This assumes _appname has at least 4 characters. It is "CARD" whenever this
-                // point is reached through the card path.
-                if (_print_option == "VN106" && _appname.Substring(0, 4) == "CARD")
+                // _appname is "CARD" whenever this point is reached through the card path.
+                if (_print_option == "VN106" && _appname.StartsWith("CARD"))
                 {
                     result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("FORMAT", "CENTER", ""));
                     result.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "", ""));

@@ -39,10 +39,9 @@ namespace DorteRel.Common
             if (ZENMETOR.Util.clsConfig.codevals("CF109", 17) == "1")
             {
                 // For TaxState 2 rows, this subtracts the per-unit tax from the selling price. For
-                // example, sprice 10.00, TAX 3.00 and QTY 2 give 10.00 - 1.50 = 8.50. It divides
-                // by QTY, so a zero quantity on such a row reaches the database as a division by
-                // zero.
-                strSUM_PRICE = "- CASE WHEN SD.TaxState=2 THEN SD.TAX / SD.QTY ELSE 0 END";
+                // example, sprice 10.00, TAX 3.00 and QTY 2 give 10.00 - 1.50 = 8.50. A zero
+                // quantity subtracts nothing.
+                strSUM_PRICE = "- CASE WHEN SD.TaxState=2 AND SD.QTY <> 0 THEN SD.TAX / SD.QTY ELSE 0 END";
             }
 
             // Quotes are doubled so the key can sit inside a SQL string literal. A null key

@@ -70,9 +70,9 @@ namespace DorteRel.Common
 
       string _strOrderutprice = string.Empty;
       // When this option is on, the per-unit tax amounts of items whose tax flag is 2 are
-      // subtracted from the selected price. The division is by OD.QTY, so an order line with a
-      // quantity of zero fails in the database.
-      if (codevals("CF109", 17) == "1") { _strOrderutprice = "- CASE WHEN ITEM.TAX1CHK=2 THEN OD.TAX1 / OD.QTY ELSE 0 END - CASE WHEN ITEM.TAX2CHK=2 THEN OD.TAX2 / OD.QTY ELSE 0 END - CASE WHEN ITEM.TAX3CHK=2 THEN OD.TAX3 / OD.QTY ELSE 0 END AS PRICE"; }
+      // subtracted from the selected price. An order line with a quantity of zero subtracts
+      // nothing.
+      if (codevals("CF109", 17) == "1") { _strOrderutprice = "- CASE WHEN ITEM.TAX1CHK=2 AND OD.QTY <> 0 THEN OD.TAX1 / OD.QTY ELSE 0 END - CASE WHEN ITEM.TAX2CHK=2 AND OD.QTY <> 0 THEN OD.TAX2 / OD.QTY ELSE 0 END - CASE WHEN ITEM.TAX3CHK=2 AND OD.QTY <> 0 THEN OD.TAX3 / OD.QTY ELSE 0 END AS PRICE"; }
 
       // Single quotes are doubled because these values are concatenated into SQL literals. Null
       // becomes an empty string, so the query runs and matches whatever has an empty key.

@@ -72,7 +72,7 @@ namespace DorteRel.Common
             // When CF109 item 17 is on, per-unit tax is taken out of the unit price for lines with
             // TaxState 2. For example, a price of 11.00 with TAX 2.00 on QTY 2 gives 10.00.
             if (ZENMETOR.Util.clsConfig.codevals("CF109", 17) == "1")
-                strQry.AppendLine("- CASE WHEN SD.TaxState=2 THEN SD.TAX / SD.QTY ELSE 0 END");
+                strQry.AppendLine("- CASE WHEN SD.TaxState=2 AND SD.QTY <> 0 THEN SD.TAX / SD.QTY ELSE 0 END");
             strQry.AppendLine("as PRICE, SD.DC_AMT, IT.NAME2, IT.WEIGHTCHK ");
             strQry.AppendLine(",SDC.DC_AMT,BD.NAME,BD.FILED1,BD.FILED2, SD.SPRICE - SD.PRICE as MPRICE ");
             strQry.AppendLine("FROM SALE_D SD ");

@@ -68,7 +68,7 @@ namespace DorteRel.Common
                 // / 2 = 9.90.
                 if (clsConfig.codevals("CF109", 17) == "1")
                 {
-                    sql.AppendLine("- CASE WHEN OD.TaxState=2 THEN OD.TAX / OD.QTY ELSE 0 END");
+                    sql.AppendLine("- CASE WHEN OD.TaxState=2 AND OD.QTY <> 0 THEN OD.TAX / OD.QTY ELSE 0 END");
                 }
                 sql.AppendLine("AS PRICE, LNO ");
                 sql.AppendLine(", SDC.DC_AMT, BD.NAME, BD.FILED1, BD.FILED2, OD.SNO, IT.WEIGHTCHK, OD.SPRICE - OD.PRICE AS MPRICE, IsEntertainer ");
@@ -85,7 +85,7 @@ namespace DorteRel.Common
                 sql.AppendLine("SELECT OD.QTY, NAME1, IT.NAME2, OD.SPRICE ");
                 if (clsConfig.codevals("CF109", 17) == "1")
                 {
-                    sql.AppendLine("- CASE WHEN OD.TaxState=2 THEN OD.TAX / OD.QTY ELSE 0 END");
+                    sql.AppendLine("- CASE WHEN OD.TaxState=2 AND OD.QTY <> 0 THEN OD.TAX / OD.QTY ELSE 0 END");
                 }
                 sql.AppendLine("AS PRICE, LNO ");
                 sql.AppendLine(", SDC.DC_AMT, BD.NAME, BD.FILED1, BD.FILED2, OD.SNO, IT.WEIGHTCHK, OD.SPRICE - OD.PRICE AS MPRICE, IsEntertainer ");

@@ -811,9 +811,9 @@ namespace DorteRel.Common
                 }
                 else if (itemRow != null && !string.IsNullOrWhiteSpace(itemRow["BARCODE"]?.ToString()))
                 {
-                    // The check is on the size row's BARCODE, but the value printed comes from
-                    // curow's BARCODE.
-                    barcodeToPrint = curow["BARCODE"]?.ToString();
+                    // The check is on the size row's BARCODE, and the value printed comes from
+                    // the size row's BARCODE too.
+                    barcodeToPrint = itemRow["BARCODE"]?.ToString();
                 }
             }
             else

@@ -496,8 +496,7 @@ namespace DorteRel.Common
             }
             else
             {
-                // An overlong name is cut by character count, while the fit test uses byte length.
-                _name = _name.Substring(0, nameWidth);
+                _name = clsUtil.GetByteLen(_name, nameWidth);
             }
 
             _qty = string.Format(sQty, _qty);
@@ -550,7 +549,7 @@ namespace DorteRel.Common
             }
             else
             {
-                _name = _name.Substring(0, namewidth);
+                _name = clsUtil.GetByteLen(_name, namewidth);
             }
 
             if (clsUtil.GetByteLen(_memo) <= memoWidth)
@@ -564,7 +563,7 @@ namespace DorteRel.Common
             }
             else
             {
-                _memo = _memo.Substring(0, memoWidth);
+                _memo = clsUtil.GetByteLen(_memo, memoWidth);
             }
 
             return _name + _gubun + _hour + _memo;

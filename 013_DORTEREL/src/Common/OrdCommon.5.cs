@@ -483,7 +483,7 @@ namespace DorteRel.Common
                             default:
                                 _al.Add("PRTF(FONT,0)");
                                 _al.Add(line);
-                                _al.Add(aligndouble("VOID AMOUNT", " : ", (clsUtil.str2float(_appamt) * dBCancel).ToString(_format), bytes_10cpi));
+                                _al.Add(aligndouble("AMOUNT", " : ", (clsUtil.str2float(_appamt) * dBCancel).ToString(_format), bytes_10cpi));
                                 break;
                         }
 

@@ -535,16 +535,17 @@ namespace DorteRel.Common
             // 주방 출력이력 조회 //
             var printNum = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT ISNULL(MAX(PrintNo), 0)+1 FROM ORDER_KITCHEN_PRINT WHERE SALEDATE='" + QuoteSqlLiteral(_saledate) + "' AND CHECK_NO='" + QuoteSqlLiteral(_check_no) + "'"));
 
-            for (int p = 0; p < _retsl.Keys.Count; p++)
+            ArrayList _portKeys = new ArrayList(_retsl.Keys);
+            for (int p = 0; p < _portKeys.Count; p++)
             {
                 bool isNeedPrint = false;
 
                 // A blank port key means no kitchen printer is assigned, so those lines are
                 // grouped but never printed or logged per port.
-                if (string.IsNullOrWhiteSpace(_retsl.GetKey(p).ToString().Trim()) == false)
+                if (string.IsNullOrWhiteSpace(_portKeys[p].ToString().Trim()) == false)
                 {
                     /** 프린트 드라이버 설정에서 연결된 키친 프린터의 경우 연결된 프린터로 변경함 **/
-                    var cukey = _retsl.GetKey(p).ToString();
+                    var cukey = _portKeys[p].ToString();
                     var printPort = cukey;
                     string ConnectedPort = null;
 
@@ -583,8 +584,8 @@ namespace DorteRel.Common
                             // original key stays.
                             if (_retsl.ContainsKey(ConnectedPort) == false && _retsl.ContainsKey(cukey) == true)
                             {
-                                // The group is re-keyed while _retsl is being walked by index, so
-                                // later indexes can shift after the Remove below.
+                                // The group is re-keyed while _retsl is being walked; the walk
+                                // follows a copy of the keys taken before the loop.
                                 var _list = _retsl.OfType<System.Collections.DictionaryEntry>().Where(m => m.Key.ToString() == cukey).Select(m => m.Value).Cast<ArrayList>().FirstOrDefault();
                                 _retsl.Add(ConnectedPort, _list);
                                 _retsl.Remove(cukey);

@@ -326,7 +326,7 @@ namespace DorteRel.Common
                                     // Message 5373 goes above each cancelled row whose Strs[4] and
                                     // Strs[6] are both below 2. When AllCanceled is set, message
                                     // 5337 under the header stands in for it.
-                                    if (!AllCanceled && Convert.ToInt32(Strs[4]) < 2 && Convert.ToInt32(Strs[6]) < 2)
+                                    if (!AllCanceled && Convert.ToInt32(Strs[4]) < 2 && (Strs[6] == "" || Convert.ToInt32(Strs[6]) < 2))
                                     {
                                         buffer.Add("PRTF(" + printSize + ",1)");
                                         buffer.Add("PRTF(FONT,1)");
@@ -423,7 +423,7 @@ namespace DorteRel.Common
                                                     {
                                                         buffer.Add("PRTF(BOLD1,1)");
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        if (Convert.ToInt32(Strs[6]) > 1)
+                                                        if (Strs[6] != "" && Convert.ToInt32(Strs[6]) > 1)
                                                             buffer.Add(head + qtys + "   " + Strs[2] + isVoidMarker);
                                                         else
                                                             buffer.Add(head + qtys + " " + Strs[2] + isVoidMarker);
@@ -529,7 +529,7 @@ namespace DorteRel.Common
                                             // the serial, name and second-language lines. The
                                             // spaces are passed as part of the name argument,
                                             // after the quantity.
-                                            if (Convert.ToInt32(Strs[6]) > 1)
+                                            if (!string.IsNullOrEmpty(Strs[6]) && Convert.ToInt32(Strs[6]) > 1)
                                                 addqty1 = "  ";
                                             if (sqty == 0 && newLine != "")
                                                 buffer.Add("PRTF(" + newLine + ",1)");
@@ -655,7 +655,7 @@ namespace DorteRel.Common
                                 {
                                     if (Strs[6] != "" && Convert.ToInt32(Strs[6]) > 1)
                                         qtys = "";
-                                    if (!AllCanceled && Convert.ToInt32(Strs[4]) < 2 && Convert.ToInt32(Strs[6]) < 2)
+                                    if (!AllCanceled && Convert.ToInt32(Strs[4]) < 2 && (Strs[6] == "" || Convert.ToInt32(Strs[6]) < 2))
                                     {
                                         buffer.Add("PRTF(" + printSize + ",1)");
                                         buffer.Add("PRTF(FONT,1)");
@@ -680,7 +680,7 @@ namespace DorteRel.Common
                                             buffer.Add("PRTF(FONT,1)");
                                             buffer.Add("PRTF(BOLD1,1)");
                                             string addqty2 = "";
-                                            if (Convert.ToInt32(Strs[6]) > 1)
+                                            if (Strs[6] != "" && Convert.ToInt32(Strs[6]) > 1)
                                                 addqty2 = "  ";
                                             if (sqty == 0 && newLine != "")
                                                 buffer.Add("PRTF(" + newLine + ",1)");
@@ -768,7 +768,7 @@ namespace DorteRel.Common
                                                             // Here a Strs[6] above 1 widens the second-language
                                                             // line to five spaces, while the item line keeps a
                                                             // single space.
-                                                            if (Convert.ToInt32(Strs[6]) > 1)
+                                                            if (Strs[6] != "" && Convert.ToInt32(Strs[6]) > 1)
                                                                 buffer.Add(head + "     " + Strs[9]);
                                                             else
                                                                 buffer.Add(head + "  " + Strs[9]);

@@ -452,7 +452,7 @@ namespace DorteRel.Common
                     padData.Add("PriceSelect", "OD.PRICE + OD.MPRICE");
                 }
 
-                if ((clsUtil.str2int32(clsConfig.codevals("CF173", 5)) == 2 && isSale))
+                if ((clsUtil.str2int32(clsConfig.codevals("CF172", 5)) == 2 && isSale))
                 {
                     // Gives the sale line price without the summed modifier prices, with the line
                     // discount added back. Both CASE branches produce the same expression.
@@ -484,8 +484,8 @@ namespace DorteRel.Common
                         clsDBProcess.dpIP,
                         clsDBProcess.dbName);
                 dotMatrixPrint.PrintDocument(
-                    (int)PrintTo.Bill,
-                    clsUtil.str2int32(clsConfig.codevals("CF173", 5)),
+                    (int)(isSale ? PrintTo.Sale : PrintTo.Bill),
+                    clsUtil.str2int32(clsConfig.codevals(isSale ? "CF172" : "CF173", 5)),
                     padData);
                 return null;
             }

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -166,7 +167,8 @@ namespace DorteRel.Helper
             sb_cur.AppendLine($" WHERE (D.TAB_CODE = '{currentTableCode}' ) ");
 
             // The source table is checked and then locked before its order is read. The lock is
-            // not released on the early return paths below.
+            // released on the returns for a source with no or several orders and for a move
+            // onto itself.
             if (DorteRel.Common.CLS_COMMON.FN_LockCheck(previousTableCode.ToString(), null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table, posID) != "")
             {
                 return false;
@@ -181,6 +183,7 @@ namespace DorteRel.Helper
             // for FN_Chked_UPDATE.
             if (ds_pre.Tables[0].Rows.Count == 0)
             {
+                UnlockTable(previousTableCode);
                 return false;
             }
             else if (ds_pre.Tables[0].Rows.Count == 1)
@@ -193,6 +196,7 @@ namespace DorteRel.Helper
             }
             else if (ds_pre.Tables[0].Rows.Count > 1)
             {
+                UnlockTable(previousTableCode);
                 return false;
             }
             if (DorteRel.Common.CLS_COMMON.FN_LockCheck(currentTableCode.ToString(), null, null, 0, DorteRel.Common.OrdCommon.TableCheckLockType.Table, posID) != "")
@@ -209,6 +213,7 @@ namespace DorteRel.Helper
             {
                 F_BAS_MESSAGE fm1 = new F_BAS_MESSAGE(clsConfig.getmsg("1248"), clsConfig.getmsg("1249"));
                 fm1.ShowDialog();
+                UnlockTable(previousTableCode);
                 return false;
             }
             else
@@ -355,9 +360,9 @@ namespace DorteRel.Helper
             // The log trigger is disabled so that writing the charge does not create an ORDER_H
             // change-log entry. If the update fails, the trigger may stay disabled.
             sb.AppendLine("ALTER TABLE ORDER_H DISABLE TRIGGER UpdateLog_ORDER_H;");
-            // TableCharge is formatted with the current culture, so the decimal separator depends
-            // on the machine.
-            sb.AppendLine(string.Format("UPDATE ORDER_H SET TABLE_CHARGE='{0}' WHERE TAB_CODE='{1}' AND SALEDATE='{2}' AND CHECK_NO='{3}'", TableCharge, EscapeSqlText(Cs.TABCODE), EscapeSqlText(Cs.SALEDATE), EscapeSqlText(Cs.CHECKNO)));
+            // TableCharge is formatted with the invariant culture, so the decimal separator is
+            // always a point.
+            sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "UPDATE ORDER_H SET TABLE_CHARGE='{0}' WHERE TAB_CODE='{1}' AND SALEDATE='{2}' AND CHECK_NO='{3}'", TableCharge, EscapeSqlText(Cs.TABCODE), EscapeSqlText(Cs.SALEDATE), EscapeSqlText(Cs.CHECKNO)));
             sb.AppendLine("ALTER TABLE ORDER_H ENABLE TRIGGER UpdateLog_ORDER_H;");
             clsDBProcess.DBExec(sb.ToString(), true);
 

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -109,9 +110,9 @@ namespace DorteRel.Helper
             {
                 DataTable dt = new DataTable();
                 // Only receipts whose status changed more than 30 seconds ago are checked, to give
-                // the portal time to validate. DateTime.Now is embedded as text, so parsing
-                // depends on the culture.
-                clsDBProcess.DBSelect($@"SELECT UUID,ePortalSubmissionUUID FROM SALE_EINVOICE_EGYPT WHERE ISNULL(ValidationStatus,0) = ({(int)EGYPTValidationResult.Waiting}) AND ReportStatus = '{(int)ReportingStatusEnum.Reported}' AND DATEDIFF(second, StatusChangedAt,'{DateTime.Now}') > 30", dt);
+                // the portal time to validate. DateTime.Now is embedded as ISO 8601 text, so parsing
+                // does not depend on the culture.
+                clsDBProcess.DBSelect($@"SELECT UUID,ePortalSubmissionUUID FROM SALE_EINVOICE_EGYPT WHERE ISNULL(ValidationStatus,0) = ({(int)EGYPTValidationResult.Waiting}) AND ReportStatus = '{(int)ReportingStatusEnum.Reported}' AND DATEDIFF(second, StatusChangedAt,'{DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)}') > 30", dt);
                 if (dt.Rows.Count == 0) return false;
                 foreach (DataRow row in dt.Rows)
                 {

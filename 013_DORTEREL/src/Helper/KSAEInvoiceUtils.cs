@@ -302,7 +302,10 @@ namespace DorteRel.Helper
             }
 
             //save qr and hash to db
-            clsDBProcess.DBExceWithoutTran($"UPDATE SALE_EINVOICE_KSA SET QR = '{responseSaveXml.QrBase64.ToSqlString()}', InvDescriper = N'{JsonConvert.SerializeObject(responseSaveXml.InvoiceDescriber).ToSqlString()}'");
+            var saveCmd = new System.Data.SqlClient.SqlCommand($"UPDATE SALE_EINVOICE_KSA SET QR = '{responseSaveXml.QrBase64.ToSqlString()}', InvDescriper = N'{JsonConvert.SerializeObject(responseSaveXml.InvoiceDescriber).ToSqlString()}' WHERE HDATE = @hdate AND HNO = @hno");
+            saveCmd.Parameters.AddWithValue("@hdate", hdate);
+            saveCmd.Parameters.AddWithValue("@hno", hno);
+            clsDBProcess.DBExec(saveCmd, false);
 
             return responseSaveXml.InvoiceDescriber;
         }

@@ -73,7 +73,7 @@ namespace DorteRel.Helper
                 var invoice = SalesRepository.GetMRAInvoice(hdate, hno);
                 if (invoice == null) return;
                 // Sent as a one-element batch, so any per-invoice result sits at index 0.
-                var response = await RepeatSubmission(new[] { invoice });
+                var response = await RepeatSubmission(new[] { invoice }, mraController, 10);
                 if (response == null) return;
                 if (response.Status == StatusEnum.ERROR.ToString())
                 {
@@ -157,7 +157,7 @@ namespace DorteRel.Helper
         {
             try
             {
-                var response = await RepeatSubmission(invoices);
+                var response = await RepeatSubmission(invoices, mraController ?? Initializer.MRAInvoice, 10);
                 // A null response leaves every invoice's status as it was.
                 if (response == null) return;
                 if (response.Status == StatusEnum.ERROR.ToString())
@@ -407,11 +407,16 @@ namespace DorteRel.Helper
         /// </summary>
         public static async Task<InvoiceResponse> RepeatSubmission(Invoice[] invoices, int repeat = 10)
         {
+            return await RepeatSubmission(invoices, Initializer.MRAInvoice, repeat);
+        }
+
+        private static async Task<InvoiceResponse> RepeatSubmission(Invoice[] invoices, MRA mraController, int repeat)
+        {
             int cnt = 0;
             InvoiceResponse rep = null;
             do
             {
-                rep = await Initializer.MRAInvoice.SubmitInvoices(invoices);
+                rep = await mraController.SubmitInvoices(invoices);
                 cnt++;
             }
             // Only the first top-level error message is looked at. A null or empty ErrorMessages

@@ -584,7 +584,7 @@ namespace DorteRel.Helper
                 if (clsConfig.codevals("CF163", 3) == "1")
                 {
                     return addresses.First(o => o.Address.Trim().Equals(customerDelInfo.Address.Trim(), StringComparison.OrdinalIgnoreCase) &&
-                        o.Floor.Equals(customerDelInfo.Floor.Trim(), StringComparison.OrdinalIgnoreCase) &&
+                        o.Floor.Trim().Equals(customerDelInfo.Floor.Trim(), StringComparison.OrdinalIgnoreCase) &&
                         o.Department.Trim().Equals(customerDelInfo.Department.Trim(), StringComparison.OrdinalIgnoreCase) &&
                         o.Extension.Trim().Equals(customerDelInfo.Extension.Trim(), StringComparison.OrdinalIgnoreCase) &&
                         o.ContactPerson.Trim().Equals(customerDelInfo.ContactPerson.Trim(), StringComparison.OrdinalIgnoreCase)).Address_Code;

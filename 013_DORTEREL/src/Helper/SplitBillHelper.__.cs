@@ -970,7 +970,7 @@ namespace DorteRel.Helper
                 if (!string.IsNullOrEmpty(item.m_strCancel_SNO))
                 {
                     Item originalItem = GetItem(item.m_strCancel_SNO);
-                    originalItem.m_bSelected = isSelected;
+                    if (originalItem != null) originalItem.m_bSelected = isSelected;
                 }
 
                 Item cancelItem = FindCancelItem(sno);
@@ -1248,6 +1248,7 @@ namespace DorteRel.Helper
                 copyItem.m_bApplyTax2 = m_bApplyTax2;
                 copyItem.m_bApplyTax3 = m_bApplyTax3;
                 copyItem.m_bIsWeight = m_bIsWeight;
+                copyItem.SizeCode = SizeCode;
 
                 copyItem.UnitCode = UnitCode;
 
@@ -1318,6 +1319,7 @@ namespace DorteRel.Helper
                 copyItem.m_bApplyTax3 = m_bApplyTax3;
                 copyItem.m_bIsWeight = m_bIsWeight;
                 copyItem.m_strSeatNo = m_strSeatNo;
+                copyItem.SizeCode = SizeCode;
                 copyItem.UnitCode = UnitCode;
 
                 copyItem.Tax1Type = Tax1Type;

@@ -34,11 +34,21 @@ namespace DorteRel.Helper
 
         private void GeneralPurposeTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            VaildateRunningDate();
-            TryVaildateRunningDateClient();
-            // Restart only while not stopped; Stop() between ticks ends the loop.
-            if (!isStoped)
-                generalPurposeTimer.Start();
+            try
+            {
+                VaildateRunningDate();
+                TryVaildateRunningDateClient();
+            }
+            catch (Exception ex)
+            {
+                ZENMETOR.Util.clsUtil.writeerrlog("Date Protection: " + ex.ToString());
+            }
+            finally
+            {
+                // Restart only while not stopped; Stop() between ticks ends the loop.
+                if (!isStoped)
+                    generalPurposeTimer.Start();
+            }
         }
 
         System.Timers.Timer generalPurposeTimer = new System.Timers.Timer(3000);
@@ -105,7 +115,11 @@ namespace DorteRel.Helper
                 deference = deference.Duration();
                 // Drift of 5 seconds or less is tolerated.
                 if (deference.TotalSeconds > 5)
+                {
                     DorteRel.Helper.Util.ChangeSystemDate(serverTime.ToUniversalTime());
+                    CurrentTime = DateTime.Now;
+                    LastCurrentTime = CurrentTime;
+                }
             }
         }
 

@@ -102,7 +102,8 @@ namespace POPs.UTIL
                                     if (CmdOutput != null && CmdOutput.Length > 0)
                                     {
 
-                                        string ipAdr = CmdOutput.ToString().Substring(CmdOutput.ToString().ToLower().IndexOf("reply from") + 11, 14).Split(':')[0].Trim();
+                                        int replyAt = CmdOutput.ToString().ToLower().IndexOf("reply from");
+                                        string ipAdr = replyAt < 0 ? HostAddress : CmdOutput.ToString().Substring(replyAt + 11).Split(':')[0].Trim();
                                         if (ValidateIPv4(ipAdr))
                                         {
                                             //연결 IP 주소가 프린터 IP 주소와 다를 시 프린터 메세지 출력
@@ -175,15 +176,15 @@ namespace POPs.UTIL
                     sbQuery.AppendLine("INNER JOIN POSUNIT PU ON PU.BAS_PT=IB.BAS_PT");
                     sbQuery.AppendLine(string.Format("WHERE POS_ID='{0}' AND IB.ITEM_CODE IN (", ZENMETOR.Util.clsUtil.getposid()));
                     sbItemQuery.AppendLine("SELECT NAME1 FROM ITEM WHERE ITEM_CODE IN (");
+                    int itemIndex = 0;
                     foreach (string item in MenuItems)
                     {
                         // Single quotes are doubled because item codes are built straight into the
                         // SQL text.
                         string safeItem = item?.Replace("'", "''");
-                        // The comma is left off only on the last element by index. When a code
-                        // appears more than once, IndexOf finds the first copy, so every copy gets
-                        // a comma, and a duplicate final code leaves a trailing comma before ")".
-                        if (Array.IndexOf(MenuItems.ToArray(), item) != MenuItems.Count() - 1)
+                        // The comma is left off only on the last element, counted per entry, so a
+                        // code repeated in the array still leaves no trailing comma before ")".
+                        if (itemIndex++ != MenuItems.Count() - 1)
                         {
                             sbItemQuery.AppendLine(string.Format("'{0}',", safeItem));
                             sbQuery.AppendLine(string.Format("'{0}',", safeItem));
@@ -248,7 +249,8 @@ namespace POPs.UTIL
                                         if (CmdOutput != null && CmdOutput.Length > 0)
                                         {
 
-                                            string ipAdr = CmdOutput.ToString().Substring(CmdOutput.ToString().ToLower().IndexOf("reply from") + 11, 14).Split(':')[0].Trim();
+                                            int replyAt = CmdOutput.ToString().ToLower().IndexOf("reply from");
+                                            string ipAdr = replyAt < 0 ? HostAddress : CmdOutput.ToString().Substring(replyAt + 11).Split(':')[0].Trim();
                                             if (ValidateIPv4(ipAdr))
                                             {
                                                 //연결 IP 주소가 프린터 IP 주소와 다를 시 프린터 메세지 출력

@@ -110,11 +110,11 @@ namespace POPs.UTIL
                                 PingPrinter(Send);
                                 if (CmdOutput != null && CmdOutput.Length > 0)
                                 {
-                                    // The reply address is read as the 14 characters after "reply
-                                    // from " with the trailing colon stripped; a shorter address
-                                    // leaves part of the next word, which then fails ValidateIPv4
-                                    // and skips the packet-loss check for this printer.
-                                    string Receive = CmdOutput.ToString().Substring(CmdOutput.ToString().ToLower().IndexOf("reply from") + 11, 14).Replace(":", "");
+                                    // The reply address is read after "reply from ", up to the
+                                    // colon that follows it. With no reply at all, the
+                                    // packet-loss check is made directly.
+                                    int ReplyAt = CmdOutput.ToString().ToLower().IndexOf("reply from");
+                                    string Receive = ReplyAt < 0 ? Send : CmdOutput.ToString().Substring(ReplyAt + 11).Split(':')[0].Trim();
 
                                     if (ValidateIPv4(Receive))
                                     {
@@ -186,13 +186,13 @@ namespace POPs.UTIL
                     SQl.AppendLine(@"WHERE POS_ID='" + clsUtil.getposid() + "' AND IB.ITEM_CODE IN (");
                     SQlIT.AppendLine(@"SELECT NAME1 FROM ITEM WHERE ITEM_CODE IN (");
 
+                    int ItemIndex = 0;
                     foreach (string MenuItem in MenuItems)
                     {
-                        // The last item gets no trailing comma so the IN list stays valid. IndexOf
-                        // returns the first position of a value, so a code repeated in the array
-                        // that also appears last is written without a comma each time, breaking
-                        // the list.
-                        if (Array.IndexOf(MenuItems.ToArray(), MenuItem) != MenuItems.Count() - 1)
+                        // The last item gets no trailing comma so the IN list stays valid. The
+                        // position is counted per entry, so a code repeated in the array is
+                        // written with a comma everywhere except in the last position.
+                        if (ItemIndex++ != MenuItems.Count() - 1)
                         {
                             SQlIT.AppendLine("'" + SqlLiteral(MenuItem) + "',");
                             SQl.AppendLine("'" + SqlLiteral(MenuItem) + "',");
@@ -282,7 +282,8 @@ namespace POPs.UTIL
 
                                     if (CmdOutput != null && CmdOutput.Length > 0)
                                     {
-                                        string Receive = CmdOutput.ToString().Substring(CmdOutput.ToString().ToLower().IndexOf("reply from") + 11, 14).Replace(":", "");
+                                        int ReplyAt = CmdOutput.ToString().ToLower().IndexOf("reply from");
+                                        string Receive = ReplyAt < 0 ? Send : CmdOutput.ToString().Substring(ReplyAt + 11).Split(':')[0].Trim();
 
                                         if (ValidateIPv4(Receive))
                                         {
@@ -430,7 +431,8 @@ namespace POPs.UTIL
 
                             if (CmdOutput != null && CmdOutput.Length > 0)
                             {
-                                string Receive = CmdOutput.ToString().Substring(CmdOutput.ToString().ToLower().IndexOf("reply from") + 11, 14).Replace(":", "");
+                                int ReplyAt = CmdOutput.ToString().ToLower().IndexOf("reply from");
+                                string Receive = ReplyAt < 0 ? Send : CmdOutput.ToString().Substring(ReplyAt + 11).Split(':')[0].Trim();
 
                                 if (ValidateIPv4(Receive))
                                 {

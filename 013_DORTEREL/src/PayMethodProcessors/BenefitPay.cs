@@ -6,6 +6,7 @@ using Newtonsoft.Json.Linq;
 using DorteRel.Helper;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Security.Authentication;
@@ -38,6 +39,9 @@ namespace DorteRel.PayMethodProcessors
         /// by type and take the newest match.
         /// </summary>
         protected List<object> _messages = new List<object>();
+
+        // Bumped under lock(this) when a QR wait times out, so the pending waiter stops.
+        private int qrWaitVersion;
 
 
 
@@ -112,10 +116,10 @@ namespace DorteRel.PayMethodProcessors
 
                 if (complete == timeout && !TryReconnectWhenTimeoutReached)
                 {
-                    // After disposal a timeout does not throw, so the loop retries until the
-                    // attempt limit is reached.
+                    // After disposal a timeout does not throw; the attempt loop ends instead.
                     if (!IsDisposed)
                        throw new TimeoutException("Connect to server timeout, try again later");
+                    return;
                 }
                 else if (ws.ReadyState == WebSocketState.Open)
                 {
@@ -148,15 +152,19 @@ namespace DorteRel.PayMethodProcessors
                 await Task.Run(() => ws.Send(JsonConvert.SerializeObject(CreateQRRequest(checkNumber, transactionAmount, transactionCurrency))));
 
                 var QRTimoutTask = Task.Delay(GET_QR_DELEY, disposeCancellation.Token);
-                // WaitForMeesageBenefitPayElement keeps polling after a timeout and can still
-                // remove a later message from the queue.
+                // WaitForMeesageBenefitPayElement stops polling once a timeout bumps
+                // qrWaitVersion, so it leaves later messages in the queue.
                 var FindResult = Task.WhenAny(WaitForMeesageBenefitPayElement(), QRTimoutTask);
 
                 var resultTask = await FindResult;
 
 
                 if (resultTask == QRTimoutTask)
+                {
+                    lock (this)
+                        qrWaitVersion++;
                     throw new TimeoutException("QR fetch timeout, try again later");
+                }
 
 
                 var resultObj = (resultTask as Task<MeesageBenefitPay>)?.Result;
@@ -210,6 +218,9 @@ namespace DorteRel.PayMethodProcessors
                     
                     await Task.Delay(500);
 
+                    if (IsDisposed)
+                        return null;
+
                     if (ws?.ReadyState == WebSocketState.Open == false)
                     {
                         try
@@ -222,12 +233,15 @@ namespace DorteRel.PayMethodProcessors
 
                     }
 
-                    if (_messages.OfType<MeesageBenefitPay>().Count() == 0)
-                        continue;
+                    MeesageBenefitPay result;
+                    lock (this)
+                    {
+                        if (_messages.OfType<MeesageBenefitPay>().Count() == 0)
+                            continue;
 
-
-                    var result = (MeesageBenefitPay)_messages.OfType<MeesageBenefitPay>().Last();
-                    _messages.Remove(result);
+                        result = (MeesageBenefitPay)_messages.OfType<MeesageBenefitPay>().Last();
+                        _messages.Remove(result);
+                    }
 
                     if (result.action != "transaction")
                         continue;
@@ -341,8 +355,24 @@ namespace DorteRel.PayMethodProcessors
             // Lazy query, re-evaluated on every Count(), so it sees messages added by OnMessage
             // while waiting.
             var enumebale =_messages.Where(x => x is MeesageBenefitPay);
+            int version;
+            lock (this)
+                version = qrWaitVersion;
 
-            while(enumebale.Count() == 0){
+            while(true){
+
+                lock (this)
+                {
+                    if (version != qrWaitVersion)
+                        return null;
+
+                    if (enumebale.Count() != 0)
+                    {
+                        var MeesageBenefitPayObj= (MeesageBenefitPay)enumebale.Last();
+                        _messages.Remove(MeesageBenefitPayObj);
+                        return (MeesageBenefitPayObj);
+                    }
+                }
 
                 await Task.Delay(500);
 
@@ -360,9 +390,6 @@ namespace DorteRel.PayMethodProcessors
 
             }
 
-            var MeesageBenefitPayObj= (MeesageBenefitPay)enumebale.Last();
-            _messages.Remove(MeesageBenefitPayObj);
-            return (MeesageBenefitPayObj);
         }
 
         protected virtual MeesageBenefitPay CreateQRRequest(string checkNumber, double transactionAmount, string transactionCurrency)
@@ -373,8 +400,8 @@ namespace DorteRel.PayMethodProcessors
 
 
                 qrmessage.data.merchantId = _settings.MerchantID;
-                // Uses the current culture's format, and the signed hash covers this same string.
-                qrmessage.data.transactionAmount = transactionAmount.ToString();
+                // Uses the invariant culture's format, and the signed hash covers this same string.
+                qrmessage.data.transactionAmount = transactionAmount.ToString(CultureInfo.InvariantCulture);
                 qrmessage.data.transactionCurrency = transactionCurrency;
                 qrmessage.data.appId = _settings.AppID;
                 // The time-of-day suffix makes references unique within a day for the same check.
@@ -420,12 +447,13 @@ namespace DorteRel.PayMethodProcessors
         private void OnError(object sender, ErrorEventArgs e)
         {
             // Errors are queued as Exception objects, which the typed readers skip.
-            _messages.Add(e.Exception);
+            lock (this)
+                _messages.Add(e.Exception);
         }
 
         /// <summary>
-        /// Synchronized serializes the handler calls, but readers touch _messages without this
-        /// lock.
+        /// Synchronized serializes the handler calls on this instance; readers of _messages take
+        /// the same lock.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private void OnMessage(object sender, MessageEventArgs e)

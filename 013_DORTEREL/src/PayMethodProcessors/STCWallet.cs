@@ -64,7 +64,7 @@ namespace DorteRel.PayMethodProcessors
                         })
                         .AppendTag("52", _settings.MerchantCategoryCode)
                         .AppendTag("53", currencyToISO417Adapter.ConvertTo(transactionCurrency))
-                        .AppendTag("54", transactionAmount.ToString())
+                        .AppendTag("54", transactionAmount.ToString(System.Globalization.CultureInfo.InvariantCulture))
                         .AppendTag("55", "02") // Indicates that the amount is the final amount
                         .AppendTag("58", currencyToISO417Adapter.DetrmineCurrencyCountry(transactionCurrency))
                         .AppendTag("59", _settings.MerchantName)

@@ -75,8 +75,8 @@ namespace DorteRel.PayMethodProcessors
                                 new EmvQrItem("03", _settings.BranchID),
                                 new EmvQrItem("05", stcPayRefNumber),
                                 new EmvQrItem("07", _settings.TellerID),
-                        })
-                        .AppendTag("63", "46A6");
+                        });
+                    builder.AppendTag("63", CalculateCrc16(builder.ToString() + "6304"));
 
                     var QRvalue = builder.ToString();
 
@@ -174,6 +174,20 @@ namespace DorteRel.PayMethodProcessors
             sb.AppendLine("}");
 
             return new StringContent(sb.ToString(), Encoding.UTF8, "application/json");
+        }
+
+        private static string CalculateCrc16(string data)
+        {
+            ushort crc = 0xFFFF;
+            foreach (byte b in Encoding.UTF8.GetBytes(data))
+            {
+                crc ^= (ushort)(b << 8);
+                for (int i = 0; i < 8; i++)
+                {
+                    crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
+                }
+            }
+            return crc.ToString("X4");
         }
     }
 }

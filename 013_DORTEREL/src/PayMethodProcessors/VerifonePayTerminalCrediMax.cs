@@ -2,6 +2,7 @@ using CredimaxECR;
 using ZENMETOR.Util;
 using System;
 using System.Threading.Tasks;
+using System.Globalization;
 using static ZENMETOR.Util.clsUtil;
 
 namespace DorteRel.PayMethodProcessors
@@ -21,7 +22,7 @@ namespace DorteRel.PayMethodProcessors
 
         public override async Task<PurchaseResult> SendPurchaseAsync(string amount, string invoiceNumber, string[] data = null)
         {
-            var finalAmount = (str2float(amount) * 1000d).ToString();
+            var finalAmount = Math.Round(str2float(amount) * 1000d).ToString("0", CultureInfo.InvariantCulture);
             string responseCode = string.Empty;
             string respMsg = string.Empty;
 

@@ -498,10 +498,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
             Logger = new AccountingSystemLogger(this);
 
-            // ExecutionChanged is passed by value here, so the handler gets only the subscribers
-            // present while the constructor runs, which is normally none. Anything subscribing
-            // later is not seen by it.
-            Handler = new ExecutionHandler(this, Logger, ExecutionChanged);
+            // The handler gets a delegate that raises ExecutionChanged when called, so it reaches
+            // the subscribers present at that time, including those added after construction.
+            Handler = new ExecutionHandler(this, Logger, (s, e) => ExecutionChanged?.Invoke(s, e));
 
             //report the progress to handler and send ProgressBase to Controller
             ProgressHandler = new Progress<ProgressBase>(a => ProgressChanged?.Invoke(a));
@@ -724,8 +723,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
                 var payment = ConfigurationSettings.MappingConfig.PaymentsMethod.SingleOrDefault(o => o.Key == paymentPayCode).Value;
                 // This prefix changes the mapped Name in place on the shared configuration entry,
-                // so every later call adds another "Card - " in front.
-                if (payment != null && paymentPayCode.ToLower().StartsWith("cp"))
+                // so it is added only when the name does not already start with "Card - ".
+                if (payment != null && paymentPayCode.ToLower().StartsWith("cp") && payment.Name?.StartsWith("Card - ") != true)
                 {
                     payment.Name = "Card - " + payment.Name;
                 }

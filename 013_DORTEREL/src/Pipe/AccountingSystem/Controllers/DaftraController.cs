@@ -457,7 +457,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
                     ProgressHandler.Report(new SummeryProgressData(10, shift));
                     var journalParam = new RequestParam { Param = journal, Type = ParamType.Content };
-                    daftraRequest.Post<InsertResponse>(domain + "api2/journals", new List<RequestParam> { journalParam }, true);
+                    daftraRequest.Post<InsertResponse>(domain + "api2/journals.json", new List<RequestParam> { journalParam }, true);
 
                     ProgressHandler.Report(new SummeryProgressData(50, shift));
                     Handler.InesertSummeryJournalDone(logId, shift);
@@ -1292,7 +1292,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
         public class JsonConversionHandler
         {
+            [ThreadStatic]
             private static Type type;
+            [ThreadStatic]
             public static JObject copy;
 
             public static string SerializeObject<T>(T obj)
@@ -1361,8 +1363,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
             /// <summary>
             /// Parsing runs in three steps: drop null-valued properties, coerce boolean-like values
-            /// against the properties of T, then convert to T. The static type and copy fields hold
-            /// state for the current call only, and every call overwrites them.
+            /// against the properties of T, then convert to T. The thread-static type and copy fields
+            /// hold state for the current call only, and every call on the same thread overwrites them.
             /// </summary>
             public static T DeserializeObject<T>(string jsonString)
             {
@@ -1977,7 +1979,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 No = salesId.CheckLink,
                 Subscription_id = isRefund ? inv : null,
                 Work_order_id = null,
-                Estimate_id = storeId
+                Estimate_id = 0
             };
 
             result.InvoiceItem = new List<InvoiceItem>();

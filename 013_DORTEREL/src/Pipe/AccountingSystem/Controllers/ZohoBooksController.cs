@@ -875,10 +875,12 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 						totalPaid += amount;
 						// Refunds stop at the credit note balance; the payment that would go past
 						// it is reduced. For example, with a balance of 100 and payments of 60 and
-						// 70, the refunds are 60 and 40. Any payment after that point gets zero or
-						// less.
+						// 70, the refunds are 60 and 40. Any payment after that point is
+						// skipped.
 						if (totalPaid > remainingBalance)
 							amount -= (totalPaid - remainingBalance);
+						if (amount <= 0)
+							continue;
 						var cashoutID = Util.TryProxy(() => ConfigurationSettings.MappingConfig.PaymentsMethod.SingleOrDefault(o => o.Key == paymentPayCode).Value.ID, null);
 						if (!string.IsNullOrWhiteSpace(cashoutID)) {
 							CreditMemoRefund refund = new CreditMemoRefund() {

@@ -80,7 +80,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
             }
             else
             {
-                invoice.CustomerCode = sale["CUSTOMER_CODE"]?.ToString() ?? "10000000";
+                invoice.CustomerCode = string.IsNullOrWhiteSpace(sale["CUSTOMER_CODE"]?.ToString()) ? "10000000" : sale["CUSTOMER_CODE"].ToString();
             }
             // With no server employee code, the memo reads "Created By " with nothing after it.
             invoice.Memo = $"Created By {(string.IsNullOrWhiteSpace(sale["SERVER_EMPCODE"]?.ToString()) ? "" : clsUtil.getempname(sale["SERVER_EMPCODE"]?.ToString()))}";
@@ -946,7 +946,7 @@ namespace DorteRel.Pipe.AccountingSystem.DataBuilders
                 item.Qty = Math.Abs(item.Qty.Value);
                 item.Rate = Math.Abs(item.Rate.Value);
                 item.CostAmount = Math.Abs(item.CostAmount);
-                item.DiscountAmount = Math.Abs(item.CostAmount);
+                item.DiscountAmount = Math.Abs(item.DiscountAmount ?? 0);
                 item.TaxAmount = Math.Abs(item.TaxAmount);
             }
             invoice.Memo = "Refund Of Invoice: " + Controller.FromCheckLinkToInvoiceRef(saleId.CheckLink);

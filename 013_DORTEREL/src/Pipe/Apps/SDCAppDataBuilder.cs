@@ -176,10 +176,10 @@ namespace DorteRel.Pipe.Apps {
                 AddNonFiscalInvoiceLine(nfi, saleRow, clsConfig.getprintmsg("1612"), 1, -dcAmt, allMenuLabels);
             }
 
-            // Counts only payment rows whose PAY_TYPE parses above zero. Anything other than
+            // Counts only payment rows whose PAY_TYPE is not blank. Anything other than
             // exactly one counts as mixed or unknown and is sent as "other". The single row is
             // then read from Rows[0] as a raw code.
-            if (ds.Tables[2].Rows.OfType<DataRow>().Where(x => clsUtil.str2float(x["PAY_TYPE"]?.ToString()) > 0).Count() != 1)
+            if (ds.Tables[2].Rows.OfType<DataRow>().Where(x => !string.IsNullOrWhiteSpace(x["PAY_TYPE"]?.ToString())).Count() != 1)
                 nfi.PaymentType = "other";
             else
                 switch (ds.Tables[2].Rows[0]["PAY_TYPE"]?.ToString()) {

@@ -1090,14 +1090,14 @@ namespace DorteRel.Pipe.WebApps
                         Zip = menutreeOrder.Address?.ZipCode?.ToString()?.Take(120),
                     },
                     TableCode = menutreeOrder.Type == OrderTypeEnum.DineIn ? tableCode : "1000",
-                    CarNumber = menutreeOrder.Address.CarNumber,
+                    CarNumber = menutreeOrder.Address?.CarNumber,
                     TableInfo = new TABLEINFO()
                     {
                         tablecode = menutreeOrder.Type == OrderTypeEnum.DineIn ? tableCode : "1000",
                         EmpCode = clsUtil.getempno(),
                         numguest = "1",
                         dDelCharge = menutreeOrder.DeliveryCharge,
-                        CarNumber = menutreeOrder.Address.CarNumber
+                        CarNumber = menutreeOrder.Address?.CarNumber
                     },
                     ServiceProvider = "9999",
                     ServiceProviderName = "MenuTree",
@@ -1435,9 +1435,9 @@ namespace DorteRel.Pipe.WebApps
                 // rate (as a percentage) and the same flag as the order.
                 if (tiEx.DelChargeTaxCode != null && tiEx.DelChargeTaxCode.Rate == (menutreeOrder.DelChargeTaxRate * 100) && tiEx.DelChargeTaxCode.TaxFlag == menutreeOrder.DeliveryChargeTaxFlag)
                 {
-                    // dDelChargeTax is set from the order's TotalTax, while the tax line below
-                    // uses DeliveryChargeTax.
-                    popsOrder.TableInfo.dDelChargeTax = menutreeOrder.TotalTax;
+                    // dDelChargeTax is set from DeliveryChargeTax, the same value the tax line
+                    // below uses.
+                    popsOrder.TableInfo.dDelChargeTax = menutreeOrder.DeliveryChargeTax;
                     popsOrder.TableInfo.dDelChargeTaxInclusive = false;
                     popsOrder.TableInfo.DeliveryChargeTaxes = new List<TaxValues>();
                     if (tiEx.DelChargeTaxCode.TaxRecordType == TaxRecordEnum.TaxItem)

@@ -328,6 +328,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         // Handle HTTP error
                         ZENMETOR.Util.clsUtil.writeerrlog(response, true);
+                        IsPrint = true;
                     }
                 }
                 catch (Exception ex)
@@ -483,6 +484,12 @@ namespace DorteRel.Pipe.WebApps
                                     IsPrint = true;
                                 }
                             }
+                            else
+                            {
+                                // Handle HTTP error
+                                ZENMETOR.Util.clsUtil.writeerrlog(response, true);
+                                IsPrint = true;
+                            }
                         }
                     }
                 }
@@ -607,7 +614,7 @@ namespace DorteRel.Pipe.WebApps
 			httpResponse.EnsureSuccessStatusCode();
 			if (result.Success)
 			{
-				return result.Data as Catalog;
+				return result.Data == null ? null : JsonConvert.DeserializeObject<Catalog>(JsonConvert.SerializeObject(result.Data));
 
 			}
 			else

@@ -57,17 +57,24 @@ namespace DorteRel.Pipe.WebApps
 
         }
         /// <summary>
-        /// async void: the caller cannot await this, and a failed status throws inside the void
-        /// method instead of reaching the caller.
+        /// async void: the caller cannot await this, so a failed send is written to the error log
+        /// instead of reaching the caller.
         /// </summary>
         public async void SendMsg(string phone, string body)
         {
+            try
+            {
             var data = new { token = Token, to = phone, body = body };
             var jsonInString = JsonConvert.SerializeObject(data);
             var httpResponse = await client.PostAsync(MsgUrl + "chat", new StringContent(jsonInString, Encoding.UTF8, "application/json"));
             httpResponse.EnsureSuccessStatusCode();
             string result = await httpResponse.Content.ReadAsStringAsync();
 
+            }
+            catch (Exception ex)
+            {
+                ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
+            }
 
         }
         public async void SendDocument(string phone, string fileName, string body, string caption)
@@ -81,6 +88,8 @@ namespace DorteRel.Pipe.WebApps
         }
         public async void SendImage(string phone, Bitmap image, string caption)
         {
+            try
+            {
             // JPEG gives a smaller base64 payload than a lossless format; the whole image is held
             // in memory twice (bytes and base64 string).
             MemoryStream ms = new MemoryStream();
@@ -92,6 +101,11 @@ namespace DorteRel.Pipe.WebApps
             var httpResponse = await client.PostAsync(MsgUrl + "image", new StringContent(jsonInString, Encoding.UTF8, "application/json"));
             httpResponse.EnsureSuccessStatusCode();
             string result = await httpResponse.Content.ReadAsStringAsync();
+            }
+            catch (Exception ex)
+            {
+                ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
+            }
         }
 
         /// <summary>
@@ -120,7 +134,7 @@ namespace DorteRel.Pipe.WebApps
             }
         }
         /// <summary>
-        /// Does not touch the client's token header, which stays as Init set it.
+        /// Replaces the client's token header with the given token.
         /// </summary>
         private void InitData(string instance, string token)
         {
@@ -128,6 +142,8 @@ namespace DorteRel.Pipe.WebApps
             MsgUrl = baseMsgUrl.Replace("{INSTANCE_ID}", instance);
             CheckUrl = baseCheckUrl.Replace("{INSTANCE_ID}", instance);
             Token = token;
+            client.DefaultRequestHeaders.Remove("token");
+            client.DefaultRequestHeaders.Add("token", token);
         }
         /// <summary>
         /// IsPrint is set by ValidateNumber; when the last checked number was not valid, nothing is

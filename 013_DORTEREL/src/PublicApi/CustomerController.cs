@@ -33,13 +33,6 @@ namespace DorteRel.PublicApi
 
                 var query = new StringBuilder();
                 query.AppendLine("SELECT");
-                if (getLimit > 0)
-                {
-                    // TOP counts joined rows, not customers; with getLimit 10, a customer with
-                    // three addresses uses three of the ten rows and the result may hold fewer
-                    // than ten customers, or one customer with only some of their addresses.
-                    query.AppendLine($"TOP {getLimit}");
-                }
                 query.AppendLine(" c.CUSTOMER_CODE ,c.CUSTOMERTYPE ,c.CUSTOMER_GROUP");
                 query.AppendLine(",c.CUSTOMER_CARD ,c.LASTNAME ,c.MIDDLEINITIAL ,c.FIRSTNAME");
                 query.AppendLine(",c.SEX ,c.PHONE ,c.MOBILE ,c.SMSRECEIVED");
@@ -50,7 +43,18 @@ namespace DorteRel.PublicApi
                 // ca.* brings in columns such as CUSTOMER_CODE and HIDE that also exist on c, so
                 // the DataTable may end up with duplicate or renamed columns for these.
                 query.AppendLine(",ca.*");
-                query.AppendLine("FROM dbo.CUSTOMER c");
+                query.AppendLine(",ca.HIDE AS ADDRESS_HIDE");
+                if (getLimit > 0)
+                {
+                    // TOP is applied to customers before the join, so each returned customer
+                    // keeps all of their addresses.
+                    var topFilter = string.IsNullOrWhiteSpace(phone) ? "" : " WHERE PHONE = @phone OR MOBILE = @phone";
+                    query.AppendLine($"FROM (SELECT TOP {getLimit} * FROM dbo.CUSTOMER{topFilter}) c");
+                }
+                else
+                {
+                    query.AppendLine("FROM dbo.CUSTOMER c");
+                }
                 query.AppendLine("LEFT JOIN dbo.CUSTOMER_ADDRESS ca ON c.CUSTOMER_CODE = ca.CUSTOMER_CODE");
                 if (!string.IsNullOrWhiteSpace(phone))
                 {
@@ -61,7 +65,9 @@ namespace DorteRel.PublicApi
 
                 // Rows are only read when DBSelect returns 0 and at least one row came back; any
                 // other return code yields an empty list with no error.
-                if (ZENMETOR.Util.clsDBProcess.DBSelect(query.ToString(), data, true) == 0 && data.Rows.Count > 0)
+                var command = new System.Data.SqlClient.SqlCommand(query.ToString());
+                command.Parameters.AddWithValue("@phone", phone ?? "");
+                if (ZENMETOR.Util.clsDBProcess.DBSelect(command, data, true) == 0 && data.Rows.Count > 0)
                 {
                     // The LEFT JOIN gives one row per address, or a single row with null address
                     // columns, so rows are regrouped by customer code to build one CustomerDTO
@@ -109,7 +115,7 @@ namespace DorteRel.PublicApi
                         Department = row["Department"]?.ToString(),
                         Extension = row["Extension"]?.ToString(),
                         Floor = row["Floor"]?.ToString(),
-                        HIDE = row["HIDE"]?.ToString() == "1",
+                        HIDE = row["ADDRESS_HIDE"]?.ToString() == "1",
                         State = row["State"]?.ToString(),
                         Street = row["Street"]?.ToString(),
                         Zip = row["Zip"]?.ToString()

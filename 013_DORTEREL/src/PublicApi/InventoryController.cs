@@ -89,7 +89,7 @@ namespace DorteRel.PublicApi
                 db = GetInventoryChangeQuery(new DateTimePair(from, to), transTypes);
                 if (db != null && db.Rows.Count > 0)
                 {
-                    foreach (List<DataRow> rsl in db.AsEnumerable().GroupBy(row => row.Field<string>("HDATE") + row.Field<string>("HNO")).Select(g => g.ToList()).ToList())
+                    foreach (List<DataRow> rsl in db.AsEnumerable().GroupBy(row => row["HTYPE"] + "/" + row.Field<string>("HDATE") + row.Field<string>("HNO")).Select(g => g.ToList()).ToList())
                     {
                         outlet.Add(GetInventoryTransfer(rsl, includeDetails));
                     }
@@ -116,7 +116,7 @@ namespace DorteRel.PublicApi
                 db = GetInventoryChangeQuery(new DateTimePair(from, to), adjTypes);
                 if (db != null && db.Rows.Count > 0)
                 {
-                    foreach (List<DataRow> rsl in db.AsEnumerable().GroupBy(row => row.Field<string>("HDATE") + row.Field<string>("HNO")).Select(g => g.ToList()).ToList())
+                    foreach (List<DataRow> rsl in db.AsEnumerable().GroupBy(row => row["HTYPE"] + "/" + row.Field<string>("HDATE") + row.Field<string>("HNO")).Select(g => g.ToList()).ToList())
                     {
                         outlet.Add(GetInventoryAdjustment(rsl, includeDetails));
                     }
@@ -223,7 +223,7 @@ namespace DorteRel.PublicApi
             sb.AppendLine("INNER JOIN ITEM_CATEGORY IC ON IC.CATEGORY_CODE=I.CATEGORY_CODE");
             sb.AppendLine(") A");
             sb.AppendLine("WHERE H.HTYPE IN (" + string.Join(",", htype.Select(m => String.Format("'{0}'", (int)m)).ToArray()) + ")");
-            sb.AppendLine("AND A.HDATE = H.HDATE AND A.HNO = H.HNO");
+            sb.AppendLine("AND A.HTYPE = H.HTYPE AND A.HDATE = H.HDATE AND A.HNO = H.HNO");
             sb.AppendLine(DorteRel.Helper.Util.FromToClause("AND", "H.HDATE", "H.REG_DATE", datetime.From.ToString(), datetime.To.ToString()));
             ZENMETOR.Util.clsDBProcess.DBSelect(sb.ToString(), db);
             return db;

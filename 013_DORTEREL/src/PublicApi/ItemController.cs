@@ -473,7 +473,7 @@ namespace DorteRel.PublicApi
             if (ItemSize.ServiceProviderPrices?.Count > 0)
             {
                 InsertQuery.AppendLine("INSERT INTO SERVICE_PROVIDER_ITEMSIZEPRICE (SPROVIDER_CODE,ITEM_CODE,BAS_MS,PRICE) VALUES");
-                string[] ProviderPrices = ItemSize.ServiceProviderPrices.Select(m => $"('{m.Code.ToSqlString()}','{ItemCode.ToSqlString()}','{SizeCode.ToSqlString()}',{m.Price})").ToArray();
+                string[] ProviderPrices = ItemSize.ServiceProviderPrices.Select(m => FormattableString.Invariant($"('{m.Code.ToSqlString()}','{ItemCode.ToSqlString()}','{SizeCode.ToSqlString()}',{m.Price})")).ToArray();
                 InsertQuery.AppendLine(string.Join("," + Environment.NewLine, ProviderPrices));
                 InsertQuery.AppendLine();
             }
@@ -494,26 +494,26 @@ namespace DorteRel.PublicApi
 
 			InsertQuery.AppendLine($"UPDATE ITEM_SIZE");
 
-			InsertQuery.AppendLine($"    SET Price = {itemSize.Price}");
-			InsertQuery.AppendLine($",   DineIn = {itemSize.DineInPrice}");
-			InsertQuery.AppendLine($",   QServe = {itemSize.QServePrice}");
-			InsertQuery.AppendLine($",   Delivery = {itemSize.DeliveryPrice}");
-			InsertQuery.AppendLine($",   DriveThru = {itemSize.DriveThruPrice}");
-			InsertQuery.AppendLine($",   ClientApp = {itemSize.ClientAppPrice}");
-			InsertQuery.AppendLine($",   ClientAppTakeOut = {itemSize.ClientAppTakeOutPrice}");
-			InsertQuery.AppendLine($",   ClientAppDelivery = {itemSize.ClientAppDeliveryPrice}");
+			InsertQuery.AppendLine(FormattableString.Invariant($"    SET Price = {itemSize.Price}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   DineIn = {itemSize.DineInPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   QServe = {itemSize.QServePrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   Delivery = {itemSize.DeliveryPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   DriveThru = {itemSize.DriveThruPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ClientApp = {itemSize.ClientAppPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ClientAppTakeOut = {itemSize.ClientAppTakeOutPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ClientAppDelivery = {itemSize.ClientAppDeliveryPrice}"));
 			if (disableCost == false)
-				InsertQuery.AppendLine($",   Cost = {itemSize.Cost}");
-			InsertQuery.AppendLine($",   ConsumeQty = {itemSize.ConsumeQty}");
+				InsertQuery.AppendLine(FormattableString.Invariant($",   Cost = {itemSize.Cost}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ConsumeQty = {itemSize.ConsumeQty}"));
 			InsertQuery.AppendLine($",   COMPLIMENTARY = {Convert.ToInt32(itemSize.Complimentary)}");
 			InsertQuery.AppendLine($",   Barcode = '{itemSize.Barcode.ToSqlString()}'");
 			InsertQuery.AppendLine($",   PLU_DEPARTMENT = '{itemSize.PLUDepartment.ToSqlString()}'");
 			InsertQuery.AppendLine($",   PLU_ITEMCODE = '{itemSize.PLUItemCode.ToSqlString()}'");
-			InsertQuery.AppendLine($",   PointPrice = {itemSize.PointsPrice}");
-			InsertQuery.AppendLine($",   ClientAppPointPrice = {itemSize.ClientAppPointsPrice}");
+			InsertQuery.AppendLine(FormattableString.Invariant($",   PointPrice = {itemSize.PointsPrice}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ClientAppPointPrice = {itemSize.ClientAppPointsPrice}"));
 			InsertQuery.AppendLine($",   PointApplied = {Convert.ToInt32(itemSize.ApplyPoints)}");
-			InsertQuery.AppendLine($",   Points = {itemSize.PointsReward}");
-			InsertQuery.AppendLine($",   ClientAppPoints = {itemSize.ClientAppPointsReward}");
+			InsertQuery.AppendLine(FormattableString.Invariant($",   Points = {itemSize.PointsReward}"));
+			InsertQuery.AppendLine(FormattableString.Invariant($",   ClientAppPoints = {itemSize.ClientAppPointsReward}"));
 			InsertQuery.AppendLine($",   MenuTreeIntegrationCode = '{itemSize.MenuTreeIntegrationCode.ToSqlString()}'");
 			InsertQuery.AppendLine($",   ShowInWelnetec = {Convert.ToInt32(itemSize.ShowInWelnetec)}");
 

@@ -112,7 +112,7 @@ namespace DorteRel.Repositories
                 sbCmd.AppendLine("+ CASE WHEN ISNULL(OH.[Status],'') = N'CombinedWith' THEN + '\n' + N'" + clsConfig.getmsg(7591) + " ' + ISNULL(OH.SP_RefNo,'') ELSE '' END");
             }
             sbCmd.AppendLine("+ CASE WHEN OH.OrgSplitCheckNo IS NOT NULL THEN + '\n' + N'" + clsConfig.getmsg(7612) + " #' + OH.OrgSplitCheckNo");
-            sbCmd.AppendLine("WHEN (SELECT COUNT(*)-1 FROM #Splitted WHERE HDATE=OH." + HDate + " AND HNO=OH." + HNo + ") > 0 THEN + '\n' + N'" + clsConfig.getmsg(7614) + " ' + CONVERT(varchar,(SELECT COUNT(*)-1 FROM #Splitted WHERE HDATE=OH." + HDate + " AND HNO=OH." + HNo + ")) + N' " + clsConfig.getmsg(6276) + "' ELSE '' END");
+            sbCmd.AppendLine("WHEN (SELECT SUM(SplittedCnt) FROM #Splitted WHERE HDATE=OH." + HDate + " AND HNO=OH." + HNo + ") > 0 THEN + '\n' + N'" + clsConfig.getmsg(7614) + " ' + CONVERT(varchar,(SELECT SUM(SplittedCnt) FROM #Splitted WHERE HDATE=OH." + HDate + " AND HNO=OH." + HNo + ")) + N' " + clsConfig.getmsg(6276) + "' ELSE '' END");
             sbCmd.AppendLine("+ CASE WHEN ISNULL(OL.CUSTOMER_CODE,'')!=ISNULL(OH.CUSTOMER_CODE,'') THEN + '\n' + N'" + clsConfig.getmsg(7839) + " ' + ISNULL(dbo.F_GETCUSTOMERNAME(OL.CUSTOMER_CODE),'') + ' " + clsConfig.getmsg(6622) + " ' + ISNULL(dbo.F_GETCUSTOMERNAME(OH.CUSTOMER_CODE),'') ELSE '' END");
             sbCmd.AppendLine("AS [Status]");
             sbCmd.AppendLine("INTO #CurrentHeader FROM " + SALETABLE + " OH");
@@ -280,7 +280,7 @@ namespace DorteRel.Repositories
             sbCmd.AppendLine("AS [Status]");
             sbCmd.AppendLine("FROM  ORDER_D_LOG L");
             sbCmd.AppendLine("LEFT JOIN BAS_D B ON B.BASH_CODE+CONVERT(varchar,B.BASD_CODE)=L.ItemSize");
-            sbCmd.AppendLine("LEFT JOIN ORDER_D_LOG D ON D.SALEDATE=L.SALEDATE AND D.CHECK_NO=L.CHECK_NO AND D.ITEM_SUBMENU=L.ITEM_SUBMENU AND D.ChangeID<L.ChangeID");
+            sbCmd.AppendLine("LEFT JOIN ORDER_D_LOG D ON D.SALEDATE=L.SALEDATE AND D.CHECK_NO=L.CHECK_NO AND D.SNO=L.SNO AND D.LNO=L.LNO AND D.ChangeID=(SELECT MAX(X.ChangeID) FROM ORDER_D_LOG X WHERE X.SALEDATE=L.SALEDATE AND X.CHECK_NO=L.CHECK_NO AND X.SNO=L.SNO AND X.LNO=L.LNO AND X.ChangeID<L.ChangeID)");
             sbCmd.AppendLine("LEFT JOIN ITEM OI ON OI.ITEM_CODE=L.ITEM_SUBMENU");
             sbCmd.AppendLine("LEFT JOIN ITEM NI ON NI.ITEM_CODE=D.ITEM_SUBMENU");
             sbCmd.AppendLine("LEFT JOIN TAB OT ON OT.TAB_CODE=L.TAB_CODE");

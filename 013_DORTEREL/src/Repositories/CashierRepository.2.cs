@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -205,7 +206,7 @@ namespace DorteRel.Repositories
 
                 try
                 {
-                    G_OutData.PosCash = posCash = posCash == "" ? "0" : posCash;
+                    G_OutData.PosCash = posCash == "" ? "0" : posCash;
                     G_OutData.PosCash = (clsUtil.str2float(G_OutData.PosCash) + deshortamt).ToString();
                     G_OutData.TotalAmt = cmm.FN_Qty_Display(totalAmt);
                     G_OutData.CashBoxName = CashDrawerRepository.GetCashDrawerName(cashBox.Substring(2));
@@ -279,7 +280,7 @@ namespace DorteRel.Repositories
                 {
                     G_OutData.PayIn = cmm.FN_Qty_Display(dt_Print.Rows[0]["PAYIN"].ToString());
                     G_OutData.PayOut = cmm.FN_Qty_Display(dt_Print.Rows[0]["PAYOUT"].ToString());
-                    G_OutData.Diffamt = cmm.FN_Qty_Display(totalAmt - clsUtil.str2float(posCash));
+                    G_OutData.Diffamt = cmm.FN_Qty_Display(totalAmt - clsUtil.str2float(G_OutData.PosCash));
 
 
                     query = new StringBuilder();
@@ -334,9 +335,15 @@ namespace DorteRel.Repositories
                     query.AppendLine(", " + customAmt.ToString() + ")");
                     query.AppendLine("");
 
+                    SqlCommand command = new SqlCommand();
                     if(foreignCash != null)
                     {
                         query.AppendLine("DECLARE @SNO INT;");
+                        query.AppendLine("DELETE FROM CASHIER_FOREIGNCASHUNIT WHERE HDATE=@hdate AND HNO=@hno AND CASHBOX=@cashBox AND CASHIER_TYPE='S' AND CLOSE_TYPE=@closeType");
+                        command.Parameters.AddWithValue("@hdate", hdate);
+                        command.Parameters.AddWithValue("@hno", hno);
+                        command.Parameters.AddWithValue("@cashBox", cashBox);
+                        command.Parameters.AddWithValue("@closeType", CASH_BANK_CLSE_TYPE_1.ToString());
                         foreach (var fc in foreignCash)
                         {
                             foreach (var cu in fc.cashUnits)
@@ -351,7 +358,8 @@ namespace DorteRel.Repositories
                         }
                     }
 
-                    if (clsDBProcess.DBExec(query.ToString()) != 0) return -1;
+                    command.CommandText = query.ToString();
+                    if (clsDBProcess.DBExec(command) != 0) return -1;
 
                     return 0;
                 }

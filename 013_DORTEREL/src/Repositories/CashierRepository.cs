@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Text;
 using Models;
@@ -72,6 +73,7 @@ namespace DorteRel.Repositories
 			#region PREPARATION
 
 			StringBuilder sbQry = new StringBuilder();
+			SqlCommand command = new SqlCommand();
 
 			int iClose_Flag = 1;
 
@@ -184,9 +186,7 @@ namespace DorteRel.Repositories
 				try
 				{
 					// SUM over no CASH rows returns an empty string, which is treated as 0.
-					// strPosCash keeps the value before the adjustment on the next line, and
-					// Diffamt below uses that value.
-					G_OutData.PosCash = strPosCash = (strPosCash == "" ? "0" : strPosCash);
+					G_OutData.PosCash = (strPosCash == "" ? "0" : strPosCash);
 					G_OutData.PosCash = (clsUtil.str2float(G_OutData.PosCash) + unsettledAmount).ToString();
 					G_OutData.TotalAmt = cmm.FN_Qty_Display(totalAmt, BASQTY.CUR);
 					// Substring(2) throws when cashBox is shorter than two characters. That
@@ -267,9 +267,9 @@ namespace DorteRel.Repositories
 					G_OutData.PayIn  = cmm.FN_Qty_Display(dt_Print.Rows[0]["PAYIN"].ToString(), BASQTY.CUR);
 					G_OutData.PayOut = cmm.FN_Qty_Display(dt_Print.Rows[0]["PAYOUT"].ToString(), BASQTY.CUR);
 					
-					// This is the counted total minus the POS cash before the outstanding
+					// This is the counted total minus the POS cash after the outstanding
 					// adjustment. Counting 480 against 500 gives -20.
-					G_OutData.Diffamt = cmm.FN_Qty_Display(totalAmt - clsUtil.str2float(strPosCash), BASQTY.CUR);
+					G_OutData.Diffamt = cmm.FN_Qty_Display(totalAmt - clsUtil.str2float(G_OutData.PosCash), BASQTY.CUR);
 
 					sbQry = new StringBuilder();
 
@@ -374,6 +374,11 @@ namespace DorteRel.Repositories
 						if (foreignCash != null)
 						{
 							sbQry.AppendLine("DECLARE @SNO INT;");
+							sbQry.AppendLine("DELETE FROM CASHIER_FOREIGNCASHUNIT WHERE HDATE=@hdate AND HNO=@hno AND CASHBOX=@cashBox AND CASHIER_TYPE='C' AND CLOSE_TYPE=@closeType");
+							command.Parameters.AddWithValue("@hdate", hdate);
+							command.Parameters.AddWithValue("@hno", hno);
+							command.Parameters.AddWithValue("@cashBox", cashBox);
+							command.Parameters.AddWithValue("@closeType", iClose_Flag.ToString());
 
 							foreach (var curr in foreignCash)
 							{
@@ -466,7 +471,8 @@ namespace DorteRel.Repositories
 
 					// Nothing is written before this point. All updates, deletes and inserts go to
 					// the database here, in one batch.
-					if (clsDBProcess.DBExec(sbQry.ToString(), true, false) != 0)
+					command.CommandText = sbQry.ToString();
+					if (clsDBProcess.DBExec(command, true, false) != 0)
 						return -1;
 					
 					if (bAbort)

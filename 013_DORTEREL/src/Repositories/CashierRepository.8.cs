@@ -396,8 +396,8 @@ namespace DorteRel.Repositories
             var totalForeignCash = clsUtil.str2float(ZENMETOR.Util.clsDBProcess.DBSelect(
                     "SELECT ISNULL(SUM(ROUND(FC.Cash/CONVERT(DECIMAL(18, 5),B.FILED1), CONVERT(INT, B.FILED3))),0) " +
                     "FROM CASHIER_FOREIGNCASHUNIT FC LEFT JOIN BAS_D B ON B.BASH_CODE+CONVERT(VARCHAR,B.BASD_CODE)=FC.Currency " +
-                    "WHERE HDATE='" + hdate_from?.Replace("'", "''") + "' AND HNO='" + hno?.Replace("'", "''")
-                    + "' AND CASHBOX='" + cashbox?.Replace("'", "''") + "'",
+                    "WHERE HDATE='" + hdate_from?.Replace("'", "''") + "' AND HNO='" + hno?.Replace("'", "''") + "'"
+                    + (string.IsNullOrEmpty(cashbox) ? "" : " AND CASHBOX='" + cashbox.Replace("'", "''") + "'"),
                 true), false);
             #endregion
             #region Staff Bank Details

@@ -48,7 +48,8 @@ namespace DorteRel.Repositories
             if (ds.Tables[1].Rows.Count > 0)
             {
                 // Each row overwrites the fields, so when there are several rows only the last one
-                // counts. The same applies to the other row loops below.
+                // counts. The same applies to the other row loops below, except that the cash
+                // pay-outs are added together.
                 foreach (DataRow dr in ds.Tables[1].Rows)
                 {
                     rt_data.itemTotal = ZENMETOR.Util.clsUtil.str2float(dr["TOTAMT"].ToString(), false);
@@ -130,7 +131,7 @@ namespace DorteRel.Repositories
                     }
                     else
                     {
-                        rt_data.CashPayOut = ZENMETOR.Util.clsUtil.str2float(dr["TAMT"].ToString(), false);
+                        rt_data.CashPayOut += ZENMETOR.Util.clsUtil.str2float(dr["TAMT"].ToString(), false);
                     }
                 }
             }

@@ -31,8 +31,8 @@ namespace DorteRel.Repositories
             sql.AppendLine($"SET @round = {Helper.Util.Round}");
 
             // Collects the sales paid with PY104. All three queries drop these sales through this
-            // temp table, whatever excludeHouseAccount is.
-            sql.AppendLine("SELECT HDATE,HNO INTO #EXCLUDE_HOUSE_ACCOUNT FROM VIEW_SALE_AC_PAYTYPE WHERE PAY_TYPE = 'PY104'");
+            // temp table, which stays empty when excludeHouseAccount is false.
+            sql.AppendLine("SELECT HDATE,HNO INTO #EXCLUDE_HOUSE_ACCOUNT FROM VIEW_SALE_AC_PAYTYPE WHERE PAY_TYPE = 'PY104'" + (excludeHouseAccount ? "" : " AND 1 = 0"));
 
             //1. Sale Amount
             sql.AppendLine("SELECT");
@@ -69,8 +69,8 @@ namespace DorteRel.Repositories
             // breakdown.
             sql.AppendLine("	, CASE WHEN A.PAY_TYPE = 'PY107' THEN 'PY100' ELSE A.PAY_TYPE END AS PAY_TYPE");
             sql.AppendLine("	, CASE WHEN ((H.SALETYPE = 'V' OR H.SALETYPE = 'R') AND REFUND_LINK IS NULL) THEN 'C' ELSE 'I' END AS AMTTYPE");
-            // The left join to SALE_SERVICE_PROVIDER can return several rows for one sale, and
-            // each of those rows is summed into AMT.
+            // SALE_SERVICE_PROVIDER is totalled per sale before the left join, so a sale with
+            // several provider rows adds only one row to AMT.
             sql.AppendLine(", SUM(SPS.TotalCharge) AS ProviderExpense");
             sql.AppendLine(" , H.SPROVIDER_CODE");
             // CUSTOMER_CODE must be in both the select and the GROUP BY, so both places use the
@@ -82,7 +82,7 @@ namespace DorteRel.Repositories
             sql.AppendLine("FROM  VIEW_SALE_AC_PAYTYPE A");
             sql.AppendLine("INNER JOIN SALE_H H ON H.HDATE = A.HDATE AND H.HNO = A.HNO");
             sql.AppendLine("INNER JOIN CASHIER_BANK C ON H.REG_DATE BETWEEN C.CASHIERIN AND C.CASHIEROUT AND H.POS_ID = C.POS_ID AND H.CASHBOX = C.CASHBOX");
-            sql.AppendLine("LEFT JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=H.HDATE AND SPS.HNO=H.HNO");
+            sql.AppendLine("LEFT JOIN (SELECT HDATE, HNO, SUM(TotalCharge) AS TotalCharge FROM SALE_SERVICE_PROVIDER GROUP BY HDATE, HNO) SPS ON SPS.HDATE=H.HDATE AND SPS.HNO=H.HNO");
             sql.AppendLine("WHERE C.HDATE = '" + EscapeSqlLiteral(cashieroutID.Hdate) + "' AND C.HNO = '" + EscapeSqlLiteral(cashieroutID.Hno) + "' AND C.CASHBOX = '" + EscapeSqlLiteral(cashieroutID.CashBox) + "'");
             sql.AppendLine("AND H.HDATE+H.HNO NOT IN (SELECT HDATE+HNO FROM #EXCLUDE_HOUSE_ACCOUNT)");
             // The grouping includes H.PAYCARD but does not select it. Each pay type can therefore
@@ -140,8 +140,8 @@ namespace DorteRel.Repositories
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     // Type "1" is cash paid in and type "6" is ignored. Any other type counts as
-                    // cash paid out. When several rows share a type, only the last one counts,
-                    // because each row overwrites the value.
+                    // cash paid out, and paid-out rows are added together. For type "1" only the
+                    // last row counts, because each row overwrites the value.
                     if (row["cash_type"].ToString() == "1")
                     {
                         cash_payment = ZENMETOR.Util.clsUtil.str2float(row["TAMT"].ToString());
@@ -149,7 +149,7 @@ namespace DorteRel.Repositories
                     else if (row["cash_type"].ToString() == "6") { }
                     else
                     {
-                        cash_payment_out = ZENMETOR.Util.clsUtil.str2float(row["TAMT"].ToString());
+                        cash_payment_out += ZENMETOR.Util.clsUtil.str2float(row["TAMT"].ToString());
                     }
                 }
 

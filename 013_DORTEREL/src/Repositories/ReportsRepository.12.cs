@@ -322,7 +322,7 @@ namespace DorteRel.Repositories
                 foreach (DataRow dr in dsMas.Tables[6].Rows)
                 {
                     // cash_type "1" is a pay-in and "6" is a vendor payment. Every other code is
-                    // treated as a pay-out. If several rows share a type, the last one wins.
+                    // treated as a pay-out, and pay-out rows add up; otherwise the last row wins.
                     if (dr["cash_type"].ToString() == "1")
                     {
                         cashier.CashPayIn = clsUtil.str2float(dr["TAMT"].ToString());
@@ -333,7 +333,7 @@ namespace DorteRel.Repositories
                     }
                     else
                     {
-                        cashier.CashPayOut = clsUtil.str2float(dr["TAMT"].ToString());
+                        cashier.CashPayOut += clsUtil.str2float(dr["TAMT"].ToString());
                     }
                 }
             }

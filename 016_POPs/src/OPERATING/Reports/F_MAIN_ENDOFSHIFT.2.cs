@@ -226,7 +226,7 @@ namespace POPs.OPERATING.Reports
                     }
                     else
                     {
-                        ca.CashPayOut = clsUtil.str2float(dr["TAMT"].ToString(), false);
+                        ca.CashPayOut += clsUtil.str2float(dr["TAMT"].ToString(), false);
                     }
                 }
             }

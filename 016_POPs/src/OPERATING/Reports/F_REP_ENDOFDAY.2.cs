@@ -236,7 +236,7 @@ namespace POPs.OPERATING.Reports
                     else if (tmpRow["cash_type"].ToString() == "6")
                         ca.VendorPayment = clsUtil.str2float(tmpRow["TAMT"].ToString());
                     else
-                        ca.CashPayOut = clsUtil.str2float(tmpRow["TAMT"].ToString());
+                        ca.CashPayOut += clsUtil.str2float(tmpRow["TAMT"].ToString());
                 }
             }
 

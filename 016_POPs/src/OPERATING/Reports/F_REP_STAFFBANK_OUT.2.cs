@@ -96,15 +96,15 @@ namespace POPs.OPERATING.Reports
                 foreach (DataRow dr in ds.Tables[6].Rows)
                 {
                     // cash_type "1" counts as pay-in. "6" is skipped entirely. Every other code
-                    // counts as pay-out, and each matching row replaces the previous value instead
-                    // of adding to it.
+                    // counts as pay-out, and pay-out rows add up; a pay-in row replaces the
+                    // previous value.
                     if (dr["cash_type"].ToString() == "1")
                     {
                         ca.CashPayIn = clsUtil.str2float(dr["TAMT"].ToString());
                     }
                     else if (dr["cash_type"].ToString() != "6")
                     {
-                        ca.CashPayOut = clsUtil.str2float(dr["TAMT"].ToString());
+                        ca.CashPayOut += clsUtil.str2float(dr["TAMT"].ToString());
                     }
                 }
             }

@@ -360,9 +360,9 @@ namespace DorteRel.Repositories
 
                     if (ActiviationHelper.IsFullOrDemoOrBeta() && ActiviationHelper.IsInternetConnected("cloud-server.example", 15000))
                     {
-                        // The argument order here is number, status, key. UpdateVoucherStatus
+                        // The argument order here is number, key, status. UpdateVoucherStatus
                         // passes number, key, status, link to the same helper.
-                        var result = REST_Helper.UpdateVoucherOnline(new object[] { voucherNo, status, ServerKey });
+                        var result = REST_Helper.UpdateVoucherOnline(new object[] { voucherNo, ServerKey, status });
                         bool sent = (bool)result[0];
                         int errMsg = clsUtil.str2int32(result[1]);
                         if (!sent)

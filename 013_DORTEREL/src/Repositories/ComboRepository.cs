@@ -3,6 +3,7 @@ using DorteRel.Helper;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Models;
@@ -131,8 +132,16 @@ namespace DorteRel.Repositories
             var query = new StringBuilder();
             var sortCode = clsDBProcess.DBSelect($"SELECT LevelSort FROM ITEM_SUBMENU_LEVEL WHERE ITEM_CODE='{Escape(itemCode)}' AND SUBMENU_LEVEL='{Escape(levelCode)}'");
             query.AppendLine($"DELETE FROM ITEM_SUBMENU_LEVEL WHERE ITEM_CODE='{Escape(itemCode)}' AND SUBMENU_LEVEL='{Escape(levelCode)}'");
-            query.AppendLine($"UPDATE ITEM_SUBMENU_LEVEL SET SUBMENU_LEVEL=SUBMENU_LEVEL-1,LevelSort=LevelSort-1 WHERE ITEM_CODE='{Escape(itemCode)}' AND LevelSort>{sortCode}");
-            clsDBProcess.DBExec(query.ToString());
+            query.AppendLine("DELETE FROM ITEM_SUBMENU WHERE ITEM_CODE=@itemCode AND SUBMENU_LEVEL=@levelCode");
+            query.AppendLine("DELETE FROM SERVICE_PROVIDER_ITEMSUBMENU WHERE ITEM_CODE=@itemCode AND SUBMENU_LEVEL=@levelCode");
+            query.AppendLine($"UPDATE ITEM_SUBMENU_LEVEL SET LevelSort=LevelSort-1 WHERE ITEM_CODE=@itemCode AND LevelSort>{sortCode}");
+            query.AppendLine("UPDATE ITEM_SUBMENU_LEVEL SET SUBMENU_LEVEL=SUBMENU_LEVEL-1 WHERE ITEM_CODE=@itemCode AND SUBMENU_LEVEL>@levelCode");
+            query.AppendLine("UPDATE ITEM_SUBMENU SET SUBMENU_LEVEL=SUBMENU_LEVEL-1 WHERE ITEM_CODE=@itemCode AND SUBMENU_LEVEL>@levelCode");
+            query.AppendLine("UPDATE SERVICE_PROVIDER_ITEMSUBMENU SET SUBMENU_LEVEL=SUBMENU_LEVEL-1 WHERE ITEM_CODE=@itemCode AND SUBMENU_LEVEL>@levelCode");
+            var command = new SqlCommand(query.ToString());
+            command.Parameters.AddWithValue("@itemCode", itemCode);
+            command.Parameters.AddWithValue("@levelCode", levelCode);
+            clsDBProcess.DBExec(command);
         }
 
         public static int ItemsCountInLevel(string itemCode, string levelCode)

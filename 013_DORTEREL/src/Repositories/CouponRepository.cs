@@ -2,6 +2,7 @@ using ZENMETOR.Util;
 using DorteRel.Helper;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -36,6 +37,11 @@ namespace DorteRel.Repositories
                     if (!string.IsNullOrWhiteSpace(group.GroupName))
                     {
                         InsertCouponGroup(group.GroupName, group.Hide, clsUtil.getempno());
+                        var command = new SqlCommand("SELECT ID FROM CouponsGroups WHERE GroupName=@groupName");
+                        command.Parameters.AddWithValue("@groupName", group.GroupName);
+                        var groupId = clsDBProcess.DBSelect(command, true);
+                        foreach (var coupon in group.Coupons)
+                            coupon.GroupID = groupId;
                     }
                     foreach (var coupon in group.Coupons)
                     {

@@ -21,7 +21,7 @@ namespace DorteRel.Repositories
             StringBuilder sbQuery = new StringBuilder();
 
             sbQuery.AppendLine($"DECLARE @CourseId INT;");
-            sbQuery.AppendLine($"SELECT @CourseId = Id FROM dbo.Course WHERE Name LIKE N'{SqlEscape(course.Name)}' + '%';");
+            sbQuery.AppendLine($"SELECT @CourseId = Id FROM dbo.Course WHERE Name = N'{SqlEscape(course.Name)}';");
             sbQuery.AppendLine($"IF @CourseId IS NOT NULL");
             sbQuery.AppendLine($"BEGIN");
             sbQuery.AppendLine($"UPDATE dbo.Course SET Hide = 0 WHERE Id = @CourseId AND Hide = 1;");
@@ -61,7 +61,7 @@ namespace DorteRel.Repositories
             StringBuilder sbQuery = new StringBuilder();
 
             sbQuery.AppendLine($"DECLARE @CourseId INT;");
-            sbQuery.AppendLine($"SELECT @CourseId = Id FROM dbo.Course WHERE Name LIKE N'{SqlEscape(course.Name)}' + '%';");
+            sbQuery.AppendLine($"SELECT @CourseId = Id FROM dbo.Course WHERE Name = N'{SqlEscape(course.Name)}';");
             sbQuery.AppendLine($"IF @CourseId IS NOT NULL AND @CourseId <> {course.Id.ToString()}");
             sbQuery.AppendLine($"BEGIN");
             sbQuery.AppendLine($"UPDATE dbo.Course SET Hide = 0 WHERE Id = @CourseId AND Hide = 1;");

@@ -117,7 +117,7 @@ namespace DorteRel.Repositories
 
                 custBuilder.AppendLine("SELECT @group = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='MB' AND [NAME]=N'" + SqlEscape(customer.GroupName) + "'");
                 custBuilder.AppendLine();
-                custBuilder.AppendLine("IF NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE=N'" + SqlEscape(customer.Phone) + "')");
+                custBuilder.AppendLine("IF N'" + SqlEscape(customer.Phone) + "'=N'' OR NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE=N'" + SqlEscape(customer.Phone) + "')");
                 custBuilder.AppendLine("BEGIN");
                 custBuilder.AppendLine("INSERT INTO CUSTOMER(CUSTOMER_CODE,CUSTOMERTYPE,CUSTOMER_GROUP,CUSTOMER_CARD,LASTNAME, MIDDLEINITIAL, FIRSTNAME");
                 custBuilder.AppendLine(",SEX,PHONE,MOBILE,MAIL,REG_EMPCODE,REG_DATE,HouseAccount,HouseAccountLimit,HIDE)");
@@ -133,7 +133,7 @@ namespace DorteRel.Repositories
                 custBuilder.AppendLine($",HouseAccountLimit='{customer.HouseAccountLimit}',HIDE='{Convert.ToInt32(customer.Hide)}'");
                 custBuilder.AppendLine("WHERE PHONE=N'" + SqlEscape(customer.Phone) + "'");
                 custBuilder.AppendLine();
-                custBuilder.AppendLine("SELECT @code = CUSTOMER_CODE FROM CUSTOMER WHERE PHONE=N'" + SqlEscape(customer.Phone) + "'");
+                custBuilder.AppendLine("SELECT @code = CUSTOMER_CODE FROM CUSTOMER WHERE PHONE=N'" + SqlEscape(customer.Phone) + "' AND N'" + SqlEscape(customer.Phone) + "'<>N''");
                 custBuilder.AppendLine();
                 custBuilder.AppendLine("IF NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER_CRM WHERE CUSTOMER_CODE=@code)");
                 custBuilder.AppendLine("BEGIN");
@@ -207,7 +207,7 @@ namespace DorteRel.Repositories
 
                     custBuilder.AppendLine("SELECT @group = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE BASH_CODE='MB' AND [NAME]=N'" + SqlEscape(customer.GroupName) + "'");
                     custBuilder.AppendLine();
-                    custBuilder.AppendLine("IF NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER WHERE ISNULL(PHONE, '')=N'" + SqlEscape(customer.Phone) + "')");
+                    custBuilder.AppendLine("IF N'" + SqlEscape(customer.Phone) + "'=N'' OR NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER WHERE ISNULL(PHONE, '')=N'" + SqlEscape(customer.Phone) + "')");
                     custBuilder.AppendLine("BEGIN");
                     custBuilder.AppendLine("INSERT INTO CUSTOMER(CUSTOMER_CODE,CUSTOMERTYPE,CUSTOMER_GROUP,CUSTOMER_CARD,LASTNAME,SEX,PHONE,MOBILE,MAIL,REG_EMPCODE,REG_DATE,HouseAccount,HouseAccountLimit,HIDE)");
                     custBuilder.AppendLine($"VALUES (@code,{(int)customer.CustomerType},@group,N'{SqlEscape(cardNo)}',N'{SqlEscape(customer.LastName)}',N'{(customer.Gender == Genders.Male ? "M" : "W")}',N'{SqlEscape(customer.Phone)}',CASE WHEN N'{SqlEscape(customer.Mobile)}'=N'{SqlEscape(customer.Phone)}' THEN NULL ELSE N'{SqlEscape(customer.Mobile)}' END");
@@ -220,7 +220,7 @@ namespace DorteRel.Repositories
                     custBuilder.AppendLine($",HouseAccountLimit='{customer.HouseAccountLimit}',HIDE='{Convert.ToInt32(customer.Hide)}'");
                     custBuilder.AppendLine("WHERE PHONE=N'" + SqlEscape(customer.Phone) + "'");
                     custBuilder.AppendLine();
-                    custBuilder.AppendLine("SELECT @code = CUSTOMER_CODE FROM CUSTOMER WHERE ISNULL(PHONE, '')=N'" + SqlEscape(customer.Phone) + "'");
+                    custBuilder.AppendLine("SELECT @code = CUSTOMER_CODE FROM CUSTOMER WHERE ISNULL(PHONE, '')=N'" + SqlEscape(customer.Phone) + "' AND N'" + SqlEscape(customer.Phone) + "'<>N''");
                     custBuilder.AppendLine();
                     custBuilder.AppendLine("IF NOT EXISTS (SELECT CUSTOMER_CODE FROM CUSTOMER_CRM WHERE CUSTOMER_CODE=@code)");
                     custBuilder.AppendLine("BEGIN");
@@ -597,8 +597,9 @@ namespace DorteRel.Repositories
 
             if (replaceAll)
             {
-                //Remove All Records first
-                sqlBuilder.AppendLine("DELETE FROM CUSTOMER_ADDRESS WHERE CUSTOMER_CODE=" + customerCode);
+                //Remove records that are not in the list first
+                var keptCodes = string.Join(",", addresses.Where(a => !string.IsNullOrEmpty(a.Address_Code)).Select(a => "'" + SqlEscape(a.Address_Code) + "'"));
+                sqlBuilder.AppendLine("DELETE FROM CUSTOMER_ADDRESS WHERE CUSTOMER_CODE=" + customerCode + (keptCodes.Length > 0 ? " AND ADDRESS_CODE NOT IN (" + keptCodes + ")" : ""));
             }
 
             foreach (var address in addresses)

@@ -96,7 +96,8 @@ namespace DorteRel.Repositories
 
         public static DeliveryProvider GeDeliveryProviderByType(DeliveryProviderTypeEnum providerType)
         {            
-            return GetDeliveryProviderById(clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE ProviderType={(int)providerType}", true)));
+            var providerId = clsUtil.str2int32(clsDBProcess.DBSelect($"SELECT ID FROM DSProvider WHERE ProviderType={(int)providerType}", true));
+            return providerId > 0 ? GetDeliveryProviderById(providerId) : null;
         }
 
         public static void UpdateDeliveryProvider(DeliveryProvider provider)

@@ -259,7 +259,7 @@ namespace DorteRel.Repositories
             strQueryforCode.AppendLine("SET EMPLOYEE_CODE = '" + employee.EmployeeCode.ToSqlString() + "',LASTNAME = N'" + employee.LastName.ToSqlString() + "',MIDDLEINITIAL = N'" + employee.MiddleName.ToSqlString() + "'");
             strQueryforCode.AppendLine(",FIRSTNAME = N'" + employee.FirstName.ToSqlString() + "',GROUP_CODE = '" + employee.GroupCode.ToSqlString() + "',PHONE = '" + employee.Phone.ToSqlString() + "'");
             strQueryforCode.AppendLine(",MOBILE = '" + employee.Mobile.ToSqlString() + "',EMPLOYEE_CARD = '" + employee.CardNo.ToSqlString() + "',REG_EMPCODE = '" + employee.RegEmployee.ToSqlString() + "'");
-            strQueryforCode.AppendLine($",LANGUAGE = '{employee.Language.ToSqlString()}',MealType = '{employee.MealType}',DailyMeals = '{employee.DailyMeals}',MealPrice = '{employee.MealPrice}',EmpRule = {(int)employee.Rule}");
+            strQueryforCode.AppendLine($",LANGUAGE = '{employee.Language.ToSqlString()}',MealType = @MealType,DailyMeals = @DailyMeals,MealPrice = @MealPrice,EmpRule = {(int)employee.Rule}");
 			strQueryforCode.AppendLine($",Commission = {employee.Commission},CommissionTarget = {employee.CommissionTarget},MenuLanguage = {employee.MenuLanguage}");
 			strQueryforCode.AppendLine($",IsAdministrator = {(employee.IsAdministrator ? 1: 0)}");
 			strQueryforCode.AppendLine("WHERE EMPLOYEE_CODE = '" + employee.EmployeeCode.ToSqlString() + "';");
@@ -269,11 +269,16 @@ namespace DorteRel.Repositories
             strQueryforCode.AppendLine(",LOGINPW = @loginpw");
             strQueryforCode.AppendLine("WHERE EMPLOYEE_CODE = '" + employee.EmployeeCode.ToSqlString() + "';");
 
-			SetAllowCashDrawerUpdateQuery(ref strQueryforCode, employee);
+			string staffBankScript = SetAllowCashDrawerUpdateQuery(ref strQueryforCode, employee);
+			if (employee.Rule != EmpRulesEnum.Driver && employee.Rule != EmpRulesEnum.CASH)
+				strQueryforCode.AppendLine(staffBankScript);
 
 			SqlCommand command = new SqlCommand(strQueryforCode.ToString());
 			command.Parameters.AddWithValue("@loginpw", LOGINPW ?? "");
 			command.Parameters.AddWithValue("@EMPLOYEE_CODE", employee.EmployeeCode ?? "");
+			command.Parameters.AddWithValue("@MealType", SqlDbType.Int).Value = employee.MealType.HasValue ? (object)employee.MealType.GetValueOrDefault() : (object)DBNull.Value;
+			command.Parameters.AddWithValue("@DailyMeals", SqlDbType.Int).Value = employee.DailyMeals.HasValue ? (object)employee.DailyMeals.GetValueOrDefault() : (object)DBNull.Value;
+			command.Parameters.AddWithValue("@MealPrice", SqlDbType.Decimal).Value = employee.MealPrice.HasValue ? (object)employee.MealPrice.GetValueOrDefault() : (object)DBNull.Value;
 			string strResult = clsDBProcess.DBSelect(command);
 
             return strResult;
@@ -523,7 +528,7 @@ namespace DorteRel.Repositories
                 return script.ToString();
 			}
 
-			return CashDrawerRepository.DeleteStaffBankByEmployee(employee.EmployeeCode);
+			return CashDrawerRepository.DeleteStaffBankByEmployee("@EMPLOYEE_CODE");
 		}
 	}
 }

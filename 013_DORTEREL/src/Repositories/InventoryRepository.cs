@@ -71,7 +71,7 @@ namespace DorteRel.Repositories
                 var unit = item.Unit?.Replace("'", "''");
                 sbQuery.AppendLine("INSERT INTO StockRequestD(HDATE,RequestNo,SNO,ItemCode,Qty,Unit)");
                 sbQuery.AppendLine($"SELECT '{hdate}','{requestNo}',ISNULL(MAX(SNO),0)+1,'{itemCode}','{qty}','{unit}' FROM StockRequestD");
-                sbQuery.AppendLine($"WHERE HDATE='{hdate}' AND RequestNo='{requestNo}' AND ItemCode='{itemCode}'");
+                sbQuery.AppendLine($"WHERE HDATE='{hdate}' AND RequestNo='{requestNo}'");
             }
             clsDBProcess.DBExec(sbQuery.ToString(), true, false);
         }
@@ -84,7 +84,7 @@ namespace DorteRel.Repositories
             StringBuilder sbQuery = new StringBuilder();
             sbQuery.AppendLine("INSERT INTO StockRequestD(HDATE,RequestNo,SNO,ItemCode,Qty,Unit)");
             sbQuery.AppendLine($"SELECT '{hdate}','{requestNo}',ISNULL(MAX(SNO),0)+1,'{itemCode}','{clsUtil.str2float(qty)}','{unit}' FROM StockRequestD");
-            sbQuery.AppendLine($"WHERE HDATE='{hdate}' AND RequestNo='{requestNo}' AND ItemCode='{itemCode}'");
+            sbQuery.AppendLine($"WHERE HDATE='{hdate}' AND RequestNo='{requestNo}'");
             clsDBProcess.DBExec(sbQuery.ToString(), true, false);
         }
         public static double GetItemQtyByName(string itemName)

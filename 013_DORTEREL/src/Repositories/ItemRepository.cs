@@ -566,10 +566,10 @@ namespace DorteRel.Repositories
                 clsDBProcess.DBSelect("SELECT SizeCode FROM ITEM_SIZE WHERE Active=1 AND ItemCode='" + EscapeQuotes(itemCode) + "'", sizes);
                 foreach (string[] size in sizes)
                 {
+                    dt = GetItemRecipe(itemCode, size[0]);
                     countChagedCost = dt.Rows.OfType<DataRow>().Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0).Count();
                     if (countChagedCost > 0)
                     {
-                        dt = GetItemRecipe(itemCode, size[0]);
                         itemCost = dt.Rows.OfType<DataRow>().Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0).Select(m => clsUtil.str2float(m["PRICE"]?.ToString())).DefaultIfEmpty().Sum();
                         ItemRepository.UpdateItemSizeCost(itemCode, size[0], itemCost);
                     }
@@ -729,7 +729,10 @@ namespace DorteRel.Repositories
                     }
                 }
 
-                clsDBProcess.DBExec(sql.ToString(), true, false);
+                if (sql.Length > 0 && clsDBProcess.DBExec(sql.ToString(), true, false) != 0)
+                {
+                    throw new Exception();
+                }
                 sql.Clear();
                 #endregion
 
@@ -772,11 +775,16 @@ namespace DorteRel.Repositories
                         sql.AppendLine();
                     }
                 }
-                clsDBProcess.DBExec(sql.ToString(), true, false);
+                if (sql.Length > 0 && clsDBProcess.DBExec(sql.ToString(), true, false) != 0)
+                {
+                    throw new Exception();
+                }
             }
             catch
             {
                 result.Success = false;
+                result.Notes = "Error while importing recipe";
+                return result;
             }
 
             if (lstMissingItems.Count > 0)
@@ -910,7 +918,7 @@ namespace DorteRel.Repositories
 
         public static bool IsSizeExists2(string itemCode, string sizeCode)
         {
-            return clsDBProcess.DBSelect("SELECT TOP 1 1 FROM ITEM_SIZE WHERE ItemCode = '" + EscapeQuotes(itemCode) + "' AND SizeCode = '" + EscapeQuotes(sizeCode) + "'", true) != "0";
+            return clsDBProcess.DBSelect("SELECT COUNT(*) FROM ITEM_SIZE WHERE ItemCode = '" + EscapeQuotes(itemCode) + "' AND SizeCode = '" + EscapeQuotes(sizeCode) + "'", true) != "0";
         }
 
         public static string GetSizeNameByCode(string sizeCode)
@@ -1003,7 +1011,7 @@ namespace DorteRel.Repositories
             sql.AppendLine("AND ITEM_CODE = @recipeCode");
             if (!string.IsNullOrWhiteSpace(itemSize))
             {
-                sql.AppendLine("AND ItemSize = (SELECT TOP 1 SizeCode FROM ITEM_SIZE WHERE ItemCode = @recipeCode AND SizeCode = @sizeCode)");
+                sql.AppendLine("AND ItemSize = (SELECT TOP 1 SizeCode FROM ITEM_SIZE WHERE ItemCode = @itemCode AND SizeCode = @sizeCode)");
             }
 
             return clsDBProcess.DBSelect(sql.ToString(), true) != "0";
@@ -1111,10 +1119,10 @@ namespace DorteRel.Repositories
                     clsDBProcess.DBSelect("SELECT SizeCode FROM ITEM_SIZE WHERE Active=1 AND ItemCode='" + EscapeQuotes(itemCode) + "'", sizes);
                     foreach (string[] size in sizes)
                     {
+                        data = ItemRepository.GetItemRecipe(itemCode, size[0]);
                         countChagedCost = data.Rows.OfType<DataRow>().Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0).Count();
                         if (countChagedCost > 0)
                         {
-                            data = ItemRepository.GetItemRecipe(itemCode, size[0]);
                             itemCost = data.Rows.OfType<DataRow>().Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0).Select(m => clsUtil.str2float(m["PRICE"]?.ToString())).DefaultIfEmpty().Sum();
                             ItemRepository.UpdateItemSizeCost(itemCode, size[0], itemCost);
                         }
@@ -1150,13 +1158,13 @@ namespace DorteRel.Repositories
                     string itemCode = row["ITEM_CODE"].ToString();
 
                     var itemRecipes = allItemRecipes.AsEnumerable().Where(r => r["RECIPE_CODE"].ToString() == itemCode);
-                    var itemRecipesWithoutSize = itemRecipes.Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0);
+                    var itemRecipesWithoutSize = itemRecipes.Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0 && string.IsNullOrWhiteSpace(m["SizeCode"]?.ToString()));
 
-                    countChagedCost = itemRecipesWithoutSize.Count();
+                    countChagedCost = itemRecipes.Where(m => clsUtil.str2int32(m["UpdateCost"]) > 0).Count();
 
                     #region Update Item Cost
 
-                    if (countChagedCost > 0)
+                    if (itemRecipesWithoutSize.Any())
                     {
                         itemCost = itemRecipesWithoutSize.Select(m => clsUtil.str2float(m["PRICE"]?.ToString())).DefaultIfEmpty().Sum();
                         itemSql.AppendLine($"UPDATE ITEM SET COST={itemCost} WHERE ITEM_CODE='{EscapeQuotes(itemCode)}'");
@@ -1233,7 +1241,7 @@ namespace DorteRel.Repositories
             sql.AppendLine("ORDER BY G.LOCZ, G.LOCY, G.LOCX");
             sql.AppendLine();
             //Get item without sizes
-            sql.AppendLine("SELECT M.GROUP_CODE, M.ITEM_CODE, I.NAME1 ItemName, G.NAME1 CategoryName, I.PRICE AS PRICE, I.NAME2 ItemName2, I.Deliverect_PLU");
+            sql.AppendLine("SELECT M.GROUP_CODE, M.ITEM_CODE, I.NAME1 ItemName, G.NAME1 CategoryName, I.PRICE AS PRICE, I.NAME2 ItemName2");
             sql.AppendLine("    ,ISNULL(I.NAME1 + ' - '+ B.NAME, I.NAME1) as ItemNameWithSize, COALESCE(CASE WHEN I.NAME2 = '' THEN NULL ELSE I.NAME2 END + ' - ' + B.FILED20, CASE WHEN I.NAME2 = '' THEN NULL ELSE I.NAME2 END + ' - ' + B.NAME, CASE WHEN I.NAME2 = '' THEN NULL ELSE I.NAME2 END) as ItemSecondaryNameWithSize, S.SizeCode, CASE WHEN S.SizeCode IS NULL THEN I.Deliverect_PLU ELSE S.Deliverect_PLU END AS Deliverect_PLU,  B.[NAME] AS SizeName, B.FILED20 AS SizeSecondaryName, COALESCE(S.MenuTreeIntegrationCode, I.MenuTreeIntegrationCode) AS MenuTreeIntegrationCode");
             sql.AppendLine("FROM MENU_ITEM M");
             sql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=M.ITEM_CODE");

@@ -75,12 +75,13 @@ namespace DorteRel.Repositories
             query.AppendLine("SELECT @TM_CODE = TM_CODE FROM TEMPLET_MODIFIER WHERE TM_NAME=@name");
             query.AppendLine();
 
+            query.AppendLine("DELETE FROM TEMPLET_H WHERE TM_CODE=@TM_CODE");
+            query.AppendLine("DELETE FROM TEMPLET_LOCATION WHERE TM_CODE=@TM_CODE");
+            query.AppendLine("DELETE FROM TEMPLET_D WHERE TM_CODE=@TM_CODE");
+            query.AppendLine();
+
             foreach (var modifierGroup in temp.modifierGroups)
             {
-                query.AppendLine("DELETE FROM TEMPLET_H WHERE TM_CODE=@TM_CODE");
-                query.AppendLine("DELETE FROM TEMPLET_LOCATION WHERE TM_CODE=@TM_CODE");
-                query.AppendLine("DELETE FROM TEMPLET_D WHERE TM_CODE=@TM_CODE");
-                query.AppendLine();
 
                 if (temp.PopulateGroupDataFromDB)
                 {
@@ -207,8 +208,7 @@ namespace DorteRel.Repositories
             query.AppendLine(" WHERE MODIFIER_HCODE != '9999'");
             query.AppendLine("");
             query.AppendLine("UPDATE MODIFIER_H");
-            query.AppendLine("SET HIDE=0,LOCY=NULL,LOCZ=NULL");
-            query.AppendLine($", SORT_NO = @SORT_NO");
+            query.AppendLine("SET HIDE=1,LOCY=NULL,LOCZ=NULL");
             query.AppendLine("WHERE LOCY=@LOCY AND LOCZ=@LOCZ");
             query.AppendLine("IF (SELECT COUNT(*) FROM MODIFIER_H WHERE NAME=@name) = 0");
             query.AppendLine("BEGIN");
@@ -329,7 +329,7 @@ namespace DorteRel.Repositories
             query.AppendLine("(");
             query.AppendLine($"'{SqlText(HCode)}', @ECODE,'{Convert.ToInt32(!item.Active)}',{(item.Active ? "@LOCX" : "NULL")}, {(item.Active ? "@LOCY" : "NULL")}, {(item.Active ? "@LOCZ" : "NULL")}, '{Convert.ToInt32(item.IsStandaloneModifier)}', '{item.StandalonePrice}'");
             query.AppendLine(")");
-            query.AppendLine("EXEC PROC_MODIFIER_REGISTER_2 '" + SqlText(HCode) + "', '@ECODE', @LOCX, @LOCY, @LOCZ ");
+            query.AppendLine("EXEC PROC_MODIFIER_REGISTER_2 '" + SqlText(HCode) + "', @ECODE, @LOCX, @LOCY, @LOCZ ");
             query.AppendLine("END");
             if (!item.SuppressLocationPropsWhenUpdate || !item.Active)
             {
@@ -382,8 +382,8 @@ namespace DorteRel.Repositories
                     query.AppendLine($"VALUES");
                     query.AppendLine($"(");
                     query.AppendLine($"    @ECODE");
-                    query.AppendLine($"  , {Helper.Util.GetValueOrNULL(string.Join(",", item.Integration.Deliverect_Tags), false)}");
-                    query.AppendLine($"  , {Helper.Util.GetValueOrNULL(string.Join(",", item.Integration.Deliverect_Allergens), false)}");
+                    query.AppendLine($"  , {Helper.Util.GetValueOrNULL(item.Integration.Deliverect_Tags == null ? "" : string.Join(",", item.Integration.Deliverect_Tags), false)}");
+                    query.AppendLine($"  , {Helper.Util.GetValueOrNULL(item.Integration.Deliverect_Allergens == null ? "" : string.Join(",", item.Integration.Deliverect_Allergens), false)}");
                     query.AppendLine($")");
                 }
             }
@@ -524,7 +524,10 @@ namespace DorteRel.Repositories
             query.AppendLine("INSERT INTO BAS_D (BASH_CODE, BASD_CODE, NAME, HIDE, FILED1, FILED2, FILED3, FILED4, NAME2)");
             query.AppendLine("VALUES ('MA', @BASD_CODE, N'" + SqlText(additionalType.AdditionalName) + "', 0, 0, 0, 0, 0, N'" + SqlText(additionalType.KitchenAlias) + "')");
 
-            clsDBProcess.DBExec(query.ToString(), true, false);
+            if (clsDBProcess.DBExec(query.ToString(), true, false) != 0)
+            {
+                throw new Exception("Error in inserting additional type");
+            }
         }
 
         public static string GetHCodeByName(string name)
@@ -745,9 +748,9 @@ namespace DorteRel.Repositories
                         LocY = drItem["LOCY"]?.ToString(),
                         LocZ = drItem["LOCZ"]?.ToString(),
                         Active = drItem["HIDE"]?.ToString() == "0",
-                        IsSyncable = row["IsSyncable"]?.ToString() == "1",
+                        IsSyncable = drItem["IsSyncable"]?.ToString() == "1",
                         IsStandaloneModifier = drItem["IsStandaloneModifier"]?.ToString() == "1",
-                        Deliverect_PLU = row["Deliverect_PLU"]?.ToString(),
+                        Deliverect_PLU = drItem["Deliverect_PLU"]?.ToString(),
                         StandalonePrice = clsUtil.str2float(drItem["StandalonePrice"].ToString(), false),
                     };
 
@@ -786,7 +789,7 @@ namespace DorteRel.Repositories
             StringBuilder query = new StringBuilder();
             query.AppendLine("DECLARE @LocY INT");
             query.AppendLine("DECLARE @LocZ INT");
-            query.AppendLine("SELECT @LocZ = ISNULL(MAX(LOCY),0) FROM MODIFIER_H WHERE MODIFIER_HCODE <> 9999 AND HIDE = 0");
+            query.AppendLine("SELECT @LocZ = ISNULL(MAX(LOCZ),0) FROM MODIFIER_H WHERE MODIFIER_HCODE <> 9999 AND HIDE = 0");
             query.AppendLine("SELECT @LocY = ISNULL(MAX(LOCY + 1),0) FROM MODIFIER_H WHERE LOCZ=@LocZ AND MODIFIER_HCODE <> 9999 AND HIDE = 0");
             query.AppendLine();
             query.AppendLine("IF @Locy>" + 9 + "");

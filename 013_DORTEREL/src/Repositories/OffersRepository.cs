@@ -245,7 +245,7 @@ namespace DorteRel.Repositories
 
                     if (filter is DateRangePromotionFilter dateRange)
                     {
-                        sb.AppendLine($"AND CONVERT(varchar, [START_DATE], 103)='{clsUtil.str2datetime(dateRange.DateFrom).ToString("dd/MM/yyyy")}' AND CONVERT(varchar, [END_DATE], 103)='{clsUtil.str2datetime(dateRange.DateTo).ToString("dd/MM/yyyy")}'");
+                        sb.AppendLine($"AND CONVERT(varchar, [START_DATE], 103)='{clsUtil.str2datetime(dateRange.DateFrom).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}' AND CONVERT(varchar, [END_DATE], 103)='{clsUtil.str2datetime(dateRange.DateTo).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}'");
                     }
 
                     if (filter is DaysPromotionFilter daysFilter)

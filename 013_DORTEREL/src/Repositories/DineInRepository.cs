@@ -155,12 +155,12 @@ namespace DorteRel.Repositories
 
         public static double GetChargeAmt(string TabCode)
         {
-            var amt = clsUtil.str2float(clsDBProcess.DBSelect("SELECT CHARGE FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode + "'"));
+            var amt = clsUtil.str2float(clsDBProcess.DBSelect("SELECT CHARGE FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode?.Replace("'", "''") + "'"));
             return amt;
         }
         public static int GetAllowedPeriod(string TabCode)
         {
-            var n = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT ALLOWED_PERIOD FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode + "'"));
+            var n = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT ALLOWED_PERIOD FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode?.Replace("'", "''") + "'"));
             if (n == 0)
             {
                 n = clsUtil.str2int32(clsConfig.codevals("CF156", 2));
@@ -171,7 +171,7 @@ namespace DorteRel.Repositories
 
         public static TableChargeType GetChargeType(string TabCode)
         {
-            var chargeType = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT CHARGETYPE FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode + "'"));
+            var chargeType = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT CHARGETYPE FROM TAB_INFORMATION WITH (NOLOCK) WHERE TAB_CODE='" + TabCode?.Replace("'", "''") + "'"));
 
             return (TableChargeType)chargeType;
         }
@@ -201,7 +201,7 @@ namespace DorteRel.Repositories
                             int diffTotalMins = 0;
                             if (!string.IsNullOrWhiteSpace(saleDate) && !string.IsNullOrWhiteSpace(checkNo))
                             {
-                                diffTotalMins = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT DATEDIFF(MINUTE,MIN(REG_DATE),GETDATE()) FROM ORDER_D WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'"));
+                                diffTotalMins = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT DATEDIFF(MINUTE,MIN(REG_DATE),GETDATE()) FROM ORDER_D WHERE TAB_CODE='" + tabCode?.Replace("'", "''") + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'"));
                             }
 
                             int allowedmins = GetAllowedPeriod(tabCode);
@@ -256,7 +256,7 @@ namespace DorteRel.Repositories
 
                 tableCharge += clsUtil.str2float(clsDBProcess.DBSelect(
                     "SELECT ISNULL(OLD_TABLE_CHARGE, 0) - ISNULL(TABLE_CHARGE_DC, 0) FROM ORDER_H WHERE TAB_CODE='" +
-                    tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'"), false);
+                    tabCode?.Replace("'", "''") + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'"), false);
             }
 
             return tableCharge;
@@ -287,7 +287,7 @@ namespace DorteRel.Repositories
                 query.AppendLine("SELECT H.NOTAX, H.DISABLE_TABLE_CHARGE, SUM(d.GrossSalesTaxIncluded) - H.TotalDiscount AS OrderAmount");
                 query.AppendLine("FROM ORDER_H H");
                 query.AppendLine("INNER JOIN ORDER_D D ON D.TAB_CODE= H.TAB_CODE AND D.SALEDATE = H.SALEDATE AND D.CHECK_NO = H.CHECK_NO AND D.IsCancelled = 0");
-                query.AppendLine("WHERE H.TAB_CODE='" + tabCode + "' AND H.SALEDATE='" + saleDate + "' AND H.CHECK_NO='" + checkNo + "'");
+                query.AppendLine("WHERE H.TAB_CODE='" + tabCode?.Replace("'", "''") + "' AND H.SALEDATE='" + saleDate + "' AND H.CHECK_NO='" + checkNo + "'");
                 query.AppendLine("GROUP BY H.NOTAX, H.DISABLE_TABLE_CHARGE, H.TotalDiscount");
 
                 string[] orderData = clsDBProcess.DBSelectOneRow(query.ToString());

@@ -478,9 +478,13 @@ namespace DorteRel.Repositories
 
                 if (tableInfo.DeliveryChargeTaxes != null)
                 {
-                    // The combined delivery taxes are merged only when the recalculated order
-                    // already has a DeliveryChargeTaxes list; otherwise they are discarded.
+                    // The combined delivery taxes are merged into the recalculated order's
+                    // DeliveryChargeTaxes list; without a list, the combined entries are used.
                     tableInfo.DeliveryChargeTaxes = combinedDeliveryChargeTaxes.Concat(tableInfo.DeliveryChargeTaxes).ToList();
+                }
+                else if (combinedDeliveryChargeTaxes.Count > 0)
+                {
+                    tableInfo.DeliveryChargeTaxes = combinedDeliveryChargeTaxes;
                 }
             }
 

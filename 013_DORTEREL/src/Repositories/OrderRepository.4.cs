@@ -408,7 +408,7 @@ namespace DorteRel.Repositories
                 sbQuery.AppendLine(", " + ((item.IsFree || item.IsComplimentry) ? "0" : ("" + m.OverridePrice.ToString())));
                 sbQuery.AppendLine(", " + "CASE WHEN '" + SqlText(m.ModifierHCode) + "' = '9999'");
                 sbQuery.AppendLine("        AND '" + SqlText(m.ModifierECode) + "' = '999999'");
-                sbQuery.AppendLine("        THEN '" + m.Name?.Replace("'", "''") + "'");
+                sbQuery.AppendLine("        THEN N'" + m.Name?.Replace("'", "''") + "'");
                 sbQuery.AppendLine("        ELSE NULL END )");
                 sbQuery.AppendLine("");
             }

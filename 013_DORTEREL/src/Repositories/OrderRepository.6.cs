@@ -106,7 +106,7 @@ namespace DorteRel.Repositories
                 query.AppendLine("	 , CASE WHEN SALE_H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN SALE_H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "' ELSE TAB.NAME END AS NAME ");
                 query.AppendLine("	 , SALE_H.TAMT AS TotalAmt, SALE_H.AMT,SALE_H.TAX, SALE_H.DC_AMT");
                 query.AppendLine("	 , SALE_H.TIP_AMT, SALE_H.SURCHARGE, DBO.F_GETEMPNAME(SALE_H.SERVER_EMPCODE) AS EMPNAME ");
-                query.AppendLine("	 , SALE_H.BUSI_TYPE, ISNULL(CUSTOMER.LASTNAME, '') AS CUSTOMERNAME, CASE WHEN SALE_H.CUSTOMER_CODE = 10000000 THEN '' END");
+                query.AppendLine("	 , SALE_H.BUSI_TYPE, ISNULL(CUSTOMER.LASTNAME, '') AS CUSTOMERNAME, CASE WHEN SALE_H.CUSTOMER_CODE = 10000000 THEN '' ELSE SALE_H.CUSTOMER_CODE END");
                 query.AppendLine("	 , SALE_H.DEL_CHARGE ");
                 query.AppendLine("	 , SALE_H.PAGER_NO ");
                 query.AppendLine("	 , NULL AS BRANCH_CODE ");
@@ -117,9 +117,9 @@ namespace DorteRel.Repositories
                 query.AppendLine("	 , SALE_H.SURCHARGE_TAX ");
                 query.AppendLine("	 , SALE_H.SURCHARGE_TAX_INCLUSIVE, SALE_H.REG_EMPCODE,0 AS TPAY_AMT, SALE_H.TAX AS TOTAL_TAX, SALE_H.AMT AS AMOUNT , 0 AS SURCHARGE_RATE ");
                 query.AppendLine("	 , 1 AS IsSale,CAR_NUMBER, NOTE, SALE_H.SPROVIDER_CODE, NULL BranchName, RIGHT(SALE_H.CHECK_LINK, 5) BranchCheckNo ");
+                query.AppendLine("     , NULL AS ORDER_LASTSTATUS");
                 query.AppendLine("	 , PAID");
                 query.AppendLine("     , (SELECT TOP 1 EventLinkID FROM SALE_D WITH (NOLOCK) WHERE HDATE=SALE_H.HDATE AND HNO=SALE_H.HNO AND EventLinkID IS NOT NULL) AS EventLinkID");
-                query.AppendLine("     , NULL AS ORDER_LASTSTATUS");
                 query.AppendLine("	    FROM SALE_H WITH (NOLOCK)");
                 query.AppendLine("	 	JOIN TAB WITH (NOLOCK) ON TAB.TAB_CODE = SALE_H.TAB_CODE ");
                 query.AppendLine("		LEFT JOIN CUSTOMER WITH (NOLOCK) ON CUSTOMER.CUSTOMER_CODE = SALE_H.CUSTOMER_CODE AND SALE_H.CUSTOMER_CODE <> 10000000");

@@ -58,6 +58,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("           SELECT 2 AS IND,*, NULL, NULL, NULL, NULL FROM BAS_D WHERE BASH_CODE = 'SR' AND BASD_CODE = '102'");
             sb.AppendLine("UNION ");
             sb.AppendLine("SELECT 3 AS IND,*, NULL, NULL, NULL, NULL FROM BAS_D WHERE BASD_CODE = 178 AND BASH_CODE = 'CF'");
+            sb.AppendLine("ORDER BY IND");
             DataTable result = new DataTable();
             clsDBProcess.DBSelect(sb.ToString(), result, true, true);
 

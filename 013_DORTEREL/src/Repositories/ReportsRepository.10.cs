@@ -246,7 +246,7 @@ namespace DorteRel.Repositories
                     // The joint to the void/refund block is written only when that block follows;
                     // with ShowCancelled alone the next block is skipped and a trailing UNION ALL
                     // would break the SQL.
-                    if (!ShowCancelled)
+                    if (ShowAll || !ShowCancelled)
                     {
                         sb.AppendLine("UNION ALL ");
                     }

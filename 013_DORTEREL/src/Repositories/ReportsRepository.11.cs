@@ -519,9 +519,13 @@ namespace DorteRel.Repositories
             sqlCommand.AppendLine("DECLARE @indate DATETIME");
             sqlCommand.AppendLine("DECLARE @outdate DATETIME");
             sqlCommand.AppendLine("SELECT @indate = dbo.F_CASHIERBANK_CASHIERIN(@HDATE, @HNO, @CASHBOX)");
-            // Unlike the overload above, a missing cash-out time stays NULL here, and BETWEEN with
-            // NULL matches no rows, so the result is empty for an open shift.
+            // As in the overload above, an open shift has no cash-out time yet, so the range runs
+            // up to the current server time.
             sqlCommand.AppendLine("SELECT @outdate = dbo.F_CASHIERBANK_CASHIEROUT(@HDATE, @HNO, @CASHBOX)");
+            sqlCommand.AppendLine("if (@outdate IS NULL)");
+            sqlCommand.AppendLine("BEGIN");
+            sqlCommand.AppendLine("SET @outdate = GETDATE()");
+            sqlCommand.AppendLine("END");
             sqlCommand.AppendLine();
             sqlCommand.AppendLine(ExcludeCancelledPayment("@indate", "@outdate"));
             sqlCommand.AppendLine("SELECT SUM(dbo.F_GET_AC_AMOUNT(AC.APPTYPE,AC.APPAMT/ISNULL(CurrencyConvRate,1)))");
@@ -605,10 +609,11 @@ namespace DorteRel.Repositories
             DataTable dataTable = new DataTable();
             var cmd = new StringBuilder();
             // Only shift-type rows (CASHIER_TYPE 'S') with CLOSE_TYPE 0 are returned, matched on
-            // shift number and cashbox but not on date, since @hdate and @round are added to the
-            // command yet never referenced.
+            // shift date, shift number and cashbox; @round is added to the command yet never
+            // referenced.
             cmd.AppendLine("SELECT * FROM CASHIER_CASHUNIT");
             cmd.AppendLine("WHERE CASHIER_TYPE = 'S'");
+            cmd.AppendLine(" AND HDATE = @hdate");
             cmd.AppendLine(" AND HNO = @hno");
             cmd.AppendLine(" AND CASHBOX = @cashbox");
             cmd.AppendLine(" AND CLOSE_TYPE = 0");

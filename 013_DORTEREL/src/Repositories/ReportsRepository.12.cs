@@ -28,6 +28,7 @@ namespace DorteRel.Repositories
             // Only rows with CLOSE_TYPE 1 are returned, while the foreign report below accepts any
             // nonzero CLOSE_TYPE.
             sb.AppendLine(" AND CLOSE_TYPE = 1");
+            sb.AppendLine(" AND HDATE = @hdate");
 
             SqlCommand cmd = new SqlCommand();
             // The second AddWithValue argument only seeds the value, and .Value replaces it with
@@ -59,6 +60,7 @@ namespace DorteRel.Repositories
             sb.AppendLine(" AND HNO = @hno");
             sb.AppendLine(" AND CASHBOX = @cashbox");
             sb.AppendLine(" AND CLOSE_TYPE <> 0");
+            sb.AppendLine(" AND HDATE = @hdate");
             sb.AppendLine(" AND Currency = @currencyCode");
             sb.AppendLine(" GROUP BY Unit, Qty");
 
@@ -419,7 +421,7 @@ namespace DorteRel.Repositories
             // The currency code on a foreign cash row equals BASH_CODE joined to BASD_CODE as
             // text. FILED1 holds the rate as text and is converted to float. ISNULL makes the sum
             // 0 when no rows match.
-            lcyCmd.CommandText = "SELECT ISNULL(SUM(FC.Cash/CONVERT(float,B.FILED1)),0) FROM CASHIER_FOREIGNCASHUNIT FC LEFT JOIN BAS_D B ON B.BASH_CODE+CONVERT(VARCHAR,B.BASD_CODE)=FC.Currency WHERE HDATE=@hdate AND HNO=@hno AND CASHBOX=@cashbox";
+            lcyCmd.CommandText = "SELECT ISNULL(SUM(FC.Cash/CONVERT(float,B.FILED1)),0) FROM CASHIER_FOREIGNCASHUNIT FC LEFT JOIN BAS_D B ON B.BASH_CODE+CONVERT(VARCHAR,B.BASD_CODE)=FC.Currency WHERE HDATE=@hdate AND HNO=@hno AND (ISNULL(@cashbox,'')='' OR CASHBOX=@cashbox)";
             lcyCmd.Parameters.AddWithValue("@hdate", hdate);
             lcyCmd.Parameters.AddWithValue("@hno", hno);
             // A null cashbox is sent as DBNull so the command still has the parameter.

@@ -41,7 +41,7 @@ namespace DorteRel.Repositories
             cmdSql.AppendLine(string.Format("SELECT H.HDATE,N'{0}' TaxRate,N'{1}' Account,", 0, msg2307));
             cmdSql.AppendLine(string.Format("H.CHECK_LINK,H.TicketNumber,ROUND(SUM(H.TAX), {0}) AS TotalAmt,'Credit' AS TranType,'", round) + clsConfig.codevals("CF109", 9) + "' TaxNo");
             cmdSql.AppendLine("FROM SALE_H H");
-            cmdSql.AppendLine("INNER JOIN SALE_D D ON D.HDATE=H.HDATE AND D.HNO=H.HNO");
+            cmdSql.AppendLine("INNER JOIN (SELECT DISTINCT HDATE, HNO FROM SALE_D) D ON D.HDATE=H.HDATE AND D.HNO=H.HNO");
             cmdSql.AppendLine(DorteRel.Helper.Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", From, To, timeSelected, false));
             cmdSql.AppendLine("GROUP BY H.HDATE,H.CHECK_LINK,H.TicketNumber, H.DEL_CHARGE_TAX, H.SURCHARGE_TAX, H.TABLE_CHARGE_TAX");
             cmdSql.AppendLine("HAVING SUM(H.TAX) > 0");
@@ -75,7 +75,7 @@ namespace DorteRel.Repositories
             cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY104' THEN N'" + clsConfig.getmsg(1644) + "' ");
             cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY105' THEN N'" + clsConfig.getmsg(5066) + "' ELSE N'" + clsConfig.getmsg(5067) + "' END) AS PAY_TYPE ");
             cmdSql.AppendLine(", CASE WHEN SUM(SA.TAPPAMT) > 0 THEN COUNT(*) ELSE - COUNT(SH.SALETYPE) END AS CNT");
-            cmdSql.AppendLine(", SUM(SH.AMT) AS AMT ");
+            cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SH.AMT END) AS AMT ");
             cmdSql.AppendLine(", ISNULL(SUM(SD.DC_AMT),0) DC_AMT ");
             cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SH.TIP_AMT END) TIP_AMT ");
             cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SA.TIP_AMT END) TIP_ADJ ");
@@ -102,7 +102,7 @@ namespace DorteRel.Repositories
             cmdSql.AppendLine("WHERE SPROVIDER_CODE=SH.SPROVIDER_CODE AND SALETYPE IS NULL");
             cmdSql.AppendLine("AND HDATE=SH.HDATE");
             cmdSql.AppendLine(") AS CNT");
-            cmdSql.AppendLine(", SUM(SH.AMT) AMT ");
+            cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SH.AMT END) AMT ");
             cmdSql.AppendLine(", ISNULL(SUM(SD.DC_AMT),0) DC_AMT ");
             cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SH.TIP_AMT END) TIP_AMT ");
             cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SA.TIP_AMT END) TIP_ADJ ");
@@ -259,7 +259,7 @@ namespace DorteRel.Repositories
             cmdSql.AppendLine("INNER JOIN SAH S ON S.HDATE=R.HDATE AND S.HNO=R.HNO AND S.HTYPE=R.HTYPE");
             cmdSql.AppendLine("INNER JOIN SAD D ON D.HDATE=R.HDATE AND D.HNO=R.HNO AND D.HTYPE=R.HTYPE AND D.SNO=R.SNO");
             cmdSql.AppendLine();
-            cmdSql.AppendLine("SELECT REG_DATE, HDATE, QTY, PRICE, ISNULL(ItemDisc, 0)+(AMT*ISNULL(DiscountPer, 0)) AS Discount, VAT, AMT+VAT-ItemDisc-((AMT+VAT)*ISNULL(DiscountPer, 0)) AS AMT, InvNo, NAME1, TaxNo, CUSTOMER_CODE, LASTNAME, UnitCode FROM #Result2");
+            cmdSql.AppendLine("SELECT REG_DATE, HDATE, QTY, PRICE, ISNULL(ItemDisc, 0)+(AMT*ISNULL(DiscountPer, 0)) AS Discount, VAT, AMT+VAT-ISNULL(ItemDisc, 0)-((AMT+VAT)*ISNULL(DiscountPer, 0)) AS AMT, InvNo, NAME1, TaxNo, CUSTOMER_CODE, LASTNAME, UnitCode FROM #Result2");
             
             clsDBProcess.DBSelect(cmdSql.ToString(), ds, true, true, false);
             return ds;
@@ -289,7 +289,7 @@ namespace DorteRel.Repositories
             cmdSql.AppendLine("INNER JOIN SAH S ON S.HDATE=R.HDATE AND S.HNO=R.HNO AND S.HTYPE=R.HTYPE");
             cmdSql.AppendLine("INNER JOIN SAD D ON D.HDATE=R.HDATE AND D.HNO=R.HNO AND D.HTYPE=R.HTYPE AND D.SNO=R.SNO");
             cmdSql.AppendLine();
-            cmdSql.AppendLine("SELECT REG_DATE, HDATE, QTY, PRICE, ISNULL(ItemDisc, 0)+(AMT*ISNULL(DiscountPer, 0)) AS Discount, VAT, AMT-VAT-ItemDisc-((AMT-VAT)*ISNULL(DiscountPer, 0)) AS AMT, AMT+VAT-ItemDisc-((AMT+VAT)*ISNULL(DiscountPer, 0)) AS TOTALAMT, InvNo, NAME1, TaxNo, UnitCode, TAXRATE AS TAXRATE");
+            cmdSql.AppendLine("SELECT REG_DATE, HDATE, QTY, PRICE, ISNULL(ItemDisc, 0)+(AMT*ISNULL(DiscountPer, 0)) AS Discount, VAT, AMT-VAT-ISNULL(ItemDisc, 0)-((AMT-VAT)*ISNULL(DiscountPer, 0)) AS AMT, AMT+VAT-ISNULL(ItemDisc, 0)-((AMT+VAT)*ISNULL(DiscountPer, 0)) AS TOTALAMT, InvNo, NAME1, TaxNo, UnitCode, TAXRATE AS TAXRATE");
             cmdSql.AppendLine("FROM #Result2");
             DataTable dt = new DataTable();
             clsDBProcess.DBSelect(cmdSql.ToString(), dt, true, true);

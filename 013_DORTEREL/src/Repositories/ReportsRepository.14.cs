@@ -179,9 +179,6 @@ namespace DorteRel.Repositories
                 sb.AppendLine("LEFT OUTER JOIN VIEW_ORDER_ACSUM C ON A.SALEDATE = C.SALEDATE AND A.CHECK_NO = C.CHECK_NO");
                 sb.AppendLine("LEFT JOIN ORDER_CATERING CA ON CA.SALEDATE=A.SALEDATE AND CA.CHECK_NO=A.CHECK_NO");
                 sb.AppendLine("LEFT JOIN ORDER_DEL DEL ON DEL.SALEDATE=A.SALEDATE AND DEL.CHECK_NO=A.CHECK_NO");
-                // This join can give one row per order line. The grouping below folds those back
-                // into one row per check.
-                sb.AppendLine("LEFT JOIN ORDER_D od ON A.TAB_CODE = od.TAB_CODE AND A.SALEDATE = od.SALEDATE AND A.CHECK_NO = od.CHECK_NO");
                 // Orders carry no POS_ID of their own, so the one on an arbitrary line of the
                 // check is used. With no lines, POS_ID is null.
                 sb.AppendLine("OUTER APPLY (SELECT TOP 1 POS_ID FROM ORDER_D WHERE SALEDATE = A.SALEDATE AND CHECK_NO = A.CHECK_NO) FIRST_ITEM_INFO");

@@ -54,7 +54,7 @@ namespace DorteRel.Repositories
             // Only lines with LNO below 1 are returned.
             stb.AppendLine(" WHERE SD.LNO < 1 ");
             if (!string.IsNullOrEmpty(InvNo))
-                stb.AppendLine(" AND SH.CHECK_LINK = (SUBSTRING(@receipt_no, 1, 8) + SUBSTRING(@receipt_no, 10, 5)) ");
+                stb.AppendLine(" AND SUBSTRING(SH.CHECK_LINK, 9, 5) LIKE @receipt_no + '%' ");
 
             stb.AppendLine($"AND SD.HDATE BETWEEN @datefrom AND @dateto ");
 

@@ -223,10 +223,10 @@ namespace DorteRel.Repositories
             sbs.AppendLine();
 
             sbs.AppendLine("SELECT CONVERT(DATETIME,SM.HDATE) HDATE,SUBSTRING(SH.CHECK_LINK, 1, 8) + '-' + SUBSTRING(SH.CHECK_LINK, 9, 5) AS CHECK_LINK,TicketNumber,");
-            sbs.AppendLine("IV.ITEM_CODE InvCode,INV.NAME1 InvName,I.NAME1 + ' - ' + AD.NAME + ' ' + M.NAME MenuName,I.PRICE AS IVPrice,");
+            sbs.AppendLine("IV.ITEM_CODE InvCode,INV.NAME1 InvName,I.NAME1 + ' - ' + AD.NAME + ' ' + M.NAME MenuName,INV.PRICE AS IVPrice,");
             sbs.AppendLine("ABS(ISNULL(IV.Cost, 0)/ISNULL(NULLIF(IV.QTY,0),1)) ItemCost,");
             sbs.AppendLine("SUM(ISNULL(IV.QTY,0)*-1) InvUsedQty,");
-            sbs.AppendLine("IV.Cost TotalCost, SUM(I.PRICE * IV.QTY) AS TotalPrice,");
+            sbs.AppendLine("SUM(ISNULL(IV.Cost, 0)) TotalCost, SUM(INV.PRICE * IV.QTY) AS TotalPrice,");
             sbs.AppendLine("SUM(SM.MPRICE * SD.QTY) ItemPrice,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) ItemUnit,SUBSTRING(INV.UNIT,3,LEN(INV.UNIT)) InvUnit");
             sbs.AppendLine("FROM SALE_M SM");
             sbs.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE=SM.HDATE AND SH.HNO=SM.HNO");
@@ -239,7 +239,7 @@ namespace DorteRel.Repositories
             sbs.AppendLine("INNER JOIN BAS_D AD ON AD.BASH_CODE+CONVERT(varchar,AD.BASD_CODE)=SM.ADDITIONAL_CODE");
             sbs.AppendLine("WHERE IV.ITEM_CODE!='999999' AND IV.IVTYPE='M'");
             sbs.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            sbs.AppendLine("GROUP BY SM.HDATE,SH.CHECK_LINK,TicketNumber,IV.ITEM_CODE,INV.NAME1,I.NAME1,AD.NAME,M.NAME,IV.Cost,IV.QTY,I.UNIT,INV.UNIT,I.PRICE");
+            sbs.AppendLine("GROUP BY SM.HDATE,SH.CHECK_LINK,TicketNumber,IV.ITEM_CODE,INV.NAME1,I.NAME1,AD.NAME,M.NAME,IV.Cost,IV.QTY,I.UNIT,INV.UNIT,INV.PRICE");
 
             sbs.AppendLine();
 

@@ -114,7 +114,7 @@ namespace DorteRel.Repositories
             }
             else
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom BETWEEN '{From.ToHdateFormat()}' AND '{To.ToHdateFormat()}' OR PA.RangeTo BETWEEN '{From.ToHdateFormat()}' AND '{To.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
@@ -139,7 +139,7 @@ namespace DorteRel.Repositories
             }
             else
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom BETWEEN '{From.ToHdateFormat()}' AND '{To.ToHdateFormat()}' OR PA.RangeTo BETWEEN '{From.ToHdateFormat()}' AND '{To.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
             b.AppendLine("AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             DataSet ds = new DataSet();

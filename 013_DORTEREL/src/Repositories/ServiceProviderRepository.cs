@@ -229,7 +229,7 @@ namespace DorteRel.Repositories
             query.AppendLine();
             query.AppendLine($"SELECT R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE,ROUND(ISNULL(SUM(PA.APPAMT),0),{Util.Round}) Settlement");
             query.AppendLine("FROM #Result R");
-            query.AppendLine("LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom BETWEEN '" + from + "' AND '" + to + "' OR PA.RangeTo BETWEEN '" + from + "' AND '" + to + "') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+            query.AppendLine("LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '" + to + "' AND PA.RangeTo >= '" + from + "') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             query.AppendLine("AND R.SPROVIDER_CODE='" + ProviderCode + "'");
             query.AppendLine("GROUP BY R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE");
             DataTable dataTable = new DataTable();

@@ -80,13 +80,16 @@ namespace DorteRel.Repositories
             b.AppendLine("GROUP BY SP.SPROVIDER_CODE");
             b.AppendLine();
 
-            b.AppendLine($"SELECT ROUND(ISNULL(SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)),0),{Util.Round}) TotalAmount, ISNULL(SUM(SPS.DeliveryCharge),0) DelCharge");
+            b.AppendLine($"SELECT ROUND(ISNULL(SUM(SA.PayAmount),0),{Util.Round}) TotalAmount, ISNULL(SUM(SPS.DeliveryCharge),0) DelCharge");
             b.AppendLine($", ROUND(ISNULL(L.LocalPayment,0),{Util.Round}) LocalPayment,ROUND(ISNULL(O.CreditPayment,0),{Util.Round}) CreditPayment,ROUND(ISNULL(DP.DebitPayment,0),{Util.Round}) DebitPayment,ROUND(ISNULL(SCP.SPCashPayment,0),{Util.Round}) SPCashPayment");
             b.AppendLine(", COUNT(SH.HDATE) OrdersCount,SP.SPROVIDER_CODE,SP.NAME");
             b.AppendLine(", SUM(SPS.OrderCharge) AS SPOrdersCharge, SUM(SPS.TotalCharge) AS SPTotalCharge, SUM(SPS.CashCharge) AS SPCashCharge, SUM(SPS.CreditCharge) AS SPCreditCharge, SUM(SPS.DebitCharge) AS SPDebitCharge");
 
             b.AppendLine("INTO #Result FROM SALE_H SH");
-            b.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            b.AppendLine("INNER JOIN (SELECT SA.HDATE, SA.HNO, SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)) PayAmount FROM SALE_AC SA");
+            b.AppendLine("WHERE ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            b.AppendLine("GROUP BY SA.HDATE, SA.HNO) SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
             b.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
             b.AppendLine("INNER JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=SH.HDATE AND SPS.HNO=SH.HNO");
             b.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
@@ -95,8 +98,6 @@ namespace DorteRel.Repositories
             b.AppendLine("LEFT JOIN #DebitPayment DP ON DP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             b.AppendLine("LEFT JOIN #SPCashPayment SCP ON SCP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             b.AppendLine(Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            b.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
                 b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");

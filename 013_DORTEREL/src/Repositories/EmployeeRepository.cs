@@ -355,7 +355,7 @@ namespace DorteRel.Repositories
         public static DataTable GetEmployeesComission(string from, string to)
         {
             StringBuilder query = new StringBuilder();
-            query.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
+            query.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE * D.QTY)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
             query.AppendLine("INTO #Comm FROM SALE_D D");
             query.AppendLine("INNER JOIN EMPLOYEE E ON E.EMPLOYEE_CODE = D.SALEMAN");
             query.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE = D.HDATE AND SH.HNO = D.HNO");
@@ -398,7 +398,7 @@ namespace DorteRel.Repositories
         public static DataTable GetEmployeesComissionHistory(string from, string to, string employeeCode)
         {
             StringBuilder query = new StringBuilder();
-            query.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
+            query.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE * D.QTY)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
             query.AppendLine("INTO #Comm FROM SALE_D D");
             query.AppendLine("INNER JOIN EMPLOYEE E ON E.EMPLOYEE_CODE = D.SALEMAN");
             query.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE = D.HDATE AND SH.HNO = D.HNO");

@@ -120,13 +120,13 @@ namespace DorteRel.Repositories
             strsql.AppendLine(" ");
             strsql.AppendLine("SELECT E.EMPLOYEE_CODE AS EmployeeCode, E.Commission, SH.TAMT AS TAMT");
             strsql.AppendLine(", SUM(AC.AMT * (E.Commission / 100)) AS TotalCommission");
-            strsql.AppendLine(", COUNT(*) AS TOTAL");
+            strsql.AppendLine(", COUNT(DISTINCT SH.HNO) AS TOTAL");
             strsql.AppendLine("INTO #Result FROM SALE_DEL SD");
             strsql.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE = SD.HDATE AND SH.HNO = SD.HNO");
             strsql.AppendLine("INNER JOIN SALE_AC AC ON AC.HDATE = SH.HDATE AND AC.HNO = SH.HNO");
             strsql.AppendLine("INNER JOIN EMPLOYEE E ON E.EMPLOYEE_CODE = SD.DEL_EMPCODE");
             strsql.AppendLine(Util.FromToClause("AND", "Sh.HDATE", "SH.REG_DATE", from, to, timeSelected));
-            strsql.AppendLine("GROUP BY E.EMPLOYEE_CODE, E.Commission, SH.TAMT");
+            strsql.AppendLine("GROUP BY E.EMPLOYEE_CODE, E.Commission, SH.HDATE, SH.HNO, SH.TAMT");
             strsql.AppendLine("ORDER BY E.EMPLOYEE_CODE");
             strsql.AppendLine("SELECT E.LASTNAME, R.EmployeeCode, SUM(ROUND(R.TAMT, @round)) AS TOTAL_TAMT");
             strsql.AppendLine(", CASE WHEN C.CalcCommission=1 THEN SUM(ROUND(R.TotalCommission, @round)) ELSE 0 END AS TotalCommission, SUM(R.TOTAL) AS TOTAL");
@@ -158,7 +158,7 @@ namespace DorteRel.Repositories
             DataSet ds = new DataSet();
 
             StringBuilder strsql = new StringBuilder();
-            strsql.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
+            strsql.AppendLine("SELECT D.SALEMAN AS EMPLOYEE_CODE, CASE WHEN SUM(D.SPRICE * D.QTY)>=E.CommissionTarget THEN '1' ELSE 0 END AS CalcCommission");
             strsql.AppendLine("INTO #Comm FROM SALE_D D");
             strsql.AppendLine("INNER JOIN EMPLOYEE E ON E.EMPLOYEE_CODE = D.SALEMAN");
             strsql.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE = D.HDATE AND SH.HNO = D.HNO");
@@ -319,7 +319,7 @@ namespace DorteRel.Repositories
             strsql.AppendLine(", SUM(ROUND(ISNULL(A.TABLE_CHARGE,0) + A.TABLE_CHARGE_TAX, @round)) AS TableChargeVatIncl");
             strsql.AppendLine(", SUM(ROUND(A.TABLE_CHARGE_TAX, @round)) AS TableChargeTax");
             strsql.AppendLine("INTO #Result FROM SALE_H A");
-            strsql.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE = A.HDATE AND SA.HNO = A.HNO");
+            strsql.AppendLine("INNER JOIN (SELECT DISTINCT HDATE, HNO FROM SALE_AC) SA ON SA.HDATE = A.HDATE AND SA.HNO = A.HNO");
             strsql.AppendLine("INNER JOIN TAB T ON T.TAB_CODE = A.TAB_CODE");
             strsql.AppendLine("INNER JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE");
             strsql.AppendLine("INNER JOIN TAB_GROUP TG ON TG.TABG_CODE = TI.TABG_CODE");

@@ -30,7 +30,7 @@ namespace DorteRel.Repositories
                 SQL.AppendLine("WHERE D.SALEMAN='" + EscapeSqlLiteral(employeeCode) + "'");
             }
             SQL.AppendLine("GROUP BY E.EMPLOYEE_CODE, E.CommissionTarget");
-            SQL.AppendLine("HAVING SUM(D.SPRICE)>=E.CommissionTarget");
+            SQL.AppendLine("HAVING SUM(D.SPRICE * D.QTY)>=E.CommissionTarget");
             SQL.AppendLine("");
 
 

@@ -159,7 +159,7 @@ namespace DorteRel.Repositories
             if (EmployeeCode != null)
                 sbQuery.AppendLine("AND IL.EmployeeCode = '" + EmployeeCode.Replace("'", "''") + "'");
 
-            if (EmployeeCode != null)
+            if (LanguageCode != null)
                 sbQuery.AppendLine("AND IL.Logs = '" + LanguageCode?.Replace("'", "''") + "'");
             sbQuery.AppendLine(Util.FromToClause("WHERE", "CONVERT(varchar,[Date],112)", "[Date]", From, To, timeSelected));
             clsDBProcess.DBSelect(sbQuery.ToString(), dt);
@@ -248,7 +248,7 @@ namespace DorteRel.Repositories
                     sbQuery.AppendLine("SELECT E.*,A.NAME AccountName,D.EMPLOYEE_NAME, E.Total AS TOTAL FROM " + TableName + " E");
                 else
                 {
-                    sbQuery.AppendLine("SELECT " + Util.GetHdateColumnByPeriod(period, "E.HDATE") + " AS Period , sum(round(E.Total, @round)) AS TOTAL FROM EXPENSE E");
+                    sbQuery.AppendLine("SELECT " + Util.GetHdateColumnByPeriod(period, "E.HDATE") + " AS Period , sum(round(E.Total, @round)) AS TOTAL FROM " + TableName + " E");
                 }
                 sbQuery.AppendLine("INNER JOIN ACCOUNT A ON A.ACCOUNT_CODE=E.ACCOUNT_CODE");
                 sbQuery.AppendLine("LEFT JOIN VIEW_EMPLOYEE D ON E.REG_EMPCODE = D.EMPLOYEE_CODE");

@@ -287,7 +287,7 @@ namespace DorteRel.Repositories
             sbQuery.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to, timeSelected, false));
             sbQuery.AppendLine("AND (H.REG_EMPCODE=@Employee OR @Employee = '') AND SD.SPRICE=0 AND SD.LNO=0");
             sbQuery.AppendLine("GROUP BY SD.BUSI_TYPE");
-            sbQuery.AppendLine("UNION");
+            sbQuery.AppendLine("UNION ALL");
             sbQuery.AppendLine("SELECT CAST(0 AS DECIMAL(18, 5)) AS Amount, 0 AS CNT");
             sbQuery.AppendLine("");
             sbQuery.AppendLine("SELECT SUM(Amount) Amount, SUM(CNT) CNT FROM #Result");

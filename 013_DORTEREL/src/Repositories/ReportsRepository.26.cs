@@ -135,9 +135,9 @@ namespace DorteRel.Repositories
             sb.AppendLine(", A.BUSI_TYPE, A.SERVER_EMPCODE, A.REG_EMPCODE, A.TABLE_CHARGE, A.CUSTOMER_CODE, A.SALETYPE");
             sb.AppendLine("ORDER BY RECEIPT_NUMBER, A.HDATE, B.NAME");
             sb.AppendLine();
-            // Balance is the part of TAMT not covered by any payment type; any NULL payment sum,
-            // for example a receipt without rows in VIEW_SALE_ACSUM, makes Balance NULL.
-            sb.AppendLine("SELECT *, TAMT-CASHAMT-CARDAMT-CHECKAMT-GIFTAMT-HOUSEACCOUNTAMT-POINTAMT-OTHERTAMT AS Balance, TAMT-TAX AS NetAmount");
+            // Balance is the part of TAMT not covered by any payment type; a NULL payment sum,
+            // for example a receipt without rows in VIEW_SALE_ACSUM, counts as zero.
+            sb.AppendLine("SELECT *, TAMT-ISNULL(CASHAMT, 0)-ISNULL(CARDAMT, 0)-ISNULL(CHECKAMT, 0)-ISNULL(GIFTAMT, 0)-ISNULL(HOUSEACCOUNTAMT, 0)-ISNULL(POINTAMT, 0)-ISNULL(OTHERTAMT, 0) AS Balance, TAMT-TAX AS NetAmount");
             sb.AppendLine("FROM #Result");
             sb.AppendLine();
             // Returns are negative-total receipts excluding SALETYPE 'V'; the sale filter is
@@ -146,11 +146,12 @@ namespace DorteRel.Repositories
             sb.AppendLine(ApplySaleFilter());
             sb.AppendLine();
             // AvgPerItem is a quantity-weighted average price, e.g. 2 at 5 and 1 at 8 gives 18/3 =
-            // 6; a total quantity of zero raises a divide-by-zero error.
-            sb.AppendLine("SELECT SUM(D.QTY) AS ItemsCount, SUM(D.SPRICE*D.QTY)/SUM(D.QTY) AS AvgPerItem");
+            // 6; a total quantity of zero gives a NULL average.
+            sb.AppendLine("SELECT SUM(D.QTY) AS ItemsCount, SUM(D.SPRICE*D.QTY)/NULLIF(SUM(D.QTY), 0) AS AvgPerItem");
             sb.AppendLine("INTO #ItemsCnt FROM SALE_D D");
             sb.AppendLine("INNER JOIN SALE_H H ON H.HDATE=D.HDATE AND H.HNO=D.HNO");
             sb.AppendLine(Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", From, To, timeSelected));
+            sb.AppendLine("AND ISNULL(H.SALETYPE, '')!='V'");
             sb.AppendLine(ApplySaleFilter());
             sb.AppendLine();
             // Receipts of SALETYPE 'R' count as invoices only when they carry a REFUND_LINK; all
@@ -327,7 +328,7 @@ namespace DorteRel.Repositories
             // Value is shown at the original price, since the sold price is zero.
             sb.AppendLine("D.QTY * D.OriginalPrice AS SPRICE, SUBSTRING(I.Unit, 3, 3) Unit, dbo.F_GETEMPNAME(D.REG_EMPCODE) PlacedBy,");
             sb.AppendLine("dbo.F_GETEMPNAME(H.REG_EMPCODE) TenderedBy, dbo.F_GETEMPNAME(H.SERVER_EMPCODE) ServerEmp, D.COST");
-            sb.AppendLine("FROM SALE_D D");
+            sb.AppendLine("INTO #Result FROM SALE_D D");
             sb.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE = D.ITEM_SUBMENU");
             sb.AppendLine("INNER JOIN SALE_H H ON H.HDATE = D.HDATE AND H.HNO = D.HNO");
             sb.AppendLine("LEFT JOIN SALE_DEL DEL ON DEL.HDATE = H.HDATE AND DEL.HNO = H.HNO");
@@ -341,6 +342,7 @@ namespace DorteRel.Repositories
             sb.AppendLine(Util.FromToClause("AND", "D.HDATE", "D.REG_DATE", from, to, timeSelected) ?? "");
             // Only the first branch requires inventory deduction to be enabled on the line itself.
             sb.AppendLine("AND D.DisableInventoryDeduction = 0");
+            var firstBranchEnd = sb.Length;
             sb.AppendLine();
             // UNION, not UNION ALL, so a line matching both branches appears once, and identical
             // rows in the output are merged.
@@ -377,7 +379,8 @@ namespace DorteRel.Repositories
             // position 9; removing it rebuilds the original CHECK_LINK for the join.
             sb.AppendLine("INNER JOIN SALE_H splitted ON original.CHECK_LINK = SUBSTRING(splitted.OrgSplitCheckNo, 1, 8) + SUBSTRING(splitted.OrgSplitCheckNo, 10, 14)");
             sb.AppendLine("WHERE dd.DisableInventoryDeduction = 0");
-            sb.AppendLine(");");
+            sb.AppendLine(")");
+            var secondBranchEnd = sb.Length;
 
 
             if (queryFilters != null)
@@ -408,6 +411,8 @@ namespace DorteRel.Repositories
                 }
             }
 
+            sb.Insert(firstBranchEnd, sb.ToString(secondBranchEnd, sb.Length - secondBranchEnd));
+            sb.AppendLine(";");
             sb.AppendLine();
             sb.AppendLine("SELECT *, QTY * PRICE AS SPRICE FROM #Result");
 

@@ -146,13 +146,15 @@ namespace DorteRel.Repositories
             sql.AppendLine("	, CAST(SUM(SD.TAX) AS DECIMAL(18, 5)) AS SALES_TAX");
             sql.AppendLine("	, CAST(SUM(ROUND((SD.SPRICE * SD.QTY) + CASE WHEN TaxState = 2 THEN 0 ELSE SD.TAX END, @round)) AS DECIMAL(18, 5)) AS SALES_AMOUNT");
             sql.AppendLine(" , (	SUM(SD.QTY) / (	SELECT CASE WHEN SUM(QTY) <> 0 THEN SUM(QTY) ELSE NULL END");
-            sql.AppendLine("	                FROM SALE_D");
-            sql.AppendLine("WHERE ISNULL(EventLinkID, '')=@eventLinkID");
+            sql.AppendLine("	                FROM SALE_D TD");
+            sql.AppendLine("WHERE TD.LNO = 0 AND TD.CANCEL_SNO IS NULL AND TD.SNO NOT IN(SELECT CANCEL_SNO FROM SALE_D WHERE HDATE = TD.HDATE AND HNO = TD.HNO AND CANCEL_SNO IS NOT NULL)");
+            sql.AppendLine("AND ISNULL(TD.EventLinkID, '')=@eventLinkID");
             sql.AppendLine("	                ) * 100) TotalPercent");
             sql.AppendLine(" , (	SUM(SD.QTY) / (	SELECT CASE WHEN SUM(PD.QTY) <> 0 THEN SUM(PD.QTY) ELSE NULL END");
             sql.AppendLine("	                FROM SALE_D PD");
             sql.AppendLine("					INNER JOIN ITEM IT ON IT.ITEM_CODE = PD.ITEM_SUBMENU");
             sql.AppendLine("	                WHERE PD.LNO = 0 AND IT.CATEGORY_CODE=I.CATEGORY_CODE");
+            sql.AppendLine("AND PD.CANCEL_SNO IS NULL AND PD.SNO NOT IN(SELECT CANCEL_SNO FROM SALE_D WHERE HDATE = PD.HDATE AND HNO = PD.HNO AND CANCEL_SNO IS NOT NULL)");
             sql.AppendLine("AND ISNULL(PD.EventLinkID, '')=@eventLinkID");
             sql.AppendLine("	                ) * 100) GroupPercent");
             sql.AppendLine("FROM SALE_D SD");

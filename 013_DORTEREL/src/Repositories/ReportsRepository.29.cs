@@ -39,6 +39,7 @@ namespace DorteRel.Repositories
             SQL.AppendLine("INTO #Result FROM SALE_D SD");
             SQL.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE = SD.HDATE AND SH.HNO = SD.HNO");
             SQL.AppendLine("INNER JOIN EMPLOYEE E ON E.EMPLOYEE_CODE = SD.SALEMAN");
+            SQL.AppendLine("INNER JOIN #Comm C ON C.EMPLOYEE_CODE = E.EMPLOYEE_CODE");
             if (!string.IsNullOrWhiteSpace(employeeCode))
             {
                 SQL.AppendLine("WHERE SD.SALEMAN='" + EscapeSqlLiteral(employeeCode) + "'");

@@ -325,8 +325,8 @@ namespace DorteRel.Repositories
             cmd.Parameters.AddWithValue("@includePurchase", includePurchase);
             cmd.Parameters.AddWithValue("@includePayout", includePayouts);
             cmd.Parameters.AddWithValue("@includeOrders", includeOrders);
-            cmd.Parameters.AddWithValue("@posId", posId);
-            cmd.Parameters.AddWithValue("@cashbox", cashbox);
+            cmd.Parameters.AddWithValue("@posId", (object)posId ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@cashbox", (object)cashbox ?? DBNull.Value);
 
             clsDBProcess.DBSelect(cmd, dt, false);
 

@@ -107,7 +107,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("BEGIN");
             sb.AppendLine("SELECT CATEGORY_NAME,NAME1,UNIT");
             sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal(18,5))) AS SALES_QTY");
-            sb.AppendLine("		,Sum(UNIT_PRICE) AS UNIT_PRICE");
+            sb.AppendLine("		,UNIT_PRICE AS UNIT_PRICE");
             sb.AppendLine("		,SUM(SALES_DISCOUNT) AS SALES_DISCOUNT");
             sb.AppendLine("		,SUM(SALES_NOMODIFIER) AS SALES_NOMODIFIER");
             sb.AppendLine("		,SUM(MODIFIER_PRICE) AS MODIFIER_PRICE");
@@ -122,15 +122,15 @@ namespace DorteRel.Repositories
             sb.AppendLine("		GROUP BY CATEGORY_NAME,NAME1,UNIT,UNIT_PRICE");
             // HAVING removes groups whose quantity sums to zero or less, including groups made up
             // only of inventory-disabled lines.
-            sb.AppendLine("     HAVING SUM(CAST(SALES_QTY AS decimal)) > 0");
+            sb.AppendLine("     HAVING SUM(CAST(SALES_QTY AS decimal(18,5))) > 0");
             sb.AppendLine("END");
             sb.AppendLine("");
 
             sb.AppendLine("ELSE IF(" + (comboSelected ? 1 : 0) + " = 1)");
             sb.AppendLine("BEGIN");
             sb.AppendLine("SELECT CATEGORY_NAME,NAME1,UNIT");
-            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal)) AS SALES_QTY");
-            sb.AppendLine("		,Sum(UNIT_PRICE) AS UNIT_PRICE");
+            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal(18,5))) AS SALES_QTY");
+            sb.AppendLine("		,UNIT_PRICE AS UNIT_PRICE");
             sb.AppendLine("		,SUM(SALES_DISCOUNT) AS SALES_DISCOUNT");
             sb.AppendLine("		,SUM(SALES_NOMODIFIER) AS SALES_NOMODIFIER");
             sb.AppendLine("		,SUM(MODIFIER_PRICE) AS MODIFIER_PRICE");
@@ -152,8 +152,8 @@ namespace DorteRel.Repositories
             sb.AppendLine("ELSE IF(" + (consolidate ? 1 : 0) + " = 1)");
             sb.AppendLine("BEGIN");
             sb.AppendLine("SELECT CATEGORY_NAME,NAME1,UNIT");
-            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal)) AS SALES_QTY");
-            sb.AppendLine("		,Sum(UNIT_PRICE) AS UNIT_PRICE");
+            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal(18,5))) AS SALES_QTY");
+            sb.AppendLine("		,UNIT_PRICE AS UNIT_PRICE");
             sb.AppendLine("		,SUM(SALES_DISCOUNT) AS SALES_DISCOUNT");
             sb.AppendLine("		,SUM(SALES_NOMODIFIER) AS SALES_NOMODIFIER");
             sb.AppendLine("		,SUM(MODIFIER_PRICE) AS MODIFIER_PRICE");
@@ -175,8 +175,8 @@ namespace DorteRel.Repositories
             sb.AppendLine("ELSE");
             sb.AppendLine("BEGIN");
             sb.AppendLine("SELECT CATEGORY_NAME,NAME1,UNIT");
-            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal)) AS SALES_QTY");
-            sb.AppendLine("		,Sum(UNIT_PRICE) AS UNIT_PRICE");
+            sb.AppendLine("		,SUM(CAST(SALES_QTY AS decimal(18,5))) AS SALES_QTY");
+            sb.AppendLine("		,UNIT_PRICE AS UNIT_PRICE");
             sb.AppendLine("		,SUM(SALES_DISCOUNT) AS SALES_DISCOUNT");
             sb.AppendLine("		,SUM(SALES_NOMODIFIER) AS SALES_NOMODIFIER");
             sb.AppendLine("		,SUM(MODIFIER_PRICE) AS MODIFIER_PRICE");
@@ -210,7 +210,7 @@ namespace DorteRel.Repositories
             // is computed only when the bill has a DC_AMT above 0, and is 1 otherwise.
             sb.AppendLine(", CASE WHEN H.DC_AMT > 0 THEN dbo.GetDiscountRate((SELECT SUM(QTY * SPRICE) FROM SALE_D WHERE HDATE=D.HDATE AND HNO=D.HNO), H.DC_AMT) ELSE 1 END Discount");
             sb.AppendLine(", D.DCAMT_BY_BILL");
-            sb.AppendLine(", D.DC_AMT, D.TAX, D.DC_BAS, D.SURCHARGE");
+            sb.AppendLine(", D.DC_AMT, D.TAX, D.DC_BAS, D.SURCHARGE, D.TotalDiscount, D.NetSales");
             sb.AppendLine("INTO #Items FROM SALE_D D");
             sb.AppendLine("INNER JOIN SALE_H H ON H.HDATE=D.HDATE AND H.HNO=D.HNO");
             sb.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_SUBMENU");
@@ -231,10 +231,10 @@ namespace DorteRel.Repositories
             sb.AppendLine("	, I.NAME1 + ISNULL(' - ' + B.NAME, '') AS NAME1");
             sb.AppendLine("	, I.Unit");
             sb.AppendLine("	, CAST(SUM(ROUND(SD.QTY, @round)) AS VARCHAR) AS SALES_QTY");
-            sb.AppendLine("	, SUM(ROUND(SD.TotalDiscount, @round) AS SALES_DISCOUNT");
+            sb.AppendLine("	, SUM(ROUND(SD.TotalDiscount, @round)) AS SALES_DISCOUNT");
             sb.AppendLine(" , SUM(dbo.F_CALC_ITEM_NETSALES(SD.TaxState, SD.SPRICE, SD.PRICE, 0, SD.TAX, SD.QTY, I.WEIGHTCHK, ISNULL(SD.DCAMT_BY_BILL,0), SD.SURCHARGE)) AS SALES_NOMODIFIER");
             sb.AppendLine("	, SUM(ROUND(dbo.SALE_D_MPRICE(SD.HDATE, SD.HNO, SD.SNO, SD.LNO), @round)) AS MODIFIER_PRICE");
-            sb.AppendLine("	, SD.NetSales AS NET_SALES");
+            sb.AppendLine("	, SUM(SD.NetSales) AS NET_SALES");
             sb.AppendLine("	, CAST(SUM(SD.TAX) AS DECIMAL(18, 5)) AS SALES_TAX");
             sb.AppendLine(" , SUM(dbo.F_CALC_ITEM_TOTALPRICE_SALE(SD.QTY, SD.SPRICE, SD.SURCHARGE) - ISNULL(SD.DCAMT_BY_BILL,0) + CASE WHEN TaxState = 1 THEN SD.TAX ELSE 0 END) AS SALES_AMOUNT");
             sb.AppendLine(" , (	SUM(SD.QTY) / (	SELECT CASE WHEN SUM(QTY) <> 0 THEN SUM(QTY) ELSE NULL END");
@@ -258,7 +258,7 @@ namespace DorteRel.Repositories
             {
                 sb.AppendLine("AND SD.LNO = 0");
             }
-            sb.AppendLine("GROUP BY C.CATEGORY_NAME, I.NAME1 + ISNULL(' - ' + B.NAME, ''), I.Unit");
+            sb.AppendLine("GROUP BY C.CATEGORY_NAME, I.NAME1 + ISNULL(' - ' + B.NAME, ''), I.Unit, I.CATEGORY_CODE");
             // Consolidate leaves discount and SPRICE out of the grouping. Lines of one item sold
             // at different prices or discounts then merge into one row.
             if (!consolidate)
@@ -348,17 +348,17 @@ namespace DorteRel.Repositories
             sb.AppendLine(" , ROUND(AC.APPAMT, @ROUND) As PayTAMT");
             sb.AppendLine(" , AC.FIELD1 AS RefNumber FROM SALE_AC AC");
             sb.AppendLine("INNER JOIN SALE_H H ON H.HDATE = AC.HDATE AND H.HNO = AC.HNO ");
-            sb.AppendLine("INNER JOIN EWALLET E ");
+            sb.AppendLine("INNER JOIN EWALLET E ON AC.PAY_TYPE = E.BAS_PY ");
             // The wallet filter sits in the EWALLET join condition, and the date filter sits in
             // the WHERE clause. Each is appended only when its argument is non-blank.
             if (!string.IsNullOrWhiteSpace(walletCode))
             {
-                sb.AppendLine("ON E.WalletCode = @walletCode ");
+                sb.AppendLine("AND E.WalletCode = @walletCode ");
             }
 
             if (!string.IsNullOrWhiteSpace(date))
             {
-                sb.AppendLine("WHERE AC.HDATE = @date AND AC.PAY_TYPE = E.BAS_PY");
+                sb.AppendLine("WHERE AC.HDATE = @date");
             }
 
             SqlCommand cmd = new SqlCommand();

@@ -1689,7 +1689,7 @@ namespace DorteRel.Helper
 
             query.AppendLine("FROM (");
 
-            query.AppendLine("SELECT SH.REG_DATE, CASE WHEN SH.TAB_CODE = '1000' AND SH.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN SH.TAB_CODE = '1000' AND SH.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE TAB.NAME END AS NAME ");
+            query.AppendLine("SELECT SH.REG_DATE, CASE WHEN SH.TAB_CODE = '1000' AND SH.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN SH.TAB_CODE = '1000' AND SH.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE TAB.NAME END AS NAME ");
             query.AppendLine(", SH.PERSON, SH.DC_AMT, SH.TAMT, SH.TIP_AMT, SA.PAY_TYPE ");
             query.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY100' THEN SA.APPAMT END) AS CASH ");
             query.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY101' THEN SA.APPAMT END) AS CARD ");

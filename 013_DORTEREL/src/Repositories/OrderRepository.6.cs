@@ -64,8 +64,8 @@ namespace DorteRel.Repositories
             query.AppendLine("\t , PAID, A.EventLinkID, A.ORDER_LASTSTATUS, A.SURCHARGE_RATE");
             query.AppendLine("FROM (");
             query.AppendLine("	SELECT ORDER_H.TAB_CODE, ORDER_H.SERVER_EMPCODE, ORDER_H.FIRST_DATE, ORDER_H.SALEDATE, ORDER_H.CHECK_NO ");
-            query.AppendLine("		 , CASE WHEN ORDER_H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN ORDER_H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            query.AppendLine("WHEN ORDER_H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660") + "' WHEN ORDER_H.BUSI_TYPE = 'E' THEN N'" + clsConfig.getmsg("5451") + "' WHEN ORDER_H.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE TAB.NAME END AS NAME");
+            query.AppendLine("		 , CASE WHEN ORDER_H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN ORDER_H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            query.AppendLine("WHEN ORDER_H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "' WHEN ORDER_H.BUSI_TYPE = 'E' THEN N'" + clsConfig.getmsg("5451").Replace("'", "''") + "' WHEN ORDER_H.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE TAB.NAME END AS NAME");
             query.AppendLine("         , (ORDER_H.AMT - ORDER_H.DC_ALL + ORDER_H.TAX ");
             query.AppendLine("         + ISNULL(ORDER_H.TABLE_CHARGE,0) + ORDER_H.SURCHARGE + ORDER_H.DEL_CHARGE + ORDER_H.ROUND_OFF) AS TotalAmt");
             query.AppendLine("		 , ORDER_H.AMT, ORDER_H.TAX, ORDER_H.DC_ALL ");
@@ -103,7 +103,7 @@ namespace DorteRel.Repositories
                 query.AppendLine("	UNION ALL");
                 query.AppendLine("	SELECT SALE_H.TAB_CODE, SALE_H.SERVER_EMPCODE, SALE_H.FIRST_DATE");
                 query.AppendLine("	 , LEFT(SALE_H.CHECK_LINK, 8) AS SALEDATE, RIGHT(SALE_H.CHECK_LINK, 5) AS CHECK_NO");
-                query.AppendLine("	 , CASE WHEN SALE_H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN SALE_H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "' ELSE TAB.NAME END AS NAME ");
+                query.AppendLine("	 , CASE WHEN SALE_H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN SALE_H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE TAB.NAME END AS NAME ");
                 query.AppendLine("	 , SALE_H.TAMT AS TotalAmt, SALE_H.AMT,SALE_H.TAX, SALE_H.DC_AMT");
                 query.AppendLine("	 , SALE_H.TIP_AMT, SALE_H.SURCHARGE, DBO.F_GETEMPNAME(SALE_H.SERVER_EMPCODE) AS EMPNAME ");
                 query.AppendLine("	 , SALE_H.BUSI_TYPE, ISNULL(CUSTOMER.LASTNAME, '') AS CUSTOMERNAME, CASE WHEN SALE_H.CUSTOMER_CODE = 10000000 THEN '' ELSE SALE_H.CUSTOMER_CODE END");

@@ -152,7 +152,7 @@ namespace DorteRel.Repositories
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("SELECT SAH.HDATE, SAH.HNO");
-            sb.AppendLine($"     , (CASE SAH.HTYPE WHEN '80' THEN N'{clsConfig.getmsg("5075")}' WHEN '88' THEN N'{clsConfig.getmsg("5076")}' WHEN '90' THEN N'{clsConfig.getmsg("6324")}' END) AS TYPE");
+            sb.AppendLine($"     , (CASE SAH.HTYPE WHEN '80' THEN N'{clsConfig.getmsg("5075").Replace("'", "''")}' WHEN '88' THEN N'{clsConfig.getmsg("5076").Replace("'", "''")}' WHEN '90' THEN N'{clsConfig.getmsg("6324").Replace("'", "''")}' END) AS TYPE");
             sb.AppendLine(", SAH.AMT + SAH.VAT AS TOTAL");
             sb.AppendLine(", EP.LASTNAME, SAH.REG_DATE, SAH.REMA, SAH.ReasonId, SAH.HTYPE");
             sb.AppendLine("FROM SAH");
@@ -604,7 +604,7 @@ namespace DorteRel.Repositories
 
             StringBuilder sb = new StringBuilder();
 
-            sb.AppendLine("SELECT NULL ID, N'[" + clsConfig.getmsg(6513) + "]' AS InvNo");
+            sb.AppendLine("SELECT NULL ID, N'[" + clsConfig.getmsg(6513).Replace("'", "''") + "]' AS InvNo");
             sb.AppendLine("UNION ALL");
             sb.AppendLine("SELECT InvNo, InvNo FROM SAH WHERE HTYPE='23' AND CUSTOMER_CODE='"+vendorCode+"' GROUP BY InvNo");
 

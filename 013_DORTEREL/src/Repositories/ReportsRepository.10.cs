@@ -51,7 +51,7 @@ namespace DorteRel.Repositories
                     // For table code 1000 the table name depends on the business type: T and E
                     // still look up the table, while R and C show a configured message text; any
                     // other type leaves TABLENAME null.
-                    sb.AppendLine("WHEN OH.TAB_CODE='1000' AND OH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN OH.TAB_CODE='1000' AND OH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "' END AS TABLENAME, I.NAME1, ABS(OD.QTY) * -1 AS QTY ");
+                    sb.AppendLine("WHEN OH.TAB_CODE='1000' AND OH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN OH.TAB_CODE='1000' AND OH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "' END AS TABLENAME, I.NAME1, ABS(OD.QTY) * -1 AS QTY ");
                     // Quantity is forced negative and the amount is flipped in sign, so cancelled
                     // lines always show as deductions whatever sign is stored.
                     sb.AppendLine(",  dbo.F_CALC_UNIT_PRICE(OD.TaxState, OD.PRICE, OD.TAX, OD.QTY, OD.SURCHARGE) AS PRICE, ABS(OD.TAX) AS TAX , OD.QTY * OD.SPRICE * (-1) AS SPRICE ");
@@ -126,7 +126,7 @@ namespace DorteRel.Repositories
                     sb.AppendLine(", OC.SALEDATE + '-' + OC.CHECK_NO AS CHECK_NUMBER, OC.SALEDATE + '-' + OC.CHECK_NO AS RECEIPT_NUMBER ");
                     sb.AppendLine(", OC.TicketNumber AS TicketNumber ");
                     sb.AppendLine(", PS.NAME AS POS_NAME, CASE WHEN OC.TAB_CODE!='1000' THEN dbo.F_GETTABLENAME(OC.TAB_CODE) WHEN OC.TAB_CODE='1000' AND (OC.BUSI_TYPE='T' OR OC.BUSI_TYPE='E') THEN dbo.F_GETTABLENAME(OC.TAB_CODE)");
-                    sb.AppendLine("WHEN OC.TAB_CODE='1000' AND OC.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN OC.TAB_CODE='1000' AND OC.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "' END AS TABLENAME, I.NAME1, ABS(OC.QTY) * -1 AS QTY");
+                    sb.AppendLine("WHEN OC.TAB_CODE='1000' AND OC.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN OC.TAB_CODE='1000' AND OC.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "' END AS TABLENAME, I.NAME1, ABS(OC.QTY) * -1 AS QTY");
                     sb.AppendLine(", dbo.F_CALC_UNIT_PRICE(OC.TaxState, OC.PRICE, OC.TAX, OC.QTY, OC.SURCHARGE) AS PRICE, OC.TAX , ABS(OC.QTY * (OC.PRICE + OC.MPRICE)) AS SPRICE, '0' AS GUBUN  ");
                     sb.AppendLine(", dbo.F_GETEMPNAME(OC.CANCEL_EMP) AS EMPNAME, dbo.F_GETEMPNAME(OC.REG_EMPCODE) AS EmpNameAdd, R.NOTE, OC.CANCEL_DATE, SUBSTRING(I.UNIT,3,3) UnitCode ");
                     sb.AppendLine("FROM ORDER_CANCEL OC  ");
@@ -185,7 +185,7 @@ namespace DorteRel.Repositories
                     sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS CHECK_NUMBER, SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
                     sb.AppendLine(", SH.TicketNumber");
                     sb.AppendLine(",P.NAME AS POS_NAME, CASE WHEN SH.TAB_CODE!='1000' THEN dbo.F_GETTABLENAME(SH.TAB_CODE) WHEN SH.TAB_CODE='1000' AND (SH.BUSI_TYPE='T' OR SH.BUSI_TYPE='E') THEN dbo.F_GETTABLENAME(SH.TAB_CODE)");
-                    sb.AppendLine("WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "' END AS TABLENAME, I.NAME1, (ABS(SD.QTY) * (CASE WHEN (SD.CANCEL_SNO IS NOT NULL) THEN -1 ELSE 1 END)) AS QTY ");
+                    sb.AppendLine("WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "' END AS TABLENAME, I.NAME1, (ABS(SD.QTY) * (CASE WHEN (SD.CANCEL_SNO IS NOT NULL) THEN -1 ELSE 1 END)) AS QTY ");
                     // The sign of the quantity follows CANCEL_SNO, so a line flagged only by
                     // IsCancelled keeps a positive quantity and a negated amount.
                     sb.AppendLine(",  dbo.F_CALC_UNIT_PRICE(SD.TaxState, SD.PRICE, SD.TAX, SD.QTY, SD.SURCHARGE) AS PRICE, ABS(SD.TAX) AS TAX , (ABS(SD.QTY) * (CASE WHEN (SD.CANCEL_SNO IS NOT NULL) THEN -1 ELSE 1 END)) * SD.SPRICE * (-1) AS SPRICE ");
@@ -264,7 +264,7 @@ namespace DorteRel.Repositories
                     sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS CHECK_NUMBER, SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
                     sb.AppendLine(", SH.TicketNumber");
                     sb.AppendLine(",P.NAME AS POS_NAME, CASE WHEN SH.TAB_CODE!='1000' THEN dbo.F_GETTABLENAME(SH.TAB_CODE) WHEN SH.TAB_CODE='1000' AND (SH.BUSI_TYPE='T' OR SH.BUSI_TYPE='E') THEN dbo.F_GETTABLENAME(SH.TAB_CODE)");
-                    sb.AppendLine("WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "' END AS TABLENAME, I.NAME1, ABS(SD.QTY) * -1 AS QTY ");
+                    sb.AppendLine("WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN SH.TAB_CODE='1000' AND SH.BUSI_TYPE='C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "' END AS TABLENAME, I.NAME1, ABS(SD.QTY) * -1 AS QTY ");
                     sb.AppendLine(",  dbo.F_CALC_UNIT_PRICE(SD.TaxState, SD.PRICE, SD.TAX, SD.QTY, SD.SURCHARGE) AS PRICE, ABS(SD.TAX) AS TAX , SD.QTY * SD.SPRICE * (-1) AS SPRICE ");
                     // GUBUN tells the row types apart: 0 for order cancellations, 1 for sale
                     // cancellations, 2 for voids, 3 for refunds.

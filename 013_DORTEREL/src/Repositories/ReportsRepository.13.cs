@@ -69,11 +69,11 @@ namespace DorteRel.Repositories
             StringBuilder cmdSql = new StringBuilder();
             cmdSql.AppendLine("SELECT SH.REG_DATE AS DATE, SH.SPROVIDER_CODE AS EMPCODE, SV.NAME AS EMPNAME ");
             cmdSql.AppendLine(", (CASE WHEN SA.PAY_TYPE = 'PY100' THEN N'CASH' ");
-            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY101' THEN N'" + clsConfig.getmsg(5198) + "' ");
-            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY102' THEN N'" + clsConfig.getmsg(1586) + "' ");
-            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY103' THEN N'" + clsConfig.getmsg(1735) + "' ");
-            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY104' THEN N'" + clsConfig.getmsg(1644) + "' ");
-            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY105' THEN N'" + clsConfig.getmsg(5066) + "' ELSE N'" + clsConfig.getmsg(5067) + "' END) AS PAY_TYPE ");
+            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY101' THEN N'" + clsConfig.getmsg(5198).Replace("'", "''") + "' ");
+            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY102' THEN N'" + clsConfig.getmsg(1586).Replace("'", "''") + "' ");
+            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY103' THEN N'" + clsConfig.getmsg(1735).Replace("'", "''") + "' ");
+            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY104' THEN N'" + clsConfig.getmsg(1644).Replace("'", "''") + "' ");
+            cmdSql.AppendLine("		WHEN SA.PAY_TYPE = 'PY105' THEN N'" + clsConfig.getmsg(5066).Replace("'", "''") + "' ELSE N'" + clsConfig.getmsg(5067).Replace("'", "''") + "' END) AS PAY_TYPE ");
             cmdSql.AppendLine(", CASE WHEN SUM(SA.TAPPAMT) > 0 THEN COUNT(*) ELSE - COUNT(SH.SALETYPE) END AS CNT");
             cmdSql.AppendLine(", SUM(CASE WHEN SA.SNO > 1 THEN 0 ELSE SH.AMT END) AS AMT ");
             cmdSql.AppendLine(", ISNULL(SUM(SD.DC_AMT),0) DC_AMT ");

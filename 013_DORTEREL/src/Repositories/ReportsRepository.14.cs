@@ -19,7 +19,7 @@ namespace DorteRel.Repositories
             sb.AppendLine(", TicketNumber AS TICKET_NUMBER");
             // The labels for reservation, counter and other types come from the message table and
             // are pasted into the SQL text. Take-out gets a fixed English label.
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             // The receipt discount is the header discount plus the sum of all line discounts.
             sb.AppendLine(", PERSON, NAME1 MENU, D.SizeName, D.QTY, SPRICE, MAMT, AMT, A.DC_AMT+(SELECT SUM(DC_AMT) FROM SALE_D WHERE HDATE=A.HDATE AND HNO=A.HNO) DC_AMT ");
             sb.AppendLine(", TAX ");
@@ -100,10 +100,10 @@ namespace DorteRel.Repositories
 
                 // Sale headers label take-out ('E' or 'T') from the message table. For type 'A' at
                 // tab 1000, the label depends on whether a delivery row exists.
-                sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-                sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660") + "'");
-                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661") + "'");
+                sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+                sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
+                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661").Replace("'", "''") + "'");
                 sb.AppendLine("ELSE B.NAME END END AS NAME");
 
                 sb.AppendLine(", A.AMT, A.DC_AMT ");
@@ -150,10 +150,10 @@ namespace DorteRel.Repositories
                 sb.AppendLine("SELECT A.SALEDATE AS HDATE, A.CHECK_NO AS HNO, A.LAST_DATE AS REG_DATE");
                 sb.AppendLine(", A.SALEDATE + '-' + A.CHECK_NO AS RECEIPT_NUMBER");
                 sb.AppendLine(", TicketNumber AS TICKET_NUMBER, NULL AS RefNumber");
-                sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-                sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.SALEDATE IS NULL THEN N'" + clsConfig.getmsg("6660") + "'");
-                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.SALEDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661") + "'");
+                sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+                sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.SALEDATE IS NULL THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
+                sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.SALEDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661").Replace("'", "''") + "'");
                 sb.AppendLine("ELSE B.NAME END END AS NAME");
                 sb.AppendLine(", AMT, A.DC_ALL AS DC_AMT");
                 sb.AppendLine(", A.Person");

@@ -163,11 +163,11 @@ namespace DorteRel.Repositories
             // The business-type labels come from configured messages and are inlined as N''
             // literals, so they are shown in the user's language. Any unlisted type is grouped
             // under 'ETC'.
-            stb.AppendLine($", CASE WHEN H.BUSI_TYPE = 'D' THEN N'{clsConfig.getmsg("1134")}' ");
-            stb.AppendLine($"             WHEN H.BUSI_TYPE = 'E' THEN N'{clsConfig.getmsg("5451")}' ");
-            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'T' THEN N'{clsConfig.getmsg("5452")}' ");
-            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'R' THEN N'{clsConfig.getmsg("1137")}' ");
-            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'C' THEN N'{clsConfig.getmsg("1136")}' ");
+            stb.AppendLine($", CASE WHEN H.BUSI_TYPE = 'D' THEN N'{clsConfig.getmsg("1134").Replace("'", "''")}' ");
+            stb.AppendLine($"             WHEN H.BUSI_TYPE = 'E' THEN N'{clsConfig.getmsg("5451").Replace("'", "''")}' ");
+            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'T' THEN N'{clsConfig.getmsg("5452").Replace("'", "''")}' ");
+            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'R' THEN N'{clsConfig.getmsg("1137").Replace("'", "''")}' ");
+            stb.AppendLine($" 	         WHEN H.BUSI_TYPE = 'C' THEN N'{clsConfig.getmsg("1136").Replace("'", "''")}' ");
             stb.AppendLine(" 	         ELSE 'ETC' END AS BUSI_TYPE ");
             stb.AppendLine(" , SUM(H.PERSON) AS GUESTS ");
             stb.AppendLine(" , SUM(ROUND(H.AMT, @round)) AS AMT ");
@@ -284,10 +284,10 @@ namespace DorteRel.Repositories
             stb.AppendLine("SELECT A.REG_DATE, SUBSTRING(A.CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER, A.TicketNumber AS TICKET_NUMBER, A.RefNumber");
             // E and T share one label. Table 1000 is split by type: C gets its own label, and A is
             // labelled by whether a delivery row exists. Every other receipt shows its table name.
-            stb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-            stb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            stb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660") + "'");
-            stb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661") + "' ELSE B.NAME END END AS [NAME], A.AMT, A.DC_AMT");
+            stb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+            stb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            stb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
+            stb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661").Replace("'", "''") + "' ELSE B.NAME END END AS [NAME], A.AMT, A.DC_AMT");
             stb.AppendLine(", A.TAX, ROUND(A.TIP_AMT, @round) AS TIP_AMT, ROUND(A.SURCHARGE, @round) AS SURCHARGE");
             stb.AppendLine(", ROUND(A.DEL_CHARGE, @round) AS DEL_CHARGE, ROUND(A.TABLE_CHARGE, @round) AS OtherCharges, ROUND(A.TAMT, @round) AS TAMT");
             stb.AppendLine("FROM SALE_H A");

@@ -55,14 +55,14 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT H.CHECK_LINK, H.TicketNumber, D.HDATE,D.ITEM_SUBMENU,D.QTY,D.PRICE,D.SPRICE,");
             sb.AppendLine("SUBSTRING(H.CHECK_LINK,1,8) + '-' + SUBSTRING(H.CHECK_LINK,9,15) CHECK_NO, ");
             // The order-type labels are the configured message texts, spliced into the SQL inside
-            // N'...' literals. A message containing a single quote would end the literal early.
-            sb.AppendLine("CASE WHEN D.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452") + "' ");
-            sb.AppendLine("WHEN D.BUSI_TYPE='E' THEN N'" + clsConfig.getmsg("5451") + "'");
+            // N'...' literals. A single quote inside a message is doubled.
+            sb.AppendLine("CASE WHEN D.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ");
+            sb.AppendLine("WHEN D.BUSI_TYPE='E' THEN N'" + clsConfig.getmsg("5451").Replace("'", "''") + "'");
             // D-type orders show the table name. It is NULL when the check has no matching TAB
             // row, because of the LEFT JOIN.
             sb.AppendLine("WHEN D.BUSI_TYPE='D' THEN T.NAME");
-            sb.AppendLine("WHEN D.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg("1137") + "'");
-            sb.AppendLine("WHEN D.BUSI_TYPE='C' THEN N'" + clsConfig.getmsg("1136") + "' END AS OrderType,");
+            sb.AppendLine("WHEN D.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN D.BUSI_TYPE='C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "' END AS OrderType,");
             // If the size name is NULL, the concatenation is NULL and ISNULL falls back to the
             // plain item name. UnitCode drops the first two characters of UNIT.
             sb.AppendLine("CASE WHEN IsEntertainer=1 THEN 'Free' ELSE 'Paid' END AS [Status],ISNULL(I.NAME1 + ' - ' + MS.[NAME],I.NAME1) NAME1,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode");
@@ -150,7 +150,7 @@ namespace DorteRel.Repositories
 
             // A type outside the three WHENs gives a NULL [Type]. The WHERE clause keeps only
             // those three.
-            sb.AppendLine(@"CASE WHEN HTYPE=80 THEN N'" + clsConfig.getmsg("5075") + @"' WHEN HTYPE=88 THEN N'" + clsConfig.getmsg("5076") + @"' WHEN HTYPE=90 THEN N'" + clsConfig.getmsg("6324") + "' END AS [Type],dbo.F_GETEMPNAME(REG_EMPCODE) AdjustedBy, REG_EMPCODE ");
+            sb.AppendLine(@"CASE WHEN HTYPE=80 THEN N'" + clsConfig.getmsg("5075").Replace("'", "''") + @"' WHEN HTYPE=88 THEN N'" + clsConfig.getmsg("5076").Replace("'", "''") + @"' WHEN HTYPE=90 THEN N'" + clsConfig.getmsg("6324").Replace("'", "''") + "' END AS [Type],dbo.F_GETEMPNAME(REG_EMPCODE) AdjustedBy, REG_EMPCODE ");
 
             sb.AppendLine("FROM SAH");
             sb.AppendLine("WHERE HTYPE IN (80,88,90)");
@@ -320,8 +320,8 @@ namespace DorteRel.Repositories
             DataSet ds = new DataSet();
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("SELECT HTYPE,HDATE,HNO,AMT,REMa NOTE, ");
-            sb.AppendLine(string.Format("CASE WHEN HTYPE='{0}' THEN N'{1}'", (int)Config.voucherType.Branch_Transfer, clsConfig.getmsg("7399")));
-            sb.AppendLine(string.Format(@"WHEN HTYPE='{0}' THEN N'{1}' END AS [Type],dbo.F_GETEMPNAME(REG_EMPCODE) AdjustedBy ", (int)Config.voucherType.Branch_Transfer_In, clsConfig.getmsg("7400")));
+            sb.AppendLine(string.Format("CASE WHEN HTYPE='{0}' THEN N'{1}'", (int)Config.voucherType.Branch_Transfer, clsConfig.getmsg("7399").Replace("'", "''")));
+            sb.AppendLine(string.Format(@"WHEN HTYPE='{0}' THEN N'{1}' END AS [Type],dbo.F_GETEMPNAME(REG_EMPCODE) AdjustedBy ", (int)Config.voucherType.Branch_Transfer_In, clsConfig.getmsg("7400").Replace("'", "''")));
             sb.AppendLine("FROM SAH");
             sb.AppendLine(string.Format("WHERE HTYPE IN ('{0}','{1}')", (int)Config.voucherType.Branch_Transfer, (int)Config.voucherType.Branch_Transfer_In));
             sb.AppendLine(Helper.Util.FromToClause("AND", "HDATE", "REG_DATE", From, To, timeSelected));
@@ -416,7 +416,7 @@ namespace DorteRel.Repositories
             // Take-out is shown as a fixed English text, while the other types use configured
             // messages. A 'C' order shows the message only on tab 1000; otherwise it shows the tab
             // name.
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             sb.AppendLine(", PERSON, ISNULL(NAME1 + ' - ' + D.SizeName,NAME1) MENU, D.QTY, SPRICE, MAMT, AMT, DC_AMT ");
             sb.AppendLine(", TAX");
             sb.AppendLine(", ROUND(TIP_AMT, @round) AS TIP_AMT, ROUND(SURCHARGE, @round) AS SURCHARGE");

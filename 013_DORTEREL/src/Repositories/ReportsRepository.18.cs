@@ -147,18 +147,18 @@ namespace DorteRel.Repositories
             sb.AppendLine();
 
             sb.AppendLine("SELECT SH.HDATE,SH.HNO,SH.REG_DATE,SUBSTRING(CHECK_LINK,0,9) + '-' + SUBSTRING(CHECK_LINK,9,5) CheckNo, SH.TicketNumber,SH.SPROVIDER_CODE,SH.TAMT OrderAmt,");
-            sb.AppendLine("CASE WHEN SH.BUSI_TYPE='D' THEN N'" + clsConfig.getmsg("1134") + " (' + T.[NAME] + ')'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452") + "'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='E' THEN N'" + clsConfig.getmsg("5451") + "'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg("1137") + "'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='A' AND DL.HDATE IS NULL THEN '" + clsConfig.getmsg("6660") + "'");
-            sb.AppendLine("WHEN SH.BUSI_TYPE='A' AND DL.HDATE IS NOT NULL THEN '" + clsConfig.getmsg("6661") + "' END AS OrderType,");
+            sb.AppendLine("CASE WHEN SH.BUSI_TYPE='D' THEN N'" + clsConfig.getmsg("1134").Replace("'", "''") + " (' + T.[NAME] + ')'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='E' THEN N'" + clsConfig.getmsg("5451").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='A' AND DL.HDATE IS NULL THEN '" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN SH.BUSI_TYPE='A' AND DL.HDATE IS NOT NULL THEN '" + clsConfig.getmsg("6661").Replace("'", "''") + "' END AS OrderType,");
             sb.AppendLine("dbo.F_GETEMPNAME(E.EMPLOYEE_CODE) DeliveryPerson,dbo.F_GETCUSTOMERNAME(C.CUSTOMER_CODE) CustomerName,");
-            sb.AppendLine("CASE WHEN DL.ADDRESS_CODE IS NOT NULL THEN N'" + clsConfig.getmsg("1263") + ": ' + CA.[Address] + N', " + clsConfig.getmsg("1264") + ": ' + CA.City + ");
-            sb.AppendLine("N', " + clsConfig.getmsg("5441") + ": ' + CA.Zip + N', " + clsConfig.getmsg("5442") + ": ' + CA.Street + N', " + clsConfig.getmsg("1265") + ": ' + CA.[State] ELSE NULL END AS DeliveredAddress,");
+            sb.AppendLine("CASE WHEN DL.ADDRESS_CODE IS NOT NULL THEN N'" + clsConfig.getmsg("1263").Replace("'", "''") + ": ' + CA.[Address] + N', " + clsConfig.getmsg("1264").Replace("'", "''") + ": ' + CA.City + ");
+            sb.AppendLine("N', " + clsConfig.getmsg("5441").Replace("'", "''") + ": ' + CA.Zip + N', " + clsConfig.getmsg("5442").Replace("'", "''") + ": ' + CA.Street + N', " + clsConfig.getmsg("1265").Replace("'", "''") + ": ' + CA.[State] ELSE NULL END AS DeliveredAddress,");
             sb.AppendLine("DL.DEP_DATE DepartureTime,DL.ARR_DATE ArrivalTime,");
-            sb.AppendLine($"CASE WHEN SH.PAID=0 THEN N'{clsConfig.getmsg("6672")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' THEN N'{clsConfig.getmsg("6673")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' THEN N'{clsConfig.getmsg("6852")}' END AS PaymentStatus,");
+            sb.AppendLine($"CASE WHEN SH.PAID=0 THEN N'{clsConfig.getmsg("6672").Replace("'", "''")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.CreditCard}' THEN N'{clsConfig.getmsg("6673").Replace("'", "''")}' WHEN SH.PAID=1 AND SH.PAYCARD='{(int)PayCardType.DebitCard}' THEN N'{clsConfig.getmsg("6852").Replace("'", "''")}' END AS PaymentStatus,");
             sb.AppendLine("SH.DEL_CHARGE,CASE WHEN SH.SALETYPE IS NULL THEN 0 WHEN SH.SALETYPE='V' THEN 1 END AS Cancelled,SH.SP_RefNo, SH.FIRST_DATE");
             sb.AppendLine("FROM SALE_H SH");
             sb.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");

@@ -132,7 +132,7 @@ namespace DorteRel.Repositories
             b.AppendLine();
 
             b.AppendLine("SELECT HDATE,PA.SPROVIDER_CODE,PA.APPAMT,ReceivedBy,BankName,BankNo,RecipientName,TranNo,TranDate,dbo.F_GETEMPNAME(REG_EMPCODE) ProcessedBy,");
-            b.AppendLine($"CASE WHEN PAY_TYPE='PY100' THEN N'{clsConfig.getmsg("1584")}' WHEN PAY_TYPE='PY102' THEN N'{clsConfig.getmsg("1586")}' WHEN PAY_TYPE='PY108' THEN N'{clsConfig.getmsg("6684")}' END AS PayType");
+            b.AppendLine($"CASE WHEN PAY_TYPE='PY100' THEN N'{clsConfig.getmsg("1584").Replace("'", "''")}' WHEN PAY_TYPE='PY102' THEN N'{clsConfig.getmsg("1586").Replace("'", "''")}' WHEN PAY_TYPE='PY108' THEN N'{clsConfig.getmsg("6684").Replace("'", "''")}' END AS PayType");
             b.AppendLine("FROM #Balance R");
             if (timeSelected)
             {
@@ -158,7 +158,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT A.REG_DATE");
             sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             sb.AppendLine(", TicketNumber");
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             sb.AppendLine(", PERSON, NAME1 MENU, D.SizeName, D.QTY, SPRICE, MAMT, AMT, DC_AMT ");
             sb.AppendLine(", TAX");
             sb.AppendLine(", ROUND(TIP_AMT, @round) AS TIP_AMT, ROUND(SURCHARGE, @round) AS SURCHARGE");
@@ -209,7 +209,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT FC.NAME AS CurrencyName, ISNULL(SA.CurrencyCode, 'FC100') AS CurrencyCode, A.REG_DATE, A.FIRST_DATE");
             sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             sb.AppendLine(", TicketNumber");
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS ORDER_TYPE");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS ORDER_TYPE");
             sb.AppendLine(", SUM(SPRICE) AS SPRICE, SUM(MAMT) AS MAMT, SUM(A.AMT) AS AMT, SUM(DC_AMT) AS DC_AMT ");
             sb.AppendLine(", SUM(TAX) AS TAX");
             sb.AppendLine(", SUM(ROUND(A.TIP_AMT, @round)) AS TIP_AMT, SUM(ROUND(SURCHARGE, @round)) AS SURCHARGE");

@@ -223,34 +223,34 @@ namespace DorteRel.Repositories
         {
             StringBuilder strSQL = new StringBuilder();
             strSQL.AppendLine("SELECT SH.REG_DATE,SUBSTRING(CHECK_LINK,0,9) + '-' + SUBSTRING(CHECK_LINK,9,5) CheckNo,SH.TicketNumber");
-            strSQL.AppendLine(", CASE WHEN SH.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg(1137) + "' WHEN SH.BUSI_TYPE='A' THEN N'" + clsConfig.getmsg(6661) + "' END AS OrderType, SH.TAMT OrderAmt,");
+            strSQL.AppendLine(", CASE WHEN SH.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg(1137).Replace("'", "''") + "' WHEN SH.BUSI_TYPE='A' THEN N'" + clsConfig.getmsg(6661).Replace("'", "''") + "' END AS OrderType, SH.TAMT OrderAmt,");
             strSQL.AppendLine("dbo.F_GETEMPNAME(E.EMPLOYEE_CODE) DeliveryPerson, dbo.F_GETEMPNAME(SH.REG_EMPCODE) CashierName, dbo.F_GETCUSTOMERNAME(C.CUSTOMER_CODE) CustomerName,");
 
-            strSQL.AppendLine("CASE WHEN DL.ADDRESS_CODE IS NOT NULL THEN N'" + clsConfig.getmsg("1263") + ": ' + CA.[Address] + N', " + clsConfig.getmsg("1264") + ": ' + CA.City + ");
-            strSQL.AppendLine("N', " + clsConfig.getmsg("5441") + ": ' + CA.Zip + N', " + clsConfig.getmsg("5442") + ": ' + CA.Street + N', " + clsConfig.getmsg("1265") + ": ' + CA.[State]");
+            strSQL.AppendLine("CASE WHEN DL.ADDRESS_CODE IS NOT NULL THEN N'" + clsConfig.getmsg("1263").Replace("'", "''") + ": ' + CA.[Address] + N', " + clsConfig.getmsg("1264").Replace("'", "''") + ": ' + CA.City + ");
+            strSQL.AppendLine("N', " + clsConfig.getmsg("5441").Replace("'", "''") + ": ' + CA.Zip + N', " + clsConfig.getmsg("5442").Replace("'", "''") + ": ' + CA.Street + N', " + clsConfig.getmsg("1265").Replace("'", "''") + ": ' + CA.[State]");
             if (clsConfig.codevals("CF164", 1) == "1")
             {
-                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6946") + ": ' + CA.Department");
+                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6946").Replace("'", "''") + ": ' + CA.Department");
             }
 
             if (clsConfig.codevals("CF164", 2) == "1")
             {
-                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6948") + ": ' + CA.ContactPerson");
+                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6948").Replace("'", "''") + ": ' + CA.ContactPerson");
             }
 
             if (clsConfig.codevals("CF164", 3) == "1")
             {
-                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6947") + ": ' + CA.[Floor]");
+                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6947").Replace("'", "''") + ": ' + CA.[Floor]");
             }
 
             if (clsConfig.codevals("CF164", 4) == "1")
             {
-                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6950") + ": ' + CA.Extension");
+                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6950").Replace("'", "''") + ": ' + CA.Extension");
             }
 
             if (clsConfig.codevals("CF164", 5) == "1")
             {
-                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6956") + ": ' + CA.Branch");
+                strSQL.AppendLine(" + N', " + clsConfig.getmsg("6956").Replace("'", "''") + ": ' + CA.Branch");
             }
 
             strSQL.AppendLine(@"ELSE NULL END AS DeliveredAddress,
@@ -286,10 +286,10 @@ namespace DorteRel.Repositories
             strsql.AppendLine(" , SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             strsql.AppendLine(" , TicketNumber");
             strsql.AppendLine(" , B.NAME");
-            strsql.AppendLine(" , CASE TI.CHARGETYPE WHEN 1 THEN '" + clsConfig.getmsg("6634") + "' ");
-            strsql.AppendLine(" WHEN 2 THEN '" + clsConfig.getmsg("6635") + "'");
-            strsql.AppendLine(" WHEN 3 THEN '" + clsConfig.getmsg("6637") + "'");
-            strsql.AppendLine(" ELSE '" + clsConfig.getmsg("6636") + "' END AS CHARGE_TYPE");
+            strsql.AppendLine(" , CASE TI.CHARGETYPE WHEN 1 THEN '" + clsConfig.getmsg("6634").Replace("'", "''") + "' ");
+            strsql.AppendLine(" WHEN 2 THEN '" + clsConfig.getmsg("6635").Replace("'", "''") + "'");
+            strsql.AppendLine(" WHEN 3 THEN '" + clsConfig.getmsg("6637").Replace("'", "''") + "'");
+            strsql.AppendLine(" ELSE '" + clsConfig.getmsg("6636").Replace("'", "''") + "' END AS CHARGE_TYPE");
             strsql.AppendLine(" , ROUND(ISNULL(A.TABLE_CHARGE,0), @round) AS TABLE_CHARGE");
             strsql.AppendLine(" , TG.TABG_CODE");
             strsql.AppendLine(" , DATEDIFF ( minute , A.FIRST_DATE , A.REG_DATE ) AS Duration");

@@ -80,7 +80,7 @@ namespace DorteRel.Repositories {
             SQL.AppendLine("SELECT A.SALEDATE, A.CHECK_NO, " + (deleted ? "A.REG_DATE" : "A.FIRST_DATE") + " REG_DATE");
             SQL.AppendLine(", SALEDATE + '-' + CHECK_NO AS RECEIPT_NUMBER");
             SQL.AppendLine(", TicketNumber AS TICKET_NUMBER");
-            SQL.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + ZENMETOR.Util.clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            SQL.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             SQL.AppendLine(", AMT, DC_AMT ");
             SQL.AppendLine(", Person");
             SQL.AppendLine(", TAX");
@@ -92,9 +92,9 @@ namespace DorteRel.Repositories {
                 SQL.AppendLine(",A.Reason");
 
             } else {
-                SQL.AppendLine(", CASE WHEN ISNULL(A.[STATE],'') = 'R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg(7590) + "'");
-                SQL.AppendLine("WHEN ISNULL(A.[STATE],'') = 'J' THEN '" + ZENMETOR.Util.clsConfig.getmsg(7592) + " ' + (SELECT TOP 1 CHECK_NO FROM #CheckLink WHERE OLD_LINK=A.TAB_CODE+A.SALEDATE+A.CHECK_NO)");
-                SQL.AppendLine("WHEN ISNULL(A.[STATE],'') = N'C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg(7591) + " ' + A.SP_RefNo END AS [Status]");
+                SQL.AppendLine(", CASE WHEN ISNULL(A.[STATE],'') = 'R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg(7590).Replace("'", "''") + "'");
+                SQL.AppendLine("WHEN ISNULL(A.[STATE],'') = 'J' THEN '" + ZENMETOR.Util.clsConfig.getmsg(7592).Replace("'", "''") + " ' + (SELECT TOP 1 CHECK_NO FROM #CheckLink WHERE OLD_LINK=A.TAB_CODE+A.SALEDATE+A.CHECK_NO)");
+                SQL.AppendLine("WHEN ISNULL(A.[STATE],'') = N'C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg(7591).Replace("'", "''") + " ' + A.SP_RefNo END AS [Status]");
 
             }
             SQL.AppendLine("FROM " + orderHeaderTbl + " A");

@@ -177,7 +177,7 @@ namespace DorteRel.Repositories
             void PayInQuery(string TableName)
             {
                 sbQuery.AppendLine("SELECT CONVERT(DATETIME, A.HDATE) HDATE, A.HNO, A.REG_DATE REGDATE, B.[NAME] [COUNTER], ");
-                sbQuery.AppendLine("N'" + clsConfig.getmsg(7044) + "' AS CTYPE, NULL TAX, NULL InvNo,");
+                sbQuery.AppendLine("N'" + clsConfig.getmsg(7044).Replace("'", "''") + "' AS CTYPE, NULL TAX, NULL InvNo,");
                 sbQuery.AppendLine("C.[NAME] ACCOUNT_NAME, SUM(A.AMT) AMT, D.EMPLOYEE_NAME AS EMP, A.REMA, NULL CashDate, NULL CashHno, CASH_TYPE, NULL AS PaymentMethod, NULL AS IsTaxInclusive, EM.EMPLOYEE_NAME PAIDTO" + (TableName.Contains("LOG") ? ",A.SNO" : null));
                 sbQuery.AppendLine(",cb.HDATE+cb.HNO AS ShiftLink");
                 sbQuery.AppendLine("FROM " + TableName + " A");
@@ -197,7 +197,7 @@ namespace DorteRel.Repositories
             void PayOutQuery(string TableName)
             {
                 sbQuery.AppendLine("SELECT CONVERT(DATETIME, E.HDATE) HDATE, E.HNO, E.REG_DATE REGDATE, B.[NAME] [COUNTER], ");
-                sbQuery.AppendLine("N'" + clsConfig.getmsg(7045) + "' AS CTYPE, E.TAX, E.InvNo, ");
+                sbQuery.AppendLine("N'" + clsConfig.getmsg(7045).Replace("'", "''") + "' AS CTYPE, E.TAX, E.InvNo, ");
                 sbQuery.AppendLine("C.[NAME] ACCOUNT_NAME, SUM(E.AMT) AMT, D.EMPLOYEE_NAME AS EMP, E.NOTE REMA, A.HDATE CashDate, A.HNO CashHno, ISNULL(CASH_TYPE,2) CASH_TYPE, PaymentMethod,IsTaxInclusive,EM.EMPLOYEE_NAME PAIDTO" + (TableName.Contains("LOG") ? ",E.SNO" : null));
                 sbQuery.AppendLine(",cb.HDATE+cb.HNO AS ShiftLink");
                 sbQuery.AppendLine("FROM " + TableName + " E");
@@ -278,8 +278,8 @@ namespace DorteRel.Repositories
         {
             var sbQuery = new StringBuilder();
             sbQuery.AppendLine("SELECT RegDate,ValidFor Validity,VoucherAmt,RefNo,ExpiryDate,[State]");
-            sbQuery.AppendLine(string.Format(",CASE WHEN [State]='{0}' THEN N'{1}' WHEN [State]='{2}' THEN N'{3}' WHEN [State]='{4}' THEN N'{5}'", (int)SaleVoucherStateEnum.Active, clsConfig.getmsg(2276), (int)SaleVoucherStateEnum.Used, clsConfig.getmsg(7197), (int)SaleVoucherStateEnum.Deleted, clsConfig.getmsg(7049)));
-            sbQuery.AppendLine(string.Format("WHEN [State]='{0}' THEN N'{1}' WHEN [State]='{2}' THEN N'{3}' END AS [Status]", (int)SaleVoucherStateEnum.ActiveNoBalance, clsConfig.getmsg(7395), (int)SaleVoucherStateEnum.UsedNoBalance, clsConfig.getmsg(7396)));
+            sbQuery.AppendLine(string.Format(",CASE WHEN [State]='{0}' THEN N'{1}' WHEN [State]='{2}' THEN N'{3}' WHEN [State]='{4}' THEN N'{5}'", (int)SaleVoucherStateEnum.Active, clsConfig.getmsg(2276).Replace("'", "''"), (int)SaleVoucherStateEnum.Used, clsConfig.getmsg(7197).Replace("'", "''"), (int)SaleVoucherStateEnum.Deleted, clsConfig.getmsg(7049).Replace("'", "''")));
+            sbQuery.AppendLine(string.Format("WHEN [State]='{0}' THEN N'{1}' WHEN [State]='{2}' THEN N'{3}' END AS [Status]", (int)SaleVoucherStateEnum.ActiveNoBalance, clsConfig.getmsg(7395).Replace("'", "''"), (int)SaleVoucherStateEnum.UsedNoBalance, clsConfig.getmsg(7396).Replace("'", "''")));
             sbQuery.AppendLine("FROM SALE_VOUCHER");
             var hasWhere = !loadAll;
             if (!loadAll)

@@ -93,14 +93,14 @@ namespace DorteRel.Repositories
             viewPW.AppendLine(@"SUBSTRING(OH.CHECK_LINK,0,9) + '-' + SUBSTRING(OH.CHECK_LINK,9,5) AS RECEIPT_NUMBER,OH.AMT,T.[NAME] TableName,");
             viewPW.AppendLine(@"OH.TABLE_CHARGE,OH.OLD_TABLE_CHARGE,OH.TABLE_CHARGE_DC,");
             // The message texts are placed into the SQL as literals, so a quote inside a
-            // translated message would break the statement.
-            viewPW.AppendLine(@"CASE WHEN OH.TAB_CODE<>OL.TAB_CODE THEN N'" + clsConfig.getmsg(6615) + @" ' + TN.[NAME] + N' " + clsConfig.getmsg(6622) + @" ' + T.[NAME] + ");
+            // translated message is doubled.
+            viewPW.AppendLine(@"CASE WHEN OH.TAB_CODE<>OL.TAB_CODE THEN N'" + clsConfig.getmsg(6615).Replace("'", "''") + @" ' + TN.[NAME] + N' " + clsConfig.getmsg(6622).Replace("'", "''") + @" ' + T.[NAME] + ");
             // The charge is shown as raised when the old charge, less the current discount,
             // exceeds the charge logged before the move.
-            viewPW.AppendLine(@"CASE WHEN OH.OLD_TABLE_CHARGE-OH.TABLE_CHARGE_DC>OL.OLD_TABLE_CHARGE THEN N' (" + clsConfig.getmsg(7483) + @")' ELSE '' END + ");
+            viewPW.AppendLine(@"CASE WHEN OH.OLD_TABLE_CHARGE-OH.TABLE_CHARGE_DC>OL.OLD_TABLE_CHARGE THEN N' (" + clsConfig.getmsg(7483).Replace("'", "''") + @")' ELSE '' END + ");
             // The discount note and the approving employee appear only when the discount grew
             // compared with the logged one.
-            viewPW.AppendLine(@"CASE WHEN OH.TABLE_CHARGE_DC>OL.TABLE_CHARGE_DC THEN ' (" + clsConfig.getmsg(7484) + @" " + clsConfig.getmsg(7514) + @" ' + dbo.F_GETEMPNAME(OH.TABLE_CHARGE_DC_EMP) + ')' ELSE '' END");
+            viewPW.AppendLine(@"CASE WHEN OH.TABLE_CHARGE_DC>OL.TABLE_CHARGE_DC THEN ' (" + clsConfig.getmsg(7484).Replace("'", "''") + @" " + clsConfig.getmsg(7514).Replace("'", "''") + @" ' + dbo.F_GETEMPNAME(OH.TABLE_CHARGE_DC_EMP) + ')' ELSE '' END");
             viewPW.AppendLine(@"END AS [Status]");
             viewPW.AppendLine(", OH.TABLE_CHARGE_TAX");
             viewPW.AppendLine(@"FROM SALE_H OH");

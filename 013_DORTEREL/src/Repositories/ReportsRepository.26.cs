@@ -29,14 +29,13 @@ namespace DorteRel.Repositories
             sb.AppendLine(", A.TicketNumber AS TICKET_NUMBER");
             sb.AppendLine(", A.RefNumber");
             // Labels come from clsConfig.getmsg and are spliced into N'' literals, so the
-            // translated text is part of the SQL; a quote inside a message would break the
-            // statement.
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-            sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
+            // translated text is part of the SQL; a quote inside a message is doubled.
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' OR A.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+            sb.AppendLine("CASE WHEN A.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
             // Catering orders on table 1000 are split into plain and delivery labels by whether a
             // SALE_DEL row exists for the same HDATE/HNO.
-            sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660") + "'");
-            sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661") + "'");
+            sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NULL THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'A' AND DEL.HDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661").Replace("'", "''") + "'");
             sb.AppendLine("ELSE B.NAME END END AS NAME");
             sb.AppendLine(", A.AMT, A.DC_AMT ");
             sb.AppendLine(", A.Person");
@@ -172,12 +171,12 @@ namespace DorteRel.Repositories
             sb.AppendLine("EXEC [SALE_ACSUM_CUSTOMER] @From, @To, @TimeSelected, @Filter");
 
             sb.AppendLine();
-            sb.AppendLine("SELECT CASE WHEN H.BUSI_TYPE = 'D' THEN N'" + clsConfig.getmsg("1134") + "'");
-            sb.AppendLine("WHEN H.BUSI_TYPE = 'E' THEN N'" + clsConfig.getmsg("5451") + "'");
-            sb.AppendLine("WHEN H.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "'");
-            sb.AppendLine("WHEN H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "'");
-            sb.AppendLine("WHEN H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            sb.AppendLine("WHEN H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660") + "'");
+            sb.AppendLine("SELECT CASE WHEN H.BUSI_TYPE = 'D' THEN N'" + clsConfig.getmsg("1134").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN H.BUSI_TYPE = 'E' THEN N'" + clsConfig.getmsg("5451").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN H.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            sb.AppendLine("WHEN H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
             // Any BUSI_TYPE not listed is grouped under a single 'ETC' label, but rows still group
             // by the raw code, so two unknown codes give two 'ETC' rows.
             sb.AppendLine("ELSE 'ETC' END AS BUSI_TYPE");

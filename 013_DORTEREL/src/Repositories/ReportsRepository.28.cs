@@ -134,9 +134,9 @@ namespace DorteRel.Repositories
             sql.AppendLine("");
             sql.AppendLine("SELECT MIN(SD.REG_DATE) StartDate, MAX(SD.REG_DATE) EndDate, C.CATEGORY_NAME");
             sql.AppendLine("	, I.NAME1 + ISNULL(' - ' + B.NAME, '') AS NAME1");
-            sql.AppendLine(", CASE WHEN SD.BUSI_TYPE = 'E' OR SD.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-            sql.AppendLine("CASE WHEN SD.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN H.TAB_CODE = '1000' AND SD.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            sql.AppendLine("WHEN H.TAB_CODE = '1000' AND SD.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660") + "'");
+            sql.AppendLine(", CASE WHEN SD.BUSI_TYPE = 'E' OR SD.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+            sql.AppendLine("CASE WHEN SD.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN H.TAB_CODE = '1000' AND SD.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            sql.AppendLine("WHEN H.TAB_CODE = '1000' AND SD.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "'");
             sql.AppendLine("ELSE TB.NAME END END AS OrderType");
             sql.AppendLine("	, SUBSTRING(I.Unit, 3, 3) Unit");
             sql.AppendLine("	, CAST(SUM(ROUND(SD.QTY, @round)) AS VARCHAR) AS SALES_QTY");
@@ -179,7 +179,7 @@ namespace DorteRel.Repositories
         {
             DataTable table = new DataTable();
             StringBuilder sql = new StringBuilder();
-            sql.AppendLine("SELECT *, dbo.F_GETEMPNAME(RegEmp) EmployeeName, CASE WHEN [Status]=0 THEN N'" + clsConfig.getmsg("7197") + "' ELSE N'" + clsConfig.getmsg("7973") + "' END AS StatusStr FROM CouponsNotes");
+            sql.AppendLine("SELECT *, dbo.F_GETEMPNAME(RegEmp) EmployeeName, CASE WHEN [Status]=0 THEN N'" + clsConfig.getmsg("7197").Replace("'", "''") + "' ELSE N'" + clsConfig.getmsg("7973").Replace("'", "''") + "' END AS StatusStr FROM CouponsNotes");
             sql.AppendLine(Util.FromToClause("WHERE", "CONVERT(varchar, RegDate, 112)", "RegDate", from, to, timeSelected, false));
 
             clsDBProcess.DBSelect(new SqlCommand() { CommandText = sql.ToString() }, table, false);
@@ -295,9 +295,9 @@ namespace DorteRel.Repositories
             sql.AppendLine(Util.FromToClause("WHERE", "P.SALEDATE", "P.PrintTime", from, to, timeSelected, false));
             sql.AppendLine("GROUP BY P.SALEDATE, P.CHECK_NO, P.TAB_CODE, H.TicketNumber, S.TicketNumber, HV.TicketNumber, S.RefNumber, H.FIRST_DATE, HV.FIRST_DATE, S.REG_DATE, H.BUSI_TYPE, C.BUSI_TYPE, S.BUSI_TYPE");
             sql.AppendLine();
-            sql.AppendLine("SELECT R.*, CASE WHEN R.OrderType = 'E' OR R.OrderType = 'T' THEN N'" + clsConfig.getmsg("5452") + "' ELSE");
-            sql.AppendLine("CASE WHEN R.OrderType = 'R' THEN N'" + clsConfig.getmsg("1137") + "' WHEN R.TAB_CODE = '1000' AND R.OrderType = 'C' THEN N'" + clsConfig.getmsg("1136") + "'");
-            sql.AppendLine("WHEN R.TAB_CODE = '1000' AND R.OrderType = 'A' THEN N'" + clsConfig.getmsg("6660") + "' ELSE T.NAME END END AS TableName");
+            sql.AppendLine("SELECT R.*, CASE WHEN R.OrderType = 'E' OR R.OrderType = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE");
+            sql.AppendLine("CASE WHEN R.OrderType = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN R.TAB_CODE = '1000' AND R.OrderType = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            sql.AppendLine("WHEN R.TAB_CODE = '1000' AND R.OrderType = 'A' THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + "' ELSE T.NAME END END AS TableName");
             sql.AppendLine("FROM #PrintLogsResult R");
             sql.AppendLine("LEFT JOIN TAB T ON T.TAB_CODE=R.TAB_CODE");
             sql.AppendLine("ORDER BY R.SALEDATE, R.CHECK_NO");
@@ -322,8 +322,8 @@ namespace DorteRel.Repositories
                 printerPortLine = "IS NULL";
 
             StringBuilder sql = new StringBuilder();
-            sql.AppendLine("SELECT SNO, LNO, TNO, [Name], Name2, Qty, [Type], CASE WHEN [Type]='Item' THEN N'" + clsConfig.getmsg(5209) + "'");
-            sql.AppendLine("WHEN [Type]='Modifier' THEN N'" + clsConfig.getmsg(1215) + "' WHEN [Type]='SubItem' THEN N'" + clsConfig.getmsg(7431) + "' END AS TypeStr");
+            sql.AppendLine("SELECT SNO, LNO, TNO, [Name], Name2, Qty, [Type], CASE WHEN [Type]='Item' THEN N'" + clsConfig.getmsg(5209).Replace("'", "''") + "'");
+            sql.AppendLine("WHEN [Type]='Modifier' THEN N'" + clsConfig.getmsg(1215).Replace("'", "''") + "' WHEN [Type]='SubItem' THEN N'" + clsConfig.getmsg(7431).Replace("'", "''") + "' END AS TypeStr");
             sql.AppendLine("FROM ORDER_KITCHEN_PRINT");
             sql.AppendLine("WHERE SALEDATE='" + saleDate?.Replace("'", "''") + "' AND CHECK_NO='" + checkNo?.Replace("'", "''") + "' AND PrinterPort " + printerPortLine + " AND PrintNo='" + printNo?.Replace("'", "''") + "'");
             sql.AppendLine("ORDER BY SNO, LNO");

@@ -34,9 +34,9 @@ namespace DorteRel.Repositories
             sql.AppendLine(@"SELECT H.CheckLink, H.NAME, H.ItemName, H.SizeName, H.QTY, H.HDATE, H.HNO, H.SNO, H.ITEM_SUBMENU, H.ItemTotalPrice, H.ItemDiscount");
             sql.AppendLine(@", H.BillDiscount, H.OriginalPrice, H.EmpName, H.REG_DATE, H.BillPaid, H.PayType, H.ClosedBy, H.OldSaleDate, H.OldCheckNo");
             sql.AppendLine(@", H.OldSNO, H.OldLNO, H.ItemEmployeeCode, H.CloseEmployeeCode");
-            sql.AppendLine(@", CASE WHEN H.BUSI_TYPE = 'E' OR H.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + @"' ELSE");
-            sql.AppendLine(@"CASE WHEN H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + @"' WHEN H.TAB_CODE = '1000' AND H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + @"'");
-            sql.AppendLine(@"WHEN H.TAB_CODE = '1000' AND H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660") + @"'");
+            sql.AppendLine(@", CASE WHEN H.BUSI_TYPE = 'E' OR H.BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + @"' ELSE");
+            sql.AppendLine(@"CASE WHEN H.BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + @"' WHEN H.TAB_CODE = '1000' AND H.BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + @"'");
+            sql.AppendLine(@"WHEN H.TAB_CODE = '1000' AND H.BUSI_TYPE = 'A' THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + @"'");
             sql.AppendLine(@"ELSE T.NAME END END AS OrderType");
             sql.AppendLine(@"INTO #PriceChangeResult FROM");
             sql.AppendLine(@"(");
@@ -188,10 +188,10 @@ namespace DorteRel.Repositories
             StringBuilder strBuild = new StringBuilder();
             strBuild.AppendLine(@"SELECT rej.TAB_CODE, SALEDATE, CHECK_NO, PERSON, AMT, FIRST_DATE, TicketNumber, SOURCE_INVOICE_ID");
             strBuild.AppendLine(@", BUSI_TYPE, SOURCE_DATA, REJECT_DATE, e.LASTNAME AS Server, rej.SERVER_EMPCODE, rej.REG_EMPCODE, rej.SOURCE_TYPE");
-            strBuild.AppendLine(@", CASE WHEN BUSI_TYPE = 'E' OR BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452") + @"' ELSE");
-            strBuild.AppendLine(@"CASE WHEN BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137") + @"' WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136") + @"'");
-            strBuild.AppendLine(@"WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'A' AND rej.SALEDATE IS NULL THEN N'" + clsConfig.getmsg("6660") + @"'");
-            strBuild.AppendLine(@"WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'A' AND rej.SALEDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661") + @"'");
+            strBuild.AppendLine(@", CASE WHEN BUSI_TYPE = 'E' OR BUSI_TYPE = 'T' THEN N'" + clsConfig.getmsg("5452").Replace("'", "''") + @"' ELSE");
+            strBuild.AppendLine(@"CASE WHEN BUSI_TYPE = 'R' THEN N'" + clsConfig.getmsg("1137").Replace("'", "''") + @"' WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'C' THEN N'" + clsConfig.getmsg("1136").Replace("'", "''") + @"'");
+            strBuild.AppendLine(@"WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'A' AND rej.SALEDATE IS NULL THEN N'" + clsConfig.getmsg("6660").Replace("'", "''") + @"'");
+            strBuild.AppendLine(@"WHEN rej.TAB_CODE = '1000' AND BUSI_TYPE = 'A' AND rej.SALEDATE IS NOT NULL THEN N'" + clsConfig.getmsg("6661").Replace("'", "''") + @"'");
             strBuild.AppendLine(@"ELSE T.NAME END END AS NAME");
             strBuild.AppendLine(@", rej.DC_AMT,rej.DC_ALL,rej.SURCHARGE,rej.DEL_CHARGE,rej.TABLE_CHARGE,rej.TIP_AMT,rej.TAX,rej.ROUND_OFF,rej.OrgSplitCheckNo");
             strBuild.AppendLine(@"FROM ORDER_H_REJECTED rej");

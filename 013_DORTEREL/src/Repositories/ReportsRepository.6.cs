@@ -34,6 +34,7 @@ namespace DorteRel.Repositories
             queries.AppendLine("SELECT HDATE + HNO + CONVERT(VARCHAR, CANCEL_SNO) AS Reciept");
             queries.AppendLine("INTO #ExList FROM SALE_AC  ");
             queries.AppendLine(Util.FromToClause("WHERE", "HDATE", "REG_DATE", from, to, timeSelected));
+            queries.AppendLine("AND CANCEL_SNO IS NOT NULL");
             queries.AppendLine("");
             queries.AppendLine("SELECT * FROM ");
             queries.AppendLine("(");
@@ -306,10 +307,10 @@ namespace DorteRel.Repositories
             queries.AppendLine("ORDER BY SA.POS_ID ");
             if (Details == true)
             {
-                queries.AppendLine("SELECT SH.REG_DATE, SH.SOURCE_TYPE, CASE WHEN SH.SOURCE_TYPE=0 THEN N'" + clsConfig.getmsg(6440) + "' WHEN SH.SOURCE_TYPE=1 THEN N'" + clsConfig.getmsg(6153) + "'");
-                queries.AppendLine("WHEN SH.SOURCE_TYPE=2 THEN N'" + clsConfig.getmsg(6153) + "' WHEN SH.SOURCE_TYPE=3 THEN N'" + clsConfig.getmsg(6401) + "' WHEN SH.SOURCE_TYPE=4 THEN N'" + clsConfig.getmsg(6347) + "'");
-                queries.AppendLine("WHEN SH.SOURCE_TYPE=5 THEN N'" + clsConfig.getmsg(6348) + "' WHEN SH.SOURCE_TYPE=6 THEN N'" + clsConfig.getmsg(6586) + "' WHEN SH.SOURCE_TYPE=7 THEN N'" + clsConfig.getmsg(7518) + "'");
-                queries.AppendLine("WHEN SH.SOURCE_TYPE=8 THEN N'" + clsConfig.getmsg(7840) + "' END AS SOURCE, SH.CHECK_LINK, SH.TicketNumber ");
+                queries.AppendLine("SELECT SH.REG_DATE, SH.SOURCE_TYPE, CASE WHEN SH.SOURCE_TYPE=0 THEN N'" + clsConfig.getmsg(6440).Replace("'", "''") + "' WHEN SH.SOURCE_TYPE=1 THEN N'" + clsConfig.getmsg(6153).Replace("'", "''") + "'");
+                queries.AppendLine("WHEN SH.SOURCE_TYPE=2 THEN N'" + clsConfig.getmsg(6153).Replace("'", "''") + "' WHEN SH.SOURCE_TYPE=3 THEN N'" + clsConfig.getmsg(6401).Replace("'", "''") + "' WHEN SH.SOURCE_TYPE=4 THEN N'" + clsConfig.getmsg(6347).Replace("'", "''") + "'");
+                queries.AppendLine("WHEN SH.SOURCE_TYPE=5 THEN N'" + clsConfig.getmsg(6348).Replace("'", "''") + "' WHEN SH.SOURCE_TYPE=6 THEN N'" + clsConfig.getmsg(6586).Replace("'", "''") + "' WHEN SH.SOURCE_TYPE=7 THEN N'" + clsConfig.getmsg(7518).Replace("'", "''") + "'");
+                queries.AppendLine("WHEN SH.SOURCE_TYPE=8 THEN N'" + clsConfig.getmsg(7840).Replace("'", "''") + "' END AS SOURCE, SH.CHECK_LINK, SH.TicketNumber ");
                 queries.AppendLine(", SH.AMT, SH.DC_AMT, SH.TIP_AMT, SH.SURCHARGE, SH.TAX ,SH.TAMT, SH.POS_ID,DEL_CHARGE  ");
                 queries.AppendLine("FROM SALE_H SH ");
                 queries.AppendLine(Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", dateFrom, dateTo, timeSelected));

@@ -181,7 +181,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("SELECT @round = FILED3 FROM BAS_D WHERE BASH_CODE = 'FM' AND BASD_CODE = '101'");
             SBSql.AppendLine();
             SBSql.AppendLine("SELECT 0 As TransactionType, C.CATEGORY_NAME, A.NAME1,CASE WHEN D.BIV = 0 THEN 0 ELSE ROUND(D.BIV_AMT / D.BIV, @round) END PRICE, D.REG_DATE, D.BIV AS QTY, D.NOTE ,SUBSTRING(A.UNIT,3,LEN(A.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN A.ITEMTYPE IN ('1', '2') THEN N'" + clsConfig.getmsg("8532") + "'  END AS Type");
+            SBSql.AppendLine("CASE WHEN A.ITEMTYPE IN ('1', '2') THEN N'" + clsConfig.getmsg("8532").Replace("'", "''") + "'  END AS Type");
             SBSql.AppendLine("    FROM IV D");
             SBSql.AppendLine("    LEFT OUTER JOIN ITEM A");
             SBSql.AppendLine("    ON A.ITEM_CODE = D.ITEM_CODE");
@@ -202,7 +202,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 1 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE,D.REG_DATE,D.QTY ,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN SAH.HTYPE='80' THEN N'" + clsConfig.getmsg("5075") + "' WHEN SAH.HTYPE='88' THEN N'" + clsConfig.getmsg("5076") + "' WHEN SAH.HTYPE = '90' THEN N'" + clsConfig.getmsg("6324") + "'  END AS Type");
+            SBSql.AppendLine("CASE WHEN SAH.HTYPE='80' THEN N'" + clsConfig.getmsg("5075").Replace("'", "''") + "' WHEN SAH.HTYPE='88' THEN N'" + clsConfig.getmsg("5076").Replace("'", "''") + "' WHEN SAH.HTYPE = '90' THEN N'" + clsConfig.getmsg("6324").Replace("'", "''") + "'  END AS Type");
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");
@@ -219,7 +219,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 2 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE/(CASE WHEN D.PACKSIZE IS NULL OR D.PACKSIZE = 0 THEN 1 ELSE D.PACKSIZE END) PRICE,D.REG_DATE,D.QTY*D.PACKSIZE AS QTY,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN SAH.HTYPE='24' THEN  N'" + clsConfig.getmsg("8527") + "' END AS [Type]");
+            SBSql.AppendLine("CASE WHEN SAH.HTYPE='24' THEN  N'" + clsConfig.getmsg("8527").Replace("'", "''") + "' END AS [Type]");
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");
@@ -238,7 +238,7 @@ namespace DorteRel.Repositories
 
 
             SBSql.AppendLine("SELECT 3 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE/(CASE WHEN D.PACKSIZE IS NULL OR D.PACKSIZE = 0 THEN 1 ELSE D.PACKSIZE END) PRICE,D.REG_DATE,D.QTY*(CASE WHEN D.PACKSIZE IS NULL OR D.PACKSIZE = 0 THEN 1 ELSE D.PACKSIZE END) QTY,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN SAH.HTYPE='23' THEN  N'" + clsConfig.getmsg("8536") + "' END AS [Type]");
+            SBSql.AppendLine("CASE WHEN SAH.HTYPE='23' THEN  N'" + clsConfig.getmsg("8536").Replace("'", "''") + "' END AS [Type]");
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");
@@ -255,7 +255,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 4 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE,D.REG_DATE,D.QTY,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine(String.Format("CASE WHEN SAH.HTYPE={0} THEN  N'{1}' END AS [Type]", 91, clsConfig.getmsg("8531")));
+            SBSql.AppendLine(String.Format("CASE WHEN SAH.HTYPE={0} THEN  N'{1}' END AS [Type]", 91, clsConfig.getmsg("8531").Replace("'", "''")));
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");
@@ -272,7 +272,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 5 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE,D.REG_DATE,D.QTY,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine(String.Format("CASE WHEN SAH.HTYPE='{0}' THEN  N'{1}' END AS [Type]", 92, clsConfig.getmsg("8530")));
+            SBSql.AppendLine(String.Format("CASE WHEN SAH.HTYPE='{0}' THEN  N'{1}' END AS [Type]", 92, clsConfig.getmsg("8530").Replace("'", "''")));
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");
@@ -288,7 +288,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 6 As TransactionType, IC.CATEGORY_NAME,INV.NAME1,ABS(SUM(ISNULL(IV.Cost, 0))) AS PRICE,SD.REG_DATE,ISNULL(ABS(SUM(IV.QTY)),0) AS QTY,NULL AS NOTE,SUBSTRING(INV.UNIT,3,LEN(INV.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN IV.IVTYPE='M' THEN N'" + clsConfig.getmsg(8569) + "' WHEN IV.IVTYPE='I' THEN N'" + clsConfig.getmsg(8570) + "' WHEN IV.IVTYPE='R' THEN N'" + clsConfig.getmsg(8571) + "' END AS TranType");
+            SBSql.AppendLine("CASE WHEN IV.IVTYPE='M' THEN N'" + clsConfig.getmsg(8569).Replace("'", "''") + "' WHEN IV.IVTYPE='I' THEN N'" + clsConfig.getmsg(8570).Replace("'", "''") + "' WHEN IV.IVTYPE='R' THEN N'" + clsConfig.getmsg(8571).Replace("'", "''") + "' END AS TranType");
 
             SBSql.AppendLine("FROM IV_SALE IV");
             SBSql.AppendLine("INNER JOIN SALE_H SH ON SH.HDATE+SH.HNO=IV.SH_LINK");
@@ -310,7 +310,7 @@ namespace DorteRel.Repositories
             SBSql.AppendLine("UNION ALL");
 
             SBSql.AppendLine("SELECT 7 As TransactionType, IC.CATEGORY_NAME,I.NAME1,D.PRICE,D.REG_DATE,D.QTY ,SAH.REMa AS NOTE,SUBSTRING(I.UNIT,3,LEN(I.UNIT)) UnitCode,");
-            SBSql.AppendLine("CASE WHEN SAH.HTYPE='80' THEN N'" + clsConfig.getmsg("5075") + "' WHEN SAH.HTYPE='88' THEN N'" + clsConfig.getmsg("5076") + "' WHEN SAH.HTYPE = '90' THEN N'" + clsConfig.getmsg("6324") + "'  END AS Type");          
+            SBSql.AppendLine("CASE WHEN SAH.HTYPE='80' THEN N'" + clsConfig.getmsg("5075").Replace("'", "''") + "' WHEN SAH.HTYPE='88' THEN N'" + clsConfig.getmsg("5076").Replace("'", "''") + "' WHEN SAH.HTYPE = '90' THEN N'" + clsConfig.getmsg("6324").Replace("'", "''") + "'  END AS Type");          
             SBSql.AppendLine("FROM SAD D");
             SBSql.AppendLine("INNER JOIN SAH SAH ON D.HDATE=SAH.HDATE AND SAH.HNO=D.HNO AND SAH.HTYPE=D.HTYPE");
             SBSql.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE=D.ITEM_CODE");

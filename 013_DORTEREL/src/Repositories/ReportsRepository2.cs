@@ -24,7 +24,7 @@ namespace DorteRel.Repositories
             // match on the same 9..13 slice.
             sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             sb.AppendLine(", TicketNumber AS TICKET_NUMBER");
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             sb.AppendLine(", AMT, DC_AMT ");
             sb.AppendLine(", Person");
             sb.AppendLine(", TAX ");
@@ -136,7 +136,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT A.HDATE, A.HNO, A.REG_DATE, A.CHECK_LINK, A.BUSI_TYPE");
             sb.AppendLine(", SUBSTRING(A.CHECK_LINK, 1, 8) + '-' + SUBSTRING(A.CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             sb.AppendLine(", A.TicketNumber AS TICKET_NUMBER");
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             sb.AppendLine(", A.AMT, A.DC_AMT ");
             sb.AppendLine(", A.Person");
             sb.AppendLine(", A.TAX ");
@@ -233,7 +233,7 @@ namespace DorteRel.Repositories
             {
                 sb.AppendLine(
                     "SELECT D.HDATE, D.HNO, D.SNO, D.LNO , I.NAME1 + (CASE WHEN D.Half = 1 THEN (N' (" +
-                    clsConfig.getmsg("1224") + ")') ELSE '' END) as MENU, ");
+                    clsConfig.getmsg("1224").Replace("'", "''") + ")') ELSE '' END) as MENU, ");
                 sb.AppendLine("I.ITEM_CODE,");
                 sb.AppendLine(" B.NAME AS SIZE");
                 sb.AppendLine(", D.QTY");
@@ -390,7 +390,7 @@ namespace DorteRel.Repositories
             sb.AppendLine("SELECT A.REG_DATE");
             sb.AppendLine(", SUBSTRING(CHECK_LINK, 1, 8) + '-' + SUBSTRING(CHECK_LINK, 9, 5) AS RECEIPT_NUMBER");
             sb.AppendLine(", TicketNumber");
-            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136") + "' ELSE B.NAME END END AS NAME");
+            sb.AppendLine(", CASE WHEN A.BUSI_TYPE = 'E' THEN 'Take Out' ELSE CASE WHEN A.BUSI_TYPE = 'R' THEN '" + clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN A.TAB_CODE = '1000' AND A.BUSI_TYPE = 'C' THEN '" + clsConfig.getmsg("1136").Replace("'", "''") + "' ELSE B.NAME END END AS NAME");
             sb.AppendLine(", PERSON, NAME1 MENU, D.QTY, SPRICE, MAMT, AMT, DC_AMT ");
             sb.AppendLine(", TAX ");
             sb.AppendLine(", ROUND(TIP_AMT, @round) AS TIP_AMT, ROUND(SURCHARGE, @round) AS SURCHARGE");
@@ -480,7 +480,7 @@ namespace DorteRel.Repositories
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("SELECT H.HDATE, H.HNO, (SUBSTRING(H.CHECK_LINK, 1, 8) + '-' + SUBSTRING(H.CHECK_LINK, 9, 5)) AS RECEIPT_NO, TicketNumber");
             // OrderType is set only for BUSI_TYPE R and A; any other type yields NULL.
-            sb.AppendLine(", CASE WHEN H.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg(1137) + "' WHEN H.BUSI_TYPE='A' THEN N'" + clsConfig.getmsg(6661) + "' END AS OrderType, H.AMT ");
+            sb.AppendLine(", CASE WHEN H.BUSI_TYPE='R' THEN N'" + clsConfig.getmsg(1137).Replace("'", "''") + "' WHEN H.BUSI_TYPE='A' THEN N'" + clsConfig.getmsg(6661).Replace("'", "''") + "' END AS OrderType, H.AMT ");
             // DelChargeInclVat adds the header's delivery charge tax to the delivery record's
             // charge before rounding. For example, 5.00 + 0.75 gives 5.75.
             sb.AppendLine(", ROUND(DEL.DEL_CHARGE, @round) AS DEL_CHARGE, H.DEL_CHARGE_TAX, ROUND(DEL.DEL_CHARGE + H.DEL_CHARGE_TAX, @round) AS DelChargeInclVat, ROUND(SURCHARGE, @round) Surcharge, ROUND(TAX, @round) Tax");

@@ -81,8 +81,8 @@ namespace PrinoVio
             // those into one row per receipt. The temp table is then read back in the same order.
             sbQuery.AppendLine("INTO #TMP FROM (");
             sbQuery.AppendLine("SELECT SH.REG_DATE");
-            sbQuery.AppendLine(", CASE WHEN SH.BUSI_TYPE = 'R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137") + "' WHEN SH.BUSI_TYPE = 'C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136") + "'");
-            sbQuery.AppendLine("WHEN SH.BUSI_TYPE = 'A' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("6660") + "' WHEN SH.BUSI_TYPE = 'E' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5451") + "' WHEN SH.BUSI_TYPE='T' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5452") + "' ELSE TAB.NAME END AS NAME");
+            sbQuery.AppendLine(", CASE WHEN SH.BUSI_TYPE = 'R' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1137").Replace("'", "''") + "' WHEN SH.BUSI_TYPE = 'C' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("1136").Replace("'", "''") + "'");
+            sbQuery.AppendLine("WHEN SH.BUSI_TYPE = 'A' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("6660").Replace("'", "''") + "' WHEN SH.BUSI_TYPE = 'E' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5451").Replace("'", "''") + "' WHEN SH.BUSI_TYPE='T' THEN N'" + ZENMETOR.Util.clsConfig.getmsg("5452").Replace("'", "''") + "' ELSE TAB.NAME END AS NAME");
             sbQuery.AppendLine(", SH.PERSON, SH.DC_AMT, SH.TAMT, SH.TIP_AMT, SA.PAY_TYPE ");
             sbQuery.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY100' THEN SA.APPAMT END) AS CASH ");
             sbQuery.AppendLine(", SUM(CASE WHEN SA.PAY_TYPE = 'PY101' THEN SA.APPAMT END) AS CARD ");

@@ -513,7 +513,7 @@ namespace POPs.Settle
             _strSQLValue = @"IF OBJECT_ID(N'tempdb..#PREPAYED') IS NOT NULL DROP TABLE #PREPAYED";
             _strSQL.Add(_strSQLValue);
 
-            _strSQLValue = @"SELECT CASE WHEN OH.BUSI_TYPE = 'R' THEN 'Delivery' WHEN OH.BUSI_TYPE = 'A' THEN '"+ clsConfig.getmsg(6660) +"' ELSE TAB.NAME END AS NAME" + Environment.NewLine +
+            _strSQLValue = @"SELECT CASE WHEN OH.BUSI_TYPE = 'R' THEN 'Delivery' WHEN OH.BUSI_TYPE = 'A' THEN '"+ clsConfig.getmsg(6660).Replace("'", "''") +"' ELSE TAB.NAME END AS NAME" + Environment.NewLine +
                             @"     , (OH.AMT - OH.DC_ALL + OH.SURCHARGE) AS AMT , (OH.TAX) AS TAX" + Environment.NewLine +
                             @"     , (OH.AMT - OH.DC_ALL + OH.TAX + OH.SURCHARGE) AS DUE" + Environment.NewLine +
                             @"     , ISNULL(TIP_AMT, 0) AS TIP_AMT" + Environment.NewLine +

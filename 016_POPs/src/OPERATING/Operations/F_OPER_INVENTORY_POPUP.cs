@@ -72,7 +72,7 @@ namespace POPs.OPERATING.Operations
         private void LoadCategory()
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("SELECT '-1' CATEGORY_CODE, N'" + clsConfig.getmsg(1613) + "' CATEGORY_NAME");
+            sb.AppendLine("SELECT '-1' CATEGORY_CODE, N'" + clsConfig.getmsg(1613).Replace("'", "''") + "' CATEGORY_NAME");
             sb.AppendLine("UNION");
             sb.AppendLine("SELECT    CATEGORY_CODE, CATEGORY_NAME");
             sb.AppendLine("  FROM ITEM_CATEGORY");

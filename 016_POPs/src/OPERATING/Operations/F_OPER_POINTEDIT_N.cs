@@ -66,7 +66,7 @@ namespace POPs.OPERATING.Operations
 
             // The first row has an empty CODE, and LoadCustomerList treats that as "no group
             // filter".
-            sbQuery.AppendLine("SELECT '' AS CODE, N'" + ZENMETOR.Util.clsConfig.getmsg("1613") + "' AS NAME ");
+            sbQuery.AppendLine("SELECT '' AS CODE, N'" + ZENMETOR.Util.clsConfig.getmsg("1613").Replace("'", "''") + "' AS NAME ");
             sbQuery.AppendLine("UNION ALL ");
             // The group CODE is the header code concatenated with the detail code, so it must
             // match how CUSTOMER_GROUP values are stored.

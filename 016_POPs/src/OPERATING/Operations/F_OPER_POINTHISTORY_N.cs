@@ -114,9 +114,9 @@ namespace POPs.OPERATING.Operations
 			sbQuery1.AppendLine("  FROM (");
 			sbQuery1.AppendLine("        SELECT A.CUSTOMER_CODE");
 			sbQuery1.AppendLine("             , C.CUSTOMER_NAME");
-			sbQuery1.AppendLine(string.Format("             , CASE WHEN A.PEGU = 0 THEN N'{0}'  ", clsConfig.getmsg("1981")));
-			sbQuery1.AppendLine(string.Format("                    WHEN A.PEGU = 1 THEN N'{0}' ", clsConfig.getmsg("1984")));
-			sbQuery1.AppendLine(string.Format("                    ELSE N'{0}' END AS [PEGU] ", clsConfig.getmsg("1851")));
+			sbQuery1.AppendLine(string.Format("             , CASE WHEN A.PEGU = 0 THEN N'{0}'  ", clsConfig.getmsg("1981").Replace("'", "''")));
+			sbQuery1.AppendLine(string.Format("                    WHEN A.PEGU = 1 THEN N'{0}' ", clsConfig.getmsg("1984").Replace("'", "''")));
+			sbQuery1.AppendLine(string.Format("                    ELSE N'{0}' END AS [PEGU] ", clsConfig.getmsg("1851").Replace("'", "''")));
 			sbQuery1.AppendLine("             , A.PENO ");
 			sbQuery1.AppendLine("             , A.APPLYDATE ");
 			sbQuery1.AppendLine("             , A.ADDPOINT ");

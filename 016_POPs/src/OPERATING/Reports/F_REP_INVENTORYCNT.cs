@@ -412,7 +412,7 @@ namespace POPs.OPERATING.Reports
             // The first row has an empty code and a localized "all" caption; an empty category
             // value is what the report receives when no filter is chosen.
             query.AppendLine("SELECT '' AS CATEGORY_CODE");
-            query.AppendLine("     , N'" + ZENMETOR.Util.clsConfig.getmsg("1613") + "' AS CATEGORY_NAME ");
+            query.AppendLine("     , N'" + ZENMETOR.Util.clsConfig.getmsg("1613").Replace("'", "''") + "' AS CATEGORY_NAME ");
             query.AppendLine(" UNION SELECT CATEGORY_CODE, CATEGORY_NAME");
             query.AppendLine("  FROM ITEM_CATEGORY ");
             query.AppendLine(" WHERE HIDE = '0' ");

@@ -45,7 +45,7 @@ namespace POPs.OPERATING.Settings
             StringBuilder sb = new StringBuilder();
             // A first row with Id -1 is added so the list can offer an unfiltered choice above the
             // real cities.
-            sb.AppendLine("SELECT -1 Id, N'[" + clsConfig.getmsg("1613") + "]' City");
+            sb.AppendLine("SELECT -1 Id, N'[" + clsConfig.getmsg("1613").Replace("'", "''") + "]' City");
             sb.AppendLine("UNION ALL");
             sb.AppendLine("SELECT Id, City FROM CITY WHERE HIDE = 0");
             clsDBProcess.DBSelect(sb.ToString(), dt);

@@ -228,6 +228,7 @@ namespace DorteRel.Repositories
         public static DataSet REP_SalesDetail2_Details(string hdate, string hno, QueryFilterCollection queryFilters = null, bool isSale = true)
         {
             StringBuilder sb = new StringBuilder();
+            int detailEnd = 0;
 
             if (isSale)
             {
@@ -278,6 +279,7 @@ namespace DorteRel.Repositories
                     sb.AppendLine("AND D.LNO = 0");
                 }
 
+                detailEnd = sb.Length;
                 sb.AppendLine();
                 sb.AppendLine("SELECT HDATE, HNO, SNO, LNO, TNO");
                 // Modifier code 999999 carries its own typed name. Any other code is shown as the
@@ -330,6 +332,7 @@ namespace DorteRel.Repositories
                     sb.AppendLine("AND D.LNO = 0");
                 }
 
+                detailEnd = sb.Length;
                 sb.AppendLine();
                 sb.AppendLine("SELECT SALEDATE AS HDATE, CHECK_NO AS HNO, SNO, LNO, TNO");
                 sb.AppendLine("    , CASE WHEN M.MODIFIER_ECODE = '999999' THEN M.MODIFIER_ENTITY_UNAME ELSE ME.NAME + ' - ' + B.NAME END AS NAME");
@@ -340,8 +343,8 @@ namespace DorteRel.Repositories
                 sb.AppendLine("WHERE M.SALEDATE = @hdate AND M.CHECK_NO = @hno");
             }
             
-            // These conditions are appended after the modifier SELECT, which is the last statement
-            // built above.
+            // These conditions are inserted at the end of the item line SELECT, before the
+            // modifier SELECT.
             if (queryFilters is not null)
             {
                 foreach (var filter in queryFilters.QueryFilters)
@@ -355,13 +358,13 @@ namespace DorteRel.Repositories
                     {
                         if (isSale)
                         {
-                            sb.AppendLine("AND D.SPRICE = 0 AND D.StaffMeal is null AND D.IsEntertainer = 0 AND LNO = 0");
+                            sb.Insert(detailEnd, "AND D.SPRICE = 0 AND D.StaffMeal is null AND D.IsEntertainer = 0 AND D.LNO = 0" + Environment.NewLine);
                         }
                         else
                         {
                             // For orders, a line is complimentary when price plus selling price
                             // plus modifier price minus discount comes to zero.
-                            sb.AppendLine("AND (D.PRICE + D.SPRICE + D.MPRICE - D.DC_AMT) = 0 AND D.StaffMeal is null AND D.IsEntertainer = 0 AND LNO = 0");
+                            sb.Insert(detailEnd, "AND (D.PRICE + D.SPRICE + D.MPRICE - D.DC_AMT) = 0 AND D.StaffMeal is null AND D.IsEntertainer = 0 AND D.LNO = 0" + Environment.NewLine);
                         }
                     }
                 }

@@ -432,9 +432,9 @@ namespace DorteRel.Repositories
             cmd.Parameters.AddWithValue("@cashbox", SqlDbType.Char).Value = (object)cashBox ?? DBNull.Value;
             cmd.Parameters.AddWithValue("@appamt", SqlDbType.Money).Value = res.dpayed;
             cmd.Parameters.AddWithValue("@amt", SqlDbType.Money).Value = res.dpayed;
-            // REG_EMPCODE comes only from the empCode argument. It is NULL when none is given,
-            // even if m_chkinfo.regempcode is set.
-            cmd.Parameters.AddWithValue("@reg_empcode", SqlDbType.Char).Value = !string.IsNullOrWhiteSpace(empCode) ? empCode : (object)DBNull.Value;
+            // REG_EMPCODE comes from the empCode argument when given, otherwise from
+            // m_chkinfo.regempcode. It is NULL when neither is set.
+            cmd.Parameters.AddWithValue("@reg_empcode", SqlDbType.Char).Value = !string.IsNullOrWhiteSpace(m_chkinfo.regempcode) ? m_chkinfo.regempcode : (object)DBNull.Value;
             // The customer on the header is overwritten with the payer's customer code, or with
             // NULL when there is none.
             cmd.Parameters.AddWithValue("@customer_code", SqlDbType.Char).Value = res.strcustomercode ?? (object)DBNull.Value;

@@ -39,7 +39,7 @@ namespace DorteRel.Repositories
             query.AppendLine("FROM SALE_D D");
             query.AppendLine("INNER JOIN ITEM I ON I.ITEM_CODE = D.ITEM_SUBMENU");
             query.AppendLine("LEFT JOIN Taxes T ON T.Id = I.TaxId");
-            query.AppendLine("OUTER APPLY (SELECT SUM(MPRICE) AS MPRICE FROM SALE_M WHERE HDATE = D.HDATE AND HNO = D.HNO AND SNO = D.SNO) M");
+            query.AppendLine("OUTER APPLY (SELECT SUM(MPRICE) AS MPRICE FROM SALE_M WHERE HDATE = D.HDATE AND HNO = D.HNO AND SNO = D.SNO AND LNO = D.LNO) M");
             query.AppendLine("WHERE D.HDATE = '" + hdate + "' AND D.HNO = '" + hno + "'");
             query.AppendLine("SELECT * FROM SALE_M WHERE HDATE = '" + hdate + "' AND HNO = '" + hno + "'");
             query.AppendLine("SELECT * FROM SALE_DC WHERE HDATE = '" + hdate + "' AND HNO = '" + hno + "'");
@@ -224,7 +224,7 @@ namespace DorteRel.Repositories
 
                     result.Items.Add(item);
 
-                    foreach (DataRow modifierRow in modifiersDataTable.Rows.OfType<DataRow>().Where(x => x["SNO"].ToString() == itemRow["SNO"].ToString()))
+                    foreach (DataRow modifierRow in modifiersDataTable.Rows.OfType<DataRow>().Where(x => x["SNO"].ToString() == itemRow["SNO"].ToString() && x["LNO"].ToString() == itemRow["LNO"].ToString()))
                     {
                         item.Modifiers.Add(new POPsInvoiceChoice
                         {

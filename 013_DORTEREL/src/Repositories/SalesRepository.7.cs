@@ -59,7 +59,7 @@ namespace DorteRel.Repositories
                         DBResponse[2] = "UN101";
 
                     var UnitName = clsConfig.codevals(DBResponse[2].ToString()?.Trim(), "NAME");
-                    string unit = UnitName?.ToLower().Truncate(30);
+                    string unit = UnitName?.ToLower().Truncate(30) ?? string.Empty;
                     // Units named "ml" are reported in litres, so the quantity is scaled by 0.001
                     // and the price by 1000 below. For example, 250 ml at 0.02 each becomes 0.25
                     // LTR at 20, and the line value stays 5. Both scalings must change together or
@@ -124,8 +124,8 @@ namespace DorteRel.Repositories
                             {
                                 taxType = Enum.GetName(typeof(E_TAXTypeCODE), tax.EgyptTypeCode.ToEnum<E_TAXTypeCODE>()),
                                 subType = item.EgyptTaxSubTypeCode,
-                                amount = Math.Round(Math.Abs(item.TaxAmount), fm103),
-                                rate = Math.Abs(item.TaxAmount)>0 ? (decimal)item.Taxes[0]?.SnapshotRate : 0.0M
+                                amount = Math.Round(Math.Abs((decimal)tax.TaxAmount), fm103),
+                                rate = Math.Abs(item.TaxAmount)>0 ? (decimal)tax.SnapshotRate : 0.0M
                             });
                         }
                     }

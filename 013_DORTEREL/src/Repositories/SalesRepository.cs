@@ -384,13 +384,22 @@ namespace DorteRel.Repositories
                                     {
                                         // The fiscal invoice is re-pointed at the new sale and
                                         // taken from the shared queue before the SDC bill is
-                                        // printed. TryTake removes an item from the collection
-                                        // into fisicalInvoice, and the bill is printed with that
-                                        // item.
+                                        // printed. Items are taken until the matched invoice is
+                                        // found, other items are put back, and the bill is
+                                        // printed with the matched invoice.
                                         fisicalInvoice.InternalReference = new Tuple<string, string>(HDate, HNO);
                                         fisicalInvoice.IsReferenceSale = true;
-                                        Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fisicalInvoice);
-                                        Initializer.clsOrdCommon.MakeSDCBill(fisicalInvoice, _payinfo, PrintTypeEnum.PRINT_FINAL, posID, false);
+                                        var matchedInvoice = fisicalInvoice;
+                                        var skippedInvoices = new List<Models.SDC.Fiji.FiscalInvoice>();
+                                        while (Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out var takenInvoice))
+                                        {
+                                            if (ReferenceEquals(takenInvoice, matchedInvoice))
+                                                break;
+                                            skippedInvoices.Add(takenInvoice);
+                                        }
+                                        foreach (var skippedInvoice in skippedInvoices)
+                                            Initializer.clsSattleCommon.FisicalInvoiceQueue.Add(skippedInvoice);
+                                        Initializer.clsOrdCommon.MakeSDCBill(matchedInvoice, _payinfo, PrintTypeEnum.PRINT_FINAL, posID, false);
                                     }
                                     else if (Helper.Util.GetPrintMode(PrintTo.Receipt) == PrintModeEnum.POPsAPP)
                                     {

@@ -71,6 +71,7 @@ namespace DorteRel.Repositories
                 sp.AppendLine("OUTPUT INSERTED.BASH_CODE + CONVERT(varchar,INSERTED.BASD_CODE)");
                 sp.AppendLine("SELECT 'PY', ISNULL(MAX(BASD_CODE)+1, 500), N'" + serviceProvider.Name.ToSqlString() + "',0,N'" + serviceProvider.Name.ToSqlString() + "' FROM BAS_D WHERE BASH_CODE='PY' AND BASD_CODE BETWEEN 500 AND 599");
                 serviceProvider.AccountCode = clsDBProcess.DBSelect(sp.ToString(), true);
+                commandString.AppendLine("UPDATE SERVICE_PROVIDER SET AccountCode = @accountCode WHERE SPROVIDER_CODE = @code");
             }
 
             commandString.AppendLine("UPDATE SERVICE_PROVIDER");
@@ -107,6 +108,7 @@ namespace DorteRel.Repositories
             cmd.Parameters.AddWithValue("@Catering", SqlDbType.Int).Value = serviceProvider.Catering;
             cmd.Parameters.AddWithValue("@taxType", SqlDbType.Int).Value = serviceProvider.TaxType;
             cmd.Parameters.AddWithValue("@AmountType", SqlDbType.Int).Value = (int) serviceProvider.AmountType;
+            cmd.Parameters.AddWithValue("@accountCode", SqlDbType.VarChar).Value = serviceProvider.AccountCode ?? (object)DBNull.Value;
            
             if (serviceProvider.DineIn == 0 &&
                 serviceProvider.TakeOut == 0 &&
@@ -134,7 +136,7 @@ namespace DorteRel.Repositories
             commandString.AppendLine("    DECLARE @NewBasdCode Int");
             commandString.AppendLine("    SET @NewBasdCode =\tisnull ((select max(BASD_CODE) From BAS_D where (BASD_CODE between 900 and 999) and bash_code = 'BL') , 900)");
             commandString.AppendLine("    INSERT INTO BAS_D (BASH_CODE, BASD_CODE, NAME, HIDE, FILED4)");
-            commandString.AppendLine("    VALUES ('BL', @NewBasdCode+1, '"+ ProviderName.ToSqlString() +"', 0, '"+providerCode+"')");
+            commandString.AppendLine("    VALUES ('BL', @NewBasdCode+1, N'"+ ProviderName.ToSqlString() +"', 0, '"+providerCode+"')");
             commandString.AppendLine("END");
             clsDBProcess.DBExec(new SqlCommand(commandString.ToString()));
         }

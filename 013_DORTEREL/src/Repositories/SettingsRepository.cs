@@ -102,7 +102,7 @@ namespace DorteRel.Repositories
                     recordQuery.AppendLine(@"INSERT INTO ITEM_SIZE (");
                     recordQuery.AppendLine(@"SizeCode,Itemcode,Active");
                     recordQuery.AppendLine($")");
-                    recordQuery.AppendLine($"SELECT @Code,ITEM_CODE,'0' FROM ITEM");
+                    recordQuery.AppendLine($"SELECT 'MS'+CONVERT(varchar,@Code),ITEM_CODE,'0' FROM ITEM");
                     recordQuery.AppendLine($"WHERE ITEMTYPE = '0'");
                     recordQuery.AppendLine("END");
 #endregion

@@ -161,9 +161,10 @@ namespace DorteRel.Repositories
                 sb.AppendLine($", '{(table as Control).Location.X}', '{(table as Control).Location.Y}', '{LOCZ}', '{(table as Control).Width}'");
                 sb.AppendLine($", '{(table as Control).Height}', @tab_emp, '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', {(int)tableInfo.ChargeType}, {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}, {tableInfo.AllowedPeriod}, {table.Sort})");
 
-                sb.AppendLine(") END");
+                sb.AppendLine("END");
                 sb.AppendLine("ELSE");
                 sb.AppendLine("BEGIN");
+                sb.AppendLine("SET @TAB_CODE = @table_code");
                 sb.AppendLine($"UPDATE TAB SET NAME = {varName}, LOCK_LASTUPDATE = NULL, LOCK = 'N', TableNo={table.TableNo} WHERE TAB_CODE = @table_code");
                 sb.AppendLine("");
                 sb.AppendLine($"UPDATE TAB_INFORMATION");

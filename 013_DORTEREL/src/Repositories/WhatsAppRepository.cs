@@ -98,6 +98,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine("BEGIN");
 			sb.AppendLine("UPDATE WhatsAppAddressFlow SET");
 			sb.AppendLine(string.Join(",", pairs.Select(m => $"[{EscName(m.Key)}] = '{Esc(m.Value)}'").ToArray()));
+			sb.AppendLine("WHERE CUSTOMER_CODE = @code");
 			sb.AppendLine("END");
 			sb.AppendLine("ELSE");
 			sb.AppendLine("BEGIN");
@@ -107,7 +108,9 @@ namespace DorteRel.Repositories
 			sb.AppendLine($", {string.Join(", ", pairs.Select(m => $"'{Esc(m.Value)}'").ToArray())}");
 			sb.AppendLine(")");
 			sb.AppendLine("END");
-			await clsDBProcess.DBExecAsync(sb.ToString(), true, false);
+			var cmd = new System.Data.SqlClient.SqlCommand(sb.ToString());
+			cmd.Parameters.AddWithValue("@code", code ?? string.Empty);
+			await Task.Run(() => clsDBProcess.DBExec(cmd, true, false));
 		}
 		public static async Task InsertOrUpdateWhatsAppAddressFlow(string code, KeyValuePair<string, string> pair)
 		{
@@ -116,6 +119,7 @@ namespace DorteRel.Repositories
 			sb.AppendLine("BEGIN");
 			sb.AppendLine("UPDATE WhatsAppAddressFlow SET");
 			sb.AppendLine($"[{EscName(pair.Key)}] = N'{Esc(pair.Value)}'");
+			sb.AppendLine("WHERE CUSTOMER_CODE = @code");
 			sb.AppendLine("END");
 			sb.AppendLine("ELSE");
 			sb.AppendLine("BEGIN");
@@ -125,7 +129,9 @@ namespace DorteRel.Repositories
 			sb.AppendLine($", N'{Esc(pair.Value)}'");
 			sb.AppendLine(")");
 			sb.AppendLine("END");
-			await clsDBProcess.DBExecAsync(sb.ToString(), true, false);
+			var cmd = new System.Data.SqlClient.SqlCommand(sb.ToString());
+			cmd.Parameters.AddWithValue("@code", code ?? string.Empty);
+			await Task.Run(() => clsDBProcess.DBExec(cmd, true, false));
 		}
 
 		public static string[] GetAddress(string customer_code)

@@ -225,9 +225,14 @@ namespace DorteRel.Services
             {
                 var blocks = JsonConvert.DeserializeObject<BahrainBlock[]>(DorteRel.Locations.bahrain_blocks);
 
+                var matchedBlock = blocks?.FirstOrDefault(m => m.id.ToString() == block);
+
                 coordinateLocation = new Models.CoordinateLocation();
-                coordinateLocation.Latitude = clsUtil.str2float(blocks.FirstOrDefault(m => m.id.ToString() == block).latitude);
-                coordinateLocation.Longitude = clsUtil.str2float(blocks.FirstOrDefault(m => m.id.ToString() == block).longitude);
+                if (matchedBlock != null)
+                {
+                    coordinateLocation.Latitude = clsUtil.str2float(matchedBlock.latitude);
+                    coordinateLocation.Longitude = clsUtil.str2float(matchedBlock.longitude);
+                }
             }
             return coordinateLocation;
         }

@@ -65,12 +65,10 @@ namespace DORTEREL.SupportedApiFunctions.UpdateOrdersContent
         public override int GetHashCode()
         {
             var hashCode = 1215071258;
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(TabCode);
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Saledate);
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(CheckNo);
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Sno);
-            hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Lno);
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<KeyValuePair<string, string>>>.Default.GetHashCode(Content);
+            if (Content == null)
+                return hashCode;
+            foreach (var item in Content.Where(x => x.Key != "BUSI_TYPE").Distinct())
+                hashCode ^= EqualityComparer<string>.Default.GetHashCode(item.Key) * -1521134295 + EqualityComparer<string>.Default.GetHashCode(item.Value);
             return hashCode;
         }
     }

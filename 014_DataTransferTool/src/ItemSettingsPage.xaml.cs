@@ -237,7 +237,7 @@ namespace DataTransferTool
             if (selectedItems.Length == 0)
                 return false;
             // If all items are only from accounting
-            if (selectedItems.Where(o => o.CanInsert).All(o => o.Status == InvoiceExistsEnum.ExistsInAccounting))
+            if (selectedItems.All(o => o.Status == InvoiceExistsEnum.ExistsInAccounting))
                 return true;
 
             if (string.IsNullOrWhiteSpace(salesCombo.Text))
@@ -297,13 +297,13 @@ namespace DataTransferTool
                 int totalCount = items.Count();
                 double counter = 1;
                 // One connection is opened for the whole batch instead of one per item. Cancelling
-                // returns early before Disconnect, which leaves the manual connection flag set.
+                // stops the loop, and the connection is still closed and the flag reset afterwards.
                 MainWindow.Me.SelectedController.UseManualOpenCloseConnection = true;
                 MainWindow.Me.SelectedController.Connect();
                 foreach (var item in items)
                 {
                     if (a.Token.IsCancellationRequested)
-                        return;
+                        break;
                     // Accounting-side items are silently skipped when no category was chosen; they
                     // are not added to the error list.
                     if (item.Status == InvoiceExistsEnum.ExistsInAccounting && string.IsNullOrEmpty(categoryCode)) continue;
@@ -330,7 +330,7 @@ namespace DataTransferTool
                         {
                             // Uses an ordinal case-insensitive match here, where the grid build
                             // used invariant culture; the first matching entry wins.
-                            Entry entry = AccountingItems.Where(x => x.Name.Equals(item.Name, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
+                            Entry entry = AccountingItems.Where(x => x.Name.Trim().Equals(item.Name, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                             // Only entries whose Tag is an ItemMenu can be imported; any other
                             // entry is left unchanged and reported nowhere.
                             if (entry?.Tag != null && categoryCode != null && entry.Tag is ItemMenu item2)

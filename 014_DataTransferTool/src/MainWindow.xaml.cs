@@ -432,10 +432,14 @@ namespace DataTransferTool
                 return false;
             }
 
-            // The selected ListBoxItem's Content is cast to ConnectListItem. This relies on
-            // SelectedController being non-null, which only happens after a valid list item has
-            // been chosen.
-            var connectionItem = ((ConnectListItem)((ListBoxItem)connectionPage.listBox.SelectedItem).Content);
+            // The selected ListBoxItem's Content is read as a ConnectListItem. A selected row that
+            // does not hold one is treated as no selection.
+            var connectionItem = (connectionPage.listBox.SelectedItem as ListBoxItem)?.Content as ConnectListItem;
+            if (connectionItem == null)
+            {
+                MessageBox.Show("Please select an accounting software", "Caution", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return false;
+            }
             if (connectionItem.ConnectionState == StateIndicatorControl.StateEnum.NonConnected)
             {
                 await TrySetConnectionConfig();

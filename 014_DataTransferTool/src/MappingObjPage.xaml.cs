@@ -145,8 +145,8 @@ namespace DataTransferTool
             inventoryAdjustmentStack.Visibility = new InventoryVisibilty().DetermineVisibilty();
 
             // Charity and the service-provider payment section are shown only for the Invoice
-            // sales strategy. The non-Invoice branch collapses charityRow but leaves the
-            // service-provider section as it was.
+            // sales strategy. The non-Invoice branch collapses charityRow and the
+            // service-provider section.
             if (taxStack.Visibility == Visibility.Visible)
             {
 
@@ -158,6 +158,7 @@ namespace DataTransferTool
                 else
                 {
                     charityRow.Visibility = Visibility.Collapsed;
+                    paymentMethodServiceProviderStack.Visibility = Visibility.Collapsed;
                 }
             }
 
@@ -646,9 +647,9 @@ namespace DataTransferTool
 
         private void RemoveReportingTagGrid()
         {
-            // Removes rows only while there are more than the two XAML row definitions. The last
-            // child is assumed to be a tag row, which keeps the button panel in child 0.
-            if (reportingGrid.RowDefinitions.Count > 2)
+            // Removes rows only while there are more than the two XAML row definitions and a tag
+            // row follows the button panel, which keeps the button panel in child 0.
+            if (reportingGrid.RowDefinitions.Count > 2 && reportingGrid.Children.Count > 1)
             {
                 reportingGrid.RowDefinitions.RemoveAt(reportingGrid.RowDefinitions.Count - 1);
                 reportingGrid.Children.RemoveAt(reportingGrid.Children.Count - 1);

@@ -501,8 +501,8 @@ namespace DataTransferTool.Windows
                 _started = false;
                 CancelSource.Cancel();
                 // Stopping only requests cancellation. Objects already in flight finish, and the
-                // loops exit at their next check.
-                InititalState();
+                // loops exit at their next check. The window resets once the run has ended.
+                btnOK.IsEnabled = false;
             }
         }
 
@@ -515,6 +515,7 @@ namespace DataTransferTool.Windows
                 idx = 0;
 
                 btnOK.Content = "Start";
+                btnOK.IsEnabled = true;
                 btnOK.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FF00A2FF"));
                 checkCol.Visibility = Visibility.Visible;
                 prgrs.Value = 0;
@@ -553,6 +554,8 @@ namespace DataTransferTool.Windows
                 try
                 {
                     BeginProcessSync();
+
+                    c.Token.ThrowIfCancellationRequested();
 
                     if (!shutdown)
                         MessageBox.Show("All objects has been synced", "Info", MessageBoxButton.OK, MessageBoxImage.Information);

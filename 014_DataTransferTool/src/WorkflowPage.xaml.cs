@@ -153,6 +153,8 @@ namespace DataTransferTool
             this.saleWorkflowGroup.Visibility = this.saleWorkflow.Visibility;
             this.chkSplitPaymentByEachCustomer.Visibility = this.rdoSalesStratigySummery.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
             this.chkInsertHouseAccountInvoice.Visibility = this.rdoSalesStratigySummery.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
+            if (this.rdoSalesStratigySummery.IsChecked == true)
+                this.summeryWorkflowStack.Visibility = Visibility.Visible;
         }
         /// <summary>
         /// Returning false keeps the user on this step: the summary strategy passes only when the
@@ -215,7 +217,7 @@ namespace DataTransferTool
 
         /// <summary>
         /// The summary panel is collapsed when its radio button unloads;
-        /// rdoSalesStratigySummery_Checked shows it again.
+        /// rdoSalesStratigySummery_Checked or InitVisibility on step entry shows it again.
         /// </summary>
         private void rdoSalesStratigySummery_Unloaded(object sender, RoutedEventArgs e)
         {

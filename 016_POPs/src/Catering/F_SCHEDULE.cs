@@ -160,10 +160,11 @@ namespace POPs.Catering
 
         private void c1Schedule1_BeforeAppointmentCreate(object sender, CancelAppointmentEventArgs e)
         {
-            // Past slots only show a message. DialogResult stays unset, so the form stays open.
+            // Past slots show a message and are not created. DialogResult stays unset, so the form stays open.
             if (e.Appointment.Start < DateTime.Now)
             {
                 PME_Common.ShowMessageDialog(7737);
+                e.Cancel = true;
                 return;
             }
 
@@ -175,6 +176,10 @@ namespace POPs.Catering
                     // DialogResult closes the modal form.
                     CollectDate = e.Appointment.Start;
                     DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    e.Cancel = true;
                 }
             }
         }

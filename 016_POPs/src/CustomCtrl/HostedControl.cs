@@ -91,9 +91,13 @@ namespace POPs.CustomCtrl
         // update all hosted object positions
         private void Grid_Paint(object sender, PaintEventArgs e)
         {
-            foreach (HostedControl hc in this)
+            for (int i = Count - 1; i >= 0; i--)
             {
-                hc?.UpdatePosition();
+                HostedControl hc = this[i];
+                if (hc != null && !hc.UpdatePosition())
+                {
+                    Remove(hc);
+                }
             }
         }
 
@@ -102,12 +106,9 @@ namespace POPs.CustomCtrl
             //remove all hosted controls
             foreach (HostedControl hc in this)
             {
-                // Every child of each entry's grid is removed, including controls not tracked in
-                // this list, and none are disposed.
-                for (int i = hc._flex.Controls.Count - 1; i >= 0; i--)
-                {
-                    hc._flex.Controls.RemoveAt(i);
-                }
+                // Only the control tracked by each entry is removed from its grid, and none are
+                // disposed.
+                hc._flex.Controls.Remove(hc._ctl);
             }
             base.Clear();
         }

@@ -38,6 +38,16 @@ namespace POPs.CustomCtrl
                 this.SuspendLayout();
                 // Clearing also drops the designer's sample labels, and its percent row style, on
                 // the first load.
+                foreach (Control old in pnlPayments.Controls.Cast<Control>().ToArray())
+                {
+                    System.Drawing.Font oldFont = old.Font;
+                    bool ownFont = !ReferenceEquals(oldFont, pnlPayments.Font);
+                    old.Dispose();
+                    if (ownFont)
+                    {
+                        oldFont.Dispose();
+                    }
+                }
                 pnlPayments.Controls.Clear();
                 pnlPayments.RowCount = 0;
                 pnlPayments.RowStyles.Clear();

@@ -101,6 +101,11 @@ namespace POPs.CustomCtrl
         }
         public void CannotSupportRunDueToMigration()
         {
+            if (!pnlPayments.Controls.Contains(lblType0))
+            {
+                pnlPayments.Controls.Clear();
+                pnlPayments.Controls.Add(lblType0, 0, 0);
+            }
             lblType0.Text = "Cannot show taxes breakdown for this period.";
         }
 

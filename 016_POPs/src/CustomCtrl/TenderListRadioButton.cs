@@ -158,8 +158,11 @@ namespace POPs.CustomCtrl
             cr.Width -= base.Padding.Horizontal;
             cr.Height -= base.Padding.Vertical;
 
+            // TextLines = top slot + Text + BottomText + MostBottomText
+            int TextLines = CalcLabelCount() + (string.IsNullOrEmpty(this.TopText) ? 1 : 0);
+
             Rectangle rd = cr;
-            rd.Height = cr.Height / 3;
+            rd.Height = cr.Height / TextLines;
 
             StringFormat sf;
 
@@ -176,8 +179,6 @@ namespace POPs.CustomCtrl
 
 
             // topText
-            // TextLines = TopText + Text + BottomText + MostBottomText
-            int TextLines = CalcLabelCount();
 
             if (!string.IsNullOrWhiteSpace(this.TopText))
             {

@@ -100,8 +100,8 @@ namespace POPs.CustomCtrl
 
             if (this.Text2 != null)
             {
-                // Advances past Text1's slot; textSize2 is zero-height when Text1 is null.
-                yPos += textSize2.Height + Spacing;
+                // Starts below the last text placed above it, Text1 when present, else Text.
+                yPos = (this.Text1 != null ? rect2.Bottom : rect1.Bottom) + Spacing;
                 rect3 = new RectangleF(0, yPos, ClientRectangle.Width, textSize3.Height);
             }
 

@@ -125,6 +125,8 @@ namespace CyneRix.Email_Reports
         {
 
             List<string> files = new List<string>();
+            try
+            {
             if (SettingsHelper.GetField(SettingsHelper.ReportFields.TotalSales).ToString() == "1")
             {
                 GetRPData(SendReportEnum.SalesTotal, files);
@@ -189,6 +191,11 @@ namespace CyneRix.Email_Reports
             if (SettingsHelper.GetField(SettingsHelper.ReportFields.KSAEinvoice).ToString() == "1" && Util.IsKSAEInvoiceEnabled())
             {
                 GetRPData(SendReportEnum.KSAEinvoice, files);
+            }
+            }
+            catch (Exception Exception)
+            {
+                clsUtil.writeerrlog(Exception.ToString(), true);
             }
             // The subject is the business name, an optional branch tag, then the current time. For
             // example, branch "3" gives "<name> ValmeVik Reports_Branch-3_<time>".

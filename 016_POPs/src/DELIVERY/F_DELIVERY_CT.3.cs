@@ -548,9 +548,12 @@ namespace POPs.DELIVERY
         {
             try
             {
-                var map = new clsMap(wbMap.Size);
-                wbMap.DocumentText = map.GetAddress(SearchAddress());
-                wbMap.Refresh();
+                System.Drawing.Size mapSize = System.Drawing.Size.Empty;
+                string address = null;
+                this.Invoke((MethodInvoker)(() => { mapSize = wbMap.Size; address = SearchAddress(); }));
+                var map = new clsMap(mapSize);
+                var html = map.GetAddress(address);
+                this.Invoke((MethodInvoker)(() => { wbMap.DocumentText = html; wbMap.Refresh(); }));
             }
             catch { }
         }

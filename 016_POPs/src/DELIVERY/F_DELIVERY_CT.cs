@@ -248,9 +248,9 @@ namespace POPs.DELIVERY
             lblBranch.Visible = txtBranch.Visible = ExtendedFields[4];
             // The memo box is shown only when both the extension and branch fields are hidden.
             lblMemo.Visible = txtCustomerMemo.Visible = !ExtendedFields[3] && !ExtendedFields[4];
-            // This chained assignment also sets chkFemale.Checked to the same value, so Female
-            // starts checked whenever the floor field is off.
-            lblGender.Visible = chkMale.Visible = chkFemale.Checked = !ExtendedFields[2];
+            // The gender label and both gender buttons are shown only when the floor field is
+            // off.
+            lblGender.Visible = chkMale.Visible = chkFemale.Visible = !ExtendedFields[2];
 
             if (_isOrderAlreadyChoosed) btnQuickService.Visible = false;
 
@@ -298,8 +298,8 @@ namespace POPs.DELIVERY
             {
                 string deliveryCharge = ZENMETOR.Util.clsDBProcess.DBSelect("select FILED1 from BAS_D " +
                                                                            "where BASH_CODE='SR' and BASD_CODE='101'", true);
-                // str2float is called with false here. DisplayCustomerInfo uses double.Parse
-                // instead, which throws on empty or non-numeric text.
+                // str2float is called with false here, and DisplayCustomerInfo reads the charge
+                // the same way.
                 txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(ZENMETOR.Util.clsUtil.str2float(deliveryCharge, false));
             }
             else
@@ -486,7 +486,7 @@ namespace POPs.DELIVERY
             {
                 string deliveryCharge = ZENMETOR.Util.clsDBProcess.DBSelect("select FILED1 from BAS_D " +
                                                                            "where BASH_CODE='SR' and BASD_CODE='101'", true);
-                txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(double.Parse(deliveryCharge));
+                txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(ZENMETOR.Util.clsUtil.str2float(deliveryCharge, false));
             }
             else
             {

@@ -764,7 +764,7 @@ namespace POP.ETC
             if (deleted == "0")
             {
                 string delCharge = clsDBProcess.DBSelect("select FILED1 from BAS_D where BASH_CODE='SR' and BASD_CODE='101'", true);
-                txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(double.Parse(delCharge));
+                txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(clsUtil.str2float(delCharge, false));
             }
             else
             {

@@ -87,7 +87,7 @@ namespace POPs.DELIVERY
             strBuilder.AppendLine("LEFT JOIN CUSTOMER_TELLIST CT");
             strBuilder.AppendLine("ON CT.CUSTOMER_CODE = C.CUSTOMER_CODE");
             strBuilder.AppendLine("LEFT OUTER JOIN CUSTOMER_CRM CC");
-            strBuilder.AppendLine("ON CT.CUSTOMER_CODE = CC.CUSTOMER_CODE");
+            strBuilder.AppendLine("ON C.CUSTOMER_CODE = CC.CUSTOMER_CODE");
             strBuilder.AppendLine("WHERE C.PHONE = @PHONE OR MOBILE = @PHONE");
             strBuilder.AppendLine("AND C.CUSTOMERTYPE = '0'");
             strBuilder.AppendLine("");

@@ -61,8 +61,6 @@ namespace POPs.DELIVERY
             // A caller is matched to a customer by either the landline or the mobile number. Holds
             // with no matching customer still appear, with a blank name.
             sbQuery.AppendLine("ON DR.PHONE = C.PHONE OR DR.PHONE = C.MOBILE");
-            sbQuery.AppendLine("LEFT OUTER JOIN CUSTOMER_TELLIST CT");
-            sbQuery.AppendLine("ON C.CUSTOMER_CODE = CT.CUSTOMER_CODE ");
             sbQuery.AppendLine("ORDER BY DR.REG_DATE DESC ");
 
             int ret = clsDBProcess.DBSelect(sbQuery.ToString(), m_dtResvList, true, true);

@@ -81,7 +81,7 @@ namespace POPs.DELIVERY
             // 
             // grdCallList
             // 
-            this.grdCallList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+            this.grdCallList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Columns;
             this.grdCallList.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
             this.grdCallList.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdCallList.BackColor = System.Drawing.Color.White;

@@ -169,7 +169,7 @@ namespace POPs.DELIVERY
 			this.pInput.Name = "pInput";
 			this.pInput.Size = new System.Drawing.Size(762, 336);
 			this.pInput.TabIndex = 17;
-			this.grdCustomerList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Both;
+			this.grdCustomerList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.Columns;
 			this.grdCustomerList.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Both;
 			this.grdCustomerList.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
 			this.grdCustomerList.BackColor = System.Drawing.Color.White;

@@ -116,7 +116,7 @@ namespace POPs.DELIVERY
         {
             Models.Locations location = new Models.Locations();
 
-            string sURL = "http://maps.googleapis.com/maps/api/geocode/xml?address=" + addr;
+            string sURL = "http://maps.googleapis.com/maps/api/geocode/xml?address=" + string.Join("+", Array.ConvertAll(addr.Split('+'), Uri.EscapeDataString));
             try
             {
                 // Any network or XML failure is swallowed, so the caller gets a Locations with

@@ -63,8 +63,8 @@ namespace POPs.DINE
                             btnFilter5.Text = clsConfig.getmsg(7257);
                             return;
                         }
-                        // The effect timer is stopped while the prompt is open; this branch does
-                        // not start it again, unlike the party-size branch.
+                        // The effect timer is stopped while the prompt is open and started again
+                        // afterwards, as in the party-size branch.
                         timer_Effect.Stop();
                         using F_BAS_QTY frm = new F_BAS_QTY(clsConfig.getmsg("7257"), clsConfig.getmsg("7259"), BASQTY.INT32);
                         if (frm.ShowDialog() == DialogResult.OK)
@@ -84,6 +84,7 @@ namespace POPs.DINE
                             btnFilter5.Checked = false;
                         }
                         #endregion
+                        timer_Effect.Start();
                         break;
                     }
                 case "btnFilter0":

@@ -187,7 +187,6 @@ namespace POPs.DINE
                             using (ZENMETOR.Util.F_BAS_MESSAGE msgform = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1309"), clsConfig.getmsg("5245"))) {
                                 msgform.ShowDialog();
                             }
-                            return;
                         }
                     }
                     break;

@@ -271,12 +271,14 @@ namespace POPs.DINE
                     DorteRel.Repositories.DineInRepository.UpdateTableCharge(dr["TAB_CODE"]?.ToString(), dr["SALEDATE"]?.ToString(), dr["CHECK_NO"]?.ToString());
                 }
                 // Restarts the timer only after every open dine-in order has been updated. If the
-                // query or any update throws, the catch skips this line and no further refresh is
-                // scheduled.
+                // query or any update throws, the catch restarts the timer so the next refresh is
+                // still scheduled.
                 chargeTimer.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                clsUtil.writeerrlog(ex.ToString(), true);
+                chargeTimer.Start();
             }
         }
 

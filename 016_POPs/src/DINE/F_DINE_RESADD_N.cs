@@ -350,7 +350,10 @@ namespace POPs.DINE
                         rdoDepositCash.Checked = true;
                         break;
                     case "PY101":
+                        rdoDepositCard.CheckedChanged -= rdoDepositCard_CheckedChanged;
                         rdoDepositCard.Checked = true;
+                        rdoDepositCard.CheckedChanged += rdoDepositCard_CheckedChanged;
+                        paymentType = "PY101";
                         break;
                     default: 
                         break;

@@ -123,10 +123,9 @@ namespace POPs.ETC
                 this.ResultTax.TaxMethod = Result.TaxMethodEnum.TaxByFixedAmount;
                 this.ResultTax.TaxValue = clsUtil.str2float(this.txtFixedTax.Text, false);
             }
-            // The Tax Included checkbox sits inside pnlTaxRate, yet it is read in both modes. In
-            // fixed-amount mode that panel is hidden, so the flag keeps whatever state it had
-            // before the switch.
-            this.ResultTax.IsTaxIncluded = this.chkTaxInclude.Checked;
+            // The Tax Included checkbox sits inside pnlTaxRate, so it is read only in rate mode. In
+            // fixed-amount mode that panel is hidden, so the flag is reported as not included.
+            this.ResultTax.IsTaxIncluded = this.rdoRateTax.Checked && this.chkTaxInclude.Checked;
             this.DialogResult = DialogResult.OK;
         }
 

@@ -160,13 +160,11 @@ namespace POPs.ETC
                     while (this != null && !this.IsDisposed)
                     {
                         if (this == null || this.IsDisposed) { break; }
-                        this.BackgroundImage = BackGroundOrginal;
-                        Application.DoEvents();
+                        this.BeginInvoke((Action)(() => this.BackgroundImage = BackGroundOrginal));
                         Thread.Sleep(1000);
 
                         if (this == null || this.IsDisposed) { break; }
-                        this.BackgroundImage = BackGroundBeeb;
-                        Application.DoEvents();
+                        this.BeginInvoke((Action)(() => this.BackgroundImage = BackGroundBeeb));
                         Thread.Sleep(1000);
                     }
                 }

@@ -68,10 +68,10 @@ namespace POPs.PBX.Forms
                 {
                     while (!this.IsDisposed)
                     {
-                        this.BackgroundImage = backGroundOrginal;
+                        this.BeginInvoke((Action)(() => this.BackgroundImage = backGroundOrginal));
                         Thread.Sleep(1000);
                         if (this.IsDisposed) break;
-                        this.BackgroundImage = BackGroundBeeb;
+                        this.BeginInvoke((Action)(() => this.BackgroundImage = BackGroundBeeb));
                         Thread.Sleep(1000);
                     }
                 }

@@ -116,6 +116,7 @@ namespace POPs.ETC
         /// </summary>
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg)
         {
+            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesBtn;
@@ -177,6 +178,7 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Ok_Msg)
         {
+            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesBtn;
@@ -249,6 +251,7 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Yes_Msg, string No_Msg)
         {
+            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesNoBtn;
@@ -325,6 +328,7 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Yes_Msg, string No_Msg, string Cancel_Msg)
         {
+            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.AllBtn;
@@ -412,6 +416,7 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, ZENMETOR.Util.MsgBtn M_Mbb)
         {
+            this._buttonClicked = -1;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Msg = M_Msg;
             this.G_Mbb = M_Mbb;

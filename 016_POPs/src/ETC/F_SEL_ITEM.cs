@@ -227,7 +227,14 @@ namespace POPs.ETC
                     // menu type. Otherwise only untyped groups or type '1000' are listed.
                     if(clsConfig.codevals("CF171", 15) == "1")
                     {
-                        sb.AppendLine(" AND  C.MENU_TYPE = '" + SqlText(menuTypeCode) + "'");
+                        if (!string.IsNullOrWhiteSpace(menuTypeCode))
+                        {
+                            sb.AppendLine(" AND  C.MENU_TYPE = '" + SqlText(menuTypeCode) + "'");
+                        }
+                        else
+                        {
+                            sb.AppendLine(" AND  C.MENU_TYPE is null");
+                        }
                     }
                     else
                     {

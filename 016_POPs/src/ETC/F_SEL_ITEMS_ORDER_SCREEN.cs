@@ -124,7 +124,9 @@ namespace POPs.ETC
             InitializeComponent();
             try
             {
+                InitBusinessTypeCombobox();
                 LoadAll();
+                DrawMenuGroup(selectedGroupCode);
             }
             catch
             {

@@ -106,11 +106,11 @@ namespace POPs.ETC
             if (form == null)
                 return;
 
-            var bottomPoint = form.PointToScreen(control.Location);
+            var bottomPoint = control.PointToScreen(Point.Empty);
             Left = bottomPoint.X;
-            // The pop-up is placed below the control plus its own height: a 40-pixel control at
-            // screen Y 100 on a 233-high form puts Top at 375, not 142.
-            Top = bottomPoint.Y + control.Height + 2 + Height;
+            // The pop-up is placed just below the control: a 40-pixel control at
+            // screen Y 100 puts Top at 142.
+            Top = bottomPoint.Y + control.Height + 2;
         }
 
         private void F_SHOW_TAXES_Shown(object sender, EventArgs e)

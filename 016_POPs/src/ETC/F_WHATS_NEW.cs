@@ -97,9 +97,10 @@ namespace POPs.ETC
                 // no data
                 if (_versionsData.Length == 0)
                 {
-                    // Close inside the constructor runs before the form is shown. Execution
-                    // continues, so the database lookup and DrawTable still run on the empty list.
+                    // Close inside the constructor runs before the form is shown. The constructor
+                    // then returns, so the database lookup and DrawTable are skipped.
                     this.Close();
+                    return;
                 }
                 else
                 {
@@ -342,14 +343,15 @@ namespace POPs.ETC
         {
             try
             {
-                // The server send runs before the local save. If it throws, the empty catch skips
-                // the database write and the form closes without any message.
-                SendInputsToServer();
+                // The local save runs before the server send. A failure is logged and shown
+                // before the form closes.
                 InsertOrUpdateFeedback();
+                SendInputsToServer();
             }
-            catch
+            catch (Exception ex)
             {
-
+                clsUtil.writeerrlog(ex.Message, true);
+                PME_Common.ShowMessageDialog(ex.Message);
             }
             finally
             {

@@ -89,7 +89,7 @@ namespace POPs.ORDER
         {
             using (POPs.ETC.F_WHATS_NEW f_WHATS_NEW = new POPs.ETC.F_WHATS_NEW(POPs.ETC.F_WHATS_NEW.OpenType.Rating))
             {
-                f_WHATS_NEW.ShowDialog();
+                if (!f_WHATS_NEW.IsDisposed) f_WHATS_NEW.ShowDialog();
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }

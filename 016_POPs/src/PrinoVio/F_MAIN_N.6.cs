@@ -387,7 +387,7 @@ namespace PrinoVio
         {
             using (POPs.ETC.F_WHATS_NEW f = new POPs.ETC.F_WHATS_NEW(POPs.ETC.F_WHATS_NEW.OpenType.Rating))
             {
-                f.ShowDialog();
+                if (!f.IsDisposed) f.ShowDialog();
             }
         }
 

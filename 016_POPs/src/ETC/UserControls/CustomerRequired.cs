@@ -27,6 +27,7 @@ namespace POPs.ETC.UserControls
         {
             countries = Models.ISO3166.GetCollection().ToList();
             // Only the first dial code of each country is listed, shown as "Name (+code)".
+            cboCountry.DisplayMember = "Text";
             foreach (var country in countries)
                 cboCountry.Items.Add(new { Text = country.Name + " (+" + country.DialCodes[0] + ")", Value = country.DialCodes[0] });
         }

@@ -168,7 +168,7 @@ namespace POPs.OPERATING.Codes
                     msg.Body = messages;
                     
                     msg.From = new System.Net.Mail.MailAddress(fromaddress, fromname);
-                    msg.To.Add(new System.Net.Mail.MailAddress(fromaddress));
+                    msg.To.Add(new System.Net.Mail.MailAddress(UserName));
 
                     msg.IsBodyHtml = true;
 

@@ -305,9 +305,9 @@ namespace POPs.OPERATING.Codes
             DataTable dt = new DataTable();
             if (cGlobal.GetDBManager("COMMON").SelectQuery("SELECT * FROM BAS_D WHERE BASH_CODE = 'CP' AND HIDE <> 1", dt))
             {
-                // An insert is allowed while fewer than sixteen entries are not hidden. Hidden
+                // An insert is allowed while fewer than fifteen entries are not hidden. Hidden
                 // entries do not count toward the limit.
-                if (dt.Rows.Count < m_ctlmaxidx + 1)
+                if (dt.Rows.Count < m_ctlmaxidx)
                     return true;
                 else
                     return false;
@@ -380,6 +380,7 @@ namespace POPs.OPERATING.Codes
             this.txtLogoPath.Text = string.Empty;
             this.txtCardIssuingCom.Text = string.Empty;
             this.txtCreditCardCom.Text = string.Empty;
+            this.ShowandHideLogoTools(string.Empty);
             this.txtCardIssuingCom.Focus();
             m_basdcode = string.Empty;
             this.btnUndelete.Visible = false;

@@ -75,6 +75,7 @@ namespace POPs.OPERATING.Codes
 		public F_CODE_CARDPROCESSOR()
 		{
 			this.InitializeComponent();
+			this.mercury1 = this.ucMercury;
 			this.lbTitle.Text = "Credit Card Company";
 		}
 
@@ -190,7 +191,7 @@ namespace POPs.OPERATING.Codes
 				// Holds the device value from the row until it has been matched against the combo
 				// box items.
 				string str1 = "";
-				string str2 = this.tbMain.SelectedTab.ToString();
+				string str2 = this.tbMain.SelectedTab.Name;
 				if (str2 != null)
 				{
 					if (str2 == "tabPagePAX")

@@ -189,6 +189,7 @@ namespace POPs.OPERATING.Codes
                 }
 
                 this.NewProcess();
+                m_success = true;
 
             }
             else
@@ -437,6 +438,7 @@ namespace POPs.OPERATING.Codes
                             this.SaveProcess();
                         else
                         {
+                            m_success = false;
                             using (F_BAS_MESSAGE frmMsg = new F_BAS_MESSAGE("Error", clsConfig.getmsg("1301")))
                             {
                                 frmMsg.ShowDialog();

@@ -237,6 +237,7 @@ namespace POPs.OPERATING.Codes
 					f_BAS_MESSAGE.ShowDialog();
 				}
 				NewProcess();
+				m_success = true;
 			}
 			else
 			{
@@ -514,6 +515,7 @@ namespace POPs.OPERATING.Codes
 						}
 						else
 						{
+							m_success = false;
 							using (F_BAS_MESSAGE f_BAS_MESSAGE2 = new F_BAS_MESSAGE("Error", clsConfig.getmsg("1301")))
 							{
 								f_BAS_MESSAGE2.ShowDialog();

@@ -184,6 +184,7 @@ namespace POPs.OPERATING.Codes
                 }
 
                 NewProcess();
+                m_success = true;
             }
             else
             {
@@ -456,6 +457,7 @@ namespace POPs.OPERATING.Codes
                         }
                         else
                         {
+                            m_success = false;
                             using (F_BAS_MESSAGE FU = new F_BAS_MESSAGE("Error", clsConfig.getmsg("1301")))
                                 FU.ShowDialog();
                         }

@@ -105,6 +105,14 @@ namespace DorteRel.Tests
         }
 
         [Fact]
+        public void MenuTree_notify_order_paid_without_its_order_reports_the_failure_to_the_sender()
+        {
+            new MenuTreeReceiver().CommandReceived("notify_order_paid", new object[0], null, default(SenderType), "127.0.0.1", out Exception error);
+
+            Assert.NotNull(error);
+        }
+
+        [Fact]
         public void BuildQR_Phase1_holds_the_seller_the_tax_number_the_total_and_the_VAT()
         {
             Initializer.InitKSAEInvoice();
@@ -132,6 +140,29 @@ namespace DorteRel.Tests
             Assert.Equal("WHERE H.HDATE BETWEEN '20260102' AND '20260103'", Util.FromToClause("WHERE", "H.HDATE", "H.REG_DATE", from, to));
             Assert.Equal("AND H.HDATE BETWEEN ''20260102'' AND ''20260103'' AND H.REG_DATE BETWEEN ''2026-01-02 06:00:00'' AND ''2026-01-03 05:59:59''",
                 Util.FromToClause("AND", "H.HDATE", "H.REG_DATE", from, to, timeSelected: true, inDynamicSql: true));
+        }
+
+        private class BenefitPayQR : DorteRel.PayMethodProcessors.BenefitPay
+        {
+            public BenefitPayQR() : base(new EWalletBenefitPaySettings("M1", "A1", "key", true, "127.0.0.1")) { }
+
+            public Models.Ewallet.MeesageBenefitPay Request(double amount) => CreateQRRequest("1234", amount, "BHD");
+        }
+
+        [Fact]
+        public void BenefitPay_QR_request_sends_the_amount_with_a_point_on_a_comma_decimal_machine()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+
+                Assert.Equal("12.5", new BenefitPayQR().Request(12.5).data.transactionAmount);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -96,6 +96,19 @@ namespace DorteRel.Tests
         }
 
         [Fact]
+        public void EtcForm_cuts_a_wide_character_name_to_the_column_in_bytes()
+        {
+            // 11 Hangul syllables and 2 spaces: 13 characters, more bytes than the 22 columns.
+            string name = "김치찌개와 된장찌개 세트";
+
+            string row = new OrdCommon().EtcForm(name, "1", "10.00", 42);
+
+            Assert.StartsWith("김치찌개와", row);
+            Assert.EndsWith("       1       10.00", row);
+            Assert.True(ZENMETOR.Util.clsUtil.GetByteLen(row) <= 42);
+        }
+
+        [Fact]
         public void DirectPrint_OrderBill_gives_nothing_for_an_order_without_rows()
         {
             var data = OrderBillData();

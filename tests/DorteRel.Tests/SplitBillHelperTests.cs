@@ -55,6 +55,18 @@ namespace DorteRel.Tests
         }
 
         [Fact]
+        public void Split_lines_keep_the_size_of_the_item()
+        {
+            var order = Check();
+            order.GetItem("2").SizeCode = "SZ002";
+            var splits = new List<SplitBillHelper.Order>();
+
+            new SplitBillHelper().SplitOrder(ref order, ref splits, 3);
+
+            Assert.Equal(new[] { "", "SZ002" }, Assert.Single(splits).Items.Select(x => x.SizeCode));
+        }
+
+        [Fact]
         public void An_item_cannot_be_added_twice()
         {
             var order = Check();

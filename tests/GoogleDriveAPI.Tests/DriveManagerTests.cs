@@ -93,5 +93,25 @@ namespace GoogleDriveAPI.Tests
             Assert.Null(await manager.DownLoad("notes.txt", id, restore, "text/plain"));
             Assert.Empty(Directory.GetFiles(restore));
         }
+
+        /// <summary>
+        /// The restore folder is fixed, so an earlier, larger restore of the same name is still
+        /// there when a backup is restored again.
+        /// </summary>
+        [Fact]
+        public async Task RestoreReplacesALargerEarlierRestoreOfTheSameName()
+        {
+            var zipped = new MemoryStream();
+            using (var gzip = new System.IO.Compression.GZipStream(zipped, System.IO.Compression.CompressionMode.Compress, true))
+                gzip.Write(new byte[] { 1, 2, 3 }, 0, 3);
+            var service = new ConnectionManager("POPS", "client-id", "client-secret").GetDriveService();
+            var upload = service.Files.Create(new Google.Apis.Drive.v3.Data.File { Name = "POPSR_3.zip" }, new MemoryStream(zipped.ToArray()), "application/zip");
+            await upload.UploadAsync();
+            File.WriteAllBytes(Path.Combine(restore, "POPSR_3.bak"), new byte[] { 9, 9, 9, 9, 9, 9 });
+
+            var restored = await manager.DownLoad("POPSR_3.zip", upload.ResponseBody.Id, restore, "application/zip");
+
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(restored));
+        }
     }
 }

@@ -5,8 +5,9 @@
 // and its "sold only" filter (F_REP_ITEMTYPE_N, the text read from the error log the failed query
 // leaves); the setup wizard (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and
 // the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
-// are given (PaymentMethodsRows); and the security tasks' Save of the ticks the screen loaded
-// (F_SET_SECURITY_TASKS, issue 33, its SQL read from the error log).
+// are given (PaymentMethodsRows), whose reload frees the labels it replaces; and the security
+// tasks' Save of the ticks the screen loaded (F_SET_SECURITY_TASKS, issue 33, its SQL read from
+// the error log).
 using System;
 using System.Data;
 using System.IO;
@@ -166,6 +167,23 @@ namespace POPs.Tests
                 tenders.SetDataFilter(counts.Clone(), sums.Clone());
                 Assert.Equal(0, tenders.GetTotalCount());
                 Assert.Equal(0, tenders.GetTotalAmount());
+            }
+        }
+
+        [Fact]
+        public void End_of_day_tender_rows_free_the_labels_a_reload_replaces()
+        {
+            var counts = new DataTable();
+            counts.Columns.Add("PY100", typeof(int));
+            counts.Rows.Add(3);
+            using (var tenders = new PaymentMethodsRows())
+            {
+                tenders.SetDataFilter(counts, counts.Copy());
+                Control[] before = tenders.Controls[0].Controls.Cast<Control>().ToArray();
+                tenders.SetDataFilter(counts, counts.Copy());
+                Assert.Equal(3, before.Length);
+                Assert.All(before, label => Assert.True(label.IsDisposed));
+                Assert.Equal(3, tenders.GetTotalCount());
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Data;
+using System.Net;
+using System.Net.Sockets;
 using Pager;
 using Xunit;
 
@@ -18,9 +20,9 @@ namespace Pager.Tests
             public readonly BlockingCollection<Tuple<bool, string>> Messages = new BlockingCollection<Tuple<bool, string>>();
             public readonly PagerManager Manager;
 
-            public Terminal()
+            public Terminal(DataTable posUnits = null)
             {
-                Manager = new PagerManager((ok, message) => Messages.Add(Tuple.Create(ok, message)), query => null, query => new DataTable());
+                Manager = new PagerManager((ok, message) => Messages.Add(Tuple.Create(ok, message)), query => null, query => posUnits ?? new DataTable());
             }
 
             public Tuple<bool, string> Next()
@@ -59,6 +61,37 @@ namespace Pager.Tests
                 sender.Manager.Dispose();
                 receiver.Manager.Dispose();
             }
+        }
+
+        /// <summary>
+        /// This terminal's pager port has incomplete settings, so making its transmitter throws on
+        /// the thread that serves a page asked for by another terminal.
+        /// </summary>
+        [Fact]
+        public void RemotePageWithBadPortSettingsIsRefused()
+        {
+            var posUnits = new DataTable();
+            posUnits.Columns.Add("PORT");
+            posUnits.Columns.Add("PORTPROPERTY");
+            posUnits.Rows.Add("COM9", "9600");
+            // The remoting port is held while this terminal starts, so that it registers nothing
+            // the other test's terminals register; the remote call is then served directly.
+            var port = new TcpListener(IPAddress.Loopback, 46892);
+            port.Start();
+            try
+            {
+                new Terminal(posUnits);
+            }
+            finally
+            {
+                port.Stop();
+            }
+
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            Assert.False(new RemoteReceiver().CallPager("5", "MD603"));
+            // Unanswered, the call waits out its 10 seconds: the paging thread died on an
+            // unhandled exception, which outside the test host ends the POS.
+            Assert.True(watch.ElapsedMilliseconds < 5000, "the paging thread never answered");
         }
     }
 }

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using DorteRel.Repositories;
+using Models;
+using Models.Enum;
+using TestServer;
+using Xunit;
+using ZENMETOR.Util;
+
+namespace DorteRel.Tests
+{
+    public class RepositoryTests
+    {
+        public RepositoryTests()
+        {
+            TestSetup.NoDatabase();
+        }
+
+        /// <summary>NVARCHAR result sets as the server sends them: each table is its column names, then its rows.</summary>
+        private static byte[] ResultSets(params string[][][] tables)
+        {
+            var tokens = new List<byte>();
+            for (int t = 0; t < tables.Length; t++)
+            {
+                tokens.Add(0x81);
+                tokens.AddRange(BitConverter.GetBytes((ushort)tables[t][0].Length));
+                foreach (string column in tables[t][0])
+                {
+                    tokens.AddRange(new byte[] { 0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, (byte)column.Length });
+                    tokens.AddRange(Encoding.Unicode.GetBytes(column));
+                }
+                foreach (string[] row in tables[t].Skip(1))
+                {
+                    tokens.Add(0xD1);
+                    foreach (string value in row)
+                    {
+                        tokens.AddRange(BitConverter.GetBytes((ushort)Encoding.Unicode.GetByteCount(value)));
+                        tokens.AddRange(Encoding.Unicode.GetBytes(value));
+                    }
+                }
+                tokens.AddRange(new byte[] { 0xFD, (byte)(t < tables.Length - 1 ? 0x11 : 0x10), 0, 0xC1, 0 });
+                tokens.AddRange(BitConverter.GetBytes((long)tables[t].Length - 1));
+            }
+            return tokens.ToArray();
+        }
+
+        /// <summary>Runs work against server, then points the program back at a closed port.</summary>
+        private static void WithServer(LocalSqlServer server, Action work)
+        {
+            try
+            {
+                clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                work();
+            }
+            finally
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
+            }
+        }
+
+        /// <summary>The SQL text that send makes the program send, read both ways since the fake server can't run it.</summary>
+        private static string Sent(Action send)
+        {
+            string sql = null;
+            using (var server = new LocalSqlServer(request =>
+            {
+                sql = Encoding.Unicode.GetString(request) + Encoding.Unicode.GetString(request, 1, request.Length - 1);
+                return LocalSqlServer.Done;
+            }))
+            {
+                WithServer(server, send);
+            }
+            return sql;
+        }
+
+        [Fact]
+        public void A_common_modifier_keeps_its_own_PLU_and_sync_flag_not_its_group_s()
+        {
+            var tables = ResultSets(
+                new[] { new[] { "MODIFIER_HCODE", "NAME", "NAME2", "LOCY", "LOCZ", "HIDE", "SORT_NO", "IsSyncable", "Deliverect_PLU" },
+                    new[] { "1001", "Sauces", "", "0", "0", "0", "1", "0", "GROUP-PLU" } },
+                new[] { new[] { "MODIFIER_ECODE", "MODIFIER_HCODE", "ITEM_CODE", "NAME", "DEFAULT_MODIFIER", "NAME2", "SecondaryName", "IsSyncable",
+                        "HIDE", "LOCX", "LOCY", "LOCZ", "IsStandaloneModifier", "Deliverect_PLU", "StandalonePrice" },
+                    new[] { "100001", "1001", "999999", "Garlic", "", "", "", "1", "0", "0", "0", "0", "0", "GARLIC-PLU", "0" } },
+                new[] { new[] { "MODIFIER_HCODE", "MODIFIER_ECODE" } });
+            using (var sql = new LocalSqlServer(request => tables))
+            {
+                WithServer(sql, () =>
+                {
+                    var garlic = ModifierRepository.GetCommonModifiers().Single().modifierItems.Single();
+
+                    Assert.Equal("GARLIC-PLU", garlic.Deliverect_PLU);
+                    Assert.True(garlic.IsSyncable);
+                });
+            }
+        }
+
+        [Fact]
+        public void Updating_an_employee_without_meal_settings_writes_no_empty_text_into_the_meal_columns()
+        {
+            string sent = Sent(() => EmployeeRepository.UpdateEmployee(new POPsEmployee { EmployeeCode = "100001", LastName = "Anna", Rule = EmpRulesEnum.Cashier }, "1234"));
+
+            Assert.Contains("UPDATE EMPLOYEE", sent);
+            Assert.DoesNotContain("MealPrice = ''", sent);
+            Assert.DoesNotContain("DailyMeals = ''", sent);
+        }
+
+        // A new table placed on the floor plan (F_SET_TABLE_N): the batch must be valid SQL.
+        [Fact]
+        public void Saving_a_new_table_sends_balanced_parentheses()
+        {
+            var table = new PTable { TableName = "T1", TableNo = 1, Sort = 1 };
+            string sql = Sent(() => TableRepository.SaveTableInfo("01", new TableInfo(), table, true, 0));
+
+            int start = sql.IndexOf("DECLARE @TAB_CODE"), end = sql.LastIndexOf("SELECT @TAB_CODE");
+            Assert.True(start >= 0 && end > start);
+            string batch = sql.Substring(start, end - start);
+            Assert.Equal(batch.Count(c => c == '('), batch.Count(c => c == ')'));
+        }
+
+        // The complimentary items report with an item name typed in (F_REP_COMPLIMENTARY_ITEMS_N).
+        [Fact]
+        public void Complimentary_items_report_fills_the_table_it_reads_and_filters_inside_the_statement()
+        {
+            TestSetup.UseSettings(("FM101", 3, "2"));
+            var filters = new QueryFilterCollection().AddFilter(new ItemNameQueryFilter("Water"));
+            string sql = Sent(() => ReportsRepository.REP_ComplimentaryItems("2024-01-01", "2024-01-31", filters));
+
+            int into = sql.IndexOf("INTO #Result");
+            Assert.True(into >= 0 && into < sql.IndexOf("FROM #Result"));
+            Assert.DoesNotMatch(@";\s*AND ", sql);
+        }
+    }
+}

@@ -73,7 +73,7 @@ namespace DorteRel.Helper
                 var invoice = SalesRepository.GetMRAInvoice(hdate, hno);
                 if (invoice == null) return;
                 // Sent as a one-element batch, so any per-invoice result sits at index 0.
-                var response = await RepeatSubmission(new[] { invoice }, mraController, 10);
+                var response = await RepeatSubmission(new[] { invoice }, mraController: mraController);
                 if (response == null) return;
                 if (response.Status == StatusEnum.ERROR.ToString())
                 {
@@ -157,7 +157,7 @@ namespace DorteRel.Helper
         {
             try
             {
-                var response = await RepeatSubmission(invoices, mraController ?? Initializer.MRAInvoice, 10);
+                var response = await RepeatSubmission(invoices, mraController: mraController);
                 // A null response leaves every invoice's status as it was.
                 if (response == null) return;
                 if (response.Status == StatusEnum.ERROR.ToString())
@@ -396,27 +396,23 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// Submits through Initializer.MRAInvoice and sends the same batch again, unchanged, only
-        /// while the service answers with a top-level "ERROR" whose first error description is "An
-        /// internal server error has occurred", compared ignoring case. Any other answer, whether
-        /// success or a different error, is returned at once. The repeat value counts total calls,
-        /// not retries. With the default of 10 the service is called at most ten times. A repeat of
-        /// 0 or less still makes one call, because the condition is only tested after the first
-        /// submission. There is no pause between attempts. The caller always gets the last response
-        /// received, so after ten internal errors in a row it sees that final error.
+        /// Submits through mraController, or Initializer.MRAInvoice when none is given, and sends
+        /// the same batch again, unchanged, only while the service answers with a top-level "ERROR"
+        /// whose first error description is "An internal server error has occurred", compared
+        /// ignoring case. Any other answer, whether success or a different error, is returned at
+        /// once. The repeat value counts total calls, not retries. With the default of 10 the
+        /// service is called at most ten times. A repeat of 0 or less still makes one call, because
+        /// the condition is only tested after the first submission. There is no pause between
+        /// attempts. The caller always gets the last response received, so after ten internal
+        /// errors in a row it sees that final error.
         /// </summary>
-        public static async Task<InvoiceResponse> RepeatSubmission(Invoice[] invoices, int repeat = 10)
-        {
-            return await RepeatSubmission(invoices, Initializer.MRAInvoice, repeat);
-        }
-
-        private static async Task<InvoiceResponse> RepeatSubmission(Invoice[] invoices, MRA mraController, int repeat)
+        public static async Task<InvoiceResponse> RepeatSubmission(Invoice[] invoices, int repeat = 10, MRA mraController = null)
         {
             int cnt = 0;
             InvoiceResponse rep = null;
             do
             {
-                rep = await mraController.SubmitInvoices(invoices);
+                rep = await (mraController ?? Initializer.MRAInvoice).SubmitInvoices(invoices);
                 cnt++;
             }
             // Only the first top-level error message is looked at. A null or empty ErrorMessages

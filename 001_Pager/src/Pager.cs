@@ -112,14 +112,7 @@ namespace Pager
         /// </param>
         public void CallPager(string number, string transmitterBASCode)
         {
-            try
-            {
-                this.CallPager(number, transmitterBASCode, this.AppInvokeShowMessage);
-            }
-            catch (Exception e)
-            {
-                this.AppInvokeShowMessage?.Invoke(false, "Unknown error while sending to Pager" + Environment.NewLine + e.Message);
-            }
+            this.CallPager(number, transmitterBASCode, this.AppInvokeShowMessage);
         }
 
         /// <summary>
@@ -136,16 +129,23 @@ namespace Pager
         /// </param>
         internal void CallPager(string number, string transmitterBASCode, Action<bool, string> messageDelegate)
         {
-            this.SetTransmitter(transmitterBASCode);
-            if (this.transmitter != null)
+            try
             {
-                this.transmitter.Error = (string e) => messageDelegate?.Invoke(false, e);
-                this.transmitter.Success = (string e) => messageDelegate?.Invoke(true, e);
-                this.transmitter.SendToPager(number);
+                this.SetTransmitter(transmitterBASCode);
+                if (this.transmitter != null)
+                {
+                    this.transmitter.Error = (string e) => messageDelegate?.Invoke(false, e);
+                    this.transmitter.Success = (string e) => messageDelegate?.Invoke(true, e);
+                    this.transmitter.SendToPager(number);
+                }
+                else
+                {
+                    messageDelegate?.Invoke(false, "The pager is not recongized");
+                }
             }
-            else
+            catch (Exception e)
             {
-                messageDelegate?.Invoke(false, "The pager is not recongized");
+                messageDelegate?.Invoke(false, "Unknown error while sending to Pager" + Environment.NewLine + e.Message);
             }
         }
 
@@ -259,14 +259,7 @@ namespace Pager
                 // Make the request in a thread in case of executing form UI, then wait if form is not blocked
                 new Thread(() =>
                 {
-                    try
-                    {
-                        PagerManager.Instance.CallPager(number, transmitterBASCode, callBack);
-                    }
-                    catch
-                    {
-                        result = false;
-                    }
+                    PagerManager.Instance.CallPager(number, transmitterBASCode, callBack);
                 })
                 { IsBackground = true }.Start();
                 while (!result.HasValue && watch.ElapsedMilliseconds < 10000)

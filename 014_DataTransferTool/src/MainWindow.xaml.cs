@@ -426,20 +426,15 @@ namespace DataTransferTool
         /// </summary>
         private async Task<bool> OnConfigureClicked()
         {
-            if (SelectedController == null)
+            // The selected ListBoxItem's Content is read as a ConnectListItem. A selected row that
+            // does not hold one is treated as no selection.
+            var connectionItem = (connectionPage.listBox.SelectedItem as ListBoxItem)?.Content as ConnectListItem;
+            if (SelectedController == null || connectionItem == null)
             {
                 MessageBox.Show("Please select an accounting software", "Caution", MessageBoxButton.OK, MessageBoxImage.Warning);
                 return false;
             }
 
-            // The selected ListBoxItem's Content is read as a ConnectListItem. A selected row that
-            // does not hold one is treated as no selection.
-            var connectionItem = (connectionPage.listBox.SelectedItem as ListBoxItem)?.Content as ConnectListItem;
-            if (connectionItem == null)
-            {
-                MessageBox.Show("Please select an accounting software", "Caution", MessageBoxButton.OK, MessageBoxImage.Warning);
-                return false;
-            }
             if (connectionItem.ConnectionState == StateIndicatorControl.StateEnum.NonConnected)
             {
                 await TrySetConnectionConfig();

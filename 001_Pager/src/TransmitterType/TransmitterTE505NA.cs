@@ -49,7 +49,8 @@ namespace Pager.TransmitterType
                 {
                     this.OpenSerialPort();
                     this.DisLink();
-                    // The answer to the disconnect is dropped, without blocking if none comes.
+                    // The answer to the disconnect is dropped after a 500 ms wait, so a missing
+                    // answer cannot hold the page up.
                     System.Threading.Thread.Sleep(500);
                     this.SerialPort.DiscardInBuffer();
                     this.DataSendCallBack = (a, e) => this.SendToPager_CallBack(number);

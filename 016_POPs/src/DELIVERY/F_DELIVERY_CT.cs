@@ -298,8 +298,6 @@ namespace POPs.DELIVERY
             {
                 string deliveryCharge = ZENMETOR.Util.clsDBProcess.DBSelect("select FILED1 from BAS_D " +
                                                                            "where BASH_CODE='SR' and BASD_CODE='101'", true);
-                // str2float is called with false here, and DisplayCustomerInfo reads the charge
-                // the same way.
                 txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(ZENMETOR.Util.clsUtil.str2float(deliveryCharge, false));
             }
             else
@@ -479,19 +477,7 @@ namespace POPs.DELIVERY
             txtMiddleName.Text = m_Customer.MiddleName;
             txtLastName.Text = m_Customer.LastName;
 
-            string hide = ZENMETOR.Util.clsDBProcess.DBSelect("select HIDE from BAS_D " +
-                                                             "where BASH_CODE='SR' and BASD_CODE='101'", true);
-
-            if (hide == "0")
-            {
-                string deliveryCharge = ZENMETOR.Util.clsDBProcess.DBSelect("select FILED1 from BAS_D " +
-                                                                           "where BASH_CODE='SR' and BASD_CODE='101'", true);
-                txtDeliveryCharge.Text = PME_Common.GetNumberByCurrentPrecision(ZENMETOR.Util.clsUtil.str2float(deliveryCharge, false));
-            }
-            else
-            {
-                txtDeliveryCharge.setvalue(0);
-            }
+            LoadDefaultDelCharge();
 
             if (m_Customer.Gender == Genders.Female)
                 chkFemale.Checked = true;

@@ -116,7 +116,6 @@ namespace POPs.ETC
         /// </summary>
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg)
         {
-            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesBtn;
@@ -178,7 +177,6 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Ok_Msg)
         {
-            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesBtn;
@@ -251,7 +249,6 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Yes_Msg, string No_Msg)
         {
-            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.YesNoBtn;
@@ -328,7 +325,6 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, string Yes_Msg, string No_Msg, string Cancel_Msg)
         {
-            this._buttonClicked = -1;
             this.G_Msg = M_Msg;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Mbb = ZENMETOR.Util.MsgBtn.AllBtn;
@@ -416,7 +412,6 @@ namespace POPs.ETC
 
         public void F_MENUTREE_MESSAGE_Init(string M_MsgTitle, string M_Msg, ZENMETOR.Util.MsgBtn M_Mbb)
         {
-            this._buttonClicked = -1;
             this.G_MsgTitle = M_MsgTitle;
             this.G_Msg = M_Msg;
             this.G_Mbb = M_Mbb;
@@ -484,6 +479,7 @@ namespace POPs.ETC
         /// </summary>
         private void FN_MsgBoxBtn()
         {
+            this._buttonClicked = -1;
             if (G_Alert)
             {
                 lbMsg.ForeColor = Color.Red;

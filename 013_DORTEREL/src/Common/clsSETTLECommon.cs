@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Models;
@@ -16,6 +17,19 @@ namespace DorteRel.Common
     public class clsSETTLECommon
     {
         public ConcurrentBag<FiscalInvoice> FisicalInvoiceQueue { get; } = new ConcurrentBag<FiscalInvoice>();
+
+        /// <summary>
+        /// Takes invoice out of FisicalInvoiceQueue. A bag gives back any item, so items are taken
+        /// until this one comes out, and the others are put back.
+        /// </summary>
+        public void TakeFiscalInvoice(FiscalInvoice invoice)
+        {
+            var skippedInvoices = new List<FiscalInvoice>();
+            while (FisicalInvoiceQueue.TryTake(out var takenInvoice) && !ReferenceEquals(takenInvoice, invoice))
+                skippedInvoices.Add(takenInvoice);
+            foreach (var skippedInvoice in skippedInvoices)
+                FisicalInvoiceQueue.Add(skippedInvoice);
+        }
 
         public F_BAS_WAIT WaitForm { get; set; }
 

@@ -144,11 +144,7 @@ namespace DorteRel.Repositories
 
                     if (fiscalInv != null)
                     {
-                        var skippedInvoices = new System.Collections.Generic.List<Models.SDC.Fiji.FiscalInvoice>();
-                        while (Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out var takenInvoice) && !ReferenceEquals(takenInvoice, fiscalInv))
-                            skippedInvoices.Add(takenInvoice);
-                        foreach (var skippedInvoice in skippedInvoices)
-                            Initializer.clsSattleCommon.FisicalInvoiceQueue.Add(skippedInvoice);
+                        Initializer.clsSattleCommon.TakeFiscalInvoice(fiscalInv);
                         Initializer.clsOrdCommon.MakeSDCBill(fiscalInv, PrintTypeEnum.VOIDED, clsUtil.getposid(), false);
                     }
                     return;

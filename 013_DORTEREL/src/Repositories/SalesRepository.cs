@@ -384,22 +384,11 @@ namespace DorteRel.Repositories
                                     {
                                         // The fiscal invoice is re-pointed at the new sale and
                                         // taken from the shared queue before the SDC bill is
-                                        // printed. Items are taken until the matched invoice is
-                                        // found, other items are put back, and the bill is
-                                        // printed with the matched invoice.
+                                        // printed with it.
                                         fisicalInvoice.InternalReference = new Tuple<string, string>(HDate, HNO);
                                         fisicalInvoice.IsReferenceSale = true;
-                                        var matchedInvoice = fisicalInvoice;
-                                        var skippedInvoices = new List<Models.SDC.Fiji.FiscalInvoice>();
-                                        while (Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out var takenInvoice))
-                                        {
-                                            if (ReferenceEquals(takenInvoice, matchedInvoice))
-                                                break;
-                                            skippedInvoices.Add(takenInvoice);
-                                        }
-                                        foreach (var skippedInvoice in skippedInvoices)
-                                            Initializer.clsSattleCommon.FisicalInvoiceQueue.Add(skippedInvoice);
-                                        Initializer.clsOrdCommon.MakeSDCBill(matchedInvoice, _payinfo, PrintTypeEnum.PRINT_FINAL, posID, false);
+                                        Initializer.clsSattleCommon.TakeFiscalInvoice(fisicalInvoice);
+                                        Initializer.clsOrdCommon.MakeSDCBill(fisicalInvoice, _payinfo, PrintTypeEnum.PRINT_FINAL, posID, false);
                                     }
                                     else if (Helper.Util.GetPrintMode(PrintTo.Receipt) == PrintModeEnum.POPsAPP)
                                     {

@@ -248,9 +248,9 @@ namespace DorteRel.Repositories
                     ticketNumber = dsTicketNo.Tables[1].Rows[0]["CNT"].ToString();
                     dsTicketNo.Dispose();
 
-                    sqlCmd.AppendLine($"DELETE FROM ORDER_K_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}'" );
-                    sqlCmd.AppendLine($"DELETE FROM ORDER_M_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}'");
-                    sqlCmd.AppendLine($"DELETE FROM ORDER_D_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}'");
+                    sqlCmd.AppendLine($"DELETE FROM ORDER_K_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}'" );
+                    sqlCmd.AppendLine($"DELETE FROM ORDER_M_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}'");
+                    sqlCmd.AppendLine($"DELETE FROM ORDER_D_OLD WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}'");
                 }
                 else
                 {
@@ -594,7 +594,7 @@ namespace DorteRel.Repositories
                         sqlCmd.AppendLine("  )");
                         sqlCmd.AppendLine("  VALUES");
                         sqlCmd.AppendLine("  (");
-                        sqlCmd.AppendLine("\t '" + m_tinfo.tablecode?.Replace("'", "''") + "'");
+                        sqlCmd.AppendLine("\t '" + SqlText(m_tinfo.tablecode) + "'");
                         sqlCmd.AppendLine("\t, '" + m_tinfo.saledate + "'");
                         sqlCmd.AppendLine("\t, '" + m_tinfo.check_num + "'");
                         sqlCmd.AppendLine($"\t, '{first.SnapshotTaxId}'");
@@ -642,19 +642,19 @@ namespace DorteRel.Repositories
                 {
                     if (order.PaymemtMethods.Count > 1)
                     {
-                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}'");
+                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}'");
                     }
                     else if (order.PaymemtMethods.Count == 1 && order.PaymemtMethods.FirstOrDefault().PayType == PaymentMethodsEnum.TabbyCredit)
                     {
-                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}' AND PAY_TYPE='PY111'");
+                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}' AND PAY_TYPE='PY111'");
                     }
                     else if (order.PaymemtMethods.Count == 1 && order.PaymemtMethods.FirstOrDefault().PayType == PaymentMethodsEnum.MEAndMPGS)
                     {
-                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}' AND PAY_TYPE='PY100'");
+                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}' AND PAY_TYPE='PY100'");
                     }
                     else if (order.PaymemtMethods.Count == 1 && order.PaymemtMethods.FirstOrDefault().PayType == PaymentMethodsEnum.Tabby)
                     {
-                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{tableCode?.Replace("'", "''")}' AND PAY_TYPE='PY101'");
+                        sqlCmd.AppendLine($"DELETE FROM ORDER_AC WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(tableCode)}' AND PAY_TYPE='PY101'");
                     }
                     foreach (var m in order.PaymemtMethods)
                     {
@@ -664,7 +664,7 @@ namespace DorteRel.Repositories
 
                 if (isExistedOrder)
                 {
-                    sqlCmd.AppendLine($"IF (SELECT COUNT(SALEDATE) FROM [ORDER_D_OLD] WHERE TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND SALEDATE='{saledate}' AND CHECK_NO='{checkno}') <= (SELECT COUNT(SALEDATE) FROM [ORDER_D] WHERE TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND SALEDATE='{saledate}' AND CHECK_NO='{checkno}')");
+                    sqlCmd.AppendLine($"IF (SELECT COUNT(SALEDATE) FROM [ORDER_D_OLD] WHERE TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND SALEDATE='{saledate}' AND CHECK_NO='{checkno}') <= (SELECT COUNT(SALEDATE) FROM [ORDER_D] WHERE TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND SALEDATE='{saledate}' AND CHECK_NO='{checkno}')");
                     sqlCmd.AppendLine("BEGIN");
                     sqlCmd.AppendLine();
                     //if exsits update cancel sno in _old tables when it updateds with new order
@@ -674,7 +674,7 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine("FROM [ORDER_K_OLD] K");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D_OLD] OD WITH (NOLOCK) ON OD.TAB_CODE = K.TAB_CODE AND OD.SALEDATE = K.SALEDATE and OD.CHECK_NO = K.CHECK_NO AND OD.SNO = K.SNO AND OD.LNO=K.LNO");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D] D WITH (NOLOCK) ON D.TAB_CODE = OD.TAB_CODE AND D.SALEDATE = OD.SALEDATE and D.CHECK_NO = OD.CHECK_NO AND D.CANCEL_SNO = OD.CANCEL_SNO");
-                    sqlCmd.AppendLine($"WHERE K.SALEDATE = '{saledate}' AND K.CHECK_NO = '{checkno}' AND K.TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND OD.CANCEL_SNO IS NOT NULL AND OD.CANCEL_SNO!=''");
+                    sqlCmd.AppendLine($"WHERE K.SALEDATE = '{saledate}' AND K.CHECK_NO = '{checkno}' AND K.TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND OD.CANCEL_SNO IS NOT NULL AND OD.CANCEL_SNO!=''");
                     sqlCmd.AppendLine();
 
                     sqlCmd.AppendLine("UPDATE M");
@@ -682,7 +682,7 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine("FROM [ORDER_M_OLD] M");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D_OLD] OD WITH (NOLOCK) ON OD.TAB_CODE = M.TAB_CODE AND OD.SALEDATE = M.SALEDATE and OD.CHECK_NO = M.CHECK_NO AND OD.SNO = M.SNO AND OD.LNO=M.LNO");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D] D WITH (NOLOCK) ON D.TAB_CODE = OD.TAB_CODE AND D.SALEDATE = OD.SALEDATE and D.CHECK_NO = OD.CHECK_NO AND D.CANCEL_SNO = OD.CANCEL_SNO");
-                    sqlCmd.AppendLine($"WHERE M.SALEDATE = '{saledate}' AND M.CHECK_NO = '{checkno}' AND M.TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND OD.CANCEL_SNO IS NOT NULL AND OD.CANCEL_SNO!=''");
+                    sqlCmd.AppendLine($"WHERE M.SALEDATE = '{saledate}' AND M.CHECK_NO = '{checkno}' AND M.TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND OD.CANCEL_SNO IS NOT NULL AND OD.CANCEL_SNO!=''");
                     sqlCmd.AppendLine();
 
                     sqlCmd.AppendLine("UPDATE DS");
@@ -690,14 +690,14 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine("FROM [ORDER_D_OLD] OLD WITH (NOLOCK)");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D] D WITH (NOLOCK) ON D.TAB_CODE = OLD.TAB_CODE AND D.SALEDATE = OLD.SALEDATE and D.CHECK_NO = OLD.CHECK_NO AND D.CANCEL_SNO = OLD.CANCEL_SNO");
                     sqlCmd.AppendLine("LEFT JOIN [ORDER_D_OLD] DS ON DS.TAB_CODE = OLD.TAB_CODE AND DS.SALEDATE = OLD.SALEDATE and DS.CHECK_NO = OLD.CHECK_NO AND DS.SNO=OLD.SNO");
-                    sqlCmd.AppendLine($"WHERE OLD.SALEDATE = '{saledate}' and OLD.CHECK_NO = '{checkno}' AND OLD.TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND OLD.CANCEL_SNO IS NOT NULL AND OLD.CANCEL_SNO!=''");
+                    sqlCmd.AppendLine($"WHERE OLD.SALEDATE = '{saledate}' and OLD.CHECK_NO = '{checkno}' AND OLD.TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND OLD.CANCEL_SNO IS NOT NULL AND OLD.CANCEL_SNO!=''");
                     sqlCmd.AppendLine();
 
                     sqlCmd.AppendLine("UPDATE OLD");
                     sqlCmd.AppendLine("SET OLD.SNO=D.SNO");
                     sqlCmd.AppendLine("FROM [ORDER_D_OLD] OLD");
                     sqlCmd.AppendLine("INNER JOIN [ORDER_D] D WITH (NOLOCK) ON D.TAB_CODE = OLD.TAB_CODE AND D.SALEDATE = OLD.SALEDATE and D.CHECK_NO = OLD.CHECK_NO AND D.CANCEL_SNO = OLD.CANCEL_SNO");
-                    sqlCmd.AppendLine($"WHERE OLD.SALEDATE = '{saledate}' AND OLD.CHECK_NO = '{checkno}' AND OLD.TAB_CODE = '{m_tinfo.tablecode?.Replace("'", "''")}' AND OLD.CANCEL_SNO IS NOT NULL AND OLD.CANCEL_SNO!=''");
+                    sqlCmd.AppendLine($"WHERE OLD.SALEDATE = '{saledate}' AND OLD.CHECK_NO = '{checkno}' AND OLD.TAB_CODE = '{SqlText(m_tinfo.tablecode)}' AND OLD.CANCEL_SNO IS NOT NULL AND OLD.CANCEL_SNO!=''");
                     sqlCmd.AppendLine();
                     sqlCmd.AppendLine("END");
                 }
@@ -707,14 +707,14 @@ namespace DorteRel.Repositories
                     if (order.IsDelivery && order.DeliveryInfo != null)
                     {
                         // delete the old one, and create new one
-                        sqlCmd.AppendLine($"DELETE FROM ORDER_DEL WHERE SALEDATE = '{saledate}' AND CHECK_NO = '{checkno}' AND TAB_CODE = '{tableCode?.Replace("'", "''")}'");
+                        sqlCmd.AppendLine($"DELETE FROM ORDER_DEL WHERE SALEDATE = '{saledate}' AND CHECK_NO = '{checkno}' AND TAB_CODE = '{SqlText(tableCode)}'");
                         sqlCmd.AppendLine("INSERT INTO ORDER_DEL( TAB_CODE, SALEDATE");
                         sqlCmd.AppendLine("\t\t\t\t\t , CHECK_NO, DEL_EMPCODE");
                         sqlCmd.AppendLine("\t\t\t\t\t , STATE, DEP_DATE");
                         sqlCmd.AppendLine("\t\t\t\t\t , ARR_DATE, DEL_CHARGE");
                         sqlCmd.AppendLine("\t\t\t\t\t , DEL_COMP, DEL_MEMO ");
                         sqlCmd.AppendLine("\t\t\t\t\t , ADDRESS_CODE)");
-                        sqlCmd.AppendLine("VALUES ( '" + tableCode?.Replace("'", "''") + "', '" + m_tinfo.saledate + "'");
+                        sqlCmd.AppendLine("VALUES ( '" + SqlText(tableCode) + "', '" + m_tinfo.saledate + "'");
                         sqlCmd.AppendLine("\t\t , '" + m_tinfo.check_num + "', null");
                         sqlCmd.AppendLine("\t\t , 0, null");
                         sqlCmd.AppendLine("\t\t , null, " + m_tinfo.dDelCharge.ToString());
@@ -727,9 +727,9 @@ namespace DorteRel.Repositories
 
                 if (order.OrderType == ApiOrder.OrderTypeEnum.Catering)
                 {
-                    sqlCmd.AppendLine($"DELETE FROM ORDER_CATERING WHERE SALEDATE = '{saledate}' AND CHECK_NO = '{checkno}' AND TAB_CODE = '{tableCode?.Replace("'", "''")}'");
+                    sqlCmd.AppendLine($"DELETE FROM ORDER_CATERING WHERE SALEDATE = '{saledate}' AND CHECK_NO = '{checkno}' AND TAB_CODE = '{SqlText(tableCode)}'");
                     sqlCmd.AppendLine("INSERT INTO ORDER_CATERING( TAB_CODE, SALEDATE, CHECK_NO, CollectDate)");
-                    sqlCmd.AppendLine("VALUES ('" + tableCode?.Replace("'", "''") + "', '" + m_tinfo.saledate + "'");
+                    sqlCmd.AppendLine("VALUES ('" + SqlText(tableCode) + "', '" + m_tinfo.saledate + "'");
                     sqlCmd.AppendLine(", '" + m_tinfo.check_num + "', '" + clsUtil.ToSQLDatetime(m_tinfo.CollectDate) + "')");
                     sqlCmd.AppendLine("");
                 }
@@ -746,7 +746,7 @@ namespace DorteRel.Repositories
                         isPending = true;
                     }
 
-                    sqlCmd.AppendLine($"DELETE FROM ORDER_RECEIVED WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{m_tinfo.tablecode?.Replace("'", "''")}'");
+                    sqlCmd.AppendLine($"DELETE FROM ORDER_RECEIVED WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND TAB_CODE='{SqlText(m_tinfo.tablecode)}'");
                     sqlCmd.AppendLine($"INSERT INTO ORDER_RECEIVED ");
                     sqlCmd.AppendLine(" (");
                     sqlCmd.AppendLine("      TAB_CODE");
@@ -760,7 +760,7 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine(" )");
                     sqlCmd.AppendLine("VALUES");
                     sqlCmd.AppendLine(" (");
-                    sqlCmd.AppendLine("      '" + m_tinfo.tablecode?.Replace("'", "''") + "'");
+                    sqlCmd.AppendLine("      '" + SqlText(m_tinfo.tablecode) + "'");
                     sqlCmd.AppendLine("    , '" + m_tinfo.saledate + "'");
                     sqlCmd.AppendLine("    , '" + m_tinfo.check_num + "'");
                     sqlCmd.AppendLine("    , " + (isUpdate ? Util.GetValueOrNULL(clsUtil.ToSQLDatetime(first_date), false) : "GETDATE()"));
@@ -781,7 +781,7 @@ namespace DorteRel.Repositories
                     sqlCmd.AppendLine(", CUSTOMERPHONE = '" + customerphone?.Replace("'", "''") + "' ");
                 }
                 sqlCmd.AppendLine($"WHERE SALEDATE = '{m_tinfo.saledate}'");
-                sqlCmd.AppendLine("AND CHECK_NO = '" + m_tinfo.check_num + "' AND TAB_CODE = '" + m_tinfo.tablecode?.Replace("'", "''") + "'");
+                sqlCmd.AppendLine("AND CHECK_NO = '" + m_tinfo.check_num + "' AND TAB_CODE = '" + SqlText(m_tinfo.tablecode) + "'");
                 sqlCmd.AppendLine("ALTER TABLE ORDER_H ENABLE TRIGGER UpdateLog_ORDER_H;");
 
                 clsDBProcess.DBExec(sqlCmd.ToString(), false, false);
@@ -820,7 +820,7 @@ namespace DorteRel.Repositories
                 sqlCmd.AppendLine("UPDATE TAB ");
                 sqlCmd.AppendLine("SET STATE = '1'");
                 sqlCmd.AppendLine(", REG_DATE = GETDATE() ");
-                sqlCmd.AppendLine("WHERE TAB_CODE = '" + m_tinfo.tablecode?.Replace("'", "''") + "'");
+                sqlCmd.AppendLine("WHERE TAB_CODE = '" + SqlText(m_tinfo.tablecode) + "'");
                 sqlCmd.AppendLine("");
                 sqlCmd.AppendLine(DineInRepository.AppendResetUnusedTablesStatus());
                 clsDBProcess.DBExceWithoutTran(sqlCmd.ToString());
@@ -889,7 +889,7 @@ namespace DorteRel.Repositories
                             sql.AppendLine("UPDATE ORDER_KDS_H SET LAST_DATE = GETDATE(),  KDS_STATUS = 1  WHERE SALEDATE = '" + m_tinfo.saledate + "' AND CHECK_NO = '" + m_tinfo.check_num + "'");
                             if (deleteKdsDetails == true)
                             {
-                                sql.AppendLine($"DELETE FROM ORDER_KDS_D WHERE TAB_CODE='{m_tinfo.tablecode?.Replace("'", "''")}' AND SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND  SNO NOT IN (SELECT SNO FROM ORDER_D WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}')");
+                                sql.AppendLine($"DELETE FROM ORDER_KDS_D WHERE TAB_CODE='{SqlText(m_tinfo.tablecode)}' AND SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}' AND  SNO NOT IN (SELECT SNO FROM ORDER_D WHERE SALEDATE = '{m_tinfo.saledate}' AND CHECK_NO = '{m_tinfo.check_num}')");
                             }
                             sql.AppendLine("ALTER TABLE ORDER_D ENABLE TRIGGER UpdateLog_ORDER_D; ");
                             clsDBProcess.DBExceWithoutTran(sql.ToString());

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using DorteRel.Repositories;
 using Models;
@@ -20,34 +17,6 @@ namespace DorteRel.Tests
             TestSetup.NoDatabase();
         }
 
-        /// <summary>NVARCHAR result sets as the server sends them: each table is its column names, then its rows.</summary>
-        private static byte[] ResultSets(params string[][][] tables)
-        {
-            var tokens = new List<byte>();
-            for (int t = 0; t < tables.Length; t++)
-            {
-                tokens.Add(0x81);
-                tokens.AddRange(BitConverter.GetBytes((ushort)tables[t][0].Length));
-                foreach (string column in tables[t][0])
-                {
-                    tokens.AddRange(new byte[] { 0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, (byte)column.Length });
-                    tokens.AddRange(Encoding.Unicode.GetBytes(column));
-                }
-                foreach (string[] row in tables[t].Skip(1))
-                {
-                    tokens.Add(0xD1);
-                    foreach (string value in row)
-                    {
-                        tokens.AddRange(BitConverter.GetBytes((ushort)Encoding.Unicode.GetByteCount(value)));
-                        tokens.AddRange(Encoding.Unicode.GetBytes(value));
-                    }
-                }
-                tokens.AddRange(new byte[] { 0xFD, (byte)(t < tables.Length - 1 ? 0x11 : 0x10), 0, 0xC1, 0 });
-                tokens.AddRange(BitConverter.GetBytes((long)tables[t].Length - 1));
-            }
-            return tokens.ToArray();
-        }
-
         /// <summary>Runs work against server, then points the program back at a closed port.</summary>
         private static void WithServer(LocalSqlServer server, Action work)
         {
@@ -58,11 +27,7 @@ namespace DorteRel.Tests
             }
             finally
             {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
+                TestSetup.ClosedDatabase();
             }
         }
 
@@ -84,7 +49,7 @@ namespace DorteRel.Tests
         [Fact]
         public void A_common_modifier_keeps_its_own_PLU_and_sync_flag_not_its_group_s()
         {
-            var tables = ResultSets(
+            var tables = LocalSqlServer.ResultSets(
                 new[] { new[] { "MODIFIER_HCODE", "NAME", "NAME2", "LOCY", "LOCZ", "HIDE", "SORT_NO", "IsSyncable", "Deliverect_PLU" },
                     new[] { "1001", "Sauces", "", "0", "0", "0", "1", "0", "GROUP-PLU" } },
                 new[] { new[] { "MODIFIER_ECODE", "MODIFIER_HCODE", "ITEM_CODE", "NAME", "DEFAULT_MODIFIER", "NAME2", "SecondaryName", "IsSyncable",

@@ -26,6 +26,12 @@ namespace DorteRel.Tests
         /// </summary>
         static TestSetup()
         {
+            ClosedDatabase();
+        }
+
+        /// <summary>Points the program at a closed port of this machine.</summary>
+        internal static void ClosedDatabase()
+        {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;

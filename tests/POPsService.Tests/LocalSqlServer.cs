@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace TestServer
@@ -15,6 +18,34 @@ namespace TestServer
     {
         /// <summary>A DONE token: the request is over.</summary>
         public static readonly byte[] Done = { 0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
+
+        /// <summary>NVARCHAR result sets as the server sends them: each table is its column names, then its rows.</summary>
+        public static byte[] ResultSets(params string[][][] tables)
+        {
+            var tokens = new List<byte>();
+            for (int t = 0; t < tables.Length; t++)
+            {
+                tokens.Add(0x81);
+                tokens.AddRange(BitConverter.GetBytes((ushort)tables[t][0].Length));
+                foreach (string column in tables[t][0])
+                {
+                    tokens.AddRange(new byte[] { 0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, (byte)column.Length });
+                    tokens.AddRange(Encoding.Unicode.GetBytes(column));
+                }
+                foreach (string[] row in tables[t].Skip(1))
+                {
+                    tokens.Add(0xD1);
+                    foreach (string value in row)
+                    {
+                        tokens.AddRange(BitConverter.GetBytes((ushort)Encoding.Unicode.GetByteCount(value)));
+                        tokens.AddRange(Encoding.Unicode.GetBytes(value));
+                    }
+                }
+                tokens.AddRange(new byte[] { 0xFD, (byte)(t < tables.Length - 1 ? 0x11 : 0x10), 0, 0xC1, 0 });
+                tokens.AddRange(BitConverter.GetBytes((long)tables[t].Length - 1));
+            }
+            return tokens.ToArray();
+        }
 
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 

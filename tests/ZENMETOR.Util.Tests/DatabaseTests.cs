@@ -42,10 +42,7 @@ namespace ZENMETOR.Util.Tests
         [Fact]
         public void DBSelectOneRow_gives_one_empty_text_per_column_when_the_query_returns_no_row()
         {
-            using (var sql = new LocalSqlServer(request => new byte[] { 0x81, 2, 0,
-                0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'1', 0,
-                0, 0, 0, 0, 1, 0, 0xE7, 200, 0, 9, 4, 0xD0, 0, 0x34, 6, (byte)'F', 0, (byte)'I', 0, (byte)'L', 0, (byte)'E', 0, (byte)'D', 0, (byte)'2', 0,
-                0xFD, 0x10, 0, 0xC1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }))
+            using (var sql = new LocalSqlServer(request => LocalSqlServer.ResultSets(new[] { new[] { "FILED1", "FILED2" } })))
             {
                 clsDBProcess.SetConnectionString(sql.Server, "POPSR", "sa", "x", 5);
                 try

@@ -34,6 +34,7 @@ namespace POPs.OPERATING.Codes
             try
             {
                 txtCourseName.Text = string.Empty;
+                IsNew = true;
 
                 courses = CourseRepository.GetCourses();
                 // Keeping one row preserves the fixed header row; all data rows are dropped before

@@ -48,6 +48,7 @@ namespace POPs.OPERATING.Codes
       try
       {
         txtUnit.Text = string.Empty;
+        IsNew = true;
         dtUnits = SettingsRepository.GetUnits(true);
         // Show All lists every row whose FILED1 is "I", including hidden ones. Otherwise the
         // filter below also requires HIDE to be "0".

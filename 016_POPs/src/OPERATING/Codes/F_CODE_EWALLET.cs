@@ -263,6 +263,7 @@ namespace POPs.OPERATING.Codes
                         break;
                     case EWalletEnum.STCPay:
                         EWalletSTCPAYSettings stcpay = null;
+                        chkDisable.Checked = false;
                         stcpay = Util.ParseXmlToModel<EWalletSTCPAYSettings>(row["Settings"].ToString());
 
                         if (stcpay != null)
@@ -273,15 +274,18 @@ namespace POPs.OPERATING.Codes
                             tbSTC_MerchantName.Text = stcpay.MerchantName;
                             tbSTC_BranchID.Text = stcpay.BranchID;
                             tbSTC_TellerID.Text = stcpay.TellerID;
+                            chkDisable.Checked = stcpay.Enable;
                         }
                         break;
                     case EWalletEnum.ThawaniPay:
                         EWalletThawaniPaySettings thawani = null;
+                        chkDisable.Checked = false;
                         thawani = Util.ParseXmlToModel<EWalletThawaniPaySettings>(row["Settings"].ToString());
                         
                         if (thawani != null)
                         {
                             txtThawaniApiKey.Text = thawani.ApiKey;
+                            chkDisable.Checked = thawani.Enable;
                         }
                         break;
                     default:

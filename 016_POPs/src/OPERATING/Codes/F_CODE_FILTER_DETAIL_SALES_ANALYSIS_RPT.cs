@@ -171,10 +171,10 @@ namespace POPs.OPERATING.Codes
             chkPaymentInfo.Checked = filter.ShowPaymentInfo;
 
             if (filter.ServerEmployee != null && ((DataTable)cboServer.DataSource).Rows.OfType<DataRow>().Any(o => o["EMPLOYEE_CODE"].ToString() == filter.ServerEmployee?.EmployeeCode))
-                cboServer.SelectedValue = filter.ServerEmployee;
+                cboServer.SelectedValue = filter.ServerEmployee.EmployeeCode;
 
             if (filter.TenderedEmployee != null && ((DataTable)cboTenderedBy.DataSource).Rows.OfType<DataRow>().Any(o => o["EMPLOYEE_CODE"].ToString() == filter.TenderedEmployee?.EmployeeCode))
-                cboTenderedBy.SelectedValue = filter.TenderedEmployee;
+                cboTenderedBy.SelectedValue = filter.TenderedEmployee.EmployeeCode;
 
             if (!string.IsNullOrWhiteSpace(filter.CustomerCodeFilter?.CustomerCode))
             {

@@ -175,6 +175,7 @@ namespace POPs.OPERATING.Codes
 
             // Day numbers run 1 = Sunday to 7 = Saturday, the same mapping GetDays uses, so a
             // filter taken from this dialog round-trips. Numbers outside 1..7 are ignored.
+            this.chkSun.Checked = this.chkMon.Checked = this.chkTue.Checked = this.chkWed.Checked = this.chkThu.Checked = this.chkFri.Checked = this.chkSat.Checked = false;
             foreach (int day in filter.DaysFilter.Days)
             {
                 switch (day)
@@ -206,7 +207,7 @@ namespace POPs.OPERATING.Codes
             }
             else
             {
-                this.pnlRange.Enabled = true;
+                this.pnlRange.Enabled = this.rdoRange.Checked;
             }
         }
 
@@ -297,6 +298,7 @@ namespace POPs.OPERATING.Codes
         private void rdoRange_CheckedChanged(object sender, EventArgs e)
         {
             this.ToggleDisplayOptions();
+            this.pnlRange.Enabled = this.rdoRange.Checked && !(this.chkDisplayActive.Checked || this.chkDisplayExpired.Checked || this.chkFuturePromotions.Checked);
         }
 
         private void rdoDay_CheckedChanged(object sender, EventArgs e)

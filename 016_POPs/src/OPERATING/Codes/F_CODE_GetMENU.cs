@@ -44,20 +44,33 @@ namespace POPs.OPERATING.Codes
             // skips the backup prompt.
             if (cboSource.SelectedIndex == 2)
             {
-                await ClearWelnetecMenu();
-                PME_Common.ShowMessageDialog("Menu cleared successfully");
+                if (await ClearWelnetecMenu())
+                {
+                    PME_Common.ShowMessageDialog("Menu cleared successfully");
+                }
                 return;
             }
 
             // The backup is optional. The ignore action is empty, so the sync continues whichever
-            // button is chosen.
+            // button is chosen, unless a chosen backup fails.
+            bool backupFailed = false;
             PME_Common.ShowMessageDialog("Caution: You may take a backup before doing sync process", "Take backup", "Igonre"
                 , () =>
                 {
                     var res = F_MAIN_N.backupProcess("M", out bool error);
+                    if (res == null)
+                    {
+                        backupFailed = true;
+                        return;
+                    }
                     PME_Common.ShowMessageDialog("Backup saved in: " + res);
                 }
                 , () => { });
+
+            if (backupFailed)
+            {
+                return;
+            }
 
 
             bool getMenu = false;
@@ -101,7 +114,7 @@ namespace POPs.OPERATING.Codes
         private async Task<bool> ClearWelnetecMenu()
         {
 
-            // Nothing is cleared unless the user confirms. A declined prompt still returns true.
+            // Nothing is cleared unless the user confirms. A declined prompt returns false.
             if (PME_Common.ShowYesNoDialog(8883))
             {
                 using (F_LOADING loadingFrom = new F_LOADING(0, 100))
@@ -135,9 +148,10 @@ namespace POPs.OPERATING.Codes
                     loadingFrom.SetValue(100);
                     loadingFrom.Close();
                 }
+                return true;
             }
 
-            return true;
+            return false;
         }
 
         private async Task<bool> CallCenterDownloadProcess()
@@ -194,6 +208,7 @@ namespace POPs.OPERATING.Codes
                     {
                         PME_Common.ShowPleaseWait();
                         var success = await GetMenuCallCenter(productKey, busiPhone);
+                        PME_Common.HidePleaseWait();
                         if (success)
                         {
                             return true;
@@ -534,8 +549,8 @@ namespace POPs.OPERATING.Codes
 
         private async Task<bool> DeliverectUploadProcess()
         {
-            // This returns true whenever the user confirms. Upload errors are reported inside, not
-            // through the return value.
+            // This returns true when the user confirms and the upload completes. Upload errors are
+            // reported inside and return false.
             if (PME_Common.ShowYesNoDialog(8319))
             {
                 using (F_LOADING loadingFrom = new F_LOADING(0, 100))
@@ -551,11 +566,13 @@ namespace POPs.OPERATING.Codes
                     catch (NotInitallizedException ex)
                     {
                         PME_Common.ShowMessageDialog(ex.Message);
+                        return false;
                     }
                     catch (Exception ex)
                     {
                         clsUtil.writeerrlog(ex.ToString(), true);
                         PME_Common.ShowDataProcessErrorDialog();
+                        return false;
                     }
 
                     loadingFrom.SetValue(100);

@@ -123,9 +123,9 @@ namespace POPs.OPERATING.Codes
             stbQuery.AppendLine("SELECT COUNT(*) FROM BAS_D ");
             stbQuery.AppendLine("WHERE  (NAME = @name) ");
 
-            // A selected grid row means an existing memo is being edited, so its own row is left
-            // out of the count. After InitSet the grid row is -1, and every match counts.
-            if (grdDtl.Row > 0)
+            // A picked memo code means an existing memo is being edited, so its own row is left
+            // out of the count. After InitSet the code is empty, and every match counts.
+            if (m_basdcode.Trim() != string.Empty)
             {
                 stbQuery.AppendLine("   AND BASD_CODE <> @basd_code ");
                 sqlcmd.Parameters.AddWithValue("@basd_code", SqlDbType.Char).Value = m_basdcode.Trim();
@@ -293,8 +293,7 @@ namespace POPs.OPERATING.Codes
                 }
             }
 
-            // No row stays selected after a reload. ExistsName reads this, so a following save
-            // counts as a new memo.
+            // No row stays selected after a reload.
             grdDtl.Row = -1;
         }
 

@@ -227,6 +227,8 @@ namespace POPs.OPERATING.Codes
             // Resolves the printer from the grid's selected row on every call, so every item row
             // costs one COUNT query. The BASD_CODE is prefixed with "PT" because ITEM_PRINT stores
             // printer keys in that form, e.g. code 101 is stored as "PT101".
+            if (grdDtl.RowSel < 1 || grdDtl.RowSel >= grdDtl.Rows.Count || !(grdDtl.Rows[grdDtl.RowSel].UserData is DataRow))
+                return false;
             var r = grdDtl.Rows[grdDtl.RowSel];
             string printerCode = "PT" + ((DataRow)r.UserData)["BASD_CODE"].ToString();
 
@@ -445,11 +447,12 @@ namespace POPs.OPERATING.Codes
         {
             try
             {
-                // A click in column 0 of the category grid toggles that cell. The new value is
-                // then copied to every item row.
+                // A click in column 0 of the category grid toggles that cell when it holds a
+                // bool, and the new value is then copied to every item row. Otherwise every item
+                // is ticked, or all are cleared when every item is already ticked.
                 if (grdItemCategory.Col == 0)
                 {
-                    if (grdItemCategory[grdItemCategory.RowSel, 0] != null)
+                    if (grdItemCategory[grdItemCategory.RowSel, 0] is bool)
                     {
                         grdItemCategory[grdItemCategory.RowSel, 0] = !(bool)grdItemCategory[grdItemCategory.RowSel, 0];
                     }
@@ -459,9 +462,11 @@ namespace POPs.OPERATING.Codes
                 {
                     // SkipWhile drops only the leading header row, because Index 0 appears only
                     // first.
+                    object cell = grdItemCategory[grdItemCategory.RowSel, 0];
+                    bool tick = cell is bool ? (bool)cell : GrdItemCheckedCount() < grdItem.Rows.Count - 1;
                     foreach (Row row in grdItem.Rows.OfType<Row>().SkipWhile(m => m.Index == 0))
                     {
-                        row[0] = (bool)grdItemCategory[grdItemCategory.RowSel, 0];
+                        row[0] = tick;
                     }
                 }
             }

@@ -191,12 +191,12 @@ namespace POPs.OPERATING.Codes
         /// <returns></returns>
         private bool ExistsName()
         {
-            // Counts grid rows whose name column matches the trimmed input. When a row is
-            // selected, that row matches itself once, so one match is allowed while editing and
-            // none while adding.
+            // Counts grid rows whose name column matches the trimmed input. When the selected
+            // row still carries that name, it matches itself once, so one match is allowed then
+            // and none otherwise.
             int count = grdDtl.Rows.OfType<Row>().Where(m => m[1]?.ToString().Trim() == txtProviderName.Text.Trim()).Count();
             int currentRow = 0;
-            if (grdDtl.Row > 0) { currentRow = 1; }
+            if (grdDtl.Row > 0 && grdDtl.Rows[grdDtl.Row][1]?.ToString().Trim() == txtProviderName.Text.Trim()) { currentRow = 1; }
 
             if(count > currentRow)
             {

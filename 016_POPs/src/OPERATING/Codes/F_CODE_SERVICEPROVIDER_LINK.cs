@@ -67,7 +67,7 @@ namespace POPs.OPERATING.Codes
             {
                 DeliverectLinkId = cboDeliverect.SelectedValue.ToString();
             }
-            else
+            else if (cboDeliverect.Enabled)
             {
                 DeliverectLinkId = string.Empty;
             }

@@ -119,7 +119,7 @@ namespace POPs.ORDER
 
                         // The scale is opened only when the configured unit maps to a known
                         // WeightUnit name; otherwise errMsg is shown on load and ttt stays null.
-                        if (unit.ToLower() != UnitType.ToString().ToLower())
+                        if (UnitType == WeightInfo.WeightUnit.unknown)
                         {
                             errMsg = ZENMETOR.Util.clsConfig.getmsg("2341");
                             ttt = null;

@@ -178,7 +178,7 @@ namespace POPs.OPERATING.Codes
                             break;
                     }
 
-                    if (unit != targetd.ToString())
+                    if (targetd == WeightInfo.WeightUnit.unknown)
                     {
                         ttt = null;
                     }

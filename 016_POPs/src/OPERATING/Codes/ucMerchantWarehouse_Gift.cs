@@ -320,7 +320,14 @@ namespace POPs.OPERATING.Codes
                 }
             }
             catch
-            { }
+            {
+                Program.fwait.Hide();
+                using (frmMessage = new F_BAS_MESSAGE("Error",
+                    "Failed to activate and add the amount."))
+                {
+                    frmMessage.ShowDialog();
+                }
+            }
             finally { TableNameChg(false); }
         }
 

@@ -95,9 +95,12 @@ namespace POPs.OPERATING.Codes
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                throw new Exception("");
+                using (F_BAS_MESSAGE frmMessage = new F_BAS_MESSAGE(clsConfig.getmsg("1001"), ex.Message))
+                {
+                    frmMessage.ShowDialog();
+                }
             }
         }
 

@@ -217,9 +217,12 @@ namespace POPs.OPERATING.Codes
                 }
                 
             }
-            catch
+            catch (Exception ex)
             {
-                throw new Exception("");
+                using (F_BAS_MESSAGE _message = new F_BAS_MESSAGE(clsConfig.getmsg("1001"), ex.Message))
+                {
+                    _message.ShowDialog();
+                }
             }
         }
 

@@ -102,11 +102,12 @@ namespace POPs.OPERATING.Codes
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // The original exception and its message are dropped. Callers see only an
-                // empty-message Exception.
-                throw new Exception("");
+                using (ZENMETOR.Util.F_BAS_MESSAGE frm = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1001"), ex.Message))
+                {
+                    frm.ShowDialog();
+                }
             }
         }
 

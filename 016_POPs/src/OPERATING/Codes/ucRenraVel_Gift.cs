@@ -55,15 +55,11 @@ namespace POPs.OPERATING.Codes
                     textBoxMerchantName.Text = row[1].ToString();
                     textBoxMerchantID.Text = row[2].ToString();
                 }
-                // The loop leaves the last row's code in objData. If no CF144 code is configured,
-                // or the VN200 row holds a null code, this comparison throws. The radio button is
-                // only ever set here and never cleared, so it keeps its designer default of
-                // checked.
-                if (objData.ProcessorCode.ToUpper().Equals(vnCFCode.ToUpper()))
-                {
-                    rdoProcessor.Checked = true;
-                }
             }
+            // The loop leaves the last row's code in objData. The radio button is checked only
+            // when a CF144 code is configured and matches that code; otherwise it is cleared.
+            rdoProcessor.Checked = !string.IsNullOrEmpty(vnCFCode) && objData.ProcessorCode != null
+                && objData.ProcessorCode.ToUpper().Equals(vnCFCode.ToUpper());
         }
 
         private void buttonSave_MouseClick(object sender, MouseEventArgs e)

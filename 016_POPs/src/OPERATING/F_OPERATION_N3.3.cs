@@ -473,7 +473,7 @@ namespace POPs.OPERATING
                         f_SET_BACKUP_N.ShowDialog();
                 }
                 else
-                    PME_Common.ShowDeleteSuccessDialog();
+                    new F_BAS_MESSAGE(string.Empty, "This button is available only on database server.").ShowDialog();
             }
             catch (Exception ex)
             {

@@ -77,8 +77,7 @@ namespace POPs.OPERATING
             {
                 try
                 {
-                    btnRefresh.Enabled = false;
-                    btnCancel.Enabled = false;
+                    Invoke((MethodInvoker)delegate { btnRefresh.Enabled = false; btnCancel.Enabled = false; });
 
                     // Both reloads finish before the Invoke below, so refreshControl already sees
                     // the new language and settings.
@@ -106,8 +105,7 @@ namespace POPs.OPERATING
                         }
                         catch { }
                     });
-                    btnRefresh.Enabled = true;
-                    btnCancel.Enabled = true;
+                    Invoke((MethodInvoker)delegate { btnRefresh.Enabled = true; btnCancel.Enabled = true; });
 
                     try
                     {

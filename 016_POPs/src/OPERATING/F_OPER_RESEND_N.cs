@@ -73,6 +73,10 @@ namespace POPs.OPERATING {
             }
 
             this.SelectedBranch = cmbBranches.SelectedValue.ToString();
+            this.SelectedAddress = posGrid1.Rows.Cast<Row>().Skip(1)
+                .Where(r => true.Equals(r[0]))
+                .Select(r => r.UserData as CustomerAddress)
+                .FirstOrDefault();
             DialogResult = DialogResult.OK;
         }
 

@@ -645,13 +645,13 @@ namespace DorteRel.Repositories
             }
             return sqlBuilder.ToString();
         }
-        public static void InsertCustomerAddresss(List<CustomerAddress> addresses, string customerCode)
+        public static bool InsertCustomerAddresss(List<CustomerAddress> addresses, string customerCode)
         {
             var sqlBuilder = new StringBuilder();
             var customerCodeLiteral = string.IsNullOrEmpty(customerCode) ? customerCode : "'" + SqlEscape(customerCode) + "'";
             sqlBuilder.AppendLine(GetInsertCustomerAddresssQuery(addresses, customerCodeLiteral, false));
 
-            clsDBProcess.DBExec(sqlBuilder.ToString(), true);
+            return sqlBuilder.ToString().Trim().Length == 0 || clsDBProcess.DBExec(sqlBuilder.ToString(), true) == 0;
         }
 
         private static void InsertCity(StringBuilder builder, string city)

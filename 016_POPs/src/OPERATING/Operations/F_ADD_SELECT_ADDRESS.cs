@@ -162,6 +162,7 @@ namespace POPs.OPERATING.Operations
         {
             if (posGrid1.RowSel > 0)
             {
+                _SelectedAddress = posGrid1.Rows[posGrid1.RowSel].UserData as CustomerAddress;
                 if (this.Addresses.Where(p => p.Address_Code == _SelectedAddress.Address_Code).First().Address_Code != null)
                 {
                     // The address is hidden rather than deleted, and quotes are doubled before it
@@ -281,6 +282,7 @@ namespace POPs.OPERATING.Operations
                 {
                     // The stored entry is found by the Address text of the selected row, and the
                     // first match is taken.
+                    _SelectedAddress = posGrid1.Rows[posGrid1.RowSel].UserData as CustomerAddress;
                     cAddress = this.Addresses.Where(p => p.Address == _SelectedAddress.Address).First();
                     // The grid row and the model get the same trimmed value in one assignment.
                     posGrid1.Rows[posGrid1.RowSel][0] = cAddress.Address =                      txtAddress.Text.Trim();
@@ -296,16 +298,26 @@ namespace POPs.OPERATING.Operations
                 }
 
                 // New and edited addresses both go to the repository as a one-item list.
-                if (cAddress != null)
-                    CustomerRepository.InsertCustomerAddresss(new List<CustomerAddress>() { cAddress }, _CustomerCode);
-				
-				PME_Common.ShowSaveSucessfulDialog();
+                bool added = cAddress?.Address_Code == null;
+                if (cAddress != null && !CustomerRepository.InsertCustomerAddresss(new List<CustomerAddress>() { cAddress }, _CustomerCode))
+                {
+                    // An added address that was not stored leaves the list and the grid again.
+                    if (added)
+                    {
+                        this.Addresses.Remove(cAddress);
+                        posGrid1.Rows.Remove(posGrid1.Rows.Count - 1);
+                    }
+                    PME_Common.ShowSaveFailedDialog();
+                }
+                else
+                    PME_Common.ShowSaveSucessfulDialog();
                 // After saving, the selection goes back to the header, so the next save counts as
                 // new.
                 posGrid1.Select(0, 0);
             }
             catch (Exception ex)
             {
+                PME_Common.ShowMessageDialog(ex.Message);
             }
         }
 
@@ -320,11 +332,12 @@ namespace POPs.OPERATING.Operations
             if (!string.IsNullOrEmpty(zip))
             {
                 string zipCity = GetZipCity();
-                if (!string.IsNullOrWhiteSpace(zipCity))
+                if (!string.IsNullOrWhiteSpace(zipCity) && txtCity.Text.Trim() != zipCity)
                 {
                     // Setting the city raises txtCity_TextChanged, which clears the zip and may
                     // offer the city's blocks.
                     txtCity.Text = zipCity;
+                    txtZip.Text = zip;
                 }
             }
         }
@@ -372,9 +385,8 @@ namespace POPs.OPERATING.Operations
             StringBuilder cityZipQuery = new StringBuilder();
             cityZipQuery.AppendLine("SELECT B.NAME FROM BLOCKS B");
             cityZipQuery.AppendLine("INNER JOIN CITY C ON C.Id = B.CityId");
-            // LIKE with wildcards on both sides matches partial names, so "ber" returns blocks of
-            // every city containing it. Hidden cities are not filtered here.
-            cityZipQuery.AppendLine("WHERE C.City LIKE N'%" + txtCity.Text.Trim().Replace("'", "''") + "%'");
+            // Only blocks of the visible city with exactly this name are returned.
+            cityZipQuery.AppendLine("WHERE C.City = N'" + txtCity.Text.Trim().Replace("'", "''") + "' AND C.HIDE = 0");
 
             DataTable dt = new DataTable();
             clsDBProcess.DBSelect(cityZipQuery.ToString(), dt, true, true);

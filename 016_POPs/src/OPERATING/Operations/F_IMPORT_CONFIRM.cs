@@ -55,7 +55,8 @@ namespace POPs.OPERATING.Operations
                 {
                     Column col = this.resultGrid.Cols.Add();
                     col.Caption = row[1].ToString();
-                    col.Name = row[0].ToString();
+                    col.Name = row[1].ToString();
+                    col.UserData = row[0].ToString();
                     col.TextAlign = TextAlignEnum.CenterCenter;
                 }
             }
@@ -66,7 +67,7 @@ namespace POPs.OPERATING.Operations
                 Row resultRow = this.resultGrid.Rows.Add();
                 for (int j = 0; j < resultGrid.Cols.Count; j++)
                 {
-                    resultRow[j] = row[resultGrid.Cols[j].Name];
+                    resultRow[j] = row[resultGrid.Cols[j].UserData.ToString()];
                 }
             }
         }
@@ -142,6 +143,7 @@ namespace POPs.OPERATING.Operations
         private bool InsertCustomer()
         {
             StringBuilder SQL = new StringBuilder();
+            bool inserted = false;
 
             foreach (Row row in this.resultGrid.Rows)
             {
@@ -152,7 +154,7 @@ namespace POPs.OPERATING.Operations
                     // 고객구분 일반
                     string customerType = "0";
                     // 고객그룹 
-                    string customerGroup = EscapeSql("MB" + GetCategoryCode(row["Member Group"].ToString()));
+                    string customerGroup = resultGrid.Cols.IndexOf("Member Group") == -1 ? "" : EscapeSql("MB" + GetCategoryCode(GetRowValue(row, "Member Group")));
                     // 고객카드
                     string customerCard = EscapeSql(GetRowValue(row, "Membership Card"));
                     // 성
@@ -174,11 +176,11 @@ namespace POPs.OPERATING.Operations
                     // 주소
                     string address = EscapeSql(GetRowValue(row, "Addresses"));
 
-                    string checkDuplicatePhoneNo = clsDBProcess.DBSelect("SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE='" + phone + "' OR MOBILE='" + phone + "'", true);
+                    string checkDuplicatePhoneNo = phone == string.Empty ? "" : clsDBProcess.DBSelect("SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE='" + phone + "' OR MOBILE='" + phone + "'", true);
 
                     if (string.IsNullOrWhiteSpace(checkDuplicatePhoneNo))
                     {
-                        checkDuplicatePhoneNo = clsDBProcess.DBSelect("SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE='" + mobile + "' OR MOBILE='" + mobile + "'", true);
+                        checkDuplicatePhoneNo = mobile == string.Empty ? "" : clsDBProcess.DBSelect("SELECT CUSTOMER_CODE FROM CUSTOMER WHERE PHONE='" + mobile + "' OR MOBILE='" + mobile + "'", true);
 
                         if (string.IsNullOrWhiteSpace(checkDuplicatePhoneNo))
                         {
@@ -244,7 +246,8 @@ namespace POPs.OPERATING.Operations
 
                             if (clsDBProcess.DBExec(SQL.ToString(), true, false) > -1)
                             {
-                                return true;
+                                SQL.Clear();
+                                inserted = true;
                             }
                             else
                             {
@@ -254,7 +257,7 @@ namespace POPs.OPERATING.Operations
                     }
                 }
             }
-            return false;
+            return inserted;
         }
 
         private string GetCategoryCode(string categoryName)

@@ -73,8 +73,8 @@ namespace POPs.OPERATING.Operations
 
             for (int i = 0; i < customerCSV.Columns.Count; i++)
             {
-                // Names are trimmed here but not in the DataTable, so a header with surrounding
-                // spaces will not be found when rows are read by this name.
+                // Names are trimmed here but not in the DataTable, so rows are read by matching
+                // the trimmed column name.
                 column.Items.Add(customerCSV.Columns[i].ColumnName.Trim());
             }
 
@@ -159,11 +159,11 @@ namespace POPs.OPERATING.Operations
 
                 // When the first match row has no column chosen, the value becomes "Undefined"
                 // before it is converted by name2code.
-                if (grdMatch.Rows[0].Cells[1].Value != null)
+                if (grdMatch.Rows[0].Cells[1].Value != null && FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString()) != null)
                 {
-                    if (customerCSV.Rows[i][grdMatch.Rows[0].Cells[1].Value.ToString()] != null)
+                    if (customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString())] != null)
                     {
-                        location = customerCSV.Rows[i][grdMatch.Rows[0].Cells[1].Value.ToString()].ToString().Trim();
+                        location = customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString())].ToString().Trim();
                     }
                     else
                     {
@@ -192,11 +192,11 @@ namespace POPs.OPERATING.Operations
 
                     // A field with no chosen column becomes an empty string, and AddSC or AddSC_N
                     // then turn it into NULL.
-                    if (grdMatch.Rows[j].Cells[1].Value != null)
+                    if (grdMatch.Rows[j].Cells[1].Value != null && FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString()) != null)
                     {
-                        if (customerCSV.Rows[i][grdMatch.Rows[j].Cells[1].Value.ToString()] != null)
+                        if (customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString())] != null)
                         {
-                            string customerInfo = customerCSV.Rows[i][grdMatch.Rows[j].Cells[1].Value.ToString()].ToString().Trim();
+                            string customerInfo = customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString())].ToString().Trim();
                             insertList.Add(customerInfo);
                         }
                         else
@@ -212,6 +212,25 @@ namespace POPs.OPERATING.Operations
 
                 InsertCustomerInfoQuery(insertList);
             }
+        }
+
+        // 선택된(트림된) 이름에 해당하는 CSV 열을 찾는다. 없으면 null.
+        private DataColumn FindCsvColumn(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return null;
+            }
+
+            foreach (DataColumn col in customerCSV.Columns)
+            {
+                if (col.ColumnName.Trim() == name)
+                {
+                    return col;
+                }
+            }
+
+            return null;
         }
 
         // customerCSV에서 읽어온 고객정보를 Customer 테이블에 Insert 한다
@@ -307,7 +326,7 @@ namespace POPs.OPERATING.Operations
             cmdBuilder.AppendLine(", " + AddSC(list[15], true));
             cmdBuilder.AppendLine("FROM CUSTOMER");
 
-            string findMaxCode = "select ISNULL(MAX(CUSTOMER_CODE),10000000) + 1 from CUSTOMER";
+            string findMaxCode = clsDBProcess.DBSelect("select ISNULL(MAX(CUSTOMER_CODE),10000000) + 1 from CUSTOMER", true);
             InsertLocations(cmdBuilder, findMaxCode, list[7].Trim());
 
             DataTable dt = new DataTable();
@@ -342,15 +361,15 @@ namespace POPs.OPERATING.Operations
                 for (int i = 0; i < addrs.Length; i++)
                 {
                     cmdBuilder.AppendLine(string.Format(
-@"insert into CUSTOMER_ADDRESS (ADDRESS_CODE, CUSTOMER_CODE, Address, Hide
+@"insert into CUSTOMER_ADDRESS (ADDRESS_CODE, CUSTOMER_CODE, Address, Hide)
                           values('{0}', '{1}', {2}, 0);",
-temp, customerCode, AddSC_N(addrs[i], false)));
+(Convert.ToInt64(temp) + i).ToString(), customerCode, AddSC_N(addrs[i], false)));
                 }
             }
             else
             {
                 cmdBuilder.AppendLine(string.Format(
-@"insert into CUSTOMER_ADDRESS (ADDRESS_CODE, CUSTOMER_CODE, Address, Hide
+@"insert into CUSTOMER_ADDRESS (ADDRESS_CODE, CUSTOMER_CODE, Address, Hide)
                           values('{0}', '{1}', {2}, 0);",
 temp, customerCode, AddSC_N(address, false)));
             }

@@ -91,9 +91,14 @@ namespace POPs.OPERATING.Operations
                 clsDBProcess.DBSelect(sb.ToString(), groupList, true, true);
                 if (groupList.Rows.Count > 0)
                 {
-                    cboEmployeeGroup.DataSource = groupList;
-                    cboEmployeeGroup.DisplayMember = groupList.Columns["Name"].ColumnName;
-                    cboEmployeeGroup.ValueMember = groupList.Columns["ID"].ColumnName;
+                    // Binding raises SelectedIndexChanged, which refills the grids under WorkerLock,
+                    // so it is posted to the UI thread without waiting while this lock is held.
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        cboEmployeeGroup.DataSource = groupList;
+                        cboEmployeeGroup.DisplayMember = groupList.Columns["Name"].ColumnName;
+                        cboEmployeeGroup.ValueMember = groupList.Columns["ID"].ColumnName;
+                    }));
                 }
             }
         }
@@ -124,8 +129,8 @@ namespace POPs.OPERATING.Operations
             // BASH_DC come back NULL.
             sql.AppendLine("LEFT JOIN EMPLOYEE_DISCOUNT ED ON ED.EMPLOYEE_CODE=E.EMPLOYEE_CODE");
             sql.AppendLine("WHERE E.HIDE=0");
-            // DoWork runs this method off the UI thread, so the combo is read through Invoke. When
-            // the method is called from the UI thread, Invoke runs the delegate at once.
+            // The combo is read through Invoke. Every caller runs on the UI thread, where Invoke
+            // runs the delegate at once.
             Invoke(new MethodInvoker(() =>
             {
                 // The value must be a non-empty string. While the data source is still binding,
@@ -238,9 +243,12 @@ namespace POPs.OPERATING.Operations
             DataTable DiscountList = new DataTable();
             clsDBProcess.DBSelect(sql.ToString(), DiscountList, true, true);
 
-            this.cboDiscount.DataSource = DiscountList;
-            this.cboDiscount.DisplayMember = DiscountList.Columns["Name"].ColumnName;
-            this.cboDiscount.ValueMember = DiscountList.Columns["ID"].ColumnName;
+            Invoke(new MethodInvoker(() =>
+            {
+                this.cboDiscount.DataSource = DiscountList;
+                this.cboDiscount.DisplayMember = DiscountList.Columns["Name"].ColumnName;
+                this.cboDiscount.ValueMember = DiscountList.Columns["ID"].ColumnName;
+            }));
         }
 
         private void btnSave_Click(object sender, EventArgs e)

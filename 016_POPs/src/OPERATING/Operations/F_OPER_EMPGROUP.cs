@@ -340,7 +340,10 @@ namespace POPs.OPERATING.Operations
             }
         }
 
-        private void btnSave_MouseClick(object sender, MouseEventArgs e)
+        /// <summary>
+        /// Shows why the name cannot be saved, and returns false, when it is empty or already used.
+        /// </summary>
+        private bool CheckName()
         {
             if (string.IsNullOrEmpty(txtName.Text.Trim()))
             {
@@ -349,7 +352,7 @@ namespace POPs.OPERATING.Operations
                     f.ShowDialog();
                 }
                 txtName.Focus();
-                return;
+                return false;
             }
             else if (ExistsName())
             {
@@ -357,8 +360,14 @@ namespace POPs.OPERATING.Operations
                 {
                     fMsg.ShowDialog();
                 }
+                return false;
             }
-            else
+            return true;
+        }
+
+        private void btnSave_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (CheckName())
             {
                 mSuccess = LocalSaveProcess();
                 if (mSuccess)
@@ -483,8 +492,9 @@ namespace POPs.OPERATING.Operations
 
                     if (fresult == DialogResult.OK)
                     {
-                        // Saves straight through Insert or Update, without the empty-name and
-                        // duplicate-name checks that the Save button applies.
+                        // Applies the same empty-name and duplicate-name checks as the Save
+                        // button before saving through Insert or Update.
+                        if (!CheckName()) return;
                         if (grdList.Row < 0)
                         {
                             mSuccess = InsertEmployeeGroup();

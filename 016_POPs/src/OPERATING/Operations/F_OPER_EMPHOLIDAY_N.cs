@@ -424,6 +424,11 @@ namespace POPs.OPERATING.Operations
             {
                 if (fMessage.ShowDialog() == DialogResult.OK)
                 {
+                    if (!ValidateCheck(true))
+                    {
+                        return;
+                    }
+
                     // 행 추가
                     if (grdList.Row < 0)
                     {

@@ -586,7 +586,7 @@ namespace POPs.OPERATING.Operations
                     string hasStaffBank = DorteRel.Repositories.CashDrawerRepository.GetStaffBankCodeByEmpCode(row["EMPLOYEE_CODE"].ToString(), true);
                     if (!string.IsNullOrEmpty(hasStaffBank))
                     {
-                        string IsStillLoggedIn = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT CASHBOX FROM CASHIER_BANK WHERE CASHBOX='CB105' AND CASHIEROUT IS NULL", true);//Staff Bank code
+                        string IsStillLoggedIn = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT CASHBOX FROM CASHIER_BANK WHERE CASHBOX='" + EscapeSql(hasStaffBank) + "' AND CASHIEROUT IS NULL", true);//Staff Bank code
                         if (!string.IsNullOrEmpty(IsStillLoggedIn) )
                         {
                             PME_Common.ShowMessageDialog(6882);
@@ -1275,7 +1275,7 @@ namespace POPs.OPERATING.Operations
                                     }
                                     try
                                     {
-                                        empRule = (EmpRulesEnum)Enum.Parse(typeof(EmpRulesEnum), row[6]?.ToString().Trim());
+                                        empRule = ParseEmpRule(row[6]?.ToString().Trim());
                                     }
                                     catch
                                     {
@@ -1346,8 +1346,11 @@ namespace POPs.OPERATING.Operations
                                     using (F_BAS_MESSAGE msg = new F_BAS_MESSAGE(clsConfig.getmsg("6108"), clsConfig.getmsg("7373")))
                                     {
                                         PME_Common.HidePleaseWait();
-                                        LoadEmployeeGroup();
-                                        LoadEmployeeList(cboEmployeeGroup.SelectedValue?.ToString());
+                                        this.Invoke((MethodInvoker)(() =>
+                                        {
+                                            LoadEmployeeGroup();
+                                            LoadEmployeeList(cboEmployeeGroup.SelectedValue?.ToString());
+                                        }));
                                         msg.ShowDialog();
                                     }
                                 }
@@ -1356,6 +1359,10 @@ namespace POPs.OPERATING.Operations
                         catch (Exception ex)
                         {
                             PME_Common.ShowMessageDialog(ex.Message);
+                        }
+                        finally
+                        {
+                            PME_Common.HidePleaseWait();
                         }
                     });
                     th.IsBackground = true;
@@ -1367,6 +1374,14 @@ namespace POPs.OPERATING.Operations
         private static string EscapeSql(string value)
         {
             return value?.Replace("'", "''");
+        }
+
+        private static EmpRulesEnum ParseEmpRule(string value)
+        {
+            if (string.Equals(value, clsConfig.getmsg(5375)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)0;
+            if (string.Equals(value, clsConfig.getmsg(6763)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)1;
+            if (string.Equals(value, clsConfig.getmsg(6748)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)2;
+            return (EmpRulesEnum)Enum.Parse(typeof(EmpRulesEnum), value);
         }
 
         private static string UpdateGroupExec(string SJGroup, string suspervisor1)

@@ -289,9 +289,9 @@ namespace POPs.OPERATING.Operations
 
         private void grdList_DoubleClick(object sender, EventArgs e)
         {
-            // A row of -1 means no row is selected. A header-row click is not filtered out here,
-            // and its UserData is not a DataRow.
-            if (grdList.Row < 0)
+            // A row of -1 means no row is selected. Header rows are filtered out here too,
+            // because their UserData is not a DataRow.
+            if (grdList.Row < grdList.Rows.Fixed)
                 return;
 
             DataRow dr = (DataRow) grdList.Rows[grdList.Row].UserData;

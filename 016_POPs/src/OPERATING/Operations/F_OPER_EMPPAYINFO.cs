@@ -13,6 +13,8 @@ namespace POPs.OPERATING.Operations
     public class F_OPER_EMPPAYINFO : POSForm
     {
         private bool mSuccess;
+        // True while the pay item grid does not reflect the stored items because its last load failed.
+        private bool mPaySetLoadFailed;
         string mEmployeeCode = string.Empty;
         private List<string> mCurrentList;
         private IContainer components;
@@ -181,6 +183,7 @@ namespace POPs.OPERATING.Operations
         {
             try
             {
+                mPaySetLoadFailed = false;
                 // Clears everything except the header row, so the grid never mixes items from two
                 // pay bases.
                 grdList.Rows.Count = 1;
@@ -198,7 +201,7 @@ namespace POPs.OPERATING.Operations
                 sbSql.AppendLine("LEFT JOIN EMPLOYEE_PAYSET PS ON PS.PAYCODE=B.BASH_CODE+CONVERT(varchar,BASD_CODE) AND EMPLOYEE_CODE='" + SqlValue(mEmployeeCode) + "'");
                 sbSql.AppendLine($"WHERE B.BASH_CODE='PA' AND FILED1='{SqlValue(cboPAYTYPE.SelectedValue)}'");
                 DataTable dtPaySet = new DataTable();
-                clsDBProcess.DBSelect(sbSql.ToString(), dtPaySet, true, true);
+                mPaySetLoadFailed = clsDBProcess.DBSelect(sbSql.ToString(), dtPaySet, true, true) != 0;
 
                 grdList.AllowEditing = true;
                 for (int i = 0; i < dtPaySet.Rows.Count; i++)
@@ -214,6 +217,7 @@ namespace POPs.OPERATING.Operations
             }
             catch (Exception ex)
             {
+                mPaySetLoadFailed = true;
                 clsUtil.L4NLogger.AppendLog("Error Loading Employee Payroll Setting", Log4NetLogger.LogType.Error, ex);
             }
         }
@@ -291,6 +295,10 @@ namespace POPs.OPERATING.Operations
         {
             try
             {
+                // The grid does not hold the stored pay items, so saving would remove them.
+                if (mPaySetLoadFailed)
+                    return false;
+
                 StringBuilder sbQuery = new StringBuilder();
 
                 sbQuery.AppendLine("SELECT COUNT(*) FROM EMPLOYEE_PAY ");

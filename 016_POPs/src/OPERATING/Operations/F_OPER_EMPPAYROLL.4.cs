@@ -61,12 +61,11 @@ namespace POPs.OPERATING.Operations
                     string thirdTimerule1 =
                         @"IIF(CUM_TOTAL + TOTALWORKTIME < {0}, {1},{2})";
 
-                    // Used when this card crosses the weekly cap. If the daily room left after
-                    // this card is at least the weekly room left, the whole card is regular.
-                    // Otherwise the daily cap decides. The daily limit goes into slot {2} and the
-                    // weekly limit into {0}.
+                    // Used while the week is under the cap. If the daily regular time of this
+                    // card reaches the weekly room left, only the weekly room left is regular.
+                    // Otherwise the daily cap decides. The weekly limit goes into slot {0}.
                     string thirdTimerule2 =
-                        @"IIF({2} - (DAILY_CUM_TOTAL + TOTALWORKTIME) >=  {0} - CUM_TOTAL , TOTALWORKTIME, {1})";
+                        @"IIF({1} >=  {0} - CUM_TOTAL , {0} - CUM_TOTAL, {1})";
 
                     // Daily cap on regular hours, from DAILY_CUM_TOTAL before this card. With a
                     // cap of 8, DAILY_CUM_TOTAL 3 and TOTALWORKTIME 7, it gives 5.
@@ -77,9 +76,9 @@ namespace POPs.OPERATING.Operations
                     // dailyRT must be formatted before lines 62 and 63 embed it. An unformatted
                     // {0} inside would be filled by the outer Format call with the wrong value.
                     dailyRT = string.Format(dailyRT, mDailyOverTimeHours);
-                    // Slot order here is weekly limit, dailyRT, daily limit, matching {0}, {1},
-                    // {2} in the thirdTimerule2 template.
-                    thirdTimerule2 = string.Format(thirdTimerule2, mWeeklyOverTimeHour, dailyRT, mDailyOverTimeHours);
+                    // Slot order here is weekly limit, dailyRT, matching {0}, {1} in the
+                    // thirdTimerule2 template.
+                    thirdTimerule2 = string.Format(thirdTimerule2, mWeeklyOverTimeHour, dailyRT);
                     // Result: when CUM_TOTAL is already at or over the weekly limit, 0. When this
                     // card keeps the week under the limit, dailyRT. Otherwise, thirdTimerule2.
                     thirdTimerule1 = string.Format(twicePay, mWeeklyOverTimeHour, dailyRT, thirdTimerule2);

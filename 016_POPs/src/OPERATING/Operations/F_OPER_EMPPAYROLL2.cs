@@ -114,7 +114,8 @@ namespace POPs.OPERATING.Operations
 
         private void cboEmployee_SelectedValueChanged(object sender, EventArgs e)
         {
-            LoadPayrolls();
+            if (ckbSeeHistory.Checked) LoadProcessedPayrolls();
+            else LoadPayrolls();
         }
 
         private void ckbSeeHistory_CheckedChanged(object sender, EventArgs e)
@@ -196,16 +197,12 @@ namespace POPs.OPERATING.Operations
                         // keep this link.
                         sbqry.AppendLine("@hdate, isnull(max(hno), 999) + 1 , '1235', '" + SqlText(clsUtil.getposid()) + "', 0, '', '" + (((grdRLIST.Rows[i]["NetPay"])?.ToString()).str2float(false).ToString()) + "', @HNO ,'" + SqlText(clsConfig.getmsg("6716") + " " + clsUtil.getempname(empCode)) + "', '" + SqlText(clsUtil.getempno()) + "', GETDATE() FROM EXPENSE ");
                         
-                        // dtPay still holds the EMPLOYEE_PAYSET rows of the last employee loaded
-                        // by LoadPayrolls, not this row's employee. Custom amounts are looked up
-                        // by PAYCODE matched to the setting ID, and an item with no match is
-                        // stored as 0.
+                        // Custom amounts are read once from each of this row's custom columns in
+                        // the grid, so edited values are stored, and an empty cell is stored as 0.
                         for (int j = 0; j < dtCustom.Rows.Count; j++)
                         {
-                            double amount = 0;
-
-                            DataRow dr = dtPay.Rows.OfType<DataRow>().Where(m => m["PAYCODE"].ToString() == dtCustom.Rows[j]["ID"].ToString()).FirstOrDefault();
-                            if (dr != null) amount = (clsUtil.str2float(dr["Amt"]?.ToString(), false));
+                            if (dtCustom.Rows.OfType<DataRow>().Take(j).Any(m => m["PayType"].ToString().Replace(" ", "") == dtCustom.Rows[j]["PayType"].ToString().Replace(" ", ""))) continue;
+                            double amount = clsUtil.str2float((grdRLIST.Rows[i][dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")])?.ToString(), false);
 
                             sbqry.AppendLine("INSERT INTO EMPLOYEE_PAYCUST(HDATE,HNO,LNO,EMPLOYEE_CODE,PayType,CalType,Amount)");
                             // LNO is the index into dtCustom, so the line numbers follow the order
@@ -293,8 +290,8 @@ namespace POPs.OPERATING.Operations
             try
             {
                 // A net value is worked out here the same way LoadPayrolls does it: pay + OT hours
-                // × multiplier + commission, ± custom columns. The result is not written back to
-                // the grid.
+                // × multiplier + commission, ± custom columns. The result is written to the
+                // NetPay cell.
                 if (grdRLIST.Row < 0) return;
                 DataRow drEpl = (DataRow)(grdRLIST.Rows[grdRLIST.Row].UserData);
                 if (drEpl != null)
@@ -312,18 +309,17 @@ namespace POPs.OPERATING.Operations
 
                     for (int j = 0; j < dtCustom.Rows.Count; j++)
                     {
-                        DataRow dr = dtPay.Rows.OfType<DataRow>().Where(m => m["PAYCODE"].ToString() == dtCustom.Rows[j]["ID"].ToString()).FirstOrDefault();
+                        if (dtCustom.Rows.OfType<DataRow>().Take(j).Any(m => m["PayType"].ToString().Replace(" ", "") == dtCustom.Rows[j]["PayType"].ToString().Replace(" ", ""))) continue;
                         if (dtCustom.Rows[j]["CalType"]?.ToString() == "-")
                         {
-                            if (dr != null)
-                                net -= clsUtil.str2float(drEpl[dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")]?.ToString(), false);
+                            net -= clsUtil.str2float(grdRLIST.Rows[grdRLIST.Row][dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")]?.ToString(), false);
                         }
                         else if (dtCustom.Rows[j]["CalType"]?.ToString() == "+")
                         {
-                            if (dr != null)
-                                net += clsUtil.str2float(drEpl[dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")]?.ToString(), false);
+                            net += clsUtil.str2float(grdRLIST.Rows[grdRLIST.Row][dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")]?.ToString(), false);
                         }
                     }
+                    grdRLIST.Rows[grdRLIST.Row]["NetPay"] = net.ToString(PME_Common.PriceFormat);
                 }
             }
             catch (Exception ex)

@@ -649,6 +649,7 @@ namespace POPs.OPERATING.Operations
 
         private void DeleteProcess()
         {
+            this.mSuccess = false;
             switch (SelGridIndex)
             {
                 case 2:
@@ -919,6 +920,9 @@ namespace POPs.OPERATING.Operations
             int tempRow = this.grdSchedule.Row;
             DataRow dr = this.grdList.Rows[this.grdList.Row].UserData as DataRow;
             this.empCode = dr["EMPLOYEE_CODE"].ToString();
+            this.empSNO = string.Empty;
+            this.empWeek = string.Empty;
+            this.empBKNO = string.Empty;
             this.LoadgrdSchedule(this.empCode);
             this.LoadgrdBreak(null, null);
             

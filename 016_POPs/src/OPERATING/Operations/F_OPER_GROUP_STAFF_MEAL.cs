@@ -183,6 +183,7 @@ namespace POPs.OPERATING.Operations
             {
                 rdoPrice.Checked = true;
                 txtPrice.Text = clsUtil.str2float(ItemCode, false).ToString(PME_Common.PriceFormat);
+                LoadItems();
             }
             else if (Type == "1")
             {

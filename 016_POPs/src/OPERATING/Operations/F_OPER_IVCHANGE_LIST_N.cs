@@ -172,8 +172,8 @@ namespace POPs.OPERATING.Operations
 
         private void btnChange_MouseClick(object sender, MouseEventArgs e)
         {
-            // Row 0 is the header, so a selection on it still passes this check.
-            if (this.Grid1.Row < 0) return;
+            // Row 0 is the header, so a selection on it stops here as well.
+            if (this.Grid1.Row < 1) return;
 
             DataRow r = this.Grid1.Rows[this.Grid1.Row].UserData as DataRow;
             string _Type = r["HTYPE"].ToString();
@@ -199,7 +199,7 @@ namespace POPs.OPERATING.Operations
 
         private void btnDelete_MouseClick(object sender, MouseEventArgs e)
         {
-            if (this.Grid1.Row < 0) return;
+            if (this.Grid1.Row < 1) return;
 
             using (F_BAS_MESSAGE frmMessage = new F_BAS_MESSAGE("", clsConfig.getmsg("1865"), MsgBtn.YN))
             {

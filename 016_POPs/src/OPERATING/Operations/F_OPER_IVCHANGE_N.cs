@@ -666,10 +666,13 @@ namespace POPs.OPERATING.Operations
                 }
 
                 // For an adjustment, the quantity typed into UNITCOST is stored back as a negative
-                // number, so the line amount and the total come out negative. Because this runs on
-                // every AfterEdit, editing another cell on the same row flips the sign again.
-                qty = -qty;
-                Grid1.SetData(e.Row, (int)Col.UNITCOST, qty);
+                // number, so the line amount and the total come out negative. This runs only when
+                // the UNITCOST cell itself is edited, so editing another cell keeps the sign.
+                if (e.Col == ((int)Col.UNITCOST))
+                {
+                    qty = -qty;
+                    Grid1.SetData(e.Row, (int)Col.UNITCOST, qty);
+                }
             }
 
             if (e.Col == ((int)Col.COUNTQTY))
@@ -762,7 +765,7 @@ namespace POPs.OPERATING.Operations
             }
 
             //삭제할 메뉴가 없는 경우
-            if (Grid1.Row == 1 && Grid1.Rows[1].DataType == null)
+            if (Grid1.Rows[Grid1.Row].UserData == null)
             {
                 return;
             }
@@ -771,11 +774,12 @@ namespace POPs.OPERATING.Operations
             {
                 var Id = (Grid1.Rows[Grid1.Row].UserData)?.ToString();
 
-                // The row is removed before its key is dropped. The total is not recalculated
-                // here, so txtPayTOT still includes the deleted line until the next edit.
+                // The row is removed before its key is dropped. The total is then recalculated
+                // so txtPayTOT no longer includes the deleted line.
                 Grid1.Rows.Remove(Grid1.Row);
 
                 itemData.Remove(Id);
+                CalcTotal();
 
             }
             catch (Exception ex)

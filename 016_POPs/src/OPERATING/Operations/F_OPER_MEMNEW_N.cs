@@ -316,10 +316,12 @@ namespace POPs.OPERATING.Operations
 
                 if (dt.Rows[0]["HIDE"].ToString() == "1")
                 {
+                    m_Customer.Hide = true;
                     this.chkNotUse.Checked = true;
                 }
                 else
                 {
+                    m_Customer.Hide = false;
                     this.chkNotUse.Checked = false;
                 }
 
@@ -441,7 +443,7 @@ namespace POPs.OPERATING.Operations
             {
                 strAdd = " AND CUSTOMER_CODE <> '" + this.m_Customer.CustomerCode + "' ";
             }
-            if (!string.IsNullOrEmpty(_strPhoneNumber))
+            if (!string.IsNullOrEmpty(_strPhoneNumber) && dt_Customer.Columns.Contains("PHONE"))
             {
                 if ((dr = dt_Customer.Select("(PHONE = '" + _strPhoneNumber +
                     "' OR MOBILE = '" + _strPhoneNumber + "') " + strAdd)).Length > 0)
@@ -458,7 +460,7 @@ namespace POPs.OPERATING.Operations
                     return false;
                 }
             }
-            if (!string.IsNullOrEmpty(_strMobileNumber))
+            if (!string.IsNullOrEmpty(_strMobileNumber) && dt_Customer.Columns.Contains("PHONE"))
             {
                 if ((dr = dt_Customer.Select("(MOBILE = '" + _strMobileNumber +
                     "' OR PHONE = '" + _strMobileNumber + "') " + strAdd)).Length > 0)
@@ -955,7 +957,7 @@ namespace POPs.OPERATING.Operations
             // When this form's own customer code is in the cached list, the database lookup runs
             // only if the card text differs from the cached card; if it is unchanged, false is
             // returned without any query.
-            if (dt_Customer.Select("CUSTOMER_CODE = '" + this.m_Customer.CustomerCode + "'").Length > 0)
+            if (dt_Customer.Columns.Contains("CUSTOMER_CODE") && dt_Customer.Select("CUSTOMER_CODE = '" + this.m_Customer.CustomerCode + "'").Length > 0)
             {
                 if (dt_Customer.Select("CUSTOMER_CODE = '" + this.m_Customer.CustomerCode + "'")[0]["CUSTOMER_CARD"].ToString() != this.txtMemCard.Text)
                 {

@@ -185,10 +185,9 @@ namespace POPs.OPERATING.Operations
                     string strSMS = "";
                     if (IsEnglish(sendMessage))
                     {
-                        // Message text and mobile number are appended without URL encoding, so
-                        // characters such as '&' or '#' in the message change how the gateway
-                        // reads the query string.
-                        strSMS = SMSServer.Replace("{0}", Account).Replace("{1}", Pass) + "&sid=" + title + "&msg=" + sendMessage + "&msisdn=" + CountryCode + Mobile;
+                        // Message text is URL-encoded so that characters such as '&' or '#' are
+                        // passed to the gateway as part of the message.
+                        strSMS = SMSServer.Replace("{0}", Account).Replace("{1}", Pass) + "&sid=" + title + "&msg=" + Uri.EscapeDataString(sendMessage) + "&msisdn=" + CountryCode + Mobile;
                     }
                     else
                     {
@@ -196,7 +195,7 @@ namespace POPs.OPERATING.Operations
                         // with the gateway's datacoding switched from 0 to 1; this only takes
                         // effect if the stored server template contains the exact text
                         // "datacoding=0".
-                        strSMS = SMSServer.Replace("datacoding=0", "datacoding=1").Replace("{0}", Account).Replace("{1}", Pass) + "&sid=" + title + "&msg=" + sendMessage + "&msisdn=" + CountryCode + Mobile;
+                        strSMS = SMSServer.Replace("datacoding=0", "datacoding=1").Replace("{0}", Account).Replace("{1}", Pass) + "&sid=" + title + "&msg=" + Uri.EscapeDataString(sendMessage) + "&msisdn=" + CountryCode + Mobile;
                     }
 
                     wr = WebRequest.Create(strSMS);
@@ -225,6 +224,7 @@ namespace POPs.OPERATING.Operations
             // request is made.
             if (string.IsNullOrEmpty(CountryCode))
             {
+                Program.fwait.Hide();
                 PME_Common.ShowMessageDialog(6176);
                 return;
             }

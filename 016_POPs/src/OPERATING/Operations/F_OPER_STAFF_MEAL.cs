@@ -378,7 +378,7 @@ namespace POPs.OPERATING.Operations
 
         private void GetEmpMeals()
         {
-            if (grdEmployees.Row < 0)
+            if (grdEmployees.Row <= 0)
             {
                 return;
             }
@@ -412,7 +412,7 @@ namespace POPs.OPERATING.Operations
 
         private void GetGroupMeals()
         {
-            if (grdGroups.Row < 0)
+            if (grdGroups.Row <= 0)
             {
                 return;
             }

@@ -107,6 +107,7 @@ namespace POPs.OPERATING.Operations
         {
             if (G_Text.Length > 0)
             {
+                First = false;
                 G_Text = G_Text.Substring(0, G_Text.Length - 1);
                 txtPrice.Text = G_Text;
             }
@@ -205,11 +206,11 @@ namespace POPs.OPERATING.Operations
             sb.AppendLine("LEFT JOIN ITEM_SIZE S ON S.ItemCode=I.ITEM_CODE AND S.Active=1");
             sb.AppendLine("LEFT JOIN BAS_D MS ON MS.BASH_CODE+CONVERT(varchar,MS.BASD_CODE)=S.SizeCode");
             sb.AppendLine("LEFT JOIN TIMEPRICE_LOG T ON I.ITEM_CODE = T.ITEM_CODE ");
-            sb.AppendLine("AND  T.HDATE = @PREDATE AND T.ItemSize=S.SizeCode");
+            sb.AppendLine("AND  T.HDATE = @PREDATE AND ISNULL(T.ItemSize,'')=ISNULL(S.SizeCode,'')");
             sb.AppendLine("AND  T.SNO = (SELECT MAX(SNO) FROM TIMEPRICE_LOG WHERE HDATE = @PREDATE) ");
             sb.AppendLine("LEFT JOIN TIMEPRICE_LOG T2 ON I.ITEM_CODE = T2.ITEM_CODE ");
             sb.AppendLine("AND  T2.HDATE = '" + cmm.FN_HDATE() + "' ");
-            sb.AppendLine("AND  T2.SNO = (SELECT MAX(SNO) FROM TIMEPRICE_LOG WHERE HDATE = '" + cmm.FN_HDATE() + "') AND T2.ItemSize=S.SizeCode ");
+            sb.AppendLine("AND  T2.SNO = (SELECT MAX(SNO) FROM TIMEPRICE_LOG WHERE HDATE = '" + cmm.FN_HDATE() + "') AND ISNULL(T2.ItemSize,'')=ISNULL(S.SizeCode,'') ");
             sb.AppendLine("WHERE TIMEPRICECHK ='1'  AND I.USECHK = '0' ");
             sb.AppendLine("ORDER BY NAME1");
 
@@ -313,9 +314,9 @@ namespace POPs.OPERATING.Operations
                 cmd.Parameters.AddWithValue(_snoname, _sno);
                 cmd.Parameters.AddWithValue(_sizename, _strItemSize);
                 cmd.Parameters.AddWithValue(_pricename, _vnPrice);
-                // The note comes only from memos edited in this session. Rows whose memo was never
-                // edited store an empty string.
-                cmd.Parameters.AddWithValue(_notename, SqlDbType.NVarChar).Value = (txtNote[_i - 1] == null ? "" : txtNote[_i - 1]);
+                // The note comes from memos edited in this session. Rows whose memo was never
+                // edited keep the note loaded in column 4, or an empty string.
+                cmd.Parameters.AddWithValue(_notename, SqlDbType.NVarChar).Value = (txtNote[_i - 1] == null ? (grdTimePrice.Rows[_i][4]?.ToString() ?? "") : txtNote[_i - 1]);
             }
             cmd.CommandText = sb.ToString();
 
@@ -341,6 +342,7 @@ namespace POPs.OPERATING.Operations
                 {
                     if (e.KeyChar == (char)8)
                     {
+                        First = false;
                         if (G_Text.Length > 0)
                         {
                             if (grdTimePrice.RowSel > 0)
@@ -441,6 +443,7 @@ namespace POPs.OPERATING.Operations
                 {
                     if (e.KeyChar == (char)8)
                     {
+                        First = false;
                         if (G_Text.Length > 0)
                         {
                             if (grdTimePrice.RowSel > 0)

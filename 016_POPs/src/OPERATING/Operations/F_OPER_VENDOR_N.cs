@@ -251,7 +251,7 @@ namespace POPs.OPERATING.Operations
             DataRow targetRow = this.grdList.Rows[this.grdList.Row].UserData as DataRow;
 
             //체크
-            sb.AppendLine(@"SELECT ISNULL((A.TOTALAMT - SUM(VP.Cash + VP.BankTransfer + VP.TerminalCard + VP.Cheque)), A.TOTALAMT) AS UnpaidAmount");
+            sb.AppendLine(@"SELECT MAX(UnpaidAmount) FROM (SELECT ISNULL((A.TOTALAMT - SUM(VP.Cash + VP.BankTransfer + VP.TerminalCard + VP.Cheque)), A.TOTALAMT) AS UnpaidAmount");
             sb.AppendLine(@"FROM SAH A");
             sb.AppendLine(@"INNER JOIN CUSTOMER C ON C.CUSTOMER_CODE = A.CUSTOMER_CODE");
             sb.AppendLine(@"LEFT JOIN VendorPayment VP ON A.HDATE = VP.HDATE");
@@ -260,7 +260,7 @@ namespace POPs.OPERATING.Operations
             sb.AppendLine(@"AND A.InvNo = VP.InvoiceNo");
             sb.AppendLine(@"WHERE A.HTYPE = '23'");
             sb.AppendLine(@"AND A.CUSTOMER_CODE = '" + EscapeSql(targetRow["CUSTOMER_CODE"]?.ToString()) + "'");
-            sb.AppendLine(@"GROUP BY A.TOTALAMT");
+            sb.AppendLine(@"GROUP BY A.HDATE, A.HTYPE, A.HNO, A.InvNo, A.TOTALAMT) T");
 
             // The unpaid amount is the invoice total minus every recorded payment method. ISNULL
             // falls back to the full total when no payments are joined. For example, a total of
@@ -630,7 +630,7 @@ namespace POPs.OPERATING.Operations
             sb.AppendLine(@"UPDATE CUSTOMER");
             // The group is looked up by name under 'CT'. If no group has that name, the subquery
             // yields NULL for CUSTOMER_GROUP.
-            sb.AppendLine(@"SET LASTNAME = '" + EscapeSql(vendor.name) + "',CUSTOMER_GROUP =(SELECT (BASH_CODE+CAST(BASD_CODE AS char)) FROM BAS_D WHERE NAME = '" + EscapeSql(vendor.vendorGroup) + "' AND BASH_CODE = 'CT'), PHONE = '" + EscapeSql(vendor.phone) + "',MAIL = '" + EscapeSql(vendor.mail) + "', ADDRESS1 = '" + EscapeSql(vendor.address) + "', TaxNo = '" + EscapeSql(vendor.tax) + "',REG_DATE = GETDATE()");
+            sb.AppendLine(@"SET LASTNAME = N'" + EscapeSql(vendor.name) + "',CUSTOMER_GROUP =(SELECT (BASH_CODE+CAST(BASD_CODE AS char)) FROM BAS_D WHERE NAME = N'" + EscapeSql(vendor.vendorGroup) + "' AND BASH_CODE = 'CT'), PHONE = '" + EscapeSql(vendor.phone) + "',MAIL = '" + EscapeSql(vendor.mail) + "', ADDRESS1 = '" + EscapeSql(vendor.address) + "', TaxNo = '" + EscapeSql(vendor.tax) + "',REG_DATE = GETDATE()");
             sb.AppendLine(@"WHERE CUSTOMER_CODE = '" + EscapeSql(vendor.code) + "'");
             return sb.ToString();
         }
@@ -684,7 +684,7 @@ namespace POPs.OPERATING.Operations
                                     // 102.
                                     sb.AppendLine(@"SELECT @num = ISNULL(MAX(BASD_CODE),99)+1 FROM BAS_D WHERE BASH_CODE = 'CT'");
                                     sb.AppendLine(@"INSERT INTO BAS_D(BASH_CODE,BASD_CODE,NAME)");
-                                    sb.AppendLine(@"VALUES('CT',@num,'" + name + "')");
+                                    sb.AppendLine(@"VALUES('CT',@num,N'" + name + "')");
                                     sb.AppendLine(@"END");
                                     sb.AppendLine();
                                     if (clsDBProcess.DBExec(sb.ToString()) != 0)
@@ -786,9 +786,13 @@ namespace POPs.OPERATING.Operations
                                     using (F_BAS_MESSAGE F_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("6108"), clsConfig.getmsg("8815")))
                                     {
                                         PME_Common.HidePleaseWait();
-                                        LoadVendorGroup();
+                                        this.Invoke(new MethodInvoker(LoadVendorGroup));
                                         F_BAS_MESSAGE.ShowDialog();
                                     }
+                                }
+                                else
+                                {
+                                    PME_Common.ShowMessageDialog(5638);
                                 }
                             }
                         }

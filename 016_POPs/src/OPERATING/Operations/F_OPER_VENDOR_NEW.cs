@@ -221,9 +221,6 @@ namespace POPs.OPERATING.Operations
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("UPDATE CUSTOMER SET LASTNAME = @lastname, PHONE = @phone,ADDRESS1=@Address,TaxNo=@TaxNo,MAIL=@Emails , CUSTOMER_GROUP=@customer_group WHERE CUSTOMER_CODE = @customer_code");
             sb.AppendLine();
-            // The existing tax image is always deleted. It is only written again below when a file
-            // is chosen, so saving without one leaves the vendor with no image.
-            sb.AppendLine("DELETE FROM CUSTOMER_DOC WHERE CUSTOMER_CODE=@CUSTOMER_CODE");
             sb.AppendLine();
 
             SqlCommand command = new SqlCommand();
@@ -236,8 +233,10 @@ namespace POPs.OPERATING.Operations
             // Throws if no group is selected.
             command.Parameters.AddWithValue("@customer_group", SqlDbType.Char).Value = cboVendorGroup.SelectedValue.ToString();
 
+            // A chosen file replaces the stored tax image; without one the stored image is kept.
             if (!string.IsNullOrEmpty(txtPic.Text))
             {
+                sb.AppendLine("DELETE FROM CUSTOMER_DOC WHERE CUSTOMER_CODE=@CUSTOMER_CODE");
                 sb.AppendLine("INSERT INTO CUSTOMER_DOC(CUSTOMER_CODE,VENDOR_TAXPIC)");
                 sb.AppendLine("VALUES (@CUSTOMER_CODE,@Image)");
 

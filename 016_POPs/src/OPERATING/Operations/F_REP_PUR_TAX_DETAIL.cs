@@ -103,13 +103,12 @@ namespace POPs.OPERATING.Operations
                 this.grdProduct.Tree.Style = TreeStyleFlags.SymbolsLines;
 
                 // Subtotals run after all data rows are added; adding rows after this would leave
-                // the totals stale. The first call sums every numeric column into a grand total
-                // row below the data.
-                this.grdProduct.Subtotal(AggregateEnum.Sum);
-                // Adds a percent row for Tax and TotalAmount only, labelled with a localized
+                // the totals stale. The first call clears any earlier subtotal rows.
+                this.grdProduct.Subtotal(AggregateEnum.Clear);
+                // Adds a sum row for Tax and TotalAmount only, labelled with a localized
                 // caption; the -1 group level places it at grand total level.
-                this.grdProduct.Subtotal(AggregateEnum.Percent, -1, "", "Tax", clsConfig.getmsg("1868"));
-                this.grdProduct.Subtotal(AggregateEnum.Percent, -1, "", "TotalAmount", clsConfig.getmsg("1868"));
+                this.grdProduct.Subtotal(AggregateEnum.Sum, -1, "", "Tax", clsConfig.getmsg("1868"));
+                this.grdProduct.Subtotal(AggregateEnum.Sum, -1, "", "TotalAmount", clsConfig.getmsg("1868"));
             }
             catch (Exception ex)
             {

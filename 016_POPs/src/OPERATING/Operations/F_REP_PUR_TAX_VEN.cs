@@ -102,10 +102,9 @@ namespace POPs.OPERATING.Operations
                         rData[3] = clsConfig.getmsg("6214");
                         rData[4] = ds.Tables[0].Rows[i]["TaxNo"].ToString();
                         // DefaultIfEmpty yields one null row when a supplier has no lines, and the
-                        // lambda then indexes it, so an empty match throws and the catch below
-                        // ends the whole load.
-                        rData["Tax"] = varDr.DefaultIfEmpty().Sum(m => clsUtil.str2float(m["VAT"])).ToString(PME_Common.PriceFormat);
-                        rData["TotalAmount"] = varDr.DefaultIfEmpty().Sum(m => clsUtil.str2float(m["AMT"])).ToString(PME_Common.PriceFormat);
+                        // lambda counts that null row as zero.
+                        rData["Tax"] = varDr.DefaultIfEmpty().Sum(m => m == null ? 0 : clsUtil.str2float(m["VAT"])).ToString(PME_Common.PriceFormat);
+                        rData["TotalAmount"] = varDr.DefaultIfEmpty().Sum(m => m == null ? 0 : clsUtil.str2float(m["AMT"])).ToString(PME_Common.PriceFormat);
 
                         foreach (DataRow x in varDr)
                         {

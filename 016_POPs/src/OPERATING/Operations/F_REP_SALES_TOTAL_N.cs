@@ -218,6 +218,7 @@ namespace POPs.OPERATING.Operations
             catch
             {
                 Set_Label();
+                grdProduct.Rows.Count = 1;
             }
 
         }

@@ -189,9 +189,10 @@ namespace POPs.OPERATING.Operations
             }
             catch
             {
-                // Any failure while loading resets the labels to empty text. The grid keeps
-                // whatever rows had been added before the exception.
+                // Any failure while loading resets the labels to empty text and the grid to its
+                // header row.
                 Set_Label();
+                grdProduct.Rows.Count = 1;
             }
             finally
             {

@@ -110,13 +110,13 @@ namespace POPs.OPERATING.Operations
                         gridRow["Price"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["AMT"].ToString(), false).ToString(strformat_price);
 
                         // The rate cell is filled only when that tax is enabled, while the amount
-                        // is written either way. The "#" format drops a zero rate and all
-                        // decimals, so a rate of 8.25 shows as "8 %".
-                        if (taxInfo.Tax1Enable) gridRow["TaxRate"] = $"{taxInfo?.Tax1Rate:#} %";
+                        // is written either way. The "0.####" format keeps a zero rate and its
+                        // decimals, so a rate of 8.25 shows as "8.25 %".
+                        if (taxInfo.Tax1Enable) gridRow["TaxRate"] = $"{taxInfo?.Tax1Rate:0.####} %";
                         gridRow["Tax"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["TAX"].ToString(), false).ToString(strformat_price);
-                        if (taxInfo.Tax2Enable) gridRow["Tax2Rate"] = $"{taxInfo?.Tax2Rate:#} %";
+                        if (taxInfo.Tax2Enable) gridRow["Tax2Rate"] = $"{taxInfo?.Tax2Rate:0.####} %";
                         gridRow["Tax2"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["TAX2"].ToString(), false).ToString(strformat_price);
-                        if (taxInfo.Tax3Enable) gridRow["Tax3Rate"] = $"{taxInfo?.Tax3Rate:#} %";
+                        if (taxInfo.Tax3Enable) gridRow["Tax3Rate"] = $"{taxInfo?.Tax3Rate:0.####} %";
                         gridRow["Tax3"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["TAX3"].ToString(), false).ToString(strformat_price);
                         gridRow["Del_Charge_Tax"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["Del_Charge_Tax"].ToString(), false).ToString(strformat_price);
                         gridRow["Surcharge_Tax"] = ZENMETOR.Util.clsUtil.str2float(ot.Rows[i]["Surcharge_Tax"].ToString(), false).ToString(strformat_price);

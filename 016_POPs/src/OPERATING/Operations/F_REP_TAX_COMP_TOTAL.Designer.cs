@@ -64,39 +64,44 @@ namespace POPs.OPERATING.Operations
 
         private void GetTaxData()
         {
+            if (bWorker != null && bWorker.IsBusy)
+                bWorker.CancelAsync();
+            grdProduct.Rows.Count = 1;
 
             bWorker = new System.ComponentModel.BackgroundWorker();
             bWorker.WorkerSupportsCancellation = true;
 
             bWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWorker_DoWork);
             bWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWorker_RunWorkerCompleted);
-            bWorker.RunWorkerAsync();
+            bWorker.RunWorkerAsync(new string[] { lbFrom.Text, lbTo.Text });
         }
 
         private void BWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (bWorker != null)
-                bWorker.Dispose();
+            if (sender != null)
+                ((System.ComponentModel.BackgroundWorker)sender).Dispose();
         }
 
         private void BWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)sender;
+            string[] range = (string[])e.Argument;
             try
             {
-                grdProduct.Rows.Count = 1;
-
                 double tax1 = 0;
                 double tax2 = 0;
 
-                System.Data.DataTable tbl = DorteRel.Repositories.ReportsRepository.REP_TAXCompareTotal(lbFrom.Text, lbTo.Text);
+                System.Data.DataTable tbl = DorteRel.Repositories.ReportsRepository.REP_TAXCompareTotal(range[0], range[1]);
 
+                this.Invoke((MethodInvoker)delegate
+                {
                 if (tbl.Rows.Count > 0)
                 {
                     for (int i = 0; i < tbl.Rows.Count; i++)
                     {
                         lock (WorkerLock)
                         {
-                            if (bWorker.CancellationPending)
+                            if (worker.CancellationPending)
                             {
                                 return;
                             }
@@ -126,6 +131,7 @@ namespace POPs.OPERATING.Operations
 
                     diffRow.Style = cs;
                 }
+                });
             }
             catch (Exception ex)
             {

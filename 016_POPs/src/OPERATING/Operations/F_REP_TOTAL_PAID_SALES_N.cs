@@ -244,7 +244,7 @@ namespace POPs.OPERATING.Operations
                 string dt_End = Convert.ToDateTime(this.lbTo.Text).ToString("yyyyMMdd");
                 dtmp = ReportsRepository.Rep_Total_Paid_sales(dt_Start, dt_End);
                 // Only the first row of the result is read. An empty result throws here, and the
-                // catch blanks the labels, leaving the grid as it was before this call.
+                // catch blanks the labels and clears the grid back to its header row.
                 subtotCNT = dtmp.Rows[0]["TOTAL_TABLE"].ToString();
                 this.LBLTABLE.Text = dtmp.Rows[0]["SOLD_TABLE"].ToString();
                 this.LBLALL2.Text = this.cmm.FN_Qty_Display(dtmp.Rows[0]["TOTAMT"].ToString(), BASQTY.QAMOUT, false);
@@ -267,15 +267,13 @@ namespace POPs.OPERATING.Operations
                 this.LBLOTHERCNT.Text = this.cmm.FN_Qty_Display(dtmp.Rows[0]["OTHERCNT"].ToString(), BASQTY.Qnty, false);
                 // Average spend per guest is the total amount divided by the guest count, both
                 // read back from the formatted labels with thousands separators stripped. For
-                // example 1,250.00 over 50 guests gives 25. Zero over zero guests is NaN and shows
-                // "0". A nonzero amount over zero guests is infinity, not NaN, so it passes the
-                // check.
-                this.LBLPSNDG.Text = ((!double.IsNaN(clsUtil.str2float(this.LBLAMT2.Text.Replace(",", "")) / clsUtil.str2float(this.LBLPSN.Text.Replace(",", "")))) ? Convert.ToString(clsUtil.str2float(this.LBLAMT2.Text.Replace(",", "")) / clsUtil.str2float(this.LBLPSN.Text.Replace(",", ""))) : "0");
+                // example 1,250.00 over 50 guests gives 25. Any amount over zero guests shows
+                // "0".
+                this.LBLPSNDG.Text = ((clsUtil.str2float(this.LBLPSN.Text.Replace(",", "")) != 0.0) ? Convert.ToString(clsUtil.str2float(this.LBLAMT2.Text.Replace(",", "")) / clsUtil.str2float(this.LBLPSN.Text.Replace(",", ""))) : "0");
                 this.LBLPSNDG.Text = this.cmm.FN_Qty_Display(this.LBLPSNDG.Text.ToString(), BASQTY.QAMOUT, false);
                 // The table rate is tables sold divided by TOTAL_TABLE, formatted to two decimals.
-                // For example 30 sold over 20 tables gives 1.50. The same NaN guard only catches
-                // zero over zero.
-                this.LBLRATE.Text = ((!double.IsNaN(clsUtil.str2float(this.LBLTABLE.Text.Replace(",", "")) / clsUtil.str2float(subtotCNT.Replace(",", "")))) ? (clsUtil.str2float(this.LBLTABLE.Text.Replace(",", "")) / clsUtil.str2float(subtotCNT.Replace(",", ""))).ToString("#,##0.00") : "0");
+                // For example 30 sold over 20 tables gives 1.50. Zero total tables shows "0".
+                this.LBLRATE.Text = ((clsUtil.str2float(subtotCNT.Replace(",", "")) != 0.0) ? (clsUtil.str2float(this.LBLTABLE.Text.Replace(",", "")) / clsUtil.str2float(subtotCNT.Replace(",", ""))).ToString("#,##0.00") : "0");
                 this.LBLCASH.Text = this.cmm.FN_Qty_Display(dtmp.Rows[0]["TCASH"].ToString(), BASQTY.QAMOUT, false);
                 this.LBLCARD.Text = this.cmm.FN_Qty_Display(dtmp.Rows[0]["TCARD"].ToString(), BASQTY.QAMOUT, false);
                 this.LBLCHECK.Text = this.cmm.FN_Qty_Display(dtmp.Rows[0]["TCHECK"].ToString(), BASQTY.QAMOUT, false);
@@ -377,6 +375,7 @@ namespace POPs.OPERATING.Operations
             catch
             {
                 this.Set_Label();
+                this.grdProduct.Rows.Count = 1;
             }
         }
 

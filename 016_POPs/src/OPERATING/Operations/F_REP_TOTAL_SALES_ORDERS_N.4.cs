@@ -206,7 +206,7 @@ namespace POPs.OPERATING.Operations
                     // 2.004 round to 1.01 and 2.00, giving 3.01.
                     sb.AppendLine($"SELECT 1 AS SALE, SH.BUSI_TYPE, COUNT(SH.HDATE) AS CNT, CAST(SUM(ROUND(SH.TAMT, {precesion})) AS DECIMAL(18, 5)) AS TAMT");
                     // A sale counts as delivery only when a matching SALE_DEL row exists. Grouping
-                    // by DEL.HDATE below splits each business type into a delivery row and a
+                    // by this delivery flag below splits each business type into a delivery row and a
                     // non-delivery row.
                     sb.AppendLine(", CASE WHEN DEL.HDATE IS NOT NULL THEN '1' ELSE '0' END AS IsDelivery");
                     sb.AppendLine("FROM SALE_H SH");
@@ -214,10 +214,9 @@ namespace POPs.OPERATING.Operations
                     // repeat across dates.
                     sb.AppendLine("LEFT JOIN SALE_DEL DEL ON DEL.HDATE=SH.HDATE AND DEL.HNO=SH.HNO");
                     sb.AppendLine(DorteRel.Helper.Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", lbFrom.Text, lbTo.Text, TimeSelected, false));
-                    // The grouping uses DEL.HDATE rather than the IsDelivery expression, so
-                    // delivery sales on different dates come back as separate rows with the same
-                    // business type and label.
-                    sb.AppendLine("GROUP BY BUSI_TYPE, DEL.HDATE");
+                    // The grouping uses the IsDelivery expression, so delivery sales on different
+                    // dates come back as one row for each business type and label.
+                    sb.AppendLine("GROUP BY BUSI_TYPE, CASE WHEN DEL.HDATE IS NOT NULL THEN '1' ELSE '0' END");
                     // Open orders are added only while the checkbox is ticked. Their rows carry
                     // SALE = 0, which the print loop uses to add the open-order suffix.
                     if (chkOpenOrders.Checked)
@@ -235,7 +234,7 @@ namespace POPs.OPERATING.Operations
                         // branch uses HDATE and REG_DATE; both get the same From/To range and time
                         // selection.
                         sb.AppendLine(DorteRel.Helper.Util.FromToClause("WHERE", "SH.SALEDATE", "SH.LAST_DATE", lbFrom.Text, lbTo.Text, TimeSelected, false));
-                        sb.AppendLine("GROUP BY SH.BUSI_TYPE, DEL.SALEDATE");
+                        sb.AppendLine("GROUP BY SH.BUSI_TYPE, CASE WHEN DEL.SALEDATE IS NOT NULL THEN '1' ELSE '0' END");
                     }
 
                     clsDBProcess.DBSelect(sb.ToString(), dt, true, true);

@@ -227,6 +227,10 @@ namespace POPs.OPERATING.Operations
                     {
                         CloudRepository.SendStockRequest(false, stockrequest);
                     }
+                    else
+                    {
+                        InventoryRepository.InsertStockRequestWithDetails(stockrequest);
+                    }
 
                     PME_Common.ShowSaveSucessfulDialog();
                     Close();
@@ -340,7 +344,7 @@ namespace POPs.OPERATING.Operations
             var sb = new StringBuilder();
             if (!string.IsNullOrWhiteSpace(itemBarcode))
             {
-                sb.AppendLine("SELECT A.ITEM_CODE, A.NAME1, A.SAFEIV, A.BARCODE");
+                sb.AppendLine("SELECT A.ITEM_CODE, A.NAME1, A.SAFEIV, A.BARCODE, A.UNIT, C.[NAME] AS UNITNAME, A.AUTO_ORDQTY");
                 sb.AppendLine("FROM ITEM A ");
                 sb.AppendLine("LEFT JOIN CUSTOMER B ON A.VENDOR = B.CUSTOMER_CODE");
                 sb.AppendLine("LEFT OUTER JOIN BAS_D C ON C.BASH_CODE = 'UN' AND A.UNIT = C.BASH_CODE + CONVERT(CHAR(3), C.BASD_CODE)");

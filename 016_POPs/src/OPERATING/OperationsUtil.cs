@@ -39,10 +39,9 @@ namespace POPs.OPERATING
                 {
                     foreach (Control cur in curList)
                     {
-                        // The condition is always true, because a control's type cannot equal both
-                        // NumericUpDown and POSGrid at once, so the children of every control are
-                        // queued, including those of NumericUpDown and POSGrid.
-                        if (cur.GetType() != typeof(NumericUpDown) || cur.GetType() != typeof(POSGrid))
+                        // The children of every control are queued, except those of NumericUpDown
+                        // and POSGrid.
+                        if (cur.GetType() != typeof(NumericUpDown) && cur.GetType() != typeof(POSGrid))
                         {
                             // The children are queued before the current control's own value is
                             // read. As a result, the list holds the values of one nesting level
@@ -52,7 +51,8 @@ namespace POPs.OPERATING
                         }
                         // Layout and display controls such as labels, buttons, panels, tabs, grids
                         // and pictures are skipped, so only input-bearing controls add a value.
-                        // Their children are still walked, because of the enqueue above.
+                        // Their children, other than a POSGrid's, are still walked, because of the
+                        // enqueue above.
                         if (!ContinueControl(cur))
                         {
                             LoadControlValues.Add(GetControlValue(cur));

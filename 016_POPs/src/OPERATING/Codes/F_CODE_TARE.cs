@@ -92,6 +92,7 @@ namespace POPs.OPERATING.Codes
             }
             catch(Exception ex)
             {
+                this.grdList.Redraw = true;
                 using (var message = new F_BAS_MESSAGE("Error", ex.Message))
                     message.ShowDialog();
             }

@@ -111,6 +111,7 @@ namespace POPs.OPERATING.Operations {
 
             }
             catch (Exception ex) {
+                grdHeader.Redraw = true;
                 clsUtil.L4NLogger.AppendLog("Loading Sales Tax Detail Report", Log4NetLogger.LogType.Error, ex);
             }
 

@@ -89,8 +89,8 @@ namespace POPs.OPERATING.Operations
                 // clears old data and no totals row is added.
                 if (ot.Rows.Count > 0)
                 {
-                    // Redraw stays off while rows are added and is turned back on only in the
-                    // non-empty branch; if an exception is thrown in between, it stays off.
+                    // Redraw stays off while rows are added; the catch turns it back on after an
+                    // exception.
                     grdProduct.Redraw = false;
 
                     for (int i = 0; i < ot.Rows.Count; i++)
@@ -161,6 +161,7 @@ namespace POPs.OPERATING.Operations
             }
             catch (Exception ex)
             {
+                grdProduct.Redraw = true;
                 // Any failure is logged and swallowed, so the grid may be left partly filled with
                 // no message to the user.
                 ZENMETOR.Util.clsUtil.L4NLogger.AppendLog("Loading Sales Tax Detail Report", ZENMETOR.Util.Log4NetLogger.LogType.ERROR, ex);

@@ -265,6 +265,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdReport.Redraw = true;
                 clsUtil.writeerrlog(ex.ToString(), true);
 
                 using (F_BAS_MESSAGE form_msg = new F_BAS_MESSAGE(string.Empty, ex.Message.ToString()))

@@ -301,6 +301,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdReport.Redraw = true;
                 // Any error while building the grid is shown in a message box and is not rethrown.
                 using (F_BAS_MESSAGE msg = new F_BAS_MESSAGE(string.Empty, ex.Message.ToString()))
                 {

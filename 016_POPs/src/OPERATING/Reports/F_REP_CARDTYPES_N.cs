@@ -165,6 +165,7 @@ namespace POPs.OPERATING.Reports
 			}
 			catch (Exception ex)
 			{
+				grdHeader.Redraw = true;
 				MessageBox.Show(ex.Message);
 			}
 		}
@@ -402,6 +403,7 @@ namespace POPs.OPERATING.Reports
 			}
 			catch (Exception ex)
 			{
+				grdDetails.Redraw = true;
 				using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(string.Empty, ex.Message))
 				{
 					f_BAS_MESSAGE.ShowDialog();

@@ -81,8 +81,8 @@ namespace POPs.OPERATING.Reports
                 grdHeader.Rows.Count = 1;
                 grdDetail.Rows.Count = 1;
 
-                // Redraw is set back to true only on the success path, so an exception in the loop
-                // leaves the header grid not redrawing until the next call.
+                // Redraw stays off while rows are added; the catch turns it back on after an
+                // exception.
                 grdHeader.Redraw = false;
                 var table = ReportsRepository.REP_COUPONS_Header(lbFrom.Text, lbTo.Text, TimeSelected);
 
@@ -111,6 +111,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdHeader.Redraw = true;
                 MessageBox.Show(ex.Message);
             }
         }

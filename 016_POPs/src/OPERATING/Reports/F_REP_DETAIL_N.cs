@@ -397,6 +397,8 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception e)
             {
+                grdHeader.Redraw = true;
+                grdHouseAccount.Redraw = true;
                 MessageBox.Show(e.Message);
             }
         }

@@ -676,6 +676,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdHeader.Redraw = grdPayAnalysis.Redraw = grdOrderType.Redraw = grdCardTypes.Redraw = grdChecks.Redraw = true;
                 MessageBox.Show(ex.Message);
                 clsUtil.writeerrlog("Error Loading Sales Details Analysis Report's Data" + Environment.NewLine + ex.ToString(), true);
             }

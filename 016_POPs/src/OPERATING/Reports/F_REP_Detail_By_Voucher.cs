@@ -184,6 +184,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception e)
             {
+                grdHeader.Redraw = true;
                 MessageBox.Show(e.Message);
             }
         }

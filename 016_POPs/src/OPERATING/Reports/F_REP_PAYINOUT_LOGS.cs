@@ -100,8 +100,8 @@ namespace POPs.OPERATING.Reports
                 gtStyle.ForeColor = Color.White;
                 gtStyle.Font = new Font(grdReport.Font, FontStyle.Bold);
 
-                // Painting is paused while rows are added. If an exception is thrown first, the
-                // catch below does not turn Redraw back on.
+                // Painting is paused while rows are added; the catch below turns it back on after
+                // an exception.
                 grdReport.Redraw = false;
 
                 // Each row of table 0 becomes a bold grey level-0 node; its detail lines from
@@ -154,6 +154,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdReport.Redraw = true;
                 // Any failure while loading or filling is only shown to the user; the rows added
                 // before it stay in the grid.
                 System.Windows.Forms.MessageBox.Show(ex.Message);

@@ -112,8 +112,7 @@ namespace POPs.OPERATING.Reports
                 grdReport.Cols[9].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.numeric_money);
                 grdReport.Cols[10].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.numeric_money);
 
-                // Painting is suspended while rows are added. The catch path never sets Redraw
-                // back to true.
+                // Painting is suspended while rows are added; the catch turns it back on.
                 grdReport.Redraw = false;
 
                 // Each row of Tables[1] becomes one gray "Total" row per employee and date. Its
@@ -204,6 +203,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception e)
             {
+                grdReport.Redraw = true;
                 using (var f = new F_BAS_MESSAGE(string.Empty, e.Message.ToString()))
                     f.ShowDialog();
             }

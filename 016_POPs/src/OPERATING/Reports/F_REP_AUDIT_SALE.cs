@@ -250,14 +250,14 @@ namespace POPs.OPERATING.Reports
 
                     // Names and codes of the other staff who edited before the newest time.
                     // ChangeID1 is later indexed by the position of a code in ChangeIDEmpCode1.
-                    // The two lists line up only while each code has exactly one EmpName, so both
-                    // Distinct calls produce entries in the same order and count.
+                    // Names are grouped by code, so both lists hold one entry per code in the
+                    // same order and count.
                     var ChangeID1 = dsResult.Tables["CurrentDetails"].Rows.OfType<DataRow>()
                         .Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString()
                         && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString()
                         && (clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < latestRegDate)
                         && (string.Compare(m["REG_EMPCODE"]?.ToString(), LastEditCode) != 0)
-                        ).Select(m => m["EmpName"]?.ToString()).Distinct().ToArray();
+                        ).GroupBy(m => m["REG_EMPCODE"]?.ToString()).Select(g => g.First()["EmpName"]?.ToString()).ToArray();
 
                     var ChangeIDEmpCode1 = dsResult.Tables["CurrentDetails"].Rows.OfType<DataRow>()
                         .Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString()
@@ -396,6 +396,7 @@ namespace POPs.OPERATING.Reports
             {
                 // Any failure while building the grid is shown only as a message, and the rows
                 // added up to that point remain.
+                grdReport.Redraw = true;
                 using (F_BAS_MESSAGE f = new F_BAS_MESSAGE("", ex.Message.ToString())) { f.ShowDialog(); }
             }
         }
@@ -665,7 +666,7 @@ namespace POPs.OPERATING.Reports
                 }
 
                 Row[] foundDTrows = grdReport.Rows.OfType<Row>().Skip(1)
-                        .Where(m => m["ReceiptNumber"].ToString().StartsWith(searchValue) && m.IsNode && m.Node.Level == 0).ToArray();
+                        .Where(m => (m["ReceiptNumber"]?.ToString() ?? "").StartsWith(searchValue) && m.IsNode && m.Node.Level == 0).ToArray();
 
                 foreach (var row in foundDTrows)
                 {

@@ -376,9 +376,10 @@ namespace POPs.OPERATING.Reports
             arrList.Add(DocumentPrinter.GetContent("STR", "", clsConfig.getmsg("5293") + " : " + lbFrom.Text.Trim() + " - " + lbTo.Text.Trim()));
 
             DataTable dt = new DataTable();
-            // Only visible grid columns become table columns. Their names are later looked up, for
-            // example "ReceiptNo", "POSNAME" and "ITEM".
-            foreach (var col in grdCancel.Cols.OfType<Column>().Where(x => x.Visible))
+            // Every grid column, hidden or not, becomes a table column, so table indexes match grid
+            // indexes. Their names are later looked up, for example "CHECK_NUMBER", "POS_NAME"
+            // and "NAME1".
+            foreach (var col in grdCancel.Cols.OfType<Column>())
             {
                 dt.Columns.Add(col.Name);
             }
@@ -405,7 +406,7 @@ namespace POPs.OPERATING.Reports
             string dd = string.Empty, rcpnumber = string.Empty, tNumber = string.Empty;
             double atax = 0, nummount = 0;
 
-            // Consecutive rows with the same ReceiptNo are grouped. Tax (column 8) and amount
+            // Consecutive rows with the same CHECK_NUMBER are grouped. Tax (column 8) and amount
             // (column 9) are summed, and one block is printed when the receipt changes or the data
             // ends. For example, with receipts A, A, B, rows 0 and 1 add up A's totals. At row 2
             // the receipt changes, so A is printed and the totals restart from B's values. Because
@@ -415,7 +416,7 @@ namespace POPs.OPERATING.Reports
             {
                 // The i != 0 check stops an empty block from being printed before the first
                 // receipt is read. At i = 0, rcpnumber is still empty.
-                if (rcpnumber != dt.Rows[i]["ReceiptNo"].ToString() && i != 0)
+                if (rcpnumber != dt.Rows[i]["CHECK_NUMBER"].ToString() && i != 0)
                 {
                     PrintRecieptLines(arrList, dt, dd, rcpnumber, tNumber, atax, nummount);
 
@@ -467,8 +468,8 @@ namespace POPs.OPERATING.Reports
 
         /// <summary>
         /// The header uses row 0 captions for date, receipt, ticket, tax and amount. The item lines
-        /// come from every table row whose ReceiptNo equals rcpNumber, so the caller must pass the
-        /// receipt it has just finished totalling.
+        /// come from every table row whose CHECK_NUMBER equals rcpNumber, so the caller must pass
+        /// the receipt it has just finished totalling.
         /// </summary>
         private void PrintRecieptLines(List<string[]> arr, DataTable dt, string date, string rcpNumber, string ticketNo, double aTax, double amount)
         {
@@ -488,7 +489,7 @@ namespace POPs.OPERATING.Reports
 
             // Only rows of this receipt are selected. Each one produces two pipe-separated lines
             // and a blank line.
-            var dataList = dt.Rows.OfType<DataRow>().Where(n => n["ReceiptNo"].ToString() == rcpNumber).Select(m => new { Name = m["POSNAME"].ToString(), Qty = m["ITEM"].ToString(), POS = m["TABLENAME"].ToString(), TableName = m["Qty"].ToString() });
+            var dataList = dt.Rows.OfType<DataRow>().Where(n => n["CHECK_NUMBER"].ToString() == rcpNumber).Select(m => new { Name = m["NAME1"].ToString(), Qty = m["QTY"].ToString(), POS = m["POS_NAME"].ToString(), TableName = m["TABLENAME"].ToString() });
 
             foreach (var item in dataList)
             {

@@ -320,20 +320,21 @@ namespace POPs.OPERATING.Reports
 			string text = "";
 			string text2 = "";
 			// Row 0 is the fixed header row and the last row is the grand total added by Subtotal,
-			// so both are skipped. Column 3 is read by index, not by name, so moving the CardNo
-			// column breaks the masking.
+			// so both are skipped. The CardNo column is looked up by name, so moving it keeps the
+			// masking on the right column.
+			int num = grdDetails.Cols["CardNo"].Index;
 			for (int i = 1; i < grdDetails.Rows.Count - 1; i++)
 			{
-				if (grdDetails.GetData(i, 3) != null)
+				if (grdDetails.GetData(i, num) != null)
 				{
-					text = grdDetails.GetData(i, 3).ToString();
+					text = grdDetails.GetData(i, num).ToString();
 					if (!string.IsNullOrEmpty(text))
 					{
 						text2 = CreditInfo.creditlast4digit(text);
 						// Keeps only the last four characters of what creditlast4digit returns
 						// behind twelve asterisks, so the grid never shows more than four card
 						// digits. A result shorter than four characters makes Substring throw.
-						grdDetails.SetData(i, 3, "************" + text2.Substring(text2.Length - 4, 4));
+						grdDetails.SetData(i, num, "************" + text2.Substring(text2.Length - 4, 4));
 					}
 				}
 			}

@@ -298,10 +298,6 @@ public class F_REP_CASHIER_N : F_BASE
             // 
             this.pnTop.Location = new System.Drawing.Point(16, 61);
             // 
-            // btnTo
-            // 
-            this.btnTo.Click += new System.EventHandler(this.F_REP_CASHIER_N_Load);
-            // 
             // pnRight
             // 
             this.pnRight.Location = new System.Drawing.Point(945, 126);

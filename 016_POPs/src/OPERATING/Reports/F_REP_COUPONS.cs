@@ -176,7 +176,7 @@ namespace POPs.OPERATING.Reports
                 var table = MenuUtil.JoinTwoGrids(grdHeader, grdDetail, 4);
                 posGrid1.DataSource = table;
                 POPs.UTIL.PME_Common.HideColumnHandler(posGrid1);
-                posGrid1.SaveGridToFiles($"{clsConfig.getmsg("7360")}_{DateTime.Now.ToString("yyyyMMddHHmm")}", true, clsConfig.getmsg("7360"), lbFrom.Text, lbTo.Text, false);
+                posGrid1.SaveGridToFiles($"{clsConfig.getmsg("7360").Replace("/", "_")}_{DateTime.Now.ToString("yyyyMMddHHmm")}", true, clsConfig.getmsg("7360"), lbFrom.Text, lbTo.Text, false);
             }
             catch { }
             finally

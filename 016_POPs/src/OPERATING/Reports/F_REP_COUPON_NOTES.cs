@@ -79,8 +79,8 @@ namespace POPs.OPERATING.Reports
 				// Keeps only the header row, so each reload replaces the previous result instead
 				// of appending to it.
 				grdReport.Rows.Count = 1;
-				// Redraw stays off while rows are added and columns sized; an exception before
-				// line 93 leaves it off.
+				// Redraw stays off while rows are added and columns sized; the catch turns it
+				// back on after an exception.
 				grdReport.Redraw = false;
 				foreach (System.Data.DataRow dataRow in table.Rows)
 				{
@@ -102,6 +102,7 @@ namespace POPs.OPERATING.Reports
 			}
 			catch (Exception ex)
 			{
+				grdReport.Redraw = true;
 				MessageBox.Show(ex.Message);
 			}
 		}

@@ -463,7 +463,11 @@ namespace POPs.OPERATING.Reports
                 POSGrid[] reportData = new POSGrid[] { this.posGrid1, this.grdHouseAccount };
                 MenuUtil.SaveGridToFiles(reportData, clsConfig.getmsg("1079") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, clsConfig.getmsg("1079"), lbFrom.Text, lbTo.Text);
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                clsUtil.writeerrlog(ex.ToString());
+                PME_Common.ShowDataProcessErrorDialog();
+            }
             finally
             {
                 grdHeader.Enabled = grdDetail.Enabled = grdPayment.Enabled = grdHouseAccount.Enabled = true;
@@ -563,6 +567,7 @@ namespace POPs.OPERATING.Reports
                 r["NetSales"] = cmm.FN_Qty_Display(drData["NetSales"]?.ToString(), BASQTY.PRICE, false);
                 r["SoldAmount"] = cmm.FN_Qty_Display(drData["AMT"]?.ToString(), BASQTY.PRICE, false);
                 r.IsNode = true;
+                double lineOptStart = optPriceSum;
 
 
                 // add order options
@@ -577,14 +582,13 @@ namespace POPs.OPERATING.Reports
                     subRow["SoldAmount"] = subRow["UnitPrice"];
                     r.IsNode = true;
                     r.Node.Level = 1;
-                    // optPriceSum is declared outside the line loop and is never reset. Each
-                    // parent's unit price therefore includes the options of every earlier line
-                    // too. For example, if line 1 has a 1.00 option and line 2 has a 0.50 option,
-                    // line 2 shows its price plus 1.50.
+                    // optPriceSum is declared outside the line loop and is never reset, so it
+                    // holds the options of all lines for the footer. Each parent's unit price
+                    // adds only the options added since this line started.
                     optPriceSum += optPrice;
                 }
 
-                r["UnitPrice"] = cmm.FN_Qty_Display(clsUtil.str2float(drData["PRICE"].ToString(), false) + optPriceSum, BASQTY.PRICE, false);
+                r["UnitPrice"] = cmm.FN_Qty_Display(clsUtil.str2float(drData["PRICE"].ToString(), false) + (optPriceSum - lineOptStart), BASQTY.PRICE, false);
                 r.Node.Level = 0;
                 r.Node.Expanded = false;
             }

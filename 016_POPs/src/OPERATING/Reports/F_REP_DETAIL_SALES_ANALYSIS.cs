@@ -33,10 +33,11 @@ namespace POPs.OPERATING.Reports
         /// </summary>
         private POPs.OPERATING.Codes.F_CODE_FILTER_DETAIL_SALES_ANALYSIS_RPT.FilterDetailSalesAnalysis CurrentFilter { get; set; }
         /// <summary>
-        /// This list is rebuilt from CurrentFilter on every instance LoadGrid call. Filters added
-        /// here by a constructor are cleared at that point.
+        /// This list is rebuilt from CurrentFilter on every instance LoadGrid call. Filters given
+        /// to a constructor are kept in constructorFilters and added back at that point.
         /// </summary>
         private QueryFilterCollection filters = new QueryFilterCollection();
+        private QueryFilterCollection constructorFilters = new QueryFilterCollection();
         #endregion
 
         #region Designer Variables
@@ -104,6 +105,7 @@ namespace POPs.OPERATING.Reports
                 // The given filters are copied into this form's own collection, so later changes
                 // here don't alter the caller's collection.
                 this.filters.AddFilters(filters.QueryFilters);
+                this.constructorFilters.AddFilters(filters.QueryFilters);
             }
         }
 
@@ -117,6 +119,7 @@ namespace POPs.OPERATING.Reports
             OrderTypeQueryFilter orderTypeQueryFilter = new OrderTypeQueryFilter();
             orderTypeQueryFilter.AddType(orderType);
             this.filters.AddFilter(orderTypeQueryFilter);
+            this.constructorFilters.AddFilter(orderTypeQueryFilter);
             switch (orderType)
             {
                 // For ECommerce orders the balance and collect-date columns are shown, the
@@ -195,9 +198,10 @@ namespace POPs.OPERATING.Reports
         /// </summary>
         private void LoadGrid()
         {
-            // Removes every non-null filter, so only filters taken from CurrentFilter below
-            // remain.
+            // Removes every non-null filter, so only the constructor filters and filters taken
+            // from CurrentFilter below remain.
             this.filters.RemoveAll(m => m != null);
+            this.filters.AddFilters(this.constructorFilters.QueryFilters);
             if (this.CurrentFilter?.InvoiceNumberFilter != null)
             {
                 this.filters.AddFilter(this.CurrentFilter?.InvoiceNumberFilter);

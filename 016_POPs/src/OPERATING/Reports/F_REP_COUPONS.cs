@@ -171,14 +171,14 @@ namespace POPs.OPERATING.Reports
                 grdHeader.Row = -1;
 
                 // Joins the header and detail grids into one table for the hidden posGrid1, which
-                // is the grid that gets saved to file. Errors during export are swallowed, and the
+                // is the grid that gets saved to file. Errors during export are shown, and the
                 // finally block always re-enables both grids.
                 var table = MenuUtil.JoinTwoGrids(grdHeader, grdDetail, 4);
                 posGrid1.DataSource = table;
                 POPs.UTIL.PME_Common.HideColumnHandler(posGrid1);
                 posGrid1.SaveGridToFiles($"{clsConfig.getmsg("7360").Replace("/", "_")}_{DateTime.Now.ToString("yyyyMMddHHmm")}", true, clsConfig.getmsg("7360"), lbFrom.Text, lbTo.Text, false);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 grdHeader.Redraw = true;

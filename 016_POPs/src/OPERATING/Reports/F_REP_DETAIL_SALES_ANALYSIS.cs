@@ -756,8 +756,9 @@ namespace POPs.OPERATING.Reports
                     clsConfig.getmsg("7862") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true,
                     this.GetReportHeaderName(), this.lbFrom.Text, this.lbTo.Text, false);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -248,9 +248,9 @@ namespace POPs.OPERATING.Reports
                 PME_Common.HideColumnHandler(posGrid1);
                 MenuUtil.SaveGridToFiles(this.posGrid1, clsConfig.getmsg("7228") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, clsConfig.getmsg("7228"), this.lbFrom.Text, this.lbTo.Text, false);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally {
                 grdHeader.Enabled = true;

@@ -288,8 +288,14 @@ namespace POPs.OPERATING.Reports
             // constructor leaves in them.
             this.ca = new StaffBankOutReport_N();
             ds.Tables.Add(ReportsRepository.TotalForeignCurrencyUnitRep(hdate_from, hno, cashbox, currencyCode));
-            // If the query returns no rows, none of the labels are touched and they keep their
-            // current text and visibility.
+            foreach (Control c in this.panel1.Controls)
+            {
+                if (c.Name.StartsWith("lblUnitOut") || c.Name.StartsWith("lblQuantityOut") || c.Name.StartsWith("lblAmountOut"))
+                {
+                    c.Visible = ds.Tables[0].Rows.Count > 0;
+                }
+            }
+            // If the query returns no rows, all unit, quantity and amount labels are hidden.
             if (ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < 16; i++)
@@ -308,7 +314,7 @@ namespace POPs.OPERATING.Reports
                         else
                         {
                             // Label sets with no matching row are hidden rather than cleared.
-                            // Nothing in this method makes them visible again.
+                            // They are made visible again at the start of the next rebuild.
                             lblUnitOut1.Visible = false;
                             lblQuantityOut1.Visible = false;
                             lblAmountOut1.Visible = false;

@@ -258,6 +258,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdHeader.Redraw = true;
                 MessageBox.Show(ex.Message);
             }
         }

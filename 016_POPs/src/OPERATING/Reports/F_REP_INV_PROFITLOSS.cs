@@ -122,9 +122,9 @@ namespace POPs.OPERATING.Reports
                         // tree node below.
                         nr.Style = grdIvn.Styles["Total"];
 
-                        // Substring throws if HDATE or the dash-stripped CHECK_LINK is shorter
-                        // than the length taken, so both fields must be long enough.
-                        nr["RegDate"] = RegDate?.Substring(0, 9);
+                        // Substring throws if the dash-stripped CHECK_LINK is shorter than the
+                        // length taken, so it must be long enough.
+                        nr["RegDate"] = RegDate?.str2datetime().ToShortDateString();
                         nr["CheckNo"] = ReportRow["CHECK_LINK"]?.ToString().Replace("-", "").Substring(8, 5);
                         nr["TicketNumber"] = TicketNumber;
                         nr["TotalPrice"] = clsConfig.getmsg("5104") + ": " + total_price.ToString(PME_Common.PriceFormat);

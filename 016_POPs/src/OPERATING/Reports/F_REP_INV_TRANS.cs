@@ -109,9 +109,9 @@ namespace POPs.OPERATING.Reports
         {
             string categoryCode = string.Empty;
 
-            // Index 0 is treated as "no category filter" and sends an empty code. Any other index
+            // The "no category filter" row carries an empty code, wherever it sorts. Any other row
             // sends the selected CATEGORY_CODE.
-            if (cboCategory.SelectedIndex != 0)
+            if (cboCategory.SelectedIndex != 0 || !string.IsNullOrEmpty(cboCategory.SelectedValue?.ToString()))
             {
                 categoryCode = cboCategory.SelectedValue?.ToString();
             }

@@ -135,14 +135,17 @@ namespace POPs.OPERATING.Reports
                 // Column 0 holds the category name, so it shows in the tree column when no TREE
                 // column exists.
                 gr[0] = ht["InvCategoryName"]?.ToString();
-                // Menu-item quantity is summed over distinct (ItemCode, ItemSize, ItemQty)
-                // triples, because one sold item appears once per ingredient in the detail rows.
+                // Menu-item quantity is summed over distinct (sale, ItemCode, ItemSize, ItemQty)
+                // keys, because one sold item appears once per ingredient in the detail rows.
                 // For example, a burger of size R with qty 2 that uses bun and patty gives two
-                // rows but adds 2, not 4. Separate sales that share the same code, size and qty
-                // also count once.
+                // rows but adds 2, not 4. The date, receipt and ticket identify the sale, so
+                // separate sales that share the same code, size and qty each count.
                 gr["ItemQty"] = dsInv.Tables[1].Rows.OfType<DataRow>().Where(m => m["InvCategoryCode"]?.ToString() == ht["InvCategoryCode"]?.ToString())
                     .Select(m => new
                     {
+                        HDate = m["HDATE"]?.ToString(),
+                        ReceiptNumber = m["RECEIPT_NUMBER"]?.ToString(),
+                        TicketNumber = m["TicketNumber"]?.ToString(),
                         ItemCode = m["ItemCode"].ToString(),
                         ItemSize = m["ItemSize"].ToString(),
                         ItemQty = clsUtil.str2float(m["ItemQty"]?.ToString())

@@ -143,11 +143,12 @@ namespace POPs.OPERATING.Reports
                         gridRow[1] = x == 0 ? clsConfig.getmsg("5941") : x == 2 ? clsConfig.getmsg("1385") : clsConfig.getmsg("1386");
                         if (!string.IsNullOrEmpty(time1) && !string.IsNullOrEmpty(time2))
                         {
-                            // Both bounds are exclusive, so a detail row whose TIME equals time1
-                            // or time2 matches no period. The times are placed inside quotes
-                            // unescaped, so a value containing a quote breaks the filter
-                            // expression.
-                            DataRow[] sortedRows = dsResult.Tables[1].Select(string.Format("TIME > '{0}' AND TIME < '{1}'", time1, time2), "TIME");
+                            // Both bounds are inclusive, but a start equal to the previous period's
+                            // end is left to that period, so a boundary time falls in exactly one
+                            // period. The times are placed inside quotes unescaped, so a value
+                            // containing a quote breaks the filter expression.
+                            string startOp = x > 0 && time1 == row[x - 1].ToString() ? ">" : ">=";
+                            DataRow[] sortedRows = dsResult.Tables[1].Select(string.Format("TIME {2} '{0}' AND TIME <= '{1}'", time1, time2, startOp), "TIME");
 
                             foreach (DataRow sortedRow in sortedRows)
                             {

@@ -323,12 +323,12 @@ namespace POPs.OPERATING.Reports
                 _al.Add("PRTF(BOLD1,0)");
                 _al.Add("PRTF(FONT,0)");
                 _al.Add(line2);
-                // Every Tables[0] row for the employee prints on its own, across all dates. A
-                // payment type that appears on several dates prints once per date, unlike the
-                // direct-print path, which groups by type.
+                // Every Tables[0] row for the employee and the block's date prints on its own,
+                // unlike the direct-print path, which groups by type.
                 for (int j = 0; j < dsResult.Tables[0].Rows.Count; j++)
                 {
-                    if (dsResult.Tables[0].Rows[j]["EMPCODE"].ToString() == dsResult.Tables[1].Rows[i]["EMPCODE"].ToString())
+                    if (dsResult.Tables[0].Rows[j]["EMPCODE"].ToString() == dsResult.Tables[1].Rows[i]["EMPCODE"].ToString() &&
+                        dsResult.Tables[0].Rows[j]["HDATE"].ToString() == dsResult.Tables[1].Rows[i]["REG_DATE"].ToString())
                     {
                         _al.Add("PRTF(ALIGN,C)"); 
                         _al.Add(dsResult.Tables[0].Rows[j]["PAY_TYPE"].ToString());
@@ -390,11 +390,12 @@ namespace POPs.OPERATING.Reports
                 lt.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("FONT", "FONT1", ""));
                 lt.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "LINE1", ""));
 
-                // This groups the employee's Tables[0] rows by payment type across all dates, so
-                // each type prints once with the count and amount summed.
+                // This groups the employee's Tables[0] rows for the block's date by payment type,
+                // so each type prints once with the count and amount summed.
                 var salesByEmp = dsResult.Tables[0].Rows
                     .OfType<DataRow>()
-                    .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString())).GroupBy(m => new { PayType = m["PAY_TYPE"].ToString() })
+                    .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
+                                m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString())).GroupBy(m => new { PayType = m["PAY_TYPE"].ToString() })
                     .ToList();
 
                 for (var j = 0; j < salesByEmp.Count; j++)
@@ -404,11 +405,13 @@ namespace POPs.OPERATING.Reports
                     // combined sum.
                     int cnt = dsResult.Tables[0].Rows.OfType<DataRow>()
                                         .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
+                                                    m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString()) &&
                                                     m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
                                         .Sum(m => clsUtil.str2int32(m["CNT"]));
 
                     double amt = dsResult.Tables[0].Rows.OfType<DataRow>()
                                         .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
+                                                    m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString()) &&
                                                     m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
                                         .Sum(m => clsUtil.str2float(m["AMT"]));
 

@@ -133,7 +133,9 @@ namespace POPs.OPERATING.Reports
                     smry[1] = rdr["NAME"].ToString();
                     smry[5] = cmm.FN_Qty_Display(rdr["TAMT"].ToString(), BASQTY.PRICE, false);
                     // Groups with an empty TABG_CODE get a summary row only, with no receipts
-                    // under it and no tree node, so they cannot be expanded.
+                    // under it and a childless level-0 node, so there is nothing to expand.
+                    smry.IsNode = true;
+                    smry.Node.Level = 0;
                     if (!string.IsNullOrEmpty(tabgCode))
                     {
                         // The filter value is quoted inside a DataTable.Select expression, so
@@ -152,11 +154,8 @@ namespace POPs.OPERATING.Reports
                             // row, so both kinds of row can be matched back to their group.
                             dtRow.UserData = salesRdr["TABG_CODE"].ToString();
                         }
-                        // The summary row becomes a collapsed level-0 node only after its receipt
-                        // rows are added, so the grid groups those receipts under it and they
-                        // start hidden.
-                        smry.IsNode = true;
-                        smry.Node.Level = 0;
+                        // The summary node is collapsed once its receipt rows are added, so the
+                        // grid groups those receipts under it and they start hidden.
                         smry.Node.Expanded = false;
                     }
                 }

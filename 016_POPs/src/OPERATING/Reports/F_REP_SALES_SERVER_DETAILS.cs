@@ -33,8 +33,7 @@ namespace POPs.OPERATING.Reports
         public F_REP_SALES_SERVER_DETAILS(string empCode)
         {
             InitializeComponent();
-            // Name and code are set here, but the Load handler later clears both, so this employee
-            // does not survive into the first load.
+            // Name and code are set here, and the Load handler keeps them for the first load.
             txtEmployeeName.Text = Util.getempname(empCode);
             txtEmployeeName.Tag = empCode;
             VisiblePanel(true, true, false);
@@ -44,10 +43,6 @@ namespace POPs.OPERATING.Reports
         private void F_REP_SALES_SERVER_DETAILS_Load(object sender, EventArgs e)
         {
             InitNowDate();
-            // The employee filter is cleared on every load, so the first report covers all
-            // employees.
-            txtEmployeeName.Text = string.Empty;
-            txtEmployeeName.Tag = string.Empty;
             //scroll bar visible
             pnlDetails.VerticalScroll.Enabled = false;
             pnlDetails.VerticalScroll.Visible = false;
@@ -324,12 +319,16 @@ namespace POPs.OPERATING.Reports
             lblVoidCount.Text = voidCount.ToString();
             lblCancelledTotal.Text = cancelled.ToString(PME_Common.PriceFormat);
 
-            // When table 3 is empty, the complimentary labels are not reset and keep whatever they
-            // held before.
+            // When table 3 is empty, the complimentary labels are reset to zero.
             if (dtComplimentary.Rows.Count > 0)
             {
                 lblComplimentaryCount.Text = Util.str2int32(dtComplimentary.Rows[0]["CNT"].ToString()).ToString();
                 lblComplimentaryAmt.Text = Util.str2float(dtComplimentary.Rows[0]["Amount"]).ToString(PME_Common.PriceFormat);
+            }
+            else
+            {
+                lblComplimentaryCount.Text = "0";
+                lblComplimentaryAmt.Text = 0d.ToString(PME_Common.PriceFormat);
             }
         }
 
@@ -847,25 +846,24 @@ namespace POPs.OPERATING.Reports
                     switch (sType)
                     {
                         case "PAY-IN":
-                            // The export assigns instead of adding, so when a pay type repeats,
-                            // only its last row is kept. DrawData sums the same rows, so the
-                            // screen can differ from the export.
-                            payIn = Util.str2float(dr["Amt"]);
+                            // The export sums repeated pay types, as DrawData does, so the
+                            // screen and the export agree.
+                            payIn += Util.str2float(dr["Amt"]);
                             break;
 
                         case "PAY-OUT":
-                            payOut = Util.str2float(dr["AMT"]);
+                            payOut += Util.str2float(dr["AMT"]);
                             break;
 
                         case "Refund":
-                            refund = Util.str2float(dr["Amt"]);
+                            refund += Util.str2float(dr["Amt"]);
                             break;
                         case "Void":
-                            void1 = Util.str2float(dr["Amt"]);
-                            voidCount = Util.str2int32(dr["CNT"].ToString());
+                            void1 += Util.str2float(dr["Amt"]);
+                            voidCount += Util.str2int32(dr["CNT"].ToString());
                             break;
                         case "Cancelled":
-                            cancelled = Util.str2float(dr["Amt"]);
+                            cancelled += Util.str2float(dr["Amt"]);
                             break;
                     }
                 }

@@ -154,8 +154,10 @@ namespace POPs.OPERATING.Reports
                 tempRow[9] = cmm.FN_Qty_Display(dr["SURCHARGE"].ToString(), ZENMETOR.Util.BASQTY.KW2);
                 tempRow[10] = cmm.FN_Qty_Display(dr["TOTAL_AMOUNT"].ToString(), ZENMETOR.Util.BASQTY.KW2);
 
-                // A total row with an empty POS_ID gets no children and never becomes a tree node,
-                // so it stays a flat summary line.
+                // A total row with an empty POS_ID gets no children and becomes a childless level-0
+                // node, so it is not grouped under the previous terminal and stays a summary line.
+                tempRow.IsNode = true;
+                tempRow.Node.Level = 0;
                 if (!string.IsNullOrEmpty(posID))
                 {
                     // Child rows are picked by this terminal's POS_ID and sorted by CHECK_LINK, so
@@ -186,11 +188,8 @@ namespace POPs.OPERATING.Reports
                         bodyRow.UserData = dc["SOURCE"].ToString();
                     }
                     PME_Common.HideColumnHandler(grdReport);
-                    // The row becomes a collapsed level-0 node only after its children are added.
-                    // The children are left as plain rows and are grouped under this node until
-                    // the next node row.
-                    tempRow.IsNode = true;
-                    tempRow.Node.Level = 0;
+                    // The node is collapsed once its children are added. The children are left as
+                    // plain rows and are grouped under this node until the next node row.
                     tempRow.Node.Expanded = false;
                 }
             }

@@ -239,7 +239,6 @@ public class F_REP_STAFFBANK : F_BASE
         btnRefresh.TabStop = false;
         btnRefresh.Visible = false;
         pnTop.Location = new Point(16, 61);
-        btnTo.Click += F_REP_STAFFBANK_Load;
         pnRight.Location = new Point(945, 126);
         pnRight.Size = new Size(65, 513);
         pnKeyboard.Location = new Point(895, 5);

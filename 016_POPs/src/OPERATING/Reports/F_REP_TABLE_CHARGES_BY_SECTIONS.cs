@@ -126,6 +126,8 @@ namespace POPs.OPERATING.Reports
                 cs.ForeColor = Color.White;
                 cs.Font = new Font(grdReport.Font, FontStyle.Bold);
 
+                grdReport.Cols["TableChargeVatIncl"].Visible = false;
+
                 //테이블그룹 수 만큼 조회
                 foreach (DataRow drTablesGroup in dsResult.Tables[1].Rows)
                 {
@@ -183,10 +185,6 @@ namespace POPs.OPERATING.Reports
                         if (drSubGroup.Any(x => x["TABLE_CHARGE_TAX_INCLUSIVE"].ToString() == "1"))
                         {
                             grdReport.Cols["TableChargeVatIncl"].Visible = true;
-                        }
-                        else
-                        {
-                            grdReport.Cols["TableChargeVatIncl"].Visible = false;
                         }
                     }
                 }

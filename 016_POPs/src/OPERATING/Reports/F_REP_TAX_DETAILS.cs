@@ -259,6 +259,7 @@ namespace POPs.OPERATING.Reports
             }
             catch (Exception ex)
             {
+                grdReport.Redraw = true;
                 MessageBox.Show(ex.Message);
             }
         }

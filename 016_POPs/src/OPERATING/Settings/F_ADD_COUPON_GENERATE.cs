@@ -167,6 +167,7 @@ namespace POPs.OPERATING.Settings {
                             PME_Common.ShowMessageDialog(7162);
                             return;
                         }
+                        rndString = rndString.PadLeft(digits, '0');
                         if (!rndNumbers.Contains(rndString)) {
                             rndNumbers.Add(rndString);
                             i++;
@@ -186,11 +187,11 @@ namespace POPs.OPERATING.Settings {
                         foreach (DataRow dr in dtRes.Rows) {
                             // The inner test caps the list at count even when a pass returns more
                             // unused codes than are still needed.
-                            if (generatedCoupons.Count < count) {
+                            if (generatedCoupons.Count < count && !generatedCoupons.Contains(dr["num"].ToString().PadLeft(digits, '0'))) {
                                 // Codes are padded with leading zeros to the chosen length, so a
                                 // 4-digit request that comes back as 42 is stored as 0042. This
-                                // padding happens after the database check, so the check sees the
-                                // unpadded value.
+                                // padding is also applied before the database check, so the check
+                                // sees the padded value.
                                 generatedCoupons.Add(dr["num"].ToString().PadLeft(digits, '0'));
                                 noNewCoupons = false;
                             }
@@ -309,7 +310,7 @@ namespace POPs.OPERATING.Settings {
                                 NewRow[1] = "";
                                 NewRow.UserData = "";
                                 strbld.AppendLine("INSERT INTO Coupons (CouponNo, GroupID, CouponType, StartDate, EndDate, Percentage, Amount, Status, Active, EmployeeCode, RegDate, Qty, Unlimited)");
-                                strbld.AppendLine(string.Format("VALUES ('{0}', {1}, '{2}', '{3}', '{4}',", row[1].ToString().Replace("'", "''"), coupon.GroupID, (int)coupon.couponType, coupon.StartDate, coupon.EndDate));
+                                strbld.AppendLine(string.Format(CultureInfo.InvariantCulture, "VALUES ('{0}', {1}, '{2}', '{3:yyyyMMdd HH:mm:ss}', '{4:yyyyMMdd HH:mm:ss}',", row[1].ToString().Replace("'", "''"), coupon.GroupID, (int)coupon.couponType, coupon.StartDate, coupon.EndDate));
                                 strbld.AppendLine(string.Format("'{0}', '{1}', '{2}', '{3}', '{4}', GETDATE(), '{5}', '{6}')", coupon.Percentage, coupon.Amount, (int)coupon.Status, coupon.Active, clsUtil.getempno(), coupon.Qty, Convert.ToInt32(coupon.Unlimited)));
                                 strbld.AppendLine("");
                                 if (coupon.Items != null && coupon.Items.Count > 0) {

@@ -94,7 +94,7 @@ namespace POPs.OPERATING.Settings
                 lstMenu = null;
             }
             DataSet result = SettingsRepository.GetMenuSet(lstMenu, coupon.ID);
-            DrawItemList(result);
+            this.Invoke(new Action(() => DrawItemList(result)));
         }
         /// <summary>
         /// Doubles single quotes so the values can be embedded in the string-quoted SQL literals
@@ -292,6 +292,8 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void grdItem_Hold(object sender, EventArgs e)
         {
+            hold.Stop();
+
             // Must be cleared before the bulk toggle so grdItem_MouseUp treats this press as a
             // hold, not a tap.
             Expand = false;
@@ -398,9 +400,9 @@ namespace POPs.OPERATING.Settings
         {
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("UPDATE Coupons");
-            sql.AppendLine(string.Format("SET CouponNo = '{0}', CouponType = '{1}', StartDate = '{2}', EndDate = '{3}'", EscapeSql(coupon.CouponNo), (int)coupon.couponType, coupon.StartDate, coupon.EndDate));
+            sql.AppendLine(string.Format(CultureInfo.InvariantCulture, "SET CouponNo = '{0}', CouponType = '{1}', StartDate = '{2:s}', EndDate = '{3:s}'", EscapeSql(coupon.CouponNo), (int)coupon.couponType, coupon.StartDate, coupon.EndDate));
             sql.AppendLine(string.Format(", Percentage = '{0}', Amount = '{1}', Active = '{2}'", coupon.Percentage, coupon.Amount, coupon.Active));
-            sql.AppendLine(string.Format(", EmployeeCode = '{0}', RegDate = '{1}', Qty='{2}', Unlimited='{3}'", EscapeSql(clsUtil.getempno()), coupon.RegDate, coupon.Qty, Convert.ToInt32(coupon.Unlimited)));
+            sql.AppendLine(string.Format(CultureInfo.InvariantCulture, ", EmployeeCode = '{0}', RegDate = '{1:s}', Qty='{2}', Unlimited='{3}'", EscapeSql(clsUtil.getempno()), clsUtil.str2datetime(coupon.RegDate), coupon.Qty, Convert.ToInt32(coupon.Unlimited)));
             sql.AppendLine("WHERE ID = N'" + EscapeSql(coupon.ID) + "'");
             sql.AppendLine();
             sql.AppendLine("DELETE FROM CouponsItems WHERE CouponID = '" + EscapeSql(coupon.ID) + "'");

@@ -188,7 +188,7 @@ namespace POPs.OPERATING.Settings
             }
 
             var dsResult = SettingsRepository.GetMenuSet(_workers, PromID, Models.Enum.CategoryType.MenuCategory);
-            DrawItemList(dsResult);
+            this.Invoke(new Action(() => DrawItemList(dsResult)));
         }
 
         private System.Data.DataTable LoadItemList(string categoryCode)
@@ -499,6 +499,8 @@ namespace POPs.OPERATING.Settings
         //When user hold long on the category, then select/deselect all.
         private void grdItem_Hold(object sender, EventArgs e)
         {
+            hold.Stop();
+
             // Clearing Expand here stops the mouse-up that ends this hold from also toggling the
             // category node open or closed.
             Expand = false;

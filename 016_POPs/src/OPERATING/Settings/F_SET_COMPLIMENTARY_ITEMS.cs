@@ -263,6 +263,8 @@ namespace POPs.OPERATING.Settings
 
         private void grdItem_Hold(object sender, EventArgs e)     
         {
+            this.hold.Stop();
+
             // Clearing Expand here means the MouseUp that ends this hold will not also fold or
             // unfold the category it was held on.
             this.Expand = false;

@@ -141,7 +141,8 @@ namespace POPs.OPERATING.Settings
 
                 if (ZENMETOR.Util.clsDBProcess.DBSelect(strSQL.ToString(), dsCoupons) == 0)
                 {
-                    DrawCoupons(dsCoupons);
+                    if (!worker.CancellationPending)
+                        this.Invoke((System.Windows.Forms.MethodInvoker)(() => DrawCoupons(dsCoupons)));
                 }
                 else
                 {

@@ -350,7 +350,7 @@ namespace POPs.Settle
                         }
                         else
                         {
-                            ts_DateTime = DateTime.Now.ToString();
+                            ts_DateTime = clsUtil.str2datetime(ts_DateTime).ToString();
                         }
                     }
                 }

@@ -442,8 +442,8 @@ namespace POPs.OPERATING.Settings
 
         /// <summary>
         /// This returns an empty string if the date picker is cancelled, and callers then keep the
-        /// old text. If the date is chosen but the time picker is cancelled, it returns the current
-        /// time rather than the chosen date.
+        /// old text. If the date is chosen but the time picker is cancelled, it returns the chosen
+        /// date.
         /// </summary>
         private String ReturnDate(String CurrDate)
         {
@@ -461,7 +461,7 @@ namespace POPs.OPERATING.Settings
                         }
                         else
                         {
-                            Result = DateTime.Now.ToString();
+                            Result = clsUtil.str2datetime(Result).ToString();
                         }
                     }
                 }

@@ -115,9 +115,9 @@ namespace POPs.OPERATING.Settings
                         }
                         else
                         {
-                            // Cancelling the time picker still replaces the date chosen in the
-                            // first picker with the current date and time, not the picked date.
-                            date = DateTime.Now.ToString();
+                            // Cancelling the time picker keeps the date chosen in the first
+                            // picker, in the same text format.
+                            date = clsUtil.str2datetime(date).ToString();
                         }
                     }
                 }

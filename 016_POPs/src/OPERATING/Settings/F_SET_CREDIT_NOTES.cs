@@ -305,12 +305,10 @@ namespace POPs.OPERATING.Settings
                     {
                         if (f_tdlg.ShowDialog() == DialogResult.OK)
                         {
-                            // If the time dialog is cancelled, the result falls back to the
-                            // current time rather than the chosen date.
                             sRet = clsUtil.str2datetime(f_tdlg.g_dt.ToString()).ToString();
                         }
                         else
-                            sRet = DateTime.Now.ToString();
+                            sRet = clsUtil.str2datetime(sRet).ToString();
                     }
                 }
             }

@@ -320,7 +320,7 @@ namespace POPs.OPERATING.Settings
         }
         /// <summary>
         /// Returns an empty string when the date dialog is cancelled. With showTime set, cancelling
-        /// the time dialog gives the current time instead of the date that was picked.
+        /// the time dialog keeps the date that was picked.
         /// </summary>
         private string ReturnDate(string CurrDate, bool showTime = false)
         {
@@ -342,7 +342,7 @@ namespace POPs.OPERATING.Settings
                             }
                             else
                             {
-                                selectedDate = DateTime.Now.ToString();
+                                selectedDate = clsUtil.str2datetime(selectedDate).ToString();
                             }
                         }
                     }

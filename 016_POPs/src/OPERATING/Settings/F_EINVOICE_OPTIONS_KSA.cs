@@ -396,7 +396,8 @@ namespace POPs.OPERATING.Settings
         {
             var subscriptionStatus = Initializer.KSAEInvoice.SubscriptionStatus;
             // The flag is written here only for an Activated till, and only after the user
-            // confirms the reset. Otherwise the change is kept only when Save writes FILED13.
+            // confirms the reset. A declined reset reverts the checkbox. For any other status the
+            // change is kept only when Save writes FILED13.
             if (subscriptionStatus == SubscriptionStatus.Valid)
             {
                 if (PME_Common.ShowYesNoDialog(8605))
@@ -409,6 +410,10 @@ namespace POPs.OPERATING.Settings
                     LoadData();
 
                     Task.Run(() => clsUtil.RestartPOPsService());
+                }
+                else
+                {
+                    chkUseTesting.Checked = !chkUseTesting.Checked;
                 }
             }
         }

@@ -7,6 +7,7 @@ using DorteRel;
 using DorteRel.Helper;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -88,7 +89,7 @@ namespace POPs.OPERATING.Settings
                 sbQuery.AppendLine(", Password = '" + SqlEscape(tbCertPassword.Text.Trim()) + "'");
             }
 
-            sbQuery.AppendLine($", CertExpiryDate = '{certificateDetails.CertificateExpiryDate}'");
+            sbQuery.AppendLine(", CertExpiryDate = '" + certificateDetails.CertificateExpiryDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'");
             // Saving new credentials clears the cached token, its expiry and MRAKey, so the
             // RetrieveToken call that btnSave_Click makes right after Save has to fetch a fresh
             // token.
@@ -118,7 +119,7 @@ namespace POPs.OPERATING.Settings
             sbQuery.AppendLine(",'" + SqlEscape(tbMRAId.Text.Trim()) + "'");
             sbQuery.AppendLine(",'" + SqlEscape(certificateDetails.PublicKey) + "'");
             sbQuery.AppendLine(",'" + SqlEscape(certificateDetails.PrivateKey) + "'");
-            sbQuery.AppendLine($",'{certificateDetails.CertificateExpiryDate}'");
+            sbQuery.AppendLine(",'" + certificateDetails.CertificateExpiryDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'");
 
             if (ckHasCertPassword.Checked && !string.IsNullOrWhiteSpace(tbCertPassword.Text))
             {
@@ -340,6 +341,12 @@ namespace POPs.OPERATING.Settings
 
         private void btnSelectPrivateKey_Click(object sender, EventArgs e)
         {
+            if (certificateDetails == null)
+            {
+                PME_Common.ShowErrorOccurredDialog();
+                return;
+            }
+
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
                 openFileDialog.Filter = "PEM Files (*.pem)|*.pem|PFX Files (*.pfx)|*.pfx|All Files (*.*)|*.*";
@@ -348,8 +355,8 @@ namespace POPs.OPERATING.Settings
                     string filePath = openFileDialog.FileName;
 
                     // The private key is written into the existing certificateDetails, so a
-                    // certificate has to be loaded or picked first. If certificateDetails is null,
-                    // this line throws.
+                    // certificate has to be loaded or picked first. A null certificateDetails is
+                    // refused before the dialog opens.
                     certificateDetails.PrivateKey = CertificateExtensions.RetrievePrivateKey(
                         filePath,
                         tbPrivateKeyPassword.Visible ? tbPrivateKeyPassword.Text : null);
@@ -450,18 +457,19 @@ namespace POPs.OPERATING.Settings
                 PME_Common.ShowPleaseWait();
                 bool mySAResult = await MRA_TestCases();
 
-                // On success the wait indicator is hidden. On failure it stays up while the error
-                // dialog shows.
+                // The wait indicator is hidden on success and before any error dialog shows.
                 if (mySAResult)
                 {
                     PME_Common.HidePleaseWait();
                     return;
                 }
+                PME_Common.HidePleaseWait();
                 PME_Common.ShowErrorOccurredDialog();
             }
             catch (Exception ex)
             {
                 clsUtil.writeerrlog(ex.ToString(), true);
+                PME_Common.HidePleaseWait();
                 PME_Common.ShowErrorOccurredDialog();
             }
         }

@@ -77,6 +77,11 @@ namespace POPs.OPERATING.Settings
         }
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                clsUtil.L4NLogger.AppendLog("Error Loading New Items Page", Log4NetLogger.LogType.Error, e.Error);
+            }
+
             if (worker != null)
             {
                 worker.Dispose();

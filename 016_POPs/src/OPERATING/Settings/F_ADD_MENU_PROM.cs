@@ -154,6 +154,7 @@ namespace POPs.OPERATING.Settings
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This runs when loading ends, whether it finished, was cancelled or threw.
+            if (e.Error != null) clsUtil.L4NLogger.AppendLog("Error Loading New Promotion Page", Log4NetLogger.LogType.Error, e.Error);
             if (worker != null) worker.Dispose();
         }
 

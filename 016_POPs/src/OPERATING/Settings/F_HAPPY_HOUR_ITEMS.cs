@@ -108,6 +108,11 @@ namespace POPs.OPERATING.Settings
         {
             // The worker is disposed when it finishes, whether it ran to the end, was cancelled or
             // failed.
+            if (e.Error != null)
+            {
+                clsUtil.L4NLogger.AppendLog("Error Loading New Items Page", Log4NetLogger.LogType.Error, e.Error);
+            }
+
             if (this.worker != null)
             {
                 this.worker.Dispose();
@@ -139,7 +144,7 @@ namespace POPs.OPERATING.Settings
             orderTypes = OffersRepository.GetHappyHourOrderTypes(hdate, hno);
             serviceProviders = OffersRepository.GetHappyHourServiceProviders(hdate, hno); 
 
-            this.DrawItemList(dsResult);
+            this.Invoke(new Action(() => this.DrawItemList(dsResult)));
         }
 
         #endregion Data

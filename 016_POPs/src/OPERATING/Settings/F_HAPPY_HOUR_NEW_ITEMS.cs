@@ -122,7 +122,7 @@ namespace POPs.OPERATING.Settings
                     // With weekdays chosen, a date-range promotion that has not yet ended also
                     // clashes when a chosen day number lies between the weekday numbers of its
                     // start and end dates.
-                    sb.AppendLine("OR H.[END_DATE] > GETDATE() AND (" + string.Join(" OR ", happyHour.Days.Select(m => $"{m} BETWEEN DATEPART(DW, H.[START_DATE]) AND DATEPART(DW, H.[END_DATE])")) + ")");
+                    sb.AppendLine("OR (H.WEEKTYPE=8 AND H.[END_DATE] > GETDATE() AND (" + string.Join(" OR ", happyHour.Days.Select(m => $"{m} BETWEEN DATEPART(DW, H.[START_DATE]) AND DATEPART(DW, H.[END_DATE])")) + "))");
                 }
 
                 if (happyHour.PromotionType == HappyHourTypeEnum.Dynamic)
@@ -353,9 +353,8 @@ namespace POPs.OPERATING.Settings
                                     }
                                 }
                                 // With a single item requested, the row is ticked unless it
-                                // already clashes, and this overrides the minimum-price untick
-                                // above.
-                                if (!string.IsNullOrWhiteSpace(this.itemCode) && !childRow["HasActiveProm"].ToString().ToBool())
+                                // already clashes or its new price falls below its minimum.
+                                if (!string.IsNullOrWhiteSpace(this.itemCode) && !childRow["HasActiveProm"].ToString().ToBool() && CheckMinimumPrice(R2).Item1)
                                 {
                                     R2["Sel"] = true;
                                 }

@@ -412,7 +412,7 @@ namespace POPs.OPERATING.Settings
                     grdMenuRecipe.SetData(i + 1, 5, dr["Format"].ToString());
                     // This replaces the raw conversion rate in column 2 with the unit-formatted
                     // text.
-                    grdMenuRecipe[i + 1, 2] = string.Format(dr["Format"].ToString(), dr["IVCONVERT"].ToString());
+                    grdMenuRecipe[i + 1, 2] = string.Format("{" + (dr["Format"] == DBNull.Value ? "0" : dr["Format"].ToString()) + "}", dr["IVCONVERT"]);
                 }
             }
             grdMenuRecipe.Redraw = true;
@@ -843,7 +843,7 @@ namespace POPs.OPERATING.Settings
 
                                     if (followUnitFormat)
                                     {
-                                        sbQuery.AppendLine("DECLARE @Format varchar(10);");
+                                        sbQuery.AppendLine("DECLARE @Format varchar(11);");
                                         // An ingredient with no unit format falls back to five
                                         // decimals with thousands separators.
                                         sbQuery.AppendLine("SELECT @Format = ISNULL(BD.FILED2, '#,##0.00000') FROM BAS_D BD");
@@ -959,8 +959,11 @@ namespace POPs.OPERATING.Settings
                                         msg.ShowDialog();
                                         // The combo boxes are reloaded, which refreshes both lists
                                         // through their change handlers.
-                                        LoadItemCategory();
-                                        LoadRecipGroup();
+                                        this.Invoke((MethodInvoker)(() =>
+                                        {
+                                            LoadItemCategory();
+                                            LoadRecipGroup();
+                                        }));
                                     }
                                 }
                                 else

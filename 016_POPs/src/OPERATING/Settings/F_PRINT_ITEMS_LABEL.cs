@@ -299,11 +299,18 @@ namespace POPs.OPERATING.Settings
 
                             btn.Tag = new Tuple<DataRow, PBBImgButton>((DataRow)row.UserData, btn);
                           
-                            // The handler has no try/catch, so a failure while printing a single
-                            // row is not logged here.
+                            // A failure while printing a single row is logged and shown here.
                             btn.Click += async (object sender, EventArgs e) =>
                             {
-                                await PrintItemsLabel(false, row);
+                                try
+                                {
+                                    await PrintItemsLabel(false, row);
+                                }
+                                catch (Exception ex)
+                                {
+                                    ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
+                                    PME_Common.ShowMessageDialog(ex.Message);
+                                }
                             };
                             return btn;
                         }
@@ -540,8 +547,8 @@ namespace POPs.OPERATING.Settings
         /// <summary>
         /// Filters ItemsDt in memory with three conditions combined with AND. If the barcode check
         /// box is ticked, the barcode must be non-empty. The category must match the combo text, or
-        /// the combo text must be "all" in any case. The item name must contain the search text,
-        /// ignoring case, after the search text is trimmed.
+        /// the combo text must be the all-groups entry (message 1613) in any case. The item name
+        /// must contain the search text, ignoring case, after the search text is trimmed.
         /// </summary>
         async Task FilterData()
         {
@@ -553,7 +560,7 @@ namespace POPs.OPERATING.Settings
             // lookup ignores case, so "Barcode" resolves to the BARCODE column.
             var filtered = ItemsDt.Rows.OfType<DataRow>().Where(x =>
            (!chbItemshasbarcode.Checked || !string.IsNullOrEmpty(x["Barcode"].ToString())) &&
-            ((cbGroupFilter.Text.ToLower() == "ALL".ToLower() || x["CategoryName"].ToString().ToLower() == cbGroupFilter.Text.ToLower().Trim()) && x["ItemName"].ToString().ToLower().Contains(txtFilterItem.Text.ToLower().Trim())));
+            ((cbGroupFilter.Text.ToLower() == ZENMETOR.Util.clsConfig.getmsg("1613").ToLower() || x["CategoryName"].ToString().ToLower() == cbGroupFilter.Text.ToLower().Trim()) && x["ItemName"].ToString().ToLower().Contains(txtFilterItem.Text.ToLower().Trim())));
 
             // CopyToDataTable throws on an empty sequence, so it is called only when at least one
             // row matches. The query is deferred and is evaluated twice here.

@@ -427,11 +427,21 @@ namespace POPs.OPERATING.Settings
                 {
                     if (_msg.ShowDialog() == DialogResult.OK)
                     {
-                        // Unlike the Save button, this path does not check for a duplicate name
+                        // As with the Save button, the name must be filled in and not already used
                         // before saving.
                         if (string.IsNullOrEmpty(txtItemName.Text.Trim()))
                         {
                             using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(string.Empty, clsConfig.getmsg("1301")))
+                            {
+                                f.ShowDialog();
+                            }
+
+                            return;
+                        }
+
+                        if (ExistsName())
+                        {
+                            using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(string.Empty, clsConfig.getmsg("5047")))
                             {
                                 f.ShowDialog();
                             }
@@ -481,9 +491,11 @@ namespace POPs.OPERATING.Settings
                     }
                     else
                     {
-                        // When the user declines, the box goes back to unchecked, and that change
-                        // raises this handler again and calls UpdateData with hide off.
+                        // When the user declines, the box goes back to unchecked with this handler
+                        // detached, so nothing is saved.
+                        chkhide.CheckedChanged -= new EventHandler(chkhide_CheckedChanged);
                         chkhide.Checked = false;
+                        chkhide.CheckedChanged += new EventHandler(chkhide_CheckedChanged);
                     }
                 }
             }

@@ -451,7 +451,10 @@ namespace POPs.OPERATING.Settings
 
             if (m_success)
             {
-                currentList = OperationsUtil.GetControl(this);
+                if (_message)
+                {
+                    currentList = OperationsUtil.GetControl(this);
+                }
                 return true;
             }
             else

@@ -237,12 +237,12 @@ namespace POPs.OPERATING.Settings
         private void LoadInventoryItem()
         {
             string strCategoryCode = string.Empty;
-            string strUseChk = "0";   // 판매 가능여부 기본값
+            string strUseChk = string.Empty;   // 판매 가능여부 기본값
             // Index 0 is the "all" entry with an empty code. An empty code turns off the category
             // filter in the WHERE clause.
             if (this.cboItemCategory.SelectedIndex > 0) strCategoryCode = this.cboItemCategory.SelectedValue.ToString().Trim();
-            // At index 0 strUseChk keeps "0", so the first entry lists the same items as the "0"
-            // entry.
+            // At index 0 strUseChk stays empty, so the first entry lists all items regardless of
+            // USECHK.
             if (this.cboAvailabilityType.SelectedIndex > 0) strUseChk = this.cboAvailabilityType.SelectedValue.ToString().Trim();
 
             //-----------------------------

@@ -210,13 +210,13 @@ namespace POPs.OPERATING.Settings
 
             if (exceptBranch == null)
             {
-                myFunc = p => p.UserData != null && ((Branch)p.UserData).ProductKey == txtProductKey.Text.Trim();
+                myFunc = p => p.UserData != null && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == KeysGenerator.GetKeyWithSlashes(txtProductKey.Text.Trim().ToUpper());
             }
             else
             {
                 // Both checks run even when the first one finds a match, so one call can show two
                 // messages.
-                myFunc = p => p.UserData != null && ((Branch)p.UserData) != exceptBranch && ((Branch)p.UserData).ProductKey == txtProductKey.Text.Trim();
+                myFunc = p => p.UserData != null && ((Branch)p.UserData) != exceptBranch && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == KeysGenerator.GetKeyWithSlashes(txtProductKey.Text.Trim().ToUpper());
             }
 
             if (grdBranches.Rows.Cast<Row>().Any(myFunc))

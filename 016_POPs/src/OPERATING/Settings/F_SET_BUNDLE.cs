@@ -952,12 +952,13 @@ namespace POPs.OPERATING.Settings
         {
             DataRow dr;
             float dReq;
+            float bundleQty;
             foreach (C1.Win.C1FlexGrid.Row tempRow in grdMenuRecipe.Rows)
             {
                 dr = tempRow.UserData as DataRow;
-                if (!String.IsNullOrEmpty(tempRow["QTY"].ToString()) && tempRow.Index != 0 && !String.IsNullOrEmpty(txtBundleQty.Text))
+                if (!String.IsNullOrEmpty(tempRow["QTY"].ToString()) && tempRow.Index != 0 && float.TryParse(txtBundleQty.Text, out bundleQty))
                 {
-                    dReq = float.Parse(tempRow["QTY"].ToString()) * float.Parse(txtBundleQty.Text);
+                    dReq = float.Parse(tempRow["QTY"].ToString()) * bundleQty;
                     tempRow["REQ QTY"] = (dReq);
                 }
                 else

@@ -124,7 +124,7 @@ namespace POPs.OPERATING.Settings
                 strTimeTest = strTimeTest + clsConfig.getmsg("2322");
                 using (F_BAS_MESSAGE msg = new F_BAS_MESSAGE("Save", strTimeTest, MsgBtn.YesNo))
                 {
-                    if (msg.ShowDialog() != DialogResult.OK) return;
+                    if (msg.ShowDialog() != DialogResult.OK) { m_success = false; return; }
                 }
             }
 

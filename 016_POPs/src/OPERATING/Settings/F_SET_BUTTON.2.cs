@@ -192,7 +192,7 @@ namespace POPs.OPERATING.Settings
                     int row = i / 3;
 
                     PBImgButton button_button = tlpMainList.GetControlFromPosition(column, row) as PBImgButton;
-                    string layoutX;
+                    string layoutX, layoutY, layoutZ;
 
                     if (drButton["BAS_BTN"] != null)
                     {
@@ -205,13 +205,13 @@ namespace POPs.OPERATING.Settings
                             button_button.Text = clsConfig.getmsg(drButton["FILED20"].ToString());
 
                         // default 버튼배치일때는 기본 값만 사용
-                        if (isDefault) layoutX = "DEFAULT_LOCX";
-                        else layoutX = "LOCX";
+                        if (isDefault) { layoutX = "DEFAULT_LOCX"; layoutY = "DEFAULT_LOCY"; layoutZ = "DEFAULT_LOCZ"; }
+                        else { layoutX = "LOCX"; layoutY = "LOCY"; layoutZ = "LOCZ"; }
 
                         //LOCX, LOCY 둘다 비어있다면 버튼 회색으로 표시만
                         if (string.IsNullOrEmpty(drButton[layoutX].ToString()))
                         {
-                            if (string.IsNullOrWhiteSpace(drButton["LOCY"]?.ToString()))
+                            if (string.IsNullOrWhiteSpace(drButton[layoutY]?.ToString()))
                             {
                                 button_button.BaseColor = Color.LightSteelBlue;
                                 continue;
@@ -219,14 +219,14 @@ namespace POPs.OPERATING.Settings
                         }
 
                         int locX = clsUtil.str2int32(drButton[layoutX].ToString());
-                        int locZ = clsUtil.str2int32(drButton["LOCZ"]?.ToString());
+                        int locZ = clsUtil.str2int32(drButton[layoutZ]?.ToString());
                         // DarkGray marks a palette button that has been placed. LightSteelBlue
                         // marks one that has not.
                         button_button.BaseColor = Color.DarkGray;
                         PBImgButton button = CreateDefaultButton(button_button, mainLayoutButton_Click);
 
                         // locX 는 자리가 있을시 tlpMainTopLayout에 그린다
-                        if (!string.IsNullOrWhiteSpace(drButton["LOCX"]?.ToString()))
+                        if (!string.IsNullOrWhiteSpace(drButton[layoutX]?.ToString()))
                         {
                             button.TextImageRelation = TextImageRelation.ImageAboveText;
                             button.ImageAlign = ContentAlignment.TopCenter;
@@ -237,7 +237,7 @@ namespace POPs.OPERATING.Settings
                         }
 
                         // locY 는 자리가 있을시 tlp*BottomLayout에 그린다
-                        if (!string.IsNullOrWhiteSpace(drButton["LOCY"]?.ToString()))
+                        if (!string.IsNullOrWhiteSpace(drButton[layoutY]?.ToString()))
                         {
                             button.TextImageRelation = TextImageRelation.ImageBeforeText;
                             button.ImageAlign = ContentAlignment.MiddleLeft;
@@ -247,20 +247,20 @@ namespace POPs.OPERATING.Settings
                             // bottom area.
                             if (locZ == 0)
                             {
-                                locX = int.Parse(drButton["LOCY"].ToString());
+                                locX = int.Parse(drButton[layoutY].ToString());
                                 tlpMainBottomLayout1.Controls.Remove(tlpMainBottomLayout1.GetControlFromPosition(0, locX));
                                 tlpMainBottomLayout1.Controls.Add(button, 0, locX);
 
                             }
                             else if (locZ == 1)
                             {
-                                locX = int.Parse(drButton["LOCY"].ToString());
+                                locX = int.Parse(drButton[layoutY].ToString());
                                 tlpMainBottomLayout2.Controls.Remove(tlpMainBottomLayout2.GetControlFromPosition(0, locX));
                                 tlpMainBottomLayout2.Controls.Add(button, 0, locX);
                             }
                             else if (locZ == 2)
                             {
-                                locX = int.Parse(drButton["LOCY"].ToString());
+                                locX = int.Parse(drButton[layoutY].ToString());
                                 tlpMainBottomLayout3.Controls.Remove(tlpMainBottomLayout3.GetControlFromPosition(0, locX));
                                 tlpMainBottomLayout3.Controls.Add(button, 0, locX);
                             }

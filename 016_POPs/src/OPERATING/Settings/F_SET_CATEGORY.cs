@@ -643,7 +643,6 @@ namespace POPs.OPERATING.Settings
                     // For menu types, the till reassignment runs in the same command as the
                     // rename.
                     InsertPOSMachines(sbSql);
-                    UpdatePOSDefaultMenuType();
                     break;
                 case "CATEGORY SUBLEVELS":
                     sbSql.AppendLine("UPDATE ITEM_SUB_CATEGORY ");
@@ -662,6 +661,7 @@ namespace POPs.OPERATING.Settings
             DBManager manager = cGlobal.GetDBManager("COMMON");
             if (manager.ExecuteQuery(cmd))
             {
+                if (categroy == "MENU TYPE") UpdatePOSDefaultMenuType();
                 try
                 {
                     // The pickers are reset before reloading so a new entry starts from 00:00:00.
@@ -1378,17 +1378,17 @@ namespace POPs.OPERATING.Settings
                     clsDBProcess.DBSelect(sbSqlTemp21.ToString(), dtTemp, true, true);
                     var groupCodesToKeep = dtTemp.Rows.OfType<DataRow>().Select(m => m["GROUP_CODE"]?.ToString()).ToArray();
 
-                    // If the target type has no groups, the joined list is empty and "NOT IN ()"
-                    // is not valid SQL. The whole batch then fails and is only logged in the catch
-                    // below.
-                    sbSql.AppendLine("DELETE FROM MENU_ITEM WHERE GROUP_CODE NOT IN (" + string.Join(",", groupCodesToKeep.Select(m => "'" + m?.Replace("'", "''") + "'")) + ")");
+                    // If the target type has no groups, an empty subquery stands in for the list,
+                    // so no group is kept.
+                    string keepList = groupCodesToKeep.Length > 0 ? string.Join(",", groupCodesToKeep.Select(m => "'" + m?.Replace("'", "''") + "'")) : "SELECT NULL WHERE 1 = 0";
+                    sbSql.AppendLine("DELETE FROM MENU_ITEM WHERE GROUP_CODE NOT IN (" + keepList + ")");
                     sbSql.AppendLine();
                     // Group-to-till links for the current till are kept even for groups being
                     // removed.
                     sbSql.AppendLine("DELETE FROM MENU_GROUP_POS WHERE POS_ID!='" + clsUtil.getposid() + "'");
-                    sbSql.AppendLine("AND GROUP_CODE NOT IN (" + string.Join(",", groupCodesToKeep.Select(m => "'" + m?.Replace("'", "''") + "'")) + ")");
+                    sbSql.AppendLine("AND GROUP_CODE NOT IN (" + keepList + ")");
                     sbSql.AppendLine();
-                    sbSql.AppendLine("DELETE FROM MENU_GROUP WHERE GROUP_CODE NOT IN (" + string.Join(",", groupCodesToKeep.Select(m => "'" + m?.Replace("'", "''") + "'")) + ")");
+                    sbSql.AppendLine("DELETE FROM MENU_GROUP WHERE GROUP_CODE NOT IN (" + keepList + ")");
                     sbSql.AppendLine();
                     sbSql.AppendLine("UPDATE MENU_GROUP SET MENU_TYPE=NULL");
                     sbSql.AppendLine();

@@ -252,6 +252,8 @@ namespace POPs.OPERATING.Settings
 
             if (LocalPropertySave(lstrPortProperty, _unitType))
             {
+                mUpdateSerialPortSetting = lstrPortProperty.ToString();
+                mDataTable.Rows[0]["PORTPROPERTY"] = mUpdateSerialPortSetting;
                 using (F_BAS_MESSAGE message = new F_BAS_MESSAGE("", clsConfig.getmsg("1000")))
                 {
                     message.ShowDialog();

@@ -150,7 +150,9 @@ namespace POPs.OPERATING.Settings
 
         private void grdItemCategory_MouseDown(object sender, MouseEventArgs e)
         {
+            if (grdItemCategory.Row < 0) return;
             DataRow row = grdItemCategory.Rows[grdItemCategory.Row].UserData as DataRow;
+            if (row == null) return;
 
             string categoryCode = row["GroupCode"].ToString();
             LoadItemList(categoryCode);
@@ -237,14 +239,15 @@ namespace POPs.OPERATING.Settings
 
             if (btnDelete.Tag?.ToString() == "Item")
             {
+                if (grdItem.Row < 1) return;
                 var userData = (DataRow)grdItem.Rows[grdItem.Row].UserData;
-                // Rows are matched on ItemCode and ItemSize alone, with no GroupCode in the WHERE
-                // clause, so this removes the item and size from every combo group that holds it,
-                // not just the group on screen.
+                // Rows are matched on GroupCode, ItemCode and ItemSize, so only the item and size
+                // in the group that holds this row are removed.
+                var groupCode = userData["GroupCode"].ToString().Replace("'", "''");
                 var itemCode = userData["ItemCode"].ToString().Replace("'", "''");
                 var itemSize = userData["SizeCode"].ToString().Replace("'", "''");
 
-                strSQL.AppendLine("DELETE FROM ComboGroups_D WHERE ItemCode='" + itemCode + "' AND ItemSize='" + itemSize + "'");
+                strSQL.AppendLine("DELETE FROM ComboGroups_D WHERE GroupCode='" + groupCode + "' AND ItemCode='" + itemCode + "' AND ItemSize='" + itemSize + "'");
             }
             else if (btnDelete.Tag?.ToString() == "Group")
             {
@@ -267,6 +270,7 @@ namespace POPs.OPERATING.Settings
             // Reloading redraws the group list and then the items of the first group, so the item
             // grid no longer shows the group that was selected.
             LoadItemCategory();
+            grdItem.Row = -1;
 
             PME_Common.ShowSaveSucessfulDialog();
         }

@@ -369,6 +369,7 @@ namespace POPs.OPERATING.Settings
                 // Clicking slot 1 after a page change reloads the level fields and items for the
                 // first button of the new page. If that button has no Tag, the form goes into
                 // new-level mode.
+                this.btnSubGroup1.Checked = true;
                 btnSubGroup_Click(this.btnSubGroup1, null);
             }
         }
@@ -379,6 +380,7 @@ namespace POPs.OPERATING.Settings
             {
                 currentLevelPage--;
                 DrawLevels();
+                this.btnSubGroup1.Checked = true;
                 btnSubGroup_Click(this.btnSubGroup1, null);
             }
         }

@@ -213,8 +213,14 @@ namespace POPs.OPERATING.Settings
                     // The success message is shown even when no row is checked, because the loop
                     // then simply runs zero times.
                     PME_Common.ShowMessageDialog(7408);
-                    string categoryCode = ((DataRow)grdItemCategory.Rows[grdItemCategory.Row].UserData)["CATEGORY_CODE"].ToString();
-                    LoadItemList(categoryCode);
+                    DataRow categorySource = grdItemCategory.Row > 0
+                        ? grdItemCategory.Rows[grdItemCategory.Row].UserData as DataRow
+                        : (grdItem.Rows.Count > 1 ? grdItem.Rows[1].UserData as DataRow : null);
+                    if (categorySource != null)
+                    {
+                        string categoryCode = categorySource["CATEGORY_CODE"].ToString();
+                        LoadItemList(categoryCode);
+                    }
                 }
             }
         }

@@ -71,7 +71,7 @@ namespace POPs.OPERATING.Settings
             var result = clsDBProcess.DBSelect(Query.ToString(), true);
             // Only the text "1" counts as on. A missing row or any other value leaves the option
             // off.
-            chkSelectedComplimentary.Checked = result == "1";
+            this.Invoke((MethodInvoker)(() => chkSelectedComplimentary.Checked = result == "1"));
         }
 
         private void LoadItemCategory()
@@ -97,7 +97,7 @@ namespace POPs.OPERATING.Settings
             DataSet dsResult = new DataSet();
 
             clsDBProcess.DBSelect(Query.ToString(), dsResult, true, true, false);
-            DrawItemList(dsResult);
+            this.Invoke((MethodInvoker)(() => DrawItemList(dsResult)));
         }
 
         private void DrawItemList(DataSet dsResult)

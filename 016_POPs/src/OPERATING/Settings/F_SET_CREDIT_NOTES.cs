@@ -17,6 +17,7 @@ namespace POPs.OPERATING.Settings
         #region Invocation
         BackgroundWorker worker;
         bool selectAll;
+        bool reloadPending;
         readonly object WorkerLock = new object();
         public F_SET_CREDIT_NOTES()
         {
@@ -37,8 +38,14 @@ namespace POPs.OPERATING.Settings
         #region [Background Worker]
         private void LoadData()
         {
-            // Each call replaces the field with a new worker, so a load still running keeps going.
-            // Its cancellation check then reads the newest worker, not its own.
+            // A load still running is cancelled, and the next one starts once it has completed,
+            // so only one worker fills the grid at a time.
+            if (worker != null && worker.IsBusy)
+            {
+                reloadPending = true;
+                worker.CancelAsync();
+                return;
+            }
             worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += new DoWorkEventHandler(Worker_DoWork);
@@ -51,6 +58,11 @@ namespace POPs.OPERATING.Settings
             if (worker != null)
             {
                 worker.Dispose();
+            }
+            if (reloadPending && !IsDisposed)
+            {
+                reloadPending = false;
+                LoadData();
             }
         }
         void Worker_DoWork(object sender, DoWorkEventArgs e)
@@ -92,7 +104,8 @@ namespace POPs.OPERATING.Settings
                 var dsResult = new DataSet();
                 if (clsDBProcess.DBSelect(query.ToString(), dsResult) == 0)
                 {
-                    DrawCreditNotes(dsResult);
+                    if (!worker.CancellationPending)
+                        this.Invoke((MethodInvoker)(() => DrawCreditNotes(dsResult)));
                 }
                 else
                 {
@@ -113,10 +126,8 @@ namespace POPs.OPERATING.Settings
             grdCreditNotes.Rows.Count = 1;
             for (int i = 0; i < dtbl.Rows.Count; i++)
             {
-                // Every grid call in this loop happens on the BackgroundWorker thread, because
-                // DoWork calls LoadCreditNotes, which calls this. The lock only serialises access
-                // to the worker's cancellation flag. It does not marshal the calls to the UI
-                // thread.
+                // DoWork calls LoadCreditNotes, which runs this on the UI thread through Invoke.
+                // The lock only serialises access to the worker's cancellation flag.
                 lock (WorkerLock)
                 {
                     // btnClose_Click sets this flag via CancelAsync. Rows already added stay in

@@ -22,6 +22,9 @@ namespace POPs.OPERATING.Settings
 
         private void btnNextAddType_Click(object sender, EventArgs e)
         {
+            if (callmodibtn == null)
+                return;
+
             MODIFIERITEMINFO cuinfo = ((MODIFIERITEMINFO)callmodibtn.Tag);
             var dr = dtModAddType.Select("MODIFIER_HCODE = '" + cuinfo.modifier_hcode
                                                          + "' and MODIFIER_ECODE = '" + cuinfo.modifier_ecode

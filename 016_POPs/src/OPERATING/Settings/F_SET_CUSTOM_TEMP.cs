@@ -218,9 +218,9 @@ namespace POPs.OPERATING.Settings
 
         private void F_SET_CUSTOM_TEMP_Shown(object sender, EventArgs e)
         {
-            // Loading and drawing run on the thread pool so showing the form is not held up by the
-            // database round trip.
-            Task.Run<bool>(() => ShowData());
+            // Loading and drawing run on the UI thread once the form has been shown, because they
+            // update controls and may show dialogs.
+            ShowData();
         }
 
         /// <summary>

@@ -773,7 +773,7 @@ namespace POPs.OPERATING.Settings
             DataTable grid = new DataTable();
             if (cGlobal.GetDBManager("COMMON").SelectQuery(builder.ToString(), grid))
             {
-                for (int i = 0; i < this.cmbLanguage.Items.Count; i++)
+                for (int i = 0; (grid.Rows.Count > 0) && (i < this.cmbLanguage.Items.Count); i++)
                 {
                     this.cmbLanguage.SelectedIndex = i;
                     if (this.cmbLanguage.SelectedValue.ToString() == grid.Rows[0]["CODE"].ToString())
@@ -794,7 +794,8 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void LangControl_MouseClick(object sender, EventArgs e)
         {
-            if (((this.grdLanguage.Rows[this.grdLanguage.Row][2]).ToString().Contains("{0}") || (this.grdLanguage.Rows[this.grdLanguage.Row][2]).ToString().Contains("{1}")) || ((this.grdLanguage.Rows[this.grdLanguage.Row][2]).ToString() == "%"))
+            string text = ((sender as RENRAVEL.CustomControl.ETC.RichComboBox).Tag as DataRow)[2]?.ToString() ?? string.Empty;
+            if ((text.Contains("{0}") || text.Contains("{1}")) || (text == "%"))
             {
                 using (F_BAS_MESSAGE f_bas_message = new F_BAS_MESSAGE("", clsConfig.getmsg("5973")))
                 {

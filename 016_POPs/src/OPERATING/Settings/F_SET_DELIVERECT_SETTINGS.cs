@@ -162,7 +162,7 @@ namespace POPs.OPERATING.Settings
             {
                 // Converts the two spinners to whole seconds for FILED6, e.g. 1 h 30 min = 5400.
                 // LoadData splits the value back the same way.
-                var iTime = (int)(new TimeSpan((int)tbHours.Value, (int)tbMinitus.Value, 0).TotalSeconds);
+                var iTime = Math.Max(60, (int)(new TimeSpan((int)tbHours.Value, (int)tbMinitus.Value, 0).TotalSeconds));
                 var strSql = new StringBuilder();
                 strSql.AppendLine("UPDATE BAS_D");
                 // Single quotes are doubled so the ID stays inside the SQL string literal.
@@ -276,7 +276,7 @@ namespace POPs.OPERATING.Settings
             tbMinitus.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
             tbMinitus.Location = new System.Drawing.Point(230, 256);
             tbMinitus.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});

@@ -85,10 +85,8 @@ namespace POPs.OPERATING.Settings
                 #region First Table
 
                 // POSMODEL is stored as "MD" plus the code (see updateCDP), so Substring(2) strips
-                // that prefix to match the combo's BASD_CODE values. A stored value shorter than
-                // two characters makes Substring throw, which the constructor turns into a failed
-                // form.
-                if (ds.Tables[0].Rows[0]["POSMODEL"].ToString().Substring(2).Trim() == string.Empty)
+                // that prefix to match the combo's BASD_CODE values.
+                if (ds.Tables[0].Rows[0]["POSMODEL"].ToString().Length < 2 || ds.Tables[0].Rows[0]["POSMODEL"].ToString().Substring(2).Trim() == string.Empty)
                 {
                     this.cmbCDPModel.SelectedValue = string.Empty;
                 }
@@ -113,6 +111,11 @@ namespace POPs.OPERATING.Settings
                 #endregion
 
                 #region Second Table
+
+                if (ds.Tables[1].Rows.Count == 0)
+                {
+                    return;
+                }
 
                 if (ds.Tables[1].Rows[0]["STR1"] != DBNull.Value)
                 {
@@ -371,10 +374,10 @@ namespace POPs.OPERATING.Settings
             {
                 mUpdateSerialPortSetting = string.Empty;
             }
-            else
+            else if (string.IsNullOrEmpty(mUpdateSerialPortSetting) == true)
             {
-                // Choosing both a model and a port resets the serial settings to the default
-                // string on every save, replacing any values stored earlier through Port Setting.
+                // Choosing both a model and a port fills in the default serial settings only
+                // when none are stored, keeping values stored earlier through Port Setting.
                 // Clearing either one stores an empty PORTPROPERTY.
                 mUpdateSerialPortSetting = mDefaultSerialPortSetting;
             }

@@ -252,7 +252,7 @@ namespace POPs.OPERATING.Settings
             StringBuilder strQuery = new StringBuilder();
 
             strQuery.AppendLine("UPDATE EMPLOYEE ");
-            strQuery.AppendLine("SET LANGUAGE = '" + EscapeSql(this.cboLanguageList.SelectedValue.ToString()) + "' ");
+            strQuery.AppendLine("SET LANGUAGE = " + (this.cboLanguageList.SelectedValue == null ? "LANGUAGE" : "'" + EscapeSql(this.cboLanguageList.SelectedValue) + "'") + " ");
             strQuery.AppendLine(", OSK = '" + (this.rdoWindowsKeyboard.Checked ? "1" : "0") + "' ");
 
             // KEYBOARD is written only when POP's keyboard is chosen and a layout is selected.
@@ -268,8 +268,9 @@ namespace POPs.OPERATING.Settings
             {
                 strQuery.AppendLine();
                 strQuery.AppendLine("UPDATE POS ");
-                strQuery.AppendLine("SET LANGUAGE = '" + EscapeSql(this.cboLanguageList.SelectedValue.ToString()) + "' ");
+                strQuery.AppendLine("SET LANGUAGE = " + (this.cboLanguageList.SelectedValue == null ? "LANGUAGE" : "'" + EscapeSql(this.cboLanguageList.SelectedValue) + "'") + " ");
                 strQuery.AppendLine(", SECOUNDLANGUAGE = '' " );
+                strQuery.AppendLine("WHERE POS_ID = '" + EscapeSql(clsUtil.getposid()) + "'");
             }
 
             #region KIOSK

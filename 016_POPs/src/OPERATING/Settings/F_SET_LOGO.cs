@@ -230,7 +230,7 @@ namespace POPs.OPERATING.Settings
                 fileName = openFileDialog1.FileName;
             }
             else
-                fileName = openFileDialog1.InitialDirectory;
+                fileName = txtLogoFile.Text;
 
             return fileName;
         }
@@ -275,10 +275,18 @@ namespace POPs.OPERATING.Settings
                 // Placement comes from startX/startY, not the current Location, so redraws keep
                 // the last dropped or loaded position.
                 pctLogo.Location = new Point(startX, startY);
-                // Both boxes must hold integers here, or Convert.ToInt32 throws. MaxLength 3 caps
-                // them at 999.
-                pctLogo.Width = Convert.ToInt32(txtWidth.Text);
-                pctLogo.Height = Convert.ToInt32(txtHeight.Text);
+                // A box that does not hold an integer is reset to the current size. MaxLength 3
+                // caps them at 999.
+                int width;
+                int height;
+                if (int.TryParse(txtWidth.Text, out width))
+                    pctLogo.Width = width;
+                else
+                    txtWidth.Text = pctLogo.Width.ToString();
+                if (int.TryParse(txtHeight.Text, out height))
+                    pctLogo.Height = height;
+                else
+                    txtHeight.Text = pctLogo.Height.ToString();
                 if (System.IO.File.Exists(txtLogoFile.Text.Trim()))
                 {
                     pctLogo.Image = Image.FromFile(txtLogoFile.Text.Trim());

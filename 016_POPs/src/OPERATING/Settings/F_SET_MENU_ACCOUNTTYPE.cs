@@ -526,7 +526,7 @@ namespace POPs.OPERATING.Settings
 
         private void chkShowAllList_CheckedChanged(object sender, EventArgs e)
         {
-            this.LoadAccountType();
+            this.InitData();
             // The snapshot is refreshed after the list reload changes the grid.
             currentList = OperationsUtil.GetControl(this);
         }

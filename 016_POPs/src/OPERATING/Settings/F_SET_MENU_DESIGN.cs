@@ -164,7 +164,14 @@ namespace POPs.OPERATING.Settings
                     // Group text size comes from numericUpDown1, which LoadMenuGroup sets from
                     // BAS_D 'BT'/'303'.
                     mg.Font = new Font("Tahoma", (float)numericUpDown1.Value, FontStyle.Bold);
-                    mg.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
+                    if (!string.IsNullOrEmpty(dr[0]["NAMEFONTCOLOR"].ToString()))
+                    {
+                        mg.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
+                    }
+                    else
+                    {
+                        mg.ForeColor = Color.Black;
+                    }
                 }
                 else
                 {
@@ -589,7 +596,7 @@ SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'BT' AND BASD_CODE = '304'";
             {
                 Control mg = this.GetCheckedMenuGroup();
 
-                if (mg != null)
+                if (mg != null && mg.Tag != null)
                 {
                     mg.ForeColor = colorDialog1.Color;
                     saved = LocalMenuGroupFontSaveProcess(mg);

@@ -105,11 +105,12 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine(")");
                 sb.AppendLine("VALUES");
                 sb.AppendLine("(");
-                sb.AppendLine(string.Format("'{0}', {1}, @WeightSortCode, '{2}', '{3}'",
+                sb.AppendLine(string.Format("'{0}', {1}, {4}, '{2}', '{3}'",
                                                     weightCode,
                                                     itemCode,
                                                     selected,
-                                                    qtyConsume
+                                                    qtyConsume,
+                                                    Util.GetValueOrNULL(sortCode).Replace("'", "")
                                           ));
                 if (isNewTM)
                 {

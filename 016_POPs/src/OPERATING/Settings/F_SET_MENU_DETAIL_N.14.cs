@@ -155,7 +155,7 @@ namespace POPs.OPERATING.Settings
                 found = false;
                 if (!string.IsNullOrWhiteSpace(textToFind))
                 {
-                    var result = int.TryParse(textToFind, out var _);
+                    var result = long.TryParse(textToFind, out var _);
                     DataRow row = null;
 
                     if (result) //scanner barcode

@@ -180,9 +180,9 @@ namespace POPs.OPERATING.Settings
             sbQuery.AppendLine(" , coalesce(MS.QServe, FILED3, I.QSERVEPRICE, 0) AS QServe");
             sbQuery.AppendLine(" , coalesce(MS.Delivery, FILED4, I.DELIVERYPRICE, 0) AS Delivery");
             sbQuery.AppendLine(" , coalesce(MS.DriveThru, FILED5, I.DRIVETHRUPRICE, 0) AS DriveThru");
-            sbQuery.AppendLine(" , coalesce(MS.Breakfast, FILED6, I.Breakfast, 0) AS Breakfast");
-            sbQuery.AppendLine(" , coalesce(MS.Lunch, FILED7, I.Lunch, 0) AS Lunch");
-            sbQuery.AppendLine(" , coalesce(MS.Dinner, FILED8, I.Dinner, 0) AS Dinner");
+            sbQuery.AppendLine(" , coalesce(MS.Breakfast, FILED6, I.BreakfastPrice, 0) AS Breakfast");
+            sbQuery.AppendLine(" , coalesce(MS.Lunch, FILED7, I.LunchPrice, 0) AS Lunch");
+            sbQuery.AppendLine(" , coalesce(MS.Dinner, FILED8, I.DinnerPrice, 0) AS Dinner");
             sbQuery.AppendLine(" , coalesce(MS.Cost, FILED9, I.Cost, 0) AS Cost");
             sbQuery.AppendLine(" , coalesce(MS.Price, FILED9, I.Cost, 0) AS ServiceProviderPrice");
             sbQuery.AppendLine(" , coalesce(MS.ClientApp, FILED10, I.ClientAppPrice, 0) AS ClientAppPrice");

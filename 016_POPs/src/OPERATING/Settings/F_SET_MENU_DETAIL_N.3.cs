@@ -42,8 +42,8 @@ namespace POPs.OPERATING.Settings
         {
             txtMenuName.Text = string.Empty;
             txtPrice.Text = string.Empty;
-            txtDineIn.Text = txtQserve.Text = txtDelivery.Text =
-            txtQty.Text = txtMinimumPrice.Text = txtClientAppDefaultPrice.Text = txtClientAppTakeOutPrice.Text = txtClientAppDeliveryPrice.Text = txtComboPrice.Text = string.Empty;
+            txtDineIn.Text = txtQserve.Text = txtDelivery.Text = txtDriveThru.Text =
+            txtQty.Text = txtMinimumPrice.Text = txtClientAppDefaultPrice.Text = txtClientAppTakeOutPrice.Text = txtClientAppDeliveryPrice.Text = txtComboPrice.Text = txtVoucher.Text = string.Empty;
             txtMenuName2.Text = string.Empty;
             txtKitchenAlias.Text = string.Empty;
             txtBarcode.Enabled = true;

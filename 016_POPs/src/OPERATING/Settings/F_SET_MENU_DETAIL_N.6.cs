@@ -396,7 +396,7 @@ namespace POPs.OPERATING.Settings
                     cmdSQL.AppendLine(", TM_CODE='" + tmCode + "'");
 
                 cmdSQL.AppendLine("WHERE SizeCode='" + sizeCode + "' AND ItemCode=" + itemCode);
-                cmdSQL.AppendLine("DELETE FROM SERVICE_PROVIDER_ITEMSIZEPRICE WHERE ITEM_CODE = '" + itemCode + "' AND BAS_MS = '" + sizeCode + "'");
+                cmdSQL.AppendLine("DELETE FROM SERVICE_PROVIDER_ITEMSIZEPRICE WHERE ITEM_CODE = " + (itemCode.Contains("@") ? itemCode : "'" + itemCode + "'") + " AND BAS_MS = '" + sizeCode + "'");
                 foreach (POPs.OPERATING.Settings.UserControls.SelectServiceProvider.ServiceProvider d in (((row["ServiceProviderPrice"] as CustomCtrl.HostedControl)._ctl as RENRAVEL.CustomControl.ETC.RichComboBox).DropDownControl as UserControls.SelectServiceProvider).GetSelectedProviders())
                 {
                     cmdSQL.AppendLine("INSERT INTO SERVICE_PROVIDER_ITEMSIZEPRICE");
@@ -406,7 +406,7 @@ namespace POPs.OPERATING.Settings
                     cmdSQL.AppendLine("(");
 
                     cmdSQL.AppendLine("'" + d.ServiceProviderCode + "'");
-                    cmdSQL.AppendLine(", '" + itemCode + "'");
+                    cmdSQL.AppendLine(", " + (itemCode.Contains("@") ? itemCode : "'" + itemCode + "'"));
                     cmdSQL.AppendLine(", '" + sizeCode + "'");
                     cmdSQL.AppendLine(string.Format(", '{0}'", d.Price));
                     cmdSQL.AppendLine(")");

@@ -424,11 +424,15 @@ namespace POPs.OPERATING.Settings
                                             string SizeUpdateQuery()
                                             {
                                                 StringBuilder QueryBuilder = new StringBuilder();                                                
+                                                QueryBuilder.AppendLine("DECLARE @MAXITEMCODE varchar(10);");
+                                                QueryBuilder.AppendLine("DECLARE @SizeCode CHAR(5);");
+                                                QueryBuilder.AppendLine("SELECT @SizeCode = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE [NAME]=N'" + sizeName?.Replace("'", "''") + "' AND BASH_CODE = 'MS'");
+                                                QueryBuilder.AppendLine("SELECT @MAXITEMCODE = ITEM_CODE FROM ITEM WHERE NAME1=N'" + ItemName + "'");
                                                 QueryBuilder.AppendLine("UPDATE ITEM_SIZE");
                                                 QueryBuilder.AppendLine("SET");
                                                 QueryBuilder.AppendLine("    MenuTreeIntegrationCode = " + IntegrationCode);
                                                 QueryBuilder.AppendLine("  , Price = '" + dr[3].ToString().Replace("'", "''") + "'");
-                                                QueryBuilder.AppendLine("  , DineIn ='" + dr[4].ToString().Replace("'", "''") + "'");
+                                                QueryBuilder.AppendLine("  , DineIn ='" + dineInPrice + "'");
                                                 QueryBuilder.AppendLine("  , QServe='" + qServePrice + "'");
                                                 QueryBuilder.AppendLine("  , Delivery ='" + deliveryPrice + "'");
                                                 QueryBuilder.AppendLine("  , DriveThru ='" + driveThruPrice + "'");
@@ -505,7 +509,7 @@ namespace POPs.OPERATING.Settings
                                                 sbQuery.AppendLine(")");
 
 
-                                                sbQuery.AppendLine(string.Format("VALUES ({0},@SizeCode,@MAXITEMCODE,'{1}','{2}'", IntegrationCode, clsUtil.str2float(dr[3].ToString()), clsUtil.str2float(dr[4].ToString())));
+                                                sbQuery.AppendLine(string.Format("VALUES ({0},@SizeCode,@MAXITEMCODE,'{1}','{2}'", IntegrationCode, clsUtil.str2float(dr[3].ToString()), ItemsSizes.dineInPrice));
                                                 sbQuery.AppendLine(string.Format(", '{0}', '{1}'", ItemsSizes.qServePrice, ItemsSizes.deliveryPrice));
                                                 sbQuery.AppendLine(string.Format(", '{0}', @SortCode,1, '{1}', {2}", ItemsSizes.driveThruPrice, Complimentary, DorteRel.Helper.Util.GetValueOrNULL(ItemsSizes.barcode)));
                                                 sbQuery.AppendLine(string.Format(", '{0}', '{1}', '{2}', '{3}', '{4}'", ItemsSizes.clientAppPrice, ItemsSizes.clientAppTakeout, ItemsSizes.clientAppDelivery, ItemsSizes.pointPrice, ItemsSizes.clientAppPointPrice));
@@ -824,6 +828,10 @@ namespace POPs.OPERATING.Settings
                                         }                                       
                                         currentList = OperationsUtil.GetControl(this);
                                     }
+                                }
+                                else
+                                {
+                                    PME_Common.ShowSaveFailedDialog();
                                 }
 
                             }

@@ -271,7 +271,7 @@ namespace POPs.OPERATING.Settings
 
         private void grdItemCategory_Click(object sender, EventArgs e)
         {
-            if (this.grdItemCategory.Row < 0) return;
+            if (this.grdItemCategory.Row < 1) return;
 
             DataRow drItemCategory = grdItemCategory.Rows[grdItemCategory.Row].UserData as DataRow;
             string categoryCode = drItemCategory["CATEGORY_CODE"].ToString();
@@ -284,7 +284,7 @@ namespace POPs.OPERATING.Settings
 
         private void grdInventory_Click(object sender, EventArgs e)
         {
-            if (this.grdInventory.Row < 0) return;
+            if (this.grdInventory.Row < 1) return;
 
             DataRow drItemCategory = grdInventory.Rows[grdInventory.Row].UserData as DataRow;
             string categoryCode = drItemCategory["CATEGORY_CODE"].ToString();

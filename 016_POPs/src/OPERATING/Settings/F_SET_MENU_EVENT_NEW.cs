@@ -126,6 +126,15 @@ namespace POPs.OPERATING.Settings
                     Print = 1;
                 }
 
+                if (cboDayOfWeek.SelectedIndex == 1 && clsUtil.str2datetime(dtpStartDate.Text) > clsUtil.str2datetime(dtpEndDate.Text))
+                {
+                    using (var form = new F_BAS_MESSAGE("", clsConfig.getmsg("1320")))
+                    {
+                        form.ShowDialog();    //  시작시간이 종료시간보다 큽니다.
+                        return;
+                    }
+                }
+
                 foreach (var oItem in ItemCodes)
                 {
                     //  기존 아이템 삭제
@@ -155,15 +164,6 @@ namespace POPs.OPERATING.Settings
                             #region Specific Days & Time
                             case 1:
                                 //  기간&시간 : 선택한 기간에만 적용
-                                if (clsUtil.str2datetime(dtpStartDate.Text) > clsUtil.str2datetime(dtpEndDate.Text))
-                                {
-                                    using (var form = new F_BAS_MESSAGE("", clsConfig.getmsg("1320")))
-                                    {
-                                        form.ShowDialog();    //  시작시간이 종료시간보다 큽니다.
-                                        return;
-                                    }
-                                }
-
                                 sb.AppendLine("INSERT INTO ITEM_EVENT(BUSI_TYPE, ITEM_CODE, SizeCode, SNO, WEEKTYPE, START_DATE, END_DATE, START_TIME, END_TIME, " + DiscountType + ", NOTE,REG_EMPCODE,ETYPE, PrintOriginalPrice) ");
                                 sb.AppendLine("VALUES ('" + BUSITYPE + "', '" + oItem.ItemCode + "','" + oItem.SizeCode + "', '" + 1.ToString() + "', '8', '" + POPs.UTIL.PME_Common.FormatDateToString(dtpStartDate.Value) + "'");
                                 sb.AppendLine(",'" + POPs.UTIL.PME_Common.FormatDateToString(dtpEndDate.Value) + "', '" + POPs.UTIL.PME_Common.FormatTimeToString(dtpStartTime.Value) + "'");
@@ -322,7 +322,8 @@ namespace POPs.OPERATING.Settings
 
         private void txtEventPrice_TextChanged(object sender, EventArgs e)
         {
-            if (radPercentage.Checked && decimal.Parse(txtEventPrice.Text) > 100)
+            decimal percentValue;
+            if (radPercentage.Checked && decimal.TryParse(txtEventPrice.Text, out percentValue) && percentValue > 100)
             {
                 txtEventPrice.Text = "100.000";
             }

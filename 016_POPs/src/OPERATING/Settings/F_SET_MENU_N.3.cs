@@ -354,8 +354,8 @@ namespace POPs.OPERATING.Settings
 				List<string> querys = new List<string>();
 				// Swap: the source item takes the target cell and the target item takes the source
 				// cell. Both statements go to ExecuteQuery together as one list.
-				querys.Add(string.Format("UPDATE MENU_ITEM SET LOCX = '{0}', LOCY = '{1}' WHERE GROUP_CODE = '{2}' AND ITEM_CODE = '{3}'", posTar.Column, posTar.Row, SqlText(groupCode), SqlText(sourceTag)));
-				querys.Add(string.Format("UPDATE MENU_ITEM SET LOCX = '{0}', LOCY = '{1}' WHERE GROUP_CODE = '{2}' AND ITEM_CODE = '{3}'", posSrc.Column, posSrc.Row, SqlText(groupCode), SqlText(targetTag)));
+				querys.Add(string.Format("UPDATE MENU_ITEM SET LOCX = '{0}', LOCY = '{1}' WHERE GROUP_CODE = '{2}' AND ITEM_CODE = '{3}' AND ISNULL(SUBGROUP_CODE, '')='{4}'", posTar.Column, posTar.Row, SqlText(groupCode), SqlText(sourceTag), SqlText(subGroupCode)));
+				querys.Add(string.Format("UPDATE MENU_ITEM SET LOCX = '{0}', LOCY = '{1}' WHERE GROUP_CODE = '{2}' AND ITEM_CODE = '{3}' AND ISNULL(SUBGROUP_CODE, '')='{4}'", posSrc.Column, posSrc.Row, SqlText(groupCode), SqlText(targetTag), SqlText(subGroupCode)));
 				DBManager dbMgr = cGlobal.GetDBManager("COMMON");
 				if (!dbMgr.ExecuteQuery(querys))
 				{
@@ -650,6 +650,7 @@ namespace POPs.OPERATING.Settings
 
 				menuGroupButton.Checked = true;
 				menuGroupButton.DoDragDrop(menuGroupButton, DragDropEffects.Move);
+				tempGroupCode = "";
 
 			}
 		}

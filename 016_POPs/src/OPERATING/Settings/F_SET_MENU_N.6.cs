@@ -426,8 +426,8 @@ namespace POPs.OPERATING.Settings
                 int newLocZ = CurrentMenuPage;
 
                 StringBuilder builder = new StringBuilder();
-                builder.AppendLine($"SELECT COUNT(*) FROM MENU_GROUP");
-                builder.AppendLine($"WHERE LOCX = '{newLocX}' AND LOCY = '{newLocY}' and LOCZ = '{newLocZ}' AND GROUP_CODE != '{SqlText(GetCheckedMenuCode())}'");
+                builder.AppendLine($"SELECT COUNT(*) FROM MENU_ITEM");
+                builder.AppendLine($"WHERE LOCX = '{newLocX}' AND LOCY = '{newLocY}' and LOCZ = '{newLocZ}' AND GROUP_CODE = '{SqlText(GetCheckedMenuGroupCode())}' AND ISNULL(SUBGROUP_CODE, '') = '{SqlText(GetCheckedSubGroupCode())}' AND ITEM_CODE != '{SqlText(GetCheckedMenuCode())}'");
                 switch (period)
                 {
                     case MenuPeriodEnum.Default:

@@ -317,12 +317,11 @@ namespace POPs.OPERATING.Settings
 		{
             DorteRel.Repositories.TaxesRepository.BindTaxCombo(cboTax);
         }
-		public F_SET_MENU_N(string selectedGroupCode)
+		public F_SET_MENU_N(string selectedGroupCode) : this()
 		{
-			this.InitializeComponent();
 			try
 			{
-				this.LoadAll();
+				this.DrawMenuGroup(selectedGroupCode);
 			}
 			catch
 			{
@@ -515,6 +514,7 @@ namespace POPs.OPERATING.Settings
 					pBImgRadioButton.Checked = false;
 				}
 			}
+			pageLabel.Text = "Page " + (CurrentMenuGroupPage + 1).ToString();
 		}
 		private int FindGroupCodePage(string groupCode)
 		{

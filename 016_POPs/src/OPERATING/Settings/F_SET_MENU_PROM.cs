@@ -75,7 +75,7 @@ namespace POPs.OPERATING.Settings
             DataSet dsResult = new DataSet();
             if(dbmgr.SelectQuery(sb.ToString(),dsResult))
             {
-                DrawPromotions(dsResult);
+                this.Invoke((MethodInvoker)delegate { DrawPromotions(dsResult); });
             }
             else
             {
@@ -180,8 +180,12 @@ namespace POPs.OPERATING.Settings
         #region Edit Promotion
         private void btnEdit_Click(object sender,EventArgs e)
         {
-            // No row check is made here; the button starts disabled and is only enabled by a grid
-            // click that found a row.
+            // The button starts disabled and is only enabled by a grid click that found a row; a
+            // reload can still leave no data row selected.
+            if (grdPromotions.Row < 0 || grdPromotions.Rows[grdPromotions.Row].UserData == null)
+            {
+                return;
+            }
             string PromID = ((DataRow)grdPromotions.Rows[grdPromotions.Row].UserData)["PromID"].ToString();
             using(F_ADD_MENU_PROM frm = new F_ADD_MENU_PROM(PromID))
             {

@@ -44,9 +44,8 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private int grd = 0;
         /// <summary>
-        /// Decides whether the save runs INSERT or UPDATE for every entry in itemSizes. It is set
-        /// by the last slot button clicked: true for an empty slot, false for a slot loaded from
-        /// the database.
+        /// Decides which save path runs. It is set by the last slot button clicked: true for an
+        /// empty slot, false for a slot loaded from the database.
         /// </summary>
         private bool IsNew = false;
         private BackgroundWorker bWorker = new BackgroundWorker();
@@ -123,6 +122,12 @@ namespace POPs.OPERATING.Settings
         private static string SqlText(string value)
         {
             return value == null ? string.Empty : value.Replace("'", "''");
+        }
+
+        private string StoredSizeCode(int sortCode)
+        {
+            var row = dtSizes.Rows.OfType<DataRow>().FirstOrDefault(m => m["SortCode"].ToString().str2int32() == sortCode);
+            return row == null ? null : row["SizeCode"].ToString();
         }
 
         private void LoadCategories()
@@ -362,9 +367,6 @@ namespace POPs.OPERATING.Settings
             {
                 IsNew = false;
                 GetSizeDetails((Models.ItemSize)b.Tag);
-                // Keeps the SizeCode that was loaded, so UPDATE can find the original row even
-                // after a different size is picked for this slot.
-                lblOldSize.Text = ((Models.ItemSize)b.Tag).SizeCode;
                 return;
             }
             else
@@ -422,13 +424,11 @@ namespace POPs.OPERATING.Settings
             if (itemSizes.Exists(m => m.SizeCode == size.SizeCode))
             {
                 // Remove uses reference equality, so this freshly built object is never in the
-                // list. The Count check below is what keeps a second entry out of a slot.
+                // list. The RemoveAll below is what keeps a second entry out of a slot.
                 itemSizes.Remove(size);
             }
-            if (itemSizes.Where(m => m.SortCode == size.SortCode).Count() == 0)
-            {
-                itemSizes.Add(size);
-            }
+            itemSizes.RemoveAll(m => m.SortCode == size.SortCode);
+            itemSizes.Add(size);
         }
 
 
@@ -466,7 +466,7 @@ namespace POPs.OPERATING.Settings
                 // Fields are flushed into itemSizes first, because pressing the button may not
                 // trigger Leave on the field being edited.
                 SizeInfo_Leave(null, null);
-                if (IsNew)
+                if (IsNew && itemSizes.All(m => StoredSizeCode(m.SortCode) == null))
                 {
                     InsertMenuSizes();
                     // The items are reloaded after saving, which rebuilds the buttons from the
@@ -493,8 +493,17 @@ namespace POPs.OPERATING.Settings
             {
                 StringBuilder sb = new StringBuilder();
                 var ItemCode = ((DataRow)grdItem.Rows[grdItem.Row].UserData)["ITEM_CODE"].ToString();
-                sb.AppendLine("UPDATE ITEM_SIZE SET SizeCode='" + SqlText(size.SizeCode) + "',ItemCode='" + SqlText(ItemCode) + "',");
-                sb.AppendLine($"Price='{size.Price}',DineIn='{size.DineIn}',QServe='{size.QServe}',Delivery='{size.Delivery}',SortCode='{size.SortCode}' WHERE SizeCode='{SqlText(lblOldSize.Text)}' AND ItemCode='{SqlText(ItemCode)}'");
+                var oldSizeCode = StoredSizeCode(size.SortCode);
+                if (oldSizeCode == null)
+                {
+                    sb.AppendLine("INSERT INTO ITEM_SIZE(SizeCode,ItemCode,Price,DineIn,QServe,Delivery,SortCode)");
+                    sb.AppendLine($"VALUES ('{SqlText(size.SizeCode)}','{SqlText(ItemCode)}','{size.Price}','{size.DineIn}','{size.QServe}','{size.Delivery}','{size.SortCode}')");
+                }
+                else
+                {
+                    sb.AppendLine("UPDATE ITEM_SIZE SET SizeCode='" + SqlText(size.SizeCode) + "',ItemCode='" + SqlText(ItemCode) + "',");
+                    sb.AppendLine($"Price='{size.Price}',DineIn='{size.DineIn}',QServe='{size.QServe}',Delivery='{size.Delivery}',SortCode='{size.SortCode}' WHERE SizeCode='{SqlText(oldSizeCode)}' AND ItemCode='{SqlText(ItemCode)}'");
+                }
                 clsDBProcess.DBExec(sb.ToString());
             }
             PME_Common.ShowSaveSucessfulDialog();
@@ -517,9 +526,10 @@ namespace POPs.OPERATING.Settings
         {
             foreach (var item in itemSizes)
             {
-                // Checks the rows loaded from the database, not the unsaved list. An item is
-                // rejected only when the same SizeCode already appears more than once in dtSizes.
-                if (dtSizes.Rows.OfType<DataRow>().Where(m => m["SizeCode"].ToString() == item.SizeCode).Count() > 1)
+                // An item is rejected when its SizeCode is pending for another slot, or is stored
+                // for another slot that has no pending entry.
+                if (itemSizes.Count(m => m.SizeCode == item.SizeCode) > 1
+                    || dtSizes.Rows.OfType<DataRow>().Any(m => m["SizeCode"].ToString() == item.SizeCode && m["SortCode"].ToString().str2int32() != item.SortCode && !itemSizes.Any(p => p.SortCode == m["SortCode"].ToString().str2int32())))
                 {
                     PME_Common.ShowMessageDialog(string.Format(clsConfig.getmsg("6288"), item.Name));
                     return false;

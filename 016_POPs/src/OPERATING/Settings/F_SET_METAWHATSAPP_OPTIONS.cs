@@ -388,6 +388,10 @@ namespace POPs.OPERATING.Settings
 				// supplies the rest. For example, a body example with 5 values expects 2
 				// parameters. Notifications expect all of them.
 				int expectedCount = baseComponent.Example.BodyText[0].Count<string>() - (isNotification ? 0 : 3);
+				if (expectedCount == 0 && string.IsNullOrWhiteSpace(posParams.Text))
+				{
+					return result;
+				}
 				if (expectedCount != posParams.Text.Split(new char[]
 				{
 					'|'
@@ -642,6 +646,7 @@ namespace POPs.OPERATING.Settings
 				{
 					await this.LoadTemplates();
 					this.ReloadTemplateLists();
+					this.LoadSelectedTemplates();
 					PME_Common.HidePleaseWait();
 					PME_Common.ShowSaveSucessfulDialog();
 				}

@@ -135,7 +135,7 @@ namespace POPs.OPERATING.Settings
                 grdrow.UserData = dtModifierItem.Rows[i];
             }
 
-            grdModifierItem.Row = -2;
+            grdModifierItem.Row = -1;
         }
 
         private void CheckModifierEntity(string modifierHCode)

@@ -207,7 +207,7 @@ namespace POPs.OPERATING.Settings
                     rowCnt++;
                 }
             }
-            grdModifierEntity.Row = -2;
+            grdModifierEntity.Row = -1;
         }
 
         private void LoadModifierEntityAdditionalData()

@@ -79,7 +79,7 @@ namespace POPs.OPERATING.Settings
 
                 LoadMenuData();
                 DrawMenuCategory();
-                // Caches extra prices with no item filter, because no item is selected yet.
+                // Caches default extra prices without item overrides, because no item is selected yet.
                 LoadModifierData("");
                 lblMessage.Text = clsConfig.getmsg("5810") + " " + clsConfig.getmsg("5811");
             }
@@ -280,6 +280,10 @@ namespace POPs.OPERATING.Settings
             if (!string.IsNullOrEmpty(selectedItemCode))
             {
                 sbSQL.AppendLine(string.Format(@"   AND B.ITEM_CODE = '{0}'", SqlText(selectedItemCode)));
+            }
+            else
+            {
+                sbSQL.AppendLine(@"   AND 1 = 0");
             }
             sbSQL.AppendLine(@"   RIGHT OUTER JOIN BAS_D D");
             sbSQL.AppendLine(@"     ON D.BASH_CODE = 'MA'");
@@ -519,13 +523,14 @@ namespace POPs.OPERATING.Settings
                     // lowers min to 1.
                     if (Convert.ToInt32(SELECT_MIN) > Convert.ToInt32(SELECT_MAX))
                     {
-                        SELECT_MAX = SELECT_MIN;
                         if (e.Col == 2)
                         {
+                            SELECT_MAX = SELECT_MIN;
                             grdItem.SetData(e.Row, 3, SELECT_MIN);
                         }
                         else if (e.Col == 3)
                         {
+                            SELECT_MIN = SELECT_MAX;
                             grdItem.SetData(e.Row, 2, SELECT_MAX);
                         }
                     }

@@ -494,7 +494,7 @@ namespace POPs.OPERATING.Settings
                 m_moditemmaxpage = rows.Length / MOD_PAGE_BASE;
 
                 startindex = _itempage * MOD_PAGE_BASE;
-                endindex = (_itempage * MOD_PAGE_BASE) + MOD_PAGE_BASE - 1;
+                endindex = (_itempage * MOD_PAGE_BASE) + MOD_PAGE_BASE;
 
                 if (rows.Length < endindex)
                 {

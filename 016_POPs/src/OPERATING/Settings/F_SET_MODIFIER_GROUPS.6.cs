@@ -36,12 +36,6 @@ namespace POPs.OPERATING.Settings
                 if (selectedItem == null) return;
                 string KitchenDisplay = "";
                 string KilllLocReport = "";
-                // LOCZ is the page of the 24-button item grid (6 rows by 4 columns); when the
-                // group's row count is an exact multiple of 24, the current last page is full, so
-                // the new item goes on the next page. Example: 24 rows with MAX(LOCZ)=0 gives 1,
-                // 30 rows with MAX(LOCZ)=1 gives 1, and an empty group gives 0 because COUNT(*) is
-                // 0 and ISNULL turns the null MAX into 0.
-                string getMaxLOCX = clsDBProcess.DBSelect("SELECT CASE WHEN COUNT(*) % 24 = 0 THEN ISNULL(MAX(LOCZ)+1,0) ELSE ISNULL(MAX(LOCZ),0) END AS LOCZ FROM MODIFIER_D WHERE MODIFIER_HCODE='" + SqlText(groupInfo.modifier_hcode) + "'", true);
                 GetItemPosition(ref KitchenDisplay, ref KilllLocReport, null);
                 // The cell is captured before the reload so the next empty button after it can be
                 // preselected once the grid is rebuilt.
@@ -51,7 +45,7 @@ namespace POPs.OPERATING.Settings
                 strQry.AppendLine(string.Format("IF NOT EXISTS (SELECT * FROM MODIFIER_D WHERE MODIFIER_HCODE = '{0}' AND MODIFIER_ECODE = '{1}')", SqlText(groupInfo.modifier_hcode), SqlText(template["MODIFIER_ECODE"])));
                 strQry.AppendLine("BEGIN");
                 strQry.AppendLine("    INSERT INTO MODIFIER_D (MODIFIER_HCODE, MODIFIER_ECODE,HIDE,LOCX,LOCY,LOCZ) ");
-                strQry.AppendLine("VALUES ('" + SqlText(groupInfo.modifier_hcode) + "','" + SqlText(template["MODIFIER_ECODE"]) + "','0','" + KitchenDisplay + "','" + KilllLocReport + "','" + SqlText(getMaxLOCX) + "') ");
+                strQry.AppendLine("VALUES ('" + SqlText(groupInfo.modifier_hcode) + "','" + SqlText(template["MODIFIER_ECODE"]) + "','0','" + KitchenDisplay + "','" + KilllLocReport + "','" + ItemsPage.ToString() + "') ");
 
                 // The add-on types are copied from the template's own group only when the item is
                 // first inserted; on the update path the target group keeps the add-ons it already
@@ -62,7 +56,7 @@ namespace POPs.OPERATING.Settings
                 strQry.AppendLine("END");
                 strQry.AppendLine("ELSE");
                 strQry.AppendLine("BEGIN");
-                strQry.AppendLine(string.Format("    UPDATE MODIFIER_D SET HIDE = 0, LOCX = '{0}', LOCY = '{1}', LOCZ = '{2}' WHERE MODIFIER_HCODE = '{3}' AND MODIFIER_ECODE = '{4}'", KitchenDisplay, KilllLocReport, SqlText(getMaxLOCX), SqlText(groupInfo.modifier_hcode), SqlText(template["MODIFIER_ECODE"])));
+                strQry.AppendLine(string.Format("    UPDATE MODIFIER_D SET HIDE = 0, LOCX = '{0}', LOCY = '{1}', LOCZ = '{2}' WHERE MODIFIER_HCODE = '{3}' AND MODIFIER_ECODE = '{4}'", KitchenDisplay, KilllLocReport, ItemsPage.ToString(), SqlText(groupInfo.modifier_hcode), SqlText(template["MODIFIER_ECODE"])));
                 strQry.AppendLine("END");
                 DBManager manager = cGlobal.GetDBManager("COMMON");
                 if (manager.ExecuteQuery(strQry.ToString()))

@@ -378,7 +378,7 @@ namespace POPs.OPERATING.Settings
             sqlCmd.Parameters.AddWithValue("@itemCode", strInvCode);
             // The value is taken straight from SelectedValue, unlike insert, which maps the blank
             // placeholder by index.
-            sqlCmd.Parameters.AddWithValue("@defaultModifier", cboDefaultAdditionalItem.SelectedValue.ToString());
+            sqlCmd.Parameters.AddWithValue("@defaultModifier", Convert.ToString(cboDefaultAdditionalItem.SelectedValue));
             sqlCmd.Parameters.AddWithValue("@modifierECode", drSelected["MODIFIER_ECODE"].ToString());
 
             // Row indexes are reused as parameter suffixes so each row's statement in the one
@@ -826,9 +826,10 @@ namespace POPs.OPERATING.Settings
                 return;
 
             DataRow drChange = grdModifierEntity.Rows[grdModifierEntity.Row].UserData as DataRow;
-            // The detail row is found by entity code and type name. Indexing [0] throws if the
-            // cache holds no match, for example for a type with no stored detail.
-            DataRow drApply = dtModifierEntityAdditional.Select(string.Format("MODIFIER_ECODE = '{0}' AND NAME = '{1}'", drChange["MODIFIER_ECODE"], grdAdditionalType.Rows[e.Row][1].ToString().Replace("'", "''")), "NAME")[0];
+            // The detail row is found by entity code and type name. If the cache holds no match,
+            // for example for a type with no stored detail, edits go to a detached scratch row.
+            DataRow[] arrApply = dtModifierEntityAdditional.Select(string.Format("MODIFIER_ECODE = '{0}' AND NAME = '{1}'", drChange["MODIFIER_ECODE"], grdAdditionalType.Rows[e.Row][1].ToString().Replace("'", "''")), "NAME");
+            DataRow drApply = arrApply.Length > 0 ? arrApply[0] : dtModifierEntityAdditional.NewRow();
 
             switch (e.Col)
             {

@@ -280,6 +280,9 @@ namespace POPs.OPERATING.Settings
 
 						sql.AppendLine("INSERT INTO TEMPLET_D (TM_CODE, MODIFIER_HCODE, MODIFIER_ECODE, ADDITIONAL_CODE, DSPCHK, PRICE, DINEIN, TAKEOUT,DRIVETHRU,DELIVERY, LOCY,LOCZ) ");
 						sql.AppendLine("SELECT '" + tmCode + "', MA.MODIFIER_HCODE, MA.MODIFIER_ECODE, MA.ADDITIONAL_CODE, DSPCHK, PRICE, DINEIN, TAKEOUT,DRIVETHRU,DELIVERY, ");
+						if (ItemLocationTableCount > 0)
+						sql.AppendLine("ISNULL(AD.LOCY,MA.LOCY),ISNULL(AD.LOCZ,MA.LOCZ)");
+						else
 						sql.AppendLine("MA.LOCY,MA.LOCZ");
 						sql.AppendLine("FROM MODIFIER_ENTITY_ADDITIONAL MA ");
 						if (ItemLocationTableCount > 0)
@@ -460,6 +463,7 @@ namespace POPs.OPERATING.Settings
 		/// </summary>
 		private void grdItemCategory_Hold(object sender, EventArgs e)
 		{
+			this.hold.Stop();
 			string CategoryCode = ((DataRow)this.grdItemCategory.Rows[this.grdItemCategory.Row].UserData)["CATEGORY_CODE"].ToString();
 			if (!Enumerable.Any(from m in this.grdItem.Rows.OfType<Row>().SkipWhile(delegate (Row m)
 			{

@@ -68,18 +68,26 @@ namespace POPs.OPERATING.Settings
                 {
                     if (Worker.CancellationPending) return;
 
-                    // The rows are added from the background thread that runs this handler.
-                    Row r = grdTemplates.Rows.Add();
-                    r[0] = (i + 1).ToString();
-                    r[1] = dtTemplates.Rows[i]["TM_NAME"].ToString();
+                    // The rows are added on the UI thread that owns the grid.
+                    int index = i;
+                    DataRow dr = dtTemplates.Rows[i];
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Row r = grdTemplates.Rows.Add();
+                        r[0] = (index + 1).ToString();
+                        r[1] = dr["TM_NAME"].ToString();
 
-                    r.UserData = dtTemplates.Rows[i];
+                        r.UserData = dr;
+                    });
                 }
 
-                if (grdTemplates.Rows.Count == 1)
+                this.BeginInvoke((MethodInvoker)delegate
                 {
-                    grdTemplates.Row = 0;
-                }
+                    if (grdTemplates.Rows.Count == 1)
+                    {
+                        grdTemplates.Row = 0;
+                    }
+                });
             }
         }
 
@@ -116,26 +124,30 @@ namespace POPs.OPERATING.Settings
                     // effect on this loop.
                     if (Worker.CancellationPending) return;
 
-                    Row r = grdModifiers.Rows.Add();
-
-                    string Additional = string.Empty;
-
-                    // The checkboxes reflect the template selected in grdTemplates. With no
-                    // template rows, Additional stays empty and the lookup is made with an empty
-                    // TM_CODE.
-                    if (grdTemplates.Rows.Count > 1 && grdTemplates.Rows[grdTemplates.Row].UserData != null)
+                    DataRow dr = dtModifiers.Rows[i];
+                    this.BeginInvoke((MethodInvoker)delegate
                     {
-                        Additional = (grdTemplates.Rows[grdTemplates.Row].UserData as DataRow)["TM_CODE"].ToString();
-                    }
+                        Row r = grdModifiers.Rows.Add();
 
-                    string IsChecked = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT MODIFIER_HCODE FROM TEMPLET_H WHERE TM_CODE='" + SqlText(Additional) + "' AND MODIFIER_HCODE='" + SqlText(dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
+                        string Additional = string.Empty;
 
-                    // An empty result from the lookup leaves the box unchecked, and any returned
-                    // code checks it.
-                    r[0] = IsChecked == "" ? false : true;
-                    r[1] = dtModifiers.Rows[i]["NAME"].ToString();
+                        // The checkboxes reflect the template selected in grdTemplates. With no
+                        // template rows, Additional stays empty and the lookup is made with an empty
+                        // TM_CODE.
+                        if (grdTemplates.Rows.Count > 1 && grdTemplates.Rows[grdTemplates.Row].UserData != null)
+                        {
+                            Additional = (grdTemplates.Rows[grdTemplates.Row].UserData as DataRow)["TM_CODE"].ToString();
+                        }
 
-                    r.UserData = dtModifiers.Rows[i];
+                        string IsChecked = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT MODIFIER_HCODE FROM TEMPLET_H WHERE TM_CODE='" + SqlText(Additional) + "' AND MODIFIER_HCODE='" + SqlText(dr["MODIFIER_HCODE"].ToString()) + "'", true);
+
+                        // An empty result from the lookup leaves the box unchecked, and any returned
+                        // code checks it.
+                        r[0] = IsChecked == "" ? false : true;
+                        r[1] = dr["NAME"].ToString();
+
+                        r.UserData = dr;
+                    });
                 }
             }
         }
@@ -272,13 +284,13 @@ namespace POPs.OPERATING.Settings
                         sbSQL = new StringBuilder();
                         string ModiferCode = (r.UserData as DataRow)["MODIFIER_HCODE"].ToString();
 
-                        // LOCY fills 0 through 9 and then restarts at 0. With a current max LOCY
-                        // of 9 the next value is 0, and with no rows yet it is also 0.
-                        string SortNumber = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0)>9 THEN 0 ELSE ISNULL(MAX(LOCY)+1,0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(TemDCode) + "'", true);
+                        // LOCY fills 0 through 9 and then restarts at 0. With ten rows already
+                        // saved the next value is 0, and with no rows yet it is also 0.
+                        string SortNumber = clsDBProcess.DBSelect("SELECT COUNT(*) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(TemDCode) + "'", true);
                         // LOCZ moves up by one only when the next LOCY wraps, so it acts as the
-                        // page for LOCY. With a max LOCY of 9 and a max LOCZ of 0 the new row gets
-                        // LOCY 0 and LOCZ 1. With a max LOCY of 4 it stays on page 0.
-                        string SortNumber2 = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0) % 10 = 0 AND ISNULL(MAX(LOCY)+1,0)!=0 THEN ISNULL(MAX(LOCZ)+1,0) ELSE ISNULL(MAX(LOCZ),0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(TemDCode) + "'", true);
+                        // page for LOCY. With ten rows saved the new row gets LOCY 0 and LOCZ 1.
+                        // With five rows it stays on page 0.
+                        string SortNumber2 = clsDBProcess.DBSelect("SELECT COUNT(*) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(TemDCode) + "'", true);
                         
                         sbSQL.AppendLine("INSERT INTO TEMPLET_H(TM_CODE,MODIFIER_HCODE,SELECT_MIN,SELECT_MAX,LOCY,LOCZ)");
                         sbSQL.AppendLine("VALUES ('" + SqlText(TemDCode) + "', '" + SqlText(ModiferCode) + "', '0','0','" + SqlText(SortNumber) + "','" + SqlText(SortNumber2) + "')");

@@ -376,13 +376,12 @@ namespace POPs.OPERATING.Settings
                         strSql = new StringBuilder();
 
                         string code = ((DataRow)dr.UserData)["MODIFIER_HCODE"].ToString();
-                        // The next group slot wraps from 0 to 9. If the highest LOCY is 3, the
-                        // next is 4. If it is 9, the next is 0. With no groups yet, it is 0.
-                        string orderY = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0)>9 THEN 0 ELSE ISNULL(MAX(LOCY)+1,0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
-                        // The page (LOCZ) advances when the next Y reaches a multiple of 10. If
-                        // the highest LOCY is 9 and the highest LOCZ is 0, the next Z is 1.
-                        // Otherwise it stays at the highest LOCZ, or 0 when empty.
-                        string orderZ = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0) % 10 = 0 AND ISNULL(MAX(LOCY)+1,0)!=0 THEN ISNULL(MAX(LOCZ)+1,0) ELSE ISNULL(MAX(LOCZ),0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                        // The next group slot wraps from 0 to 9. With four groups saved the next
+                        // is 4, with ten it is 0. With no groups yet, it is 0.
+                        string orderY = clsDBProcess.DBSelect("SELECT COUNT(*) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                        // The page (LOCZ) advances each time ten groups fill a page. With ten
+                        // groups saved the next Z is 1; with nine, or none, it is 0.
+                        string orderZ = clsDBProcess.DBSelect("SELECT COUNT(*) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
 
                         if (count > 0)
                         {
@@ -398,11 +397,11 @@ namespace POPs.OPERATING.Settings
                             // rule applies to Z below.
                             if (String.IsNullOrEmpty(orderY) || !string.IsNullOrEmpty(exOrderY))
                             {
-                                orderY = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0)>9 THEN 0 ELSE ISNULL(MAX(LOCY)+1,0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                                orderY = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
                             }
                             if (String.IsNullOrEmpty(orderZ) || !string.IsNullOrEmpty(exOrderZ))
                             {
-                                orderZ = clsDBProcess.DBSelect("SELECT CASE WHEN ISNULL(MAX(LOCY)+1,0) % 10 = 0 AND ISNULL(MAX(LOCY)+1,0)!=0 THEN ISNULL(MAX(LOCZ)+1,0) ELSE ISNULL(MAX(LOCZ),0) END FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                                orderZ = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
                             }
 
                         }

@@ -76,7 +76,7 @@ namespace POPs.OPERATING.Settings
 
         private void Worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            LoadItems();
+            Invoke((MethodInvoker)LoadItems);
         }
 
         private void LoadItems()
@@ -228,6 +228,7 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void grdItem_Hold(object sender, EventArgs e)
         {
+            hold.Stop();
             Expand = false;
             string CategoryCode = ((DataRow)grdItem.Rows[grdItem.Row].UserData)["CATEGORY_CODE"]?.ToString();
             var total = grdItem.Rows.OfType<Row>().SkipWhile(m => m.Index == 0).Where(m => !m.IsNode && ((DataRow)m.UserData)["CATEGORY_CODE"]?.ToString() == CategoryCode).Count();
@@ -347,15 +348,15 @@ namespace POPs.OPERATING.Settings
 
                 sb.AppendLine(clsConfig.getmsg("5730"));
                 sb.AppendLine(Result);
-                // Confirming converts each listed combo item to a normal item, looked up by its
-                // name. Declining aborts the whole save, including the template update.
+                // Confirming converts each listed combo item to a normal item, by its item
+                // code. Declining aborts the whole save, including the template update.
                 using (F_BAS_MESSAGE message = new F_BAS_MESSAGE("", sb.ToString(), MsgBtn.YesNo))
                 {
                     if (message.ShowDialog() == DialogResult.OK)
                     {
-                        foreach (string item in CodeArray)
+                        foreach (string item in ItemCodeArray.Where(m => m["SUBPROCESS"]?.ToString() == "S").Select(m => m["ITEM_CODE"].ToString()).Distinct())
                         {
-                            SettingsRepository.ConvertComboToNormal(ItemRepository.GetItemCodeByName(item));
+                            SettingsRepository.ConvertComboToNormal(item);
                         }
                     }
                     else

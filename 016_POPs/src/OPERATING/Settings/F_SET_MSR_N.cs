@@ -155,7 +155,7 @@ namespace POPs.OPERATING.Settings
 
                             cmbMSRPort.Text = m_dataTable.Rows[0]["PORT"].ToString();
                             // The stored port property string is kept without being parsed.
-                            // SaveMSRInfo replaces it before every save.
+                            // SaveMSRInfo keeps it when a port is selected.
                             m_UpdateSerialPortSetting = m_dataTable.Rows[0]["PORTPROPERTY"].ToString();
                         }
                     }
@@ -243,15 +243,15 @@ namespace POPs.OPERATING.Settings
             // Index 0 is "Not Set" and -1 means nothing is selected; both save an empty PORT.
             string _port = cmbMSRPort.SelectedIndex < 1 ? string.Empty : cmbMSRPort.Text.Trim();
 
-            // Saving the main form always resets PORTPROPERTY. No port clears it; any port writes
-            // the default string, which overwrites values stored through Port Setting.
+            // No port clears PORTPROPERTY; any port keeps the stored string, or writes the default
+            // string when none is stored.
             if (string.IsNullOrEmpty(_port))
             {
                 m_UpdateSerialPortSetting = string.Empty;
             }
             else
             {
-                m_UpdateSerialPortSetting = m_defaultSerialPortSetting;
+                m_UpdateSerialPortSetting = string.IsNullOrEmpty(m_UpdateSerialPortSetting) ? m_defaultSerialPortSetting : m_UpdateSerialPortSetting;
             }
 
             m_success = LocalSaveProcess(strfChar, strlChar, strTrack, strSep, _port);

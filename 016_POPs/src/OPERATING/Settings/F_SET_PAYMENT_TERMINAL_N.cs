@@ -640,15 +640,15 @@ namespace POPs.OPERATING.Settings
 
 
             // Without both a model and a port, port properties are cleared. With a non-Ethernet
-            // port, they are reset to the serial default on every save. An Ethernet port keeps the
-            // current value.
+            // port, a value that is not a serial string is reset to the serial default. An Ethernet
+            // port keeps the current value.
             if (string.IsNullOrEmpty(model) || string.IsNullOrEmpty(port))
             {
                 m_UpdateSerialPortSetting = string.Empty;
             }
             else
             {
-                if (cmbPort.SelectedValue?.ToString() != Ethernet_BASD_CODE)
+                if (cmbPort.SelectedValue?.ToString() != Ethernet_BASD_CODE && m_UpdateSerialPortSetting.Split(',').Length != m_defaultSerialPortSetting.Split(',').Length)
                 {
                     m_UpdateSerialPortSetting = m_defaultSerialPortSetting;
                 }

@@ -388,13 +388,13 @@ namespace POPs.OPERATING.Settings
             string port = ((cmbScalePort.SelectedIndex >= 1) ? cmbScalePort.Text.Trim() : string.Empty);
 
             // With no model or no port, the port property is cleared. For a serial port the
-            // default serial string is saved. Only a network port keeps the value set in the port
-            // dialog.
+            // default serial string is saved unless a serial string is already set, for example
+            // by the port dialog. A network port keeps its value.
             if (string.IsNullOrEmpty(model) || string.IsNullOrEmpty(port))
             {
                 m_UpdateSerialPortSetting = string.Empty;
             }
-            else if (cmbScalePort.SelectedValue?.ToString() != "300")
+            else if (cmbScalePort.SelectedValue?.ToString() != "300" && m_UpdateSerialPortSetting.Split(',').Length != m_defaultSerialPortSetting.Split(',').Length)
             {
                 m_UpdateSerialPortSetting = m_defaultSerialPortSetting;
             }

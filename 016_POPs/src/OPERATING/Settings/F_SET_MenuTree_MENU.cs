@@ -71,14 +71,16 @@ namespace POPs.OPERATING.Settings
             MenuTreeController controller = new MenuTreeController();
 
             // The upload button is re-enabled only when the controller reports a registration.
-            // This runs after DrawItemList, so it overrides the row-count check made there.
-            btnUpload.Enabled = controller.IsRegistered;
+            // This runs after DrawItemList and is combined with the row-count check made there.
+            bool registered = controller.IsRegistered;
+            Invoke((MethodInvoker)(() => btnUpload.Enabled = btnUpload.Enabled && registered));
         }
 
         private void LoadItemCategory()
         {
             dsMenu = ItemRepository.GetOrderScreenMenu();
-            DrawItemList(dsMenu);
+            DataSet ds = dsMenu;
+            Invoke((MethodInvoker)(() => DrawItemList(ds)));
         }
 
         private void DrawItemList(DataSet dsResult)

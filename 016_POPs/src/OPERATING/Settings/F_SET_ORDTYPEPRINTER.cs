@@ -1027,15 +1027,11 @@ namespace POPs.OPERATING.Settings
         #region btnPrintTest_MouseClick: 출력 버튼 이벤트
         private void btnPrintTest_MouseClick(object sender, MouseEventArgs e)
         {
-            HitTestInfo hti;
+            // The test print uses the selected grid row; row 1 is the fallback when no data row is
+            // selected.
+            int _rowNo = grdPrinterList.Row;
 
-            // Hit-tests the button's click position against the grid; the position seldom falls on
-            // a data row, so row 1 is the usual fallback.
-            hti = grdPrinterList.HitTest(e.X, e.Y);
-
-            int _rowNo = hti.Row;
-
-            if (hti.Row < 1)
+            if (_rowNo < 1)
             {
                 _rowNo = 1;
             }

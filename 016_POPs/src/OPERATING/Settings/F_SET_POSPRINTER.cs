@@ -894,14 +894,13 @@ namespace POPs.OPERATING.Settings
         }
 
         /// <summary>
-        /// e holds the mouse position on the button, not on the grid, so the hit test gives a grid
-        /// row only by chance. Anything below row 1 falls back to the first printer.
+        /// The test print uses the selected grid row. Anything below row 1 falls back to the first
+        /// printer.
         /// </summary>
         private void btnPrintTest_MouseClick(object sender, MouseEventArgs e)
         {
-            HitTestInfo info = grdPrinterList.HitTest(e.X, e.Y);
-            int SelectedRow = info.Row;
-            if (info.Row < 1)
+            int SelectedRow = grdPrinterList.Row;
+            if (SelectedRow < 1)
                 SelectedRow = 1;
 
             // A port printer gets raw PRTF commands. A path is printed through its Windows driver,

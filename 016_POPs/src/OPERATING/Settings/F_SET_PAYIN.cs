@@ -352,6 +352,7 @@ namespace POPs.OPERATING.Settings
             if (btn.Tag != null)
             {
                 Header header = (Header)btn.Tag;
+                DetailsPage = 1;
                 BindDetails(header);
                 txtName.Text = header.Name;
                 UpdateDeleteButton(header.Hide);

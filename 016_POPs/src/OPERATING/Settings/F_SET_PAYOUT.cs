@@ -143,6 +143,7 @@ namespace POPs.OPERATING.Settings
             if (rdo.Tag != null)
             {
                 Header header = (Header)rdo.Tag;
+                DetailsPage = 1;
                 BindDetails(header);
                 txtName.Text = header.Name;
                 UpdateDeleteButton(header.Hide);

@@ -431,6 +431,7 @@ namespace POPs.OPERATING.Reports
                 cboCategory.DataSource = dtResult;
                 cboCategory.DisplayMember = "CATEGORY_NAME";
                 cboCategory.ValueMember = "CATEGORY_CODE";
+                cboCategory.SelectedValue = "";
                 cboCategory.SelectedIndexChanged += this.cboCategory_SelectedIndexChanged;
             }
             else

@@ -73,6 +73,7 @@ namespace POPs.OPERATING.Reports
                 cboCategory.DataSource = dt;
                 cboCategory.DisplayMember = "CATEGORY_NAME";
                 cboCategory.ValueMember = "CATEGORY_CODE";
+                cboCategory.SelectedValue = "";
                 cboCategory.SelectedIndexChanged += cboCategory_SelectedIndexChanged;
             }
             else

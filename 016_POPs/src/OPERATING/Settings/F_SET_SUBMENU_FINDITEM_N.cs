@@ -83,6 +83,7 @@ namespace POPs.OPERATING.Settings
             cboItemCategory.DataSource = dtResult;
             cboItemCategory.ValueMember = "CATEGORY_CODE";
             cboItemCategory.DisplayMember = "CATEGORY_NAME";
+            cboItemCategory.SelectedValue = "";
         }
 
         #endregion

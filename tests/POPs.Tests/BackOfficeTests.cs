@@ -7,7 +7,12 @@
 // the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
 // are given (PaymentMethodsRows), whose reload frees the labels it replaces; and the security
 // tasks' Save of the ticks the screen loaded (F_SET_SECURITY_TASKS, issue 33, its SQL read from
-// the error log).
+// the error log); and, for issue 41, with rows from a TDS listener of this machine
+// (LocalSqlServer) where a screen needs them: the happy-hours filter reopened, a service
+// provider renamed, a combo group's item delete, the Deliverect settings' stored time, the menu
+// sizes' Save of two edited slots, payroll close and the adjustment sheet, the vendor edit's tax
+// image, the time price backspace, the purchase tax by vendor report, and the sale detail and
+// server details reports.
 using System;
 using System.Data;
 using System.IO;
@@ -22,8 +27,11 @@ using NPOI.XSSF.UserModel;
 using POPs.CustomCtrl;
 using POPs.ETC;
 using POPs.OPERATING;
+using POPs.OPERATING.Codes;
+using POPs.OPERATING.Operations;
 using POPs.OPERATING.Reports;
 using POPs.OPERATING.Settings;
+using TestServer;
 using Xunit;
 using ZENMETOR.Util;
 
@@ -92,7 +100,7 @@ namespace POPs.Tests
                 SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3, 8, 30, 0).ToString());
                 SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17, 23, 15, 0).ToString());
                 report.EnableTime = true;
-                var soldOnly = (CheckBox)typeof(F_REP_ITEMTYPE_N).GetField("cboSoldOnly", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                var soldOnly = (CheckBox)Field(report, "cboSoldOnly");
 
                 string sql = FailedQueryOf(() => soldOnly.Checked = true);
                 Assert.Contains("FROM SALE_D SD", sql);
@@ -196,17 +204,107 @@ namespace POPs.Tests
             table.Rows.Add("SU100", "1", "Void", "5001");
             table.Rows.Add("SU101", "0", "Refund", "5002");
 
-            using (var dismiss = new Timer { Interval = 200 })
+            using (DismissMessages())
             using (var tasks = new F_SET_SECURITY_TASKS())
             {
-                // The save fails without the server; its message is dismissed.
-                dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
-                dismiss.Start();
                 Invoke(tasks, "DrawGrid", table);
 
                 string sql = FailedQueryOf(() => Invoke(tasks, "btnSave_MouseClick", tasks, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), "UPDATE BAS_D", "BASD_CODE = '101'");
                 Assert.Equal("UPDATE BAS_D SET HIDE = '0' WHERE BASH_CODE = 'SU' AND BASD_CODE = '100' UPDATE BAS_D SET HIDE = '1' WHERE BASH_CODE = 'SU' AND BASD_CODE = '101'",
                     string.Join(" ", sql.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)));
+            }
+        }
+
+        [Fact]
+        public void Deleting_an_item_of_a_combo_group_removes_it_from_that_group_only()
+        {
+            F_SET_COMBO_GROUPS groups = null;
+            // The screen opens on a server that has no combo groups yet.
+            WithServer(() => groups = new F_SET_COMBO_GROUPS(), new[] { new[] { "GroupCode", "GroupName", "Active" } });
+            using (groups)
+            {
+                // Group 2's item list as its query gives it; the user clicks the item.
+                var items = new DataTable();
+                foreach (string column in new[] { "GroupCode", "ItemCode", "AdditionalPrice", "DineIn", "QServe", "Delivery", "DriveThru", "NAME1", "SizeCode" }) items.Columns.Add(column);
+                items.Rows.Add("2", "100005", "0", "0", "0", "0", "0", "Fries - Medium", "MS1");
+                Invoke(groups, "DrawItemList", items);
+                var grid = (POSGrid)Field(groups, "grdItem");
+                grid.Row = 1;
+                Invoke(groups, "grdItem_Click", grid, EventArgs.Empty);
+
+                // Without the server the reload after the delete fails too.
+                string sql = FailedQueryOf(() => Assert.ThrowsAny<Exception>(() => Invoke(groups, "btnDelete_MouseClick", groups, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))), "DELETE FROM ComboGroups_D", "ItemSize='MS1'");
+                Assert.Equal("DELETE FROM ComboGroups_D WHERE GroupCode='2' AND ItemCode='100005' AND ItemSize='MS1'", sql);
+            }
+        }
+
+        [Fact]
+        public void Sale_detail_shows_each_line_priced_with_its_own_options_only()
+        {
+            var orders = new DataTable();
+            foreach (string column in new[] { "HDATE", "HNO", "SNO", "LNO", "Menu", "SIZE", "Qty", "UNIT", "PRICE", "TaxState", "TAX", "GrossSales", "TotalDiscount", "NetSales", "AMT" }) orders.Columns.Add(column);
+            orders.Rows.Add("20310203", "0001", "1", "1", "Burger", "", "1", "", "10", "1", "0", "11", "0", "11", "11");
+            orders.Rows.Add("20310203", "0001", "2", "1", "Salad", "", "1", "", "8", "1", "0", "8.5", "0", "8.5", "8.5");
+            var options = new DataTable();
+            foreach (string column in new[] { "HDATE", "HNO", "SNO", "LNO", "Name", "MPRICE" }) options.Columns.Add(column);
+            options.Rows.Add("20310203", "0001", "1", "1", "Cheese", "1");
+            options.Rows.Add("20310203", "0001", "2", "1", "Dressing", "0.5");
+            var sale = new DataSet();
+            sale.Tables.Add(orders);
+            sale.Tables.Add(options);
+
+            // Prices show in the amount format, BAS_D FM100, here with its default two decimals.
+            var bas = new DataTable();
+            bas.Columns.Add("BASH_CODE");
+            bas.Columns.Add("BASD_CODE");
+            bas.Rows.Add("FM", "100");
+            FieldInfo basData = typeof(clsConfig).GetField("basData", BindingFlags.NonPublic | BindingFlags.Static);
+            object settings = basData.GetValue(null);
+            basData.SetValue(null, bas);
+            try
+            {
+                using (var report = new F_REP_DETAIL_N())
+                {
+                    // What selecting the sale in the header grid draws from its detail query.
+                    Invoke(report, "DrawDetailGrid", sale);
+                    var lines = report.grdDetail.Rows.Cast<C1.Win.C1FlexGrid.Row>().Skip(1).Take(4).ToDictionary(r => r["Menu"].ToString(), r => r["UnitPrice"].ToString());
+                    Assert.Equal("11.00", lines["Burger"]);
+                    Assert.Equal("(1.00)", lines["Cheese"]);
+                    Assert.Equal("8.50", lines["Salad"]);
+                    Assert.Equal("(0.50)", lines["Dressing"]);
+                }
+            }
+            finally
+            {
+                basData.SetValue(null, settings);
+            }
+        }
+
+        [Fact]
+        public void Server_details_export_totals_a_pay_type_over_all_its_rows()
+        {
+            var sales = new DataSet();
+            DataTable header = sales.Tables.Add();
+            foreach (string column in new[] { "SUBTOT", "DC_AMT", "saledc_amt", "SURCHARGE", "DEL_CHARGE", "TableCharge", "TAX1", "TAX2", "TAX3", "TIP_AMT", "ROUND_OFF", "TOTAMT", "CASHCNT", "TCASH", "CARDCNT", "TCARD",
+                "CHECKCNT", "TCHECK", "HOUSECNT", "THOUSE", "POINTCNT", "TPOINT", "GIFTCNT", "TGIFT", "OTHERCNT", "TOTHER", "CNT", "PSN", "AvgPerson" }) header.Columns.Add(column);
+            header.Rows.Add(header.Columns.Cast<DataColumn>().Select(c => (object)"0").ToArray());
+            DataTable orderTypes = sales.Tables.Add();
+            foreach (string column in new[] { "OrdType", "Receipts", "NetSales" }) orderTypes.Columns.Add(column);
+            // The employee details query gives cancelled sale lines and cancelled orders as two Cancelled rows.
+            DataTable payTypes = sales.Tables.Add();
+            foreach (string column in new[] { "PAY_TYPE", "Amt", "CNT" }) payTypes.Columns.Add(column);
+            payTypes.Rows.Add("PAY-IN", "20", "1");
+            payTypes.Rows.Add("Cancelled", "5", "2");
+            payTypes.Rows.Add("Cancelled", "3", "1");
+            DataTable complimentary = sales.Tables.Add();
+            foreach (string column in new[] { "CNT", "Amount" }) complimentary.Columns.Add(column);
+
+            // What the employee operations e-mail report and the Excel button export.
+            using (POSGrid export = F_REP_SALES_SERVER_DETAILS.CreateGridForExport(sales, "Anna"))
+            {
+                var amounts = export.Rows.Cast<C1.Win.C1FlexGrid.Row>().Select(r => r[2]?.ToString()).ToList();
+                Assert.Contains(20d.ToString(POPs.UTIL.PME_Common.PriceFormat), amounts);
+                Assert.Contains(8d.ToString(POPs.UTIL.PME_Common.PriceFormat), amounts);
             }
         }
 
@@ -223,18 +321,271 @@ namespace POPs.Tests
         /// <summary>The SQL the action sent, from first to last, as the failed query writes it into today's error log.</summary>
         private static string FailedQueryOf(Action action, string first = "SELECT '' AS CATEGORY_CODE", string last = "ORDER BY CATEGORY_CODE")
         {
+            string text = ErrorLogOf(action);
+            int begin = text.IndexOf(first, StringComparison.Ordinal);
+            Assert.True(begin >= 0, "no " + first + " in the error log");
+            int end = text.IndexOf(last, begin, StringComparison.Ordinal);
+            return text.Substring(begin, end + last.Length - begin);
+        }
+
+        /// <summary>What the action wrote into today's error log.</summary>
+        private static string ErrorLogOf(Action action)
+        {
             string log = Path.Combine(clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
             action();
+            if (!File.Exists(log)) return "";
             using (var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 stream.Position = start;
-                string text = new StreamReader(stream).ReadToEnd();
-                int begin = text.IndexOf(first, StringComparison.Ordinal);
-                Assert.True(begin >= 0, "no " + first + " in the error log");
-                int end = text.IndexOf(last, begin, StringComparison.Ordinal);
-                return text.Substring(begin, end + last.Length - begin);
+                return new StreamReader(stream).ReadToEnd();
             }
+        }
+
+        /// <summary>Closes every message the program shows while it is running, as a user confirming a failed query's message.</summary>
+        private static Timer DismissMessages()
+        {
+            var dismiss = new Timer { Interval = 200 };
+            dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
+            dismiss.Start();
+            return dismiss;
+        }
+
+        [Fact]
+        public void Happy_hours_filter_reopened_on_a_day_filter_keeps_its_days_and_sends_no_date_range()
+        {
+            F_CODE_FILTER_HAPPY_HOURS.FilterHappyHours filter;
+            using (var dialog = new F_CODE_FILTER_HAPPY_HOURS())
+            {
+                // Day, only Monday and Friday, and active promotions not limited.
+                ((RadioButton)Field(dialog, "rdoDay")).Checked = true;
+                foreach (string day in new[] { "chkSun", "chkTue", "chkWed", "chkThu", "chkSat" }) ((CheckBox)Field(dialog, day)).Checked = false;
+                ((CheckBox)Field(dialog, "chkDisplayActive")).Checked = false;
+                Invoke(dialog, "btnFilter_Click", dialog, EventArgs.Empty);
+                filter = dialog.Filter;
+            }
+            Assert.Equal(new[] { 2, 6 }, filter.DaysFilter.Days);
+            Assert.Null(filter.DateRange);
+
+            using (var dialog = new F_CODE_FILTER_HAPPY_HOURS(filter))
+            {
+                Invoke(dialog, "btnFilter_Click", dialog, EventArgs.Empty);
+                Assert.Equal(new[] { 2, 6 }, dialog.Filter.DaysFilter.Days);
+                Assert.Null(dialog.Filter.DateRange);
+            }
+        }
+
+        [Fact]
+        public void Service_provider_renamed_to_another_providers_name_is_a_duplicate()
+        {
+            var table = new DataTable();
+            foreach (string column in new[] { "SPROVIDER_CODE", "HIDE", "NAME" }) table.Columns.Add(column);
+            table.Rows.Add("1000", "0", "Burger Co");
+            table.Rows.Add("1001", "0", "Pizza Co");
+
+            using (DismissMessages())
+            using (var providers = new F_CODE_SERVICEPROVIDER())
+            {
+                // The screen opens with the charge collectors from the server, then draws the providers as their query gives them.
+                WithServer(() => Invoke(providers, "F_CODE_SERVICEPROVIDER_Load", providers, EventArgs.Empty),
+                    new[] { new[] { "ID", "Collector" }, new[] { "-1", "" }, new[] { "0", "Restaurant" }, new[] { "1", "Provider" } });
+                Invoke(providers, "DrawServiceProvider", table);
+                // Pizza Co is picked, collected by the restaurant, renamed to Burger Co and saved.
+                ((POSGrid)Field(providers, "grdDtl")).Row = 2;
+                ((ComboBox)Field(providers, "cboChargeCollector")).SelectedValue = "0";
+                ((Control)Field(providers, "txtProviderName")).Text = "Burger Co";
+
+                string sql = ErrorLogOf(() => Invoke(providers, "btnCtrl_Click", Field(providers, "btnSave"), EventArgs.Empty));
+                Assert.DoesNotContain("UPDATE SERVICE_PROVIDER", sql);
+            }
+        }
+
+        [Fact]
+        public void Deliverect_settings_show_a_stored_whole_hour_as_its_hours_and_zero_minutes()
+        {
+            // FILED1 to FILED6 of CF 183, the auto-finalize time 3600 s as saving 1 h 0 min stores it.
+            using (DismissMessages())
+            using (var settings = new F_SET_DELIVERECT_SETTINGS())
+            {
+                WithServer(() => Invoke(settings, "LoadData"), new[] { new[] { "FILED1", "FILED2", "FILED3", "FILED4", "FILED5", "FILED6" }, new[] { "A1", "L1", "0", "0", "1", "3600" } });
+
+                // Save writes the spinners back, so 1 h 1 min here would store 3660 s.
+                Assert.Equal(1m, ((NumericUpDown)Field(settings, "tbHours")).Value);
+                Assert.Equal(0m, ((NumericUpDown)Field(settings, "tbMinitus")).Value);
+            }
+        }
+
+        [Fact]
+        public void Menu_size_save_updates_each_edited_slot_by_the_size_stored_for_that_slot()
+        {
+            using (DismissMessages())
+            using (var sizes = new F_SET_MENU_SIZE())
+            {
+                // The item list as the server gives it.
+                var items = (POSGrid)Field(sizes, "grdItem");
+                ((POSGrid)Field(sizes, "grdCategory")).Row = 0;
+                items.Row = 0;
+                WithServer(() => Invoke(sizes, "LoadItems"), new[] { new[] { "ITEM_CODE", "CATEGORY_CODE", "NAME1" }, new[] { "100001", "10", "Cola" } });
+                // The item is picked; its two stored sizes fill slots 1 and 2.
+                items.Row = 1;
+                WithServer(() => Invoke(sizes, "grdItem_Click", items, EventArgs.Empty), new[] { new[] { "SizeCode", "ItemCode", "Price", "DineIn", "QServe", "Delivery", "SortCode", "Size" },
+                    new[] { "SZ1", "100001", "3", "3", "3", "3", "1", "Small" }, new[] { "SZ2", "100001", "4", "4", "4", "4", "2", "Large" } });
+
+                // Both slots get a new price, then Save.
+                foreach (var slot in new[] { "btnSize1", "btnSize2" })
+                {
+                    Invoke(sizes, "btnSize_Click", Field(sizes, slot), EventArgs.Empty);
+                    ((Control)Field(sizes, "txtPrice")).Text = "5";
+                    Invoke(sizes, "SizeInfo_Leave", null, EventArgs.Empty);
+                }
+                string sql = FailedQueryOf(() => Invoke(sizes, "btnSave_Click", sizes, EventArgs.Empty), "UPDATE ITEM_SIZE", "SortCode='2' WHERE SizeCode='SZ2'");
+                Assert.Contains("SortCode='1' WHERE SizeCode='SZ1' AND ItemCode='100001'", sql);
+            }
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>Runs work against a server that answers its first query with tables, then points the program at a closed port again.</summary>
+        private static void WithServer(Action work, params string[][][] tables)
+        {
+            using (var server = new LocalSqlServer(request => LocalSqlServer.ResultSets(tables)))
+            {
+                try
+                {
+                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 1);
+                    work();
+                }
+                finally
+                {
+                    // The constructor points the program at a closed port again.
+                    new BackOfficeTests();
+                }
+            }
+        }
+
+        [Fact]
+        public void Payroll_close_stores_the_custom_pay_amount_shown_in_the_employee_row()
+        {
+            using (DismissMessages())
+            using (var payroll = new F_OPER_EMPPAYROLL2())
+            {
+                // A "+" pay item from the settings query; it gets its column and the net pay column after it.
+                WithServer(() => Invoke(payroll, "LoadPayrollSetting"), new[] { new[] { "ID", "PayType", "PayBasics", "CalType" }, new[] { "PA1", "Bonus", "P1100", "+" } });
+                var grid = (POSGrid)Field(payroll, "grdRLIST");
+                // One open payroll row as the payroll procedure gives it, with 150 typed into its bonus cell.
+                var employee = new DataTable();
+                foreach (string column in new[] { "EMPLOYEE_CODE", "PAYRATE", "PayType", "OvertimeType" }) employee.Columns.Add(column);
+                employee.Rows.Add("100001", "2000", "P1100", "PH100");
+                var row = grid.Rows.Add();
+                row.UserData = employee.Rows[0];
+                row["Payment"] = "2000.00";
+                row["Bonus"] = "150.00";
+                row["NetPay"] = "2150.00";
+
+                string sql = FailedQueryOf(() => Invoke(payroll, "btnPayClose_Click", payroll, EventArgs.Empty), "INSERT INTO EMPLOYEE_PAYCUST", "';");
+                Assert.EndsWith("'0','100001',N'Bonus','+','150';", sql);
+            }
+        }
+
+        [Fact]
+        public void Adjustment_sheet_keeps_the_sign_of_a_quantity_and_drops_a_deleted_first_item_from_the_total()
+        {
+            using (var sheet = new F_OPER_IVCHANGE_N())
+            {
+                var grid = (POSGrid)Field(sheet, "Grid1");
+                var total = (POSMaskEdit)Field(sheet, "txtPayTOT");
+                // Two items as the item search gives them, on a new adjustment sheet.
+                var items = new DataTable();
+                foreach (string column in new[] { "ITEM_CODE", "BARCODE", "NAME1", "UNITNAME", "Onhand", "COST" }) items.Columns.Add(column);
+                items.Rows.Add("1001", "880001", "Flour", "KG", "10", "2.5");
+                items.Rows.Add("1002", "880002", "Sugar", "KG", "10", "4");
+                // Quantity 3 of flour is taken out, then its cost cell is confirmed; then 2 of sugar.
+                Invoke(sheet, "AddItemToGrid", items.Rows[0], true, true);
+                grid[1, 7] = 3;
+                Invoke(sheet, "Grid1_AfterEdit", grid, new C1.Win.C1FlexGrid.RowColEventArgs(1, 7));
+                Invoke(sheet, "Grid1_AfterEdit", grid, new C1.Win.C1FlexGrid.RowColEventArgs(1, 4));
+                Invoke(sheet, "AddItemToGrid", items.Rows[1], true, true);
+                grid[2, 7] = 2;
+                Invoke(sheet, "Grid1_AfterEdit", grid, new C1.Win.C1FlexGrid.RowColEventArgs(2, 7));
+                Assert.Equal(-7.5, clsUtil.str2float(grid[1, 8]));
+                Assert.Equal(-15.5, clsUtil.str2float(total.Text));
+
+                // The flour row is deleted; the blank row for the next item stays last.
+                grid.Row = 1;
+                Invoke(sheet, "btnDelete_Click", sheet, EventArgs.Empty);
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("Sugar", grid[1, 2]);
+                Assert.Equal(-8, clsUtil.str2float(total.Text));
+            }
+        }
+
+        [Fact]
+        public void Vendor_edit_saved_without_choosing_a_new_tax_image_keeps_the_stored_one()
+        {
+            var groups = new DataTable();
+            groups.Columns.Add("BASDCODE");
+            groups.Columns.Add("NAME");
+            groups.Rows.Add("CT100", "Food");
+
+            using (DismissMessages())
+            using (var vendor = new F_OPER_VENDOR_NEW("10000001"))
+            {
+                // A handle lets the group combo bind without running Load.
+                IntPtr handle = vendor.Handle;
+                Invoke(vendor, "DrawVendorGroup", groups);
+
+                string sql = ErrorLogOf(() => Invoke(vendor, "btnSave_MouseClick", vendor, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Contains("UPDATE CUSTOMER SET LASTNAME = @lastname", sql);
+                Assert.DoesNotContain("CUSTOMER_DOC", sql);
+            }
+        }
+
+        [Fact]
+        public void Time_price_backspace_drops_the_last_digit_of_the_loaded_price()
+        {
+            using (var prices = new F_OPER_TIMEPRICE_N())
+            {
+                // What Load reads for price format 201: two decimals.
+                SetValue(prices, "StrFormat", "#,##0.00");
+                SetValue(prices, "G_Flen", 2);
+                SetValue(prices, "G_MaxLen", 9);
+                SetValue(prices, "txtNote", new string[1]);
+                var grid = (POSGrid)Field(prices, "grdTimePrice");
+                grid.AddItem(new object[] { "100001", "Fish", "12.50", "12.50", "", "" });
+                grid.Select(1, 1);
+
+                Invoke(prices, "btnBack_Click", prices, EventArgs.Empty);
+                Assert.Equal("1.25", ((Control)Field(prices, "txtPrice")).Text);
+                Assert.Equal("1.25", grid[1, 3]?.ToString());
+            }
+        }
+
+        [Fact]
+        public void Purchase_tax_by_vendor_lists_a_supplier_without_purchases_and_the_suppliers_after_it()
+        {
+            using (var report = new F_REP_PUR_TAX_VEN())
+            {
+                SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3).ToString());
+                SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17).ToString());
+                WithServer(() => Invoke(report, "GetTaxData"),
+                    new[] { new[] { "CUSTOMER_CODE", "LASTNAME", "TaxNo" }, new[] { "10000001", "Alpha", "T1" }, new[] { "10000002", "Beta", "T2" } },
+                    new[] { new[] { "CUSTOMER_CODE", "REG_DATE", "HDATE", "NAME1", "QTY", "UnitCode", "PRICE", "DISCOUNT", "VAT", "AMT", "InvNo" },
+                        new[] { "10000002", "2031-02-03 10:00:00", "20310203", "Flour", "2", "", "10", "0", "1.5", "21.5", "INV9" } });
+
+                var grid = (POSGrid)Field(report, "grdProduct");
+                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal(new[] { "Alpha", "0.00", "0.00" }, new[] { grid[1, 2], grid[1, "Tax"], grid[1, "TotalAmount"] }.Select(v => v?.ToString()));
+                Assert.Equal(new[] { "Beta", "1.50", "21.50" }, new[] { grid[2, 2], grid[2, "Tax"], grid[2, "TotalAmount"] }.Select(v => v?.ToString()));
+                Assert.Equal("Flour", grid[3, "Item"]?.ToString());
+            }
+        }
+
+        private static void SetValue(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
         }
     }
 }

@@ -119,19 +119,9 @@ namespace POPs.ETC
             DrawMenuGroup();
         }
 
-        public F_SEL_ITEMS_ORDER_SCREEN(string selectedGroupCode)
+        public F_SEL_ITEMS_ORDER_SCREEN(string selectedGroupCode) : this()
         {
-            InitializeComponent();
-            try
-            {
-                InitBusinessTypeCombobox();
-                LoadAll();
-                DrawMenuGroup(selectedGroupCode);
-            }
-            catch
-            {
-                throw;
-            }
+            DrawMenuGroup(selectedGroupCode);
         }
 
         private void F_SEL_ITEMS_ORDER_SCREEN_Load(object sender, EventArgs e)

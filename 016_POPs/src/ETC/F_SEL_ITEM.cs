@@ -106,14 +106,7 @@ namespace POPs.ETC
                 // POS는 온라인 주문 메뉴 선택 비추
                 SB.AppendLine(" AND    ISNULL(GROUP_TYPE,'X') <> '1' ");
                 
-                if (!string.IsNullOrWhiteSpace(menuTypeCode))
-                {
-                    SB.AppendLine(" AND MENU_TYPE = '" + SqlText(menuTypeCode) + "'");
-                }
-                else
-                {
-                    SB.AppendLine(" AND MENU_TYPE is null");
-                }
+                SB.AppendLine(MenuTypeFilter(" AND MENU_TYPE"));
 
                 // Groups are limited to those flagged as default or for the menu period that
                 // matches current business hours. Any other period shows default groups only.
@@ -193,6 +186,12 @@ namespace POPs.ETC
             return (value ?? "").Replace("'", "''");
         }
 
+        /// <summary>The column matched to this dialog's menu type, or to no type when it has none.</summary>
+        private string MenuTypeFilter(string column)
+        {
+            return string.IsNullOrWhiteSpace(menuTypeCode) ? column + " is null" : column + " = '" + SqlText(menuTypeCode) + "'";
+        }
+
         private void Grid_Fill()
         {
             // Nothing to search on: no text and no selected list row, or an empty list. Returning
@@ -227,14 +226,7 @@ namespace POPs.ETC
                     // menu type. Otherwise only untyped groups or type '1000' are listed.
                     if(clsConfig.codevals("CF171", 15) == "1")
                     {
-                        if (!string.IsNullOrWhiteSpace(menuTypeCode))
-                        {
-                            sb.AppendLine(" AND  C.MENU_TYPE = '" + SqlText(menuTypeCode) + "'");
-                        }
-                        else
-                        {
-                            sb.AppendLine(" AND  C.MENU_TYPE is null");
-                        }
+                        sb.AppendLine(MenuTypeFilter(" AND  C.MENU_TYPE"));
                     }
                     else
                     {

@@ -270,14 +270,15 @@ namespace POPs.DINE
                     // comes back as DBNull and turns into an empty string, not null.
                     DorteRel.Repositories.DineInRepository.UpdateTableCharge(dr["TAB_CODE"]?.ToString(), dr["SALEDATE"]?.ToString(), dr["CHECK_NO"]?.ToString());
                 }
-                // Restarts the timer only after every open dine-in order has been updated. If the
-                // query or any update throws, the catch restarts the timer so the next refresh is
-                // still scheduled.
-                chargeTimer.Start();
             }
             catch (Exception ex)
             {
                 clsUtil.writeerrlog(ex.ToString(), true);
+            }
+            finally
+            {
+                // Restarts the timer once every open dine-in order has been updated, or after the
+                // query or an update threw, so the next refresh is always scheduled.
                 chargeTimer.Start();
             }
         }

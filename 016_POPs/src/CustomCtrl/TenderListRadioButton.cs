@@ -159,7 +159,7 @@ namespace POPs.CustomCtrl
             cr.Height -= base.Padding.Vertical;
 
             // TextLines = top slot + Text + BottomText + MostBottomText
-            int TextLines = CalcLabelCount() + (string.IsNullOrEmpty(this.TopText) ? 1 : 0);
+            int TextLines = CalcLabelCount();
 
             Rectangle rd = cr;
             rd.Height = cr.Height / TextLines;
@@ -252,11 +252,8 @@ namespace POPs.CustomCtrl
 
         private int CalcLabelCount()
         {
-            int rez = 0;
-            if (!string.IsNullOrEmpty(this.TopText))
-            {
-                rez++;
-            }
+            // The top slot is always counted, whether or not TopText is set.
+            int rez = 1;
             if (!string.IsNullOrEmpty(this.Text))
             {
                 rez++;

@@ -522,7 +522,7 @@ namespace POPs.DELIVERY
                 // The map loads on a background worker so the tab switch is not held up. Map
                 // errors are swallowed, so a failed lookup leaves the map blank instead of
                 // affecting the form.
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(Tuple.Create(wbMap.Size, SearchAddress()));
                 return;
             }
             else if (this.tctlDelivery.SelectedTab.Name == "tp_Order")
@@ -548,11 +548,10 @@ namespace POPs.DELIVERY
         {
             try
             {
-                System.Drawing.Size mapSize = System.Drawing.Size.Empty;
-                string address = null;
-                this.Invoke((MethodInvoker)(() => { mapSize = wbMap.Size; address = SearchAddress(); }));
-                var map = new clsMap(mapSize);
-                var html = map.GetAddress(address);
+                // The map size and the address are read on the UI thread when the tab opens.
+                var request = (Tuple<System.Drawing.Size, string>)e.Argument;
+                var map = new clsMap(request.Item1);
+                var html = map.GetAddress(request.Item2);
                 this.Invoke((MethodInvoker)(() => { wbMap.DocumentText = html; wbMap.Refresh(); }));
             }
             catch { }

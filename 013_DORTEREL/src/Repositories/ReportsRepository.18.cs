@@ -251,23 +251,19 @@ namespace DorteRel.Repositories
             #endregion
 
             sb.AppendLine();
-            sb.AppendLine("SELECT ISNULL(SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) TotalAmount, ISNULL(SUM(SPS1.DeliveryCharge),0) DelCharge,");
-            sb.AppendLine("L.LocalPayment,O.CreditPayment,DP.DebitPayment,SCP.SPCashPayment,COUNT(SPS1.HDATE) OrdersCount,SP.SPROVIDER_CODE,SP.NAME,");
-            sb.AppendLine("SUM(SPS1.OrderCharge) AS SPOrdersCharge, SUM(SPS1.TotalCharge) AS SPTotalCharge, SUM(SPS1.CashCharge) AS SPCashCharge, SUM(SPS1.CreditCharge) AS SPCreditCharge, SUM(SPS1.DebitCharge) AS SPDebitCharge,SP.ChargeCollector");
+            sb.AppendLine("SELECT ISNULL(SUM(SA.PayAmount),0) TotalAmount, ISNULL(SUM(SPS.DeliveryCharge),0) DelCharge,");
+            sb.AppendLine("L.LocalPayment,O.CreditPayment,DP.DebitPayment,SCP.SPCashPayment,COUNT(SH.HDATE) OrdersCount,SP.SPROVIDER_CODE,SP.NAME,");
+            sb.AppendLine("SUM(SPS.OrderCharge) AS SPOrdersCharge, SUM(SPS.TotalCharge) AS SPTotalCharge, SUM(SPS.CashCharge) AS SPCashCharge, SUM(SPS.CreditCharge) AS SPCreditCharge, SUM(SPS.DebitCharge) AS SPDebitCharge,SP.ChargeCollector");
             sb.AppendLine("INTO #Result FROM SALE_H SH");
-            sb.AppendLine("INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            sb.Append(PaidOrdersJoin());
             sb.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
             sb.AppendLine("INNER JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=SH.HDATE AND SPS.HNO=SH.HNO");
-            sb.AppendLine("LEFT JOIN SALE_SERVICE_PROVIDER SPS1 ON SPS1.HDATE=SH.HDATE AND SPS1.HNO=SH.HNO AND SA.SNO=(SELECT MIN(SA2.SNO) FROM SALE_AC SA2 WHERE SA2.HDATE=SH.HDATE AND SA2.HNO=SH.HNO AND ISNULL(SA2.CANCEL_SNO, '0') = '0' AND SA2.HDATE + SA2.HNO + CONVERT(VARCHAR,SA2.SNO) NOT IN (SELECT Reciept FROM #ExList))");
             sb.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
             sb.AppendLine("LEFT JOIN #LocalPayment L ON L.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             sb.AppendLine("LEFT JOIN #CreditPayment O ON O.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             sb.AppendLine("LEFT JOIN #DebitPayment DP ON DP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             sb.AppendLine("LEFT JOIN #SPCashPayment SCP ON SCP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
             sb.AppendLine(Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-
-            sb.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            sb.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
 
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {

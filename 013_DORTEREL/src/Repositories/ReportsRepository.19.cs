@@ -86,10 +86,7 @@ namespace DorteRel.Repositories
             b.AppendLine(", SUM(SPS.OrderCharge) AS SPOrdersCharge, SUM(SPS.TotalCharge) AS SPTotalCharge, SUM(SPS.CashCharge) AS SPCashCharge, SUM(SPS.CreditCharge) AS SPCreditCharge, SUM(SPS.DebitCharge) AS SPDebitCharge");
 
             b.AppendLine("INTO #Result FROM SALE_H SH");
-            b.AppendLine("INNER JOIN (SELECT SA.HDATE, SA.HNO, SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)) PayAmount FROM SALE_AC SA");
-            b.AppendLine("WHERE ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
-            b.AppendLine("GROUP BY SA.HDATE, SA.HNO) SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            b.Append(PaidOrdersJoin());
             b.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
             b.AppendLine("INNER JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=SH.HDATE AND SPS.HNO=SH.HNO");
             b.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");

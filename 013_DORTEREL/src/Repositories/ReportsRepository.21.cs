@@ -235,6 +235,20 @@ namespace DorteRel.Repositories {
             return SQL.ToString();
         }
 
+        /// <summary>
+        /// Joins each sale SH to its payments as one row SA (PayAmount, in the local currency),
+        /// leaving out cancelled payments and those in #ExList, so per-order values joined beside
+        /// it are counted once.
+        /// </summary>
+        public static string PaidOrdersJoin() {
+            StringBuilder SQL = new StringBuilder();
+            SQL.AppendLine("INNER JOIN (SELECT SA.HDATE, SA.HNO, SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)) PayAmount FROM SALE_AC SA");
+            SQL.AppendLine("WHERE ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            SQL.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            SQL.AppendLine("GROUP BY SA.HDATE, SA.HNO) SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            return SQL.ToString();
+        }
+
         public static DataTable F_REP_OTHER_CUSTEVALUATION(string From, string To, string question = null, string Field = "NAME",bool timeSelected = false) {
 
             StringBuilder SQL = new StringBuilder();

@@ -220,10 +220,7 @@ namespace DorteRel.Repositories
             query.AppendLine($"SELECT ROUND(ISNULL(SUM(SA.PayAmount),0),{Util.Round}) TotalAmount,CASE WHEN SP.ChargeCollector=1 THEN ISNULL(SUM(DL.DEL_CHARGE),0) ELSE ISNULL(SUM(SP.DelCharge),0) END DelCharge,");
             query.AppendLine($"ROUND(@LocalPayment,{Util.Round}) LocalPayment,ROUND(@CreditPayment,{Util.Round}) CreditPayment,ROUND(@DebitPayment,{Util.Round}) DebitPayment,ROUND(@SPCashPayment,{Util.Round}) SPCashPayment,COUNT(SH.HDATE) OrdersCount,SP.SPROVIDER_CODE");
             query.AppendLine("INTO #Result FROM SALE_H SH");
-            query.AppendLine("INNER JOIN (SELECT SA.HDATE, SA.HNO, SUM(SA.APPAMT/ISNULL(SA.CurrencyConvRate,1)) PayAmount FROM SALE_AC SA");
-            query.AppendLine("WHERE ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            query.AppendLine("AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
-            query.AppendLine("GROUP BY SA.HDATE, SA.HNO) SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            query.Append(ReportsRepository.PaidOrdersJoin());
             query.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
             query.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
             query.AppendLine("WHERE SH.HDATE BETWEEN '" + from + "' AND '" + to + "'");

@@ -85,7 +85,6 @@ namespace DorteRel.Common
             // BAS_DC is read as a 2-character header code followed by a 3-character detail code.
             _sbrHeader.AppendLine("LEFT OUTER JOIN BAS_D BD ON BD.BASH_CODE = LEFT(SDC.BAS_DC, 2) AND BD.BASD_CODE = RIGHT(SDC.BAS_DC, 3)");
             _sbrHeader.AppendLine("LEFT JOIN SALE_M OM ON OM.HDATE = OD.HDATE AND OM.HNO = OD.HNO AND OM.SNO = OD.SNO AND OM.LNO = OD.LNO");
-            _sbrHeader.AppendLine("OUTER APPLY (SELECT TOP 1 * FROM SALE_D WHERE HDATE = OD.HDATE AND HNO = OD.HNO AND SNO = OD.SNO AND LNO!=0) SI");
             _sbrHeader.AppendLine("LEFT JOIN ITEM_CATEGORY IC on IC.CATEGORY_CODE = ITEM.CATEGORY_CODE");
             _sbrHeader.AppendLine("LEFT JOIN ACCOUNT A on ITEM.ACCOUNT_CODE = A.ACCOUNT_CODE");
             // Each flag is 1 when at least one matching modifier row, kitchen memo row or combo

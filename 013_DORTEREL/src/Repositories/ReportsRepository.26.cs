@@ -379,7 +379,8 @@ namespace DorteRel.Repositories
             sb.AppendLine("INNER JOIN SALE_H splitted ON original.CHECK_LINK = SUBSTRING(splitted.OrgSplitCheckNo, 1, 8) + SUBSTRING(splitted.OrgSplitCheckNo, 10, 14)");
             sb.AppendLine("WHERE dd.DisableInventoryDeduction = 0");
             sb.AppendLine(")");
-            var secondBranchEnd = sb.Length;
+            // The filters are written once and added to both branches.
+            var filters = new StringBuilder();
 
 
             if (queryFilters != null)
@@ -393,24 +394,25 @@ namespace DorteRel.Repositories
                             case InvoiceNumberQueryFilter invoiceNumberQueryFilter:
                                 if (invoiceNumberQueryFilter.MustEqual)
                                 {
-                                    sb.AppendLine("AND H.CHECK_LINK = '" + EscapeSqlLiteral(invoiceNumberQueryFilter.InvoiceNumber.Replace("-", "")) + "'");
+                                    filters.AppendLine("AND H.CHECK_LINK = '" + EscapeSqlLiteral(invoiceNumberQueryFilter.InvoiceNumber.Replace("-", "")) + "'");
                                 }
                                 else
                                 {
-                                    sb.AppendLine("AND SUBSTRING(H.CHECK_LINK, 9, 5) LIKE '" + EscapeSqlLiteral(invoiceNumberQueryFilter.InvoiceNumber) + "%'");
+                                    filters.AppendLine("AND SUBSTRING(H.CHECK_LINK, 9, 5) LIKE '" + EscapeSqlLiteral(invoiceNumberQueryFilter.InvoiceNumber) + "%'");
                                 }
                                 break;
                             case ItemNameQueryFilter itemNameQueryFilter:
                                 // The item-name filter is a prefix match on the same display name
                                 // built in the select list.
-                                sb.AppendLine("AND ISNULL(I.NAME1 + ' - ' + MS.[NAME], I.NAME1) LIKE '" + EscapeSqlLiteral(itemNameQueryFilter.ItemName) + "%'");
+                                filters.AppendLine("AND ISNULL(I.NAME1 + ' - ' + MS.[NAME], I.NAME1) LIKE '" + EscapeSqlLiteral(itemNameQueryFilter.ItemName) + "%'");
                                 break;
                         }
                     }
                 }
             }
 
-            sb.Insert(firstBranchEnd, sb.ToString(secondBranchEnd, sb.Length - secondBranchEnd));
+            sb.Insert(firstBranchEnd, filters.ToString());
+            sb.Append(filters);
             sb.AppendLine(";");
             sb.AppendLine();
             sb.AppendLine("SELECT *, QTY * PRICE AS SPRICE FROM #Result");

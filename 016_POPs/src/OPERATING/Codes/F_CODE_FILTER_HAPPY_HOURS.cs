@@ -201,14 +201,7 @@ namespace POPs.OPERATING.Codes
             // The date range only applies when none of active, expired or upcoming is chosen. Any
             // of those three leaves the range panel disabled, and SetFilter then sends no
             // DateRange.
-            if (this.chkDisplayActive.Checked || this.chkDisplayExpired.Checked || this.chkFuturePromotions.Checked)
-            {
-                this.pnlRange.Enabled = false;
-            }
-            else
-            {
-                this.pnlRange.Enabled = this.rdoRange.Checked;
-            }
+            this.UpdateRangePanel();
         }
 
         private void btnFilter_Click(object sender, EventArgs e)
@@ -298,6 +291,11 @@ namespace POPs.OPERATING.Codes
         private void rdoRange_CheckedChanged(object sender, EventArgs e)
         {
             this.ToggleDisplayOptions();
+            this.UpdateRangePanel();
+        }
+
+        private void UpdateRangePanel()
+        {
             this.pnlRange.Enabled = this.rdoRange.Checked && !(this.chkDisplayActive.Checked || this.chkDisplayExpired.Checked || this.chkFuturePromotions.Checked);
         }
 

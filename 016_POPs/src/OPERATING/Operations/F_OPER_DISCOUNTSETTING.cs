@@ -129,17 +129,12 @@ namespace POPs.OPERATING.Operations
             // BASH_DC come back NULL.
             sql.AppendLine("LEFT JOIN EMPLOYEE_DISCOUNT ED ON ED.EMPLOYEE_CODE=E.EMPLOYEE_CODE");
             sql.AppendLine("WHERE E.HIDE=0");
-            // The combo is read through Invoke. Every caller runs on the UI thread, where Invoke
-            // runs the delegate at once.
-            Invoke(new MethodInvoker(() =>
+            // The value must be a non-empty string. While the data source is still binding,
+            // SelectedValue can hold another type, and then no filter is added.
+            if (cboEmployeeGroup.SelectedValue != null && cboEmployeeGroup.SelectedValue.GetType() == typeof(string) && cboEmployeeGroup.SelectedValue.ToString() != "")
             {
-                // The value must be a non-empty string. While the data source is still binding,
-                // SelectedValue can hold another type, and then no filter is added.
-                if (cboEmployeeGroup.SelectedValue != null && cboEmployeeGroup.SelectedValue.GetType() == typeof(string) && cboEmployeeGroup.SelectedValue.ToString() != "")
-                {
-                    sql.AppendLine("AND E.GROUP_CODE='" + SqlText(cboEmployeeGroup.SelectedValue.ToString()) + "'");
-                }
-            }));
+                sql.AppendLine("AND E.GROUP_CODE='" + SqlText(cboEmployeeGroup.SelectedValue.ToString()) + "'");
+            }
             DataTable dtb1 = new DataTable();
             clsDBProcess.DBSelect(sql.ToString(), dtb1, true, true);
             if (dtb1.Rows.Count > 0)
@@ -176,13 +171,10 @@ namespace POPs.OPERATING.Operations
 
             sql.AppendLine("SELECT GROUP_CODE,GROUP_NAME,DiscType,Amount,BASH_DC FROM EMPLOYEE_GROUP WHERE HIDE=0");
 
-            Invoke(new MethodInvoker(() =>
+            if (cboEmployeeGroup.SelectedValue != null && cboEmployeeGroup.SelectedValue.GetType() == typeof(string) && cboEmployeeGroup.SelectedValue.ToString() != "")
             {
-                if (cboEmployeeGroup.SelectedValue != null && cboEmployeeGroup.SelectedValue.GetType() == typeof(string) && cboEmployeeGroup.SelectedValue.ToString() != "")
-                {
-                    sql.AppendLine("AND GROUP_CODE='" + SqlText(cboEmployeeGroup.SelectedValue.ToString()) + "'");
-                }
-            }));
+                sql.AppendLine("AND GROUP_CODE='" + SqlText(cboEmployeeGroup.SelectedValue.ToString()) + "'");
+            }
             DataTable dtb1 = new DataTable();
             clsDBProcess.DBSelect(sql.ToString(), dtb1, true, true);
             if (dtb1.Rows.Count > 0)

@@ -36,8 +36,6 @@ namespace POPs.OPERATING.Operations
             m_conf = clsConfig.getTaxinfo();
             strformat_price = "";
 
-            WorkerLock = new Object();
-
             InitializeComponent();
 
             ZENMETOR.Util.clsConfig.getformat("101", ref strformat_price);
@@ -52,8 +50,6 @@ namespace POPs.OPERATING.Operations
         private DorteRel.Common.CLS_COMMON cmm;
         private clsConfig.TAXINFOS m_conf;
         private string strformat_price;
-
-        private readonly Object WorkerLock;
 
         private void F_REP_TAX_COMP_TOTAL_Load(object sender, EventArgs e)
 		{
@@ -99,20 +95,17 @@ namespace POPs.OPERATING.Operations
                 {
                     for (int i = 0; i < tbl.Rows.Count; i++)
                     {
-                        lock (WorkerLock)
+                        if (worker.CancellationPending)
                         {
-                            if (worker.CancellationPending)
-                            {
-                                return;
-                            }
-
-                            Row r = grdProduct.Rows.Add();
-
-                            r["TranType"] = tbl.Rows[i]["TranType"].ToString();
-                            r["NetAmount"] = clsUtil.str2float(tbl.Rows[i]["NetAmount"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
-                            r["Tax"] = clsUtil.str2float(tbl.Rows[i]["VAT"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
-                            r["TotalAmount"] = clsUtil.str2float(tbl.Rows[i]["TotalAmount"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                            return;
                         }
+
+                        Row r = grdProduct.Rows.Add();
+
+                        r["TranType"] = tbl.Rows[i]["TranType"].ToString();
+                        r["NetAmount"] = clsUtil.str2float(tbl.Rows[i]["NetAmount"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                        r["Tax"] = clsUtil.str2float(tbl.Rows[i]["VAT"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                        r["TotalAmount"] = clsUtil.str2float(tbl.Rows[i]["TotalAmount"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);
                     }
 
                     tax1 = clsUtil.str2float(grdProduct.Rows[1]["Tax"]?.ToString());
@@ -189,10 +182,7 @@ namespace POPs.OPERATING.Operations
             {
                 if (bWorker.IsBusy)
                 {
-                    lock (WorkerLock)
-                    {
-                        bWorker.CancelAsync();
-                    }
+                    bWorker.CancelAsync();
                 }
             }
 

@@ -34,7 +34,7 @@ namespace POPs.OPERATING.Reports
         private POPs.OPERATING.Codes.F_CODE_FILTER_DETAIL_SALES_ANALYSIS_RPT.FilterDetailSalesAnalysis CurrentFilter { get; set; }
         /// <summary>
         /// This list is rebuilt from CurrentFilter on every instance LoadGrid call. Filters given
-        /// to a constructor are kept in constructorFilters and added back at that point.
+        /// to a constructor are kept in constructorFilters and added at that point.
         /// </summary>
         private QueryFilterCollection filters = new QueryFilterCollection();
         private QueryFilterCollection constructorFilters = new QueryFilterCollection();
@@ -104,7 +104,6 @@ namespace POPs.OPERATING.Reports
             {
                 // The given filters are copied into this form's own collection, so later changes
                 // here don't alter the caller's collection.
-                this.filters.AddFilters(filters.QueryFilters);
                 this.constructorFilters.AddFilters(filters.QueryFilters);
             }
         }
@@ -114,11 +113,8 @@ namespace POPs.OPERATING.Reports
         /// </summary>
         public F_REP_DETAIL_SALES_ANALYSIS(OrderTypeEnum orderType) : this(orderType.ToString())
         {
-            // Replaces the filter collection with a single order-type filter.
-            this.filters = new QueryFilterCollection();
             OrderTypeQueryFilter orderTypeQueryFilter = new OrderTypeQueryFilter();
             orderTypeQueryFilter.AddType(orderType);
-            this.filters.AddFilter(orderTypeQueryFilter);
             this.constructorFilters.AddFilter(orderTypeQueryFilter);
             switch (orderType)
             {

@@ -114,8 +114,7 @@ namespace POPs.OPERATING.Operations
 
         private void cboEmployee_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (ckbSeeHistory.Checked) LoadProcessedPayrolls();
-            else LoadPayrolls();
+            ckbSeeHistory_CheckedChanged(sender, e);
         }
 
         private void ckbSeeHistory_CheckedChanged(object sender, EventArgs e)

@@ -200,7 +200,7 @@ namespace POPs.OPERATING.Operations
                         // the grid, so edited values are stored, and an empty cell is stored as 0.
                         for (int j = 0; j < dtCustom.Rows.Count; j++)
                         {
-                            if (dtCustom.Rows.OfType<DataRow>().Take(j).Any(m => m["PayType"].ToString().Replace(" ", "") == dtCustom.Rows[j]["PayType"].ToString().Replace(" ", ""))) continue;
+                            if (PayTypeSeenBefore(j)) continue;
                             double amount = clsUtil.str2float((grdRLIST.Rows[i][dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")])?.ToString(), false);
 
                             sbqry.AppendLine("INSERT INTO EMPLOYEE_PAYCUST(HDATE,HNO,LNO,EMPLOYEE_CODE,PayType,CalType,Amount)");
@@ -284,6 +284,13 @@ namespace POPs.OPERATING.Operations
             }
         }
 
+        // True when an earlier dtCustom row has the same PayType once spaces are removed, so both
+        // name the same grid column.
+        private bool PayTypeSeenBefore(int j)
+        {
+            return dtCustom.Rows.OfType<DataRow>().Take(j).Any(m => m["PayType"].ToString().Replace(" ", "") == dtCustom.Rows[j]["PayType"].ToString().Replace(" ", ""));
+        }
+
         private void grdRLIST_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
         {
             try
@@ -308,7 +315,7 @@ namespace POPs.OPERATING.Operations
 
                     for (int j = 0; j < dtCustom.Rows.Count; j++)
                     {
-                        if (dtCustom.Rows.OfType<DataRow>().Take(j).Any(m => m["PayType"].ToString().Replace(" ", "") == dtCustom.Rows[j]["PayType"].ToString().Replace(" ", ""))) continue;
+                        if (PayTypeSeenBefore(j)) continue;
                         if (dtCustom.Rows[j]["CalType"]?.ToString() == "-")
                         {
                             net -= clsUtil.str2float(grdRLIST.Rows[grdRLIST.Row][dtCustom.Rows[j]["PayType"].ToString().Replace(" ", "")]?.ToString(), false);

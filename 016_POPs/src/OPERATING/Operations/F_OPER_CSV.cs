@@ -159,11 +159,12 @@ namespace POPs.OPERATING.Operations
 
                 // When the first match row has no column chosen, the value becomes "Undefined"
                 // before it is converted by name2code.
-                if (grdMatch.Rows[0].Cells[1].Value != null && FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString()) != null)
+                DataColumn locationColumn = grdMatch.Rows[0].Cells[1].Value != null ? FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString()) : null;
+                if (locationColumn != null)
                 {
-                    if (customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString())] != null)
+                    if (customerCSV.Rows[i][locationColumn] != null)
                     {
-                        location = customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[0].Cells[1].Value.ToString())].ToString().Trim();
+                        location = customerCSV.Rows[i][locationColumn].ToString().Trim();
                     }
                     else
                     {
@@ -192,11 +193,12 @@ namespace POPs.OPERATING.Operations
 
                     // A field with no chosen column becomes an empty string, and AddSC or AddSC_N
                     // then turn it into NULL.
-                    if (grdMatch.Rows[j].Cells[1].Value != null && FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString()) != null)
+                    DataColumn csvColumn = grdMatch.Rows[j].Cells[1].Value != null ? FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString()) : null;
+                    if (csvColumn != null)
                     {
-                        if (customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString())] != null)
+                        if (customerCSV.Rows[i][csvColumn] != null)
                         {
-                            string customerInfo = customerCSV.Rows[i][FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString())].ToString().Trim();
+                            string customerInfo = customerCSV.Rows[i][csvColumn].ToString().Trim();
                             insertList.Add(customerInfo);
                         }
                         else

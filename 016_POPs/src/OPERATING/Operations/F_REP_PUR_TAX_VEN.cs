@@ -101,10 +101,8 @@ namespace POPs.OPERATING.Operations
                         rData[2] = ds.Tables[0].Rows[i]["LASTNAME"].ToString();
                         rData[3] = clsConfig.getmsg("6214");
                         rData[4] = ds.Tables[0].Rows[i]["TaxNo"].ToString();
-                        // DefaultIfEmpty yields one null row when a supplier has no lines, and the
-                        // lambda counts that null row as zero.
-                        rData["Tax"] = varDr.DefaultIfEmpty().Sum(m => m == null ? 0 : clsUtil.str2float(m["VAT"])).ToString(PME_Common.PriceFormat);
-                        rData["TotalAmount"] = varDr.DefaultIfEmpty().Sum(m => m == null ? 0 : clsUtil.str2float(m["AMT"])).ToString(PME_Common.PriceFormat);
+                        rData["Tax"] = varDr.Sum(m => clsUtil.str2float(m["VAT"])).ToString(PME_Common.PriceFormat);
+                        rData["TotalAmount"] = varDr.Sum(m => clsUtil.str2float(m["AMT"])).ToString(PME_Common.PriceFormat);
 
                         foreach (DataRow x in varDr)
                         {

@@ -108,14 +108,9 @@ namespace POPs.OPERATING.Reports
         /// </summary>
         private void LoadData()
         {
-            string categoryCode = string.Empty;
-
-            // The "no category filter" row carries an empty code, wherever it sorts. Any other row
-            // sends the selected CATEGORY_CODE.
-            if (cboCategory.SelectedIndex != 0 || !string.IsNullOrEmpty(cboCategory.SelectedValue?.ToString()))
-            {
-                categoryCode = cboCategory.SelectedValue?.ToString();
-            }
+            // The "no category filter" row carries an empty code, wherever it sorts, so the
+            // selected CATEGORY_CODE is sent as it is.
+            string categoryCode = cboCategory.SelectedValue?.ToString();
 
             var dTable = ReportsRepository.REP_INV_TRANS(lbFrom.Text, lbTo.Text, categoryCode, "", false);
             DrawInventoryCnt(dTable);

@@ -153,8 +153,6 @@ namespace POPs.OPERATING.Operations
                 txtFloor.Text = row["Floor"]?.ToString();
                 txtExt.Text = row["Ext"]?.ToString();
                 txtBranch.Text = row["Branch"]?.ToString();
-
-                _SelectedAddress = row.UserData as CustomerAddress;
             }
         }
 

@@ -217,6 +217,7 @@ namespace POPs.OPERATING.Codes
                 // Single throws when no row or more than one row has the selected WalletCode; the
                 // catch below turns that into the data error dialog.
                 var row = _dt.Rows.OfType<DataRow>().Where(o => int.Parse(o["WalletCode"].ToString()) == (int)wallet).Single();
+                chkDisable.Checked = false;
                 switch (wallet)
                 {
                     case EWalletEnum.BenefitPay:
@@ -226,7 +227,6 @@ namespace POPs.OPERATING.Codes
                         // otherwise a row with no parsable settings would keep the other wallet's
                         // values.
                         tbMarchantId.Text = tbAppId.Text = tbSecetKey.Text = tbBaseURL.Text = string.Empty;
-                        chkDisable.Checked = false;
 
                         if (wallet == EWalletEnum.BenefitPay)
                         {
@@ -263,7 +263,6 @@ namespace POPs.OPERATING.Codes
                         break;
                     case EWalletEnum.STCPay:
                         EWalletSTCPAYSettings stcpay = null;
-                        chkDisable.Checked = false;
                         stcpay = Util.ParseXmlToModel<EWalletSTCPAYSettings>(row["Settings"].ToString());
 
                         if (stcpay != null)
@@ -279,7 +278,6 @@ namespace POPs.OPERATING.Codes
                         break;
                     case EWalletEnum.ThawaniPay:
                         EWalletThawaniPaySettings thawani = null;
-                        chkDisable.Checked = false;
                         thawani = Util.ParseXmlToModel<EWalletThawaniPaySettings>(row["Settings"].ToString());
                         
                         if (thawani != null)

@@ -183,18 +183,12 @@ namespace POPs.OPERATING.Operations
             {
                 rdoPrice.Checked = true;
                 txtPrice.Text = clsUtil.str2float(ItemCode, false).ToString(PME_Common.PriceFormat);
-                LoadItems();
-            }
-            else if (Type == "1")
-            {
-                rdoItems.Checked = true;
-                LoadItems();
             }
             else
             {
                 rdoItems.Checked = true;
-                LoadItems();
             }
+            LoadItems();
         }
 
         private void LoadItems()

@@ -443,7 +443,11 @@ namespace POPs.OPERATING.Operations
             {
                 strAdd = " AND CUSTOMER_CODE <> '" + this.m_Customer.CustomerCode + "' ";
             }
-            if (!string.IsNullOrEmpty(_strPhoneNumber) && dt_Customer.Columns.Contains("PHONE"))
+            if (!dt_Customer.Columns.Contains("PHONE"))
+            {
+                return true;
+            }
+            if (!string.IsNullOrEmpty(_strPhoneNumber))
             {
                 if ((dr = dt_Customer.Select("(PHONE = '" + _strPhoneNumber +
                     "' OR MOBILE = '" + _strPhoneNumber + "') " + strAdd)).Length > 0)
@@ -460,7 +464,7 @@ namespace POPs.OPERATING.Operations
                     return false;
                 }
             }
-            if (!string.IsNullOrEmpty(_strMobileNumber) && dt_Customer.Columns.Contains("PHONE"))
+            if (!string.IsNullOrEmpty(_strMobileNumber))
             {
                 if ((dr = dt_Customer.Select("(MOBILE = '" + _strMobileNumber +
                     "' OR PHONE = '" + _strMobileNumber + "') " + strAdd)).Length > 0)

@@ -203,11 +203,10 @@ namespace POPs.OPERATING.Reports
 
                         // These are employees other than the latest editor who registered lines
                         // before the latest timestamp. Each one gets its own collapsible group.
-                        var EmpNames1 = dsResult.Tables["CurrentDetails"].AsEnumerable().Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString() && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString() && clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < MaxRegDate
-                                            && string.Compare(m["REG_EMPCODE"]?.ToString(), EmpCode) != 0).GroupBy(m => m["REG_EMPCODE"]?.ToString()).Select(g => g.First()["EmpName"]?.ToString()).ToArray();
-
-                        var EmpCodes1 = dsResult.Tables["CurrentDetails"].AsEnumerable().Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString() && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString() && clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < MaxRegDate
-                                            && string.Compare(m["REG_EMPCODE"]?.ToString(),EmpCode) != 0).Select(m => m["REG_EMPCODE"]?.ToString()).Distinct().ToArray();
+                        var EmpGroups1 = dsResult.Tables["CurrentDetails"].AsEnumerable().Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString() && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString() && clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < MaxRegDate
+                                            && string.Compare(m["REG_EMPCODE"]?.ToString(), EmpCode) != 0).GroupBy(m => m["REG_EMPCODE"]?.ToString()).ToArray();
+                        var EmpNames1 = EmpGroups1.Select(g => g.First()["EmpName"]?.ToString()).ToArray();
+                        var EmpCodes1 = EmpGroups1.Select(g => g.Key).ToArray();
 
                         // Each group becomes a collapsed level-1 node. Rows added after it, up to
                         // the next node, fold under it.

@@ -252,19 +252,14 @@ namespace POPs.OPERATING.Reports
                     // ChangeID1 is later indexed by the position of a code in ChangeIDEmpCode1.
                     // Names are grouped by code, so both lists hold one entry per code in the
                     // same order and count.
-                    var ChangeID1 = dsResult.Tables["CurrentDetails"].Rows.OfType<DataRow>()
+                    var ChangeGroups1 = dsResult.Tables["CurrentDetails"].Rows.OfType<DataRow>()
                         .Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString()
                         && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString()
                         && (clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < latestRegDate)
                         && (string.Compare(m["REG_EMPCODE"]?.ToString(), LastEditCode) != 0)
-                        ).GroupBy(m => m["REG_EMPCODE"]?.ToString()).Select(g => g.First()["EmpName"]?.ToString()).ToArray();
-
-                    var ChangeIDEmpCode1 = dsResult.Tables["CurrentDetails"].Rows.OfType<DataRow>()
-                        .Where(m => m["SALEDATE"]?.ToString() == drData["SALEDATE"]?.ToString()
-                        && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString()
-                        && (clsUtil.str2datetime(m["REG_DATE"]?.ToString()) < latestRegDate)
-                        && (string.Compare(m["REG_EMPCODE"]?.ToString(), LastEditCode) != 0)
-                        ).Select(m => m["REG_EMPCODE"]?.ToString()).Distinct().ToArray();
+                        ).GroupBy(m => m["REG_EMPCODE"]?.ToString()).ToArray();
+                    var ChangeID1 = ChangeGroups1.Select(g => g.First()["EmpName"]?.ToString()).ToArray();
+                    var ChangeIDEmpCode1 = ChangeGroups1.Select(g => g.Key).ToArray();
                     foreach (var Emp in ChangeIDEmpCode1)
                     {
                         Row row7 = grdReport.Rows.Add();

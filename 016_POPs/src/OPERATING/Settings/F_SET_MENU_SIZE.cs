@@ -43,11 +43,6 @@ namespace POPs.OPERATING.Settings
         /// clicked.
         /// </summary>
         private int grd = 0;
-        /// <summary>
-        /// Decides which save path runs. It is set by the last slot button clicked: true for an
-        /// empty slot, false for a slot loaded from the database.
-        /// </summary>
-        private bool IsNew = false;
         private BackgroundWorker bWorker = new BackgroundWorker();
         private readonly object WorkerLock = new object();
 
@@ -365,7 +360,6 @@ namespace POPs.OPERATING.Settings
             b.BaseColor = Color.Green;
             if (b.Tag != null)
             {
-                IsNew = false;
                 GetSizeDetails((Models.ItemSize)b.Tag);
                 return;
             }
@@ -383,10 +377,8 @@ namespace POPs.OPERATING.Settings
                     GetSizeDetails((Models.ItemSize)null);
                 }
             }
-            // Only empty slots reach this point. They are unchecked and mark the next save as an
-            // insert.
+            // Only empty slots reach this point. They are unchecked.
             b.Checked = false;
-            IsNew = true;
         }
 
         private void GetSizeDetails(string SizeCode)
@@ -466,18 +458,10 @@ namespace POPs.OPERATING.Settings
                 // Fields are flushed into itemSizes first, because pressing the button may not
                 // trigger Leave on the field being edited.
                 SizeInfo_Leave(null, null);
-                if (IsNew && itemSizes.All(m => StoredSizeCode(m.SortCode) == null))
-                {
-                    InsertMenuSizes();
-                    // The items are reloaded after saving, which rebuilds the buttons from the
-                    // database.
-                    LoadItems();
-                }
-                else
-                {
-                    UpdateMenuSizes();
-                    LoadItems();
-                }
+                UpdateMenuSizes();
+                // The items are reloaded after saving, which rebuilds the buttons from the
+                // database.
+                LoadItems();
             }
             catch (Exception ex)
             {
@@ -504,19 +488,6 @@ namespace POPs.OPERATING.Settings
                     sb.AppendLine("UPDATE ITEM_SIZE SET SizeCode='" + SqlText(size.SizeCode) + "',ItemCode='" + SqlText(ItemCode) + "',");
                     sb.AppendLine($"Price='{size.Price}',DineIn='{size.DineIn}',QServe='{size.QServe}',Delivery='{size.Delivery}',SortCode='{size.SortCode}' WHERE SizeCode='{SqlText(oldSizeCode)}' AND ItemCode='{SqlText(ItemCode)}'");
                 }
-                clsDBProcess.DBExec(sb.ToString());
-            }
-            PME_Common.ShowSaveSucessfulDialog();
-        }
-
-        private void InsertMenuSizes()
-        {
-            foreach (var size in itemSizes)
-            {
-                StringBuilder sb = new StringBuilder();
-                var ItemCode = ((DataRow)grdItem.Rows[grdItem.Row].UserData)["ITEM_CODE"].ToString();
-                sb.AppendLine("INSERT INTO ITEM_SIZE(SizeCode,ItemCode,Price,DineIn,QServe,Delivery,SortCode)");
-                sb.AppendLine($"VALUES ('{SqlText(size.SizeCode)}','{SqlText(ItemCode)}','{size.Price}','{size.DineIn}','{size.QServe}','{size.Delivery}','{size.SortCode}')");
                 clsDBProcess.DBExec(sb.ToString());
             }
             PME_Common.ShowSaveSucessfulDialog();

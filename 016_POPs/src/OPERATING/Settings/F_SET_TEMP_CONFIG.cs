@@ -376,14 +376,17 @@ namespace POPs.OPERATING.Settings
                         strSql = new StringBuilder();
 
                         string code = ((DataRow)dr.UserData)["MODIFIER_HCODE"].ToString();
-                        // The next group slot wraps from 0 to 9. With four groups saved the next
-                        // is 4, with ten it is 0. With no groups yet, it is 0.
-                        string orderY = clsDBProcess.DBSelect("SELECT COUNT(*) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
-                        // The page (LOCZ) advances each time ten groups fill a page. With ten
-                        // groups saved the next Z is 1; with nine, or none, it is 0.
-                        string orderZ = clsDBProcess.DBSelect("SELECT COUNT(*) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
-
-                        if (count > 0)
+                        string orderY, orderZ;
+                        if (count == 0)
+                        {
+                            // The next group slot wraps from 0 to 9. With four groups saved the next
+                            // is 4, with ten it is 0. With no groups yet, it is 0.
+                            orderY = clsDBProcess.DBSelect("SELECT COUNT(*) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                            // The page (LOCZ) advances each time ten groups fill a page. With ten
+                            // groups saved the next Z is 1; with nine, or none, it is 0.
+                            orderZ = clsDBProcess.DBSelect("SELECT COUNT(*) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
+                        }
+                        else
                         {
                             // In edit mode the group's earlier position is reused.
                             orderY = clsDBProcess.DBSelect("SELECT LOCY FROM GroupLocation WHERE MODIFIER_HCODE='" + SqlText(code) + "'", true);

@@ -167,6 +167,8 @@ namespace POPs.OPERATING.Settings {
                             PME_Common.ShowMessageDialog(7162);
                             return;
                         }
+                        // Codes are padded with leading zeros to the chosen length before the
+                        // database check, so a 4-digit request of 42 is checked and stored as 0042.
                         rndString = rndString.PadLeft(digits, '0');
                         if (!rndNumbers.Contains(rndString)) {
                             rndNumbers.Add(rndString);
@@ -187,12 +189,8 @@ namespace POPs.OPERATING.Settings {
                         foreach (DataRow dr in dtRes.Rows) {
                             // The inner test caps the list at count even when a pass returns more
                             // unused codes than are still needed.
-                            if (generatedCoupons.Count < count && !generatedCoupons.Contains(dr["num"].ToString().PadLeft(digits, '0'))) {
-                                // Codes are padded with leading zeros to the chosen length, so a
-                                // 4-digit request that comes back as 42 is stored as 0042. This
-                                // padding is also applied before the database check, so the check
-                                // sees the padded value.
-                                generatedCoupons.Add(dr["num"].ToString().PadLeft(digits, '0'));
+                            if (generatedCoupons.Count < count && !generatedCoupons.Contains(dr["num"].ToString())) {
+                                generatedCoupons.Add(dr["num"].ToString());
                                 noNewCoupons = false;
                             }
                         }

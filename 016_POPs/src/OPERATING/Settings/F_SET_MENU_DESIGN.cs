@@ -164,14 +164,7 @@ namespace POPs.OPERATING.Settings
                     // Group text size comes from numericUpDown1, which LoadMenuGroup sets from
                     // BAS_D 'BT'/'303'.
                     mg.Font = new Font("Tahoma", (float)numericUpDown1.Value, FontStyle.Bold);
-                    if (!string.IsNullOrEmpty(dr[0]["NAMEFONTCOLOR"].ToString()))
-                    {
-                        mg.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
-                    }
-                    else
-                    {
-                        mg.ForeColor = Color.Black;
-                    }
+                    mg.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
                 }
                 else
                 {
@@ -245,16 +238,8 @@ namespace POPs.OPERATING.Settings
                             menu.CheckedBaseColor = menu.BaseColor;
                         }
 
-                        if (!string.IsNullOrEmpty(dr[0]["NAMEFONTCOLOR"].ToString()))
-                        {
-                            menu.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
-                            menu.CheckedForeColor = menu.ForeColor;
-                        }
-                        else
-                        {
-                            menu.ForeColor = Color.Black;
-                            menu.CheckedForeColor = menu.ForeColor;
-                        }
+                        menu.ForeColor = ConvertHexStringToColor(dr[0]["NAMEFONTCOLOR"].ToString());
+                        menu.CheckedForeColor = menu.ForeColor;
 
                         // The picture path is tried as stored first. A rooted path that no longer
                         // exists is re-based onto the startup folder from its first "image"
@@ -345,10 +330,14 @@ namespace POPs.OPERATING.Settings
         #region [Event Handlers]
         /// <summary>
         /// Expects at least six hex digits as RRGGBB, for example "FF8000" gives (255, 128, 0). An
-        /// empty or shorter string throws. Alpha is always opaque.
+        /// empty string gives black; a shorter one throws. Alpha is always opaque.
         /// </summary>
         private Color ConvertHexStringToColor(string hexString)
         {
+            if (string.IsNullOrEmpty(hexString))
+            {
+                return Color.Black;
+            }
             int red = int.Parse(hexString.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
             int green = int.Parse(hexString.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
             int blue = int.Parse(hexString.Substring(4, 2), System.Globalization.NumberStyles.AllowHexSpecifier);

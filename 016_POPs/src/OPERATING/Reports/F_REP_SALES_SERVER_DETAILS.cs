@@ -276,7 +276,33 @@ namespace POPs.OPERATING.Reports
 
             // These totals are reset on every load, so an empty table 2 shows zeros rather than
             // the previous values.
-            double payIn = 0, payOut = 0, refund = 0, void1 = 0, voidCount = 0, cancelled = 0;
+            SumPayTypes(dtTotal, out double payIn, out double payOut, out double refund, out double void1, out double voidCount, out double cancelled);
+            lblPayIn.Text = payIn.ToString(PME_Common.PriceFormat);
+            lblPayOut.Text = payOut.ToString(PME_Common.PriceFormat);
+            lblRefundTotal.Text = refund.ToString(PME_Common.PriceFormat);
+            lblVoidTotal.Text = void1.ToString(PME_Common.PriceFormat);
+            lblVoidCount.Text = voidCount.ToString();
+            lblCancelledTotal.Text = cancelled.ToString(PME_Common.PriceFormat);
+
+            // When table 3 is empty, the complimentary labels are reset to zero.
+            if (dtComplimentary.Rows.Count > 0)
+            {
+                lblComplimentaryCount.Text = Util.str2int32(dtComplimentary.Rows[0]["CNT"].ToString()).ToString();
+                lblComplimentaryAmt.Text = Util.str2float(dtComplimentary.Rows[0]["Amount"]).ToString(PME_Common.PriceFormat);
+            }
+            else
+            {
+                lblComplimentaryCount.Text = "0";
+                lblComplimentaryAmt.Text = 0d.ToString(PME_Common.PriceFormat);
+            }
+        }
+
+        /// <summary>
+        /// Totals table 2 by PAY_TYPE for both the screen and the export.
+        /// </summary>
+        private static void SumPayTypes(DataTable dtTotal, out double payIn, out double payOut, out double refund, out double void1, out double voidCount, out double cancelled)
+        {
+            payIn = payOut = refund = void1 = voidCount = cancelled = 0;
             if (dtTotal.Rows.Count > 0)
             {
                 foreach (DataRow drRow in dtTotal.Rows)
@@ -311,24 +337,6 @@ namespace POPs.OPERATING.Reports
 
                     }
                 }
-            }
-            lblPayIn.Text = payIn.ToString(PME_Common.PriceFormat);
-            lblPayOut.Text = payOut.ToString(PME_Common.PriceFormat);
-            lblRefundTotal.Text = refund.ToString(PME_Common.PriceFormat);
-            lblVoidTotal.Text = void1.ToString(PME_Common.PriceFormat);
-            lblVoidCount.Text = voidCount.ToString();
-            lblCancelledTotal.Text = cancelled.ToString(PME_Common.PriceFormat);
-
-            // When table 3 is empty, the complimentary labels are reset to zero.
-            if (dtComplimentary.Rows.Count > 0)
-            {
-                lblComplimentaryCount.Text = Util.str2int32(dtComplimentary.Rows[0]["CNT"].ToString()).ToString();
-                lblComplimentaryAmt.Text = Util.str2float(dtComplimentary.Rows[0]["Amount"]).ToString(PME_Common.PriceFormat);
-            }
-            else
-            {
-                lblComplimentaryCount.Text = "0";
-                lblComplimentaryAmt.Text = 0d.ToString(PME_Common.PriceFormat);
             }
         }
 
@@ -837,37 +845,9 @@ namespace POPs.OPERATING.Reports
             row[0] = clsConfig.getmsg(1913);
             row[2] = PSNDG.ToString(PME_Common.PriceFormat);
 
-            double payIn = 0, payOut = 0, refund = 0, void1 = 0, voidCount = 0, cancelled = 0;
-            if (dtTotal.Rows.Count > 0)
-            {
-                foreach (DataRow dr in dtTotal.Rows)
-                {
-                    var sType = dr["PAY_TYPE"].ToString();
-                    switch (sType)
-                    {
-                        case "PAY-IN":
-                            // The export sums repeated pay types, as DrawData does, so the
-                            // screen and the export agree.
-                            payIn += Util.str2float(dr["Amt"]);
-                            break;
-
-                        case "PAY-OUT":
-                            payOut += Util.str2float(dr["AMT"]);
-                            break;
-
-                        case "Refund":
-                            refund += Util.str2float(dr["Amt"]);
-                            break;
-                        case "Void":
-                            void1 += Util.str2float(dr["Amt"]);
-                            voidCount += Util.str2int32(dr["CNT"].ToString());
-                            break;
-                        case "Cancelled":
-                            cancelled += Util.str2float(dr["Amt"]);
-                            break;
-                    }
-                }
-            }
+            // The export sums repeated pay types with the same method as DrawData, so the screen
+            // and the export agree.
+            SumPayTypes(dtTotal, out double payIn, out double payOut, out double refund, out double void1, out double voidCount, out double cancelled);
 
             int complimentaryCount = 0;
             double complimentaryAmt = 0;

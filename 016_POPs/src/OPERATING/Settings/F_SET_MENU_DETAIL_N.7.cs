@@ -390,8 +390,6 @@ namespace POPs.OPERATING.Settings
                                         #region Size Insert
                                         string command;
                                         StringBuilder sbQuery = new StringBuilder();
-                                        sbQuery.AppendLine("DECLARE @MAXITEMCODE varchar(10);");
-                                        sbQuery.AppendLine("DECLARE @SizeCode CHAR(5);");
                                         sbQuery.AppendLine("DECLARE @SortCode INT;");
                                         rowCount = GetRowValue(dr, "Item Name").Length < 64 ? GetRowValue(dr, "Item Name").Length : 64;
                                         if (rowCount != 0 && rowCount != null)
@@ -419,15 +417,20 @@ namespace POPs.OPERATING.Settings
                                             string IntegrationCode = DorteRel.Helper.Util.GetValueOrNULL(GetRowValue(dr, "MenuTree Integration Code"), true);
                                             int showInWelnetec = clsUtil.str2int32(GetRowValue(dr, "Show in Welnetec"));
 
+                                            // The update and the insert batch find the size and the item by the same lookups.
+                                            string codeLookup = new StringBuilder()
+                                                .AppendLine("DECLARE @MAXITEMCODE varchar(10);")
+                                                .AppendLine("DECLARE @SizeCode CHAR(5);")
+                                                .AppendLine("SELECT @SizeCode = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE [NAME]=N'" + sizeName?.Replace("'", "''") + "' AND BASH_CODE = 'MS'")
+                                                .AppendLine("SELECT @MAXITEMCODE = ITEM_CODE FROM ITEM WHERE NAME1=N'" + ItemName + "'")
+                                                .ToString();
+
                                             // added on Apr 7 2019 for autogenerate update query in conflict
 
                                             string SizeUpdateQuery()
                                             {
                                                 StringBuilder QueryBuilder = new StringBuilder();                                                
-                                                QueryBuilder.AppendLine("DECLARE @MAXITEMCODE varchar(10);");
-                                                QueryBuilder.AppendLine("DECLARE @SizeCode CHAR(5);");
-                                                QueryBuilder.AppendLine("SELECT @SizeCode = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE [NAME]=N'" + sizeName?.Replace("'", "''") + "' AND BASH_CODE = 'MS'");
-                                                QueryBuilder.AppendLine("SELECT @MAXITEMCODE = ITEM_CODE FROM ITEM WHERE NAME1=N'" + ItemName + "'");
+                                                QueryBuilder.Append(codeLookup);
                                                 QueryBuilder.AppendLine("UPDATE ITEM_SIZE");
                                                 QueryBuilder.AppendLine("SET");
                                                 QueryBuilder.AppendLine("    MenuTreeIntegrationCode = " + IntegrationCode);
@@ -487,8 +490,7 @@ namespace POPs.OPERATING.Settings
                                                     }
                                                 }
 
-                                                sbQuery.AppendLine("SELECT @SizeCode = BASH_CODE+CONVERT(varchar,BASD_CODE) FROM BAS_D WHERE [NAME]=N'" + ItemsSizes.sizeName?.Replace("'", "''") + "' AND BASH_CODE = 'MS'");
-                                                sbQuery.AppendLine("SELECT @MAXITEMCODE = ITEM_CODE FROM ITEM WHERE NAME1=N'" + ItemsSizes.ItemName + "'");
+                                                sbQuery.Append(codeLookup);
                                                 sbQuery.AppendLine("SELECT @SortCode = ISNULL(MAX(SortCode),0)+1 FROM ITEM_SIZE WHERE ItemCode=@MAXITEMCODE");
                                                 sbQuery.AppendLine();
                                                 sbQuery.AppendLine("IF @MAXITEMCODE != ''");

@@ -396,7 +396,9 @@ namespace POPs.OPERATING.Settings
                     cmdSQL.AppendLine(", TM_CODE='" + tmCode + "'");
 
                 cmdSQL.AppendLine("WHERE SizeCode='" + sizeCode + "' AND ItemCode=" + itemCode);
-                cmdSQL.AppendLine("DELETE FROM SERVICE_PROVIDER_ITEMSIZEPRICE WHERE ITEM_CODE = " + (itemCode.Contains("@") ? itemCode : "'" + itemCode + "'") + " AND BAS_MS = '" + sizeCode + "'");
+                // A SQL variable such as @ITEM_CODE goes in as is; a stored code is quoted.
+                string itemCodeValue = itemCode.Contains("@") ? itemCode : "'" + itemCode + "'";
+                cmdSQL.AppendLine("DELETE FROM SERVICE_PROVIDER_ITEMSIZEPRICE WHERE ITEM_CODE = " + itemCodeValue + " AND BAS_MS = '" + sizeCode + "'");
                 foreach (POPs.OPERATING.Settings.UserControls.SelectServiceProvider.ServiceProvider d in (((row["ServiceProviderPrice"] as CustomCtrl.HostedControl)._ctl as RENRAVEL.CustomControl.ETC.RichComboBox).DropDownControl as UserControls.SelectServiceProvider).GetSelectedProviders())
                 {
                     cmdSQL.AppendLine("INSERT INTO SERVICE_PROVIDER_ITEMSIZEPRICE");
@@ -406,7 +408,7 @@ namespace POPs.OPERATING.Settings
                     cmdSQL.AppendLine("(");
 
                     cmdSQL.AppendLine("'" + d.ServiceProviderCode + "'");
-                    cmdSQL.AppendLine(", " + (itemCode.Contains("@") ? itemCode : "'" + itemCode + "'"));
+                    cmdSQL.AppendLine(", " + itemCodeValue);
                     cmdSQL.AppendLine(", '" + sizeCode + "'");
                     cmdSQL.AppendLine(string.Format(", '{0}'", d.Price));
                     cmdSQL.AppendLine(")");

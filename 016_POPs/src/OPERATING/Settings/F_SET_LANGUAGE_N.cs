@@ -250,9 +250,11 @@ namespace POPs.OPERATING.Settings
         private bool LocalSaveProcess()
         {
             StringBuilder strQuery = new StringBuilder();
+            // With no language selected, LANGUAGE keeps its stored value.
+            string language = this.cboLanguageList.SelectedValue == null ? "LANGUAGE" : "'" + EscapeSql(this.cboLanguageList.SelectedValue) + "'";
 
             strQuery.AppendLine("UPDATE EMPLOYEE ");
-            strQuery.AppendLine("SET LANGUAGE = " + (this.cboLanguageList.SelectedValue == null ? "LANGUAGE" : "'" + EscapeSql(this.cboLanguageList.SelectedValue) + "'") + " ");
+            strQuery.AppendLine("SET LANGUAGE = " + language + " ");
             strQuery.AppendLine(", OSK = '" + (this.rdoWindowsKeyboard.Checked ? "1" : "0") + "' ");
 
             // KEYBOARD is written only when POP's keyboard is chosen and a layout is selected.
@@ -268,7 +270,7 @@ namespace POPs.OPERATING.Settings
             {
                 strQuery.AppendLine();
                 strQuery.AppendLine("UPDATE POS ");
-                strQuery.AppendLine("SET LANGUAGE = " + (this.cboLanguageList.SelectedValue == null ? "LANGUAGE" : "'" + EscapeSql(this.cboLanguageList.SelectedValue) + "'") + " ");
+                strQuery.AppendLine("SET LANGUAGE = " + language + " ");
                 strQuery.AppendLine(", SECOUNDLANGUAGE = '' " );
                 strQuery.AppendLine("WHERE POS_ID = '" + EscapeSql(clsUtil.getposid()) + "'");
             }

@@ -207,16 +207,18 @@ namespace POPs.OPERATING.Settings
             bool bRet = false;
 
             Func<Row, bool> myFunc = null;
+            // The typed key is normalised once, the same way as each stored key.
+            string typedKey = KeysGenerator.GetKeyWithSlashes(txtProductKey.Text.Trim().ToUpper());
 
             if (exceptBranch == null)
             {
-                myFunc = p => p.UserData != null && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == KeysGenerator.GetKeyWithSlashes(txtProductKey.Text.Trim().ToUpper());
+                myFunc = p => p.UserData != null && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == typedKey;
             }
             else
             {
                 // Both checks run even when the first one finds a match, so one call can show two
                 // messages.
-                myFunc = p => p.UserData != null && ((Branch)p.UserData) != exceptBranch && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == KeysGenerator.GetKeyWithSlashes(txtProductKey.Text.Trim().ToUpper());
+                myFunc = p => p.UserData != null && ((Branch)p.UserData) != exceptBranch && KeysGenerator.GetKeyWithSlashes(((Branch)p.UserData).ProductKey.Trim().ToUpper()) == typedKey;
             }
 
             if (grdBranches.Rows.Cast<Row>().Any(myFunc))

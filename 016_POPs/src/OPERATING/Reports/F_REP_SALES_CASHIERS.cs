@@ -392,10 +392,12 @@ namespace POPs.OPERATING.Reports
 
                 // This groups the employee's Tables[0] rows for the block's date by payment type,
                 // so each type prints once with the count and amount summed.
-                var salesByEmp = dsResult.Tables[0].Rows
+                var empRows = dsResult.Tables[0].Rows
                     .OfType<DataRow>()
                     .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
-                                m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString())).GroupBy(m => new { PayType = m["PAY_TYPE"].ToString() })
+                                m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString()))
+                    .ToList();
+                var salesByEmp = empRows.GroupBy(m => new { PayType = m["PAY_TYPE"].ToString() })
                     .ToList();
 
                 for (var j = 0; j < salesByEmp.Count; j++)
@@ -403,16 +405,12 @@ namespace POPs.OPERATING.Reports
                     // The sums filter with a case-insensitive match, while the grouping above is
                     // case-sensitive. Two groups differing only in case would each print the
                     // combined sum.
-                    int cnt = dsResult.Tables[0].Rows.OfType<DataRow>()
-                                        .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
-                                                    m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString()) &&
-                                                    m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
+                    int cnt = empRows
+                                        .Where(m => m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
                                         .Sum(m => clsUtil.str2int32(m["CNT"]));
 
-                    double amt = dsResult.Tables[0].Rows.OfType<DataRow>()
-                                        .Where(m => m["EMPCODE"].ToString().Equals(dsResult.Tables[1].Rows[i]["EMPCODE"].ToString()) &&
-                                                    m["HDATE"].ToString().Equals(dsResult.Tables[1].Rows[i]["REG_DATE"].ToString()) &&
-                                                    m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
+                    double amt = empRows
+                                        .Where(m => m["PAY_TYPE"].ToString().Equals(salesByEmp[j].Key.PayType, StringComparison.OrdinalIgnoreCase))
                                         .Sum(m => clsUtil.str2float(m["AMT"]));
 
                     lt.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("FORMAT", "CENTER", ""));

@@ -329,7 +329,8 @@ namespace POPs.OPERATING.Settings
             }
 
             // Check for combo item
-            string[] CodeArray = ItemCodeArray.Where(m => !string.IsNullOrEmpty(m["SUBPROCESS"]?.ToString()) && m["SUBPROCESS"].ToString() == "S").Select(m => m["NAME1"].ToString()).ToArray();
+            DataRow[] comboRows = ItemCodeArray.Where(m => m["SUBPROCESS"]?.ToString() == "S").ToArray();
+            string[] CodeArray = comboRows.Select(m => m["NAME1"].ToString()).ToArray();
             if (CodeArray.Count() > 0)
             {
                 sb.Clear();
@@ -354,7 +355,7 @@ namespace POPs.OPERATING.Settings
                 {
                     if (message.ShowDialog() == DialogResult.OK)
                     {
-                        foreach (string item in ItemCodeArray.Where(m => m["SUBPROCESS"]?.ToString() == "S").Select(m => m["ITEM_CODE"].ToString()).Distinct())
+                        foreach (string item in comboRows.Select(m => m["ITEM_CODE"].ToString()).Distinct())
                         {
                             SettingsRepository.ConvertComboToNormal(item);
                         }

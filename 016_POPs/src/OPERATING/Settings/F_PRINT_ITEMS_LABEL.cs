@@ -556,11 +556,12 @@ namespace POPs.OPERATING.Settings
             // The grid is emptied before filtering. When nothing matches, it stays with only the
             // header row, and the hosted-control buffer still holds the previous controls.
             grdReport.Rows.Count = 1;
+            string allGroups = ZENMETOR.Util.clsConfig.getmsg("1613").ToLower();
             // "Barcode" and "CategoryName" are looked up by name in ItemsDt. DataTable column
             // lookup ignores case, so "Barcode" resolves to the BARCODE column.
             var filtered = ItemsDt.Rows.OfType<DataRow>().Where(x =>
            (!chbItemshasbarcode.Checked || !string.IsNullOrEmpty(x["Barcode"].ToString())) &&
-            ((cbGroupFilter.Text.ToLower() == ZENMETOR.Util.clsConfig.getmsg("1613").ToLower() || x["CategoryName"].ToString().ToLower() == cbGroupFilter.Text.ToLower().Trim()) && x["ItemName"].ToString().ToLower().Contains(txtFilterItem.Text.ToLower().Trim())));
+            ((cbGroupFilter.Text.ToLower() == allGroups || x["CategoryName"].ToString().ToLower() == cbGroupFilter.Text.ToLower().Trim()) && x["ItemName"].ToString().ToLower().Contains(txtFilterItem.Text.ToLower().Trim())));
 
             // CopyToDataTable throws on an empty sequence, so it is called only when at least one
             // row matches. The query is deferred and is evaluated twice here.

@@ -19,7 +19,7 @@ namespace POPs_UpdateMiddleEast.Classes
 
                 if (dbVersion < maxVersion)
                 {
-                    return files.Where(o => (Int32.Parse(o.Name)) > dbVersion && !(Int32.Parse(o.Name) > maxVersion )).Select(o => Int32.Parse(o.Name)).ToArray();
+                    return files.Where(o => (Int32.Parse(o.Name)) > dbVersion).Select(o => Int32.Parse(o.Name)).ToArray();
                 }
 
                 return null;

@@ -157,7 +157,7 @@ namespace C1.Win.C1FlexGrid
                 int colon = name.IndexOf(':');
                 Cols[i].DataType = colon < 0 ? null : Type.GetType("System." + name.Substring(colon + 1).Trim(), true);
                 if (colon >= 0) name = name.Substring(0, colon).Trim();
-                Cols[i].Name = name.Length == 0 ? null : name;
+                Cols[i].Name = name;
                 Cols[i].Caption = eq < 0 ? (name.Length == 0 ? null : name) : entry.Substring(eq + 1).Trim();
             }
         }

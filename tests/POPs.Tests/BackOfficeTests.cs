@@ -100,7 +100,7 @@ namespace POPs.Tests
                 SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3, 8, 30, 0).ToString());
                 SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17, 23, 15, 0).ToString());
                 report.EnableTime = true;
-                var soldOnly = (CheckBox)Field(report, "cboSoldOnly");
+                var soldOnly = (CheckBox)DailyWorkTests.Get(report, "cboSoldOnly");
 
                 string sql = FailedQueryOf(() => soldOnly.Checked = true);
                 Assert.Contains("FROM SALE_D SD", sql);
@@ -228,7 +228,7 @@ namespace POPs.Tests
                 foreach (string column in new[] { "GroupCode", "ItemCode", "AdditionalPrice", "DineIn", "QServe", "Delivery", "DriveThru", "NAME1", "SizeCode" }) items.Columns.Add(column);
                 items.Rows.Add("2", "100005", "0", "0", "0", "0", "0", "Fries - Medium", "MS1");
                 Invoke(groups, "DrawItemList", items);
-                var grid = (POSGrid)Field(groups, "grdItem");
+                var grid = (POSGrid)DailyWorkTests.Get(groups, "grdItem");
                 grid.Row = 1;
                 Invoke(groups, "grdItem_Click", grid, EventArgs.Empty);
 
@@ -358,9 +358,9 @@ namespace POPs.Tests
             using (var dialog = new F_CODE_FILTER_HAPPY_HOURS())
             {
                 // Day, only Monday and Friday, and active promotions not limited.
-                ((RadioButton)Field(dialog, "rdoDay")).Checked = true;
-                foreach (string day in new[] { "chkSun", "chkTue", "chkWed", "chkThu", "chkSat" }) ((CheckBox)Field(dialog, day)).Checked = false;
-                ((CheckBox)Field(dialog, "chkDisplayActive")).Checked = false;
+                ((RadioButton)DailyWorkTests.Get(dialog, "rdoDay")).Checked = true;
+                foreach (string day in new[] { "chkSun", "chkTue", "chkWed", "chkThu", "chkSat" }) ((CheckBox)DailyWorkTests.Get(dialog, day)).Checked = false;
+                ((CheckBox)DailyWorkTests.Get(dialog, "chkDisplayActive")).Checked = false;
                 Invoke(dialog, "btnFilter_Click", dialog, EventArgs.Empty);
                 filter = dialog.Filter;
             }
@@ -391,11 +391,11 @@ namespace POPs.Tests
                     new[] { new[] { "ID", "Collector" }, new[] { "-1", "" }, new[] { "0", "Restaurant" }, new[] { "1", "Provider" } });
                 Invoke(providers, "DrawServiceProvider", table);
                 // Pizza Co is picked, collected by the restaurant, renamed to Burger Co and saved.
-                ((POSGrid)Field(providers, "grdDtl")).Row = 2;
-                ((ComboBox)Field(providers, "cboChargeCollector")).SelectedValue = "0";
-                ((Control)Field(providers, "txtProviderName")).Text = "Burger Co";
+                ((POSGrid)DailyWorkTests.Get(providers, "grdDtl")).Row = 2;
+                ((ComboBox)DailyWorkTests.Get(providers, "cboChargeCollector")).SelectedValue = "0";
+                ((Control)DailyWorkTests.Get(providers, "txtProviderName")).Text = "Burger Co";
 
-                string sql = ErrorLogOf(() => Invoke(providers, "btnCtrl_Click", Field(providers, "btnSave"), EventArgs.Empty));
+                string sql = ErrorLogOf(() => Invoke(providers, "btnCtrl_Click", DailyWorkTests.Get(providers, "btnSave"), EventArgs.Empty));
                 Assert.DoesNotContain("UPDATE SERVICE_PROVIDER", sql);
             }
         }
@@ -410,8 +410,8 @@ namespace POPs.Tests
                 WithServer(() => Invoke(settings, "LoadData"), new[] { new[] { "FILED1", "FILED2", "FILED3", "FILED4", "FILED5", "FILED6" }, new[] { "A1", "L1", "0", "0", "1", "3600" } });
 
                 // Save writes the spinners back, so 1 h 1 min here would store 3660 s.
-                Assert.Equal(1m, ((NumericUpDown)Field(settings, "tbHours")).Value);
-                Assert.Equal(0m, ((NumericUpDown)Field(settings, "tbMinitus")).Value);
+                Assert.Equal(1m, ((NumericUpDown)DailyWorkTests.Get(settings, "tbHours")).Value);
+                Assert.Equal(0m, ((NumericUpDown)DailyWorkTests.Get(settings, "tbMinitus")).Value);
             }
         }
 
@@ -422,8 +422,8 @@ namespace POPs.Tests
             using (var sizes = new F_SET_MENU_SIZE())
             {
                 // The item list as the server gives it.
-                var items = (POSGrid)Field(sizes, "grdItem");
-                ((POSGrid)Field(sizes, "grdCategory")).Row = 0;
+                var items = (POSGrid)DailyWorkTests.Get(sizes, "grdItem");
+                ((POSGrid)DailyWorkTests.Get(sizes, "grdCategory")).Row = 0;
                 items.Row = 0;
                 WithServer(() => Invoke(sizes, "LoadItems"), new[] { new[] { "ITEM_CODE", "CATEGORY_CODE", "NAME1" }, new[] { "100001", "10", "Cola" } });
                 // The item is picked; its two stored sizes fill slots 1 and 2.
@@ -434,18 +434,13 @@ namespace POPs.Tests
                 // Both slots get a new price, then Save.
                 foreach (var slot in new[] { "btnSize1", "btnSize2" })
                 {
-                    Invoke(sizes, "btnSize_Click", Field(sizes, slot), EventArgs.Empty);
-                    ((Control)Field(sizes, "txtPrice")).Text = "5";
+                    Invoke(sizes, "btnSize_Click", DailyWorkTests.Get(sizes, slot), EventArgs.Empty);
+                    ((Control)DailyWorkTests.Get(sizes, "txtPrice")).Text = "5";
                     Invoke(sizes, "SizeInfo_Leave", null, EventArgs.Empty);
                 }
                 string sql = FailedQueryOf(() => Invoke(sizes, "btnSave_Click", sizes, EventArgs.Empty), "UPDATE ITEM_SIZE", "SortCode='2' WHERE SizeCode='SZ2'");
                 Assert.Contains("SortCode='1' WHERE SizeCode='SZ1' AND ItemCode='100001'", sql);
             }
-        }
-
-        private static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         /// <summary>Runs work against a server that answers its first query with tables, then points the program at a closed port again.</summary>
@@ -474,7 +469,7 @@ namespace POPs.Tests
             {
                 // A "+" pay item from the settings query; it gets its column and the net pay column after it.
                 WithServer(() => Invoke(payroll, "LoadPayrollSetting"), new[] { new[] { "ID", "PayType", "PayBasics", "CalType" }, new[] { "PA1", "Bonus", "P1100", "+" } });
-                var grid = (POSGrid)Field(payroll, "grdRLIST");
+                var grid = (POSGrid)DailyWorkTests.Get(payroll, "grdRLIST");
                 // One open payroll row as the payroll procedure gives it, with 150 typed into its bonus cell.
                 var employee = new DataTable();
                 foreach (string column in new[] { "EMPLOYEE_CODE", "PAYRATE", "PayType", "OvertimeType" }) employee.Columns.Add(column);
@@ -495,8 +490,8 @@ namespace POPs.Tests
         {
             using (var sheet = new F_OPER_IVCHANGE_N())
             {
-                var grid = (POSGrid)Field(sheet, "Grid1");
-                var total = (POSMaskEdit)Field(sheet, "txtPayTOT");
+                var grid = (POSGrid)DailyWorkTests.Get(sheet, "Grid1");
+                var total = (POSMaskEdit)DailyWorkTests.Get(sheet, "txtPayTOT");
                 // Two items as the item search gives them, on a new adjustment sheet.
                 var items = new DataTable();
                 foreach (string column in new[] { "ITEM_CODE", "BARCODE", "NAME1", "UNITNAME", "Onhand", "COST" }) items.Columns.Add(column);
@@ -549,16 +544,16 @@ namespace POPs.Tests
             using (var prices = new F_OPER_TIMEPRICE_N())
             {
                 // What Load reads for price format 201: two decimals.
-                SetValue(prices, "StrFormat", "#,##0.00");
-                SetValue(prices, "G_Flen", 2);
-                SetValue(prices, "G_MaxLen", 9);
-                SetValue(prices, "txtNote", new string[1]);
-                var grid = (POSGrid)Field(prices, "grdTimePrice");
+                DailyWorkTests.Set(prices, "StrFormat", "#,##0.00");
+                DailyWorkTests.Set(prices, "G_Flen", 2);
+                DailyWorkTests.Set(prices, "G_MaxLen", 9);
+                DailyWorkTests.Set(prices, "txtNote", new string[1]);
+                var grid = (POSGrid)DailyWorkTests.Get(prices, "grdTimePrice");
                 grid.AddItem(new object[] { "100001", "Fish", "12.50", "12.50", "", "" });
                 grid.Select(1, 1);
 
                 Invoke(prices, "btnBack_Click", prices, EventArgs.Empty);
-                Assert.Equal("1.25", ((Control)Field(prices, "txtPrice")).Text);
+                Assert.Equal("1.25", ((Control)DailyWorkTests.Get(prices, "txtPrice")).Text);
                 Assert.Equal("1.25", grid[1, 3]?.ToString());
             }
         }
@@ -575,17 +570,12 @@ namespace POPs.Tests
                     new[] { new[] { "CUSTOMER_CODE", "REG_DATE", "HDATE", "NAME1", "QTY", "UnitCode", "PRICE", "DISCOUNT", "VAT", "AMT", "InvNo" },
                         new[] { "10000002", "2031-02-03 10:00:00", "20310203", "Flour", "2", "", "10", "0", "1.5", "21.5", "INV9" } });
 
-                var grid = (POSGrid)Field(report, "grdProduct");
+                var grid = (POSGrid)DailyWorkTests.Get(report, "grdProduct");
                 Assert.Equal(4, grid.Rows.Count);
                 Assert.Equal(new[] { "Alpha", "0.00", "0.00" }, new[] { grid[1, 2], grid[1, "Tax"], grid[1, "TotalAmount"] }.Select(v => v?.ToString()));
                 Assert.Equal(new[] { "Beta", "1.50", "21.50" }, new[] { grid[2, 2], grid[2, "Tax"], grid[2, "TotalAmount"] }.Select(v => v?.ToString()));
                 Assert.Equal("Flour", grid[3, "Item"]?.ToString());
             }
-        }
-
-        private static void SetValue(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
         }
     }
 }

@@ -48,12 +48,12 @@ namespace POPs.Tests
             clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
         }
 
-        private static object Get(object target, string field)
+        internal static object Get(object target, string field)
         {
             return target.GetType().GetField(field, Private).GetValue(target);
         }
 
-        private static void Set(object target, string field, object value)
+        internal static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, Private).SetValue(target, value);
         }

@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -83,7 +82,7 @@ namespace POPs.Tests
         {
             foreach (PaymentMethodsReportType kind in Enum.GetValues(typeof(PaymentMethodsReportType)))
             {
-                string log = FailedQueries(() => F_BASE.LoadPayments("2031-02-03", "2031-02-17", false, kind, true));
+                string log = BackOfficeTests.ErrorLogOf(() => F_BASE.LoadPayments("2031-02-03", "2031-02-17", false, kind, true));
                 Assert.Equal(kind != PaymentMethodsReportType.Total, log.Contains("INTO #SALERECEIPTACSUMALL"));
             }
         }
@@ -91,10 +90,10 @@ namespace POPs.Tests
         [Fact]
         public void Reservation_list_reads_bookings_for_today_on_and_delivery_list_orders_not_departed()
         {
-            string log = FailedQueries(() => { using (var list = new F_DINE_RESLIST_N("0")) list.Show(); });
+            string log = BackOfficeTests.ErrorLogOf(() => { using (var list = new F_DINE_RESLIST_N("0")) list.Show(); });
             Assert.Contains("R.RESERVATION_DATE >= CONVERT(CHAR(8), GETDATE(), 112) ORDER BY R.RESERVATION_DATE", log);
 
-            log = FailedQueries(() => { using (var list = new F_DELIVERY_LIST("")) list.Show(); });
+            log = BackOfficeTests.ErrorLogOf(() => { using (var list = new F_DELIVERY_LIST("")) list.Show(); });
             Assert.Contains("WHERE OH.HIDE = 0 AND ISNULL(OD.STATE, '0') <> '1'", log);
         }
 
@@ -112,19 +111,6 @@ namespace POPs.Tests
                 time.Value = DateTime.Today.AddHours(20).AddMinutes(15);
                 picker.Controls.OfType<Button>().Single(b => b.DialogResult != DialogResult.Cancel).PerformClick();
                 Assert.Equal(new DateTime(2031, 2, 3, 20, 15, 0), picker.Result_Time);
-            }
-        }
-
-        /// <summary>What the action added to today's error log: the failed queries with their SQL.</summary>
-        private static string FailedQueries(Action action)
-        {
-            string log = Path.Combine(clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            long start = File.Exists(log) ? new FileInfo(log).Length : 0;
-            action();
-            using (var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                stream.Position = start;
-                return new StreamReader(stream).ReadToEnd();
             }
         }
     }

@@ -329,7 +329,7 @@ namespace POPs.Tests
         }
 
         /// <summary>What the action wrote into today's error log.</summary>
-        private static string ErrorLogOf(Action action)
+        internal static string ErrorLogOf(Action action)
         {
             string log = Path.Combine(clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;

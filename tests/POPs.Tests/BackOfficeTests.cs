@@ -41,6 +41,12 @@ namespace POPs.Tests
     {
         public BackOfficeTests()
         {
+            ClosedDatabase();
+        }
+
+        /// <summary>Points the program at a closed port of this machine.</summary>
+        private static void ClosedDatabase()
+        {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -455,8 +461,7 @@ namespace POPs.Tests
                 }
                 finally
                 {
-                    // The constructor points the program at a closed port again.
-                    new BackOfficeTests();
+                    ClosedDatabase();
                 }
             }
         }

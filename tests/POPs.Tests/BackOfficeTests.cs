@@ -349,7 +349,7 @@ namespace POPs.Tests
         }
 
         /// <summary>Closes every message the program shows while it is running, as a user confirming a failed query's message.</summary>
-        private static Timer DismissMessages()
+        internal static Timer DismissMessages()
         {
             var dismiss = new Timer { Interval = 200 };
             dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };

@@ -29,11 +29,9 @@ namespace POPs.Tests
         {
             // The totals read their tax groups from SQL Server: the order screen says it could
             // not, and that message is dismissed.
-            using (var dismiss = new Timer { Interval = 200 })
+            using (BackOfficeTests.DismissMessages())
             using (var order = new F_ORD_MAIN_N("TAKEOUT"))
             {
-                dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
-                dismiss.Start();
                 // A new takeout check, as the main screen's takeout button opens it.
                 order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
                 MethodInfo click = typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);

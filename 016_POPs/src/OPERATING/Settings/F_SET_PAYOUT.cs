@@ -79,9 +79,9 @@ namespace POPs.OPERATING.Settings
                 skip = (GroupPage * 8) - 8;
                 dr = dr.Skip(skip).Take(8).ToArray();
             }
-            else if (GroupPage == 2)
+            else
             {
-                skip = (GroupPage * 8) - 8;
+                skip = (GroupPage * 9) - 10;
                 dr = dr.Skip(skip).Take(9).ToArray();
             }
             if (dr.Length > 0)
@@ -459,6 +459,7 @@ namespace POPs.OPERATING.Settings
         {
             if (DetailsPage == 1) return;
             var headerControl = lpGroup.Controls.OfType<PBRadioButton>().Where(m => m.Checked).SingleOrDefault();
+            if (headerControl == null) return;
             Header header = (Header)headerControl.Tag;
             int skip = DetailsPage - 2 * 19;
             var row = dtPay.Select("SUBSTRING(ACCOUNT_CODE,3,2) <> '00' AND SUBSTRING(ACCOUNT_CODE,1,2) = '" + header.Code + "'").Skip(skip).Take(19).ToArray();
@@ -473,6 +474,7 @@ namespace POPs.OPERATING.Settings
         private void btnDNext_MouseClick(object sender, MouseEventArgs e)
         {
             var headerControl = lpGroup.Controls.OfType<PBRadioButton>().Where(m => m.Checked).SingleOrDefault();
+            if (headerControl == null) return;
             Header header = (Header)headerControl.Tag;
             var row = dtPay.Select("SUBSTRING(ACCOUNT_CODE,3,2) <> '00' AND SUBSTRING(ACCOUNT_CODE,1,2) = '" + header.Code + "'");
             if (row.Length > (DetailsPage * 19) - 1)

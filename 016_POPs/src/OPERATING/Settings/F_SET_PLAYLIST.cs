@@ -151,14 +151,9 @@ namespace POPs.OPERATING.Settings
                 else
                     this.btnLeft.Enabled = true;
 
-                // Example: 10 entries give pages 0 and 1 (10 / 8 = 1). Right is enabled on page 0
-                // and disabled on page 1.
-                if (lstTemp.Count % 8 == 0)
-                    this.btnRight.Enabled = false;
-                else if (java < lstTemp.Count / 8)
-                    this.btnRight.Enabled = true;
-                else
-                    this.btnRight.Enabled = false;
+                // Example: 10 entries give pages 0 and 1 ((10 - 1) / 8 = 1). Right is enabled on
+                // page 0 and disabled on page 1.
+                this.btnRight.Enabled = java < (lstTemp.Count - 1) / 8;
 
                 i = (byte)(i + 1);
             }
@@ -257,17 +252,12 @@ namespace POPs.OPERATING.Settings
             this._pfList.Add(newPlayFile);
 
             // Moves the stored page to the one holding the last entry: 9 to 16 entries give page
-            // 1. Above 24 entries the page is left unchanged.
-            if (_pfList.Count > 0 && _pfList.Count <= 8)
-                this.intButton = 0;
-            else if (_pfList.Count > 8 && _pfList.Count <= 16)
-                this.intButton = 1;
-            else if (_pfList.Count > 16 && _pfList.Count <= 24)
-                this.intButton = 2;
+            // 1.
+            this.intButton = (_pfList.Count - 1) / 8;
 
             // The new playlist's hour is shown filtered, so the new entry appears on page 0 with
-            // its buttons.
-            LoadButton(fileName);
+            // its buttons. With all hours picked, the page holding the last entry is shown.
+            LoadButton(this.cbHour.SelectedIndex == 0 ? null : fileName);
 
             for (int i = 0; i < this.lpGroup.Controls.Count; i++)
             {

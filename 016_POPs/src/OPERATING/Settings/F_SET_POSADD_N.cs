@@ -846,9 +846,10 @@ namespace POPs.OPERATING.Settings
 
         private void btnModelSet_MouseClick(object sender, MouseEventArgs e)
         {
-            // Device defaults are loaded only while a grid row is selected. Otherwise the model,
-            // port and display fields keep their earlier values, which InitData clears to empty.
-            if (grdPOSList.Row > 0)
+            // Device defaults are loaded while a grid row is selected or no terminal is loaded.
+            // Otherwise the model, port and display fields keep their earlier values, which
+            // InitData clears to empty.
+            if (grdPOSList.Row > 0 || string.IsNullOrEmpty(POS_ID))
             {
                 if (cmbPOSModel.SelectedValue != null && cmbPOSModel.SelectedValue.ToString() != string.Empty)
                 {

@@ -21,12 +21,16 @@ namespace POPs.OPERATING.Settings
     {
         private void tbPrintingOption_SelectedIndexChanged(object sender, EventArgs e)
         {
+            bool unchanged = OperationsUtil.GetCompareResult(currentList, this);
             this.SetControls();
 
-            // Take a fresh snapshot after switching tabs, because SetControls may repopulate
-            // controls. Otherwise the unsaved-changes check on close would compare against stale
-            // values.
-            currentList = OperationsUtil.GetControl(this);
+            // When nothing has been edited yet, take a fresh snapshot after switching tabs, because
+            // SetControls may repopulate controls. Otherwise the unsaved-changes check on close
+            // would compare against stale values.
+            if (unchanged)
+            {
+                currentList = OperationsUtil.GetControl(this);
+            }
         }
 
         private void btnKeyboard_MouseClick(object sender, MouseEventArgs e)
@@ -88,9 +92,9 @@ namespace POPs.OPERATING.Settings
                     int height;
                     int width;
 
-                    // An image smaller than the box in both directions keeps its own size. If
-                    // either side reaches the box size, it is scaled down below.
-                    if (pbLogo.Image.Width < logoWidth && pbLogo.Image.Height < logoHeight)
+                    // An image that fits the box in both directions keeps its own size. If
+                    // either side exceeds the box size, it is scaled down below.
+                    if (pbLogo.Image.Width <= logoWidth && pbLogo.Image.Height <= logoHeight)
                     {
                         height = pbLogo.Image.Height;
                         width = pbLogo.Image.Width;

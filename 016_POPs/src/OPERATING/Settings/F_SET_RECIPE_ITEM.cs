@@ -279,7 +279,7 @@ namespace POPs.OPERATING.Settings
                 // LOAD WITH SIZE 일때만 ALL을 넣어준다. 
                 DataRow emptyrow = ds.NewRow();
                 emptyrow["CATEGORY_NAME"] = clsConfig.getmsg("1613");
-                emptyrow["CATEGORY_CODE"] = null;
+                emptyrow["CATEGORY_CODE"] = DBNull.Value;
                 // Inserting at index 0 makes "All" the first item, and so the initial selection
                 // when the data source is bound.
                 ds.Rows.InsertAt(emptyrow, 0);

@@ -541,7 +541,7 @@ namespace POPs.OPERATING.Settings
                 newRecipe.Picture = string.Empty;
                 newRecipe.UnitIn = cboPackUnit.SelectedValue?.ToString();
                 newRecipe.ConvertRate = 0;
-                newRecipe.Hide = false;
+                newRecipe.Hide = chkNotUse.Checked;
                 newRecipe.Disposable = chkDisposable.Checked;
                 newRecipe.SafeIV = clsUtil.str2float(txtPackSize.Text);
                 newRecipe.ManageIV = 0;
@@ -586,7 +586,7 @@ namespace POPs.OPERATING.Settings
                 recipe.Unit = cboUnit.SelectedValue?.ToString();
                 recipe.UnitIn = cboPackUnit.SelectedValue?.ToString();
                 recipe.SafeIV = clsUtil.str2float(txtPackSize.Text);
-                recipe.Hide = false;
+                recipe.Hide = chkNotUse.Checked;
                 recipe.Disposable = chkDisposable.Checked;
                 recipe.MinLevel = clsUtil.str2float(txtMinimumLevel.Text);
                 recipe.AutoOrderQty = clsUtil.str2float(txtAutoOrderQty.Text);
@@ -855,19 +855,23 @@ namespace POPs.OPERATING.Settings
 
                                 if (clsDBProcess.DBExec(sb.ToString()) == 0)
                                 {
-                                    using (F_BAS_MESSAGE a = new F_BAS_MESSAGE(clsConfig.getmsg("6108"), ZENMETOR.Util.clsConfig.getmsg("6209")))
+                                    this.Invoke((MethodInvoker)delegate ()
                                     {
-                                        a.ShowDialog();
-                                        InitRecipeInfo();
-                                        LoadCategory();
-                                        LoadUnit();
-                                    }
+                                        using (F_BAS_MESSAGE a = new F_BAS_MESSAGE(clsConfig.getmsg("6108"), ZENMETOR.Util.clsConfig.getmsg("6209")))
+                                        {
+                                            a.ShowDialog();
+                                            InitRecipeInfo();
+                                            LoadCategory();
+                                            LoadUnit();
+                                        }
+                                    });
                                 }
                             }
                             Program.fwait.Hide();
                         }
                         catch (Exception ex)
                         {
+                            Program.fwait.Hide();
                             PME_Common.ShowMessageDialog(ex.Message);
                         }
                     });

@@ -45,12 +45,13 @@ namespace POPs.OPERATING.Settings
 			try
 			{
 				PME_Common.ShowPleaseWait(null);
-				// When the drive holds no "PBBK_" archives, the method returns here. The finally
-				// block still hides the wait dialog, but the list and the sort button captions are
-				// never set.
+				// When the drive holds no "PBBK_" archives, empty groups are built and the method
+				// returns here. The finally block still hides the wait dialog, but the sort button
+				// captions are never set.
 				allDriveFiles = this.GetBackupFiles("PBBK_");
 				if (allDriveFiles.Count == 0)
 				{
+					LoadBackupFileList();
 					return;
 				}
 
@@ -61,6 +62,8 @@ namespace POPs.OPERATING.Settings
 			{
 				PME_Common.ShowErrorOccurredDialog();
 				ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
+				allDriveFiles = new List<GoogleDriveFile>();
+				LoadBackupFileList();
 
 			}
 			finally

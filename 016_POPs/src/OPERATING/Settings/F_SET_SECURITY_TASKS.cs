@@ -179,7 +179,7 @@ namespace POPs.OPERATING.Settings
                         grd.SetCellCheck(i, selCol, state);
                     }
                 }
-                else if (selCol == 1)
+                else if (selCol == 1 && info.Row >= 0)
                 {
                     // single SEL row is to be updated
                     C1.Win.C1FlexGrid.CheckEnum state = grd.GetCellCheck(info.Row, selCol);

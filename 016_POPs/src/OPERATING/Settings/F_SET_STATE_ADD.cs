@@ -66,11 +66,11 @@ namespace POPs.OPERATING.Settings
         #region DrawSateButton
         private void DrawSateButton(DataTable _dtResult)
         {
-            // With no visible rows, the method returns before touching the buttons, so they keep
-            // their current state. The designer creates them disabled.
+            // With no visible rows, the first page is drawn, so every button below is emptied and
+            // disabled. The designer creates them disabled.
             if (_dtResult.Rows.Count == 0)
             {
-                return;
+                CURRENT_PAGE = 0;
             }
 
             int i = 1;

@@ -418,6 +418,7 @@ namespace POPs.OPERATING.Settings
                             chkUseMenuDiffPOS.Checked = false;
                             chkUseMenuDiffPOS.CheckedChanged += chkUseMenuDiffPOS_CheckedChanged;
                             deleteMenu = false;
+                            return;
                         }
                         else
                         {
@@ -430,10 +431,13 @@ namespace POPs.OPERATING.Settings
                 }
                 else
                 {
-                    // deleteMenu set to true means the change was driven by
-                    // ChkSwitchMenu_CheckedChanged after the user already confirmed there, so the
-                    // flag is consumed here instead of asking again.
+                    // deleteMenu set to true means the switch confirmed in
+                    // ChkSwitchMenu_CheckedChanged is still pending. Checking this box undoes it,
+                    // as that handler does, so the flag is consumed and chkSwitchMenu cleared.
                     deleteMenu = false;
+                    chkSwitchMenu.CheckedChanged -= ChkSwitchMenu_CheckedChanged;
+                    chkSwitchMenu.Checked = false;
+                    chkSwitchMenu.CheckedChanged += ChkSwitchMenu_CheckedChanged;
                 }
             }
             // insertMenuToCurrentPOS flips on each newly confirmed check and is cleared on any

@@ -157,6 +157,7 @@ namespace POPs.OPERATING.Settings
             {
                 DataTable dt = DorteRel.Repositories.ItemRepository.GetSubItemByCode(itemCode);
                 LoadComboData(dt, itemCode);
+                grdSubmenu.Row = -1;
                 DrawSubInfo();
                 InitSubInfo();
                 InitLevelCombo();
@@ -264,7 +265,7 @@ namespace POPs.OPERATING.Settings
                     // DrawSubInfo adds one grid row per list item in list order, so grid row N
                     // maps to ItemsList[N-1].
                     ItemMenu item = comboMenu.ItemsList?[grdSubmenu.Row - 1];
-                    txtLevelName.Text = item.SubMenuLevel.ToString();
+                    txtLevelName.Text = item.SubMenuLevelName;
                     txtPrice.setvalue(item.Price);
                     txtDinein.setvalue(item.DineInPrice);
                     txtTakeOut.setvalue(item.TakeoutPrice);
@@ -420,7 +421,7 @@ namespace POPs.OPERATING.Settings
             {
                 if (Convert.ToBoolean(grdSubmenu.Rows[r][0]))
                 {
-                    int currentLevel = clsUtil.str2int32(grdSubmenu.Rows[r][1]?.ToString());
+                    int currentLevel = comboMenu.ItemsList[r - 1].SubMenuLevel;
                     // Grid row r holds list item r-1 because row 0 is the header. Walking from the
                     // bottom up keeps the indexes of rows not yet visited valid after each
                     // RemoveAt.
@@ -428,7 +429,7 @@ namespace POPs.OPERATING.Settings
 
                     if (comboMenu.ItemsList.Where(m => m.SubMenuLevel == currentLevel).Count() == 0)
                     {
-                        foreach (var item in comboMenu.ItemsList.Where(m => m.SubMenuLevel == currentLevel))
+                        foreach (var item in comboMenu.ItemsList.Where(m => m.SubMenuLevel > currentLevel))
                         {
                             item.SubMenuLevel = item.SubMenuLevel - 1;
                         }
@@ -544,6 +545,7 @@ namespace POPs.OPERATING.Settings
                     }
                 }
             }
+            grdSubmenu.Row = -1;
             DrawSubInfo();
             InitSubInfo();
             InitLevelCombo();

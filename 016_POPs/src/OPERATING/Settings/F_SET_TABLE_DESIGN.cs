@@ -508,8 +508,8 @@ namespace POPs.OPERATING.Settings
                 {
                     ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Minimum = 0;
                     ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Minimum = 0;
-                    ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Enabled = false;
-                    ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Enabled = false;
+                    ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Enabled = true;
+                    ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Enabled = true;
                 }
                 else
                 {
@@ -523,8 +523,8 @@ namespace POPs.OPERATING.Settings
             {
                 ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Minimum = 0;
                 ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Minimum = 0;
-                ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Enabled = false;
-                ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Enabled = false;
+                ((NumericUpDown)gbTableOption.Controls["nudX" + tag]).Enabled = ((ComboBox)gbTableOption.Controls["cboAlign" + tag]).Text == "Custom";
+                ((NumericUpDown)gbTableOption.Controls["nudY" + tag]).Enabled = ((ComboBox)gbTableOption.Controls["cboAlign" + tag]).Text == "Custom";
             }
 
             ViewUnitType viewunittype = ConvertCodeToViewUnitType(tag);

@@ -389,16 +389,15 @@ namespace POPs.OPERATING.Settings
             var code = GetCheckedGroupCode();
             ISelectionService ss = (ISelectionService)designSurface.GetService(typeof(ISelectionService));
             PTable selectedTable = ss.PrimarySelection as PTable;
-            // selectedTable is used without a null check, so this handler expects a PTable to be
-            // the primary selection.
-            string nTableCode = selectedTable.Code;
+            // selectedTable may be null when no PTable is the primary selection.
+            string nTableCode = selectedTable?.Code;
             string nTableNo = string.Empty;
 
             StringBuilder sbTable = new StringBuilder();
             sbTable.AppendLine(string.Format("select TableNo from TAB where TAB_CODE = '{0}'", nTableCode?.Replace("'", "''")));
             // The stored number of the selected table is read up front so it can be restored if a
             // duplicate is found.
-            nTableNo = clsDBProcess.DBSelect(sbTable.ToString(), true).ToString();
+            nTableNo = selectedTable == null ? string.Empty : clsDBProcess.DBSelect(sbTable.ToString(), true).ToString();
             try
             {
                 foreach (Control control in designRootComponent.Controls)
@@ -441,10 +440,6 @@ namespace POPs.OPERATING.Settings
                             return;
                         }
                         #endregion
-                        // Pending edits are cleared only after the first table passes the
-                        // duplicate check. Clearing them earlier would hide clashes with other
-                        // unsaved tables.
-                        TableEdits.Clear();
 
                         string retTableCode = TableRepository.SaveTableInfo(code, tableInfo, table, table.Visible, currentPage);
                         // Only a table that had no code before this save gets a POS assignment
@@ -456,6 +451,10 @@ namespace POPs.OPERATING.Settings
                         }
                     }
                 }
+
+                // Pending edits are cleared only after every table passes the duplicate check.
+                // Clearing them earlier would hide clashes with other unsaved tables.
+                TableEdits.Clear();
 
                 if (IsViewByPOS)
                 {

@@ -21,7 +21,7 @@ namespace POPs.OPERATING.Settings
 
             // A DataRowView value means the combo is still being data-bound and no real charge
             // type is selected yet, so the event is ignored until a plain value arrives.
-            if (cbo.SelectedValue.GetType() != typeof(DataRowView))
+            if (cbo.SelectedValue != null && cbo.SelectedValue.GetType() != typeof(DataRowView))
             {
                 TableChargeType chargeType = (TableChargeType)clsUtil.str2int32(cbo.SelectedValue?.ToString());
 

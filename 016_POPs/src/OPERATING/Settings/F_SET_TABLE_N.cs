@@ -234,9 +234,11 @@ namespace POPs.OPERATING.Settings
                 // The number currently saved in the database for this table; on a duplicate the
                 // text box is put back to it, so a rejected number never stays on screen.
                 tableCodeNo = clsDBProcess.DBSelect(query.ToString(), true).ToString();
-                // Quick pre-check against the loaded table rows; the detailed lists below are
-                // built only when some row already holds the typed number.
-                bool isTableExist = dsData.Tables[1].Rows.Cast<DataRow>().Any(m => { return m["TABLENO"].ToString().Equals(txtTableNo.Text); });
+                // Quick pre-check against the loaded table rows and the tables edited on screen;
+                // the detailed lists below are built only when some table already holds the typed
+                // number.
+                bool isTableExist = dsData.Tables[1].Rows.Cast<DataRow>().Any(m => { return m["TABLENO"].ToString().Equals(txtTableNo.Text); })
+                    || TableEdits.Any(m => m.Code != selectedTable.Code && m.TableNo == selectedTable.TableNo);
                 if (isTableExist)
                 {
                     List<string> excludedTables = new List<string>();
@@ -380,8 +382,8 @@ namespace POPs.OPERATING.Settings
         private void LoadChargeType()
         {
             // Builds the charge type list in SQL from localised messages, so codes "0" to "4"
-            // become the combo values. Both the table and the table group combos share this one
-            // DataTable.
+            // become the combo values. The table and the table group combos each get their own
+            // copy of this DataTable.
             StringBuilder query = new StringBuilder();
             query.AppendLine(@"SELECT '0' ChargeType,N'" + EscapeSql(clsConfig.getmsg("6636")) + "' ChargeDesc");
             query.AppendLine(@"UNION");
@@ -399,7 +401,7 @@ namespace POPs.OPERATING.Settings
             cboChargeType.ValueMember = dpp.Columns["ChargeType"].ColumnName;
             cboChargeType.DisplayMember = dpp.Columns["ChargeDesc"].ColumnName;
 
-            cboChargeTypeF.DataSource = dpp;
+            cboChargeTypeF.DataSource = dpp.Copy();
             cboChargeTypeF.ValueMember = dpp.Columns["ChargeType"].ColumnName;
             cboChargeTypeF.DisplayMember = dpp.Columns["ChargeDesc"].ColumnName;
         }

@@ -655,7 +655,7 @@ namespace POPs.OPERATING.Settings
             bool showRoundingMethod = !string.IsNullOrWhiteSpace(clsConfig.codevals("SR107", 10));
             if (showRoundingMethod)
             {
-                if (DorteRel.Pipe.WebApps.MenuTreeController.IsTaxCalcRoundedPerLine && rdoRoundTotal.Checked)
+                if (DorteRel.Pipe.WebApps.MenuTreeController.IsTaxCalcRoundedPerLine)
                 {
                     rdoRoundTotal.Checked = false;
                     rdoRoundItem.Checked = true;

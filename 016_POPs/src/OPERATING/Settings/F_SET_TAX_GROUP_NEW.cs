@@ -205,7 +205,7 @@ namespace POPs.OPERATING.Settings
                 return;
             }
             // After saving, the form is reset and reloaded so another group can be entered.
-            SaveTaxGroup();
+            if (!SaveTaxGroup()) return;
             InitTaxInfo();
             LoadTaxes();
         }
@@ -250,6 +250,9 @@ namespace POPs.OPERATING.Settings
             {
                 clsUtil.writeerrlog($"Error while saving tax in Taxes Form{System.Environment.NewLine}{ex.ToString()}", true);
                 PME_Common.ShowDataProcessErrorDialog();
+                // A new group that failed to save has no Id yet, so a retry must insert it again.
+                if (taxGroup?.Id == null) taxGroup = null;
+                return false;
             }
             return true;
         }
@@ -285,7 +288,7 @@ namespace POPs.OPERATING.Settings
             taxGroup.Rate = taxGroup.TaxItems.Where(m => !m.IsCompound).Sum(m => m.Rate);
             foreach (var item in taxGroup.TaxItems.Where(m => m.IsCompound))
             {
-                var rate = item.Rate;
+                var rate = TaxesRepository.GetTaxItem(item.Id?.ToString()).Rate;
                 // The rate is computed from the group rate before the addition, so the item's
                 // stored rate and the increment are equal. With non-compound taxes of 5 and 3 the
                 // base is 8; a compound 10 becomes 10 * 8 / 100 + 10 = 10.8, and the group rate

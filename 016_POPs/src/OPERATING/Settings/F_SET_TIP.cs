@@ -61,7 +61,9 @@ namespace POPs.OPERATING.Settings
                 {
                     // The form closes only if the save succeeds. On failure it stays open so the
                     // edits are kept.
-                    if (SaveTip())
+                    m_success = false;
+                    btnSave_MouseClick(sender, null);
+                    if (m_success)
                     {
                         DialogResult = DialogResult.OK;
                         this.Close();

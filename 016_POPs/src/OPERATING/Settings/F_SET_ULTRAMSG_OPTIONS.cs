@@ -41,24 +41,24 @@ namespace POPs.OPERATING.Settings
 		private void LoadUltraMsgSettings()
 		{
 			// The chained assignment gives the check button and the text box the same value.
-			chkReceiptSendExtraMsgDineIn.Enabled = (tbReceiptTxtDineIn.Enabled = !chkSendReceiptDineIn.Checked);
-			chkCustOrderSendExtraMsgDineIn.Enabled = (tbCustomerOrderTxtDineIn.Enabled = !chkCustomerOrderDineIn.Checked);
+			chkReceiptSendExtraMsgDineIn.Enabled = (tbReceiptTxtDineIn.Enabled = chkSendReceiptDineIn.Checked);
+			chkCustOrderSendExtraMsgDineIn.Enabled = (tbCustomerOrderTxtDineIn.Enabled = chkCustomerOrderDineIn.Checked);
 			// This replaces the text box value just set on the line above, so the text box ends up
 			// following the extra-message check rather than the send check.
-			tbReceiptTxtDineIn.Enabled = !chkReceiptSendExtraMsgDineIn.Checked;
-			tbCustomerOrderTxtDineIn.Enabled = !chkCustOrderSendExtraMsgDineIn.Checked;
-			chkReceiptSendExtraMsgQuickServe.Enabled = (tbReceiptTxtQuickServe.Enabled = !chkSendReceiptQuickServe.Checked);
-			chkCustOrderSendExtraMsgQuickServe.Enabled = (tbCustomerOrderTxtQuickServe.Enabled = !chkCustomerOrderQuickServe.Checked);
-			tbReceiptTxtQuickServe.Enabled = !chkReceiptSendExtraMsgQuickServe.Checked;
-			tbCustomerOrderTxtQuickServe.Enabled = !chkCustOrderSendExtraMsgQuickServe.Checked;
-			chkReceiptSendExtraMsgDriveThru.Enabled = (tbReceiptTxtDriveThru.Enabled = !chkSendReceiptDriveThru.Checked);
-			chkCustOrderSendExtraMsgDriveThru.Enabled = (tbCustomerOrderTxtDriveThru.Enabled = !chkCustomerOrderDriveThru.Checked);
-			tbReceiptTxtDriveThru.Enabled = !chkReceiptSendExtraMsgDriveThru.Checked;
-			tbCustomerOrderTxtDriveThru.Enabled = !chkCustOrderSendExtraMsgDriveThru.Checked;
-			chkReceiptSendExtraMsgDelivery.Enabled = (tbReceiptTxtDelivery.Enabled = !chkSendReceiptDelivery.Checked);
-			chkCustOrderSendExtraMsgDelivery.Enabled = (tbCustomerOrderTxtDelivery.Enabled = !chkCustomerOrderDelivery.Checked);
-			tbReceiptTxtDelivery.Enabled = !chkReceiptSendExtraMsgDelivery.Checked;
-			tbCustomerOrderTxtDelivery.Enabled = !chkCustOrderSendExtraMsgDelivery.Checked;
+			tbReceiptTxtDineIn.Enabled = chkReceiptSendExtraMsgDineIn.Checked;
+			tbCustomerOrderTxtDineIn.Enabled = chkCustOrderSendExtraMsgDineIn.Checked;
+			chkReceiptSendExtraMsgQuickServe.Enabled = (tbReceiptTxtQuickServe.Enabled = chkSendReceiptQuickServe.Checked);
+			chkCustOrderSendExtraMsgQuickServe.Enabled = (tbCustomerOrderTxtQuickServe.Enabled = chkCustomerOrderQuickServe.Checked);
+			tbReceiptTxtQuickServe.Enabled = chkReceiptSendExtraMsgQuickServe.Checked;
+			tbCustomerOrderTxtQuickServe.Enabled = chkCustOrderSendExtraMsgQuickServe.Checked;
+			chkReceiptSendExtraMsgDriveThru.Enabled = (tbReceiptTxtDriveThru.Enabled = chkSendReceiptDriveThru.Checked);
+			chkCustOrderSendExtraMsgDriveThru.Enabled = (tbCustomerOrderTxtDriveThru.Enabled = chkCustomerOrderDriveThru.Checked);
+			tbReceiptTxtDriveThru.Enabled = chkReceiptSendExtraMsgDriveThru.Checked;
+			tbCustomerOrderTxtDriveThru.Enabled = chkCustOrderSendExtraMsgDriveThru.Checked;
+			chkReceiptSendExtraMsgDelivery.Enabled = (tbReceiptTxtDelivery.Enabled = chkSendReceiptDelivery.Checked);
+			chkCustOrderSendExtraMsgDelivery.Enabled = (tbCustomerOrderTxtDelivery.Enabled = chkCustomerOrderDelivery.Checked);
+			tbReceiptTxtDelivery.Enabled = chkReceiptSendExtraMsgDelivery.Checked;
+			tbCustomerOrderTxtDelivery.Enabled = chkCustOrderSendExtraMsgDelivery.Checked;
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace POPs.OPERATING.Settings
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (this.Handle == System.IntPtr.Zero)
+            if (this.IsDisposed)
                 return;
             {
                 if (disposing && (components != null))

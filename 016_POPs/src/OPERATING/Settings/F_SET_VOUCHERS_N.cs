@@ -189,6 +189,8 @@ namespace POPs.OPERATING.Settings
                 var percent = clsUtil.str2decimal(txtPercent.Text);
                 var minOrdAmt = clsUtil.str2float(txtMinOrdAmount.Text, false);
                 var afterTax1 = chkAfterTax1.Checked;
+                var afterTax2 = chkAfterTax2.Checked;
+                var afterTax3 = chkAfterTax3.Checked;
                 var afterSurcharge = chkAfterSurcharge.Checked;
                 BarcodePrintEnum barcodePrint;
                 if (chkPrintQR.Checked)
@@ -206,9 +208,8 @@ namespace POPs.OPERATING.Settings
                 var printRef = chkPrintRef.Checked;
                 var printingMsg = txtPrintMsg.Text;
                 var cancelAfterRefund = chkCancelAfterRefund.Checked;
-                // Only the first tax flag comes from the form; the second and third are always
-                // saved as false, even though their check boxes are loaded and shown.
-                Voucher newVoucher = new Voucher(calcPer, days, calcBy, percent, minOrdAmt, afterTax1, false, false, afterSurcharge, barcodePrint, printRef, printingMsg, cancelAfterRefund);
+                // All three tax flags come from the form, as loaded and shown in their check boxes.
+                Voucher newVoucher = new Voucher(calcPer, days, calcBy, percent, minOrdAmt, afterTax1, afterTax2, afterTax3, afterSurcharge, barcodePrint, printRef, printingMsg, cancelAfterRefund);
                 OffersRepository.SaveVoucher(newVoucher);
                 // The snapshot is refreshed after a successful save, so closing straight away asks
                 // nothing.

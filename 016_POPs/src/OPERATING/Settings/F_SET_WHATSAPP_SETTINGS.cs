@@ -135,6 +135,7 @@ namespace POPs.OPERATING.Settings
                 stringBuilder.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
                 clsDBProcess.DBExec(stringBuilder.ToString(), true, false);
+                clsConfig.init();
 
                 PME_Common.ShowSaveSucessfulDialog();
                 // Setting DialogResult on a form shown with ShowDialog closes it.
@@ -162,6 +163,7 @@ namespace POPs.OPERATING.Settings
                 stringBuilder.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
                 clsDBProcess.DBExec(stringBuilder.ToString(), true, false);
+                clsConfig.init();
 
                 chkUltraMsgEnabled.Checked = false;
                 POSLabel dotLabel = this.dotLabel;

@@ -144,8 +144,8 @@ namespace POPs.OPERATING.Settings
 
         private void btnSave_MouseClick(object sender, MouseEventArgs e)
         {
-            // Guards SaveProcess, which calls SelectedItem.ToString() and would throw with no
-            // selection.
+            // Saving is refused until a format is chosen; the close path's save falls back to 2
+            // decimal places instead.
             if(cbFormat.SelectedIndex < 0)
             {
                 using (F_BAS_MESSAGE msg = new F_BAS_MESSAGE(clsConfig.getmsg("1244"), clsConfig.getmsg("1002")))
@@ -164,7 +164,7 @@ namespace POPs.OPERATING.Settings
 
         private bool SaveProcess()
         {
-            string digit = this.cbFormat.SelectedItem.ToString();
+            string digit = this.cbFormat.SelectedItem?.ToString() ?? "2";
             string format = MakeFormat(digit);
             m_success = LocalSaveProcess(format);
 

@@ -85,6 +85,8 @@ namespace POPs.OPERATING.Settings.UserControls
 
         public SelectDineDetailsFilters(RichComboBox combo)
         {
+            InitializeComponent();
+
             switch (filter)
             {
                 case "chargeType":
@@ -212,8 +214,9 @@ namespace POPs.OPERATING.Settings.UserControls
             str.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
             str.AppendLine("UNION");
             str.AppendLine("SELECT T.TAB_CODE, T.NAME FROM TAB T");
-            // Only tables whose group code is in the list are kept. An empty list gives "IN ()".
-            str.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + SqlInList(tabGroupCode));
+            // Only tables whose group code is in the list are kept. An empty list keeps no tables.
+            var inList = SqlInList(tabGroupCode);
+            str.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + (inList == "()" ? "(NULL)" : inList));
             clsDBProcess.DBSelect(str.ToString(), dt, true, true);
         }
 

@@ -215,13 +215,14 @@ namespace POPs.OPERATING.Settings.UserControls
 
 
         /// <summary>
-        /// The focus handler is registered only after the chained constructor has already built the
-        /// rows, so those price boxes do not get it.
+        /// The focus handler is registered after the chained constructor has already built the
+        /// rows, so the rows are rebuilt to give those price boxes the handler.
         /// </summary>
         public SelectServiceProvider(RichComboBox combo, BaseServiceProviderInputData data, double defaultPrice, EventHandler e) : this(combo, data, defaultPrice)
         {
 
             SetTexTFieldFocusEvent(e);
+            GenerateControls();
         }
 
         private void SelectVendor_Load(object sender, EventArgs e)

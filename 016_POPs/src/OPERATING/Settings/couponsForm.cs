@@ -82,7 +82,7 @@ namespace POPs.OPERATING.Settings
         }
         private void Worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            LoadCoupons();
+            Invoke((System.Action)LoadCoupons);
         }
         private void LoadCoupons()
         {
@@ -164,8 +164,8 @@ namespace POPs.OPERATING.Settings
             grdCoupons.Redraw = false;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                // Cancellation is checked before each row is added. Closing the form stops the
-                // fill part-way through.
+                // Cancellation is checked before each row is added. The fill runs on the UI
+                // thread, so only a close made before it starts is seen, and no row is added.
                 lock (WorkerLock)
                 {
                     if (worker.CancellationPending)
@@ -244,8 +244,8 @@ namespace POPs.OPERATING.Settings
         }
         private void btnClose_Click(object sender, System.EventArgs e)
         {
-            // This cancels only a load that is still running. The grid fill checks for this at
-            // each row.
+            // This cancels only a load that is still running. The grid fill, which runs on the
+            // UI thread, sees it only if it has not started yet.
             if (worker != null && worker.IsBusy)
             {
                 worker.CancelAsync();
@@ -587,6 +587,10 @@ namespace POPs.OPERATING.Settings
                             // Any exception, including the sheet-lookup failures above, ends the
                             // import and shows its raw message.
                             POPs.UTIL.PME_Common.ShowMessageDialog(ex.Message);
+                        }
+                        finally
+                        {
+                            POPs.UTIL.PME_Common.HidePleaseWait();
                         }
                     });
                     t.IsBackground = true;

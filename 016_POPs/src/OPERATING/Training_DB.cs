@@ -73,6 +73,10 @@ namespace POPs.OPERATING
             SQL.AppendLine(" DELETE FROM MODIFIER_ENTITY; "); /* MODIFIER_ENTITY */ 
             // Menu buttons go before their groups, and ITEM_SUBMENU and ITEM go before
             // ITEM_CATEGORY, which follows the same child-first order.
+            SQL.AppendLine(" DELETE FROM MENU_GROUP_HIDE; "); /* MENU_GROUP_HIDE */
+            SQL.AppendLine(" DELETE FROM ITEM_EVENT; "); /* ITEM_EVENT */
+            SQL.AppendLine(" DELETE FROM ITEM_PRINT; "); /* ITEM_PRINT */
+            SQL.AppendLine(" DELETE FROM ITEM_RECIPE; "); /* ITEM_RECIPE */
             SQL.AppendLine(" DELETE FROM MENU_ITEM; "); /* MENU_ITEM */ 
             SQL.AppendLine(" DELETE FROM MENU_GROUP; "); /* MENU_GROUP */ 
             SQL.AppendLine(" DELETE FROM RESERVATION; "); /* RESERVATION */ 
@@ -91,6 +95,11 @@ namespace POPs.OPERATING
             SQL.AppendLine(" DELETE FROM TAB_GROUP; "); /* TAB_GROUP */ 
             // Employees are removed before EMPLOYEE_GROUP, and BAS_D before BAS_H, for the same
             // child-before-parent reason.
+            SQL.AppendLine(" DELETE FROM EMPLOYEE_SECURITY; "); /* EMPLOYEE_SECURITY */
+            SQL.AppendLine(" DELETE FROM EMPLOYEE_PAY; "); /* EMPLOYEE_PAY */
+            SQL.AppendLine(" DELETE FROM EMPLOYEE_SCHEDULE_BREAK; "); /* EMPLOYEE_SCHEDULE_BREAK */
+            SQL.AppendLine(" DELETE FROM EMPLOYEE_SCHEDULE; "); /* EMPLOYEE_SCHEDULE */
+            SQL.AppendLine(" DELETE FROM BAS_F; "); /* BAS_F */
             SQL.AppendLine(" DELETE FROM EMPLOYEE;  "); /* EMPLOYEE */ 
             SQL.AppendLine(" DELETE FROM EMPLOYEE_GROUP; "); /* EMPLOYEE_GROUP */ 
             SQL.AppendLine(" DELETE FROM BAS_D; "); /* BAS_D */ 
@@ -179,8 +188,7 @@ namespace POPs.OPERATING
             SQL.AppendLine(" ,[FILED20] ");
             SQL.AppendLine(" ,[NAME2] ");
             SQL.AppendLine(" FROM [POPSR].[dbo].[BAS_D]; ");
-            // BAS_F is inserted here but is not in the delete list above, so any rows already in
-            // the training table remain alongside the copied ones.
+            // BAS_F is cleared in the delete list above and refilled here from the live table.
             SQL.AppendLine("INSERT INTO [POPSR_TRAINING].[dbo].[BAS_F] "); /* BAS_F */
             SQL.AppendLine(" ([BASH_CODE] ");
             SQL.AppendLine(" ,[BASF_NO] ");
@@ -385,7 +393,7 @@ namespace POPs.OPERATING
             SQL.AppendLine(" FROM [POPSR].[dbo].[EMPLOYEE]; ");
             SQL.AppendLine("");
             // EMPLOYEE_SECURITY, EMPLOYEE_PAY, EMPLOYEE_SCHEDULE and EMPLOYEE_SCHEDULE_BREAK are
-            // inserted without a matching delete in the list above.
+            // cleared in the list above and refilled here.
             SQL.AppendLine("INSERT INTO [POPSR_TRAINING].[dbo].[EMPLOYEE_SECURITY] "); /* EMPLOYEE_SECURITY */
             SQL.AppendLine(" ([EMPLOYEE_CODE] ");
             SQL.AppendLine(" ,[BASH_SC] ");

@@ -44,6 +44,7 @@ namespace POPs.ORDER
         private int _selSeat;
         private int receipts = 1;
         public List<double> billsAmount = new List<double>();
+        private List<double> splitAmounts;
 
         public int m_selSeat
         {
@@ -216,11 +217,18 @@ namespace POPs.ORDER
                 amountList.Add(clsUtil.str2float((dblTotalAmt / (this.receipts - i)).ToString(PME_Common.PriceFormat), false));
             }
 
+            // The split from the first layout is kept, so amounts entered by the user survive paging.
+            if (this.splitAmounts == null)
+            {
+                this.splitAmounts = amountList;
+            }
+
             foreach (DataRow row in table.Rows)
             {
                 index++;
                 PBImgButton button = new PBImgButton();
-                button.Text = amountList[index - 1].ToString(PME_Common.PriceFormat);
+                button.Tag = page * 10 + index - 1;
+                button.Text = this.splitAmounts[page * 10 + index - 1].ToString(PME_Common.PriceFormat);
                 // ClearBtn finds these buttons by this prefix, so the Name has to keep starting
                 // with m_btnname.
                 button.Name = m_btnname + button.Text;
@@ -309,11 +317,11 @@ namespace POPs.ORDER
                 return;
             }
 
-            // Bill amounts are read back from the button texts now in seatPanel, so they keep the
+            // Bill amounts are taken from the kept split for every page, so they keep the
             // rounding that PriceFormat applied.
-            foreach (PBImgButton btn in this.seatPanel.Controls.OfType<PBImgButton>())
+            foreach (double amt in this.splitAmounts)
             {
-                this.billsAmount.Add(clsUtil.str2float(btn.Text, false));
+                this.billsAmount.Add(amt);
             }
 
             base.DialogResult = DialogResult.OK;
@@ -332,12 +340,11 @@ namespace POPs.ORDER
                 if (numpad.ShowDialog() == DialogResult.OK)
                 {
                     btn.Text = clsUtil.str2float(numpad.Result, false).ToString(PME_Common.PriceFormat);
-                    // The balance is worked out again from every amount button on the panel, with
+                    this.splitAmounts[(int)btn.Tag] = clsUtil.str2float(btn.Text, false);
+                    // The balance is worked out again from every bill on all pages, with
                     // the edited one counted at its new value, instead of being adjusted by the
-                    // difference. Buttons that have been cleared off the panel are not part of
-                    // this sum.
-                    double totalAmt = seatPanel.Controls.OfType<PBImgButton>().Where(m => !m.Equals(btn)).Select(m => clsUtil.str2float(m.Text, false)).Sum()
-                        + clsUtil.str2float(numpad.Result, false);
+                    // difference.
+                    double totalAmt = this.splitAmounts.Sum();
                     lblBalance.Text = (totalAmount - totalAmt).ToString(PME_Common.PriceFormat);
                 }
             }

@@ -570,14 +570,16 @@ namespace POPs.ORDER
                             // node.
                             _orderScreenGrid.GetChild(row.Node, true, childNodeList);
 
-                            // The parent moves first and each child then moves to the same index.
+                            // The parent moves first and each child then follows it in order.
                             // This keeps the children on the order screen together under the new
                             // course.
                             row.Move(pos);
 
+                            int childOffset = 0;
                             foreach (Node node in childNodeList)
                             {
-                                node.Row.Move(pos);
+                                childOffset++;
+                                node.Row.Move(node.Row.Index < row.Index ? pos : row.Index + childOffset);
                                 node.Row["Course"] = fSelectCourse.selectedCourse;
                             }
                             row["Course"] = fSelectCourse.selectedCourse;

@@ -282,7 +282,7 @@ namespace POPs.ORDER
 
                     // A non-empty DC_BAS means the line already has a discount, so its button
                     // starts checked.
-                    if(dinfo.dcbas != "")
+                    if(!string.IsNullOrEmpty(dinfo.dcbas))
                     {
                         // The handler is detached while Checked is set, so showing an existing
                         // discount does not open the discount picker. The same pattern is used in
@@ -502,6 +502,9 @@ namespace POPs.ORDER
                                         else
                                         {
                                             ChangeCheckState(cb, false);
+                                            m_grid.Rows[ri]["DC_BAS"] = "";
+                                            m_grid.Rows[ri]["DCTypeName"] = "";
+                                            m_grid.Rows[ri]["DC_AMT"] = 0;
                                         }
                                     }
                                 }

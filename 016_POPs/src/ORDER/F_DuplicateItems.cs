@@ -235,11 +235,12 @@ namespace POPs.ORDER
         }
 
         /// <summary>
-        /// A click anywhere on a data row toggles its selection; row 0 is the header.
+        /// A click anywhere on a data row toggles its selection; row 0 is the header. The SEL
+        /// cell toggles through its own checkbox edit.
         /// </summary>
         private void grdMenus_Click(object sender, EventArgs e)
         {
-            if (this.grdMenus.Row > 0)
+            if (this.grdMenus.Row > 0 && this.grdMenus.Col != this.grdMenus.Cols["SEL"].Index)
             {
                 bool flag = clsUtil.str2Bool(this.grdMenus.Rows[this.grdMenus.Row]["Sel"]?.ToString());
                 this.grdMenus.Rows[this.grdMenus.Row]["Sel"] = !flag;

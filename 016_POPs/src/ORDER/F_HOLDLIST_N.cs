@@ -152,8 +152,8 @@ namespace POPs.ORDER
             if (grdList.Row > 0)
             {
                 // Rows with HoldTimeTerm 'M' cannot be rescheduled. This lookup filters on sale
-                // date and check number only.
-                if(ZENMETOR.Util.clsDBProcess.DBSelect($@"SELECT HoldTimeTerm from ORDER_D WHERE SALEDATE = '{SqlText(grdList.Rows[grdList.Row]["SALEDATE"])}' and check_no = '{SqlText(grdList.Rows[grdList.Row]["CHECK_NO"])}'", true) == "M")
+                // date, check number and item number.
+                if(ZENMETOR.Util.clsDBProcess.DBSelect($@"SELECT HoldTimeTerm from ORDER_D WHERE SALEDATE = '{SqlText(grdList.Rows[grdList.Row]["SALEDATE"])}' and check_no = '{SqlText(grdList.Rows[grdList.Row]["CHECK_NO"])}' and sno = '{SqlText(grdList.Rows[grdList.Row]["SNO"])}'", true) == "M")
                 {
                     POPs.UTIL.PME_Common.ShowMessageDialog(7776);        //수동모드에선 홀드타임을 변경할 수 없습니다.
                     return;

@@ -217,6 +217,8 @@ namespace POPs.ORDER
 		private void grdMenus_Click(object sender, EventArgs e)
 		{
 			// Refreshes the PRINT label of the clicked row after its checkbox is toggled.
+			if (grdMenus.Row < 1)
+				return;
 			ChgChk(grdMenus.Row);
 		}
 

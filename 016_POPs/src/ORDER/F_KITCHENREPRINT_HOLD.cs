@@ -50,7 +50,7 @@ namespace POPs.ORDER
             stringBuilder.AppendLine("LEFT JOIN BAS_D MS ON MS.BASH_CODE+CONVERT(varchar,MS.BASD_CODE)=OD.ItemSize");
             stringBuilder.AppendLine("where OD.saledate = '" + saledate + "' and OD.check_no = '" + checkNo + "' ");
             stringBuilder.AppendLine("and OD.lno != '0' AND OD.holdtime is not null  AND OD.CANCEL_SNO IS NOT NULL ");
-            stringBuilder.AppendLine("AND OD.SNO NOT IN (SELECT CANCEL_SNO FROM ORDER_D WHERE OD.SALEDATE = '" + saledate + "' AND OD.CHECK_NO = '" + checkNo + "' AND OD.CANCEL_SNO IS NOT NULL)");
+            stringBuilder.AppendLine("AND OD.SNO NOT IN (SELECT OD2.CANCEL_SNO FROM ORDER_D OD2 WHERE OD2.SALEDATE = '" + saledate + "' AND OD2.CHECK_NO = '" + checkNo + "' AND OD2.CANCEL_SNO IS NOT NULL)");
             stringBuilder.AppendLine("AND OD.HoldTimeTerm='M'");
             stringBuilder.AppendLine();
             stringBuilder.AppendLine("select '',OM.SNO,MODE.name+' ('+BD.name+')' as name,'' from order_m OM");

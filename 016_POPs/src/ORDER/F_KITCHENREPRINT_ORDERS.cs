@@ -241,7 +241,8 @@ namespace POPs.ORDER
                 DataTable dt = new DataTable();
                 // Runs every second on the UI thread. Any database or cast error is swallowed, so
                 // the grid simply keeps its current rows until a later tick succeeds.
-                clsDBProcess.DBSelect("SELECT SALEDATE, CHECK_NO, BAS_PT FROM ORDER_KOT_FAILED", dt, true, true);
+                if (clsDBProcess.DBSelect("SELECT SALEDATE, CHECK_NO, BAS_PT FROM ORDER_KOT_FAILED", dt, true, true) != 0)
+                    return;
                 // Walks from the bottom up so that removing row i does not shift the rows still to
                 // be checked.
                 for (int i = grdMenus.Rows.Count - 1; i > 0; i--)

@@ -856,8 +856,8 @@ namespace POPs.ORDER
                             newItem.AddKitchenMemo(_cKitchenMemo);
                         }
 
-                        // Each sub-menu item is built along with its modifiers and memos, but it
-                        // is never passed to AddSubMenu, so the new item's SubMenu stays null.
+                        // Each sub-menu item is built along with its modifiers and memos, and is
+                        // then passed to AddSubMenu on the new item.
                         foreach (var subItem in item.SubItems)
                         {
                             var subMenu = new Item()
@@ -916,6 +916,8 @@ namespace POPs.ORDER
 
                                 subMenu.AddKitchenMemo(_cKitchenMemo);
                             }
+
+                            newItem.AddSubMenu(subMenu);
                         }
 
                         // AddItem throws if two stored items convert to the same SNO.

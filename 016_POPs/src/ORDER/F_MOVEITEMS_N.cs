@@ -391,10 +391,11 @@ namespace POPs.ORDER
                     foreach (Order ord in this.m_splitOrder)
                     {
                         // Only the first split order that holds this item code is changed, and one
-                        // item is removed from it. Matching is by item code, not SNO.
+                        // item is removed from it: the clicked line if it is there, else the first
+                        // line with that item code.
                         if (ord.Items.Any(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code))
                         {
-                            Item orgItem = ord.Items.SingleOrDefault(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code);
+                            Item orgItem = ord.Items.Contains(pRunButtonItem) ? pRunButtonItem : ord.Items.FirstOrDefault(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code);
                             if (orgItem == null)
                                 break;
 
@@ -415,7 +416,7 @@ namespace POPs.ORDER
                     {
                         if (ord.Items.Any(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code))
                         {
-                            Item orgItem = ord.Items.SingleOrDefault(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code);
+                            Item orgItem = ord.Items.Contains(pRunButtonItem) ? pRunButtonItem : ord.Items.FirstOrDefault(x => x.m_strItem_Code == pRunButtonItem.m_strItem_Code);
                             if (orgItem == null)
                                 break;
 

@@ -426,7 +426,7 @@ namespace POPs.ORDER
                     // from the order header. This is because the discount now lives on the row,
                     // tagged with CouponID. The check reference is sent as null when there is no
                     // sale date.
-                    OrderHelper.UpdateCouponStatusCloud(!string.IsNullOrWhiteSpace(m_tinfo.Copoun) ? m_tinfo.Copoun : coupon.CouponNo, "1", (!string.IsNullOrWhiteSpace(m_tinfo.saledate)) ? m_tinfo.saledate + m_tinfo.check_num : null, m_tinfo);
+                    OrderHelper.UpdateCouponStatusCloud(coupon.CouponNo, "1", (!string.IsNullOrWhiteSpace(m_tinfo.saledate)) ? m_tinfo.saledate + m_tinfo.check_num : null, m_tinfo);
                     m_tinfo.coupon = null;
                     m_tinfo.Copoun = null;
                 }

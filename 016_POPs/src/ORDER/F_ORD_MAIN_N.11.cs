@@ -69,13 +69,14 @@ namespace POPs.ORDER
                         var row = grdDatas.Rows.OfType<Row>().Where(m => m["SNO"].ToString() == ItemSNO).FirstOrDefault();
 
                         string curSize = "";
-                        // The current size is read only from the first child node. The cast is
-                        // wrapped so that a Key that is not a Grd_UserData just leaves curSize
-                        // empty.
+                        // The current size is read from the first child node that holds size
+                        // data; with none, curSize stays empty.
                         if (row.Node != null && row.Node.Children > 0)
                         {
-                            Node cldnode = row.Node.GetNode(NodeTypeEnum.FirstChild);
-                            if (!string.IsNullOrEmpty(cldnode.Row["SizeCode"]?.ToString()) && cldnode.Key != null)
+                            ArrayList childNodeList = new ArrayList();
+                            grdDatas.GetChild(row.Node, false, childNodeList);
+                            Node cldnode = childNodeList.Cast<Node>().FirstOrDefault(m => !string.IsNullOrEmpty(m.Row["SizeCode"]?.ToString()) && m.Key is Grd_UserData ud && ud.SizeData != null);
+                            if (cldnode != null)
                             {
                                 try
                                 {
@@ -103,13 +104,12 @@ namespace POPs.ORDER
                                 // and the new size.
                                 if (row.Node != null && row.Node.Children > 0)
                                 {
-                                    // The loop only ever looks at the first child, and the child
-                                    // count drops as nodes are removed. Only leading size children
-                                    // are stripped. The first child that is not a size row stops
-                                    // further removals, even though the loop keeps running.
-                                    for (int i = 0; i < row.Node.Children; i++)
+                                    // Every child is listed before any removal, and each size
+                                    // row found is stripped.
+                                    ArrayList childNodeList = new ArrayList();
+                                    grdDatas.GetChild(row.Node, false, childNodeList);
+                                    foreach (Node cldnode in childNodeList)
                                     {
-                                        Node cldnode = row.Node.GetNode(NodeTypeEnum.FirstChild);
                                         if (!string.IsNullOrEmpty(cldnode.Row["SizeCode"]?.ToString()) && cldnode.Key != null)
                                         {
                                             try

@@ -467,14 +467,19 @@ namespace POPs.DINE {
                 DataTable ChkTable = new DataTable();
                 ChkResult = new SortedList<String, Boolean>();
                 Ret = cGlobal.GetDBManager("DINE").SelectQuery(DtlCheck, ChkTable); AList = null;
-                if (!Ret) return false;
+                if (!Ret)
+                {
+                    CLS_COMMON.FN_Unlock(uTable.Code, true);
+                    return false;
+                }
 
-                // A table with 0 or 1 checks returns true. With two or more it falls through to
-                // the final return false, though the table stays locked.
+                // A table with 0 or 1 checks returns true. With two or more the lock is released
+                // and it falls through to the final return false.
                 if (ChkTable.Rows.Count < 2)
                 {
                     return true;
                 }
+                CLS_COMMON.FN_Unlock(uTable.Code, true);
             }
             else if (Moved == 4)//Check Print..
             {

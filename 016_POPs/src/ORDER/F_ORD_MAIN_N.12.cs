@@ -522,9 +522,14 @@ namespace POPs.ORDER
                     flag = cGlobal.GetDBManager("DINE").SelectQuery(SQLSTR, tlist);
                     SQLAR = null;
 
-                    if (flag == false) return false;
+                    if (flag == false)
+                    {
+                        DorteRel.Common.CLS_COMMON.FN_Unlock(uTable.Code, true);
+                        return false;
+                    }
                     if (tlist.Rows.Count >= 2)
                     {
+                        DorteRel.Common.CLS_COMMON.FN_Unlock(uTable.Code, true);
                         return false;
                     }
                     else
@@ -699,10 +704,9 @@ namespace POPs.ORDER
 
             if (clsConfig.codevals("CF112", 10) == "1")
             {
-                bool hasMember = false;
+                bool hasMember = !string.IsNullOrWhiteSpace(m_customercode);
                 // The member lookup runs only when no customer is set yet. When CF112 field 11 is
-                // "1", a member is required. As written, an existing customer leaves hasMember
-                // false, so the requirement then fails.
+                // "1", a member is required. An existing customer counts as a member.
                 if (string.IsNullOrWhiteSpace(m_customercode))
                 {
                     hasMember = btnMem_Run();

@@ -256,7 +256,7 @@ namespace POPs.ORDER
 								new OrderPayment()
 								{
 									Data1 = cardCompanyCode,
-									Data2 = cardCompanyCode,
+									Data2 = cardCompanyName,
 									Amount = amt,
 									PayType = (payType == "PY100") ? PaymentMethodsEnum.CASH : PaymentMethodsEnum.CREDIT_CARD //NOT SHOW
 								}
@@ -315,7 +315,7 @@ namespace POPs.ORDER
 					}
 				}
 
-				if (kotnums.Count > 0)
+				if (isPrintKitchen && kotnums.Count > 0)
 				{
 					// Kitchen tickets are printed only after the order exists, so each ticket
 					// refers to a stored check.

@@ -449,7 +449,7 @@ namespace POPs.ORDER
                     //상품옵션이거나
                     //모디텀 버튼을 통한 조회 또는
                     //SPlit 과일라떼 모디텀가격 조절이 있는 경우
-                    if (selType == "X" || selType == "M" && myResult[2] == "UM")
+                    if ((selType == "X" && drTemplet == null) || selType == "M" && myResult[2] == "UM")
                     {
                         //사용자정의 메뉴정보로 실행한다
                         frmUserTM = new F_ORD_MODI_USER2_N(myResult[0], SrcModifiers, m_strProcess);
@@ -471,6 +471,12 @@ namespace POPs.ORDER
                         {
                             return;
                         }
+                    }
+                    else if (selType == "X")
+                    {
+                        // 선택된 템플릿으로 모디텀 화면을 띄운다
+                        frmTM = new F_ORD_MODI2_N(m_strProcess, grdDatas.Rows[iSelIndex]["ITEM_CODE"].ToString(), selType,
+                            drTemplet["TM_CODE"].ToString(), ref SrcModifiers, m_strPosMenuLangNumber);
                     }
                     else if (selType == "M")
                     {

@@ -656,6 +656,10 @@ namespace POPs.ORDER
             clsUtil.L4NLogger.AppendLog(" Exiting F_ORD_MAIN ", Log4NetLogger.LogType.Fatal, null);
 
             SQLDepandencyDetectorManager.Instance.StopDetector(SQLDepandencyDetectorManager.DetectorType.OrderChange);
+
+            // The event price timers post their redraw to this screen, so they stop with it.
+            EventStartTimer?.Dispose();
+            EventEndTimer?.Dispose();
         }
 
         private void PROCESSBar(string _barcode)

@@ -30,16 +30,17 @@ namespace POPs.ORDER
                     .Where(m => m.LastCheckStatus && m != radioButton)
                     .FirstOrDefault();
 
+                string checkNumberPrevious = null, defDatePrevious = null;
                 if (previouslyChecked != null)
                 {
-                    // Clears the earlier button and the shared flag first, then releases the lock
-                    // on its order. The tag holds two fields split by '|', and here the first
-                    // field is passed as the check number and the second as the date.
+                    // Clears the earlier button and the shared flag first, and reads the key of
+                    // its order for the unlock below. The tag holds the date, then the check
+                    // number, split by '|'; the variable names swap them, but the unlock takes
+                    // this order.
                     previouslyChecked.LastCheckStatus = previouslyChecked.Checked = IsAnyOrderButtonChecked = false;
                     var rowPreviouslyChecked = previouslyChecked?.Tag?.ToString();
-                    var checkNumberPrevious = rowPreviouslyChecked.Split('|')[0]?.ToString();
-                    var defDatePrevious = rowPreviouslyChecked.Split('|')[1]?.ToString();
-                    CLS_COMMON.FN_Unlock(m_tinfo.tablecode, checkNumberPrevious, defDatePrevious, true);
+                    checkNumberPrevious = rowPreviouslyChecked.Split('|')[0]?.ToString();
+                    defDatePrevious = rowPreviouslyChecked.Split('|')[1]?.ToString();
                 }
 
                 // Taken when the click turns an active order off: either the same button is
@@ -130,7 +131,7 @@ namespace POPs.ORDER
                 else
                 {
                     // Here the tag's first field is read as the date and the second as the check
-                    // number, the reverse of the unlock call above.
+                    // number, in the same order as the unlock call below.
                     string rowtag = radioButton?.Tag?.ToString();
                     string defdate = rowtag.Split('|')[0]?.ToString();
                     string checkno = rowtag.Split('|')[1]?.ToString();
@@ -217,6 +218,8 @@ namespace POPs.ORDER
 
                     // The lock is placed before the table info is switched, so the order is held
                     // while it is on screen.
+                    if (previouslyChecked != null)
+                        CLS_COMMON.FN_Unlock(m_tinfo.tablecode, checkNumberPrevious, defDatePrevious, true);
                     CLS_COMMON.FN_LockOrder(tinfo.tablecode, tinfo.saledate, tinfo.check_num);
                     SetFromDelivery = tinfo.IsDelivery;
 
@@ -452,12 +455,13 @@ namespace POPs.ORDER
             TimeSpan endTime = new TimeSpan(int.Parse(e.Substring(0, 2)), int.Parse(e.Substring(3, 2)) + 1, 0) - now.TimeOfDay;
 
             // Each timer fires once, because its period is zero. Times already past are skipped,
-            // and the callbacks run on a thread-pool thread.
+            // and the callbacks post the reload to the screen's thread; one that fires after the
+            // screen has closed is dropped.
             if (startTime > TimeSpan.Zero)
             {
                 EventStartTimer = new System.Threading.Timer(x =>
                 {
-                    UpdatePrices();
+                    try { BeginInvoke((MethodInvoker)UpdatePrices); } catch (InvalidOperationException) { }
                 }, null, startTime, TimeSpan.Zero);
             }
 
@@ -465,7 +469,7 @@ namespace POPs.ORDER
             {
                 EventEndTimer = new System.Threading.Timer(x =>
                 {
-                    UpdatePrices();
+                    try { BeginInvoke((MethodInvoker)UpdatePrices); } catch (InvalidOperationException) { }
                 }, null, endTime, TimeSpan.Zero);
             }
         }

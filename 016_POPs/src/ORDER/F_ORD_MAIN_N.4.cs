@@ -591,6 +591,7 @@ namespace POPs.ORDER
                 lblvisitednum.Text = string.Empty;
                 lbllastvisitday.Text = string.Empty;
                 Program.clsOrdCommon.customerPoint = string.Empty;
+                if (ResetCustomerDiscount()) ReCalcOrderValue();
                 return;
             }
             DataTable dt = new DataTable();
@@ -633,6 +634,7 @@ namespace POPs.ORDER
                     // A blank last-visit value shows blank. Any other value is parsed as a date.
                     lbllastvisitday.Text = string.IsNullOrEmpty(row["LASTVISIT"].ToString().Trim()) ? "" : DateTime.Parse(row["LASTVISIT"].ToString()).ToShortDateString();
                     // CustomerDiscount must be set before ReCalcOrderValue, which applies it.
+                    ResetCustomerDiscount();
                     CustomerDiscount = row["Discount"].ToString();
                     if (!string.IsNullOrEmpty(row["PHONE"].ToString()))
                     {
@@ -656,6 +658,7 @@ namespace POPs.ORDER
             // No matching customer clears the labels, as an empty code does.
             if (dt.Rows.Count == 0)
             {
+                if (ResetCustomerDiscount()) ReCalcOrderValue();
                 lbl_memname.Text = string.Empty;
                 lblmempoint.Text = string.Empty;
                 lblvisitednum.Text = string.Empty;
@@ -714,6 +717,21 @@ namespace POPs.ORDER
                     UpdateDiscInfo();
                 }
             }
+        }
+
+        private bool ResetCustomerDiscount()
+        {
+            // Removes the discount that the previous customer put on the order, if it is still
+            // the one in effect, and forgets that customer's discount code.
+            bool applied = !string.IsNullOrEmpty(CustomerDiscount) && m_tinfo.dc_ratebas == CustomerDiscount;
+            if (applied)
+            {
+                m_tinfo.dcrate = 0;
+                m_tinfo.dccdprice = 0;
+                m_tinfo.dc_ratebas = string.Empty;
+            }
+            CustomerDiscount = string.Empty;
+            return applied;
         }
         #endregion
         #endregion

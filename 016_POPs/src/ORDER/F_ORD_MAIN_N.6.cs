@@ -303,23 +303,17 @@ namespace POPs.ORDER
         private ITEMDATA MakeItemData(DataRow curow, string price, object sender, BaseAddItemToGridSettings settings)
         {
             double selected = 0d;
-            double removed = 0d;
             double qty = clsUtil.str2float(curow["QTY"]?.ToString());
             // When QtyChanged is set, the stock is reduced by the quantities already in the order
             // grid. Row 0 is the header and is skipped.
             if (QtyChanged)
             {
                 selected = grdDatas.Rows.OfType<Row>().Where(m => m.Index != 0 && m["ITEM_CODE"]?.ToString() == curow["ITEM_CODE"]?.ToString()).Sum(m => clsUtil.str2float(m["QTY"]?.ToString()));
-                // With QTY 10 and grid rows of 3, 2 and -1, selected is 4 and removed is -1.
-                // Removed then becomes -5, and qty is 10 - 4 + 5 = 11.
-                removed = grdDatas.Rows.OfType<Row>().Where(m => m.Index != 0 && m["ITEM_CODE"]?.ToString() == curow["ITEM_CODE"]?.ToString() && clsUtil.str2float(m["QTY"]?.ToString()) < 0).Sum(m => clsUtil.str2float(m["QTY"]?.ToString()));
-                if (removed < 0)
-                {
-                    removed -= selected;
-                }
+                // With QTY 10 and grid rows of 3, 2 and -1, selected is 4, already net of the
+                // negative row, and qty is 10 - 4 = 6.
             }
 
-            qty = clsUtil.str2float(curow["QTY"]?.ToString()) - selected - removed;
+            qty = clsUtil.str2float(curow["QTY"]?.ToString()) - selected;
             ITEMDATA itemdata = new ITEMDATA();
             itemdata.itemcode = curow["ITEM_CODE"].ToString();
             // Only the first character of SUBPROCESS is kept. An empty value throws here.

@@ -398,7 +398,7 @@ namespace POPs.ORDER
 
                                     if (parntRow != null)
                                     {
-                                        parntRow["MPRICE"] = modifierOverAll;
+                                        parntRow["MPRICE"] = parntRow == row ? modifierOverAll : clsUtil.str2float(parntRow["MPRICE"], false) + modifierOverAll;
                                     }
                                 }
                                 else

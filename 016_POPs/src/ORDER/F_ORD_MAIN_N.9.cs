@@ -105,7 +105,7 @@ namespace POPs.ORDER
                         // with the same ITEM_CODE, parsing its ORGPRICED text; it becomes 0 when
                         // no row matches.
                         var originalPrice = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(m => m["ITEM_CODE"]?.ToString() == ParentRow["ITEM_CODE"]?.ToString())
-                            .Select(m => clsUtil.str2float(m["ORGPRICED"]?.ToString())).FirstOrDefault();
+                            .Select(m => clsUtil.str2float(m["ORGPRICED"]?.ToString().Replace("@", "").Split('/')[0].Trim())).FirstOrDefault();
                         if (clsUtil.str2int32(ParentRow["WEIGHT"]?.ToString()) == 1)
                         {
                             ParentRow["QTY"] = ParentRow["QTY"].ToString() + " " + clsConfig.codeval(clsConfig.codevals("CF118", 5));

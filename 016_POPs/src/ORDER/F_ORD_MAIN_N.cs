@@ -479,9 +479,17 @@ namespace POPs.ORDER
                     int seconds = ZENMETOR.Util.clsUtil.str2int32(ZENMETOR.Util.clsConfig.codevals("CF171", 10));
                     // TimeSpan.FromSeconds(seconds).TotalMilliseconds turns the configured seconds
                     // into the millisecond interval the Windows Forms timer expects, e.g. 30
-                    // seconds gives 30000. A value that str2int32 returns as 0 would give a zero
-                    // interval, and the interval is set here without enabling the timer.
-                    timer1.Interval = (int)TimeSpan.FromSeconds(seconds).TotalMilliseconds;
+                    // seconds gives 30000. A value below one second leaves the refresh off, and
+                    // the interval is set here without enabling the timer.
+                    if (seconds > 0)
+                    {
+                        timer1.Interval = (int)TimeSpan.FromSeconds(seconds).TotalMilliseconds;
+                    }
+                    else
+                    {
+                        timer1.Enabled = false;
+                        timer1.Tick -= timer1_Tick;
+                    }
                 }
                 else
                 {

@@ -175,7 +175,7 @@ namespace POPs.ORDER
                 if (!btn.Checked) return;
                 MODEHINFO ModInfo;
                 // Check Callerbtn
-                if (CallerBTN != null)
+                if (CallerBTN != null && CallerBTN.Tag != null)
                 {
                     // CallerBTN is the group being left. Its selection count is checked before the
                     // switch is allowed.
@@ -366,12 +366,12 @@ namespace POPs.ORDER
                 if (m_cumodgrppage == maxmodgrppage) btnModGrpNext.Enabled = false;
                 btnModGrpPrev.Enabled = true;
                 fn_dismenugrp(m_cumodgrppage);
-                // The first group on the new page is selected through the click handler, which
-                // then sets CallerBTN to that button; the state is cleared straight afterwards.
-                rdoGroup0.Checked = true;
-                btnModGrp1_Click(rdoGroup0, null);
+                // The previous state is cleared first; then the first group on the new page is
+                // selected through the click handler, which sets CallerBTN to that button.
                 CallerBTN = null;
                 m_cuhcode = "";
+                rdoGroup0.Checked = true;
+                btnModGrp1_Click(rdoGroup0, null);
                 m_cumoditempg = 0;
                 btnmoditemNext.Enabled = false;
                 btnmoditemPrev.Enabled = false;
@@ -387,10 +387,10 @@ namespace POPs.ORDER
                 if (m_cumodgrppage == 0) btnModGrpPrev.Enabled = false;
                 btnModGrpNext.Enabled = true;
                 fn_dismenugrp(m_cumodgrppage);
-                rdoGroup0.Checked = true;
-                btnModGrp1_Click(rdoGroup0, null);
                 CallerBTN = null;
                 m_cuhcode = "";
+                rdoGroup0.Checked = true;
+                btnModGrp1_Click(rdoGroup0, null);
                 m_cumoditempg = 0;
                 btnmoditemNext.Enabled = false;
                 btnmoditemPrev.Enabled = false;
@@ -484,6 +484,7 @@ namespace POPs.ORDER
                     if (m_addtype.Rows.Cast<DataRow>().Where(
                         m => (m["MODIFIER_HCODE"].ToString() == cuinfo.modifier_hcode &&
                         m["MODIFIER_ECODE"].ToString() == cuinfo.modifier_ecode &&
+                        m_addtype.Columns["LOCZ"] != null &&
                         m["LOCZ"].ToString() == (m_addTypePage + 1).ToString())).Count() > 0)
                         btnNextAddType.Enabled = true;
                     else
@@ -495,12 +496,13 @@ namespace POPs.ORDER
                     while (no < 8)
                     {
                         // Without a LOCY column the rows fill the buttons in order, eight per
-                        // page. For example page 1, slot 2 takes row 10.
+                        // page. Unless LOCZ already filtered the rows by page, page 1, slot 2 takes row 10.
                         if (m_addtype.Columns["LOCY"] == null)
                         {
-                            if (drs.Length > no + (m_addTypePage * 8))
+                            int pageOffset = m_addtype.Columns["LOCZ"] == null ? m_addTypePage * 8 : 0;
+                            if (drs.Length > no + pageOffset)
                             {
-                                ADDTYPEINFO atp = GetAddTypeInfo(m_strprocess, drs[no + (8 * m_addTypePage)],
+                                ADDTYPEINFO atp = GetAddTypeInfo(m_strprocess, drs[no + pageOffset],
                                 cuinfo.modifier_hcode, cuinfo.modifier_ecode, cuinfo.name);
 
                                 int addTypeNum = Convert.ToInt32(atp.addtypecode.Replace("MA", "")) - 99;

@@ -147,7 +147,7 @@ namespace POPs.ORDER
             // jstart is the first index in d for this page. For example, page 1 with a base of 12
             // starts at d[12].
             jstart = _itempage * this.MOD_PAGE_BASE;
-            jend = _itempage * this.MOD_PAGE_BASE + this.MOD_PAGE_BASE - 1;
+            jend = _itempage * this.MOD_PAGE_BASE + this.MOD_PAGE_BASE;
             // Limiting jend to d.Length keeps d[i] inside the array on the last, partly filled
             // page.
             if (d.Length < jend)
@@ -260,9 +260,8 @@ namespace POPs.ORDER
             // the button index. For example, "MA102" gives 3, which is btnADDTYPE3.
             idx = Convert.ToInt32(_addtype) - 99;
 
-            POSCHKButton btnADDTYPE = (POSCHKButton)(object)this.tbPanel_AddTYPE.Controls["btnADDTYPE" + idx.ToString()];
-            btnADDTYPE.SetColor();
-            btnADDTYPE.Checked = true;
+            PBBImgButton btnADDTYPE = (PBBImgButton)this.tbPanel_AddTYPE.Controls["btnADDTYPE" + idx.ToString()];
+            btnADDTYPE.TempChecked = true;
         }
 
         private void btnADDTYPE1_Click(object sender, EventArgs e)
@@ -710,10 +709,10 @@ namespace POPs.ORDER
 
                 else
                 {
-                    // Turning defaults off re-enables all 8 buttons but does not restore their Tag
-                    // or text.
+                    // Turning defaults off re-enables only the buttons that still hold an add
+                    // type in their Tag.
                     btnADDTYPE.ForeColor = Color.FromArgb(255, 0, 0, 0);
-                    btnADDTYPE.Enabled = true;
+                    btnADDTYPE.Enabled = btnADDTYPE.Tag != null;
                 }
             }
         }

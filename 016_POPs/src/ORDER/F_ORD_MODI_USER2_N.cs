@@ -256,7 +256,7 @@ namespace POPs.ORDER
             sb.AppendLine("ON MG.MODIFIER_HCODE = MD.MODIFIER_HCODE");
             sb.AppendLine("INNER JOIN MODIFIER_ENTITY ME");
             sb.AppendLine("ON MD.MODIFIER_ECODE = ME.MODIFIER_ECODE");
-            sb.AppendLine("WHERE MG.HIDE = '0' AND ME.HIDE = '0'");
+            sb.AppendLine("WHERE MG.HIDE = '0' AND MD.HIDE = '0' AND ME.HIDE = '0'");
             sb.AppendLine("ORDER BY GROUP_NAME, ENTITY_NAME");
             arrSQL.Add(sb.ToString());
 
@@ -467,6 +467,8 @@ namespace POPs.ORDER
                 cubtn.Enabled = false;
             }
             tbPanel_AddTYPE.Tag = null;
+            btnNextAddType.Enabled = false;
+            btnPrevAddType.Enabled = false;
             m_intMaxAddTypePage = 0;
             m_addTypePage = 0;
         }
@@ -703,6 +705,7 @@ namespace POPs.ORDER
 
             DataRow[] drModifierEntities = this.m_dsModifierDatas.Tables[1].Select("MODIFIER_HCODE = '" + m_strCurModifierGrp_HCode + "'");
             DrawModifierEntity(drModifierEntities, false);
+            InitAddTypeButton();
         }
 
         private void btnmoditemNext_Click(object sender, EventArgs e)
@@ -722,6 +725,7 @@ namespace POPs.ORDER
 
             DataRow[] drModifierEntities = this.m_dsModifierDatas.Tables[1].Select("MODIFIER_HCODE = '" + m_strCurModifierGrp_HCode + "'");
             DrawModifierEntity(drModifierEntities, false);
+            InitAddTypeButton();
         }
         
         private void btnPrevAddType_Click(object sender, EventArgs e)

@@ -546,9 +546,9 @@ namespace POPs.ORDER
 
             int nLevel = Convert.ToInt32(grdRecp.Rows[grdRecp.Row]["LEVEL"]);
 
-            // The line's LEVEL is used directly as the button suffix, so the button is found only
-            // when the level is among those named btnSubGrp1..N.
-            ModifierSideRadioButton btn = (ModifierSideRadioButton)tblsubgrp.Controls["btnSubGrp" + nLevel.ToString()];
+            // The line's LEVEL is matched against each step button's TagEx, so the button is found
+            // only when that step is shown on the current page.
+            ModifierSideRadioButton btn = tblsubgrp.Controls.OfType<ModifierSideRadioButton>().FirstOrDefault(b => nLevel.ToString().Equals(b.TagEx));
             SUBITEMINFO info = (SUBITEMINFO)grdRecp.Rows[grdRecp.Row].UserData;
             var MultipleItems = false;
             int MinValue = 1, MaxValue = 1;
@@ -572,7 +572,7 @@ namespace POPs.ORDER
                 // dropped.
                 grpConfSelectedList.Remove(info);
                 m_sl[nLevel] = grpConfSelectedList;
-                if (grpConfSelectedList.Count == 0)
+                if (grpConfSelectedList.Count == 0 && btn != null)
                     btn.Text = "";
                 // In multiple mode the count text replaces the blank label set just above.
                 if (MultipleItems)
@@ -654,7 +654,7 @@ namespace POPs.ORDER
                             sii.tm_code = "";
                             sii.lno = m_sl.Count + 1;
 
-                            ModifierSideRadioButton btn = (ModifierSideRadioButton)tblsubgrp.Controls["btnSubGrp" + m_cusubidx.ToString()];
+                            ModifierSideRadioButton btn = tblsubgrp.Controls.OfType<ModifierSideRadioButton>().FirstOrDefault(b => m_cusubidx.ToString().Equals(b.TagEx));
                             bool MultipleItems = false;
                             int MinValue = 1, MaxValue = 1;
                             if (btn != null)
@@ -675,7 +675,8 @@ namespace POPs.ORDER
                             {//기존 메뉴와 같이 1개만 처리
                                 // In single mode the new one-item list replaces any earlier choice
                                 // for the step.
-                                btn.Text = sii.name1;
+                                if (btn != null)
+                                    btn.Text = sii.name1;
                                 if (!m_sl.ContainsKey(sii.subgrpidx))
                                 {
                                     updatedButtonCating.Add(sii);
@@ -711,6 +712,8 @@ namespace POPs.ORDER
                                 {
                                     updatedButtonCating.Remove(sii);
                                 }
+                                if (!m_sl.ContainsKey(sii.subgrpidx))
+                                    m_sl.Add(sii.subgrpidx, updatedButtonCating);
                                 if(btn != null)
                                     btn.Text = string.Format(clsConfig.getmsg(7442), updatedButtonCating.Select(m => m.qty).DefaultIfEmpty().Sum());
                             }

@@ -381,7 +381,7 @@ namespace POPs.ORDER
 
             foreach (C1.Win.C1FlexGrid.Row row in datagrd.Rows)
             {
-                if (!string.IsNullOrWhiteSpace(row["ITEM_CODE"].ToString()))
+                if (!string.IsNullOrWhiteSpace(row["ITEM_CODE"]?.ToString()))
                 {
                     if (!itemCode.Equals(row["ITEM_CODE"]?.ToString(), StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -444,7 +444,7 @@ namespace POPs.ORDER
 
             List<SUBITEMINFO> lstItems = new List<SUBITEMINFO>();
 
-            void CheckLimitCount()
+            bool CheckLimitCount()
             {
                 if (cuinfo.islimitgrp > 0)
                 {
@@ -470,8 +470,10 @@ namespace POPs.ORDER
                     {
                         ZENMETOR.Util.F_BAS_MESSAGE Fmsg = new ZENMETOR.Util.F_BAS_MESSAGE(ZENMETOR.Util.clsConfig.getmsg("1309"), ZENMETOR.Util.clsConfig.getmsg("1314") + "\r\n" + allowCnt.ToString() + ZENMETOR.Util.clsConfig.getmsg("5179"), 3);
                         Fmsg.ShowDialog();
+                        return false;
                     }
                 }
+                return true;
             }
 
             if (isMultipleItemCombo == false)
@@ -486,7 +488,7 @@ namespace POPs.ORDER
                     lstItems = (List<SUBITEMINFO>)m_sl[cuinfo.subgrpidx];
                 }
 
-                CheckLimitCount();
+                bool withinLimit = CheckLimitCount();
 
                 if (!lstItems.Any(m => m.EqualExQty(cuinfo)))
                 {
@@ -495,6 +497,7 @@ namespace POPs.ORDER
                         POPs.UTIL.PME_Common.ShowMessageDialog(7443);
                         return;
                     }
+                    if (!withinLimit) return;
                     lstItems.Add(cuinfo);
 
                     currButton.BaseColor = System.Drawing.Color.FromArgb(150, 221, 160);
@@ -627,7 +630,7 @@ namespace POPs.ORDER
                     break;
             }
 
-            if (isItemAdded == true)
+            if (isItemAdded == false)
             {
                 if (isMultipleItemCombo == false)
                 {

@@ -142,7 +142,7 @@ ORDER BY SUBMENU_LEVEL,I.NAME1,I.NAME2 ");
                 fn_dispmenu(0);
                 // The first group is opened automatically so the item pane is never empty when it
                 // has content.
-                if (btnSubGrp1.Enabled)
+                if (btnSubGrp1.Enabled && !string.IsNullOrEmpty(Convert.ToString(btnSubGrp1.TagEx)))
                 {
                     btnSubGrp1.Checked = true;
                     btnSubGrp1_Click_1(btnSubGrp1, null);

@@ -175,9 +175,13 @@ namespace POPs.ORDER
                         if (SizeCode == sr["SizeCode"].ToString())
                         {
                             item = BuildSizeObject(sr["ItemCode"]?.ToString(), sr["SizeCode"]?.ToString(), sr["Size"]?.ToString(), SizePrice(SizeCode), sr["TM_CODE"]?.ToString(), clsUtil.str2float(sr["ConsumeQty"], false));
+                            txtPrice.Text = SizePrice(SizeCode).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                            SizeCode = null;
+                        }
+                        if (item != null && item.SizeCode == sr["SizeCode"].ToString())
+                        {
                             btnTemp.BaseColor = Color.Green;
                             btnTemp.Checked = true;
-                            txtPrice.Text = SizePrice(SizeCode).ToString(POPs.UTIL.PME_Common.PriceFormat);
                         }
                         btnTemp.MenuName = sr["Size"].ToString();
                         btnTemp.Tag = sr["SizeCode"];
@@ -193,6 +197,8 @@ namespace POPs.ORDER
                 btn.MenuName = string.Empty;
                 btn.Tag = null;
                 btn.Visible = false;
+                btn.BaseColor = Color.WhiteSmoke;
+                btn.Checked = false;
             }
         }
 

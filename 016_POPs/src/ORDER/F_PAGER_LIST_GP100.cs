@@ -189,32 +189,25 @@ namespace POPs.ORDER
             string pagerNo = _pagerNo.Trim();
 
 
-            try
-            {
-                SerialPort Sp = new SerialPort(cPort);
+            SerialPort Sp = new SerialPort(cPort);
 
-                Sp.Open();
+            Sp.Open();
 
-                List<byte> list = new List<byte>();
+            List<byte> list = new List<byte>();
 
-                // The frame is a 0x01 start byte, the pager number as ASCII, then a 0x03 end byte.
-                list.Add(0x01);
-                list.AddRange(System.Text.Encoding.ASCII.GetBytes(pagerNo.Trim()));
-                list.Add(0x03);
+            // The frame is a 0x01 start byte, the pager number as ASCII, then a 0x03 end byte.
+            list.Add(0x01);
+            list.AddRange(System.Text.Encoding.ASCII.GetBytes(pagerNo.Trim()));
+            list.Add(0x03);
 
-                Sp.Write(list.ToArray(), 0, list.Count);
+            Sp.Write(list.ToArray(), 0, list.Count);
 
-                Sp.Close();
+            Sp.Close();
 
-                // The row is updated only after the write succeeds. The Shown handler then reloads
-                // from the database, clears any search filter and returns to page 0.
-                pagerUdate(_pagerNo);
-                F_PAGER_LIST_GP100_Shown(null, null);
-            }
-            catch
-            {
-                throw new Exception();
-            }
+            // The row is updated only after the write succeeds. The Shown handler then reloads
+            // from the database, clears any search filter and returns to page 0.
+            pagerUdate(_pagerNo);
+            F_PAGER_LIST_GP100_Shown(null, null);
         }
 
         private bool pagerUdate(string pagerID)

@@ -179,7 +179,7 @@ namespace POPs.ORDER
         public string GetSelMenuName()
         {
             return dtMenuTypes.Rows.OfType<DataRow>()
-                .Where(m => m["MENU_CODE"]?.ToString() == menuTypeCode)
+                .Where(m => m["MENU_CODE"]?.ToString().Trim() == menuTypeCode?.Trim())
                 .Select(m => m["MENU_NAME"]?.ToString())
                 .FirstOrDefault();
         }

@@ -125,12 +125,12 @@ namespace POPs.ORDER
 
             string[] myresult = result as string[];
 
-            // The type is "M" only when the button text, stripped of line breaks and the " *"
-            // mark, equals column 0 of a row in m_al. Otherwise it is "X".
+            // The type is "M" only when column 0 of the selected row equals column 0 of a row in
+            // m_al. Otherwise it is "X".
             m_SelectedItemType = "X";
             foreach (string[] str in m_al)
             {
-                if (str[0].ToString() == btn.Text.Replace("\r\n", "").Replace("*", "").Trim())
+                if (str[0].ToString() == myresult[0].ToString())
                 {
                     m_SelectedItemType = "M";
                 }
@@ -160,6 +160,8 @@ namespace POPs.ORDER
                     result = null;
                     return;
                 }
+                result = null;
+                return;
             }
             else if (myresult[1].ToString() == "DC998")
             {
@@ -173,6 +175,8 @@ namespace POPs.ORDER
                     result = null;
                     return;
                 }
+                result = null;
+                return;
             }
             else if (myresult[1].ToString().Contains("DC"))
             {
@@ -220,6 +224,10 @@ namespace POPs.ORDER
                     // Setting DialogResult on a modal form ends it, so no Close call is needed
                     // here.
                     DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    result = null;
                 }
             }
         }

@@ -100,7 +100,6 @@ namespace POPs.ORDER
 					// Checks built by an even or amount split have inventory deduction turned off
 					// on every item, and the same flag also reaches SaveOrder and later manual
 					// splits.
-					this.disableInventoryDeduction = true;
 					if (splitType.GetValueOrDefault() == AmtSplitTypeEnum.EvenSplit)
 					{
 						using (F_BAS_QTY f_BAS_QTY = new F_BAS_QTY(clsConfig.getmsg("1914"), clsConfig.getmsg("1661"), BASQTY.CUSTOMER))
@@ -116,6 +115,7 @@ namespace POPs.ORDER
 								// buttons disabled and creates no checks.
 								if (guestN > 0)
 								{
+									this.disableInventoryDeduction = true;
 									Tuple<List<Models.Order>, Models.Order, double[]> splitedOrderEvenly = OrderHelper.GetSplittedOrderEvenly(SaleDate, CheckNumber, guestN);
 									this.TargetBillsAmount = splitedOrderEvenly.Item3;
 									foreach (Models.Order order2 in splitedOrderEvenly.Item1)
@@ -164,6 +164,7 @@ namespace POPs.ORDER
 										// the buttons back on.
 										if (this.receipts > 1)
 										{
+											this.disableInventoryDeduction = true;
 											Tuple<List<Models.Order>, Models.Order, double> splitedOrderByAmount = OrderHelper.GetSplittedOrderByAmount(SaleDate, CheckNumber, this.TargetBillsAmount);
 											foreach (Models.Order order2 in splitedOrderByAmount.Item1)
 											{
@@ -199,6 +200,10 @@ namespace POPs.ORDER
 							return;
 						}
 					}
+				}
+				else
+				{
+					EnableSplit();
 				}
 			}
 		}

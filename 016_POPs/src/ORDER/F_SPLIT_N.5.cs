@@ -556,6 +556,8 @@ namespace POPs.ORDER
 
                             subItem.AddKitchenMemo(memo);
                         }
+
+                        itr.AddSubMenu(subItem);
                     }
                     // AddItem throws if two lines share an SNO, which would stop the whole
                     // conversion.

@@ -25,6 +25,7 @@ namespace POPs.ORDER
 		#region Vars.Declaration
 
 		private object result = null;
+		public bool Unpicked { get; private set; } // the preselected entry was taken off
 		private TABLEINFO m_tinfo;
         private readonly TABLEINFO tinfo = null;
 
@@ -145,6 +146,7 @@ namespace POPs.ORDER
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         result = null;
+                        Unpicked = true;
                     }
                 }
             }

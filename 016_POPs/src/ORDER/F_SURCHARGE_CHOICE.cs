@@ -88,8 +88,9 @@ namespace POPs.ORDER
                 f_selmod.SetPreSel(m_strUserSurchargeCode);
                 f_selmod.ShowDialog();
 
-                // Both branches close with OK, so the caller cannot tell a cancelled list from a
-                // removed surcharge except by the null result.
+                // The list closes with OK and a null result both when the preselected code is
+                // un-picked and when Done is pressed without a pick. Only an un-pick removes the
+                // surcharge; otherwise this dialog closes with Cancel, so the caller keeps it.
                 if (f_selmod.GetResult() != null)
                 {
 
@@ -100,7 +101,7 @@ namespace POPs.ORDER
                 else
                 {
                     m_strResult = null;
-                    DialogResult = DialogResult.OK;
+                    DialogResult = f_selmod.Unpicked ? DialogResult.OK : DialogResult.Cancel;
                 }
             }
         }

@@ -1104,6 +1104,7 @@ namespace POPs.ORDER
             }
             else
             {
+                result = true;
                 payInfo = cardForm.GetResult();
                 tryVoidFlag = cardForm.GetTryVoidFlag();
             }

@@ -51,6 +51,7 @@ namespace POPs.ORDER {
                         this.btnMyOrd.Checked = true;
                         timer.Elapsed += new System.Timers.ElapsedEventHandler(Timer_Elapsed);
                         timer.AutoReset = false;
+                        timer.SynchronizingObject = this;
                         timer.Interval = 1000;
                 }
 
@@ -58,8 +59,8 @@ namespace POPs.ORDER {
                 {
                         foreach (var item in this.TPCHKS.Controls.OfType<CustomCtrl.TenderListRadioButton>()) {
                                 if (!string.IsNullOrWhiteSpace(item.MostBottomText)) {
-                                        var mins = ZENMETOR.Util.clsUtil.str2int32(item.MostBottomText.Split(':')[0]);
-                                        var secs = ZENMETOR.Util.clsUtil.str2int32(item.MostBottomText.Split(':')[1]);
+                                        var mins = ZENMETOR.Util.clsUtil.str2int32(item.MostBottomText.TrimStart('(').Split(':', ' ')[0]);
+                                        var secs = ZENMETOR.Util.clsUtil.str2int32(item.MostBottomText.TrimStart('(').Split(':', ' ')[1]);
 
                                         // Each tick adds one second to the shown "mm:ss" and
                                         // rebuilds the label. The mm format drops whole hours, so

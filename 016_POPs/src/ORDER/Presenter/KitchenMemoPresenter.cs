@@ -314,11 +314,11 @@ namespace POPs.ORDER.Presenter
             {
                 ////마지막 메뉴가 어레이로 구성된 경우
                 MenuItem menu = workMenu as MenuItem;
-                if (menu != null && menu.GetKitchenMemoCount > 0)
+                if (menu != null && menu.GetKitchenMemoCount > 0 && menu.SubMenuItems.Count > 0)
                 {
                     workMenu = menu.SubMenuItems[menu.SubMenuItems.Count - 1];
                 }
-                else if (menu.SubMenuItems.Count == 0)
+                else if (menu != null && menu.SubMenuItems.Count == 0)
                 {
                     // An ADD line without sub items is reset to NONE so it is treated as a plain
                     // item.
@@ -453,7 +453,7 @@ namespace POPs.ORDER.Presenter
         private void SetKitchenMemoSelected(KitchenMemoGroup group)
         {
             // Nothing is marked when no line is chosen or the line has no memos.
-            if (_workMenu == null || _workMenu.GetKitchenMemoCount <= 0) return;
+            if (_workMenu == null || group == null || _workMenu.GetKitchenMemoCount <= 0) return;
             foreach(KitchenMemos memo in _workMenu.GetKitchenMemos)
             {
                 //같은 그룹에 등록되어 있을때만 선택처리함

@@ -28,8 +28,8 @@ namespace POPs.ORDER.Service
             List<KitchenMemoGroup> resGroups = new List<KitchenMemoGroup>();
             
             DataTable dtGrp = GetKitchenMemoGroupDataTable(itemCode);
-            // When memos are not requested the result is always empty, even if groups exist.
-            if(dtGrp == null || dtGrp.Rows.Count <= 0 || !isIncludeMemos)
+            // When memos are not requested the groups are still returned, without their memos.
+            if(dtGrp == null || dtGrp.Rows.Count <= 0)
             {
                 return resGroups;
             }
@@ -44,7 +44,7 @@ namespace POPs.ORDER.Service
                 KitchenMemoGroup kGroup = new KitchenMemoGroup(gCode, gName);
                 
                 // One query per group; a failed memo query still adds the group with no memos.
-                DataTable dtKM = GetKitchenMemoDataTable(gCode);
+                DataTable dtKM = isIncludeMemos ? GetKitchenMemoDataTable(gCode) : null;
                 if(dtKM != null && dtKM.Rows.Count > 0)
                 {
                     for(int j = 0; j < dtKM.Rows.Count; j++)

@@ -271,8 +271,8 @@ namespace POP.ETC
             tpEmps.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             tpEmps.Controls.Add(btnNumber, 0, 0);
             tpEmps.Controls.Add(btnEmployee, 1, 0);
-            tpEmps.Controls.Add(btnVendor, 2, 0);
-            tpEmps.Controls.Add(btnDate, 3, 0);
+            tpEmps.Controls.Add(btnVendor, 0, 1);
+            tpEmps.Controls.Add(btnDate, 1, 1);
             tpEmps.Dock = DockStyle.Fill;
             tpEmps.Location = new System.Drawing.Point(17, 17);
             tpEmps.Name = "tpEmps";

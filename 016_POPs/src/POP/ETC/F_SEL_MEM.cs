@@ -421,6 +421,7 @@ namespace POP.ETC
                         this.fmsg.ShowDialog();
                         this.fmsg.Dispose();
                         this.fmsg = null;
+                        this.g_text = string.Empty;
                     }
                 }
             }

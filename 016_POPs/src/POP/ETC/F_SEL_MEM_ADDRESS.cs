@@ -354,9 +354,9 @@ namespace POP.ETC
 
                 if (this.posGrid1.Rows.Count > 1)
                 {
-                    // When the delivery address is being changed and the old one was found, it is
-                    // shown as it was. Otherwise the first address row is checked and loaded.
-                    if (this.ChangeDelivaryAddress && defaultSelectedIndex > 0)
+                    // When the old or just saved address was found, it is shown as it was.
+                    // Otherwise the first address row is checked and loaded.
+                    if (defaultSelectedIndex > 0)
                     {
                         LoadInfo(this.CurrentCustomerAddress);
                     }
@@ -431,6 +431,7 @@ namespace POP.ETC
         #region 회원선택
         private void SelectCustomer()
         {
+            this.CustAdd = null;
             if (this.posGrid1.Rows.Count > 1)
             {
                 // Row 0 is the header. Only a cell holding a bool true counts as checked, and the
@@ -518,6 +519,7 @@ namespace POP.ETC
                         this.fmsg.ShowDialog();
                         this.fmsg.Dispose();
                         this.fmsg = null;
+                        this.g_text = string.Empty;
                     }
                 }
             }

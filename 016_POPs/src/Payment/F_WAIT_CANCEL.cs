@@ -17,6 +17,8 @@ namespace POPs.Payment
             this.t.Interval = 5;
             this.t.Tick += new EventHandler(Timer_Tick);
             this.t.Start();
+            this.VisibleChanged += (s, e) => this.t.Enabled = this.Visible;
+            this.Disposed += (s, e) => this.t.Dispose();
 
             // Starts the ring empty, since the designer sets it to 100, its Maximum.
             pbWaiting.Value = 0;

@@ -141,7 +141,7 @@ namespace PrinoVio
                 PME_Common.ShowMessageDialog("Please enter your email");
                 return false;
             }
-            var isEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            var isEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (!isEmail.IsMatch(txtEmail.Text))
             {
                 PME_Common.ShowMessageDialog("Please enter a valid email");

@@ -292,7 +292,7 @@ namespace POPs.OPERATING.Settings
             string clientEmailAddress = clsConfig.codevals("CF100", 14); //Email
 
             //check if email is valid
-            Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             Match match = regex.Match(clientEmailAddress);
             if (!match.Success)
             {

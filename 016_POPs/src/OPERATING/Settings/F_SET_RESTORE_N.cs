@@ -393,14 +393,14 @@ namespace POPs.OPERATING.Settings
 
         /// <summary>
         /// Sends the restore notice. The address must match the pattern: a domain ending in dot
-        /// groups of 2-3 word characters. Returns false when the address fails the pattern or the
-        /// send fails, after showing a dialog.
+        /// groups of 2 or more word characters. Returns false when the address fails the pattern
+        /// or the send fails, after showing a dialog.
         /// </summary>
         private bool SendEmail(string backupFile, string email, string employeeName, string storeName)
         {
             try
             {
-                System.Text.RegularExpressions.Regex regEMail = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                System.Text.RegularExpressions.Regex regEMail = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                 var matchEmail = regEMail.Match(email);
                 if (!matchEmail.Success)
                 {

@@ -85,7 +85,7 @@ namespace PrinoVio
                 PME_Common.ShowMessageDialog("Please enter your email");
                 return false;
             }
-            Regex regx = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+            Regex regx = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.[\\w\\-]+)*(\\.(\\w){2,}))$");
             System.Text.RegularExpressions.Match match = regx.Match(txtEmail.Text);
             if (!match.Success)
             {

@@ -31,6 +31,7 @@ namespace PrinoVio
         private DataTable m_dt = new DataTable();
 
         private string TitleText = "";
+        private const string PromptText = "Press the button or type the reason here to open cashdrawer.";
         Font font = new Font("Arial", 12, FontStyle.Bold);
         StringFormat drawFormat = new StringFormat();
 
@@ -134,7 +135,7 @@ namespace PrinoVio
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            if (txtInput.Text == "")
+            if (txtInput.Text == "" || txtInput.Text == PromptText)
             {
                 fmsg = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5520"));
                 fmsg.ShowDialog();
@@ -256,7 +257,7 @@ namespace PrinoVio
             pbVirtualKeyboard1.StartHook(this);
 
             // The box starts with a prompt in it, so it is not empty when the form first opens.
-            this.txtInput.Text = "Press the button or type the reason here to open cashdrawer.";
+            this.txtInput.Text = PromptText;
             this.txtInput.Focus();
         }
 
@@ -267,6 +268,11 @@ namespace PrinoVio
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (this.txtInput.Text == PromptText)
+            {
+                return;
+            }
+
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("DECLARE @BASD_CODE INT");
             // The first reason added gets 100 (99 + 1) and each later one gets the current highest

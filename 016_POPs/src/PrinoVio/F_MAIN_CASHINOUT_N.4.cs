@@ -183,9 +183,10 @@ namespace PrinoVio
             double dif = clsUtil.str2float(sqlac) - clsUtil.str2float(sqlh);
             if (dif != 0)
             {
-                // Only the cash line takes the difference; sumTip keeps the value summed from the
-                // rows.
+                // The cash line takes the difference, and sumTip takes it too so the printed
+                // total matches the lines above it.
                 tipCASH += dif;
+                sumTip += dif;
             }
 
 

@@ -801,7 +801,7 @@ namespace PrinoVio
                     // The count is saved first. The confirmation, the cash box code, printing and
                     // notification only happen if this call does not throw; otherwise the form
                     // closes with Cancel.
-                    CashierRepository.CashierIn(this.cmm, arQty, this.meCash.Text.Trim(), this.G_CashBox, this.TotalCash, clsUtil.getposid(), clsUtil.getempno());
+                    CashierRepository.CashierIn(this.cmm, arQty, this.meCash.Text.Trim(), this.G_CashBox, this.TotalCash, this.posId, clsUtil.getempno());
 
                     string mes = clsConfig.getmsg("1356");
                     using (ZENMETOR.Util.F_BAS_MESSAGE d = new ZENMETOR.Util.F_BAS_MESSAGE(clsConfig.getmsg("1347"), mes))

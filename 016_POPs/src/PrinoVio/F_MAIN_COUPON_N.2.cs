@@ -449,6 +449,7 @@ namespace PrinoVio
                         clsOrdCommon.ClearCDPWait();
                         this.Recharge = false;
                         this.pRecharge.Visible = false;
+                        this.txtMSRCARD.Enabled = true;
 
                         this.btnRecharge.Text = clsConfig.getmsg("5531");
                     }
@@ -601,8 +602,11 @@ namespace PrinoVio
                         _strMessage = string.Empty;
                         return false;
                     }
+                    this.m_regempcode = selectEmp.GetSelEmpcode();
                 }
             }
+            else
+                this.m_regempcode = clsUtil.getempno();
 
             #region 쿼리
             System.Text.StringBuilder SbQuery = new System.Text.StringBuilder();
@@ -680,7 +684,7 @@ namespace PrinoVio
             SbQuery.AppendLine(string.Format(", '{0}'", (object)"0"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)clsUtil.str2int32(this.txtCouponPrice.Text)));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)clsUtil.str2int32(this.txtCouponPrice.Text)));
-            SbQuery.AppendLine(string.Format(", '{0}'", (object)clsUtil.getempno()));
+            SbQuery.AppendLine(string.Format(", '{0}'", (object)this.m_regempcode));
             SbQuery.AppendLine(string.Format(",  {0} ", (object)"GETDATE()"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)""));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)clsOrdCommon.convprocess(this.m_tinfo.strprocess)));
@@ -736,7 +740,7 @@ namespace PrinoVio
             SbQuery.AppendLine(string.Format(", '{0}'", (object)"0"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)"0"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)clsOrdCommon.convprocess(this.m_tinfo.strprocess)));
-            SbQuery.AppendLine(string.Format(", '{0}'", (object)clsUtil.getempno()));
+            SbQuery.AppendLine(string.Format(", '{0}'", (object)this.m_regempcode));
             SbQuery.AppendLine(string.Format(",  {0} ", (object)"GETDATE()"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)"0"));
             SbQuery.AppendLine(string.Format(", '{0}'", (object)"0"));

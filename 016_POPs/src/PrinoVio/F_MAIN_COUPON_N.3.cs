@@ -103,7 +103,7 @@ namespace PrinoVio
                 strTime,
                 clsConfig.getcashboxcode(),       // 포스번호
                 clsUtil.getposid(),
-                clsUtil.getempno(),
+                this.m_regempcode,
                 "10000000",
                 "0", "0", "0", "0"));
             return strbQuery.ToString();

@@ -58,7 +58,7 @@ namespace PrinoVio
             strbQuery.AppendLine(", " + string.Format(" {0} ", "NULL"));
             strbQuery.AppendLine(", " + string.Format("'{0}'", "0"));
             strbQuery.AppendLine(", " + string.Format("'{0}'", "0"));
-            strbQuery.AppendLine(", " + string.Format("'{0}'", clsUtil.str2int32(txtCouponNote.Text.Trim())));
+            strbQuery.AppendLine(", " + string.Format("'{0}'", txtCouponNote.Text.Trim().Replace("'", "''")));
             strbQuery.AppendLine(", " + string.Format("'{0}'", ""));
             // An empty date field stores the far-future expiry 29991230. Otherwise the text must
             // parse as a date under the current culture, or Convert.ToDateTime throws.
@@ -235,9 +235,10 @@ namespace PrinoVio
             }
 
             F_BAS_MESSAGE dlg = new F_BAS_MESSAGE(string.Empty, string.Format(clsConfig.getmsg("5619"), iStart, iEnd), MsgBtn.OKCancel);
-            // Only an explicit No stops the void. Any other result from the confirm dialog goes on
+            // A No or Cancel result stops the void. Any other result from the confirm dialog goes on
             // to the update.
-            if (dlg.ShowDialog() == DialogResult.No)
+            DialogResult drConfirm = dlg.ShowDialog();
+            if (drConfirm == DialogResult.No || drConfirm == DialogResult.Cancel)
                 return;
 
             if (DisposeCoupon(iStart, iEnd))

@@ -52,7 +52,8 @@ namespace PrinoVio
                 lblTotal.Text = (txtQty.Text.str2int32() * ((object)units?.Unit).str2float()).ToString(PME_Common.CurrencyFormat(foreignUnit?.currency?.Code));
                 // The quantity is stored on the unit itself, so it is still there when RefreshData
                 // reloads the row after a page change.
-                units.Qty = txtQty.Text.str2int32();
+                if (units != null)
+                    units.Qty = txtQty.Text.str2int32();
                 RefreshData(pnlUnits, ID);
 
 

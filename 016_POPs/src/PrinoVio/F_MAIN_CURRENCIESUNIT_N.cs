@@ -221,7 +221,7 @@ namespace PrinoVio
             }
 
             // Calculate max pages
-            MaxPage = Codes.Count % 2;
+            MaxPage = (Codes.Count - 1) / PageSize;
             // Touch events are enabled on the centre panel but disabled on the two currency
             // panels.
             this.c1TouchEventProvider1.SetEnableTouchEvents(this.pnlCenter, true);

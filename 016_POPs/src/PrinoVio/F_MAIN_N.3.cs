@@ -366,9 +366,16 @@ namespace PrinoVio
         {
             if (CLS_COMMON.FN_Security(400))
             {
-                // The result is ignored here. The call only refreshes CashBoxCode and the cashier
-                // button states before the pay-out form uses CashBoxCode.
-                FN_Cashier_Check();
+                // The call refreshes CashBoxCode and the cashier button states before the pay-out
+                // form uses CashBoxCode; without an open cashier the pay-out does not open.
+                if (!FN_Cashier_Check())
+                {
+                    using (F_BAS_MESSAGE g = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5245")))
+                    {
+                        g.ShowDialog();
+                    }
+                    return;
+                }
                 fmp = new F_MAIN_PAYOUT_N(1, CashBoxCode);
                 fmp.ShowDialog();
                 // After the form closes, a fixed command string is written to COM5 at 9600 baud.

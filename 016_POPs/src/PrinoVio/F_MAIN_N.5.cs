@@ -200,11 +200,14 @@ namespace PrinoVio
             }
             else
             {
-                m_frmDelivery_RESV.Visible = true;
+                this.Invoke(new Action(() =>
+                {
+                    m_frmDelivery_RESV.Visible = true;
 
-                // A reservation screen is already running, so the call is passed to it through the
-                // event and no second window opens.
-                Notify_RESV(callerInfos.PhoneNumber, callerInfos.LineNo, callerInfos.Status);
+                    // A reservation screen is already running, so the call is passed to it through
+                    // the event and no second window opens.
+                    Notify_RESV(callerInfos.PhoneNumber, callerInfos.LineNo, callerInfos.Status);
+                }));
             }
         }
         // CID 수신 이벤트
@@ -277,9 +280,12 @@ namespace PrinoVio
                 }
                 else
                 {
-                    m_frmDelivery_RESV.Visible = true;
+                    this.Invoke(new Action(() =>
+                    {
+                        m_frmDelivery_RESV.Visible = true;
 
-                    Notify_RESV(_strPhoneNumber, 1, CallStatus.CONNECT);
+                        Notify_RESV(_strPhoneNumber, 1, CallStatus.CONNECT);
+                    }));
                 }
             }
         }
@@ -558,7 +564,7 @@ namespace PrinoVio
                     }
                     //+부호, ',' 구분자 문자 길이포함 자르기
                     int substringlimit = arrReceive[0].Length + arrReceive[1].Length + arrReceive[2].Length + arrReceive[3].Length + 3;
-                    _strReceiveDatas = _strReceiveDatas.Substring(0, substringlimit);
+                    _strReceiveDatas = _strReceiveDatas.Substring(substringlimit);
                     _strResult = arrReceive[1];
                 }
                 else
@@ -574,7 +580,7 @@ namespace PrinoVio
                     //+부호가 있으면 다음 "+" 앞쪽을 날림
                     else
                     {
-                        _strReceiveDatas = _strReceiveDatas.Substring(0, intRemoveIndex);
+                        _strReceiveDatas = _strReceiveDatas.Substring(intRemoveIndex);
                     }
 
                     _strResult = string.Empty;
@@ -994,7 +1000,7 @@ namespace PrinoVio
 
             try
             {
-                RollingFileController.CopyRollingFile(tempFile, path, GetFileFilter(type), true, rollingLimit);
+                RollingFileController.CopyRollingFile(tempFile, path, zip ? GetFileFilter(type).Replace(".bak", ".zip") : GetFileFilter(type), true, rollingLimit);
                 File.Delete(tempFile);
                 if (zip) File.Delete(tempFile.Replace(".zip", ".bak"));
             }
@@ -1005,7 +1011,7 @@ namespace PrinoVio
                 return null;
             }
 
-            return Path.Combine(path, fileName);
+            return Path.Combine(path, Path.GetFileName(tempFile));
         }
 
         /// <summary>

@@ -143,6 +143,10 @@ namespace PrinoVio
                                 }
                             }));
                         }
+                        else
+                        {
+                            AnnouncementRepository.DeleteAnnouncement(content[0] + content[1]);
+                        }
                     }
                 }
             }

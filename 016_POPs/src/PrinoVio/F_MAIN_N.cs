@@ -532,7 +532,7 @@ namespace PrinoVio
         }
 
         /// <summary>
-        /// The counter goes up by one per tick. With CF171 value 3 set to 2, the reminder shows
+        /// The counter goes up by the tick interval in seconds. With CF171 value 3 set to 2, the reminder shows
         /// once the counter reaches 120 (120 / 60 = 2 with integer division), and then the counter
         /// resets to 0. Values below 1 never trigger it.
         /// </summary>
@@ -540,7 +540,7 @@ namespace PrinoVio
         {
             if (clsConfig.codevals("CF171", 2) == "1")
             {
-                m_secondsCounterForHoldTimeReminder++;
+                m_secondsCounterForHoldTimeReminder += (int)(holdTimeTimer.Interval / 1000);
                 int reminderMinutes = clsUtil.str2int32(clsConfig.codevals("CF171", 3));
                 if (reminderMinutes >= 1 && reminderMinutes <= m_secondsCounterForHoldTimeReminder / 60)
                 {
@@ -732,7 +732,7 @@ namespace PrinoVio
                 {
                     using (ZENMETOR.Util.F_SERV_MSG f = new ZENMETOR.Util.F_SERV_MSG(r["Msg"].ToString(), TimeSpan.FromSeconds(30)))
                     {
-                        f.AddOwnedForm(POPs.Program.mainForm);
+                        f.Owner = POPs.Program.mainForm;
                         f.ShowDialog();
                         // Marked as displayed right after it closes, so each message is shown
                         // once.

@@ -285,12 +285,18 @@ namespace PrinoVio
                 cmd.Parameters.AddWithValue("@cash_type", SqlDbType.Char).Value = Convert.ToString(G_Type + 1);
                 cmd.Parameters.AddWithValue("@mastcode", SqlDbType.NVarChar).Value = SelMaster_Code;
             }
+            else if (G_Type == 1 && !string.IsNullOrEmpty(CashHdate) && !string.IsNullOrEmpty(CashHno))
+            {
+                // An expense no longer paid in cash keeps no CASH row under its cash key.
+                sbQuery.AppendLine("DELETE FROM CASH WHERE HDATE='" + CashHdate + "' AND HNO='" + CashHno + "'");
+            }
             if (G_Type == 1)
             {
                 var taxInclude = chkIncluded.Checked ? "1" : "0";
                 var taxState = Models.TaxValues.DetermineTasStateFromTaxValues(ResultTax?.TaxesValues.Values.ToList());
                 var selectedTax = ((TaxCode)cboTax.SelectedItem);
                 sbQuery.AppendLine(@"DECLARE @taxRate DECIMAL(18, 5)");
+                sbQuery.AppendLine($"SET @taxRate = '{ResultTax?.TaxAmount ?? 0}'");
 
                 // A tax entry that reports IsNone is treated as no tax. TaxId and TaxType are then
                 // stored as NULL.
@@ -319,8 +325,6 @@ namespace PrinoVio
                     posMaskTaxamt.Text = PME_Common.GetNumberByCurrentPrecision(0);
                 }
 
-                sbQuery.AppendLine($"SET @taxRate = '{ResultTax?.TaxAmount ?? 0}'");
-
                 // Same log-then-replace sequence as for CASH, applied to EXPENSE under Hdate/Hno,
                 // with its own SNO series in EXPENSE_LOG.
                 sbQuery.AppendLine("SELECT @SNO = ISNULL(MAX(SNO),0)+1 FROM EXPENSE_LOG WHERE HDATE='" + Hdate + "' AND HNO='" + Hno + "'");
@@ -333,6 +337,7 @@ namespace PrinoVio
                 sbQuery.AppendLine("");
 
                 sbQuery.AppendLine("DELETE FROM EXPENSE WHERE HDATE='" + Hdate + "' AND HNO='" + Hno + "'");
+                sbQuery.AppendLine("DELETE FROM EXPENSE_TAXES WHERE HDATE='" + Hdate + "' AND HNO='" + Hno + "'");
                 sbQuery.AppendLine("");
 
                 sbQuery.AppendLine("INSERT INTO EXPENSE ( HDATE, HNO, ACCOUNT_CODE, POS_ID, TAX, InvNo, AMT,NOTE, REG_EMPCODE, REG_DATE,PaymentMethod, IsTaxInclusive, TaxState, TaxId, TaxType, CASHBOX, TaxRate,Total)"
@@ -1244,6 +1249,14 @@ namespace PrinoVio
                     if (G_Type == 1 && payout_paymentMethod == null)
                     {
                         using (F_BAS_MESSAGE fr = new F_BAS_MESSAGE(clsConfig.getmsg("1244"), clsConfig.getmsg("6951")))
+                        {
+                            fr.ShowDialog();
+                        }
+                        return;
+                    }
+                    if (SelAcco_Code == "")
+                    {
+                        using (F_BAS_MESSAGE fr = new F_BAS_MESSAGE(clsConfig.getmsg("1244"), clsConfig.getmsg("1002")))
                         {
                             fr.ShowDialog();
                         }

@@ -206,10 +206,9 @@ namespace PrinoVio
 							// throws first if it is not, so Substring(0,2) and (2,2) are safe by
 							// the time this runs. Example: 0900 becomes today's date plus "09:00".
 							adjustedDate = string.Format("{0} {1}:{2}", DateTime.Now.ToString("yyyy-MM-dd"), scheduleRow["START_TIME"].ToString().Substring(0, 2), scheduleRow["START_TIME"].ToString().Substring(2, 2));
-							// Converting back through DateTime rewrites the value in the current
-							// culture's default format, the same form DateTime.Now.ToString()
-							// produces for the actual time.
-							adjustedDate = Convert.ToDateTime(adjustedDate).ToString();
+							// Converting back through DateTime rewrites the value in the fixed
+							// yyyy-MM-dd HH:mm:ss form used for the stored timecard times.
+							adjustedDate = Convert.ToDateTime(adjustedDate).ToString("yyyy-MM-dd HH:mm:ss");
 						}
 					}
 					else
@@ -223,7 +222,7 @@ namespace PrinoVio
 						if ((minutesDiff > 0 && minutesDiff <= earlyOutMinutes) || (minutesDiff < 0 && minutesDiff * -1 <= lateOutMinutes))
 						{
 							adjustedDate = string.Format("{0} {1}:{2}", DateTime.Now.ToString("yyyy-MM-dd"), scheduleRow["END_TIME"].ToString().Substring(0, 2), scheduleRow["END_TIME"].ToString().Substring(2, 2));
-							adjustedDate = Convert.ToDateTime(adjustedDate).ToString();
+							adjustedDate = Convert.ToDateTime(adjustedDate).ToString("yyyy-MM-dd HH:mm:ss");
 						}
 					}
 				}
@@ -528,9 +527,9 @@ namespace PrinoVio
 				stringBuilder.AppendLine(string.Format("'{0}'", this.g_dr_Break["HDATE"].ToString()));
 				stringBuilder.AppendLine(string.Format(", '{0}'", this.g_dr_Break["HNO"].ToString()));
 				stringBuilder.AppendLine(string.Format(", '{0}'", this.g_dr_Break["SNO1"].ToString()));
-				// Break times are written in the current culture's DateTime.ToString form, unlike
-				// timecard times, which use the fixed yyyy-MM-dd HH:mm:ss format.
-				stringBuilder.AppendLine(string.Format(", '{0}'", _strNowDateTime));
+				// Break times are written in the fixed yyyy-MM-dd HH:mm:ss format, like timecard
+				// times.
+				stringBuilder.AppendLine(string.Format(", '{0}'", Convert.ToDateTime(_strNowDateTime).ToString("yyyy-MM-dd HH:mm:ss")));
 				stringBuilder.AppendLine(", @rnote");
 				stringBuilder.AppendLine(", @applyemp");
 				stringBuilder.AppendLine(")");
@@ -542,7 +541,7 @@ namespace PrinoVio
 				stringBuilder.AppendLine(string.Format("'{0}'", this.g_dr_Clock["HDATE"].ToString()));
 				stringBuilder.AppendLine(string.Format(", '{0}'", this.g_dr_Clock["HNO"].ToString()));
 				stringBuilder.AppendLine(", '1'");
-				stringBuilder.AppendLine(string.Format(", '{0}'", _strNowDateTime));
+				stringBuilder.AppendLine(string.Format(", '{0}'", Convert.ToDateTime(_strNowDateTime).ToString("yyyy-MM-dd HH:mm:ss")));
 				stringBuilder.AppendLine(", @rnote");
 				stringBuilder.AppendLine(", @applyemp");
 				stringBuilder.AppendLine(")");
@@ -585,7 +584,7 @@ namespace PrinoVio
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("UPDATE EMPLOYEE_BREAK ");
-			stringBuilder.AppendLine(string.Format("   SET REND_DATE = '{0}'", _strNowDateTime));
+			stringBuilder.AppendLine(string.Format("   SET REND_DATE = '{0}'", Convert.ToDateTime(_strNowDateTime).ToString("yyyy-MM-dd HH:mm:ss")));
 			stringBuilder.AppendLine("     , RNOTE = @rnote");
 			stringBuilder.AppendLine("     , APPLY_EMPCODE = @applyemp");
 			// The update targets the exact break row loaded when the form opened, found by HDATE,

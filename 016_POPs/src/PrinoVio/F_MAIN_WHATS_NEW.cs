@@ -76,9 +76,9 @@ namespace PrinoVio
                 // lands there rather than next to the executable.
                 var environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(userDataFolder: data_dir);
                 await webView21.EnsureCoreWebView2Async(environment);
-                // This read throws if Page.html is absent, which aborts loading even when online.
-                // The spinner then keeps running.
-                string htmlText = File.ReadAllText(pagefilepath);
+                // Page.html is read only when present, so a missing local copy does not abort
+                // loading.
+                string htmlText = File.Exists(pagefilepath) ? File.ReadAllText(pagefilepath) : string.Empty;
 
 
                 // Only when the reachability check passes within 15000 ms does the form load the

@@ -69,6 +69,13 @@ namespace PrinoVio
             return value?.Replace("'", "''");
         }
 
+        private void UncheckOrderRow(DataRow orderRow)
+        {
+            var r = grdOrders.Rows.OfType<Row>().FirstOrDefault(x => x.UserData == orderRow);
+            if (r != null)
+                r[0] = false;
+        }
+
         /// <summary>
         /// Entry point for table-change notifications. The ringtone and blink state are updated
         /// even when no form is open.
@@ -314,6 +321,7 @@ namespace PrinoVio
 
         private async Task AcceptOrderAsync(DataRow orderRow)
         {
+            var accepted = false;
             try
             {
                 var tableCode = orderRow["TAB_CODE"].ToString();
@@ -340,6 +348,7 @@ namespace PrinoVio
                 // Printing, messaging and platform callbacks run only when DBExec returns 0.
                 if (clsDBProcess.DBExec(sb.ToString(), true, false) == 0)
                 {
+                    accepted = true;
                     // An order counts as updated when FIRST_DATE is earlier than LAST_DATE. This
                     // flag is passed to the kitchen print.
                     var isUpdated = clsDBProcess.DBSelect($"SELECT CASE WHEN FIRST_DATE < LAST_DATE THEN 1 ELSE 0 END FROM ORDER_H WHERE SALEDATE='{SqlText(saleDate)}' AND CHECK_NO='{SqlText(checkNo)}'", true).ToBool();
@@ -374,10 +383,16 @@ namespace PrinoVio
                     // accepted locally.
                     await HandleAppsUponAccept(saleDate, checkNo, sourceType, sourceTicketId, sourceId);
                 }
+                else
+                {
+                    UncheckOrderRow(orderRow);
+                }
             }
             catch (Exception ex)
             {
                 clsUtil.writeerrlog(ex.ToString(), true);
+                if (!accepted)
+                    UncheckOrderRow(orderRow);
                 PME_Common.ShowMessageDialog("Error occurred while accepting the order.");
             }
         }
@@ -466,10 +481,15 @@ namespace PrinoVio
                 {
                     await HandleAppsUponReject(saleDate, checkNo, sourceType, sourceTicketId, sourceId);
                 }
+                else
+                {
+                    UncheckOrderRow(orderRow);
+                }
             }
             catch (Exception ex)
             {
                 clsUtil.writeerrlog(ex.ToString(), true);
+                UncheckOrderRow(orderRow);
                 PME_Common.ShowMessageDialog("Error occurred while rejecting the order.");
             }
         }

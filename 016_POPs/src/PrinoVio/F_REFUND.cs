@@ -135,7 +135,7 @@ namespace PrinoVio
             }
             else
             {
-                strTemp.Add("select SH.hdate+SH.hno as recno,SH.reg_date,SH.TAMT,SAC.PAY_TYPE,SAC.APPTYPE,SAC.APPNO,SAC.sno,SAC.APPAMT, SH.BUSI_TYPE , SH.SURCHARGE, SH.SURCHARGE_TAX, SH.TABLE_CHARGE_TAX, SH.DEL_CHARGE, SH.DEL_CHARGE_TAX, SH.TIP_AMT,\tTAX AS TOTALTAX, TAX1, TAX2, TAX3,SH.TABLE_CHARGE " + Environment.NewLine +
+                strTemp.Add("select SH.hdate+SH.hno as recno,SH.reg_date,SH.TAMT,SAC.PAY_TYPE,SAC.APPTYPE,SAC.APPNO,SAC.sno,SAC.APPAMT, SH.BUSI_TYPE , SH.SURCHARGE, SH.SURCHARGE_TAX, SH.TABLE_CHARGE_TAX, SH.DEL_CHARGE, SH.DEL_CHARGE_TAX, SH.TIP_AMT,\tTAX AS TOTALTAX, TAX1, TAX2, TAX3,SH.TABLE_CHARGE, ROUND_OFF " + Environment.NewLine +
                 " from sale_h SH " + Environment.NewLine +
                 "join sale_ac SAC on SH.hdate = SAC.hdate and SH.hno = SAC.hno" + Environment.NewLine +
                 "where SH.hdate+SH.hno = '" + m_recno + "' and SAC.sno = '" + m_orgsno + "'");
@@ -618,7 +618,7 @@ namespace PrinoVio
 
             for (int i = 1; i <= grdDetail.Rows.Count - 1; i++)
             {
-                if (Convert.ToBoolean(grdDetail.Rows[i]["SELECT"]))
+                if (Convert.ToBoolean(grdDetail.Rows[i]["SELECT"]) && grdDetail.Rows[i].Visible)
                 {
                     //이전거 지우고
                     m_retsql.Add("DELETE FROM @SALED_TMP");
@@ -705,12 +705,12 @@ namespace PrinoVio
 
         public string[] CancelledItems()
         {
-            var cancelledItems = grdDetail.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(m => m.Index > 0 && grdDetail.GetCellCheck(m.Index, 0) == C1.Win.C1FlexGrid.CheckEnum.Checked ).Select(m => m["SNO"]?.ToString()).ToArray();
+            var cancelledItems = grdDetail.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(m => m.Index > 0 && m.Visible && grdDetail.GetCellCheck(m.Index, 0) == C1.Win.C1FlexGrid.CheckEnum.Checked ).Select(m => m["SNO"]?.ToString()).ToArray();
             return cancelledItems;
         }
         public string[] CancelledItemsCodes()
         {
-            var cancelledItems = grdDetail.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(m => m.Index > 0 && grdDetail.GetCellCheck(m.Index, 0) == C1.Win.C1FlexGrid.CheckEnum.Checked ).Select(m => m["ITEM_CODE"]?.ToString()).ToArray();
+            var cancelledItems = grdDetail.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where(m => m.Index > 0 && m.Visible && grdDetail.GetCellCheck(m.Index, 0) == C1.Win.C1FlexGrid.CheckEnum.Checked ).Select(m => m["ITEM_CODE"]?.ToString()).ToArray();
             return cancelledItems;
         }
         

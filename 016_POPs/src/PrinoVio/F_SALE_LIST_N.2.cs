@@ -399,7 +399,7 @@ namespace PrinoVio
 
                         if (fIC != null)
                         {
-                            DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fIC);
+                            DorteRel.Initializer.clsSattleCommon.TakeFiscalInvoice(fIC);
                             clsOrdCommon.MakeSDCBill(fIC, grdRefund.Rows[grdRefund.Row]["SALETYPE"].ToString() == "R" ? PrintTypeEnum.REFUND : PrintTypeEnum.REPRINT, clsUtil.getposid(), true);
                         }
                     }

@@ -831,7 +831,7 @@ namespace PrinoVio
                     var fisicalInvoice = DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.SingleOrDefault(x => x.InternalReference.Item1 == hdateNodash && x.InternalReference.Item2 == hnoGrid);
                     if (fisicalInvoice != null)
                     {
-                        DorteRel.Initializer.clsSattleCommon.FisicalInvoiceQueue.TryTake(out fisicalInvoice);
+                        DorteRel.Initializer.clsSattleCommon.TakeFiscalInvoice(fisicalInvoice);
                         clsOrdCommon.MakeSDCBill(fisicalInvoice, payInfo, PrintTypeEnum.BillVoid, clsUtil.getposid(), false);
                     }
                 }

@@ -221,7 +221,6 @@ namespace PrinoVio
                         + Environment.NewLine + "TAX1*(-1),TAX2*(-1),TAX3*(-1),"
                         + Environment.NewLine + "BUSI_TYPE,REG_EMPCODE,REG_DATE"
                     + Environment.NewLine + "from sale_d where hdate='" + m_ds.Tables[1].Rows[i]["HDATE"].ToString().Replace("'", "''") + "' and hno='" + m_ds.Tables[1].Rows[i]["HNO"].ToString().Replace("'", "''") + "' and sno='" + m_ds.Tables[1].Rows[i]["SNO"].ToString().Replace("'", "''") + "'" //원거래 sale_d
-                    + Environment.NewLine + "select @newsno = isnull(max(sno),0)+1 from sale_m where hdate = @newhdate and hno = @newhno " //sale_m
                     + Environment.NewLine + "insert into SALE_M"
                         + Environment.NewLine + "(HDATE,HNO,SNO,"
                         + Environment.NewLine + "LNO,TNO,ITEM_CODE,"

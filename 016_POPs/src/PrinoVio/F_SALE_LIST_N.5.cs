@@ -151,6 +151,8 @@ namespace PrinoVio
             var Reason = String.Empty;
             String[] childsWillCancel = null;
             var isCoupunRefundReasonOptional = clsConfig.codevals("CF169", 3).ToBool();
+            var confirmYes = false;
+            string couponNotes = null;
 
             if (!_close)
             {
@@ -162,9 +164,8 @@ namespace PrinoVio
                     }
                 }
 
-                var confirmYes = false;
                 var couponId = String.Empty;
-                string couponNotes = clsDBProcess.DBSelect("SELECT Coupon FROM SALE_H WHERE HDATE='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8)
+                couponNotes = clsDBProcess.DBSelect("SELECT Coupon FROM SALE_H WHERE HDATE='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8)
                                                  + "' AND HNO='" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8) + "'");
                 if (!string.IsNullOrWhiteSpace(couponNotes))
                 {
@@ -221,13 +222,6 @@ namespace PrinoVio
                     }
                 }
 
-                //Return Coupon
-                if (confirmYes)
-                {
-                    CouponRepository.ReturnCoupon(couponNotes);
-
-                    try { F_MAIN_N.SyncCouponsReturns(); } catch { }
-                }
                 //Call and return Full
                 if (grdPayment.Rows.Count == 2 && grdRefund.Rows[grdRefund.Row]["CARDCNT"].ToString() == "1")
                 {
@@ -555,7 +549,7 @@ namespace PrinoVio
                             break;
 
                         case "VN201":
-                            if (row.Length != 0)
+                            if (payments.Length != 0)
                             {
                                 VoidGiftCard(vncode, payments[0]["APPNO"].ToString());
                             }
@@ -764,6 +758,14 @@ namespace PrinoVio
 
                 var newhdate = ((RS[0] as string[])[0]);
                 var newhno = ((RS[0] as string[])[1]);
+
+                //Return Coupon
+                if (confirmYes)
+                {
+                    CouponRepository.ReturnCoupon(couponNotes);
+
+                    try { F_MAIN_N.SyncCouponsReturns(); } catch { }
+                }
 
                 SalesRepository.TryInsertEInvoiceRecord(newhdate, newhno);
 

@@ -398,6 +398,7 @@ namespace PrinoVio
                     // The dot animation runs on a plain thread that writes straight to the grid
                     // cells. It cycles ".", "..", "..." every 500 ms until it is aborted.
                     Thread T = new Thread(() => {
+                        Thread self = Thread.CurrentThread;
                         try
                         {
                             while (true)
@@ -406,8 +407,15 @@ namespace PrinoVio
                                 for (int d = 0; d < 3; d++)
                                 {
                                     textVal += ".";
-                                    grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[0])] = textVal;
-                                    grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[1])] = textVal;
+                                    string shown = textVal;
+                                    Invoke(new Action(() =>
+                                    {
+                                        if ((self.ThreadState & (ThreadState.AbortRequested | ThreadState.Aborted)) == 0)
+                                        {
+                                            grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[0])] = shown;
+                                            grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[1])] = shown;
+                                        }
+                                    }));
                                     Thread.Sleep(500);
                                 }
                             }
@@ -775,7 +783,7 @@ namespace PrinoVio
                     {
                         lbTo.Text = lbFrom.Text;
                     }
-                    LoadOrders();
+                    btnRefresh_Click(null, null);
                 }
             }
         }
@@ -791,7 +799,7 @@ namespace PrinoVio
                     {
                         lbFrom.Text = lbTo.Text;
                     }
-                    LoadOrders();
+                    btnRefresh_Click(null, null);
                 }
             }
         }

@@ -652,7 +652,7 @@ namespace PrinoVio
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            foreach (Row row in grdOrders.Rows.Cast<Row>().Skip(1))
+            foreach (Row row in grdOrders.Rows.Cast<Row>().Skip(1).Where(o => o.Visible))
             {
                 row[0] = true;
             }

@@ -803,7 +803,7 @@ namespace PrinoVio
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            foreach (var row in grdOrders.Rows.Cast<Row>().Skip(1))
+            foreach (var row in grdOrders.Rows.Cast<Row>().Skip(1).Where(o => o.Visible))
             {
                 row[0] = true;
             }

@@ -1078,7 +1078,7 @@ namespace PrinoVio
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            foreach (var item in grdOrders.Rows.Cast<Row>().Skip(1))
+            foreach (var item in grdOrders.Rows.Cast<Row>().Skip(1).Where(o => o.Visible))
             {
                 item[0] = true;
             }

@@ -588,8 +588,16 @@ namespace PrinoVio
                             for (int i = 0; i < 3; i++)
                             {
                                 txt += ".";
-                                grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[0])] = txt;
-                                grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[1])] = txt;
+                                var dots = txt;
+                                BeginInvoke(new Action(() =>
+                                {
+                                    Thread current;
+                                    if (loadingsThread.TryGetValue(row, out current) && (current.ThreadState & (ThreadState.AbortRequested | ThreadState.Aborted | ThreadState.Stopped)) == 0)
+                                    {
+                                        grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[0])] = dots;
+                                        grdOrders[row.Index, grdOrders.Cols.IndexOf(cols[1])] = dots;
+                                    }
+                                }));
                                 Thread.Sleep(500);
                             }
                         }

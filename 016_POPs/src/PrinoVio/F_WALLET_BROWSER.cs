@@ -13,10 +13,12 @@ namespace PrinoVio
     public partial class F_WALLET_BROWSER : POSForm
     {
         Timer timer = new Timer();
+        System.Threading.SynchronizationContext uiContext;
 
         public F_WALLET_BROWSER(string url)
         {
             InitializeComponent();
+            uiContext = System.Threading.SynchronizationContext.Current;
 
             timer.Interval = 5;
             //Event raised at every Interval  
@@ -59,7 +61,7 @@ namespace PrinoVio
                 if (isConnected == true)
                 {
                     Uri uri = new Uri(link);
-                    webBrowser1.Url = uri;
+                    uiContext.Post(_ => { try { webBrowser1.Url = uri; } catch { } }, null);
                 }
 
             }

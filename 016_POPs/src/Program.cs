@@ -88,6 +88,7 @@ namespace POPs
 
         internal static DorteRel.Common.OrdCommon clsOrdCommon { get; } = new OrdCommon();
         private static DorteRel.Helper.SystemDateProtection systemDateProtection = new DorteRel.Helper.SystemDateProtection();
+        public static F_BAS_WAIT fwait = new F_BAS_WAIT();
         internal static clsSETTLECommon clsSattleCommon { get; } = new clsSETTLECommon { WaitForm = fwait };
         internal static CommonucationCenter PopsManagementServer { get; } = new CommonucationCenter();
         public static EmailManager emailManager;
@@ -420,6 +421,7 @@ namespace POPs
             {
                 // The callback runs on the search thread that matched the server key; it rewrites
                 // DBIP and reopens the database with the found address.
+                bool reopenFailed = false;
                 bool Success = TryFindServer((string ip, string serverInstance) =>
                 {
                     // An empty instance name from the server reply falls back to the instance
@@ -438,9 +440,12 @@ namespace POPs
                             f_DBSetting.ShowDialog();
                         }
                         Application.Exit();
+                        reopenFailed = true;
                         return;
                     }
                 });
+                if (reopenFailed)
+                    return;
                 // No reachable server with a matching key: the connection message is shown and
                 // startup ends.
                 if (!Success)
@@ -1425,7 +1430,6 @@ namespace POPs
                     }
             }
         }
-        public static F_BAS_WAIT fwait = new F_BAS_WAIT();
         public static F_BAS_WAIT_PROGRESS fwait_progress = new F_BAS_WAIT_PROGRESS();
     }
 }

@@ -196,8 +196,8 @@ namespace POPs.Settle
                 // This screen has no check number: the reference is the time of the request alone.
                 var qrResult = await benefitPayProcessor.GetQRAndReferenceNumber(null, m_payinfo.dpayed, cmbCurrency.Text);
 
-                // On success the wait indicator is hidden here; the catch path shows an error
-                // dialog without this call.
+                // On success the wait indicator is hidden here; on the catch path
+                // ShowMessageDialog hides it before showing the error.
                 POPs.UTIL.PME_Common.HidePleaseWait();
 
                 OnQRReceived(qrResult.QRImage, qrResult.RefNumber);
@@ -216,7 +216,7 @@ namespace POPs.Settle
 
         /// <summary>
         /// Stores the reference number in the result so the caller gets it through GetResult. The
-        /// printed and displayed amount comes from the current amount text and currency.
+        /// displayed amount comes from the current amount text and currency, and printing reuses it.
         /// </summary>
         private void OnQRReceived(Bitmap qrImage, string refNumber)
         {
@@ -294,7 +294,7 @@ namespace POPs.Settle
                     
                     receiptBuilder.AddEmptyLine(2);
                     receiptBuilder.AddRichString(
-                        clsConfig.getprintmsg("1523") + " : " + this.txtRECV.Text + " " + this.cmbCurrency.Text,
+                        clsConfig.getprintmsg("1523") + " : " + this.tbQrAmount.Text.Substring("QR: ".Length),
                         null, 3, Alignment.Middle
                     );
 

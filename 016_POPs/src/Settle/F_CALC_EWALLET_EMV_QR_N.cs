@@ -416,7 +416,7 @@ namespace POPs.Settle
                         receipt.AddImage(image, DorteRel.Helper.Alignment.Middle, null);
                     }
                     receipt.AddEmptyLine(2);
-                    receipt.AddRichString(clsConfig.getprintmsg("1523") + " : " + this.txtRECV.Text + " " + cmbCurrency.Text, boldSize: 3, alignment: DorteRel.Helper.Alignment.Middle);
+                    receipt.AddRichString(clsConfig.getprintmsg("1523") + " : " + this.tbQrAmount.Text.Substring("QR: ".Length), boldSize: 3, alignment: DorteRel.Helper.Alignment.Middle);
                     receipt.AddEmptyLine(2);
                     receipt.AddDoubleAlignmentRichString(clsConfig.getprintmsg("6909"), m_payinfo.RefNumber);
                     receipt.AddDoubleAlignmentRichString(DateTime.Now.ToString(), clsUtil.getempname());

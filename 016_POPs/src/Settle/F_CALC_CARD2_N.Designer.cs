@@ -32,6 +32,7 @@ namespace POPs.Settle
 			this.InitializeComponent();
 			this.m_dorgbal = _balance;
 			this.refNumber = _refNumber;
+			this.isMultiDelivery = _isMultiDelivery;
 			this.PaymentSource = _PaymentSource;
 			this.isRefund = _isRefund;
 			clsConfig.getformat("110", ref this.m_format);

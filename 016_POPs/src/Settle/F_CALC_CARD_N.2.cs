@@ -35,8 +35,8 @@ namespace POPs.Settle
 
             // Local and transmission times are both stamped on each attempt, so each retry carries
             // its own times next to its new STAN.
-            cardInfoTimeout.LocalDateTime = String.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
-            cardInfoTimeout.TrnmsnDateTime = String.Format("{0:yyyyMMddhhmmss}", DateTime.UtcNow);
+            cardInfoTimeout.LocalDateTime = String.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
+            cardInfoTimeout.TrnmsnDateTime = String.Format("{0:yyyyMMddHHmmss}", DateTime.UtcNow);
 
             PayPlus.CreditReversalRequest crr = new PayPlus.CreditReversalRequest(cardInfoTimeout);
             string xmlm = crr.GetXMLData();
@@ -78,9 +78,10 @@ namespace POPs.Settle
                 if (ds.Tables.Contains("CardGrp"))
                     ds.Tables["CardGrp"].Rows[0]["AcctNum"] = m_payinfo.strcardno;
 
-                // This assumes RespGrp exists and has at least one row whenever the HTTP status is
-                // OK. A missing table or row throws on the timer thread.
-                if (ds.Tables["RespGrp"].Rows[0]["RespCode"].ToString() == "000")
+                // RespGrp is checked for a first row before it is read. A missing table or row is
+                // logged and counted as a failed attempt.
+                bool hasRespGrp = ds.Tables.Contains("RespGrp") && ds.Tables["RespGrp"].Rows.Count > 0;
+                if (hasRespGrp && ds.Tables["RespGrp"].Rows[0]["RespCode"].ToString() == "000")
                 {
 
                     String responseXml = ds.GetXml();
@@ -105,7 +106,7 @@ namespace POPs.Settle
                                                     + "Return Code: " + ReturnCode + System.Environment.NewLine
                                                     + "ClientRef: " + cardInfoTimeout.ClientRef + System.Environment.NewLine
                                                     + "STAN: " + cardInfoTimeout.STAN + System.Environment.NewLine
-                                                    + "Resp Code: " + ds.Tables["RespGrp"].Rows[0]["RespCode"].ToString() + System.Environment.NewLine
+                                                    + "Resp Code: " + (hasRespGrp ? ds.Tables["RespGrp"].Rows[0]["RespCode"].ToString() : "") + System.Environment.NewLine
                                                     + responseXml + System.Environment.NewLine
                                                     + System.Environment.NewLine);
                 }

@@ -1504,8 +1504,8 @@ namespace POPs.Settle
                         cardInfo.m_tenderType = _TenderType.ToString();
 
                         // Refunds, house accounts, balance inquiries, and sales with no check
-                        // number all get a time-based order number (MMddhhmm). Like the other
-                        // stamps, it uses a 12-hour clock. It is used only when OrderNum is empty.
+                        // number all get a time-based order number (MMddhhmm). It uses a 12-hour
+                        // clock. It is used only when OrderNum is empty.
                         if (cardInfo.m_tranType.ToUpper() == "REFUND"
                             || m_HouseAccount == "HOUSE" || m_ttype == TTYPE.BALANCEINQUIRY ||
                             (m_chkinfo.check_num == null && cardInfo.ReversalInd != "Void"))
@@ -1519,10 +1519,10 @@ namespace POPs.Settle
                             }
                         }
 
-                        cardInfo.LocalDateTime = string.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
+                        cardInfo.LocalDateTime = string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
                         // The local time and the UTC transmission time are both kept, because a
                         // reversal sends them back as the original times.
-                        cardInfo.TrnmsnDateTime = string.Format("{0:yyyyMMddhhmmss}", DateTime.UtcNow);
+                        cardInfo.TrnmsnDateTime = string.Format("{0:yyyyMMddHHmmss}", DateTime.UtcNow);
                         STANManager mgr = new STANManager();
                         // Each request consumes the next system trace number. The new number is
                         // saved before sending, so a failed send still uses it up and the next
@@ -2041,7 +2041,7 @@ namespace POPs.Settle
                                     "Resp Code: " + ds.Tables["RespGrp"].Rows[0]["RespCode"].ToString() + Environment.NewLine +
                                     xmlRespMask + Environment.NewLine);
 
-                                    m_payinfo.TranStatus = ds.Tables["RespGrp"].Rows[0]["AddtlRespData"].ToString();
+                                    m_payinfo.TranStatus = ds.Tables["RespGrp"].Columns.Contains("AddtlRespData") ? ds.Tables["RespGrp"].Rows[0]["AddtlRespData"].ToString() : string.Empty;
                                     m_payinfo.FIELD12 = cardInfo.m_tranType;
 
                                     sReader.Close();
@@ -2093,6 +2093,7 @@ namespace POPs.Settle
                                     cardInfoTimeout.PartAuthrztnApprvlCapablt = "1";
                                     cardInfoTimeout.AppName = Application.ProductName;
                                     cardInfoTimeout.AppVersionNum = Application.ProductVersion;
+                                    cardInfoTimeout.OrigSTAN = cardInfo.STAN;
                                     vncodeTimeout = vncode;
                                     string responseMsg = "";
                                     if (xmlResp == null)

@@ -145,6 +145,12 @@ namespace POPs.Settle
 				return false;
 			}
 
+			if(this.m_cCoupon.ExpireDate < DateTime.Today)
+			{
+				this.lblMessage.Text = clsConfig.getmsg("5623");
+				return false;
+			}
+
 			// The coupon may not exceed the amount due. With a balance of 10, a price of 12 gives
 			// -2 and is rejected, while a price of 10 gives 0 and is accepted.
 			if(this.m_dBalance - this.m_cCoupon.Price < 0)

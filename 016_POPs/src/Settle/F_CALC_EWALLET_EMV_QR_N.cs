@@ -242,7 +242,7 @@ namespace POPs.Settle
                     {
                         PME_Common.ShowMessageDialog(8391);
                         // This return still passes through finally, which re-enables the keypad
-                        // and releases the semaphore, but leaves the please-wait shown.
+                        // and releases the semaphore.
                         return;
                     }
 
@@ -281,6 +281,7 @@ namespace POPs.Settle
 		/// </summary>
 		private async void OnQRReceived(Bitmap qrImage, string refNumber)
         {
+            double chargedAmt = m_payinfo.dpayed;
             qrImageBox.BackgroundImage = qrImage;
             m_payinfo.RefNumber = refNumber;
             tbQrAmount.Text = "QR: " + txtRECV.Text + " " + cmbCurrency.Text;
@@ -309,7 +310,7 @@ namespace POPs.Settle
                 // Give the customer 10 sec to complete payment before checking for it
 				await System.Threading.Tasks.Task.Delay(10000);
             }
-            WaitForPayment(refNumber, clsUtil.str2float(txtRECV.Text, false));
+            WaitForPayment(refNumber, chargedAmt);
         }
 
         /// <summary>

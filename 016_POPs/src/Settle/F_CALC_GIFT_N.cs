@@ -344,6 +344,7 @@ public class F_CALC_GIFT_N : POSForm
 		}
 		catch (Exception ex)
 		{
+			Program.fwait.Hide();
 			using F_BAS_MESSAGE f_BAS_MESSAGE3 = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), ex.Message);
 			f_BAS_MESSAGE3.ShowDialog();
 		}

@@ -372,9 +372,9 @@ namespace POPs.Settle
                         // If there is none, the window falls back to the last ten years.
                         sbQuery.AppendLine("SELECT TOP(1) @lastSettlement = REG_DATE");
                         sbQuery.AppendLine("FROM CUSTOMER_AC");
-                        // This matches CUSTOMER_CODE against CustomerCard, not CustomerCode. Null
-                        // is treated as an empty string.
-                        sbQuery.AppendLine("WHERE CUSTOMER_CODE = '" + (strCustCode ?? string.Empty).Replace("'", "''") + "'");
+                        // This matches CUSTOMER_CODE against CustomerCode, as the account rows store
+                        // it. Null is treated as an empty string.
+                        sbQuery.AppendLine("WHERE CUSTOMER_CODE = '" + (m_cMisu.CustomerCode ?? string.Empty).Replace("'", "''") + "'");
                         sbQuery.AppendLine("ORDER BY REG_DATE DESC");
                         sbQuery.AppendLine("");
 
@@ -386,7 +386,7 @@ namespace POPs.Settle
                         sbQuery.AppendLine("INNER JOIN SALE_AC SA");
                         sbQuery.AppendLine("ON SH.HDATE = SA.HDATE");
                         sbQuery.AppendLine("AND SH.HNO = SA.HNO");
-                        sbQuery.AppendLine("WHERE SH.CUSTOMER_CODE = '" + (strCustCode ?? string.Empty).Replace("'", "''") + "'");
+                        sbQuery.AppendLine("WHERE SH.CUSTOMER_CODE = '" + (m_cMisu.CustomerCode ?? string.Empty).Replace("'", "''") + "'");
                         sbQuery.AppendLine("AND SA.PAY_TYPE = 'PY104'");
                         sbQuery.AppendLine("AND SH.REG_DATE > CASE WHEN @lastSettlement IS NULL OR @lastSettlement='' THEN DATEADD(YEAR,-10,GETDATE()) ELSE @lastSettlement END");
 
@@ -717,7 +717,7 @@ namespace POPs.Settle
 
 
             // For PY100, a negative drawer entry is written after the transaction block. It is
-            // therefore not covered by the rollback above.
+            // written only when the transaction above committed.
             if (_strPayedType == "PY100")
             {
                 string strCloseTime = clsConfig.codevals("CF110", 2);
@@ -729,13 +729,14 @@ namespace POPs.Settle
                 sbQuery.AppendLine("SELECT @CASHHDATE = SUBSTRING(DBO.F_HDATEHNO('CASH','" + strCloseTime + "'),1,8)");
                 sbQuery.AppendLine("SELECT @CASHHNO = SUBSTRING(DBO.F_HDATEHNO('CASH','" + strCloseTime + "'),9,4)");
                 sbQuery.AppendLine("");
+                sbQuery.AppendLine("IF @RESULT = 0");
                 sbQuery.AppendLine("INSERT INTO CASH (HDATE,HNO,CASHBOX,POS_ID,CASH_TYPE,ACCOUNT_CODE,AMT,REG_EMPCODE,REG_DATE,SD)");
                 sbQuery.AppendLine("VALUES (@CASHHDATE,@CASHHNO,'" + clsConfig.getcashboxcode() + "','" + clsUtil.getposid() + "','5','9999','" + dbCancelAmount.ToString() + "','" + clsUtil.getempno() + "',GETDATE(),'0')");
             }
 
             DataTable dt = new DataTable();
             // This runs on the TENDER connection, while InsertCustomerAccount uses ORDER.
-            if (cGlobal.GetDBManager("TENDER").SelectQuery(sbQuery.ToString(), dt))
+            if (cGlobal.GetDBManager("TENDER").SelectQuery(sbQuery.ToString(), dt) && dt.Rows.Count > 0)
             {
 
                 // Row 0 is the reversal row returned by the SELECT after the commit. The drawer

@@ -196,10 +196,9 @@ namespace POPs.Settle
 					// The batch commits only when both the INSERT and the UPDATE raised no error,
 					// and selects the new row only after a commit, so a false result or an empty
 					// table both mean nothing was recorded.
-					if (cGlobal.GetDBManager("TENDER").SelectQuery(sb.ToString(), dt) == true)
+					if (cGlobal.GetDBManager("TENDER").SelectQuery(sb.ToString(), dt) == true && dt.Rows.Count > 0)
 					{
-						// Reading Rows[0] assumes the select returned the new row; a successful
-						// query that returns no rows would throw here.
+						// Rows[0] is read only when the select returned the new row.
 						_drCancelData = dt.Rows[0];
 						_cDialogResult = System.Windows.Forms.DialogResult.OK;
 					

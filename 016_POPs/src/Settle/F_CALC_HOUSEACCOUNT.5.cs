@@ -46,10 +46,8 @@ namespace POPs.Settle
                     {
                         content.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content("  Total TAX : ", clsUtil.str2float(dr[6], false).ToString(PME_Common.PriceFormat))));
                     }
-                    // The discount line is printed only when column 3 itself reads "0", so it can
-                    // only ever show a zero discount. Change this together with the value it
-                    // prints.
-                    if (dr[3].ToString() == "0")
+                    // The discount line is printed only when column 3 holds a nonzero discount.
+                    if (clsUtil.str2float(dr[3], false) != 0)
                     {
                         content.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content("  Total Discount : ", clsUtil.str2float(dr[3], false).ToString(PME_Common.PriceFormat))));
                     }

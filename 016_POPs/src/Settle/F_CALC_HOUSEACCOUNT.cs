@@ -97,14 +97,12 @@ namespace POPs.Settle
             InitializeComponent();
 
 
-            // The price format is loaded only in this constructor. The constructor that takes a
-            // customer code never calls getformat, so there every amount is formatted with an
-            // empty format string.
+            // The price format is loaded here and in the constructor that takes a customer code.
             clsConfig.getformat("110", ref m_strPriceFormat);
 
             var LOCALCODE = clsConfig.codevals("CF143", 1);
             // When the local code is VN104, the debit button is hidden. SetBtnUseable does not
-            // touch the debit button, so this is the only place in this file that changes it.
+            // touch the debit button, so the constructors are the only places in this file that change it.
             if (LOCALCODE == "VN104")
             {
                 btnDebitCard.Visible = false;
@@ -121,6 +119,12 @@ namespace POPs.Settle
             : base(true)
         {
             InitializeComponent();
+
+            clsConfig.getformat("110", ref m_strPriceFormat);
+            if (clsConfig.codevals("CF143", 1) == "VN104")
+            {
+                btnDebitCard.Visible = false;
+            }
 
             // The customer is looked up by code without opening the selection dialog. If the
             // lookup fails, the form opens empty and the pay buttons keep their designer state.

@@ -200,9 +200,9 @@ namespace POPs.Settle
                         lblPHONE.Text = memForm.MemberInfo.MemMobile == "" ? memForm.MemberInfo.MemPhone : memForm.MemberInfo.MemMobile;
                         txtCardNO.Text = memForm.MemberInfo.MemCard;
                         txtCardNO.Tag = memForm.MemberInfo.MemCode;
-                        // Here the used balance is looked up by customer code taken from Tag,
-                        // while DispCustomer passes the card number to F_GETMISU.
-                        String strMisu = "select dbo.F_GETMISU('" + txtCardNO.Tag?.ToString().Replace("'", "''") + "')";
+                        // Here the used balance is looked up by the card number, as DispCustomer
+                        // also passes the card number to F_GETMISU.
+                        String strMisu = "select dbo.F_GETMISU('" + txtCardNO.Text.Replace("'", "''") + "')";
                         lblMisu.Text = clsUtil.str2float(clsDBProcess.DBSelect(strMisu, true), false).ToString(m_strformat);
                         m_customer_code = txtCardNO.Tag.ToString();
                         m_payinfo.strcustomercode = m_customer_code;
@@ -234,7 +234,7 @@ namespace POPs.Settle
             // A swipe is recognised only when the trimmed card text starts with the Track2 start
             // sentinel and ends with the end sentinel. When config M00 item 5 is "1", the reader
             // is taken to append a newline, so that newline must also be part of the ending.
-            if (txtCardNO.Text.Trim().StartsWith(m_cp.Track2SS) && txtCardNO.Text.Trim().EndsWith(m_cp.Track2ES + (clsConfig.GetValue("M00", 5) == "1" ? Environment.NewLine : "")))
+            if (txtCardNO.Text.Trim().StartsWith(m_cp.Track2SS) && (clsConfig.GetValue("M00", 5) == "1" ? txtCardNO.Text : txtCardNO.Text.Trim()).EndsWith(m_cp.Track2ES + (clsConfig.GetValue("M00", 5) == "1" ? Environment.NewLine : "")))
             {
                 retVal = m_cp.ParseTrack2(txtCardNO.Text.Trim());
                 // Only a ParseTrack2 result of 2 replaces the card text with the PAN and runs the

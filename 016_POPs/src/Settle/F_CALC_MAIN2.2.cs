@@ -57,7 +57,7 @@ namespace POPs.Settle
                                  + Environment.NewLine + "'" + clsUtil.getposid() + "','" + clsConfig.getcashboxcode() + "','PY100',"
                                  + Environment.NewLine + (res.dchange == 0 ? Math.Abs(res.dpayed) * -1 : Math.Abs(res.dorgbal) * -1) + ","
                                  + (res.dchange == 0 ? res.dpayed * -1 : res.dorgbal * -1) + ",0,"
-                                 + Environment.NewLine + "'" + m_regempcode + $"',getdate(),'3', '{SqlStr(res.Currency?.Code)}', {res.Currency?.ConvRate ?? 1}, {res.Currency?.RoundOff*-1})");
+                                 + Environment.NewLine + "'" + m_regempcode + $"',getdate(),'3', '{SqlStr(res.Currency?.Code)}', {res.Currency?.ConvRate ?? 1}, {(res.Currency?.RoundOff ?? 0)*-1})");
 
                     m_retsql.Add("select @cashgenno = DBO.F_HDATEHNO('CASH','" + turnCode + "')");
                     m_retsql.Add("select @cashhdate = left(@cashgenno,8)");

@@ -434,7 +434,7 @@ namespace POPs.Settle
                     bb.DisableBackgroundImage = bb.BackgroundImage;
                     // The Tag carries the function code that settleButton_Click switches on.
                     bb.Tag = barcodeID;
-                    bb.Enabled = true;
+                    bb.Enabled = CheckSettleBtn(barcodeID);
                     i++;
                 }
             }

@@ -15,7 +15,7 @@ namespace POPs.Settle
         /// <summary>
         /// Card and debit payment. Unlike the other tenders, this one writes its SALE_AC row at
         /// once through the RECALL connection instead of queueing it in m_retsql, so the row exists
-        /// before the receipt prints.
+        /// before the receipt prints. Only when that write fails is the row queued in m_retsql.
         /// </summary>
         private void ProcessSettle_Debit()
         {
@@ -177,12 +177,13 @@ namespace POPs.Settle
             sql.AppendLine(", " + "0" + ", " + "0" + " ");
             sql.AppendLine(") ");
 
-            // If the insert fails, a message is shown and nothing prints. The balance, paid total
-            // and button changes made above stay in place.
+            // If the insert fails, a message is shown and the row is queued in m_retsql like the
+            // other tenders. The balance, paid total and button changes made above stay in place.
             if (!cGlobal.GetDBManager("RECALL").ExecuteQuery(sql.ToString()))
             {
                 MessageBox.Show("카드 승인은 되었으나, 영수증 출력에 문제가 발생했습니다.");
-                return;
+                string queued = sql.ToString();
+                m_retsql.Add(queued.Substring(queued.IndexOf("SELECT @NEWSNO")));
             }
 
             // This first print passes false in the argument next to the SALE print type. It then

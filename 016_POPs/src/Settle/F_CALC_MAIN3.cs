@@ -252,7 +252,7 @@ namespace POPs.Settle
             this.m_taxtotal = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["TAXTOTAL"].ToString(), false);
             this.m_alltotal = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["TAMT"].ToString(), false);
             this.m_tip = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["TIP_AMT"].ToString(), false);
-            this.m_payed = GlobalUTIL.clsUtil.str2float(ds.Tables[1].Rows[0]["PAYED"].ToString(), false);
+            this.m_payed = ds.Tables[1].Rows.Cast<DataRow>().Sum(r => GlobalUTIL.clsUtil.str2float(r["PAYED"].ToString(), false));
             this.txtRoundOff.Text = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["ROUND_OFF"]?.ToString() ?? "0", false).ToString(this.m_strformat);
             this.m_totalamt = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["AMT"].ToString(), false);
             this.m_dc_all = GlobalUTIL.clsUtil.str2float(ds.Tables[0].Rows[0]["DC_AMT"].ToString(), false);
@@ -265,7 +265,7 @@ namespace POPs.Settle
                 {
                     string tabCode = GlobalUTIL.clsDBProcess.DBSelect("SELECT TAB_CODE FROM SALE_H WHERE HDATE+HNO='" + recnoLiteral + "'", true);
                     TableChargeType chargeType = (TableChargeType)GlobalUTIL.clsUtil.str2int32(ds.Tables[2].Rows[0]["CHARGETYPE"]?.ToString());
-                    double totalAmt = GlobalUTIL.clsUtil.str2float(txtTAMT1.Text, false);
+                    double totalAmt = this.m_nettotal;
                     double charge = GlobalUTIL.clsUtil.str2float(ds.Tables[2].Rows[0]["CHARGE"]?.ToString(), false);
                     switch (chargeType)
                     {

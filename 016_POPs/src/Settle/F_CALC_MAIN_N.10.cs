@@ -91,7 +91,7 @@ namespace POPs.Settle
             sbSQL.AppendLine(string.Format("   AND SNO = '{0}'", Convert.ToString(_drData["sno"])));
 
 
-            sbSQL.AppendLine(" UPDATE ORDER_H SET REG_EMPCODE = " + empno + " WHERE TAB_CODE = " + m_chkinfo.tab_code + " AND SALEDATE = " + m_chkinfo.saledate + " AND CHECK_NO = " + m_chkinfo.check_num);
+            sbSQL.AppendLine(" UPDATE ORDER_H SET REG_EMPCODE = '" + empno + "' WHERE TAB_CODE = '" + m_chkinfo.tab_code + "' AND SALEDATE = '" + m_chkinfo.saledate + "' AND CHECK_NO = '" + m_chkinfo.check_num + "'");
             if (cGlobal.GetDBManager("TENDER").ExecuteQuery(sbSQL.ToString()))
             {
                 Program.clsOrdCommon.CASHOPEN(new string[] { "CASH" });
@@ -295,6 +295,7 @@ namespace POPs.Settle
                     catch (Exception ex)
                     {
                         PME_Common.ShowMessageDialog(ex.Message);
+                        return;
                     }
 
                     break;
@@ -317,7 +318,7 @@ namespace POPs.Settle
 
 
 
-            m_prcsb.AppendLine(" UPDATE ORDER_H SET REG_EMPCODE = " + empno + " WHERE TAB_CODE = " + check.tab_code + " AND SALEDATE = " + check.saledate + " AND CHECK_NO = " + check.check_num);
+            m_prcsb.AppendLine(" UPDATE ORDER_H SET REG_EMPCODE = '" + empno + "' WHERE TAB_CODE = '" + check.tab_code + "' AND SALEDATE = '" + check.saledate + "' AND CHECK_NO = '" + check.check_num + "'");
 
             m_prcArr.Add(m_prcsb.ToString());
 

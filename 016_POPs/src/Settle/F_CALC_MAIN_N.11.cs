@@ -36,7 +36,7 @@ namespace POPs.Settle
                 // When config M00 item 5 is "1", the reader sends a newline after the end
                 // sentinel, so the string only counts as complete once that newline has also
                 // arrived.
-                if (strmembercard.EndsWith(track2end + (clsConfig.GetValue("M00", 5) == "1" ? Environment.NewLine : string.Empty)))
+                if (strmembercard.EndsWith(track2end + (clsConfig.GetValue("M00", 5) == "1" ? "\r" : string.Empty)))
                 {
                     CardParser parser = new CardParser();
                     parser.Track2SS = track2start;
@@ -251,7 +251,7 @@ namespace POPs.Settle
             }
         }
 
-        private void PrintMultipleDelivery(Models.PAYINFO res)
+        private void PrintMultipleDelivery(Models.PAYINFO res, string paymentType = "CASH")
         {
             foreach (Models.SCHKINFO chkInfo in checksInfo)
             {
@@ -297,7 +297,7 @@ namespace POPs.Settle
 
                 paymentInfoClone.CustomerPoints = SalesRepository.GetCustomerPoints(customerCode);
                 paymentInfoClone.strcustomercode = customerCode;
-                Program.clsOrdCommon.MakeCheckBill(chkInfo.saledate, chkInfo.check_num, alcheck, "CASH", paymentInfoClone, Models.Enum.PrintTypeEnum.CUSTOMER, clsUtil.getposid());
+                Program.clsOrdCommon.MakeCheckBill(chkInfo.saledate, chkInfo.check_num, alcheck, paymentType, paymentInfoClone, Models.Enum.PrintTypeEnum.CUSTOMER, clsUtil.getposid());
                 Program.clsOrdCommon.Printout(alcheck);
                 // alcheck is shared by all checks, so it is cleared after each one prints to keep
                 // receipts from piling up.
@@ -320,7 +320,7 @@ namespace POPs.Settle
                 if (IsMultiDelivery())
                 {
                     // For a multi-delivery order, payInfo.dpayed is used up as each check prints.
-                    PrintMultipleDelivery(payInfo);
+                    PrintMultipleDelivery(payInfo, paymentType);
                 }
                 else
                 {

@@ -124,7 +124,7 @@ namespace POPs.Settle
                 // through PrintMultipleDelivery. Any other bill prints an open-bill receipt.
                 if (IsMultiDelivery())
                 {
-                    PrintMultipleDelivery(res);
+                    PrintMultipleDelivery(res, makeCheckBill_Type);
                 }
                 else
                 {
@@ -138,7 +138,7 @@ namespace POPs.Settle
             }
             else
             {
-                PrintCateringPayment(res, "CASH");
+                PrintCateringPayment(res, makeCheckBill_Type);
             }
 
             // The screen is reloaded after every payment, full or partial, so the balance boxes

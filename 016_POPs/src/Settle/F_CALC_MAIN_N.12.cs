@@ -53,8 +53,8 @@ namespace POPs.Settle
             string checkNum = m_chkinfo.check_num;
             string providerName = OrderRepository.GetsProviderName(saleDate, checkNum);
 
-            // The delivery platform check replaces the e-invoice check. A MenuTree order over the
-            // limit skips the tax ID rule.
+            // The delivery platform check runs before the e-invoice check. A MenuTree order over the
+            // limit still needs the tax ID.
             if (providerName.Equals("MenuTree"))
             {
                 MenuTreeController menuTree = new MenuTreeController();
@@ -67,7 +67,7 @@ namespace POPs.Settle
                     return;
                 }
             }
-            else if (clsUtil.str2float(txtBAL1.Text, false) > 150000d && DorteRel.Helper.Util.IsEGYPTInvoiceEnabled())
+            if (clsUtil.str2float(txtBAL1.Text, false) > 150000d && DorteRel.Helper.Util.IsEGYPTInvoiceEnabled())
             {
                 // large e-invoices need a valid national id of the customer
                 if (string.IsNullOrWhiteSpace(CustomerRepository.GetCustomer(m_chkinfo.customercode)?["ePortal_ID"]?.ToString()))

@@ -379,16 +379,15 @@ namespace POPs.Settle
                     // Points already used as payment on this check are subtracted so the screen
                     // shows what is left. A result below zero is shown as 0.
                     var point_ = clsUtil.str2float(_row["POINT"].ToString(), false) - this.m_SumPointPrepaid;
+                    if (RestaurantMembershipAccOn && pointResult.Rows.Count > 0)
+                    {
+                        // The cloud value replaces the local one before the zero clamp. When the
+                        // cloud returns no rows, the local value is kept.
+                        point_ = clsUtil.str2float(pointResult.Rows[0]["POINT"], false) - this.m_SumPointPrepaid;
+                    }
                     if (point_ <= 0)
                     {
                         point_ = 0;
-                    }
-                    if (RestaurantMembershipAccOn)
-                    {
-                        // The cloud value replaces the local one after the zero clamp, so this
-                        // result can be negative. It also reads row 0 without checking, and throws
-                        // if the cloud returns no rows.
-                        point_ = clsUtil.str2float(pointResult.Rows[0]["POINT"], false) - this.m_SumPointPrepaid;
                     }
 
                     this.lblmempoint.Text = clsUtil.str2float(point_.ToString(), false).ToString();

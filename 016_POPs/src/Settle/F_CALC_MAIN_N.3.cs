@@ -331,10 +331,10 @@ where recall_end is null and amt > 0 and saledate = '" + this.m_chkinfo.saledate
                 {
                     // Clears text, icons, tag and enabled state on every MainSideButton, so no
                     // button keeps a tag from the previous page.
-                    var control = tlpSettleButton.GetControlFromPosition(r, c);
+                    var control = tlpSettleButton.GetControlFromPosition(c, r);
                     if (control is POPs.CustomCtrl.MainSideButton)
                     {
-                        var b = (tlpSettleButton.GetControlFromPosition(r, c) as POPs.CustomCtrl.MainSideButton);
+                        var b = (tlpSettleButton.GetControlFromPosition(c, r) as POPs.CustomCtrl.MainSideButton);
                         b.Text = null;
                         b.IconImage = null;
                         b.DownIconImage = null;

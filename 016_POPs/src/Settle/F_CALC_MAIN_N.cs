@@ -456,6 +456,7 @@ namespace POPs.Settle
             {
                 clsSattleCommonHelper.ShowFullMedia();
                 this.Close();
+                return;
             }
 
             // The lock is taken before the totals are filled, so what is shown comes from a check

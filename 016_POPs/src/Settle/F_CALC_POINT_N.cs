@@ -35,6 +35,7 @@ namespace POPs.Settle
 		private SwipedCallback _firstLoadAction;
 		private string phoneNumber = string.Empty;
 		private bool customerVerified = false;
+		private string verifiedCustomerCode = null;
 		private readonly DataTable dtPointItems = null;
 		private double balance = 0;
 		private readonly bool useConvRate = false;
@@ -646,8 +647,13 @@ WHERE CUSTOMERTYPE = '0' AND CUSTOMER_CODE = '{customerCode.Replace("'", "''")}'
 			var customerVerify = clsConfig.codevals("CF155", 19);
 			if (customerVerify == "1")
 			{
-				// Verification is asked at most once per dialog after it succeeds, and never for a
+				// Verification is asked at most once per member after it succeeds, and never for a
 				// zero balance. With CF155 setting 19 off, every lookup counts as verified.
+				var currentCode = txtCardNO.Tag?.ToString();
+				if (customerVerified && verifiedCustomerCode != currentCode)
+				{
+					customerVerified = false;
+				}
 				if (!customerVerified && !CheckPointAmount(points))
 				{
 					using (var form = new F_VERIFY_CUSTOMER(txtCardNO.Tag?.ToString(), points))
@@ -655,6 +661,7 @@ WHERE CUSTOMERTYPE = '0' AND CUSTOMER_CODE = '{customerCode.Replace("'", "''")}'
 						if (form.ShowDialog() == DialogResult.OK)
 						{
 							customerVerified = true;
+							verifiedCustomerCode = currentCode;
 						}
 						else
 						{

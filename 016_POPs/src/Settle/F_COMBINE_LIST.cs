@@ -138,9 +138,8 @@ namespace POPs.Settle
                 if (clsUtil.str2float(row["TOTALCHARGE"].ToString(), false).ToString(PME_Common.PriceFormat) == clsUtil.str2float(row["PREPAYED"].ToString(), false).ToString(PME_Common.PriceFormat))
                 {
 
-                    // This range spans the row just added and the row before it. With only the
-                    // header row above it, the range also takes in the header.
-                    var charge = this.grdOrderH.GetCellRange(this.grdOrderH.Rows.Count - 2, 0, this.grdOrderH.Rows.Count - 1, this.grdOrderH.Cols.Count - 1);
+                    // This range spans only the row just added.
+                    var charge = this.grdOrderH.GetCellRange(this.grdOrderH.Rows.Count - 1, 0, this.grdOrderH.Rows.Count - 1, this.grdOrderH.Cols.Count - 1);
                     charge.StyleNew.BackColor = System.Drawing.Color.LemonChiffon;
                     var totaltitle = this.grdOrderH.Styles.Add("TextAlignNColor");
                     totaltitle.TextAlign = TextAlignEnum.RightCenter;
@@ -264,11 +263,9 @@ namespace POPs.Settle
 
             if (itemList.Count > 0)
             {
-                // Dates and check numbers are filtered as two separate IN lists, not as pairs. A
-                // line whose date matches one selected order and whose number matches another is
-                // also brought in.
-                var ChecksNum = string.Join(", ", itemList.Select(m => { return "'" + (m.UserData as DataRow)["SALEDATE"]?.ToString()?.Replace("'", "''") + "'"; }).ToArray());
-                var ChecksNo = string.Join(", ", itemList.Select(m => { return "'" + (m.UserData as DataRow)["CHECK_NO"]?.ToString()?.Replace("'", "''") + "'"; }).ToArray());
+                // Lines are matched on SALEDATE+CHECK_NO concatenated, so each date is paired
+                // with its own check number.
+                var ChecksNum = string.Join(", ", itemList.Select(m => { return "'" + ((m.UserData as DataRow)["SALEDATE"]?.ToString() + (m.UserData as DataRow)["CHECK_NO"]?.ToString())?.Replace("'", "''") + "'"; }).ToArray());
 
                 sbSQL.AppendLine("SELECT D.QTY,I.NAME1,");
                 sbSQL.AppendLine("CASE WHEN I.WEIGHTCHK = '1'");
@@ -282,7 +279,7 @@ namespace POPs.Settle
                 sbSQL.AppendLine("'',D.TAB_CODE,D.SALEDATE, D.CHECK_NO,D.SNO, I.WEIGHTCHK, SUBSTRING(I.UNIT,3,3) UnitCode, I.NAME2");
                 sbSQL.AppendLine(" from order_d D");
                 sbSQL.AppendLine("INNER JOIN ITEM I on I.ITEM_CODE = D.ITEM_SUBMENU");
-                sbSQL.AppendLine("WHERE D.SALEDATE IN (" + ChecksNum + ") AND D.CHECK_NO IN (" + ChecksNo + ") AND LNO = '0'");
+                sbSQL.AppendLine("WHERE D.SALEDATE+D.CHECK_NO IN (" + ChecksNum + ") AND LNO = '0'");
                 // The main order's lines sort first. Apart from that, the order of the rows is not
                 // set.
                 sbSQL.AppendLine("ORDER BY CASE WHEN D.SALEDATE='" + saleDate?.Replace("'", "''") + "' AND D.CHECK_NO='" + checkNo?.Replace("'", "''") + "' THEN 1 ELSE 0 END DESC");
@@ -358,14 +355,18 @@ namespace POPs.Settle
                     var ChekcedNo = another.SelectedOrders;
                     if (ChekcedNo.Count > 0)
                     {
-                        // The main order is taken out of the dialog result so it isn't added to
-                        // the list a second time.
+                        // The main order and orders already listed are taken out of the dialog
+                        // result so they aren't added to the list a second time.
                         if (ChekcedNo.Any(m => m == (saleDate + checkNo)))
                         {
                             ChekcedNo.Remove(saleDate + checkNo);
                         }
-                        this.GetOrderList(ChekcedNo);
-                        this.DrawOrdersList();
+                        ChekcedNo.RemoveAll(c => this.grdOrderH.Rows.OfType<Row>().Any(m => m.UserData != null && ((DataRow)m.UserData)["SALEDATE"]?.ToString() + ((DataRow)m.UserData)["CHECK_NO"]?.ToString() == c));
+                        if (ChekcedNo.Count > 0)
+                        {
+                            this.GetOrderList(ChekcedNo);
+                            this.DrawOrdersList();
+                        }
                     }
                 }
             }

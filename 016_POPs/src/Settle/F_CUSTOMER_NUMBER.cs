@@ -131,7 +131,7 @@ namespace POPs.Settle
                     }
                     // Existing rows may be in either stored form, so both the bare and the
                     // prefixed number are tried.
-                    var row = m_customers.Tables[0].Rows.Cast<DataRow>().Where(m => m["PHONE"].ToString() == tbCustomerPhone.Text || m["PHONE"].ToString() == "+" + keyValue[cboCountry.SelectedItem.ToString()] + " " + tbCustomerPhone.Text).FirstOrDefault();
+                    var row = m_customers.Tables[0].Rows.Cast<DataRow>().Where(m => m["PHONE"].ToString() == tbCustomerPhone.Text || m["PHONE"].ToString() == StoredPhone(tbCustomerPhone.Text) || m["PHONE"].ToString() == "+" + keyValue[cboCountry.SelectedItem.ToString()] + " " + tbCustomerPhone.Text).FirstOrDefault();
                     customerCode = row["CUSTOMER_CODE"].ToString();
                     customerPhone = row["PHONE"].ToString();
                 }
@@ -154,7 +154,7 @@ namespace POPs.Settle
                     model.LastName = tbCustomerName.Text.Trim();
                     // For 966 the stored phone gets a "0" in front again, so the local form keeps
                     // its trunk zero. The dial code itself goes into its own field.
-                    model.Phone = keyValue[cboCountry.SelectedItem.ToString()] == "966" ? ("0" + tbCustomerPhone.Text.Trim()) : tbCustomerPhone.Text.Trim();
+                    model.Phone = StoredPhone(tbCustomerPhone.Text.Trim());
                     model.DialNumber = keyValue[cboCountry.SelectedItem.ToString()].Trim();
                     // The new customer's code comes from the insert and is handed back through
                     // customerCode.
@@ -177,14 +177,20 @@ namespace POPs.Settle
             tbCustomerPhone.Values = arr;
         }
 
+        private string StoredPhone(string number)
+        {
+            // The form saved in PHONE: for 966 a single leading "0" is kept, others stay bare.
+            return keyValue[cboCountry.SelectedItem.ToString()] == "966" && !number.StartsWith("0") ? "0" + number : number;
+        }
+
         private bool isExists(string number)
         {
             // Numbers for the store's own country are stored bare. Other countries are matched as
-            // "+code number", with one space between.
+            // "+code number", with one space between, or in the stored form with their dial code.
             if (keyValue[cboCountry.SelectedItem.ToString()] == OtherRepository.GetStoreInfo().CountryCode)
-                return m_customers.Tables[0].Rows.OfType<DataRow>().Cast<DataRow>().Any(m => m["PHONE"].ToString() == number);
+                return m_customers.Tables[0].Rows.OfType<DataRow>().Cast<DataRow>().Any(m => m["PHONE"].ToString() == number || m["PHONE"].ToString() == StoredPhone(number));
             else
-                return m_customers.Tables[0].Rows.OfType<DataRow>().Cast<DataRow>().Any(m => m["PHONE"].ToString() == "+" + keyValue[cboCountry.SelectedItem.ToString()] + " " + number);
+                return m_customers.Tables[0].Rows.OfType<DataRow>().Cast<DataRow>().Any(m => m["PHONE"].ToString() == "+" + keyValue[cboCountry.SelectedItem.ToString()] + " " + number || (m["PHONE"].ToString() == StoredPhone(number) && m["DialNumber"].ToString() == keyValue[cboCountry.SelectedItem.ToString()]));
         }
 
         private bool ValidateNumber(string number)
@@ -264,6 +270,8 @@ namespace POPs.Settle
                 return;
             if (!ValidateInput())
             {
+                if (string.IsNullOrEmpty(tbCustomerPhone.Text))
+                    return;
                 // Drops the last typed character when the text no longer parses as a long.
                 // Assigning Text fires this handler once more.
                 tbCustomerPhone.Text = tbCustomerPhone.Text.Remove(tbCustomerPhone.Text.Length - 1);

@@ -168,7 +168,7 @@ namespace POPs.Settle
 				stringBuilder.AppendLine("AND ISNULL (SAC.CANCEL_SNO, '0') = '0' ");
 				// Leaves out any payment that another SALE_AC row of the same check names as its
 				// CANCEL_SNO.
-				stringBuilder.AppendLine("AND SAC.SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE HDATE = SH.HDATE AND HNO = SH.HNO) ");
+				stringBuilder.AppendLine("AND SAC.SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE HDATE = SH.HDATE AND HNO = SH.HNO AND CANCEL_SNO IS NOT NULL) ");
 				stringBuilder.AppendLine("AND SH.REFUND_LINK IS NULL ");
 			}
 			else
@@ -184,7 +184,7 @@ namespace POPs.Settle
 				stringBuilder.AppendLine("WHERE SH.HDATE BETWEEN '" + fromText + "' AND '" + toText + "' --SAC.PAY_TYPE = 'PY101' AND SAC.APPTYPE = '1' ");
 				stringBuilder.AppendLine("AND SH.TAMT > 0 ");
 				stringBuilder.AppendLine("AND ISNULL (SAC.CANCEL_SNO, '0') = '0' ");
-				stringBuilder.AppendLine("AND SAC.SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE HDATE = SH.HDATE AND HNO = SH.HNO) ");
+				stringBuilder.AppendLine("AND SAC.SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE HDATE = SH.HDATE AND HNO = SH.HNO AND CANCEL_SNO IS NOT NULL) ");
 				stringBuilder.AppendLine("AND SH.REFUND_LINK IS NULL ");
 			}
 			// The un-adjusted filter keeps rows whose ISTIPADJUSTED is NULL. For codes other than
@@ -653,6 +653,7 @@ namespace POPs.Settle
 					{
 						((Form)messageForm).ShowDialog();
 					}
+					return;
 				}
 				// Input uses the clicked row, while the style below uses the grid's current row.
 				// With row selection mode these are normally the same row.

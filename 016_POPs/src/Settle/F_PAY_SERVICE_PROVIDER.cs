@@ -302,11 +302,10 @@ namespace POPs.Settle
                         sb.AppendLine("SET @HDATE = SUBSTRING(@HDNO,1,8)");
                         sb.AppendLine("SET @HNO = SUBSTRING(@HDNO,9,4)");
                         sb.AppendLine("DECLARE @SNO INT");
-                        // The next SNO is read from CUSTOMER_AC, yet the row goes into
-                        // SPROVIDER_AC, so the sequence follows the customer table's rows for the
-                        // same HDATE and HNO.
+                        // The next SNO is read from SPROVIDER_AC, the table the row goes into,
+                        // for the same HDATE and HNO.
                         sb.AppendLine("SELECT @SNO = (ISNULL(MAX(SNO), 0) + 1)");
-                        sb.AppendLine("FROM CUSTOMER_AC");
+                        sb.AppendLine("FROM SPROVIDER_AC");
                         sb.AppendLine("WHERE HDATE = @HDATE");
                         sb.AppendLine("AND HNO = @HNO");
                         sb.AppendLine("");
@@ -469,10 +468,9 @@ namespace POPs.Settle
             builder.AddLine();
 
             builder.AddDoubleAlignmentRichString(clsConfig.getprintmsg("1538"), txtPayAmt.Text,1);
-            // The balance printed after payment is the balance plus the amount paid. A balance of
-            // -150.00 with 100.00 paid prints -50.00. When the balance is positive, the sum grows
-            // rather than shrinks.
-            var bal = txtBalance.Text.str2float(false) + txtPayAmt.Text.str2float(false);
+            // The balance printed after payment moves toward zero by the amount paid. A balance of
+            // -150.00 with 100.00 paid prints -50.00, and a balance of 150.00 prints 50.00.
+            var bal = txtBalance.Text.str2float(false) < 0 ? txtBalance.Text.str2float(false) + txtPayAmt.Text.str2float(false) : txtBalance.Text.str2float(false) - txtPayAmt.Text.str2float(false);
             builder.AddDoubleAlignmentRichString(clsConfig.getprintmsg("5275"), bal.ToString(PME_Common.PriceFormat), 1);
 
             builder.AddLine();

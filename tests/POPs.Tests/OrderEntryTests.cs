@@ -80,5 +80,38 @@ namespace POPs.Tests
         {
             return new ITEMDATA { itemcode = code, groupcode = "G1", name1 = name, name2 = "", price = price, qty = qty, subprocess = 'X', tax1chk = "0", tax2chk = "0", tax3chk = "0", tm_code = "" };
         }
+
+        [Fact]
+        public void Finish_on_a_split_into_twelve_bills_returns_all_twelve_amounts_adding_up_to_the_total()
+        {
+            // Twelve bills take two pages of amount buttons; Finish is pressed on the first.
+            using (var bills = new F_BILLS_AMT(12, 120))
+            {
+                foreach (var name in new[] { "F_BILLS_AMT_Load", "btnDone_Click" })
+                    typeof(F_BILLS_AMT).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bills, new object[] { bills, System.EventArgs.Empty });
+
+                Assert.Equal(12, bills.billsAmount.Count);
+                Assert.Equal(120, bills.billsAmount.Sum(), 2);
+            }
+        }
+
+        [Fact]
+        public void An_item_whose_size_is_cleared_keeps_its_unit_price()
+        {
+            using (BackOfficeTests.DismissMessages())
+            using (var order = new F_ORD_MAIN_N("TAKEOUT"))
+            {
+                order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
+                typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(order, new object[] { new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                var row = order.OrderItemsGrid.Rows[1];
+
+                // The size dialog closed with no size chosen: AddChilds gets no sub-item data.
+                typeof(F_ORD_MAIN_N).GetMethod("AddChilds", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(order, new object[] { row.Node, null, 'T', row, null });
+
+                Assert.Equal(12.5, clsUtil.str2float(row["ORGPRICE"]));
+            }
+        }
     }
 }

@@ -124,10 +124,8 @@ namespace POPs.OPERATING.Settings
 
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            lock (WorkerLock)
-            {
-                LoadModifiers();
-            }
+            // The grid is rebuilt on the UI thread; LoadModifiers takes WorkerLock itself.
+            this.Invoke(new MethodInvoker(LoadModifiers));
         }
         private void LoadModifiers()
         {
@@ -307,6 +305,21 @@ namespace POPs.OPERATING.Settings
             #region Method :: Save Template Settings
             try
             {
+                for (int j = 1; j < this.grdModifiers.Rows.Count; j++)
+                {
+                    if (!(bool)this.grdModifiers.Rows[j][0])
+                    {
+                        continue;
+                    }
+                    string chkMin = this.grdModifiers.Rows[j]["Min"]?.ToString();
+                    string chkMax = this.grdModifiers.Rows[j]["Max"]?.ToString();
+                    int minVal = clsUtil.str2int32(string.IsNullOrEmpty(chkMin) ? "0" : chkMin);
+                    int maxVal = clsUtil.str2int32(string.IsNullOrEmpty(chkMax) ? "0" : chkMax);
+                    if (minVal > 0 && maxVal > 0 && minVal > maxVal)
+                    {
+                        PME_Common.ShowMessageDialog(6332); return;
+                    }
+                }
                 StringBuilder strCmd = new StringBuilder();
                 StringBuilder strSql = new StringBuilder();
                 // Quotes in the name are doubled for the N'' literal.
@@ -392,17 +405,17 @@ namespace POPs.OPERATING.Settings
                             orderY = clsDBProcess.DBSelect("SELECT LOCY FROM GroupLocation WHERE MODIFIER_HCODE='" + SqlText(code) + "'", true);
                             orderZ = clsDBProcess.DBSelect("SELECT LOCZ FROM GroupLocation WHERE MODIFIER_HCODE='" + SqlText(code) + "'", true);
 
-                            string exOrderY = clsDBProcess.DBSelect("SELECT LOCY FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "' AND LOCY='" + SqlText(orderY) + "'", true);
-                            string exOrderZ = clsDBProcess.DBSelect("SELECT LOCZ FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "' AND LOCZ='" + SqlText(orderZ) + "'", true);
+                            string exSlot = clsDBProcess.DBSelect("SELECT LOCY FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "' AND LOCY='" + SqlText(orderY) + "' AND LOCZ='" + SqlText(orderZ) + "'", true);
 
-                            // If the group had no saved Y, or that Y is already taken by a group
-                            // inserted in this save, the next free slot is used instead. The same
-                            // rule applies to Z below.
-                            if (String.IsNullOrEmpty(orderY) || !string.IsNullOrEmpty(exOrderY))
+                            // If the group had no saved Y or Z, or that Y and Z slot is already
+                            // taken by a group inserted in this save, the next free slot is used
+                            // instead for both.
+                            bool takeNextSlot = String.IsNullOrEmpty(orderY) || String.IsNullOrEmpty(orderZ) || !string.IsNullOrEmpty(exSlot);
+                            if (takeNextSlot)
                             {
                                 orderY = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
                             }
-                            if (String.IsNullOrEmpty(orderZ) || !string.IsNullOrEmpty(exOrderZ))
+                            if (takeNextSlot)
                             {
                                 orderZ = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
                             }
@@ -420,21 +433,6 @@ namespace POPs.OPERATING.Settings
                         if (string.IsNullOrEmpty(max))
                         {
                             max = "0";
-                        }
-
-                        // The range check applies only when both values are above zero, so 0 on
-                        // either side always passes. The save stops at the first group that fails.
-                        // Groups inserted earlier in this loop stay written.
-                        if (clsUtil.str2int32(min) > 0 && clsUtil.str2int32(max) > 0 && clsUtil.str2int32(min) > clsUtil.str2int32(max))
-                        {
-                            // The scratch tables are dropped before returning, so the next save
-                            // attempt starts without them.
-                            if (count > 0)
-                            {
-                                DropSortingTables();
-                            }
-
-                            PME_Common.ShowMessageDialog(6332); return;
                         }
 
                         strSql.AppendLine("INSERT INTO TEMPLET_H(TM_CODE,MODIFIER_HCODE,SELECT_MIN,SELECT_MAX,LOCY,LOCZ)");

@@ -41,8 +41,8 @@ namespace POPs.OPERATING.Settings
         {
             try
             {
-                // Index 0 is the first combo entry added in InitFilters and means date filtering
-                // is on; the form opens on index 1.
+                // Index 0 is the first combo entry added in InitFilters and loads all vouchers (the
+                // flag is REP_VouchersList's loadAll); the form opens on index 1, the date range.
                 bool datefilter = cboFilter.SelectedIndex == 0 ? true : false;
                 DataTable dtVouchers = ReportsRepository.REP_VouchersList(lblStartDate.Text, lblEndDate.Text, txtRefNo.Text.Trim(), datefilter, chkShowDeleted.Checked);
                 DrawCoupons(dtVouchers);
@@ -136,8 +136,11 @@ namespace POPs.OPERATING.Settings
                 dt = DateTime.Now;
                 dt = dt.AddDays(valDays);
                 // If the date dialog is cancelled, ReturnDate returns an empty string, and
-                // str2datetime is then given that empty text.
-                dt = clsUtil.str2datetime(ReturnDate(dt.ToString(), true));
+                // the edit stops without changing any voucher.
+                string picked = ReturnDate(dt.ToString(), true);
+                if (string.IsNullOrEmpty(picked))
+                    return;
+                dt = clsUtil.str2datetime(picked);
                 validUntil = dt.ToString("yyyy-MM-dd HH:mm");
                 for (int j = 1; j < grdVouchers.Rows.Count; j++)
                 {
@@ -357,8 +360,8 @@ namespace POPs.OPERATING.Settings
         }
         private void cboFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 hides the date panel and index 1 shows it, while LoadVouchers filters by
-            // date only at index 0.
+            // Index 0 hides the date panel and loads all vouchers; index 1 shows it, and
+            // LoadVouchers then filters by date.
             if (cboFilter.SelectedIndex == 0)
                 this.pnlDateRange.Visible = false;
             else if (cboFilter.SelectedIndex == 1)

@@ -239,6 +239,12 @@ namespace POPs.OPERATING.Settings
                 // discard null, parity replace. Enum fields are stored by name, for example "None"
                 // and "One".
                 string[] array = text.Split(new char[1] { ',' });
+                // A setting in the network layout has fewer fields, so the serial default is
+                // read instead.
+                if (array.Length < 11)
+                {
+                    array = m_defaultSerialPortSetting.Split(new char[1] { ',' });
+                }
                 int baudRate = int.Parse(array[0]);
                 System.IO.Ports.Parity parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), array[1]);
                 int dataBit = int.Parse(array[2]);
@@ -355,6 +361,7 @@ namespace POPs.OPERATING.Settings
 
             if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlCommand))
             {
+                m_dtTable.Rows[0]["PORTPROPERTY"] = _sbProperty.ToString();
                 return true;
             }
 
@@ -551,8 +558,8 @@ namespace POPs.OPERATING.Settings
                 lblModel.Text = "Cap " + clsConfig.codevals(modelCode, 3) + " x " + clsConfig.codevals(modelCode, 4) + " " + clsConfig.codeval(clsConfig.codevals(modelCode, 5)) + " " + clsConfig.codevals(modelCode, 6);
             }
 
-            // Changing the model reloads the port setting from the database row, which drops any
-            // value the port dialog changed before this point.
+            // Changing the model reloads the port setting from the loaded row, which the port
+            // dialog keeps in step after each successful save.
             m_UpdateSerialPortSetting = m_dtTable.Rows[0]["PORTPROPERTY"].ToString();
         }
 

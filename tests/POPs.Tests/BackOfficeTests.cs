@@ -582,5 +582,53 @@ namespace POPs.Tests
                 Assert.Equal("Flour", grid[3, "Item"]?.ToString());
             }
         }
+
+        [Fact]
+        public void Tax_group_saved_again_keeps_the_compound_rate_of_its_tax()
+        {
+            // An existing group of VAT 5 and a compound City tax of 10: 10 on top of the 5 gives 10.5, the group 15.5.
+            var group = new Models.TaxGroup { Id = 7, Name = "Food" };
+            group.TaxItems.Add(new Models.TaxGroupDetails { Id = 1, Name = "VAT", Rate = 5, Sort = 1 });
+            group.TaxItems.Add(new Models.TaxGroupDetails { Id = 2, Name = "City", Rate = 10, IsCompound = true, Sort = 2 });
+            // The City tax as the Taxes table holds it.
+            var city = new[] { new[] { "Id", "Name", "Name2", "Code", "IsIncluded", "Rate", "Active", "RegEmp", "RegDate", "Flag", "BreakdownLbl", "BreakdownLbl2", "Egypt_ETAX", "MinTax", "MRATaxType" },
+                new[] { "2", "City", "", "", "0", "10", "1", "1", "2031-02-03 10:00:00", "0", "", "", "", "0", "" } };
+
+            using (var form = new F_SET_TAX_GROUP_NEW(group))
+            {
+                Invoke(form, "F_SET_TAX_GROUP_NEW_Load", form, EventArgs.Empty);
+                // Save, the reload Save does after it, and Save again.
+                WithServer(() => Invoke(form, "SaveGroupDetails"), city);
+                Invoke(form, "LoadTaxes");
+                WithServer(() => Invoke(form, "SaveGroupDetails"), city);
+
+                Assert.Equal(10.5, group.TaxItems.Single(t => t.IsCompound).Rate, 6);
+                Assert.Equal(15.5, group.Rate, 6);
+            }
+        }
+
+        [Fact]
+        public void Voucher_expiry_edit_cancelled_at_the_date_changes_no_voucher()
+        {
+            var vouchers = new DataTable();
+            foreach (string column in new[] { "RegDate", "Validity", "VoucherAmt", "RefNo", "ExpiryDate", "State", "Status" }) vouchers.Columns.Add(column);
+            vouchers.Rows.Add("2031-02-03 10:00:00", "30", "10", "V1", "2031-03-05 10:00:00", "0", "Active");
+            // The user cancels the date picker that Edit opens.
+            var cancel = new Timer { Interval = 200 };
+            cancel.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<F_SEL_DATE>().ToList()) f.DialogResult = DialogResult.Cancel; };
+            cancel.Start();
+
+            using (cancel)
+            using (DismissMessages())
+            using (var list = new F_SET_VOUCHERS_LIST())
+            {
+                // The voucher as the list query gives it, ticked.
+                Invoke(list, "DrawCoupons", vouchers);
+                ((POSGrid)DailyWorkTests.Get(list, "grdVouchers")).SetCellCheck(1, 0, C1.Win.C1FlexGrid.CheckEnum.Checked);
+
+                string sql = ErrorLogOf(() => Invoke(list, "btnEdit_Click", list, EventArgs.Empty));
+                Assert.DoesNotContain("UPDATE SALE_VOUCHER", sql);
+            }
+        }
     }
 }

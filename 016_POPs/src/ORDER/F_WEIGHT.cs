@@ -86,8 +86,8 @@ namespace POPs.ORDER
 
                     // Items without a unit fall back to 'UN101'; Substring(2, 3) then removes the
                     // two-letter "UN" prefix.
-                    ItemUnitCode = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT ISNull(UNIT,'UN101') FROM ITEM WHERE ITEM_CODE='" + SqlText(ItemCode) + "'");
-                    LoadUnitInfo(ItemUnitCode.Substring(2, 3));
+                    ItemUnitCode = ZENMETOR.Util.clsDBProcess.DBSelect("SELECT ISNull(UNIT,'UN101') FROM ITEM WHERE ITEM_CODE='" + SqlText(ItemCode) + "'").Substring(2, 3);
+                    LoadUnitInfo(ItemUnitCode);
 
                     try
                     {
@@ -348,7 +348,10 @@ namespace POPs.ORDER
 
                         // Confirmation checks the gross weight in txtQty but returns the net
                         // weight from lblTotal in the quantity format.
-                        if (realWeight > 0)
+                        if (realWeight > 0
+                        && status != WeightInfo.ScaleStatus.Instability
+                        && status != WeightInfo.ScaleStatus.Overweight
+                        && status != WeightInfo.ScaleStatus.ZeroError)
                         {
                             m_strqty = ZENMETOR.Util.clsUtil.str2float(lblTotal.Text).ToString(m_strqtyformat);
                             DialogResult = DialogResult.OK;
@@ -362,7 +365,7 @@ namespace POPs.ORDER
                         }
                         else
                         {
-                            lblMessage.Text = txtQty.Text;
+                            lblMessage.Text = status.ToString();
                             break;
                         }
                     }
@@ -470,7 +473,7 @@ namespace POPs.ORDER
                     // When the scale reports a unit whose code differs from the item's stored
                     // UNIT, the ITEM row is rewritten and the quantity format reloaded, so this
                     // dialog changes master data.
-                    if (!orgUnitCode.Equals(changedUnitCode, StringComparison.OrdinalIgnoreCase))
+                    if (!string.IsNullOrEmpty(changedUnitCode) && !orgUnitCode.Equals(changedUnitCode, StringComparison.OrdinalIgnoreCase))
                     {
                         System.Text.StringBuilder SQL = new System.Text.StringBuilder();
                         SQL.AppendLine("UPDATE ITEM SET UNIT='" + SqlText(changedUnitCode) + "' WHERE ITEM_CODE='" + SqlText(ItemCode) + "'");

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using POPs.ORDER;
+using TestServer;
 using Xunit;
 using ZENMETOR.Util;
 
@@ -72,6 +73,41 @@ namespace POPs.Tests
 
                 Assert.True(keypad);
                 Assert.Equal("3", grid.Rows[1]["QTY"]);
+            }
+        }
+
+        [Fact]
+        public void A_combo_line_converted_for_the_split_screen_keeps_its_sub_items_as_sub_menus()
+        {
+            var combo = new Models.OrderItem { SNO = 1, LNO = 0, ItemCode = "COMBO", Name = "Combo", Qty = 1, OverridePrice = 9 };
+            combo.SubItems.Add(new Models.OrderItem { SNO = 1, LNO = 1, ItemCode = "FRIES", Name = "Fries", Qty = 1 });
+            var order = new Models.Order { TableInfo = new TABLEINFO { tablecode = "1000", dc_ratebas = "", dcrate = 0 } };
+            order.OrderItems.Add(combo);
+
+            F_SPLIT_N.Item line = ((F_SPLIT_N.Order)order).GetAllItem().Single();
+
+            Assert.NotNull(line.SubMenu);
+            Assert.Equal(new[] { "FRIES" }, line.SubMenu.Values.Select(m => m.m_strItem_Code));
+        }
+
+        [Fact]
+        public void A_scale_reading_in_a_unit_with_no_unit_row_leaves_the_items_stored_unit_alone()
+        {
+            using (var weight = new F_WEIGHT("Cheese", 10f, "101", "CHEESE", "0"))
+            {
+                DailyWorkTests.Set(weight, "stableinterval", 4);
+                var reading = new PrintXP.WeightScale.WeightScaleResponseArgs(new PrintXP.WeightScale.WeightInfo
+                { Weight = 0.5, Unit = PrintXP.WeightScale.WeightInfo.WeightUnit.kilogram, Status = PrintXP.WeightScale.WeightInfo.ScaleStatus.Stable }, "");
+                // The scale's unit has no unit row (the first query finds none), the item's stored
+                // unit is UN101 (the second), and any later query goes to the closed port.
+                string closed = clsDBProcess.dpIP;
+                using (var items = new LocalSqlServer(request => { clsDBProcess.SetConnectionString(closed, "POPSR", "sa", "x", 1); return LocalSqlServer.ResultSets(new[] { new[] { "UNIT" }, new[] { "UN101" } }); }))
+                using (var units = new LocalSqlServer(request => { clsDBProcess.SetConnectionString(items.Server, "POPSR", "sa", "x", 1); return LocalSqlServer.ResultSets(new[] { new[] { "CODE" } }); }))
+                {
+                    clsDBProcess.SetConnectionString(units.Server, "POPSR", "sa", "x", 1);
+                    string log = BackOfficeTests.ErrorLogOf(() => typeof(F_WEIGHT).GetMethod("ttt_ResponseReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(weight, new object[] { null, reading }));
+                    Assert.DoesNotContain("UPDATE ITEM SET UNIT", log);
+                }
             }
         }
 

@@ -368,5 +368,33 @@ namespace POPs.Tests
             Assert.Contains("L.marker([51.5007292, -0.1246254]).addTo(map)", html);
             Assert.Contains("<b>Deliver To Here</b>", html);
         }
+
+        [Fact]
+        public void Coupon_issue_stores_the_typed_note_as_each_coupons_reason()
+        {
+            // Each coupon of the run gets an ORDER_CREDIT row whose REASON is the note typed on
+            // the coupon screen.
+            using (var coupons = new PrinoVio.F_MAIN_COUPON_N())
+            {
+                ((Control)Get(coupons, "txtCouponNote")).Text = "Mother's day";
+                ((Control)Get(coupons, "txtCouponPrice")).Text = "10";
+                Set(coupons, "m_tinfo", new TABLEINFO { saledate = "20261214", check_num = "00007" });
+                string sql = (string)Method(typeof(PrinoVio.F_MAIN_COUPON_N), "GetOrderCreditInsertQuery").Invoke(coupons, new object[] { 5 });
+                Assert.Contains(", 'Mother''s day'", sql);
+            }
+        }
+
+        [Fact]
+        public void Foreign_currency_count_keeps_the_loose_cash_typed_for_the_currency()
+        {
+            // Counted as the cashier-out screen opens it for one foreign currency without notes.
+            var dollars = new Models.ForeignCashUnit(new Models.Currencies { Code = "FC101", Name = "USD" }, new List<Models.CashUnits>()) { SortCode = 0 };
+            using (var count = new PrinoVio.F_MAIN_CURRENCIESUNIT_N(new[] { dollars }))
+            {
+                // The digits typed are minor units: 1250 with the default two decimals is 12.50.
+                count.txtCash0.Text = "1250";
+                Assert.Equal(12.5d, count.foreignUnits.Single().Cash, 6);
+            }
+        }
     }
 }

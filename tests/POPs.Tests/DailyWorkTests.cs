@@ -396,5 +396,31 @@ namespace POPs.Tests
                 Assert.Equal(12.5d, count.foreignUnits.Single().Cash, 6);
             }
         }
+
+        [Fact]
+        public void Expense_edited_from_cash_to_card_drops_its_cash_row_and_replaces_its_tax_rows_at_the_tax_rate()
+        {
+            // An expense paid in cash (expense key 20261214/0003, cash key 20261214/0007) is
+            // opened from the pay-in/out list, paid by card instead, and saved with tax 5.
+            using (BackOfficeTests.DismissMessages())
+            using (var payout = new PrinoVio.F_MAIN_PAYOUT_N("20261214", "0003", "20261214", "0007", 1, "01", "Cash"))
+            {
+                Set(payout, "payout_paymentMethod", "Card");
+                Set(payout, "SelAcco_Code", "700001");
+                // The tax and its amount as the boxes hold them once chosen (choosing recalculates
+                // from the server).
+                var tax = new ComboBox();
+                tax.Items.Add(new Models.TaxCode(5, TaxRecordEnum.TaxItem));
+                tax.SelectedIndex = 0;
+                Set(payout, "cboTax", tax);
+                Set(payout, "posMaskTaxamt", new TextBox { Text = "0.50" });
+
+                string sql = BackOfficeTests.ErrorLogOf(() => Method(typeof(PrinoVio.F_MAIN_PAYOUT_N), "UpdateTrans").Invoke(payout, null));
+                Assert.Contains("DELETE FROM CASH WHERE HDATE='20261214' AND HNO='0007'", sql);
+                Assert.Contains("DELETE FROM EXPENSE_TAXES WHERE HDATE='20261214' AND HNO='0003'", sql);
+                // The rate looked up for the tax is the one stored, not the tax amount.
+                Assert.True(sql.IndexOf("SET @taxRate", StringComparison.Ordinal) < sql.IndexOf("SELECT @taxRate = Rate FROM Taxes WHERE Id = 5", StringComparison.Ordinal));
+            }
+        }
     }
 }

@@ -450,7 +450,7 @@ namespace POPs.Tests
         }
 
         /// <summary>Runs work against a server that answers its first query with tables, then points the program at a closed port again.</summary>
-        private static void WithServer(Action work, params string[][][] tables)
+        internal static void WithServer(Action work, params string[][][] tables)
         {
             using (var server = new LocalSqlServer(request => LocalSqlServer.ResultSets(tables)))
             {

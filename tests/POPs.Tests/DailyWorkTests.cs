@@ -422,5 +422,57 @@ namespace POPs.Tests
                 Assert.True(sql.IndexOf("SET @taxRate", StringComparison.Ordinal) < sql.IndexOf("SELECT @taxRate = Rate FROM Taxes WHERE Id = 5", StringComparison.Ordinal));
             }
         }
+
+        [Fact]
+        public void Coupon_settle_refuses_a_coupon_past_its_expiry_date()
+        {
+            using (var settle = new F_CALC_COUPON_N(50))
+            {
+                // The coupon found by Accept, worth 10.00, expired on 31 January 2024.
+                ((Control)Get(settle, "txtCouponNum")).Text = "C1001";
+                BackOfficeTests.WithServer(() => Method(typeof(F_CALC_COUPON_N), "btnConfirm_Click").Invoke(settle, new object[] { null, null }),
+                    new[] { new[] { "IS_AMT", "EXPIREDATE" }, new[] { "10", "20240131" } });
+
+                Method(typeof(F_CALC_COUPON_N), "ProcessingSettlement_Coupon").Invoke(settle, null);
+                Assert.Equal(DialogResult.Cancel, settle.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void Customer_number_pasted_as_a_bare_dial_code_picks_the_country_and_leaves_the_number_empty()
+        {
+            using (var dialog = new F_CUSTOMER_NUMBER())
+            {
+                // The country list as Load builds it.
+                var countries = new Dictionary<string, string> { { "Bahrain (+973)", "973" }, { "Saudi Arabia (+966)", "966" } };
+                Set(dialog, "keyValue", countries);
+                var country = (ComboBox)Get(dialog, "cboCountry");
+                country.Items.AddRange(countries.Keys.ToArray());
+                var phone = (Control)Get(dialog, "tbCustomerPhone");
+
+                phone.Text = "+966";
+                Assert.Equal("Saudi Arabia (+966)", country.SelectedItem);
+                Assert.Equal("", phone.Text);
+            }
+        }
+
+        [Fact]
+        public void Settle_coupon_cancel_of_a_delivery_check_quotes_its_codes_in_the_header_update()
+        {
+            // The settle screen of a delivery check D1, bare as in the grouped delivery case, and
+            // the coupon payment row its prepay button carries.
+            var settle = (F_CALC_MAIN_N)FormatterServices.GetUninitializedObject(typeof(F_CALC_MAIN_N));
+            GC.SuppressFinalize(settle);
+            var check = new Models.SCHKINFO { tab_code = "D1", saledate = "20261214", check_num = "0007", strprocess = "DELIVERY" };
+            Set(settle, "m_chkinfo", check);
+            var coupon = new DataTable();
+            foreach (string column in new[] { "tab_code", "saledate", "check_no", "sno", "appamt", "amt", "IDSTR" }) coupon.Columns.Add(column);
+            coupon.Rows.Add("D1", "20261214", "0007", "2", "10", "10", "CP1001");
+
+            // Without the database the cancel batch fails, and the bare screen cannot own the
+            // message that follows.
+            string log = BackOfficeTests.ErrorLogOf(() => Assert.Throws<TargetInvocationException>(() => Method(typeof(F_CALC_MAIN_N), "CancelPrepayed_Coupon").Invoke(settle, new object[] { coupon.Rows[0], check })));
+            Assert.Contains("WHERE TAB_CODE = 'D1' AND SALEDATE = '20261214' AND CHECK_NO = '0007'", log);
+        }
     }
 }

@@ -585,8 +585,8 @@ namespace PrinoVio
 			sb.AppendLine("FROM CREDIT A, EMPLOYEE B");
 			sb.AppendLine("WHERE A.IPT_EMPCODE = B.EMPLOYEE_CODE AND CREDIT_NO = '" + FN_SqlQuote(_Code) + "'");
 
-			// dtCredit is filled, not replaced, and it is never cleared here; FN_Credit_Load
-			// always reads Rows[0].
+			// DBSelect's fourth argument (isClearDataSet) clears dtCredit before the fill;
+			// FN_Credit_Load always reads Rows[0].
 			if(ZENMETOR.Util.clsDBProcess.DBSelect(sb.ToString(), this.dtCredit, true, true) == 0)
 			{
 				if(this.dtCredit.Rows.Count > 0)

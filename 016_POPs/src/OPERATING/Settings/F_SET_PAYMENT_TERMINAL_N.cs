@@ -365,9 +365,13 @@ namespace POPs.OPERATING.Settings
                 }
                 else
                 {
-                    // All eleven serial fields must be present and parse. A malformed stored
-                    // string throws here.
+                    // Stored properties without all eleven serial fields, such as the Ethernet
+                    // form, start from the serial default. A malformed stored string throws here.
                     string[] propertyValue = portProperty.Split(',');
+                    if (propertyValue.Length < 11)
+                    {
+                        propertyValue = m_defaultSerialPortSetting.Split(',');
+                    }
 
                     int baudRate = int.Parse(propertyValue[0]);
                     Parity parity = (Parity)Enum.Parse(typeof(Parity), propertyValue[1]);
@@ -523,12 +527,11 @@ namespace POPs.OPERATING.Settings
 
                 m_UpdateSerialPortSetting = _sbProperty.ToString();
 
-                // Uses the port's display text and the baud rate from the dialog. This branch
-                // needs the serial PortProperty, so _portProperty must not be null for these
-                // models.
+                // Uses the port's display text and the baud rate from the dialog. Without the
+                // serial PortProperty (Ethernet), the baud rate of the serial default is used.
                 bool res = crediMax.SaveSettings(
                     cmbPort.Text?.ToString(),
-                    _portProperty.baudRate,
+                    _portProperty != null ? _portProperty.baudRate : int.Parse(m_defaultSerialPortSetting.Split(',')[0]),
                     20,
                     90,
                     60,
@@ -571,7 +574,7 @@ namespace POPs.OPERATING.Settings
             // Index 0 is the "Not Set" row, so it yields an empty model. Any other model is saved
             // with the "MD" prefix, e.g. "805" becomes "MD805".
             string model = cmbModel.SelectedIndex < 1 ? string.Empty : "MD" + cmbModel.SelectedValue.ToString();
-            string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.Text.Trim();
+            string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.SelectedValue?.ToString() == "999" ? customPort?.Trim() ?? string.Empty : cmbPort.Text.Trim();
             var merchIndex = string.IsNullOrWhiteSpace(postxtMerchIndex.Text) ? "1" : postxtMerchIndex.Text;
 
             if (string.IsNullOrWhiteSpace(model))
@@ -627,7 +630,7 @@ namespace POPs.OPERATING.Settings
                 // COM>>" display text.
                 if (cmbPort.SelectedValue?.ToString() == "999")
                 {
-                    port = customPort?.Trim().ToUpper();
+                    port = customPort?.Trim().ToUpper() ?? string.Empty;
                 }
                 else
                 {
@@ -686,11 +689,11 @@ namespace POPs.OPERATING.Settings
 
             if (cmbModel.SelectedValue?.ToString() == "801" || cmbModel.SelectedValue?.ToString() == "802")
             {
-                // The first field is the baud rate for serial settings. With the Ethernet default
-                // it is the empty IP, which int.Parse rejects.
+                // The first field is the baud rate for serial settings. For an Ethernet port it is
+                // the IP, so the baud rate of the serial default is used instead.
                 string[] portProperties = GetPortProperties();
 
-                var baudRate = portProperties[0];
+                var baudRate = cmbPort.SelectedValue?.ToString() == Ethernet_BASD_CODE ? m_defaultSerialPortSetting.Split(',')[0] : portProperties[0];
 
                 bool res = crediMax.SaveSettings(
                     cmbPort.Text?.ToString(),
@@ -750,7 +753,7 @@ namespace POPs.OPERATING.Settings
                 if (fBasMessage2.ShowDialog() == DialogResult.OK)
                 {
                     string model = cmbModel.SelectedIndex < 1 ? string.Empty : "MD" + cmbModel.SelectedValue.ToString();
-                    string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.Text.Trim();
+                    string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.SelectedValue?.ToString() == "999" ? customPort?.Trim() ?? string.Empty : cmbPort.Text.Trim();
 
                     // Closing with save keeps the rule that a chosen model needs a port. Unlike
                     // btnSave_MouseClick, this check has no exception for 806 to 808.

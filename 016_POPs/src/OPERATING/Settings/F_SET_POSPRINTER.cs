@@ -818,8 +818,8 @@ namespace POPs.OPERATING.Settings
         }
  
         /// <summary>
-        /// Returns true when the NAME, POSMODEL or PORT of any row differs from the snapshot taken
-        /// at load. The email and dot-matrix flags are not compared.
+        /// Returns true when the NAME, POSMODEL, PORT, email flag or dot-matrix flag of any row
+        /// differs from the snapshot taken at load.
         /// </summary>
         private bool chkDataChanged()
         {
@@ -831,6 +831,10 @@ namespace POPs.OPERATING.Settings
                 else if (m_dtPrinter.Rows[j]["POSMODEL"].ToString() != init_dtPrinter.Rows[j]["POSMODEL"].ToString())
                     chkd = true;
                 else if (m_dtPrinter.Rows[j]["PORT"].ToString() != init_dtPrinter.Rows[j]["PORT"].ToString())
+                    chkd = true;
+                else if ((m_dtPrinter.Rows[j]["STR3"].ToString().ToLower() == "email") != (init_dtPrinter.Rows[j]["STR3"].ToString().ToLower() == "email"))
+                    chkd = true;
+                else if ((m_dtPrinter.Rows[j]["DotMatrix"].ToString() == "1") != (init_dtPrinter.Rows[j]["DotMatrix"].ToString() == "1"))
                     chkd = true;
             }
             return chkd;//변경되었으면 true
@@ -895,10 +899,11 @@ namespace POPs.OPERATING.Settings
 
         /// <summary>
         /// The test print uses the selected grid row. Anything below row 1 falls back to the first
-        /// printer.
+        /// printer, and nothing is printed when the list is empty.
         /// </summary>
         private void btnPrintTest_MouseClick(object sender, MouseEventArgs e)
         {
+            if (grdPrinterList.Rows.Count < 2) return;
             int SelectedRow = grdPrinterList.Row;
             if (SelectedRow < 1)
                 SelectedRow = 1;

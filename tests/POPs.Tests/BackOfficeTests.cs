@@ -630,5 +630,71 @@ namespace POPs.Tests
                 Assert.DoesNotContain("UPDATE SALE_VOUCHER", sql);
             }
         }
+
+        [Fact]
+        public void Payment_terminal_saved_on_the_custom_com_entry_with_no_name_typed_asks_for_a_port_and_saves_nothing()
+        {
+            var models = new DataTable();
+            models.Columns.Add("BASD_CODE");
+            models.Columns.Add("NAME");
+            models.Rows.Add("", "Not Set");
+            models.Rows.Add("800", "Terminal");
+            var ports = new DataTable();
+            ports.Columns.Add("BASD_CODE");
+            ports.Columns.Add("NAME");
+            ports.Rows.Add("", "Not Set");
+            ports.Rows.Add("999", "<<custom COM>>");
+
+            // The COM name prompt that picking the custom entry opens is cancelled.
+            var cancel = new Timer { Interval = 200 };
+            cancel.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<F_INPUT_TEXT>().ToList()) f.DialogResult = DialogResult.Cancel; };
+            cancel.Start();
+            using (cancel)
+            using (DismissMessages())
+            using (var terminal = new F_SET_PAYMENT_TERMINAL_N())
+            {
+                // The model and port lists as LoadModel and LoadPort bind them, model 800 and the
+                // custom entry picked.
+                IntPtr handle = terminal.Handle;
+                var model = (ComboBox)DailyWorkTests.Get(terminal, "cmbModel");
+                model.DataSource = models;
+                model.ValueMember = "BASD_CODE";
+                model.DisplayMember = "NAME";
+                model.SelectedIndex = 1;
+                var port = (ComboBox)DailyWorkTests.Get(terminal, "cmbPort");
+                port.DataSource = ports;
+                port.ValueMember = "BASD_CODE";
+                port.DisplayMember = "NAME";
+                port.SelectedIndex = 1;
+
+                // Save shows the "port required" message instead of storing an empty port.
+                string log = ErrorLogOf(() => Invoke(terminal, "btnSave_MouseClick", terminal, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.DoesNotContain("UPDATE POSUNIT", log);
+            }
+        }
+
+        [Fact]
+        public void Submenu_removing_the_only_item_of_a_level_moves_the_levels_above_it_down()
+        {
+            F_SET_SUBMENU submenu = null;
+            string[] categories = { "NO", "CATEGORY_CODE", "CATEGORY_NAME", "HIDE", "CATEGORY_TYPE", "COUNT" };
+            WithServer(() => submenu = new F_SET_SUBMENU(), new[] { categories }, new[] { categories });
+            using (DismissMessages())
+            using (submenu)
+            {
+                // The combo's three levels, each named, as its submenu query gives them.
+                WithServer(() => Invoke(submenu, "LoadItemSubInfo", "100001"), new[] { new[] { "ITEM_CODE", "SUBMENU_CODE", "SEL", "SUBMENU_LEVEL", "LEVEL_NAME", "NAME1", "SUBPROCESS", "PRICE", "DINEIN", "TAKEOUT", "DRIVETHRU", "DELIVERY" },
+                    new[] { "100001", "100002", "0", "1", "Drinks", "Cola", "", "0", "0", "0", "0", "0" },
+                    new[] { "100001", "100003", "0", "2", "Sides", "Fries", "", "0", "0", "0", "0", "0" },
+                    new[] { "100001", "100004", "0", "3", "Dessert", "Cake", "", "0", "0", "0", "0", "0" } });
+
+                // Fries, the only item of level 2, is ticked and removed.
+                ((POSGrid)DailyWorkTests.Get(submenu, "grdSubmenu")).Rows[2][0] = true;
+                Invoke(submenu, "btnRemove_MouseClick", submenu, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                var items = ((Models.ComboMenuItem)DailyWorkTests.Get(submenu, "comboMenu")).ItemsList;
+                Assert.Equal(new[] { "Cola 1", "Cake 2" }, items.Select(m => m.ItemName + " " + m.SubMenuLevel));
+            }
+        }
     }
 }

@@ -152,7 +152,8 @@ namespace POPs.ORDER
                 if (((PBCheckedButton)chkPrint).Checked)
                 {
                     // dtSplitInfo has no columns or rows at this point, so this call prints
-                    // nothing.
+                    // nothing. The bills are already printed by OrderRepository.SplitOrder, as
+                    // SaveOrder passes it chkPrint.Checked.
                     PrintOrder(dtSplitInfo);
                 }
             }

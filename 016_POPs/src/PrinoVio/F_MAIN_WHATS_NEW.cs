@@ -76,9 +76,6 @@ namespace PrinoVio
                 // lands there rather than next to the executable.
                 var environment = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(userDataFolder: data_dir);
                 await webView21.EnsureCoreWebView2Async(environment);
-                // Page.html is read only when present, so a missing local copy does not abort
-                // loading.
-                string htmlText = File.Exists(pagefilepath) ? File.ReadAllText(pagefilepath) : string.Empty;
 
 
                 // Only when the reachability check passes within 15000 ms does the form load the
@@ -97,7 +94,7 @@ namespace PrinoVio
                 }
                 else
                 {
-                    webView21.CoreWebView2.Navigate(Application.StartupPath + "\\" + "Page.html");
+                    webView21.CoreWebView2.Navigate(pagefilepath);
                 }
             }
             catch

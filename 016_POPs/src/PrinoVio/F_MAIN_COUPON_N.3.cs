@@ -58,7 +58,7 @@ namespace PrinoVio
             strbQuery.AppendLine(", " + string.Format(" {0} ", "NULL"));
             strbQuery.AppendLine(", " + string.Format("'{0}'", "0"));
             strbQuery.AppendLine(", " + string.Format("'{0}'", "0"));
-            strbQuery.AppendLine(", " + string.Format("'{0}'", txtCouponNote.Text.Trim().Replace("'", "''")));
+            strbQuery.AppendLine(", " + string.Format("'{0}'", FN_SqlQuote(txtCouponNote.Text.Trim())));
             strbQuery.AppendLine(", " + string.Format("'{0}'", ""));
             // An empty date field stores the far-future expiry 29991230. Otherwise the text must
             // parse as a date under the current culture, or Convert.ToDateTime throws.

@@ -78,17 +78,7 @@ namespace POPs.ORDER
                             Node cldnode = childNodeList.Cast<Node>().FirstOrDefault(m => !string.IsNullOrEmpty(m.Row["SizeCode"]?.ToString()) && m.Key is Grd_UserData ud && ud.SizeData != null);
                             if (cldnode != null)
                             {
-                                try
-                                {
-                                    Grd_UserData ud = (Grd_UserData)cldnode.Key;
-                                    if (ud.SizeData != null)
-                                    {
-                                        curSize = ud.SizeData.SizeCode;
-                                    }
-                                }
-                                catch
-                                {
-                                }
+                                curSize = ((Grd_UserData)cldnode.Key).SizeData.SizeCode;
                             }
                         }
 

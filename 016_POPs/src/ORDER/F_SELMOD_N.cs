@@ -159,8 +159,6 @@ namespace POPs.ORDER
                         manualDiscount(myresult, false);
                         return;
                     }
-                    result = null;
-                    return;
                 }
                 result = null;
                 return;
@@ -174,8 +172,6 @@ namespace POPs.ORDER
                         manualDiscount(myresult, true);
                         return;
                     }
-                    result = null;
-                    return;
                 }
                 result = null;
                 return;

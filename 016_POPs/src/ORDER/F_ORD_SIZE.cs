@@ -175,7 +175,7 @@ namespace POPs.ORDER
                         if (SizeCode == sr["SizeCode"].ToString())
                         {
                             item = BuildSizeObject(sr["ItemCode"]?.ToString(), sr["SizeCode"]?.ToString(), sr["Size"]?.ToString(), SizePrice(SizeCode), sr["TM_CODE"]?.ToString(), clsUtil.str2float(sr["ConsumeQty"], false));
-                            txtPrice.Text = SizePrice(SizeCode).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                            txtPrice.Text = item.Price.ToString(POPs.UTIL.PME_Common.PriceFormat);
                             SizeCode = null;
                         }
                         if (item != null && item.SizeCode == sr["SizeCode"].ToString())

@@ -426,7 +426,7 @@ namespace POPs.ORDER
             ModifierButton currButton = (ModifierButton)sender;
             SUBITEMINFO cuinfo = (SUBITEMINFO)currButton.TagEx;
 
-            bool isItemAdded = true;
+            bool isItemAdded = false;
 
             ModifierSideRadioButton btnGroup = group as ModifierSideRadioButton;
             bool isMultipleItemCombo = false;
@@ -534,7 +534,7 @@ namespace POPs.ORDER
                                 currButton.BaseColor = System.Drawing.Color.FromArgb(150, 221, 160);
                             }
 
-                            isItemAdded = false;
+                            isItemAdded = true;
                         }
                         else
                         {
@@ -547,7 +547,7 @@ namespace POPs.ORDER
                                 m_sl[cuinfo.subgrpidx] = lstItems;
                             }
 
-                            isItemAdded = false;
+                            isItemAdded = true;
                         }
                     }
                     break;
@@ -595,7 +595,7 @@ namespace POPs.ORDER
                                     }
                                 }
 
-                                isItemAdded = false;
+                                isItemAdded = true;
                             }
                         }
 
@@ -610,7 +610,7 @@ namespace POPs.ORDER
                                 m_sl[cuinfo.subgrpidx] = lstItems;
                             }
 
-                            isItemAdded = false;
+                            isItemAdded = true;
                         }
                     }
                     break;
@@ -630,7 +630,7 @@ namespace POPs.ORDER
                     break;
             }
 
-            if (isItemAdded == false)
+            if (isItemAdded == true)
             {
                 if (isMultipleItemCombo == false)
                 {

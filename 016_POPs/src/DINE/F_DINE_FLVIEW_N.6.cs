@@ -467,15 +467,10 @@ namespace POPs.DINE {
                 DataTable ChkTable = new DataTable();
                 ChkResult = new SortedList<String, Boolean>();
                 Ret = cGlobal.GetDBManager("DINE").SelectQuery(DtlCheck, ChkTable); AList = null;
-                if (!Ret)
-                {
-                    CLS_COMMON.FN_Unlock(uTable.Code, true);
-                    return false;
-                }
 
-                // A table with 0 or 1 checks returns true. With two or more the lock is released
-                // and it falls through to the final return false.
-                if (ChkTable.Rows.Count < 2)
+                // A table with 0 or 1 checks returns true. After a failed query, or with two or
+                // more checks, the lock is released and it falls through to the final return false.
+                if (Ret && ChkTable.Rows.Count < 2)
                 {
                     return true;
                 }

@@ -522,12 +522,7 @@ namespace POPs.ORDER
                     flag = cGlobal.GetDBManager("DINE").SelectQuery(SQLSTR, tlist);
                     SQLAR = null;
 
-                    if (flag == false)
-                    {
-                        DorteRel.Common.CLS_COMMON.FN_Unlock(uTable.Code, true);
-                        return false;
-                    }
-                    if (tlist.Rows.Count >= 2)
+                    if (flag == false || tlist.Rows.Count >= 2)
                     {
                         DorteRel.Common.CLS_COMMON.FN_Unlock(uTable.Code, true);
                         return false;

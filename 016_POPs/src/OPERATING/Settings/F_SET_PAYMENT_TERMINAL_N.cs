@@ -569,12 +569,25 @@ namespace POPs.OPERATING.Settings
             }
         }
 
+        /// <summary>
+        /// The port as saved: empty for the "Not Set" row (index 0), and for the custom entry
+        /// (999) the typed COM name in upper case, not the "<<custom COM>>" display text.
+        /// </summary>
+        private string SelectedPort()
+        {
+            if (cmbPort.SelectedIndex < 1)
+            {
+                return string.Empty;
+            }
+            return cmbPort.SelectedValue?.ToString() == "999" ? customPort?.Trim().ToUpper() ?? string.Empty : cmbPort.Text.Trim();
+        }
+
         private void btnSave_MouseClick(object sender, MouseEventArgs e)
         {
             // Index 0 is the "Not Set" row, so it yields an empty model. Any other model is saved
             // with the "MD" prefix, e.g. "805" becomes "MD805".
             string model = cmbModel.SelectedIndex < 1 ? string.Empty : "MD" + cmbModel.SelectedValue.ToString();
-            string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.SelectedValue?.ToString() == "999" ? customPort?.Trim() ?? string.Empty : cmbPort.Text.Trim();
+            string port = SelectedPort();
             var merchIndex = string.IsNullOrWhiteSpace(postxtMerchIndex.Text) ? "1" : postxtMerchIndex.Text;
 
             if (string.IsNullOrWhiteSpace(model))
@@ -622,21 +635,7 @@ namespace POPs.OPERATING.Settings
         {
             string model = cmbModel.SelectedIndex < 1 ? string.Empty : "MD" + cmbModel.SelectedValue.ToString();
 
-            string port = string.Empty;
-
-            if (cmbPort.SelectedIndex > 0)
-            {
-                // The custom entry saves the typed COM name in upper case, not the "<<custom
-                // COM>>" display text.
-                if (cmbPort.SelectedValue?.ToString() == "999")
-                {
-                    port = customPort?.Trim().ToUpper() ?? string.Empty;
-                }
-                else
-                {
-                    port = cmbPort.Text.Trim();
-                }
-            }
+            string port = SelectedPort();
 
             // A blank merchant index is saved as "0".
             var merchIndex = string.IsNullOrWhiteSpace(postxtMerchIndex.Text) ? "0" : postxtMerchIndex.Text;
@@ -753,7 +752,7 @@ namespace POPs.OPERATING.Settings
                 if (fBasMessage2.ShowDialog() == DialogResult.OK)
                 {
                     string model = cmbModel.SelectedIndex < 1 ? string.Empty : "MD" + cmbModel.SelectedValue.ToString();
-                    string port = cmbPort.SelectedIndex < 1 ? string.Empty : cmbPort.SelectedValue?.ToString() == "999" ? customPort?.Trim() ?? string.Empty : cmbPort.Text.Trim();
+                    string port = SelectedPort();
 
                     // Closing with save keeps the rule that a chosen model needs a port. Unlike
                     // btnSave_MouseClick, this check has no exception for 806 to 808.

@@ -414,9 +414,6 @@ namespace POPs.OPERATING.Settings
                             if (takeNextSlot)
                             {
                                 orderY = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) % 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
-                            }
-                            if (takeNextSlot)
-                            {
                                 orderZ = clsDBProcess.DBSelect("SELECT ISNULL(MAX(LOCZ * 10 + LOCY) + 1, 0) / 10 FROM TEMPLET_H WHERE TM_CODE='" + SqlText(maxCode) + "'", true);
                             }
 

@@ -142,7 +142,7 @@ namespace POPs.OPERATING.Settings
                 if (ZENMETOR.Util.clsDBProcess.DBSelect(strSQL.ToString(), dsCoupons) == 0)
                 {
                     if (!worker.CancellationPending)
-                        this.Invoke((System.Windows.Forms.MethodInvoker)(() => DrawCoupons(dsCoupons)));
+                        DrawCoupons(dsCoupons);
                 }
                 else
                 {

@@ -184,7 +184,6 @@ namespace POPs.OPERATING.Settings
 
         private bool SaveProcess()
         {
-            var selectedNumOfDecimalPlaces = cbFormat.SelectedItem?.ToString();
             // Saving writes first and then reloads from the database. If the reload throws, the
             // save is reported as failed, even though the write already happened.
             m_success = LocalSaveProcess();

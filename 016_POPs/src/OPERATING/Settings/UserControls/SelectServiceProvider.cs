@@ -215,14 +215,16 @@ namespace POPs.OPERATING.Settings.UserControls
 
 
         /// <summary>
-        /// The focus handler is registered after the chained constructor has already built the
-        /// rows, so the rows are rebuilt to give those price boxes the handler.
+        /// The focus handler is set before the rows are built, so their price boxes receive it.
         /// </summary>
-        public SelectServiceProvider(RichComboBox combo, BaseServiceProviderInputData data, double defaultPrice, EventHandler e) : this(combo, data, defaultPrice)
+        public SelectServiceProvider(RichComboBox combo, BaseServiceProviderInputData data, double defaultPrice, EventHandler e) : this(combo)
         {
-
+            Data = data;
+            _defaultPrice = defaultPrice;
             SetTexTFieldFocusEvent(e);
+            LoadProviders();
             GenerateControls();
+            DrawServiceProviderText(combo);
         }
 
         private void SelectVendor_Load(object sender, EventArgs e)

@@ -152,11 +152,12 @@ namespace POPs.OPERATING.Settings.UserControls
         private static string SqlInList(string list)
         {
             // Strips the outer parentheses, splits on commas and quotes each item. For example,
-            // "(1,'2')" becomes "(N'1', N'2')". Null or empty input gives "()".
+            // "(1,'2')" becomes "(N'1', N'2')". Null or empty input gives "(NULL)", which matches
+            // no row.
             var items = (list ?? string.Empty).Trim().TrimStart('(').TrimEnd(')')
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(x => "N'" + SqlText(x.Trim().Trim('\'')) + "'");
-            return "(" + string.Join(", ", items) + ")";
+            return items.Any() ? "(" + string.Join(", ", items) + ")" : "(NULL)";
         }
 
         private void LoadChargeTypes()
@@ -215,8 +216,7 @@ namespace POPs.OPERATING.Settings.UserControls
             str.AppendLine("UNION");
             str.AppendLine("SELECT T.TAB_CODE, T.NAME FROM TAB T");
             // Only tables whose group code is in the list are kept. An empty list keeps no tables.
-            var inList = SqlInList(tabGroupCode);
-            str.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + (inList == "()" ? "(NULL)" : inList));
+            str.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + SqlInList(tabGroupCode));
             clsDBProcess.DBSelect(str.ToString(), dt, true, true);
         }
 

@@ -423,9 +423,6 @@ namespace POPs.OPERATING.Settings
                         else
                         {
                             deleteMenu = true;
-                            chkSwitchMenu.CheckedChanged -= ChkSwitchMenu_CheckedChanged;
-                            chkSwitchMenu.Checked = false;
-                            chkSwitchMenu.CheckedChanged += ChkSwitchMenu_CheckedChanged;
                         }
                     }
                 }
@@ -435,10 +432,10 @@ namespace POPs.OPERATING.Settings
                     // ChkSwitchMenu_CheckedChanged is still pending. Checking this box undoes it,
                     // as that handler does, so the flag is consumed and chkSwitchMenu cleared.
                     deleteMenu = false;
-                    chkSwitchMenu.CheckedChanged -= ChkSwitchMenu_CheckedChanged;
-                    chkSwitchMenu.Checked = false;
-                    chkSwitchMenu.CheckedChanged += ChkSwitchMenu_CheckedChanged;
                 }
+                chkSwitchMenu.CheckedChanged -= ChkSwitchMenu_CheckedChanged;
+                chkSwitchMenu.Checked = false;
+                chkSwitchMenu.CheckedChanged += ChkSwitchMenu_CheckedChanged;
             }
             // insertMenuToCurrentPOS flips on each newly confirmed check and is cleared on any
             // other pass, so a later uncheck resets it.

@@ -140,6 +140,10 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void InitSubInfo()
         {
+            // Row is set to -1 before the text boxes are cleared. Each TextChanged handler
+            // returns when Row < 0, so clearing the boxes does not write empty prices back into
+            // the list.
+            grdSubmenu.Row = -1;
             txtLevelName.Text = string.Empty;
             txtPrice.Text = string.Empty;
             txtDinein.Text = string.Empty;
@@ -157,7 +161,6 @@ namespace POPs.OPERATING.Settings
             {
                 DataTable dt = DorteRel.Repositories.ItemRepository.GetSubItemByCode(itemCode);
                 LoadComboData(dt, itemCode);
-                grdSubmenu.Row = -1;
                 DrawSubInfo();
                 InitSubInfo();
                 InitLevelCombo();
@@ -436,10 +439,6 @@ namespace POPs.OPERATING.Settings
                     }
                 }
             }
-            // Row is set to -1 before InitSubInfo clears the text boxes. Each TextChanged handler
-            // returns when Row < 0, so clearing the boxes does not write empty prices back into
-            // the list.
-            grdSubmenu.Row = -1;
             DrawSubInfo();
             InitSubInfo();
             InitLevelCombo();
@@ -545,7 +544,6 @@ namespace POPs.OPERATING.Settings
                     }
                 }
             }
-            grdSubmenu.Row = -1;
             DrawSubInfo();
             InitSubInfo();
             InitLevelCombo();

@@ -234,7 +234,7 @@ namespace POPs.Settle
             // A swipe is recognised only when the trimmed card text starts with the Track2 start
             // sentinel and ends with the end sentinel. When config M00 item 5 is "1", the reader
             // is taken to append a newline, so that newline must also be part of the ending.
-            if (txtCardNO.Text.Trim().StartsWith(m_cp.Track2SS) && (clsConfig.GetValue("M00", 5) == "1" ? txtCardNO.Text : txtCardNO.Text.Trim()).EndsWith(m_cp.Track2ES + (clsConfig.GetValue("M00", 5) == "1" ? Environment.NewLine : "")))
+            if (txtCardNO.Text.Trim().StartsWith(m_cp.Track2SS) && (clsConfig.GetValue("M00", 5) == "1" ? txtCardNO.Text.EndsWith(m_cp.Track2ES + Environment.NewLine) : txtCardNO.Text.Trim().EndsWith(m_cp.Track2ES)))
             {
                 retVal = m_cp.ParseTrack2(txtCardNO.Text.Trim());
                 // Only a ParseTrack2 result of 2 replaces the card text with the PAN and runs the

@@ -145,7 +145,7 @@ namespace POPs.Settle
 				return false;
 			}
 
-			if(this.m_cCoupon.ExpireDate < DateTime.Today)
+			if(!this.m_cCoupon.IsUsableCoupon(DateTime.Today))
 			{
 				this.lblMessage.Text = clsConfig.getmsg("5623");
 				return false;

@@ -97,12 +97,13 @@ namespace POPs.Settle
             InitializeComponent();
 
 
-            // The price format is loaded here and in the constructor that takes a customer code.
+            // The price format is loaded here. The constructor that takes a customer code runs
+            // this constructor first.
             clsConfig.getformat("110", ref m_strPriceFormat);
 
             var LOCALCODE = clsConfig.codevals("CF143", 1);
             // When the local code is VN104, the debit button is hidden. SetBtnUseable does not
-            // touch the debit button, so the constructors are the only places in this file that change it.
+            // touch the debit button, so this is the only place in this file that changes it.
             if (LOCALCODE == "VN104")
             {
                 btnDebitCard.Visible = false;
@@ -116,16 +117,8 @@ namespace POPs.Settle
         /// </summary>
         /// <param name="customercode">고객코드</param>
         public F_CALC_HOUSEACCOUNT(string customercode)
-            : base(true)
+            : this()
         {
-            InitializeComponent();
-
-            clsConfig.getformat("110", ref m_strPriceFormat);
-            if (clsConfig.codevals("CF143", 1) == "VN104")
-            {
-                btnDebitCard.Visible = false;
-            }
-
             // The customer is looked up by code without opening the selection dialog. If the
             // lookup fails, the form opens empty and the pay buttons keep their designer state.
             if (SearchCustomer(ref this.m_cMisu, customercode))

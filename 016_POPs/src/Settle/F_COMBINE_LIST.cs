@@ -190,14 +190,19 @@ namespace POPs.Settle
             }
         }
 
+        /// <summary>Whether the order (SALEDATE + CHECK_NO) is already listed in grdOrderH.</summary>
+        private bool IsListed(string checkNum)
+        {
+            return this.grdOrderH.Rows.OfType<Row>().Any(m => m.UserData != null && ((DataRow)m.UserData)["SALEDATE"]?.ToString() + ((DataRow)m.UserData)["CHECK_NO"]?.ToString() == checkNum);
+        }
+
         private void SelectOrder(string checkNum)
         {
             try
             {
                 // An order that is already listed is not fetched again, which avoids showing it
                 // twice.
-                var r = this.grdOrderH.Rows.OfType<Row>().Any(m => m.UserData != null && ((DataRow)m.UserData)["SALEDATE"]?.ToString() + ((DataRow)m.UserData)["CHECK_NO"]?.ToString() == checkNum);
-                if (!r)
+                if (!IsListed(checkNum))
                 {
                     var tmp = new List<string>() { checkNum };
                     this.GetOrderList(tmp);
@@ -361,7 +366,7 @@ namespace POPs.Settle
                         {
                             ChekcedNo.Remove(saleDate + checkNo);
                         }
-                        ChekcedNo.RemoveAll(c => this.grdOrderH.Rows.OfType<Row>().Any(m => m.UserData != null && ((DataRow)m.UserData)["SALEDATE"]?.ToString() + ((DataRow)m.UserData)["CHECK_NO"]?.ToString() == c));
+                        ChekcedNo.RemoveAll(IsListed);
                         if (ChekcedNo.Count > 0)
                         {
                             this.GetOrderList(ChekcedNo);

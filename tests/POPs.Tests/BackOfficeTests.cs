@@ -319,7 +319,7 @@ namespace POPs.Tests
             ((Control)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target)).Text = text;
         }
 
-        private static void Invoke(object target, string method, params object[] args)
+        internal static void Invoke(object target, string method, params object[] args)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
@@ -351,8 +351,14 @@ namespace POPs.Tests
         /// <summary>Closes every message the program shows while it is running, as a user confirming a failed query's message.</summary>
         internal static Timer DismissMessages()
         {
+            return Dismiss<F_BAS_MESSAGE>();
+        }
+
+        /// <summary>Cancels every dialog of type T the program opens while it is running.</summary>
+        internal static Timer Dismiss<T>() where T : Form
+        {
             var dismiss = new Timer { Interval = 200 };
-            dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList()) m.DialogResult = DialogResult.Cancel; };
+            dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<T>().ToList()) m.DialogResult = DialogResult.Cancel; };
             dismiss.Start();
             return dismiss;
         }
@@ -614,11 +620,7 @@ namespace POPs.Tests
             foreach (string column in new[] { "RegDate", "Validity", "VoucherAmt", "RefNo", "ExpiryDate", "State", "Status" }) vouchers.Columns.Add(column);
             vouchers.Rows.Add("2031-02-03 10:00:00", "30", "10", "V1", "2031-03-05 10:00:00", "0", "Active");
             // The user cancels the date picker that Edit opens.
-            var cancel = new Timer { Interval = 200 };
-            cancel.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<F_SEL_DATE>().ToList()) f.DialogResult = DialogResult.Cancel; };
-            cancel.Start();
-
-            using (cancel)
+            using (Dismiss<F_SEL_DATE>())
             using (DismissMessages())
             using (var list = new F_SET_VOUCHERS_LIST())
             {
@@ -646,10 +648,7 @@ namespace POPs.Tests
             ports.Rows.Add("999", "<<custom COM>>");
 
             // The COM name prompt that picking the custom entry opens is cancelled.
-            var cancel = new Timer { Interval = 200 };
-            cancel.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<F_INPUT_TEXT>().ToList()) f.DialogResult = DialogResult.Cancel; };
-            cancel.Start();
-            using (cancel)
+            using (Dismiss<F_INPUT_TEXT>())
             using (DismissMessages())
             using (var terminal = new F_SET_PAYMENT_TERMINAL_N())
             {

@@ -105,7 +105,7 @@ namespace POPs.Tests
                 using (var units = new LocalSqlServer(request => { clsDBProcess.SetConnectionString(items.Server, "POPSR", "sa", "x", 1); return LocalSqlServer.ResultSets(new[] { new[] { "CODE" } }); }))
                 {
                     clsDBProcess.SetConnectionString(units.Server, "POPSR", "sa", "x", 1);
-                    string log = BackOfficeTests.ErrorLogOf(() => typeof(F_WEIGHT).GetMethod("ttt_ResponseReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(weight, new object[] { null, reading }));
+                    string log = BackOfficeTests.ErrorLogOf(() => BackOfficeTests.Invoke(weight, "ttt_ResponseReceived", null, reading));
                     Assert.DoesNotContain("UPDATE ITEM SET UNIT", log);
                 }
             }
@@ -124,7 +124,7 @@ namespace POPs.Tests
             using (var bills = new F_BILLS_AMT(12, 120))
             {
                 foreach (var name in new[] { "F_BILLS_AMT_Load", "btnDone_Click" })
-                    typeof(F_BILLS_AMT).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bills, new object[] { bills, System.EventArgs.Empty });
+                    BackOfficeTests.Invoke(bills, name, bills, System.EventArgs.Empty);
 
                 Assert.Equal(12, bills.billsAmount.Count);
                 Assert.Equal(120, bills.billsAmount.Sum(), 2);
@@ -138,13 +138,11 @@ namespace POPs.Tests
             using (var order = new F_ORD_MAIN_N("TAKEOUT"))
             {
                 order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
-                typeof(F_ORD_MAIN_N).GetMethod("pMenuButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(order, new object[] { new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                BackOfficeTests.Invoke(order, "pMenuButton_MouseClick", new PMenuButton { Tag = Item("BURGER", "Burger", 12.5f, "1") }, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 var row = order.OrderItemsGrid.Rows[1];
 
                 // The size dialog closed with no size chosen: AddChilds gets no sub-item data.
-                typeof(F_ORD_MAIN_N).GetMethod("AddChilds", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(order, new object[] { row.Node, null, 'T', row, null });
+                BackOfficeTests.Invoke(order, "AddChilds", row.Node, null, 'T', row, null);
 
                 Assert.Equal(12.5, clsUtil.str2float(row["ORGPRICE"]));
             }

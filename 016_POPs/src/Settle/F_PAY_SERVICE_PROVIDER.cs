@@ -339,8 +339,16 @@ namespace POPs.Settle
 
                         // The receipt is printed from what the screen shows after the save, so it
                         // has to run before InitData clears the entry fields and GetServiceBalance
-                        // reloads the totals.
-                        DirectPrint();
+                        // reloads the totals. A failed print is only logged: the payment is
+                        // already saved, so the form is still cleared and reloaded.
+                        try
+                        {
+                            DirectPrint();
+                        }
+                        catch (Exception printEx)
+                        {
+                            clsUtil.L4NLogger.AppendLog("Error Printing Service Provider Payment", Log4NetLogger.LogType.Error, printEx);
+                        }
                         
                         PME_Common.ShowSaveSucessfulDialog();
 

@@ -490,7 +490,14 @@ namespace POPs.Settle
                 // as success, and any other value shows the generic message.
                 if (flag && payName != PayType.PayTypeName.EMPTY && clsDBProcess.DBExec(query.ToString(), true, false) == 0)
                 {
-                    DirectPrint();
+                    try
+                    {
+                        DirectPrint();
+                    }
+                    catch (Exception printEx)
+                    {
+                        clsUtil.L4NLogger.AppendLog("Error Printing Vendor Payment", Log4NetLogger.LogType.Error, printEx);
+                    }
                     PME_Common.ShowSaveSucessfulDialog();
                     // Clears the form and reloads, so paid rows drop off or show their new unpaid
                     // amount.
@@ -745,6 +752,11 @@ namespace POPs.Settle
                 {
                     ctlidx = (i % 9) + 1;
                     PBRadioButton btn = (PBRadioButton)TPCPS.Controls["btnCP" + ctlidx.ToString()];
+                    if (btn.Checked)
+                    {
+                        btn.Checked = false;
+                        btnCP1.Checked = true;
+                    }
                     btn.Text = string.Empty;
                     btn.Tag = null;
                     btn.Enabled = false;

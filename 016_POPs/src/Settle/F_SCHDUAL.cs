@@ -604,8 +604,8 @@ namespace POPs.Settle
                             Image oldImage = picrot.BackgroundImage;
                             picrot.BackgroundImage = null;
                             oldImage?.Dispose();
-                            used = true;
                             picrot.BackgroundImage = Image.FromFile(filepath);
+                            used = true;
                             picrot.Visible = true;
                             picrot.BringToFront();
                             wm1.Visible = false;
@@ -613,7 +613,11 @@ namespace POPs.Settle
 
                             // C00 field 6 is seconds; "5" gives 5000 ms. The image stays until
                             // tmr_imgproc clears used.
-                            playTime = Convert.ToInt32((clsUtil.str2float(clsConfig.GetValue("C00", 6), false) * 1000).ToString());
+                            int configuredTime = Convert.ToInt32((clsUtil.str2float(clsConfig.GetValue("C00", 6), false) * 1000).ToString());
+                            if (configuredTime > 0)
+                            {
+                                playTime = configuredTime;
+                            }
 
                             tmr_imgproc.Interval = playTime;
                             tmr_imgproc.Enabled = true;

@@ -593,9 +593,8 @@ namespace POPs.Settle
                 }
 
                 cubtn.Tag = cuinfo; //체크인포 정보 넘김
-                // Source_type is parsed unconditionally here, so an empty value throws, unlike the
-                // guarded checks above.
-                cubtn.SourceType = (SourceTypeEnum)int.Parse(dr["Source_type"].ToString()); //set the soure type
+                // Source_type is parsed only when non-empty, like the guarded checks above.
+                cubtn.SourceType = string.IsNullOrEmpty(dr["Source_type"]?.ToString()) ? default(SourceTypeEnum) : (SourceTypeEnum)int.Parse(dr["Source_type"].ToString()); //set the soure type
                 // In Ready mode the button's Ready flag shows whether ORDER_READY has the check.
                 // In Select mode it shows membership in SelectedOrders, keyed by saledate +
                 // check_num.

@@ -223,9 +223,10 @@ namespace POPs.Settle
             txlist.Add(Program.clsOrdCommon.EtcForm(ZENMETOR.Util.clsConfig.getmsg("1585"), dt.Rows[0]["ORDER_COUNT"].ToString(), commo.FN_Qty_Display(amt, ZENMETOR.Util.BASQTY.Price), len));
             txlist.Add(strline);
             // Starts at row 1 because row 0 is the total, which was already printed above. amt is
-            // not reset on each pass. A type whose sum is NULL prints the previous row's amount.
+            // reset on each pass, so a type whose sum is NULL prints zero.
             for (int i = 1; i < dt.Rows.Count; i++)
             {
+                amt = 0;
                 if (dt.Rows[i]["ORDER_AMT"].ToString() != string.Empty)
                     amt = Convert.ToDouble(dt.Rows[i]["ORDER_AMT"].ToString());
                 txlist.Add(Program.clsOrdCommon.EtcForm(dt.Rows[i]["SERVICE_TYPE"].ToString(), dt.Rows[i]["ORDER_COUNT"].ToString(), commo.FN_Qty_Display(amt, ZENMETOR.Util.BASQTY.Price), len));

@@ -522,6 +522,7 @@ namespace POPs.Settle
 					// Stays on the current page, unlike tender and void, which go back to page 0.
 					this.disppage(this.cu_pagenum);
 				}
+				this.ChangeFunctionButtonsStatus(true);
 			}
 		}
 
@@ -596,6 +597,10 @@ namespace POPs.Settle
 				this.updatemdt();
 				this.FilterData();
 				this.disppage(0);
+			}
+			else
+			{
+				this.ChangeFunctionButtonsStatus(true);
 			}
 		}
 

@@ -205,6 +205,11 @@ namespace POPs.Settle
         {
             DataGridView dgv = sender as DataGridView;
 
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
             if (dgv == null || dgv.CurrentRow == null || dgv.CurrentRow.Index < 0)
             {
                 DialogResult = DialogResult.Cancel;

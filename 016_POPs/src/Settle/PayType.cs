@@ -116,6 +116,10 @@ namespace POPs.Settle
                     rtnCode = PayTypeName.POINT;
                     break;
 
+                case "PY108":
+                    rtnCode = PayTypeName.BANKTRANSFER;
+                    break;
+
                 default:
                     throw new Exception("Not Matching Code");
             }

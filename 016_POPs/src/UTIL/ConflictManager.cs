@@ -16,20 +16,22 @@ namespace POPs.UTIL
                 msg.ShowDialog();
                 switch (msg.GetButtonClicked())
                 {
+                    // Yes overwrites this row, No skips it, All overwrites every conflict left,
+                    // and Cancel (or closing the box) skips every conflict left.
                     case -1:
-                        choosedOption = ConflictOptionsEnum.Cancel;
+                        choosedOption = ConflictOptionsEnum.SkipAll;
                         break;
                     case 0:
-                        choosedOption = ConflictOptionsEnum.Yes;
+                        choosedOption = ConflictOptionsEnum.Overwrite;
                         break;
                     case 1:
-                        choosedOption = ConflictOptionsEnum.No;
+                        choosedOption = ConflictOptionsEnum.Skip;
                         break;
                     case 2:
-                        choosedOption = ConflictOptionsEnum.All;
+                        choosedOption = ConflictOptionsEnum.OverwriteAll;
                         break;
                     case 3:
-                        choosedOption = ConflictOptionsEnum.Cancel;
+                        choosedOption = ConflictOptionsEnum.SkipAll;
                         break;
 
                     default:
@@ -43,7 +45,7 @@ namespace POPs.UTIL
 
         public bool IsSkipAllOrOverwrtieAllSelected()
         {
-            return LastSelection == ConflictOptionsEnum.Cancel || LastSelection == ConflictOptionsEnum.No;
+            return LastSelection == ConflictOptionsEnum.SkipAll || LastSelection == ConflictOptionsEnum.OverwriteAll;
         }
 
         public void ResetSelection() => LastSelection = null;

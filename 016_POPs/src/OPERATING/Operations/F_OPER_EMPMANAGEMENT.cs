@@ -1208,7 +1208,7 @@ namespace POPs.OPERATING.Operations
                                                     continue;
                                                 case ConflictOptionsEnum.Skip:
                                                     continue;
-                                                case ConflictOptionsEnum.Yes:
+                                                case ConflictOptionsEnum.Overwrite:
                                                 case ConflictOptionsEnum.OverwriteAll:
                                                     ZENMETOR.Util.clsDBProcess.DBExec(UpdateGroupExec(SJGroup, suspervisor1), true, false);
                                                     continue;
@@ -1300,7 +1300,7 @@ namespace POPs.OPERATING.Operations
                                                     continue;
                                                 case ConflictOptionsEnum.Skip:
                                                     continue;
-                                                case ConflictOptionsEnum.Yes:
+                                                case ConflictOptionsEnum.Overwrite:
                                                 case ConflictOptionsEnum.OverwriteAll:
                                                     ZENMETOR.Util.clsDBProcess.DBExec(UpdateEmployeeExec(lastName, phone, cardNo, pass, securityLevel, jobGroup, empRule, commission, commissionTarget), true, false);
                                                     continue;

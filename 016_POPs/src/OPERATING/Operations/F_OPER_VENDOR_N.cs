@@ -724,13 +724,13 @@ namespace POPs.OPERATING.Operations
                                             if (!conflictManager.IsSkipAllOrOverwrtieAllSelected())
                                             {
                                                 ConflictOptionsEnum? selection = conflictManager.ShowConflictMessage( string.Format(clsConfig.getmsg("7347"), name));
-                                                // Skip and Cancel both move on to the next row.
+                                                // Skip and SkipAll (Cancel) both move on to the next row.
                                                 // Neither stops the import.
                                                 if (selection == ConflictOptionsEnum.Skip)
                                                 {
                                                     continue;
                                                 }
-                                                else if (selection == ConflictOptionsEnum.Cancel)
+                                                else if (selection == ConflictOptionsEnum.SkipAll)
                                                 {
                                                     continue;
                                                 }

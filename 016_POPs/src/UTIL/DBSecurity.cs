@@ -99,7 +99,8 @@ namespace POPs.UTIL
         public static void NewLoginServer(string LoginID, string LoginPwd, string defDB, string strconn)
         {
             // If sp_addlogin fails, for example because the login exists, the exception leaves
-            // this method before the role is granted. Only the dbcreator step tolerates errors.
+            // this method before the role is granted. A failed dbcreator grant is passed over
+            // only when the login already holds the role.
             using (SqlConnection conn = new SqlConnection(strconn))
             {
                 //SQL Server에 계정 추가
@@ -127,6 +128,13 @@ namespace POPs.UTIL
                     catch (Exception ex)
                     {
                         //이미 존재하고 있어도 넘어간다.
+                        using (SqlCommand check = new SqlCommand("SELECT IS_SRVROLEMEMBER('dbcreator', @login)", conn))
+                        {
+                            check.Parameters.AddWithValue("@login", LoginID);
+                            object member = check.ExecuteScalar();
+                            if (!(member is int) || (int)member != 1)
+                                throw;
+                        }
                     }
                 }
                 conn.Close();

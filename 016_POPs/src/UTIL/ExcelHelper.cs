@@ -65,6 +65,11 @@ namespace POPs.UTIL
                         // columns on the last cell, e.g. 12 for 3 rows of 4 columns.
                         int progress = 1;
 
+                        XSSFCellStyle plainStyle = (XSSFCellStyle)wb.CreateCellStyle();
+                        XSSFCellStyle greyStyle = (XSSFCellStyle)wb.CreateCellStyle();
+                        greyStyle.SetFillForegroundColor(new XSSFColor(new byte[] { 218, 218, 218 }));
+                        greyStyle.FillPattern = FillPattern.SolidForeground;
+
                         // data 삽입...
                         for (int j = 0; j < data[i].Rows.Count; j++)
                         {
@@ -72,7 +77,7 @@ namespace POPs.UTIL
                             for (int h = 0; h < data[i].Rows[j].ItemArray.Length; h++)
                             {
 
-                                XSSFCellStyle bstyle = (XSSFCellStyle)wb.CreateCellStyle();
+                                XSSFCellStyle bstyle = plainStyle;
                                 // Every value is written as text, so numbers and dates lose their
                                 // type in the sheet.
                                 ICell valueCell = row.CreateCell(h, CellType.String);
@@ -84,8 +89,7 @@ namespace POPs.UTIL
                                     // greyed, not even rows with an empty first column.
                                     if (data[i].Rows[j][0].ToString() == string.Empty || rowsToColor.Contains(j))
                                     {
-                                        bstyle.SetFillForegroundColor(new XSSFColor(new byte[] { 218, 218, 218 }));
-                                        bstyle.FillPattern = FillPattern.SolidForeground;
+                                        bstyle = greyStyle;
                                     }
                                 }
 
@@ -246,7 +250,8 @@ namespace POPs.UTIL
         public DataTable[] ReadExcel(string filename)
         {
             DataSet ds = new DataSet();
-            string strConn = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties=Excel 8.0;", filename);
+            string strConn = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='{0}';Extended Properties=\"{1}\";", filename,
+                string.Equals(Path.GetExtension(filename), ".xls", StringComparison.OrdinalIgnoreCase) ? "Excel 8.0" : "Excel 12.0 Xml");
             OleDbConnection conn = new OleDbConnection();
 
             conn.ConnectionString = strConn;

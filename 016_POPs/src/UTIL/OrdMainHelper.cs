@@ -1041,10 +1041,12 @@ namespace POPs.UTIL
                     }
                     continue;
                 }
-                // The running remainder num can become zero or negative after this. Later rows
-                // then receive zero or negative increments.
-                item["PromoApplied"] = clsUtil.str2int32(item["PromoApplied"]?.ToString()) + num;
-                num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                // The increment is limited to the units still owed and to the row's unapplied
+                // quantity, so the running remainder does not go negative.
+                int applied = clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                double add = Math.Min(num, clsUtil.str2int32(item["QTY"]?.ToString()) - applied);
+                item["PromoApplied"] = applied + add;
+                num -= add;
             }
         }
 
@@ -1061,9 +1063,9 @@ namespace POPs.UTIL
                                                    select m)
             {
                 string item_code = item["ITEM_CODE"]?.ToString();
-                // ORGPRICED is parsed back to a number. Display strings such as "@ 5.00 / pc"
-                // parse through str2float, so the result depends on that helper.
-                double num = clsUtil.str2float(item["ORGPRICED"]?.ToString()) + clsUtil.str2float(item["MPRICE"]?.ToString()) + clsUtil.str2float(item["SPRICE"]?.ToString());
+                // The base price is kept in ORGPRICE. Size and modifier prices are added by
+                // CalcPrice, so they are not included here.
+                double num = clsUtil.str2float(item["ORGPRICE"]?.ToString());
                 item["ORGPRICE"] = num;
                 item["IsFree"] = false;
                 item["PromoApplied"] = 0;
@@ -1325,10 +1327,6 @@ namespace POPs.UTIL
             {
                 flag = true;
             }
-            if (!string.IsNullOrWhiteSpace(cancelReason))
-            {
-                row["CANCEL_REASON"] = cancelReason;
-            }
             foreach (C1.Win.C1FlexGrid.Column col in grdDatas.Cols)
             {
                 if (col.Name != "QTY" && col.Name != "DD" && col.Name != "CANCEL_SNO" && col.Name != "SNO" && col.Name != "PRICE")
@@ -1359,13 +1357,18 @@ namespace POPs.UTIL
             row.Node.Level = srcRow.Node.Level;
             row["SNO"] = nextSNO.ToString();
             row["Course"] = srcRow["Course"];
+            if (!string.IsNullOrWhiteSpace(cancelReason))
+            {
+                row["CANCEL_REASON"] = cancelReason;
+            }
             if (hasChild(srcRow.Node))
             {
                 ArrayList list = new ArrayList();
                 GetChild(grdDatas, srcRow.Node, ball: true, list);
+                int childIndex = row.Index;
                 foreach (Node item in list)
                 {
-                    C1.Win.C1FlexGrid.Row childRow = grdDatas.Rows.Add();
+                    C1.Win.C1FlexGrid.Row childRow = courseInsertAtIndex.HasValue ? grdDatas.Rows.Insert(++childIndex) : grdDatas.Rows.Add();
                     CopyRow(grdDatas, item.Row, childRow);
                     childRow["SNO"] = nextSNO.ToString();
                     if (!string.IsNullOrEmpty(Convert.ToString(item.Row["LNO"])))

@@ -498,6 +498,7 @@ namespace POPs.UTIL
                 presentWaitForm.FN_Close();
                 presentWaitForm.Dispose();
             }
+            _waitForm.Clear();
         }
 
         /// <summary>Format value with AllowableDigits</summary>

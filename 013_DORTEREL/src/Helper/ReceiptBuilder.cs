@@ -103,7 +103,7 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// Only adds entries when T is DocumentPrinter; for any other T this does nothing.
+        /// For any other T than DocumentPrinter, text1 and text2 are added as a left and a right rich string.
         /// </summary>
         public void AddDoubleAlignmentRichString(string text1, string text2 = "", int? fontType = 1, int? boldSize = null, int? italicSize = null, int? strikeOut = null, string strModifier = "")
         {
@@ -135,6 +135,11 @@ namespace DorteRel.Helper
                 // The two texts are joined with '|', so a '|' inside text1 or text2 would shift
                 // the split into columns.
                 list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", text1 + "|" + text2, strModifier));
+            }
+            else
+            {
+                AddRichString(text1, fontType, boldSize, Alignment.Left);
+                AddRichString(text2, fontType, boldSize, Alignment.Right);
             }
         }
 
@@ -257,10 +262,15 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// Adds a DocumentPrinter entry whatever T is.
+        /// For any other T than DocumentPrinter a double-dashed string of fixed width is added as plain text.
         /// </summary>
         public void AddDobuleLine()
         {
+            if (typeof(T) != typeof(DocumentPrinter))
+            {
+                list.Add("==========================================");
+                return;
+            }
             list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
         }
 

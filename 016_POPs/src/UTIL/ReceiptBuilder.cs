@@ -104,6 +104,11 @@ namespace POPs.UTIL
                 // point.
                 list.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", text1 + "|" + text2));
             }
+            else
+            {
+                AddRichString(text1, fontType, boldSize, Alignment.Left);
+                AddRichString(text2, fontType, boldSize, Alignment.Right);
+            }
         }
 
         /// <summary>
@@ -130,6 +135,11 @@ namespace POPs.UTIL
         /// </summary>
         public void AddDobuleLine()
         {     
+            if (typeof(T) != typeof(PrintXP.POSPrinter.DocumentPrinter))
+            {
+                list.Add("==========================================");
+                return;
+            }
             list.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "LINE2", ""));
         }
 

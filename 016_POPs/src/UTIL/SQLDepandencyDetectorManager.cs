@@ -132,6 +132,8 @@ namespace POPs.UTIL
                     catched = true;
                     if (ZENMETOR.Util.clsDBProcess.DBExecWithoutTranOnMaster("ALTER DATABASE POPSR SET NEW_BROKER WITH ROLLBACK IMMEDIATE", true) == 0)
                         StartDetector(detectorType, forceRunNow);
+                    else
+                        throw;
                 }
                 else
                 {

@@ -150,6 +150,8 @@ namespace POPs.UTIL
                     {
                         StartDetector(detectorType, forceRunNow);
                     }
+                    else
+                        throw;
                 }
                 else
                     throw;

@@ -492,7 +492,7 @@ namespace EInvoice.Services
                     if (!string.IsNullOrWhiteSpace(v.PayyeAccountRef))
                         writer.WriteElementString("cbc", "ID", null, v.PayyeAccountRef);
                     if (!string.IsNullOrWhiteSpace(v.Note))
-                        writer.WriteElementString("cbc", "ID", null, v.Note);
+                        writer.WriteElementString("cbc", "PaymentNote", null, v.Note);
                     writer.WriteEndElement();
                 }
 

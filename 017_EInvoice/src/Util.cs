@@ -58,9 +58,9 @@ namespace EInvoice
 
         internal static string ToPriceString(decimal amount, int decimalPoints)
         {
-            // Fixed-point with the given number of decimals using the current culture, e.g. 115
+            // Fixed-point with the given number of decimals using the invariant culture, e.g. 115
             // with 2 gives "115.00".
-            return $"{amount.ToString("f" + decimalPoints.ToString())}";
+            return $"{amount.ToString("f" + decimalPoints.ToString(), System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
 }

@@ -178,7 +178,7 @@ namespace EInvoice.Services
                 writer.WriteStartElement("cac", "InvoiceLine", null);
 
                 writer.WriteElementString("cbc", "ID", null, v.UniqueId);
-                writer.WriteElementString("cbc", "InvoicedQuantity", null, v.Qty.ToString());
+                writer.WriteElementString("cbc", "InvoicedQuantity", null, v.Qty.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 writer.WriteStartElement("cbc", "LineExtensionAmount", null);
                 writer.WriteAttributeString("currencyID", Invoice.CurrencyCode);
                 writer.WriteValue(Round(v.NetSales));
@@ -233,7 +233,7 @@ namespace EInvoice.Services
                 writer.WriteAttributeString("currencyID", Invoice.CurrencyCode);
                 writer.WriteValue(Round(v.ItemPrice));
                 writer.WriteEndElement();
-                writer.WriteElementString("cbc", "BaseQuantity", null, v.BaseQty.ToString());
+                writer.WriteElementString("cbc", "BaseQuantity", null, v.BaseQty.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 // A percentage discount sits under Price, so WriteDiscountAllowance skips
                 // MultiplierFactorNumeric and BaseAmount for it.
@@ -374,7 +374,7 @@ namespace EInvoice.Services
                     // together or not at all.
                     if (discount.DiscountType == Discount.Type.Percentage)
                         if (discount.DiscountPercetage != null)
-                            writer.WriteElementString("cbc", "MultiplierFactorNumeric", null, discount.DiscountPercetage.Value.ToString());
+                            writer.WriteElementString("cbc", "MultiplierFactorNumeric", null, discount.DiscountPercetage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 writer.WriteStartElement("cbc", "Amount", null);
@@ -436,7 +436,7 @@ namespace EInvoice.Services
             writer.WriteElementString("cbc", "ID", null, id);
             // Out-of-scope categories carry no Percent element, even though 0 is passed in.
             if (taxFlag != TaxFlag.OutOfScope)   // Percent is not valid for out of scope
-                writer.WriteElementString("cbc", "Percent", null, taxPercent.ToString());
+                writer.WriteElementString("cbc", "Percent", null, taxPercent.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             // still setting Tax Exemption Reason, Zero Rated is a value both can take
             if (taxFlag == TaxFlag.Exempt || taxFlag == TaxFlag.ZeroRated || taxFlag == TaxFlag.OutOfScope)

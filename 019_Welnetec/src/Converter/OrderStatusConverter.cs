@@ -8,7 +8,7 @@ namespace Welnetec.Converter
     using static Class.Util;
 
     /// <summary>
-    /// Writes OrderStatus as one-letter codes, and reads it back through str2int as numeric text.
+    /// Writes OrderStatus as one-letter codes, and reads back those codes or numeric text through str2int.
     /// </summary>
     public class OrderStatusConverter : JsonConverter
     {
@@ -19,9 +19,19 @@ namespace Welnetec.Converter
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // Reading expects numeric text such as "2" (OutForDelivery). Null, letters or other
-            // unparsable text give 0, which is New.
-            return (Models.Enum.OrderStatus) str2int(reader.Value?.ToString());
+            // Reading accepts the one-letter codes written below, or numeric text such as "2"
+            // (OutForDelivery). Null, other letters or other unparsable text give 0, which is New.
+            switch (reader.Value?.ToString())
+            {
+                case "N": return Models.Enum.OrderStatus.New;
+                case "A": return Models.Enum.OrderStatus.Accepted;
+                case "O": return Models.Enum.OrderStatus.OutForDelivery;
+                case "D": return Models.Enum.OrderStatus.Delivered;
+                case "C": return Models.Enum.OrderStatus.Cancelled;
+                case "R": return Models.Enum.OrderStatus.Rejected;
+                case "T": return Models.Enum.OrderStatus.TimedOut;
+                default: return (Models.Enum.OrderStatus) str2int(reader.Value?.ToString());
+            }
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)

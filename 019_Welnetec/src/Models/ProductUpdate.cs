@@ -21,7 +21,7 @@ namespace Welnetec.Models
                 Name = product.Name,
                 Description = product.Description,
                 Availability = product.Availability,
-                CategoryId = ((JArray)product.CategoryId)?.ToObject<string[]>()[0],
+                CategoryId = product.CategoryId is JArray categoryIds ? categoryIds.ToObject<string[]>().FirstOrDefault() : product.CategoryId?.ToString(),
                 ProductId = product.ProductId,
                 ProductPrice = product.ProductPrice,
                 ImagePath = product.ImagePath,

@@ -55,8 +55,8 @@ namespace MenuTreeClientWs
 
         private TaskCompletionSource<List<string>> getConnectedUsersMessageTask = new TaskCompletionSource<List<string>>();
         /// <summary>
-        /// Completed only by a "connection_accepted" message and never recreated, so once set,
-        /// later Connect calls stop waiting for acceptance.
+        /// Completed only by a "connection_accepted" message and recreated by each Connect call,
+        /// so every Connect waits for its own acceptance.
         /// </summary>
         private TaskCompletionSource<bool> waitForConnection = new TaskCompletionSource<bool>();
         private TaskCompletionSource<bool> keepAliveResponse = new TaskCompletionSource<bool>();
@@ -85,6 +85,7 @@ namespace MenuTreeClientWs
         {
             // The token travels as a query parameter and is not URL-encoded here, so it must
             // already be safe to place in a URL.
+            waitForConnection = new TaskCompletionSource<bool>();
             wes = new WebSocket4Net.WebSocket(url + "?token=" + token);
             wes.Open();
             wes.ReceiveBufferSize = 4096;
@@ -111,6 +112,10 @@ namespace MenuTreeClientWs
 
         private void Wes_Closed(object sender, EventArgs e)
         {
+            if (sender != wes)
+            {
+                return;
+            }
             IsConnected = false;
             Disconnected?.BeginInvoke(null, null);
             ZENMETOR.Util.clsUtil.writeerrlog("MenuTreeConnection Closed" + Environment.NewLine + e, true);
@@ -289,14 +294,15 @@ namespace MenuTreeClientWs
                     {
                         try
                         {
-                            // Close sets CloseRequested, so after a reconnect here a later drop is
-                            // no longer reconnected by the timer.
+                            // Close sets CloseRequested, so it is cleared before the reconnect
+                            // below to let the timer handle later drops.
                             Close();
                         }
                         catch(Exception x)
                         {
                             ZENMETOR.Util.clsUtil.writeerrlog("Could not close connection to MenuTree" + Environment.NewLine + x.ToString(), true);
                         }
+                        CloseRequested = false;
                         await Connect();
                     }
                     else

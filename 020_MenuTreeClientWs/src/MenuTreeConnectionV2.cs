@@ -65,6 +65,7 @@ namespace MenuTreeClientWs
 
         async Task Connect(CancellationToken? cancellationToken = null)
         {
+            waitForConnection = new TaskCompletionSource<bool>();
             ws = new ClientWebSocket();
 
             await ws.ConnectAsync(new Uri(url + "?token=" + token), cancellationToken ?? CancellationToken.None);
@@ -104,25 +105,27 @@ namespace MenuTreeClientWs
 
         async void MessageLoop()
         {
+            var socket = ws;
+            var accepted = waitForConnection;
             try
             {
                 var messageBuffer = new List<byte>();
                 byte[] receiveBuffer = new byte[4096];
-                var receiveResult = await ws.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
+                var receiveResult = await socket.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
                 while (receiveResult.CloseStatus == null)
                 {
-                    messageBuffer.AddRange(receiveBuffer);
+                    messageBuffer.AddRange(new ArraySegment<byte>(receiveBuffer, 0, receiveResult.Count));
 
                     while (!receiveResult.EndOfMessage)
                     {
                         receiveBuffer = new byte[4096];
-                        receiveResult = await ws.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
+                        receiveResult = await socket.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
 
 
                         if (receiveResult.CloseStatus != null)
                             break;
 
-                        messageBuffer.AddRange(receiveBuffer);
+                        messageBuffer.AddRange(new ArraySegment<byte>(receiveBuffer, 0, receiveResult.Count));
                     }
 
                     if (receiveResult.CloseStatus != null)
@@ -140,16 +143,19 @@ namespace MenuTreeClientWs
                     messageBuffer.Clear();
 
                     receiveBuffer = new byte[4096];
-                    receiveResult = await ws.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
+                    receiveResult = await socket.ReceiveAsync(new ArraySegment<byte>(receiveBuffer), CancellationToken.None);
                 }
 
-                await ws.CloseAsync(receiveResult.CloseStatus.Value, receiveResult.CloseStatusDescription, CancellationToken.None);
+                await socket.CloseAsync(receiveResult.CloseStatus.Value, receiveResult.CloseStatusDescription, CancellationToken.None);
             }
             catch (Exception ex)
             {
                 ZENMETOR.Util.clsUtil.writeerrlog(ex.ToString(), true);
-                waitForConnection?.TrySetException(new Exception("Connection Rejected"));
+                accepted.TrySetException(new Exception("Connection Rejected"));
             }
+
+            if (socket == ws && IsConnected)
+                Wes_Closed(this, EventArgs.Empty);
         }
 
         void OnMessageReceived(byte[] receiveBuffer)
@@ -265,6 +271,7 @@ namespace MenuTreeClientWs
                             if (keepAliveFailCounter >= MaxKeepAliveFailCounter)
                             {
                                 Close();
+                                CloseRequested = false;
 
                                 await Connect();
                             }

@@ -10,7 +10,7 @@ namespace IXVOTEC.IXVOTEC
     {
         private bool coreFunction(string requestedFunctionName, string tranRequiredCode, List<RequiredFielsStruct> fieldsToCheck)
         {
-            if (tranRequiredCode != ePOS_CANCEL)
+            if (tranRequiredCode != ePOS_CANCEL && paxControlFlags.transInProcess != true)
                 paxControlFlags.lastUsedTransaction = requestedFunctionName;
 
             requestedFunctionName = requestedFunctionName.Replace("PAX_", "");
@@ -828,7 +828,7 @@ namespace IXVOTEC.IXVOTEC
 
         private void clearFields(List<RequiredFielsStruct> fieldsToCheck)
         {
-            List<RequiredFielsStruct> fieldToClear = buildFullList().Except(fieldsToCheck).ToList();
+            List<RequiredFielsStruct> fieldToClear = buildFullList().Where(f => !fieldsToCheck.Any(r => r.requiredField == f.requiredField)).ToList();
 
             foreach (RequiredFielsStruct tagtoCheck in fieldToClear)
             {
@@ -1070,7 +1070,7 @@ namespace IXVOTEC.IXVOTEC
 
                 if(value.Length < dec)
                 {
-                    tempValue = value.PadRight(dec, '0');
+                    tempValue = value.PadLeft(dec, '0');
                     finalValue = "0";
                 }
                 else if(value.Length == dec)

@@ -174,6 +174,19 @@ namespace IXVOTEC.IXVOTEC
                             }
                         }
                     }
+                    else
+                    {
+                        switch (responseType)
+                        {
+                            case SupportedResponse.XML:
+                                result.AppendLine("</Transactions>");
+                                break;
+
+                            case SupportedResponse.JSON:
+                                result.AppendLine("]");
+                                break;
+                        }
+                    }
 
                     for (int j = 0; j < PAX_TotalCrCountSummary.Count; j++)
                     {
@@ -184,7 +197,7 @@ namespace IXVOTEC.IXVOTEC
                                 break;
 
                             case SupportedResponse.JSON:
-                                result.AppendLine(addDoubleQutation("Transaction") + ": {");
+                                result.AppendLine(j == 0 ? "," + addDoubleQutation("Transaction") + ": [{" : "{");
                                 break;
 
                             case SupportedResponse.DATA:
@@ -208,7 +221,7 @@ namespace IXVOTEC.IXVOTEC
 
                             case SupportedResponse.JSON:
                                 if (j == PAX_TotalCrCountSummary.Count - 1)
-                                    result.AppendLine("}");
+                                    result.AppendLine("}]");
                                 else
                                     result.AppendLine("},");
                                 break;
@@ -274,7 +287,7 @@ namespace IXVOTEC.IXVOTEC
                                 break;
 
                             case SupportedResponse.JSON:
-                                result.AppendLine(addDoubleQutation("TrxItem") + ": {");
+                                result.AppendLine(j == 0 ? addDoubleQutation("TrxItem") + ": [{" : "{");
                                 break;
 
                             case SupportedResponse.DATA:
@@ -325,9 +338,9 @@ namespace IXVOTEC.IXVOTEC
 
                         try {
                             if (PAX_TIDList.Count > 1)
-                                result.AppendLine(buildTag(responseType, "Merchant Name", PAX_MerchantNameList[j]));
+                                result.AppendLine(buildTag(responseType, "MerchantName", PAX_MerchantNameList[j]));
                         } catch (Exception exc) {
-                            result.AppendLine(buildTag(responseType, "Merchant Name", PAX_MerchantName ));
+                            result.AppendLine(buildTag(responseType, "MerchantName", PAX_MerchantName ));
                         }
 
 
@@ -348,7 +361,7 @@ namespace IXVOTEC.IXVOTEC
 
                             case SupportedResponse.JSON:
                                 if (j == PAX_PosInvoiceDetail.Count - 1)
-                                    result.AppendLine("}");
+                                    result.AppendLine("}]");
                                 else
                                     result.AppendLine("},");
                                 break;
@@ -426,7 +439,7 @@ namespace IXVOTEC.IXVOTEC
 
                     result.AppendLine(buildTag(responseType, "ACInfo",  PAX_ACInfo           ));
                     result.AppendLine(buildTag(responseType, "ErrorCode",          PAX_ErrorCode            ));
-                    result.AppendLine(buildTag(responseType, "ErrorDescription",          PAX_ErrorDescription));
+                    result.AppendLine(buildTag(responseType, "ErrorDescription",          PAX_ErrorDescription, !isDCC));
                    
 
                     if (isDCC)

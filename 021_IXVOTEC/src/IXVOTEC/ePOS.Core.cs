@@ -81,7 +81,7 @@ namespace IXVOTEC.IXVOTEC
         {
             try
             {                
-                TimeSpan t = lastTrxTime - DateTime.Now;
+                TimeSpan t = lastTrxTime == DateTime.MinValue ? TimeSpan.Zero : DateTime.Now - lastTrxTime;
                 if (e.Buffer.Length == 1)
                 {
                     if (t.TotalSeconds > RegistryHandler.dllSettings.ackTimeout)
@@ -128,7 +128,7 @@ namespace IXVOTEC.IXVOTEC
                         serialPort.SendByte(NAK);
                     }
 
-                    if(paxControlFlags.transInProcess)
+                    if(paxControlFlags.transInProcess && ackByte == ACK)
                         resposeDataUnPack(tempBytes, tempBytes.Length);
                 }
             }

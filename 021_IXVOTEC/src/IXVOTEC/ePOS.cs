@@ -653,6 +653,8 @@ namespace IXVOTEC.IXVOTEC
                 if (VAR_DataLogPath == I) PAX_DataLogPath = Data;
                 if (VAR_LogCaptureFlag == I) PAX_LogCaptureFlag = Data;
                 if (VAR_OutputFormat == I) PAX_ResOutputFormat = Data;
+                if (VAR_MerchantId == I) PAX_MerchantId = Data;
+                if (VAR_ReqEntryMode == I) PAX_ReqEntryMode = Data;
                 return true;
             }
             catch (Exception exc)
@@ -720,6 +722,8 @@ namespace IXVOTEC.IXVOTEC
             if (VAR_DataLogPath == I) return PAX_DataLogPath;
             if (VAR_LogCaptureFlag == I) return PAX_LogCaptureFlag;
             if (VAR_OutputFormat == I) return PAX_ResOutputFormat;
+            if (VAR_MerchantId == I) return PAX_MerchantId;
+            if (VAR_ReqEntryMode == I) return PAX_ReqEntryMode;
             return string.Empty;
         }
 
@@ -993,7 +997,7 @@ namespace IXVOTEC.IXVOTEC
                 if (tempVar)
                     ePOSErrorMessage("Successfully Processed !!!", false);
 
-                return true;
+                return tempVar;
             }
             catch (Exception exc)
             {

@@ -723,7 +723,7 @@ namespace IXVOTEC.JAVA {
         /// <param name="fieldsToCheck">list of Fields that needed to be check wether it's empty or not.</param>
         /// <returns></returns>
         private static bool coreFunction(string requestedFunctionName, string tranRequiredCode, List<RequiredFielsStruct> fieldsToCheck) {
-            if (tranRequiredCode != ePOS_CANCEL)
+            if (tranRequiredCode != ePOS_CANCEL && !paxControlFlags.transInProcess)
                 paxControlFlags.lastUsedTransaction = requestedFunctionName;
 
             //Start from here.
@@ -1381,7 +1381,7 @@ namespace IXVOTEC.JAVA {
         /// </summary>
         /// <param name="fieldsToCheck">list of Fields that needed to be fill</param>
         private static void clearFields(List<RequiredFielsStruct> fieldsToCheck) {
-            var nonRequiredFields = buildFullList().Except(fieldsToCheck).ToList();
+            var nonRequiredFields = buildFullList().Where(f => !fieldsToCheck.Any(r => r.requiredField == f.requiredField)).ToList();
             foreach (RequiredFielsStruct requiredField in nonRequiredFields) {
                 switch (requiredField.requiredField) {
                     case RequiredFields.invoice:
@@ -1777,7 +1777,7 @@ namespace IXVOTEC.JAVA {
         /// <param name="e"></param>
         private static void SerialPort_Received(object sender, ZylSoft.Serial.DataEventArgs e) {
             try {
-                TimeSpan passedTime = lastTrxTime - DateTime.Now;
+                TimeSpan passedTime = lastTrxTime == DateTime.MinValue ? TimeSpan.Zero : DateTime.Now - lastTrxTime;
                 if (e.Buffer.Length == 1) {
                     if (passedTime.TotalSeconds > RegistryHandler.dllSettings.ackTimeout)
                         return;
@@ -1813,7 +1813,7 @@ namespace IXVOTEC.JAVA {
                         serialPort.SendByte(NAK);
                     }
 
-                    if (paxControlFlags.transInProcess)
+                    if (paxControlFlags.transInProcess && tempLRC == ACK)
                         resposeDataUnPack(tempDataToBeFeed, tempDataToBeFeed.Length);
                 }
             } catch (Exception) {
@@ -2004,6 +2004,15 @@ namespace IXVOTEC.JAVA {
                                 }
                             }
                         }
+                    } else {
+                        switch (responseType) {
+                            case SupportedResponse.XML:
+                                sb.AppendLine($"</Transactions>");
+                                break;
+                            case SupportedResponse.JSON:
+                                sb.AppendLine($"]");
+                                break;
+                        }
                     }
 
                     for (int i = 0; i < PAX_TotalCrCountSummary.Count; i++) {
@@ -2012,7 +2021,7 @@ namespace IXVOTEC.JAVA {
                                 sb.AppendLine($"<Transaction>");
                                 break;
                             case SupportedResponse.JSON:
-                                sb.AppendLine($"{addDoubleQutation("Transaction")}: {{");
+                                sb.AppendLine(i == 0 ? $",{addDoubleQutation("Transaction")}: [{{" : $"{{");
                                 break;
                             case SupportedResponse.DATA:
                                 sb.AppendLine($"**********  Transaction    **************");
@@ -2033,7 +2042,7 @@ namespace IXVOTEC.JAVA {
                                 break;
                             case SupportedResponse.JSON:
                                 if (i == PAX_TotalCrCountSummary.Count - 1)
-                                    sb.AppendLine($"}}");
+                                    sb.AppendLine($"}}]");
                                 else
                                     sb.AppendLine($"}},");
                                 break;
@@ -2087,7 +2096,7 @@ namespace IXVOTEC.JAVA {
                                 sb.AppendLine($"<TrxItem>");
                                 break;
                             case SupportedResponse.JSON:
-                                sb.AppendLine($"{addDoubleQutation("TrxItem")}: {{");
+                                sb.AppendLine(i == 0 ? $"{addDoubleQutation("TrxItem")}: [{{" : $"{{");
                                 break;
                             case SupportedResponse.DATA:
                                 sb.AppendLine($"************ Transactoin Detail ******************");
@@ -2126,9 +2135,9 @@ namespace IXVOTEC.JAVA {
                         }
                         try {
                             if (PAX_TIDList.Count > 1)
-                                sb.AppendLine(buildTag(responseType, "Merchant Name", PAX_MerchantNameList[i]));
+                                sb.AppendLine(buildTag(responseType, "MerchantName", PAX_MerchantNameList[i]));
                         } catch (Exception) {
-                            sb.AppendLine(buildTag(responseType, "Merchant Name", PAX_MerchantName));
+                            sb.AppendLine(buildTag(responseType, "MerchantName", PAX_MerchantName));
                         }
                         try {
                             sb.AppendLine(buildTag(responseType, "ePosInvoice", PAX_eposInvoiceDetail[i], true));
@@ -2142,7 +2151,7 @@ namespace IXVOTEC.JAVA {
                                 break;
                             case SupportedResponse.JSON:
                                 if (i == PAX_PosInvoiceDetail.Count - 1)
-                                    sb.AppendLine($"}}");
+                                    sb.AppendLine($"}}]");
                                 else
                                     sb.AppendLine($"}},");
                                 break;
@@ -2203,7 +2212,7 @@ namespace IXVOTEC.JAVA {
                     sb.AppendLine(buildTag(responseType, "EMVAC", PAX_EmvAC));
                     sb.AppendLine(buildTag(responseType, "ACInfo", PAX_ACInfo));
                     sb.AppendLine(buildTag(responseType, "ErrorCode", PAX_ErrorCode));
-                    sb.AppendLine(buildTag(responseType, "ErrorDescription", PAX_ErrorDescription));
+                    sb.AppendLine(buildTag(responseType, "ErrorDescription", PAX_ErrorDescription, !sendDccResponse));
 
                     if (sendDccResponse) {
                         switch (responseType) {
@@ -2224,8 +2233,8 @@ namespace IXVOTEC.JAVA {
                         sb.AppendLine(buildTag(responseType, "DCC_MarkUp", PAX_CHMarkup, true));
                         switch (responseType) {
                             case SupportedResponse.XML:
-                                sb.AppendLine($"</DCCResponse>");
                                 sb.AppendLine($"</DCC_Details>");
+                                sb.AppendLine($"</DCCResponse>");
                                 break;
                             case SupportedResponse.JSON:
                                 sb.AppendLine($"}}");
@@ -2255,9 +2264,12 @@ namespace IXVOTEC.JAVA {
         /// Constructor
         /// </summary>
         public ePOS() {
-            serialPort.Sent += SerialPort_Sent;
-            serialPort.Received += SerialPort_Received;
-            serialPort.LineStatusChanged += SerialPort_LineStatusChanged;
+            if (!alreadyAdded) {
+                serialPort.Sent += SerialPort_Sent;
+                serialPort.Received += SerialPort_Received;
+                serialPort.LineStatusChanged += SerialPort_LineStatusChanged;
+                alreadyAdded = true;
+            }
         }
 
         /// <summary>
@@ -2333,6 +2345,7 @@ namespace IXVOTEC.JAVA {
                 if (VAR_DataLogPath == I) { PAX_DataLogPath = Data; }
                 if (VAR_LogCaptureFlag == I) { PAX_LogCaptureFlag = Data; }
                 if (VAR_OutputFormat == I) { PAX_ResOutputFormat = Data; }
+                if (VAR_MerchantId == I) { PAX_MerchantId = Data; }
                 return true;
             } catch (Exception exp) {
 
@@ -2403,6 +2416,7 @@ namespace IXVOTEC.JAVA {
             if (VAR_DataLogPath == I) { return PAX_DataLogPath; }
             if (VAR_LogCaptureFlag == I) { return PAX_LogCaptureFlag; }
             if (VAR_OutputFormat == I) { return PAX_ResOutputFormat; }
+            if (VAR_MerchantId == I) { return PAX_MerchantId; }
             return string.Empty;
         }
 
@@ -2553,7 +2567,7 @@ namespace IXVOTEC.JAVA {
                 new RequiredFielsStruct { requiredField = RequiredFields.terminalInvoice, shoudBeChecked = true},
                 new RequiredFielsStruct { requiredField = RequiredFields.extraAmount, shoudBeChecked = true},
                 new RequiredFielsStruct { requiredField = RequiredFields.rrn, shoudBeChecked = true}};
-            return coreFunction("PAX_TipAdjust", ePOS_PREAUTH, requiredFields);
+            return coreFunction("PAX_TipAdjust", ePOS_TIPADJUST, requiredFields);
         }
 
         /// <summary>
@@ -2727,7 +2741,7 @@ namespace IXVOTEC.JAVA {
 
                 if (savedSettings)
                     ePOSErrorMessage("Successfully Processed !!!", false);
-                return true;
+                return savedSettings;
 
             } catch (Exception exp) {
                 ePOSErrorMessage(exp.Message, true);

@@ -313,6 +313,12 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 throw new OrderItemsMissingException("Total splitted items qty does not match original order qty");
             }
 
+            // A part below zero is no quantity a bill can hold, even when the total still matches.
+            if (oldItems.Any(m => m.Qty < 0) || newOrders.Any(m => m.Items.Any(x => x.Qty < 0)))
+            {
+                throw new FailedCodeException(FailedCodes.InvalidQty);
+            }
+
             // transforms SplitOrderItem into SplitItem
             var oldItemsList = oldItems.Select(x =>
             {
@@ -505,6 +511,11 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             if (totalQtyInParentOrder != totalQtySplitted)
             {
                 throw new FailedCodeException(FailedCodes.TotalSpilttedItemsQtyDoesNotMatchOrderQty);
+            }
+
+            if (oldItems.Any(m => m.Qty < 0) || newOrders.Any(m => m.Items.Any(x => x.Qty < 0)))
+            {
+                throw new FailedCodeException(FailedCodes.InvalidQty);
             }
 
             // transforms SplitOrderItem into SplitItem

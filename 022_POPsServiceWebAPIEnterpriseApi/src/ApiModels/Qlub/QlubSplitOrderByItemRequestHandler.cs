@@ -81,7 +81,9 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels.Qlub
                 var oldTotalItems = request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).Sum();
 
                 // Example: a line with Qty 3, where 1 stays and 2 move, passes because 1 + 2 = 3.
-                if (newTotalItems + oldTotalItems == item.Qty)
+                if (newTotalItems + oldTotalItems == item.Qty &&
+                    !request.NewOrders.SelectMany(m => m.Items.Where(x => x.Sort == item.Sort).Select(x => x.Qty)).Any(m => m < 0) &&
+                    !request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).Any(m => m < 0))
                 {
                     // Units other than UN101 need only the matching total, so fractions such as
                     // 0.5 + 1.5 pass for them.
@@ -99,8 +101,8 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels.Qlub
                     }
                 }
 
-                // Reached when the sum does not match, or when a UN101 line holds a fractional
-                // quantity.
+                // Reached when the sum does not match, when a part is negative, or when a UN101
+                // line holds a fractional quantity.
                 throw new FailedCodeException(FailedCodes.InvalidQty);
             }
 

@@ -14,6 +14,7 @@ using System.Net.Http;
 
 namespace POPsService.WebAPI.EnterpriseApi.Controllers
 {
+    [EnterpriseAuthorize]
     [RoutePrefix("enterprise/AppLanguage")]
     public class AppLanguageController : ApiController
     {
@@ -26,6 +27,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Controllers
             this.mediator = mediator;
         }
 
+        [AllowAnonymous]
         [SwaggerResponse(HttpStatusCode.OK, Type = typeof(GetAllAppLanguagesResponse))]
         public async Task<IHttpActionResult> Get()
         {

@@ -115,7 +115,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Converters
                 SurchargeTaxType = POPsOrder.TableInfo.dSurcharge_TaxType,
                 TableCharge = (decimal)POPsOrder.TableInfo.dTableCharge,
                 TableChargeTax = (decimal)POPsOrder.TableInfo.dTableChargeTax,
-                TableChargeTaxes = POPsOrder.TableInfo.DeliveryChargeTaxes,
+                TableChargeTaxes = POPsOrder.TableInfo.TableChargeTaxes,
                 TableChargeTaxId = POPsOrder.TableInfo.dTableCharge_TaxId,
                 TableChargeTaxType = POPsOrder.TableInfo.dTableCharge_TaxType,
                 TableCode = string.IsNullOrWhiteSpace(POPsOrder.TableCode) ? "1000" : POPsOrder.TableCode,

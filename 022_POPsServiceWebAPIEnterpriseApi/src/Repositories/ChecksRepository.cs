@@ -59,6 +59,10 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 			var checks = new List<Check>();
 			var saledate = string.IsNullOrWhiteSpace(orderCode) || orderCode.Length < 13 ? null : orderCode.Substring(0, 8);
 			var checkNo = string.IsNullOrWhiteSpace(orderCode) || orderCode.Length < 13 ? null : orderCode.Substring(8);
+			if (orderCode != null && saledate == null)
+			{
+				return checks;
+			}
 
 			var paymentMethods = await paymentMethodsRepository.GetPaymentMethods();
 

@@ -208,9 +208,9 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 newCheckNo,
                 new CombineOrderBundle
                 {
-                    CombineTableCharge = false,
+                    CombineTableCharge = combineTableCharge,
                     CombineDelCharge = false,
-                    CombineServiceCharge = false,
+                    CombineServiceCharge = combineServiceCharge,
                     PrintCustomerOrder = clsConfig.codevals("CF121") == "1",
                     PrintKitchen = clsConfig.codevals("CF122") == "1"
                 },

@@ -48,14 +48,14 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             if (includeQlub)
             {
                 // With includeQlub, rows of type PY303 are returned even when hidden.
-                command.AppendLine($"WHERE HIDE = 0 OR PAY_TYPE = 'PY303'");
+                command.AppendLine($"WHERE (HIDE = 0 OR PAY_TYPE = 'PY303')");
             }
             else
             {
                 command.AppendLine($"WHERE HIDE = 0");
             }
-            // This AND binds only to the last OR term when includeQlub is set, so hidden-but-PY303
-            // rows are filtered by code while visible rows are not.
+            // The OR terms are grouped when includeQlub is set, so this AND filters both visible
+            // and hidden-but-PY303 rows by code.
             if (paymentCode != null)
             {
                 command.AppendLine($"AND Code = '{paymentCode.Replace("'", "''")}'");
@@ -115,7 +115,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 }
                 if (File.Exists(path))
                 {
-                    using (FileStream fs = new FileStream(path, FileMode.Open))
+                    using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         var resizedImg = DorteRel.Helper.Util.ResizeImage(Image.FromStream(fs), 43);
                         return Convert.ToBase64String(Util.ImageToByte(resizedImg));
@@ -126,7 +126,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
                 if (File.Exists(path))
                 {
-                    using (FileStream fs = new FileStream(path, FileMode.Open))
+                    using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         var resizedImg = DorteRel.Helper.Util.ResizeImage(Image.FromStream(fs), 43);
                         return Convert.ToBase64String(Util.ImageToByte(resizedImg));

@@ -482,7 +482,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     // The toggle segments are read by the same index as the notification segments.
                     // A "1" at that index attaches the custom text, and otherwise Text stays
                     // unset.
-                    String[] toggleConfig = clsConfig.codevals("CF191", 5).Split('|');
+                    String[] toggleConfig = (clsConfig.codevals("CF191", 5) + "|||").Split('|');
 
                     #region Message Invucie
                     if (notificationConfig[0] == "1")
@@ -561,7 +561,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                     MessageDetails messageNotification = new MessageDetails();
 
                     String[] notificationConfig = clsConfig.codevals("CF191", 7).Split('|');
-                    String[] toggleConfig = clsConfig.codevals("CF191", 8).Split('|');
+                    String[] toggleConfig = (clsConfig.codevals("CF191", 8) + "|||").Split('|');
 
                     #region Message Notification
                     if (notificationConfig[0] == "1")
@@ -645,7 +645,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 #region Message Arrival notification
                 MessageDetails arrivalNotification = new MessageDetails();
                 arrivalNotification.TemplateFor = TemplateFor.Notification;
-                arrivalNotification.OperationType = OperationType.Departure;
+                arrivalNotification.OperationType = OperationType.Arrival;
                 arrivalNotification.Text = "Enjoy your meal, Thank for ordering from us\r\nاستمتع بوجبتك! شكرا لاختيارك الطلب من لدينا";
                 ultramsgInfo.MessageDetails.Add(arrivalNotification);
                 #endregion

@@ -984,7 +984,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             bom.NumberOfComponents = reader.ReadElementContentAsInt();
                         }
 
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Components") //Process the Items
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Components" && !reader.IsEmptyElement) //Process the Items
                         {
                             while (reader.Read())
                             {

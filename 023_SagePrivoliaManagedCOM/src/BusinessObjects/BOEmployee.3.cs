@@ -2413,6 +2413,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             writer1.WriteEndElement();
                         }
 
+                        writer1.WriteStartElement("AccountPercent");
+                        writer1.WriteString(boe.EmployeeDirectDepositAccountList[x].AccountPercent.ToString());
+                        writer1.WriteEndElement();
+
                         writer1.WriteEndElement();
                     }
                     writer1.WriteEndElement();

@@ -206,7 +206,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // Only the text "TRUE", in any letter case, sets the flag. An empty or any
                         // other value leaves it false.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UsePhases") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.UsesPhases = true; } else { job.UsesPhases = false; } }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "IsInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "isInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Supervisor") { job.Supervisor = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_ID") { job.CustomerID = reader.ReadElementContentAsString(); }
                         // When IncludeGUIDs is off, Customer_GUID elements in the file are passed
@@ -682,7 +682,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "ID") { job.JobID = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description") { job.Description = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UsePhases") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.UsesPhases = true; } else { job.UsesPhases = false; } }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "IsInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "isInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Supervisor") { job.Supervisor = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_ID") { job.CustomerID = reader.ReadElementContentAsString(); }
                         if (settings.IncludeGUIDs && reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_GUID") { job.CustomerGUID = reader.ReadElementContentAsString(); }
@@ -1061,7 +1061,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "ID") { job.JobID = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description") { job.Description = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UsePhases") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.UsesPhases = true; } else { job.UsesPhases = false; } }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "IsInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "isInactive") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") { job.Inactive = true; } else { job.Inactive = false; } }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Supervisor") { job.Supervisor = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_ID") { job.CustomerID = reader.ReadElementContentAsString(); }
                         if (settings.IncludeGUIDs && reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_GUID") { job.CustomerGUID = reader.ReadElementContentAsString(); }

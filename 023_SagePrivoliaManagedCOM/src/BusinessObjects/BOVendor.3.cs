@@ -339,7 +339,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 w.WriteEndElement();
 
                 w.WriteStartElement("Discount_Days");
-                w.WriteString(v.DueDays.ToString());
+                w.WriteString(v.DiscountDays.ToString());
                 w.WriteEndElement();
 
                 w.WriteStartElement("Discount_Percent");

@@ -251,9 +251,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer.WriteEndElement();//Due_Days
 
                 writer.WriteStartElement("Discount_Days");//Discount_Days
-                // Discount_Days is written from vendor.DueDays, the same property as Due_Days
-                // above.
-                writer.WriteString(vendor.DueDays.ToString());
+                writer.WriteString(vendor.DiscountDays.ToString());
                 writer.WriteEndElement();//Discount_Days
 
                 writer.WriteStartElement("Discount_Percent");//Discount_Percent

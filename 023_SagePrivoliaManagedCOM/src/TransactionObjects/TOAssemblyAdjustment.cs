@@ -1,5 +1,6 @@
 #region Using Directives
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -411,13 +412,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AmountAdjusted")
                         {
                             // Commas are stripped before parsing, so "1,234.50" becomes 1234.50;
-                            // Convert.ToDecimal then uses the current culture, and an empty
+                            // Convert.ToDecimal then uses the invariant culture, and an empty
                             // element throws a FormatException.
-                            journal.AmountAdjusted = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.AmountAdjusted = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "QuantityBuilt")
                         {
-                            journal.QuantityBuilt = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.QuantityBuilt = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Supervisor_ID")
                         {
@@ -439,11 +440,10 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         //This loop goes through the AssemblyItem node, which has the individual components in the GL distribution.
-                        if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AssemblyItems")
+                        if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AssemblyItems" && !XmlIn1.IsEmptyElement)
                         {
-                            // This loop only ends on the closing AssemblyItems tag, so an empty
-                            // <AssemblyItems/> element, which raises no EndElement, would keep
-                            // reading into later records.
+                            // This loop only ends on the closing AssemblyItems tag; an empty
+                            // <AssemblyItems/> element raises no EndElement, so it is not entered.
                             while (XmlIn1.Read())
                             {
                                 if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AssemblyItem")
@@ -458,11 +458,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", "")); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
+                                            row.Amount = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
                                         }
                                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if(XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "ComponentID")
                                         {
@@ -671,13 +671,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XmlOut1.WriteStartElement("AmountAdjusted");
-                // decimal.ToString uses the current culture, so the decimal separator in the file
-                // follows the machine's regional settings.
-                XmlOut1.WriteString(journal.AmountAdjusted.ToString());
+                // Written with the invariant culture (a period decimal point), so the readers
+                // read it back on any machine.
+                XmlOut1.WriteString(journal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 XmlOut1.WriteStartElement("QuantityBuilt");
-                XmlOut1.WriteString(journal.QuantityBuilt.ToString());
+                XmlOut1.WriteString(journal.QuantityBuilt.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 // Supervisor_Name is written only together with a non-empty Supervisor_ID; a name
@@ -704,8 +704,8 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 XmlOut1.WriteString(journal.NumberOfDistributions.ToString());
                 XmlOut1.WriteEndElement();
 
-                // AssemblyItems is always written, even with no rows, so the reader above always
-                // finds its closing tag in files written by this class.
+                // AssemblyItems is always written, even with no rows; then it is an empty
+                // <AssemblyItems /> element, which the readers pass over.
                 XmlOut1.WriteStartElement("AssemblyItems");
 
                 //Write the component items out in the AssemblyItem nodes in the UI.
@@ -721,11 +721,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XmlOut1.WriteStartElement("Amount");
-                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     XmlOut1.WriteStartElement("Quantity");
-                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     if (journal.RowCollection[x].ComponentID.Length > 0)
@@ -1058,11 +1058,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "AmountAdjusted")
                         {
-                            journal.AmountAdjusted = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.AmountAdjusted = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "QuantityBuilt")
                         {
-                            journal.QuantityBuilt = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.QuantityBuilt = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "Supervisor_ID")
                         {
@@ -1082,7 +1082,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         //This loop goes through the AssemblyItem node, which has the individual components in the GL distribution.
-                        if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "AssemblyItems")
+                        if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "AssemblyItems" && !xmlIn1.IsEmptyElement)
                         {
                             while (xmlIn1.Read())
                             {
@@ -1098,11 +1098,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", "")); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
+                                            row.Amount = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
                                         }
                                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(xmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlIn1.NodeType == XmlNodeType.Element && xmlIn1.Name == "ComponentID")
                                         {
@@ -1254,11 +1254,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XmlOut1.WriteStartElement("AmountAdjusted");
-                XmlOut1.WriteString(journal.AmountAdjusted.ToString());
+                XmlOut1.WriteString(journal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 XmlOut1.WriteStartElement("QuantityBuilt");
-                XmlOut1.WriteString(journal.QuantityBuilt.ToString());
+                XmlOut1.WriteString(journal.QuantityBuilt.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 if (journal.SupervisorID.Length > 0)
@@ -1296,11 +1296,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XmlOut1.WriteStartElement("Amount");
-                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     XmlOut1.WriteStartElement("Quantity");
-                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     if (journal.RowCollection[x].ComponentID.Length > 0)
@@ -1572,11 +1572,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AmountAdjusted")
                         {
-                            journal.AmountAdjusted = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.AmountAdjusted = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "QuantityBuilt")
                         {
-                            journal.QuantityBuilt = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                            journal.QuantityBuilt = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Supervisor_ID")
                         {
@@ -1596,7 +1596,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         
                         //This loop goes through the AssemblyItem node, which has the individual components in the GL distribution.
-                        if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AssemblyItems")
+                        if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "AssemblyItems" && !XmlIn1.IsEmptyElement)
                         {
                             while (XmlIn1.Read())
                             {
@@ -1612,11 +1612,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", "")); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
+                                            row.Amount = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); //Please note that newer versions of Manage Comm may bypass the bug with this number, which is why the Replace function is used.
                                         }
                                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(XmlIn1.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (XmlIn1.NodeType == XmlNodeType.Element && XmlIn1.Name == "ComponentID")
                                         {
@@ -1804,11 +1804,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XmlOut1.WriteStartElement("AmountAdjusted");
-                XmlOut1.WriteString(journal.AmountAdjusted.ToString());
+                XmlOut1.WriteString(journal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 XmlOut1.WriteStartElement("QuantityBuilt");
-                XmlOut1.WriteString(journal.QuantityBuilt.ToString());
+                XmlOut1.WriteString(journal.QuantityBuilt.ToString(CultureInfo.InvariantCulture));
                 XmlOut1.WriteEndElement();
 
                 if (journal.SupervisorID.Length > 0)
@@ -1846,11 +1846,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XmlOut1.WriteStartElement("Amount");
-                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Amount.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     XmlOut1.WriteStartElement("Quantity");
-                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString());
+                    XmlOut1.WriteString(journal.RowCollection[x].Quantity.ToString(CultureInfo.InvariantCulture));
                     XmlOut1.WriteEndElement();
 
                     if (journal.RowCollection[x].ComponentID.Length > 0)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using Interop.PeachwServer;
@@ -311,7 +312,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         // Row section. This nested loop owns the reader until </Transactions>, so
                         // header checks in the outer loop do not see row elements.
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions" && !xmlReader.IsEmptyElement)
                         {
                             //while there are more XML nodes to be read
                             while (xmlReader.Read())
@@ -350,10 +351,10 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         {
                                             // Thousands separators are stripped before conversion.
                                             // For example, "1,250.00" becomes 1250.00.
-                                            // Convert.ToDecimal then parses with the current
-                                            // culture, so the decimal point must match that
-                                            // culture. Empty content throws.
-                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            // Convert.ToDecimal then parses with the invariant
+                                            // culture, so the decimal point must be a period.
+                                            // Empty content throws.
+                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_ID")
@@ -575,10 +576,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Amount");
-                    // decimal.ToString() uses the current culture, so the decimal separator
-                    // follows the machine settings. The reader strips commas, so a culture using a
-                    // comma as the decimal separator would not read back the same value.
-                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString());
+                    // Written with the invariant culture (a period decimal point), so the readers
+                    // read it back on any machine.
+                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     // Job_ID is skipped when empty, like GL_Account. Job_GUID below is written
@@ -852,7 +852,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             journal.RecurFrequency = xmlReader.ReadElementContentAsInt();
                         }
 
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions" && !xmlReader.IsEmptyElement)
                         {
                             //while there are more XML nodes to be read
                             while (xmlReader.Read())
@@ -884,9 +884,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Amount")
                                         {
-                                            // Same comma stripping and culture-dependent parse as
+                                            // Same comma stripping and invariant parse as
                                             // in LoadAll.
-                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_ID")
@@ -1061,7 +1061,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Amount");
-                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[col].JobID.Length > 0)
@@ -1294,7 +1294,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             journal.RecurFrequency = xmlReader.ReadElementContentAsInt();
                         }
 
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Transactions" && !xmlReader.IsEmptyElement)
                         {
                             //while there are more XML nodes to be read
                             while (xmlReader.Read())
@@ -1326,9 +1326,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Amount")
                                         {
-                                            // Same comma stripping and culture-dependent parse as
+                                            // Same comma stripping and invariant parse as
                                             // in LoadAll.
-                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            journalRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_ID")
@@ -1519,8 +1519,8 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Amount");
-                    // Culture-dependent decimal text, as in SaveAll.
-                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString());
+                    // Invariant decimal text, as in SaveAll.
+                    xmlWriter.WriteString(journal.RowCollection[col].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[col].JobID.Length > 0)

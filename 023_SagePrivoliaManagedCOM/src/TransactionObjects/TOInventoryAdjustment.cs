@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Text;
 using Sage.IO.XML;
@@ -378,9 +379,8 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             {
                                 // Commas are stripped before conversion so a formatted value such
                                 // as "1,234.50" becomes 1234.50. Convert.ToDecimal uses the
-                                // current culture, so the decimal separator must match that
-                                // culture.
-                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                // invariant culture, so the decimal separator is a period.
+                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                             }
                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "InvAcntDateClearedInBankRec")
                             {
@@ -394,7 +394,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             }
                             // Rows are gathered only inside AdjustmentItems. A row's values are
                             // kept only when its AdjustmentItem end tag is reached.
-                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems")
+                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems" && !xr.IsEmptyElement)
                             {
                                 while (xr.Read())
                                 {
@@ -411,15 +411,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "UnitCost")
                                             {
-                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Quantity")
                                             {
-                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Amount")
                                             {
-                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "GLDateClearedInBankRec")
                                             {
@@ -585,7 +585,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                 //AmountAdjusted
                 xw.WriteStartElement("AmountAdjusted");
-                xw.WriteString(toJournal.AmountAdjusted.ToString());
+                xw.WriteString(toJournal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 xw.WriteEndElement();
 
                 //DateInventoryAccountClearedInBankRec
@@ -618,17 +618,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                     //UnitCost
                     xw.WriteStartElement("UnitCost");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Quantity
                     xw.WriteStartElement("Quantity");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Amount
                     xw.WriteStartElement("Amount");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //DateGLAccountClearedInBankRec
@@ -866,7 +866,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             }
                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "AmountAdjusted")
                             {
-                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                             }
                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "InvAcntDateClearedInBankRec")
                             {
@@ -876,7 +876,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             {
                                 toInventoryAdjustment.NumberOfDistributions = xr.ReadElementContentAsInt();
                             }
-                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems")
+                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems" && !xr.IsEmptyElement)
                             {
                                 while (xr.Read())
                                 {
@@ -891,15 +891,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "UnitCost")
                                             {
-                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Quantity")
                                             {
-                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Amount")
                                             {
-                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "GLDateClearedInBankRec")
                                             {
@@ -959,7 +959,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             }
 
             // The parsed objects are written out to the same path, so what remains is normalised:
-            // trimmed values, empty optional elements left out, and numbers in current-culture
+            // trimmed values, empty optional elements left out, and numbers in invariant-culture
             // format.
             if (logger != null) { logger.Log("TOInventoryAdjustment.Export(): Writing inventory adjustment information from objects out to " + settings.Filename + ".xml...", Logger.LogType.Debug); }
             XmlTextWriter xw = new XmlTextWriter(settings.FileLocation + "\\" + settings.Filename + ".xml", Encoding.UTF8);
@@ -1034,7 +1034,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                 //AmountAdjusted
                 xw.WriteStartElement("AmountAdjusted");
-                xw.WriteString(toJournal.AmountAdjusted.ToString());
+                xw.WriteString(toJournal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 xw.WriteEndElement();
 
                 //DateInventoryAccountClearedInBankRec
@@ -1067,17 +1067,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                     //UnitCost
                     xw.WriteStartElement("UnitCost");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Quantity
                     xw.WriteStartElement("Quantity");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Amount
                     xw.WriteStartElement("Amount");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //DateGLAccountClearedInBankRec
@@ -1273,7 +1273,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             }
                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "AmountAdjusted")
                             {
-                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                toInventoryAdjustment.AmountAdjusted = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                             }
                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "InvAcntDateClearedInBankRec")
                             {
@@ -1283,7 +1283,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             {
                                 toInventoryAdjustment.NumberOfDistributions = xr.ReadElementContentAsInt();
                             }
-                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems")
+                            if (xr.NodeType == XmlNodeType.Element && xr.Name == "AdjustmentItems" && !xr.IsEmptyElement)
                             {
                                 while (xr.Read())
                                 {
@@ -1298,15 +1298,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "UnitCost")
                                             {
-                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.UnitCost = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Quantity")
                                             {
-                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Quantity = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "Amount")
                                             {
-                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""));
+                                                toInventoryAdjustmentRow.Amount = Convert.ToDecimal(xr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             }
                                             if (xr.NodeType == XmlNodeType.Element && xr.Name == "GLDateClearedInBankRec")
                                             {
@@ -1452,7 +1452,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                 //AmountAdjusted
                 xw.WriteStartElement("AmountAdjusted");
-                xw.WriteString(toJournal.AmountAdjusted.ToString());
+                xw.WriteString(toJournal.AmountAdjusted.ToString(CultureInfo.InvariantCulture));
                 xw.WriteEndElement();
 
                 //DateInventoryAccountClearedInBankRec
@@ -1485,17 +1485,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                     //UnitCost
                     xw.WriteStartElement("UnitCost");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].UnitCost.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Quantity
                     xw.WriteStartElement("Quantity");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //Amount
                     xw.WriteStartElement("Amount");
-                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString());
+                    xw.WriteString(toJournal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xw.WriteEndElement();
 
                     //DateGLAccountClearedInBankRec

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Interop.PeachwServer;
 using Sage.IO.CSV;
 using Sage.IO.XML;
@@ -534,13 +535,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             { newPaymentJournal.CashAccount = xmlFile.ReadElementContentAsString(); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "CashAmount")
-            { newPaymentJournal.CashAmount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+            { newPaymentJournal.CashAmount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
             if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "CashAccount_GUID")
             { newPaymentJournal.CashAccountGUID = xmlFile.ReadElementContentAsString(); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "TotalPaidOnInvoices")
-            { newPaymentJournal.TotalPaidOnInvoices = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+            { newPaymentJournal.TotalPaidOnInvoices = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "DiscountAccount")
             { newPaymentJournal.DiscountAccount = xmlFile.ReadElementContentAsString(); }
@@ -616,7 +617,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "InvoicePaid")
                     { tempPaymentJournalRow.InvoicePaid = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Quantity")
-                    { tempPaymentJournalRow.Quantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Quantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Item_ID")
                     { tempPaymentJournalRow.ItemID = xmlFile.ReadElementContentAsString(); }
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Item_GUID")
@@ -628,13 +629,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "GL_Account_GUID")
                     { tempPaymentJournalRow.GLAccountGUID = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Unit_Price")
-                    { tempPaymentJournalRow.UnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Weight")
-                    { tempPaymentJournalRow.Weight = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Weight = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UPC_SKU")
                     { tempPaymentJournalRow.UPC_SKU = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Amount")
-                    { tempPaymentJournalRow.Amount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Amount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Job_ID")
                     { tempPaymentJournalRow.JobID = xmlFile.ReadElementContentAsString(); }
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Job_GUID")
@@ -642,11 +643,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UM_ID")
                     { tempPaymentJournalRow.UnitOfMeasureID = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UM_Stocking_Units")
-                    { tempPaymentJournalRow.UMStockingUnits = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingUnits = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Stocking_Quantity")
-                    { tempPaymentJournalRow.UMStockingQuantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingQuantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Stocking_Unit_Price")
-                    { tempPaymentJournalRow.UMStockingUnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingUnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Used_For_Reimbursable_Expense")
                     {
@@ -699,7 +700,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     // matching CSV row overwrites an earlier one. For example, two CSV rows for
                     // the same GUID and invoice leave the second row's amount on the line.
                     if (csv.Rows[csvRowIndex].Cells[1].Value == newPaymentJournal.RowCollection[CDCRowIndex].InvoicePaid)
-                    { newPaymentJournal.RowCollection[CDCRowIndex].DiscountAmount = Convert.ToDecimal(csv.Rows[csvRowIndex].Cells[0].Value.Replace(",", "")); }
+                    { newPaymentJournal.RowCollection[CDCRowIndex].DiscountAmount = Convert.ToDecimal(csv.Rows[csvRowIndex].Cells[0].Value.Replace(",", ""), CultureInfo.InvariantCulture); }
                   }
                 }
               }
@@ -852,11 +853,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         for (int rowCount = 0; rowCount < transaction.RowCollection.Count; rowCount++)
         {
           CSVRow newDataRow = new CSVRow();
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.CashAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.CashAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine1));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine2));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressCity));
@@ -878,17 +879,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("No")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountDateClearedInBankReconciliation));
           newDataRow.Cells.Add(new CSVCell(transaction.DiscountAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString(CultureInfo.InvariantCulture)));
           if (transaction.IsElectronicPayment)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RecurFrequency.ToString()));
           newDataRow.Cells.Add(new CSVCell(transaction.RecurNumber.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitOfMeasureID));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture)));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccount));
@@ -906,9 +907,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].SerialNumber));
-          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.TransactionGUID)); }
           if (settings.IncludeSage50InternalInfo)
@@ -917,7 +918,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionPeriod.ToString()));
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionVoidedBy.ToString()));
           }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UPC_SKU));
           if (transaction.RowCollection[rowCount].UsedForReimbursableExpense)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
@@ -928,7 +929,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           newDataRow.Cells.Add(new CSVCell(transaction.VendorID));
           newDataRow.Cells.Add(new CSVCell(transaction.VendorName));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].VoidedByTransaction));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString(CultureInfo.InvariantCulture)));
           csv.Rows.Add(newDataRow);
         }
       }
@@ -1300,13 +1301,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             { newPaymentJournal.CashAccount = xmlFile.ReadElementContentAsString(); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "CashAmount")
-            { newPaymentJournal.CashAmount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+            { newPaymentJournal.CashAmount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
             if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "CashAccount_GUID")
             { newPaymentJournal.CashAccountGUID = xmlFile.ReadElementContentAsString(); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "TotalPaidOnInvoices")
-            { newPaymentJournal.TotalPaidOnInvoices = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+            { newPaymentJournal.TotalPaidOnInvoices = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
             if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "DiscountAccount")
             { newPaymentJournal.DiscountAccount = xmlFile.ReadElementContentAsString(); }
@@ -1376,7 +1377,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "InvoicePaid")
                     { tempPaymentJournalRow.InvoicePaid = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Quantity")
-                    { tempPaymentJournalRow.Quantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Quantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Item_ID")
                     { tempPaymentJournalRow.ItemID = xmlFile.ReadElementContentAsString(); }
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Item_GUID")
@@ -1388,13 +1389,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "GL_Account_GUID")
                     { tempPaymentJournalRow.GLAccountGUID = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Unit_Price")
-                    { tempPaymentJournalRow.UnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Weight")
-                    { tempPaymentJournalRow.Weight = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Weight = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UPC_SKU")
                     { tempPaymentJournalRow.UPC_SKU = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Amount")
-                    { tempPaymentJournalRow.Amount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.Amount = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Job_ID")
                     { tempPaymentJournalRow.JobID = xmlFile.ReadElementContentAsString(); }
                     if (settings.IncludeGUIDs && xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Job_GUID")
@@ -1402,11 +1403,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UM_ID")
                     { tempPaymentJournalRow.UnitOfMeasureID = xmlFile.ReadElementContentAsString(); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "UM_Stocking_Units")
-                    { tempPaymentJournalRow.UMStockingUnits = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingUnits = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Stocking_Quantity")
-                    { tempPaymentJournalRow.UMStockingQuantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingQuantity = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Stocking_Unit_Price")
-                    { tempPaymentJournalRow.UMStockingUnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", "")); }
+                    { tempPaymentJournalRow.UMStockingUnitPrice = Convert.ToDecimal(xmlFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
                     if (xmlFile.NodeType == XmlNodeType.Element && xmlFile.Name == "Used_For_Reimbursable_Expense")
                     {
@@ -1447,7 +1448,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                   for (int CDCRowIndex = 0; CDCRowIndex < newPaymentJournal.RowCollection.Count; CDCRowIndex++)
                   {
                     if (csv.Rows[csvRowIndex].Cells[1].Value == newPaymentJournal.RowCollection[CDCRowIndex].InvoicePaid)
-                    { newPaymentJournal.RowCollection[CDCRowIndex].DiscountAmount = Convert.ToDecimal(csv.Rows[csvRowIndex].Cells[0].Value.Replace(",", "")); }
+                    { newPaymentJournal.RowCollection[CDCRowIndex].DiscountAmount = Convert.ToDecimal(csv.Rows[csvRowIndex].Cells[0].Value.Replace(",", ""), CultureInfo.InvariantCulture); }
                   }
                 }
               }
@@ -1563,11 +1564,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         for (int rowCount = 0; rowCount < transaction.RowCollection.Count; rowCount++)
         {
           CSVRow newDataRow = new CSVRow();
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.CashAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.CashAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine1));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine2));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressCity));
@@ -1589,17 +1590,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("No")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountDateClearedInBankReconciliation));
           newDataRow.Cells.Add(new CSVCell(transaction.DiscountAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString(CultureInfo.InvariantCulture)));
           if (transaction.IsElectronicPayment)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RecurFrequency.ToString()));
           newDataRow.Cells.Add(new CSVCell(transaction.RecurNumber.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitOfMeasureID));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture)));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccount));
@@ -1617,9 +1618,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].SerialNumber));
-          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.TransactionGUID)); }
           if (settings.IncludeSage50InternalInfo)
@@ -1628,7 +1629,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionPeriod.ToString()));
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionVoidedBy.ToString()));
           }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UPC_SKU));
           if (transaction.RowCollection[rowCount].UsedForReimbursableExpense)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
@@ -1639,7 +1640,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           newDataRow.Cells.Add(new CSVCell(transaction.VendorID));
           newDataRow.Cells.Add(new CSVCell(transaction.VendorName));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].VoidedByTransaction));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString(CultureInfo.InvariantCulture)));
           outputCSV.Rows.Add(newDataRow);
         }
       }
@@ -1874,11 +1875,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           // Columns are read strictly by position in the order WriteDataFile and Export write
           // them. The IncludeGUIDs and IncludeSage50InternalInfo settings must match those used
           // when the file was written, or every later column shifts.
-          tempRow.Amount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.Amount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           if (settings.IncludeGUIDs)
           { cashAccountGUID = csv.Rows[loopCounter].Cells[itemCounter++].Value; }
           cashAccount = csv.Rows[loopCounter].Cells[itemCounter++].Value;
-          cashAmount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          cashAmount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           line1 = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           line2 = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           city = csv.Rows[loopCounter].Cells[itemCounter++].Value;
@@ -1896,15 +1897,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { isDetailedPayment = true; }
           tempRow.DiscountDateClearedInBankReconciliation = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           discountAccount = csv.Rows[loopCounter].Cells[itemCounter++].Value;
-          tempRow.DiscountAmount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.DiscountAmount = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           if (csv.Rows[loopCounter].Cells[itemCounter++].Value.ToUpper() == "TRUE")
           { isElectronicPayment = true; }
           recurFrequency = Convert.ToInt32(csv.Rows[loopCounter].Cells[itemCounter++].Value);
           recurNumber = Convert.ToInt32(csv.Rows[loopCounter].Cells[itemCounter++].Value);
-          tempRow.UMStockingQuantity = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.UMStockingQuantity = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           tempRow.UnitOfMeasureID = csv.Rows[loopCounter].Cells[itemCounter++].Value;
-          tempRow.UMStockingUnitPrice = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
-          tempRow.UMStockingUnits = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.UMStockingUnitPrice = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
+          tempRow.UMStockingUnits = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           if (settings.IncludeGUIDs)
           { tempRow.GLAccountGUID = csv.Rows[loopCounter].Cells[itemCounter++].Value; }
           tempRow.GLAccount = csv.Rows[loopCounter].Cells[itemCounter++].Value;
@@ -1920,9 +1921,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           numberOfDistributions = Convert.ToInt32(csv.Rows[loopCounter].Cells[itemCounter++].Value);
           if (csv.Rows[loopCounter].Cells[itemCounter++].Value.ToUpper() == "TRUE")
           { isPrepayment = true; }
-          tempRow.Quantity = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.Quantity = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           tempRow.SerialNumber = csv.Rows[loopCounter].Cells[itemCounter++].Value;
-          totalPaidOnInvoices = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          totalPaidOnInvoices = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           if (settings.IncludeGUIDs)
           { transactionGUID = csv.Rows[loopCounter].Cells[itemCounter++].Value; }
           if (settings.IncludeSage50InternalInfo)
@@ -1931,7 +1932,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             transactionPeriod = Convert.ToInt32(csv.Rows[loopCounter].Cells[itemCounter++].Value);
             transactionVoidedBy = Convert.ToInt32(csv.Rows[loopCounter].Cells[itemCounter++].Value);
           }
-          tempRow.UnitPrice = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.UnitPrice = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
           tempRow.UPC_SKU = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           if (csv.Rows[loopCounter].Cells[itemCounter++].Value.ToUpper() == "TRUE")
           { tempRow.UsedForReimbursableExpense = true; }
@@ -1940,7 +1941,20 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           vendorID = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           vendorName = csv.Rows[loopCounter].Cells[itemCounter++].Value;
           tempRow.VoidedByTransaction = csv.Rows[loopCounter].Cells[itemCounter++].Value;
-          tempRow.Weight = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""));
+          tempRow.Weight = Convert.ToDecimal(csv.Rows[loopCounter].Cells[itemCounter++].Value.Replace(",", ""), CultureInfo.InvariantCulture);
+
+          // A row naming another vendor, reference, date or transaction GUID than the open
+          // payment starts the next payment, whatever its Number of Distributions says.
+          if (tempRowLoopCounter > 1 && vendorID.Trim().Length > 0)
+          {
+            TOPayment openPayment = paymentCollection[paymentCollection.Count - 1];
+            if (openPayment.VendorID != vendorID.Trim() || openPayment.ReferenceNumber != checkNumber.Trim() || openPayment.Date != date.Trim()
+              || (transactionGUID.Trim().Length > 0 && openPayment.TransactionGUID != transactionGUID.Trim()))
+            {
+              tempRowLoopCounter = 1;
+              paymentRecordCount++;
+            }
+          }
 
           // Only the first row of a group creates the payment. Payment-level values on that
           // group's later rows are parsed but ignored.
@@ -1985,8 +1999,8 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
           // The group ends when the row count reaches that row's Number of Distributions. For
           // example, with 2 distributions, rows 1 and 2 form one payment and row 3 starts the
-          // next. The counter resets only on an exact match.
-          if (tempRowLoopCounter == numberOfDistributions)
+          // next. A count of 0 ends no group; the check above does.
+          if (numberOfDistributions > 0 && tempRowLoopCounter >= numberOfDistributions)
           {
             tempRowLoopCounter = 0;
             paymentRecordCount++;
@@ -2115,11 +2129,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         for (int rowCount = 0; rowCount < transaction.RowCollection.Count; rowCount++)
         {
           CSVRow newDataRow = new CSVRow();
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Amount.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.CashAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.CashAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.CashAmount.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine1));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressLine2));
           newDataRow.Cells.Add(new CSVCell(transaction.CheckAddressCity));
@@ -2141,17 +2155,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("No")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountDateClearedInBankReconciliation));
           newDataRow.Cells.Add(new CSVCell(transaction.DiscountAccount));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].DiscountAmount.ToString(CultureInfo.InvariantCulture)));
           if (transaction.IsElectronicPayment)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
           newDataRow.Cells.Add(new CSVCell(transaction.RecurFrequency.ToString()));
           newDataRow.Cells.Add(new CSVCell(transaction.RecurNumber.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingQuantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitOfMeasureID));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString()));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture)));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UMStockingUnits.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccountGUID)); }
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].GLAccount));
@@ -2169,9 +2183,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
           else
           { newDataRow.Cells.Add(new CSVCell("FALSE")); }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Quantity.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].SerialNumber));
-          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture)));
           if (settings.IncludeGUIDs)
           { newDataRow.Cells.Add(new CSVCell(transaction.TransactionGUID)); }
           if (settings.IncludeSage50InternalInfo)
@@ -2180,7 +2194,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionPeriod.ToString()));
             newDataRow.Cells.Add(new CSVCell(transaction.TransactionVoidedBy.ToString()));
           }
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UnitPrice.ToString(CultureInfo.InvariantCulture)));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].UPC_SKU));
           if (transaction.RowCollection[rowCount].UsedForReimbursableExpense)
           { newDataRow.Cells.Add(new CSVCell("TRUE")); }
@@ -2191,7 +2205,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           newDataRow.Cells.Add(new CSVCell(transaction.VendorID));
           newDataRow.Cells.Add(new CSVCell(transaction.VendorName));
           newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].VoidedByTransaction));
-          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString()));
+          newDataRow.Cells.Add(new CSVCell(transaction.RowCollection[rowCount].Weight.ToString(CultureInfo.InvariantCulture)));
           csv.Rows.Add(newDataRow);
         }
       }

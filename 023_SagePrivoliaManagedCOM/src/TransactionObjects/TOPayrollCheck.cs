@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -147,7 +148,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 return _cashAmount;
             }
             // No trimming or rounding is applied. The writers output the decimal with its
-            // current-culture `ToString()`.
+            // invariant-culture `ToString()`.
             set
             {
                 _cashAmount = value;
@@ -722,9 +723,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "CashAmount")
                         {
                             // Commas are removed before conversion, so "1,234.50" becomes 1234.50.
-                            // `Convert.ToDecimal` uses the current culture. An empty element
+                            // `Convert.ToDecimal` uses the invariant culture. An empty element
                             // throws `FormatException` and ends the whole load.
-                            transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayPeriodEnd")
@@ -744,102 +745,102 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         // Hours7Salary7Amount goes to `PayLevel07Amount`.
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours1Salary1Amount")
                         {
-                            transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours2Salary2Amount")
                         {
-                            transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours3Salary3Amount")
                         {
-                            transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours4Salary4Amount")
                         {
-                            transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours5Salary5Amount")
                         {
-                            transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours6Salary6Amount")
                         {
-                            transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours7Salary7Amount")
                         {
-                            transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours8Salary8Amount")
                         {
-                            transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours9Salary9Amount")
                         {
-                            transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours10Salary10Amount")
                         {
-                            transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours11Salary11Amount")
                         {
-                            transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours12Salary12Amount")
                         {
-                            transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours13Salary13Amount")
                         {
-                            transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours14Salary14Amount")
                         {
-                            transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours15Salary15Amount")
                         {
-                            transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours16Salary16Amount")
                         {
-                            transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours17Salary17Amount")
                         {
-                            transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours18Salary18Amount")
                         {
-                            transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours19Salary19Amount")
                         {
-                            transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours20Salary20Amount")
                         {
-                            transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         // The element name is spelled "IsBeginnigBalanceTransaction", and every
@@ -906,7 +907,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         // PayFields holds zero or more PayField children. This loop reads until
                         // the PayFields end tag and adds one row per PayField that closes.
-                        if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields")
+                        if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields" && !xtr.IsEmptyElement)
                         {
                             while (xtr.Read())
                             {
@@ -936,14 +937,14 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldAmount")
                                         {
                                             // As with CashAmount, commas are stripped before the
-                                            // current-culture decimal conversion. For example,
+                                            // invariant-culture decimal conversion. For example,
                                             // "2,000.00" becomes 2000.00.
-                                            thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldMemoAmount")
                                         {
-                                            thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayAcntDateClearedInBankRec")
@@ -965,24 +966,24 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldHours")
                                         {
-                                            thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldAmount")
                                         {
-                                            thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenPercent")
                                         {
                                             // A percentage is stored as the number in the file.
                                             // Nothing here scales it by 100.
-                                            thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenAmount")
                                         {
-                                            thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "UsedForReimbursableExpense")
@@ -1143,9 +1144,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				xtw.WriteEndElement();
 
 				xtw.WriteStartElement("CashAmount");
-				// Decimals are written with current-culture `ToString()`. The readers strip
-				// commas, but they do not handle other separators.
-				xtw.WriteString(val.CashAmount.ToString());
+				// Decimals are written with invariant-culture `ToString()`, which the readers
+				// parse the same way on any machine.
+				xtw.WriteString(val.CashAmount.ToString(CultureInfo.InvariantCulture));
 				xtw.WriteEndElement();
 
                 // PayPeriodEnd is always written with the date type, even when the value is empty.
@@ -1161,83 +1162,83 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 // All twenty pay levels are always written. Zero amounts appear in the file as
                 // "0.00" or "0", depending on the decimal's scale.
                 xtw.WriteStartElement("Hours1Salary1Amount");
-                xtw.WriteString(val.PayLevel01Amount.ToString());
+                xtw.WriteString(val.PayLevel01Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours2Salary2Amount");
-                xtw.WriteString(val.PayLevel02Amount.ToString());
+                xtw.WriteString(val.PayLevel02Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours3Salary3Amount");
-                xtw.WriteString(val.PayLevel03Amount.ToString());
+                xtw.WriteString(val.PayLevel03Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours4Salary4Amount");
-                xtw.WriteString(val.PayLevel04Amount.ToString());
+                xtw.WriteString(val.PayLevel04Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours5Salary5Amount");
-                xtw.WriteString(val.PayLevel05Amount.ToString());
+                xtw.WriteString(val.PayLevel05Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours6Salary6Amount");
-                xtw.WriteString(val.PayLevel06Amount.ToString());
+                xtw.WriteString(val.PayLevel06Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours7Salary7Amount");
-                xtw.WriteString(val.PayLevel07Amount.ToString());
+                xtw.WriteString(val.PayLevel07Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours8Salary8Amount");
-                xtw.WriteString(val.PayLevel08Amount.ToString());
+                xtw.WriteString(val.PayLevel08Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours9Salary9Amount");
-                xtw.WriteString(val.PayLevel09Amount.ToString());
+                xtw.WriteString(val.PayLevel09Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours10Salary10Amount");
-                xtw.WriteString(val.PayLevel10Amount.ToString());
+                xtw.WriteString(val.PayLevel10Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours11Salary11Amount");
-                xtw.WriteString(val.PayLevel11Amount.ToString());
+                xtw.WriteString(val.PayLevel11Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours12Salary12Amount");
-                xtw.WriteString(val.PayLevel12Amount.ToString());
+                xtw.WriteString(val.PayLevel12Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours13Salary13Amount");
-                xtw.WriteString(val.PayLevel13Amount.ToString());
+                xtw.WriteString(val.PayLevel13Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours14Salary14Amount");
-                xtw.WriteString(val.PayLevel14Amount.ToString());
+                xtw.WriteString(val.PayLevel14Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours15Salary15Amount");
-                xtw.WriteString(val.PayLevel15Amount.ToString());
+                xtw.WriteString(val.PayLevel15Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours16Salary16Amount");
-                xtw.WriteString(val.PayLevel16Amount.ToString());
+                xtw.WriteString(val.PayLevel16Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours17Salary17Amount");
-                xtw.WriteString(val.PayLevel17Amount.ToString());
+                xtw.WriteString(val.PayLevel17Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours18Salary18Amount");
-                xtw.WriteString(val.PayLevel18Amount.ToString());
+                xtw.WriteString(val.PayLevel18Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours19Salary19Amount");
-                xtw.WriteString(val.PayLevel19Amount.ToString());
+                xtw.WriteString(val.PayLevel19Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours20Salary20Amount");
-                xtw.WriteString(val.PayLevel20Amount.ToString());
+                xtw.WriteString(val.PayLevel20Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 // The spelling must stay "IsBeginnigBalanceTransaction" to match the readers. The
@@ -1331,11 +1332,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("PayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("PayFieldMemoAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     if (val.RowCollection[i].PayAccountDateClearedInBankReconciliation.Length > 0)
@@ -1361,19 +1362,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("JobPayFieldHours");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("JobPayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenPercent");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenAmount");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("UsedForReimbursableExpense");
@@ -1657,7 +1658,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "CashAmount")
 						{
-							transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayPeriodEnd")
@@ -1672,102 +1673,102 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours1Salary1Amount")
 						{
-							transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours2Salary2Amount")
 						{
-							transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours3Salary3Amount")
 						{
-							transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours4Salary4Amount")
 						{
-							transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours5Salary5Amount")
 						{
-							transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours6Salary6Amount")
 						{
-							transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours7Salary7Amount")
 						{
-							transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours8Salary8Amount")
 						{
-							transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours9Salary9Amount")
 						{
-							transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours10Salary10Amount")
 						{
-							transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours11Salary11Amount")
 						{
-							transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours12Salary12Amount")
 						{
-							transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours13Salary13Amount")
 						{
-							transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours14Salary14Amount")
 						{
-							transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours15Salary15Amount")
 						{
-							transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours16Salary16Amount")
 						{
-							transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours17Salary17Amount")
 						{
-							transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours18Salary18Amount")
 						{
-							transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours19Salary19Amount")
 						{
-							transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours20Salary20Amount")
 						{
-							transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						// This misspelled element name has to match the name the writers use.
@@ -1823,7 +1824,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 							transaction.NumberOfDistributions = xtr.ReadElementContentAsInt();
 						}
 
-						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields")
+						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields" && !xtr.IsEmptyElement)
 						{
 							while (xtr.Read())
 							{
@@ -1850,12 +1851,12 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldAmount")
 										{
-											thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldMemoAmount")
 										{
-											thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayAcntDateClearedInBankRec")
@@ -1875,22 +1876,22 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldHours")
 										{
-											thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldAmount")
 										{
-											thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenPercent")
 										{
-											thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenAmount")
 										{
-											thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "UsedForReimbursableExpense")
@@ -2014,7 +2015,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				xtw.WriteEndElement();
 
 				xtw.WriteStartElement("CashAmount");
-				xtw.WriteString(val.CashAmount.ToString());
+				xtw.WriteString(val.CashAmount.ToString(CultureInfo.InvariantCulture));
 				xtw.WriteEndElement();
 
                 xtw.WriteStartElement("PayPeriodEnd");
@@ -2027,83 +2028,83 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours1Salary1Amount");
-                xtw.WriteString(val.PayLevel01Amount.ToString());
+                xtw.WriteString(val.PayLevel01Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours2Salary2Amount");
-                xtw.WriteString(val.PayLevel02Amount.ToString());
+                xtw.WriteString(val.PayLevel02Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours3Salary3Amount");
-                xtw.WriteString(val.PayLevel03Amount.ToString());
+                xtw.WriteString(val.PayLevel03Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours4Salary4Amount");
-                xtw.WriteString(val.PayLevel04Amount.ToString());
+                xtw.WriteString(val.PayLevel04Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours5Salary5Amount");
-                xtw.WriteString(val.PayLevel05Amount.ToString());
+                xtw.WriteString(val.PayLevel05Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours6Salary6Amount");
-                xtw.WriteString(val.PayLevel06Amount.ToString());
+                xtw.WriteString(val.PayLevel06Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours7Salary7Amount");
-                xtw.WriteString(val.PayLevel07Amount.ToString());
+                xtw.WriteString(val.PayLevel07Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours8Salary8Amount");
-                xtw.WriteString(val.PayLevel08Amount.ToString());
+                xtw.WriteString(val.PayLevel08Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours9Salary9Amount");
-                xtw.WriteString(val.PayLevel09Amount.ToString());
+                xtw.WriteString(val.PayLevel09Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours10Salary10Amount");
-                xtw.WriteString(val.PayLevel10Amount.ToString());
+                xtw.WriteString(val.PayLevel10Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours11Salary11Amount");
-                xtw.WriteString(val.PayLevel11Amount.ToString());
+                xtw.WriteString(val.PayLevel11Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours12Salary12Amount");
-                xtw.WriteString(val.PayLevel12Amount.ToString());
+                xtw.WriteString(val.PayLevel12Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours13Salary13Amount");
-                xtw.WriteString(val.PayLevel13Amount.ToString());
+                xtw.WriteString(val.PayLevel13Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours14Salary14Amount");
-                xtw.WriteString(val.PayLevel14Amount.ToString());
+                xtw.WriteString(val.PayLevel14Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours15Salary15Amount");
-                xtw.WriteString(val.PayLevel15Amount.ToString());
+                xtw.WriteString(val.PayLevel15Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours16Salary16Amount");
-                xtw.WriteString(val.PayLevel16Amount.ToString());
+                xtw.WriteString(val.PayLevel16Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours17Salary17Amount");
-                xtw.WriteString(val.PayLevel17Amount.ToString());
+                xtw.WriteString(val.PayLevel17Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours18Salary18Amount");
-                xtw.WriteString(val.PayLevel18Amount.ToString());
+                xtw.WriteString(val.PayLevel18Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours19Salary19Amount");
-                xtw.WriteString(val.PayLevel19Amount.ToString());
+                xtw.WriteString(val.PayLevel19Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours20Salary20Amount");
-                xtw.WriteString(val.PayLevel20Amount.ToString());
+                xtw.WriteString(val.PayLevel20Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 // The spelling must match the readers for the file to be read back.
@@ -2195,11 +2196,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("PayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("PayFieldMemoAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     if (val.RowCollection[i].PayAccountDateClearedInBankReconciliation.Length > 0)
@@ -2223,19 +2224,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("JobPayFieldHours");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("JobPayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenPercent");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenAmount");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("UsedForReimbursableExpense");
@@ -2449,7 +2450,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "CashAmount")
 						{
-							transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.CashAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayPeriodEnd")
@@ -2464,102 +2465,102 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours1Salary1Amount")
 						{
-							transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel01Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours2Salary2Amount")
 						{
-							transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel02Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours3Salary3Amount")
 						{
-							transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel03Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours4Salary4Amount")
 						{
-							transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel04Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours5Salary5Amount")
 						{
-							transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel05Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours6Salary6Amount")
 						{
-							transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel06Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours7Salary7Amount")
 						{
-							transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel07Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours8Salary8Amount")
 						{
-							transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel08Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours9Salary9Amount")
 						{
-							transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel09Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours10Salary10Amount")
 						{
-							transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel10Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours11Salary11Amount")
 						{
-							transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel11Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours12Salary12Amount")
 						{
-							transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel12Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours13Salary13Amount")
 						{
-							transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel13Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours14Salary14Amount")
 						{
-							transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel14Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours15Salary15Amount")
 						{
-							transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel15Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours16Salary16Amount")
 						{
-							transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel16Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours17Salary17Amount")
 						{
-							transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel17Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours18Salary18Amount")
 						{
-							transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel18Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours19Salary19Amount")
 						{
-							transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel19Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Hours20Salary20Amount")
 						{
-							transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+							transaction.PayLevel20Amount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						// The element name must match the writers' spelling exactly.
@@ -2615,7 +2616,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 							transaction.NumberOfDistributions = xtr.ReadElementContentAsInt();
 						}
 
-						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields")
+						if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFields" && !xtr.IsEmptyElement)
 						{
 							while (xtr.Read())
 							{
@@ -2642,12 +2643,12 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldAmount")
 										{
-											thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.PayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayFieldMemoAmount")
 										{
-											thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.PayFieldMemoAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "PayAcntDateClearedInBankRec")
@@ -2667,22 +2668,22 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldHours")
 										{
-											thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.JobPayFieldHours = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "JobPayFieldAmount")
 										{
-											thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.JobPayFieldAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenPercent")
 										{
-											thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.LaborBurdenPercent = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "LaborBurdenAmount")
 										{
-											thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+											thisRow.LaborBurdenAmount = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 										}
 
 										if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "UsedForReimbursableExpense")
@@ -2820,7 +2821,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				xtw.WriteEndElement();
 
 				xtw.WriteStartElement("CashAmount");
-				xtw.WriteString(val.CashAmount.ToString());
+				xtw.WriteString(val.CashAmount.ToString(CultureInfo.InvariantCulture));
 				xtw.WriteEndElement();
 
                 xtw.WriteStartElement("PayPeriodEnd");
@@ -2833,83 +2834,83 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours1Salary1Amount");
-                xtw.WriteString(val.PayLevel01Amount.ToString());
+                xtw.WriteString(val.PayLevel01Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours2Salary2Amount");
-                xtw.WriteString(val.PayLevel02Amount.ToString());
+                xtw.WriteString(val.PayLevel02Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours3Salary3Amount");
-                xtw.WriteString(val.PayLevel03Amount.ToString());
+                xtw.WriteString(val.PayLevel03Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours4Salary4Amount");
-                xtw.WriteString(val.PayLevel04Amount.ToString());
+                xtw.WriteString(val.PayLevel04Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours5Salary5Amount");
-                xtw.WriteString(val.PayLevel05Amount.ToString());
+                xtw.WriteString(val.PayLevel05Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours6Salary6Amount");
-                xtw.WriteString(val.PayLevel06Amount.ToString());
+                xtw.WriteString(val.PayLevel06Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours7Salary7Amount");
-                xtw.WriteString(val.PayLevel07Amount.ToString());
+                xtw.WriteString(val.PayLevel07Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours8Salary8Amount");
-                xtw.WriteString(val.PayLevel08Amount.ToString());
+                xtw.WriteString(val.PayLevel08Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours9Salary9Amount");
-                xtw.WriteString(val.PayLevel09Amount.ToString());
+                xtw.WriteString(val.PayLevel09Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours10Salary10Amount");
-                xtw.WriteString(val.PayLevel10Amount.ToString());
+                xtw.WriteString(val.PayLevel10Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours11Salary11Amount");
-                xtw.WriteString(val.PayLevel11Amount.ToString());
+                xtw.WriteString(val.PayLevel11Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours12Salary12Amount");
-                xtw.WriteString(val.PayLevel12Amount.ToString());
+                xtw.WriteString(val.PayLevel12Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours13Salary13Amount");
-                xtw.WriteString(val.PayLevel13Amount.ToString());
+                xtw.WriteString(val.PayLevel13Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours14Salary14Amount");
-                xtw.WriteString(val.PayLevel14Amount.ToString());
+                xtw.WriteString(val.PayLevel14Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours15Salary15Amount");
-                xtw.WriteString(val.PayLevel15Amount.ToString());
+                xtw.WriteString(val.PayLevel15Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours16Salary16Amount");
-                xtw.WriteString(val.PayLevel16Amount.ToString());
+                xtw.WriteString(val.PayLevel16Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours17Salary17Amount");
-                xtw.WriteString(val.PayLevel17Amount.ToString());
+                xtw.WriteString(val.PayLevel17Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours18Salary18Amount");
-                xtw.WriteString(val.PayLevel18Amount.ToString());
+                xtw.WriteString(val.PayLevel18Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours19Salary19Amount");
-                xtw.WriteString(val.PayLevel19Amount.ToString());
+                xtw.WriteString(val.PayLevel19Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Hours20Salary20Amount");
-                xtw.WriteString(val.PayLevel20Amount.ToString());
+                xtw.WriteString(val.PayLevel20Amount.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 // The spelling must match the readers.
@@ -2998,11 +2999,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("PayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("PayFieldMemoAmount");
-                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].PayFieldMemoAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     if (val.RowCollection[i].PayAccountDateClearedInBankReconciliation.Length > 0)
@@ -3026,19 +3027,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xtw.WriteStartElement("JobPayFieldHours");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldHours.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("JobPayFieldAmount");
-                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].JobPayFieldAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenPercent");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("LaborBurdenAmount");
-                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString());
+                    xtw.WriteString(val.RowCollection[i].LaborBurdenAmount.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteStartElement("UsedForReimbursableExpense");

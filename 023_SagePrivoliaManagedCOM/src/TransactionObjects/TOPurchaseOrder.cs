@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.TransactionObjects.Collections;
@@ -797,10 +798,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Discount_Amount")
                         {
                             // Thousands separators are removed before conversion, so "1,234.50"
-                            // becomes 1234.50. Convert.ToDecimal uses the current culture, so a
-                            // comma decimal separator would also be removed, and "12,5" would read
-                            // as 125.
-                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            // becomes 1234.50. The text is parsed with the invariant culture,
+                            // whose decimal point is a period, as the writers emit it.
+                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Displayed_Terms")
                         {
@@ -816,7 +816,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "AP_Amount")
                         {
-                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Ship_Via")
                         {
@@ -867,7 +867,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         // Each PurchaseLine becomes one row. A row is added only when its end tag
                         // is reached, and the PurchaseLines end tag returns to the order loop.
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines" && !xmlReader.IsEmptyElement)
                         {
                             while (xmlReader.Read())
                             {
@@ -885,7 +885,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Quantity")
                                         {
-                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Item_ID")
                                         {
@@ -909,11 +909,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Unit_Price")
                                         {
-                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Weight")
                                         {
-                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UPC_SKU")
                                         {
@@ -921,7 +921,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Amount")
                                         {
-                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (settings.IncludeGUIDs && xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_GUID")
                                         {
@@ -937,15 +937,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UM_Stocking_Units")
                                         {
-                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Quantity")
                                         {
-                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Unit_Price")
                                         {
-                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == "PurchaseLine")
                                         {
@@ -1226,9 +1226,8 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Discount_Amount");
-                // decimal.ToString() uses the current culture, so under a comma-decimal culture
-                // 12.5 is written as "12,5".
-                xmlWriter.WriteString(journal.DiscountAmount.ToString());
+                // Written with the invariant culture, so 12.5 is "12.5" on any machine.
+                xmlWriter.WriteString(journal.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Displayed_Terms");
@@ -1251,7 +1250,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 xmlWriter.WriteStartElement("AP_Amount");
-                xmlWriter.WriteString(journal.APAmount.ToString());
+                xmlWriter.WriteString(journal.APAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 if (journal.ShipVia.Length > 0)
@@ -1317,7 +1316,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].ItemID.Length > 0)
@@ -1355,11 +1354,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Weight");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].UPC_SKU.Length > 0)
@@ -1370,7 +1369,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Amount");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].JobID.Length > 0 && settings.IncludeGUIDs)
@@ -1397,15 +1396,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("UM_Stocking_Units");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteEndElement(); // PurchaseLine
@@ -1946,7 +1945,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Discount_Amount")
                         {
-                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Displayed_Terms")
                         {
@@ -1962,7 +1961,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "AP_Amount")
                         {
-                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Ship_Via")
                         {
@@ -2006,7 +2005,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         {
                             newRecord.NumberOfDistributions = xmlReader.ReadElementContentAsInt();
                         }
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines" && !xmlReader.IsEmptyElement)
                         {
                             while (xmlReader.Read())
                             {
@@ -2022,7 +2021,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Quantity")
                                         {
-                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Item_ID")
                                         {
@@ -2046,11 +2045,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Unit_Price")
                                         {
-                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Weight")
                                         {
-                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UPC_SKU")
                                         {
@@ -2058,7 +2057,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Amount")
                                         {
-                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (settings.IncludeGUIDs && xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_GUID")
                                         {
@@ -2074,15 +2073,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UM_Stocking_Units")
                                         {
-                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Quantity")
                                         {
-                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Unit_Price")
                                         {
-                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == "PurchaseLine")
                                         {
@@ -2318,7 +2317,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Discount_Amount");
-                xmlWriter.WriteString(journal.DiscountAmount.ToString());
+                xmlWriter.WriteString(journal.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Displayed_Terms");
@@ -2341,7 +2340,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 xmlWriter.WriteStartElement("AP_Amount");
-                xmlWriter.WriteString(journal.APAmount.ToString());
+                xmlWriter.WriteString(journal.APAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 if (journal.ShipVia.Length > 0)
@@ -2404,7 +2403,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].ItemID.Length > 0)
@@ -2442,11 +2441,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Weight");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].UPC_SKU.Length > 0)
@@ -2457,7 +2456,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Amount");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].JobID.Length > 0 && settings.IncludeGUIDs)
@@ -2484,15 +2483,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("UM_Stocking_Units");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteEndElement(); // PurchaseLine
@@ -2925,7 +2924,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Discount_Amount")
                         {
-                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            newRecord.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Displayed_Terms")
                         {
@@ -2941,7 +2940,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "AP_Amount")
                         {
-                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                            newRecord.APAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Ship_Via")
                         {
@@ -2985,7 +2984,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         {
                             newRecord.NumberOfDistributions = xmlReader.ReadElementContentAsInt();
                         }
-                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines")
+                        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "PurchaseLines" && !xmlReader.IsEmptyElement)
                         {
                             while (xmlReader.Read())
                             {
@@ -3001,7 +3000,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Quantity")
                                         {
-                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Item_ID")
                                         {
@@ -3025,11 +3024,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Unit_Price")
                                         {
-                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Weight")
                                         {
-                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UPC_SKU")
                                         {
@@ -3037,7 +3036,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Amount")
                                         {
-                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (settings.IncludeGUIDs && xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Job_GUID")
                                         {
@@ -3053,15 +3052,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "UM_Stocking_Units")
                                         {
-                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Quantity")
                                         {
-                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Stocking_Unit_Price")
                                         {
-                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                                            newRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == "PurchaseLine")
                                         {
@@ -3323,7 +3322,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Discount_Amount");
-                xmlWriter.WriteString(journal.DiscountAmount.ToString());
+                xmlWriter.WriteString(journal.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Displayed_Terms");
@@ -3346,7 +3345,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 xmlWriter.WriteStartElement("AP_Amount");
-                xmlWriter.WriteString(journal.APAmount.ToString());
+                xmlWriter.WriteString(journal.APAmount.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 if (journal.ShipVia.Length > 0)
@@ -3409,7 +3408,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Quantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].ItemID.Length > 0)
@@ -3447,11 +3446,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Weight");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Weight.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].UPC_SKU.Length > 0)
@@ -3462,7 +3461,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("Amount");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (journal.RowCollection[rowCounter].JobID.Length > 0 && settings.IncludeGUIDs)
@@ -3489,15 +3488,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     xmlWriter.WriteStartElement("UM_Stocking_Units");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Quantity");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Stocking_Unit_Price");
-                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString());
+                    xmlWriter.WriteString(journal.RowCollection[rowCounter].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteEndElement(); // PurchaseLine

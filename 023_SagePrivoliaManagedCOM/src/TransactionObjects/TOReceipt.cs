@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using System.IO;
@@ -193,7 +194,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             Interop.PeachwServer.Export export = (Interop.PeachwServer.Export)peachwServerApplication.CreateExporter(Interop.PeachwServer.PeachwIEObj.peachwIEObjCashReceiptsJournal);
             // Clearing first ensures only the field added on the next line is exported.
             export.ClearExportFieldList();
-            export.AddToExportFieldList(3);
+            export.AddToExportFieldList(45);
 
             // The default DateTime is 0001-01-01, so a bound of that date at any time of day
             // counts as unset. If either bound is unset, the range 1900-01-01 to 2200-01-01
@@ -421,11 +422,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Account") item.CashAccount = reader.ReadElementContentAsString();
                         // Commas are removed before conversion, so a grouped amount such as
                         // "1,234.50" becomes 1234.50M. Convert.ToDecimal then parses with the
-                        // current culture. It throws FormatException on an empty element or
+                        // invariant culture. It throws FormatException on an empty element or
                         // non-numeric text, which ends the whole load.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Code") item.SalesTaxCode = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Discount_Account") item.DiscountAccount = reader.ReadElementContentAsString();
                         // Only "TRUE" in any letter case sets the flag. An empty element, "1" or
                         // "yes" leaves it false.
@@ -448,7 +449,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         // CC_Auth_Status must hold a whole number such as "0".
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Status") item.CreditCardAuthorizationStatus = reader.ReadElementContentAsInt();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Comment") item.CreditCardComment = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         // Read only when IncludeSage50InternalInfo is set. With the flag off the
                         // elements pass through the loop untouched, and TransactionPeriod and
                         // TransactionNumber stay 0.
@@ -463,7 +464,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Number_of_Distributions") item.NumberOfDistributions = reader.ReadElementContentAsInt();
                         // Row fields are matched only inside this loop, between Distributions and
                         // its end tag. Header tests do not run while rows are being read.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions")
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions" && !reader.IsEmptyElement)
                         {
                             while (reader.Read())
                             {
@@ -477,27 +478,27 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvoicePaid") row.InvoicePaid = reader.ReadElementContentAsString();
                                         // Row amounts use the same comma stripping as the header,
                                         // so "2,500.00" becomes 2500.00M.
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Item_ID") row.ItemID = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description") row.Description = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Account") row.GLAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         // Tax_Type is read as an integer and throws on empty or
                                         // non-integer content.
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Tax_Type") row.TaxType = reader.ReadElementContentAsInt();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_ID") row.UnitOfMeasureID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UPC_SKU") row.UPC_SKU = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Inventory_Account") row.InventoryAccount = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Account") row.CostOfSalesAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Authority") row.SalesTaxAuthority = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Job_ID") row.JobID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GLDateClearedInBankRec") row.GLDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvAcntDateClearedInBankRec") row.InventoryDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "COSAcntDateClearedInBankRec") row.CostOfSalesDateClearedInBankReconciliation = reader.ReadElementContentAsString();
@@ -643,9 +644,10 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Cash_Amount");
-                    // decimal.ToString keeps the value's scale and adds no group separators. So
-                    // 25.5M is written as "25.5", 25.50M as "25.50", and 1234.5M as "1234.5".
-                    writer.WriteString(item.CashAmount.ToString());
+                    // decimal.ToString keeps the value's scale and adds no group separators; the
+                    // invariant culture gives a period decimal point. So 25.5M is written as
+                    // "25.5", 25.50M as "25.50", and 1234.5M as "1234.5".
+                    writer.WriteString(item.CashAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.SalesTaxCode.Length > 0)
@@ -657,7 +659,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Total_Paid_On_Invoices");
-                    writer.WriteString(item.TotalPaidOnInvoices.ToString());
+                    writer.WriteString(item.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.DiscountAccount.Length > 0)
@@ -765,7 +767,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("CC_Auth_Amount");
-                    writer.WriteString(item.CreditCardAuthorizationAmount.ToString());
+                    writer.WriteString(item.CreditCardAuthorizationAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     // Uses the same IncludeSage50InternalInfo condition as the import field list
@@ -807,11 +809,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("DiscountAmount");
-                        writer.WriteString(item.RowCollection[i].DiscountAmount.ToString());
+                        writer.WriteString(item.RowCollection[i].DiscountAmount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("Quantity");
-                        writer.WriteString(item.RowCollection[i].Quantity.ToString());
+                        writer.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         // Row identifiers such as Item_ID are left out when empty. InvoicePaid,
@@ -837,7 +839,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         writer.WriteStartElement("Unit_Price");
-                        writer.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                        writer.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("Tax_Type");
@@ -853,19 +855,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         writer.WriteStartElement("UM_Stocking_Units");
-                        writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                        writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("Stocking_Quantity");
-                        writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                        writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("Stocking_Unit_Price");
-                        writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                        writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("Weight");
-                        writer.WriteString(item.RowCollection[i].Weight.ToString());
+                        writer.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -892,7 +894,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         writer.WriteStartElement("Cost_of_Sales_Amount");
-                        writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString());
+                        writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         if (item.RowCollection[i].SalesTaxAuthority.Length > 0)
@@ -912,7 +914,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         }
 
                         writer.WriteStartElement("Amount");
-                        writer.WriteString(item.RowCollection[i].Amount.ToString());
+                        writer.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         if (item.RowCollection[i].GLDateClearedInBankReconciliation.Length > 0)
@@ -1196,11 +1198,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Date") item.Date = reader.ReadElementContentAsString();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Payment_Method") item.PaymentMethod = reader.ReadElementContentAsString();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Account") item.CashAccount = reader.ReadElementContentAsString();
-                        // Comma stripping and current-culture parsing as in LoadAll. Empty or
+                        // Comma stripping and invariant parsing as in LoadAll. Empty or
                         // non-numeric text throws and ends Export before anything is rewritten.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Code") item.SalesTaxCode = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Discount_Account") item.DiscountAccount = reader.ReadElementContentAsString();
                         // Only "TRUE" in any letter case gives true, matching what the writer
                         // below emits.
@@ -1221,7 +1223,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Code") item.CreditCardAuthorizationCode = reader.ReadElementContentAsString();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Status") item.CreditCardAuthorizationStatus = reader.ReadElementContentAsInt();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Comment") item.CreditCardComment = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         // With IncludeSage50InternalInfo off, these stay 0. The writer below also
                         // leaves the elements out under the same flag.
                         if (settings.IncludeSage50InternalInfo)
@@ -1233,7 +1235,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Number_of_Distributions") item.NumberOfDistributions = reader.ReadElementContentAsInt();
                         // Rows are matched only between Distributions and its end tag, and each
                         // row is added at its own end tag.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions")
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions" && !reader.IsEmptyElement)
                         {
                             while (reader.Read())
                             {
@@ -1243,25 +1245,25 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     while (reader.Read())
                                     {
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvoicePaid") row.InvoicePaid = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Item_ID") row.ItemID = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description") row.Description = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Account") row.GLAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Tax_Type") row.TaxType = reader.ReadElementContentAsInt();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_ID") row.UnitOfMeasureID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UPC_SKU") row.UPC_SKU = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Inventory_Account") row.InventoryAccount = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Account") row.CostOfSalesAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Authority") row.SalesTaxAuthority = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Job_ID") row.JobID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GLDateClearedInBankRec") row.GLDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvAcntDateClearedInBankRec") row.InventoryDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "COSAcntDateClearedInBankRec") row.CostOfSalesDateClearedInBankReconciliation = reader.ReadElementContentAsString();
@@ -1377,7 +1379,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("Cash_Amount");
-                writer.WriteString(item.CashAmount.ToString());
+                writer.WriteString(item.CashAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (item.SalesTaxCode.Length > 0)
@@ -1389,7 +1391,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 writer.WriteStartElement("Total_Paid_On_Invoices");
-                writer.WriteString(item.TotalPaidOnInvoices.ToString());
+                writer.WriteString(item.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (item.DiscountAccount.Length > 0)
@@ -1495,7 +1497,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 writer.WriteStartElement("CC_Auth_Amount");
-                writer.WriteString(item.CreditCardAuthorizationAmount.ToString());
+                writer.WriteString(item.CreditCardAuthorizationAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 // Tied to the same flag that decided whether the export and the parser included
@@ -1533,11 +1535,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("DiscountAmount");
-                    writer.WriteString(item.RowCollection[i].DiscountAmount.ToString());
+                    writer.WriteString(item.RowCollection[i].DiscountAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Quantity");
-                    writer.WriteString(item.RowCollection[i].Quantity.ToString());
+                    writer.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].ItemID.Length > 0)
@@ -1561,7 +1563,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Unit_Price");
-                    writer.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                    writer.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Tax_Type");
@@ -1577,19 +1579,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("UM_Stocking_Units");
-                    writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Stocking_Quantity");
-                    writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Stocking_Unit_Price");
-                    writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Weight");
-                    writer.WriteString(item.RowCollection[i].Weight.ToString());
+                    writer.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -1616,7 +1618,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Cost_of_Sales_Amount");
-                    writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString());
+                    writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].SalesTaxAuthority.Length > 0)
@@ -1636,7 +1638,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Amount");
-                    writer.WriteString(item.RowCollection[i].Amount.ToString());
+                    writer.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].GLDateClearedInBankReconciliation.Length > 0)
@@ -1845,9 +1847,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Account") item.CashAccount = reader.ReadElementContentAsString();
                         // Grouped amounts such as "1,234.50" lose their commas before conversion.
                         // Empty text throws.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cash_Amount") item.CashAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Code") item.SalesTaxCode = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Total_Paid_On_Invoices") item.TotalPaidOnInvoices = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Discount_Account") item.DiscountAccount = reader.ReadElementContentAsString();
                         // Any text other than TRUE in some letter case leaves the flag false.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "VendorReceipt") { if (reader.ReadElementContentAsString().ToUpper() == "TRUE") item.IsVendorReceipt = true; else item.IsVendorReceipt = false; }
@@ -1868,7 +1870,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         // Needs a whole number. An empty CC_Auth_Status element throws.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Status") item.CreditCardAuthorizationStatus = reader.ReadElementContentAsInt();
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Comment") item.CreditCardComment = reader.ReadElementContentAsString();
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "CC_Auth_Amount") item.CreditCardAuthorizationAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         // Files written without internal info simply lack these elements. Files
                         // written with it are read fully only when the flag is also set now.
                         if (settings.IncludeSage50InternalInfo)
@@ -1881,7 +1883,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Number_of_Distributions") item.NumberOfDistributions = reader.ReadElementContentAsInt();
                         // Row fields are recognised only inside Distributions, and each row is
                         // added at its Distribution end tag.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions")
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Distributions" && !reader.IsEmptyElement)
                         {
                             while (reader.Read())
                             {
@@ -1891,25 +1893,25 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     while (reader.Read())
                                     {
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvoicePaid") row.InvoicePaid = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "DiscountAmount") row.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity") row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Item_ID") row.ItemID = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description") row.Description = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Account") row.GLAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Unit_Price") row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Tax_Type") row.TaxType = reader.ReadElementContentAsInt();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_ID") row.UnitOfMeasureID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "UM_Stocking_Units") row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Quantity") row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Stocking_Unit_Price") row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Weight") row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "UPC_SKU") row.UPC_SKU = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL_Inventory_Account") row.InventoryAccount = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Account") row.CostOfSalesAccount = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Cost_of_Sales_Amount") row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales_Tax_Authority") row.SalesTaxAuthority = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Job_ID") row.JobID = reader.ReadElementContentAsString();
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Amount") row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "GLDateClearedInBankRec") row.GLDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "InvAcntDateClearedInBankRec") row.InventoryDateClearedInBankReconciliation = reader.ReadElementContentAsString();
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "COSAcntDateClearedInBankRec") row.CostOfSalesDateClearedInBankReconciliation = reader.ReadElementContentAsString();
@@ -2034,7 +2036,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("Cash_Amount");
-                writer.WriteString(item.CashAmount.ToString());
+                writer.WriteString(item.CashAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (item.SalesTaxCode.Length > 0)
@@ -2046,7 +2048,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 writer.WriteStartElement("Total_Paid_On_Invoices");
-                writer.WriteString(item.TotalPaidOnInvoices.ToString());
+                writer.WriteString(item.TotalPaidOnInvoices.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (item.DiscountAccount.Length > 0)
@@ -2152,7 +2154,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 writer.WriteStartElement("CC_Auth_Amount");
-                writer.WriteString(item.CreditCardAuthorizationAmount.ToString());
+                writer.WriteString(item.CreditCardAuthorizationAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 // Written only under IncludeSage50InternalInfo. Import adds the matching fields
@@ -2190,11 +2192,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("DiscountAmount");
-                    writer.WriteString(item.RowCollection[i].DiscountAmount.ToString());
+                    writer.WriteString(item.RowCollection[i].DiscountAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Quantity");
-                    writer.WriteString(item.RowCollection[i].Quantity.ToString());
+                    writer.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].ItemID.Length > 0)
@@ -2218,7 +2220,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Unit_Price");
-                    writer.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                    writer.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Tax_Type");
@@ -2234,19 +2236,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("UM_Stocking_Units");
-                    writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Stocking_Quantity");
-                    writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Stocking_Unit_Price");
-                    writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                    writer.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Weight");
-                    writer.WriteString(item.RowCollection[i].Weight.ToString());
+                    writer.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -2273,7 +2275,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Cost_of_Sales_Amount");
-                    writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString());
+                    writer.WriteString(item.RowCollection[i].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].SalesTaxAuthority.Length > 0)
@@ -2293,7 +2295,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     writer.WriteStartElement("Amount");
-                    writer.WriteString(item.RowCollection[i].Amount.ToString());
+                    writer.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     if (item.RowCollection[i].GLDateClearedInBankReconciliation.Length > 0)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.IO;
 using System.Xml;
@@ -624,6 +625,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 _recurFrequency = value;
             }
         }
+        private int _salesTaxID = 0;
         /// <summary>
         /// Returns or sets a SalesTaxID.
         /// </summary>
@@ -631,11 +633,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         {
             get
             {
-                return _recurFrequency;
+                return _salesTaxID;
             }
             set
             {
-                _recurFrequency = value;
+                _salesTaxID = value;
             }
         }
         /// <summary>
@@ -693,7 +695,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             export.ClearExportFieldList();
             // Only these two fields are exported, so the file stays small when the caller needs
             // just the numbers.
-            export.AddToExportFieldList(2);
+            export.AddToExportFieldList(73);//CREDIT MEMO TYPE
             export.AddToExportFieldList(60);//REFERENCE NUMBER
             // The wide date range stands in for "no date limit", since the export applies a date
             // filter either way.
@@ -1050,15 +1052,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Date_Due") { journalItem.DueDate = reader.ReadElementContentAsString(); }
                                 // Commas are stripped before conversion, so a thousands separator
                                 // such as "1,250.00" becomes 1250.00. The rest is parsed with the
-                                // current culture.
-                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                // invariant culture.
+                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Discount_Date") { journalItem.DiscountDate = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Displayed_Terms") { journalItem.DisplayedTerms = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Sales_Representative_ID") { journalItem.SalesRepID = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "Sales_Rep_GUID") { journalItem.SalesRepGUID = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Accounts_Receivable_Account") { journalItem.ARAccount = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "AR_Account_GUID") { journalItem.ARAccountGUID = reader.ReadElementContentAsString(); }
-                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Note") { journalItem.Note = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Note_Prints_After_Line_Items")
                                 {
@@ -1134,7 +1136,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Number_of_Distributions") { journalItem.NumberOfDistributions = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Number") { journalItem.RecurNumber = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Frequency") { journalItem.RecurFrequency = reader.ReadElementContentAsInt(); }
-                                if (reader.Name == "SalesLines")
+                                if (reader.Name == "SalesLines" && !reader.IsEmptyElement)
                                 {
                                     // Walks the SalesLine elements until the SalesLines end tag.
                                     while (reader.Read())
@@ -1149,7 +1151,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             {
                                                 // Commas are stripped as in the header amounts, so
                                                 // "2,000" becomes 2000.
-                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "SalesOrderDistributionNumber") { row.OrderDistributionNumber = reader.ReadElementContentAsInt(); }
                                                 if (reader.Name == "Apply_To_Sales_Order")
                                                 {
@@ -1180,24 +1182,24 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                                 if (reader.Name == "Description") { row.Description = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "GL_Account") { row.GLAccount = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "GL_Account_GUID") { row.GLAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 // The writers compare this value to 26 to decide
                                                 // which lines go last.
                                                 if (reader.Name == "Tax_Type") { row.TaxType = reader.ReadElementContentAsInt(); }
-                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UPC_SKU") { row.UPC_SKU = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "GL_Inventory_Account") { row.InventoryAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "INV_Account_GUID") { row.InventoryAccountGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Cost_of_Sales_Account") { row.CostOfSalesAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Cost_of_SalesAccount_GUID") { row.CostOfSalesAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "Job_ID") { row.JobID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UM_ID") { row.UnitOfMeasureID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Job_GUID") { row.JobGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Serial_Number") { row.SerialNumber = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Sales_Tax_Authority") { row.SalesTaxAuthority = reader.ReadElementContentAsString(); }
@@ -1547,7 +1549,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Discount_Amount");
-                    writer.WriteString(journalItem.DiscountAmount.ToString());
+                    writer.WriteString(journalItem.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.DiscountDate.Length > 0)
                     {
@@ -1586,7 +1588,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Accounts_Receivable_Amount");
-                    writer.WriteString(journalItem.ARAmount.ToString());
+                    writer.WriteString(journalItem.ARAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Note");
                     writer.WriteString(journalItem.Note);
@@ -1705,7 +1707,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                     //VARIABLES TO CONTROL
                     bool controlVariable = false;
-                    // targetIndex holds the position of the most recently skipped tax-type line,
+                    // targetIndex holds the position of the next skipped tax-type line to write,
                     // and controlVariable records that one is waiting to be written.
                     int targetIndex = -1;
 
@@ -1718,7 +1720,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         //IF THIS IS A SALES TAX ROW, AND WE ARE NOT THE LAST ROW WRITING, WE CAN JUST SKIP.
                         if (journalItem.RowCollection[j].TaxType == 26 && j < rowCollectionCount - 1)
                         {
-                            targetIndex = j;
+                            if (!controlVariable) { targetIndex = j; }
                             controlVariable = true;
                         }
                         else
@@ -1726,7 +1728,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             // write the row like normal below
                             writer.WriteStartElement("SalesLine");
                             writer.WriteStartElement("Quantity");
-                            writer.WriteString(journalItem.RowCollection[j].Quantity.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Quantity.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("SalesOrderDistributionNumber");
                             writer.WriteString(journalItem.RowCollection[j].OrderDistributionNumber.ToString());
@@ -1790,13 +1792,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Unit_Price");
-                            writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Tax_Type");
                             writer.WriteString(journalItem.RowCollection[j].TaxType.ToString());
                             writer.WriteEndElement();
                             writer.WriteStartElement("Weight");
-                            writer.WriteString(journalItem.RowCollection[j].Weight.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Weight.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].UPC_SKU.Length > 0)
                             {
@@ -1805,7 +1807,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Amount");
-                            writer.WriteString(journalItem.RowCollection[j].Amount.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Amount.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].InventoryAccountID.Length > 0)
                             {
@@ -1834,7 +1836,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Cost_of_Sales_Amount");
-                            writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].JobID.Length > 0)
                             {
@@ -1844,7 +1846,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Retainage_Percent");
-                            writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].UnitOfMeasureID.Length > 0)
                             {
@@ -1854,13 +1856,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("UM_Stocking_Units");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Stocking_Quantity");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Stocking_Unit_Price");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if ((journalItem.RowCollection[j].JobID.Length > 0) && settings.IncludeGUIDs)
                             {
@@ -1922,9 +1924,18 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     // The shortened count makes the held-back line count as the
                                     // last line, so it is written instead of skipped again.
                                     rowCollectionCount = targetIndex + 1;
-                                    // Clearing the flag stops a second rewind after the held-back
-                                    // line is written.
+                                    // The flag stays set only while a later held-back line is
+                                    // still waiting to be written.
                                     controlVariable = false;
+                                    for (int k = targetIndex + 1; k < journalItem.RowCollection.Count - 1; k++)
+                                    {
+                                        if (journalItem.RowCollection[k].TaxType == 26)
+                                        {
+                                            targetIndex = k;
+                                            controlVariable = true;
+                                            break;
+                                        }
+                                    }
                                 }
                             }
                         }
@@ -2066,7 +2077,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Discount_Amount");
-                    writer.WriteString(journalItem.DiscountAmount.ToString());
+                    writer.WriteString(journalItem.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.DiscountDate.Length > 0)
                     {
@@ -2105,7 +2116,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Accounts_Receivable_Amount");
-                    writer.WriteString(journalItem.ARAmount.ToString());
+                    writer.WriteString(journalItem.ARAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Note");
                     writer.WriteString(journalItem.Note);
@@ -2224,14 +2235,14 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (journalItem.RowCollection[j].TaxType == 26 && j < rowCollectionCount - 1)
                         {
                             //Sales Tax type here, skip
-                            targetIndex = j;
+                            if (!controlVariable) { targetIndex = j; }
                             controlVariable = true;
                         }
                         else
                         {
                             writer.WriteStartElement("SalesLine");
                             writer.WriteStartElement("Quantity");
-                            writer.WriteString(journalItem.RowCollection[j].Quantity.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Quantity.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("SalesOrderDistributionNumber");
                             writer.WriteString(journalItem.RowCollection[j].OrderDistributionNumber.ToString());
@@ -2295,13 +2306,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Unit_Price");
-                            writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Tax_Type");
                             writer.WriteString(journalItem.RowCollection[j].TaxType.ToString());
                             writer.WriteEndElement();
                             writer.WriteStartElement("Weight");
-                            writer.WriteString(journalItem.RowCollection[j].Weight.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Weight.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].UPC_SKU.Length > 0)
                             {
@@ -2310,7 +2321,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Amount");
-                            writer.WriteString(journalItem.RowCollection[j].Amount.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].Amount.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].InventoryAccountID.Length > 0)
                             {
@@ -2339,7 +2350,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Cost_of_Sales_Amount");
-                            writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].JobID.Length > 0)
                             {
@@ -2349,7 +2360,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("Retainage_Percent");
-                            writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if (journalItem.RowCollection[j].UnitOfMeasureID.Length > 0)
                             {
@@ -2359,13 +2370,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 writer.WriteEndElement();
                             }
                             writer.WriteStartElement("UM_Stocking_Units");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Stocking_Quantity");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             writer.WriteStartElement("Stocking_Unit_Price");
-                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString());
+                            writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                             writer.WriteEndElement();
                             if ((journalItem.RowCollection[j].JobID.Length > 0) && settings.IncludeGUIDs)
                             {
@@ -2425,6 +2436,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     // last line, so it is written instead of skipped again.
                                     rowCollectionCount = targetIndex + 1;
                                     controlVariable = false;
+                                    for (int k = targetIndex + 1; k < journalItem.RowCollection.Count - 1; k++)
+                                    {
+                                        if (journalItem.RowCollection[k].TaxType == 26)
+                                        {
+                                            targetIndex = k;
+                                            controlVariable = true;
+                                            break;
+                                        }
+                                    }
                                 }
                             }
                         }
@@ -2826,14 +2846,14 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Date_Due") { journalItem.DueDate = reader.ReadElementContentAsString(); }
                                 // Commas are stripped before conversion, so "1,250.00" becomes
                                 // 1250.00.
-                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Discount_Date") { journalItem.DiscountDate = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Displayed_Terms") { journalItem.DisplayedTerms = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Sales_Representative_ID") { journalItem.SalesRepID = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "Sales_Rep_GUID") { journalItem.SalesRepGUID = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Accounts_Receivable_Account") { journalItem.ARAccount = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "AR_Account_GUID") { journalItem.ARAccountGUID = reader.ReadElementContentAsString(); }
-                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Note") { journalItem.Note = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Note_Prints_After_Line_Items")
                                 {
@@ -2905,7 +2925,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Number_of_Distributions") { journalItem.NumberOfDistributions = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Number") { journalItem.RecurNumber = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Frequency") { journalItem.RecurFrequency = reader.ReadElementContentAsInt(); }
-                                if (reader.Name == "SalesLines")
+                                if (reader.Name == "SalesLines" && !reader.IsEmptyElement)
                                 {
                                     // Walks the SalesLine elements until the SalesLines end tag.
                                     while (reader.Read())
@@ -2916,7 +2936,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             TOSalesInvoiceRow row = new TOSalesInvoiceRow();
                                             while (reader.Read())
                                             {
-                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
 
                                                 if (reader.Name == "SalesOrderDistributionNumber") { row.OrderDistributionNumber = reader.ReadElementContentAsInt(); }
                                                 if (reader.Name == "Apply_To_Sales_Order")
@@ -2948,22 +2968,22 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                                 if (reader.Name == "Description") { row.Description = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "GL_Account") { row.GLAccount = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "GL_Account_GUID") { row.GLAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "Tax_Type") { row.TaxType = reader.ReadElementContentAsInt(); }
-                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UPC_SKU") { row.UPC_SKU = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "GL_Inventory_Account") { row.InventoryAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "INV_Account_GUID") { row.InventoryAccountGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Cost_of_Sales_Account") { row.CostOfSalesAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Cost_of_SalesAccount_GUID") { row.CostOfSalesAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "Job_ID") { row.JobID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UM_ID") { row.UnitOfMeasureID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Job_GUID") { row.JobGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Serial_Number") { row.SerialNumber = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Sales_Tax_Authority") { row.SalesTaxAuthority = reader.ReadElementContentAsString(); }
@@ -3152,7 +3172,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
                 }
                 writer.WriteStartElement("Discount_Amount");
-                writer.WriteString(journalItem.DiscountAmount.ToString());
+                writer.WriteString(journalItem.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 if (journalItem.DiscountDate.Length > 0)
                 {
@@ -3191,7 +3211,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
                 }
                 writer.WriteStartElement("Accounts_Receivable_Amount");
-                writer.WriteString(journalItem.ARAmount.ToString());
+                writer.WriteString(journalItem.ARAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Note");
                 writer.WriteString(journalItem.Note);
@@ -3306,7 +3326,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 {
                     writer.WriteStartElement("SalesLine");
                     writer.WriteStartElement("Quantity");
-                    writer.WriteString(journalItem.RowCollection[j].Quantity.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Quantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("SalesOrderDistributionNumber");
                     writer.WriteString(journalItem.RowCollection[j].OrderDistributionNumber.ToString());
@@ -3370,13 +3390,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Unit_Price");
-                    writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Tax_Type");
                     writer.WriteString(journalItem.RowCollection[j].TaxType.ToString());
                     writer.WriteEndElement();
                     writer.WriteStartElement("Weight");
-                    writer.WriteString(journalItem.RowCollection[j].Weight.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Weight.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].UPC_SKU.Length > 0)
                     {
@@ -3385,7 +3405,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Amount");
-                    writer.WriteString(journalItem.RowCollection[j].Amount.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Amount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].InventoryAccountID.Length > 0)
                     {
@@ -3414,7 +3434,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Cost_of_Sales_Amount");
-                    writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].JobID.Length > 0)
                     {
@@ -3424,7 +3444,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Retainage_Percent");
-                    writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].UnitOfMeasureID.Length > 0)
                     {
@@ -3434,13 +3454,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("UM_Stocking_Units");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Stocking_Quantity");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Stocking_Unit_Price");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if ((journalItem.RowCollection[j].JobID.Length > 0) && settings.IncludeGUIDs)
                     {
@@ -3745,14 +3765,14 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Date_Due") { journalItem.DueDate = reader.ReadElementContentAsString(); }
                                 // Commas are stripped before conversion, so "1,250.00" becomes
                                 // 1250.00.
-                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                if (reader.Name == "Discount_Amount") { journalItem.DiscountAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Discount_Date") { journalItem.DiscountDate = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Displayed_Terms") { journalItem.DisplayedTerms = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Sales_Representative_ID") { journalItem.SalesRepID = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "Sales_Rep_GUID") { journalItem.SalesRepGUID = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Accounts_Receivable_Account") { journalItem.ARAccount = reader.ReadElementContentAsString(); }
                                 if (settings.IncludeGUIDs == true && reader.Name == "AR_Account_GUID") { journalItem.ARAccountGUID = reader.ReadElementContentAsString(); }
-                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                if (reader.Name == "Accounts_Receivable_Amount") { journalItem.ARAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                 if (reader.Name == "Note") { journalItem.Note = reader.ReadElementContentAsString(); }
                                 if (reader.Name == "Note_Prints_After_Line_Items")
                                 {
@@ -3824,7 +3844,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 if (reader.Name == "Number_of_Distributions") { journalItem.NumberOfDistributions = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Number") { journalItem.RecurNumber = reader.ReadElementContentAsInt(); }
                                 if (reader.Name == "Recur_Frequency") { journalItem.RecurFrequency = reader.ReadElementContentAsInt(); }
-                                if (reader.Name == "SalesLines")
+                                if (reader.Name == "SalesLines" && !reader.IsEmptyElement)
                                 {
                                     // Walks the SalesLine elements until the SalesLines end tag.
                                     while (reader.Read())
@@ -3835,7 +3855,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                             TOSalesInvoiceRow row = new TOSalesInvoiceRow();
                                             while (reader.Read())
                                             {
-                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Quantity") { row.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "SalesOrderDistributionNumber") { row.OrderDistributionNumber = reader.ReadElementContentAsInt(); }
                                                 if (reader.Name == "Apply_To_Sales_Order")
                                                 {
@@ -3866,22 +3886,22 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                                 if (reader.Name == "Description") { row.Description = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "GL_Account") { row.GLAccount = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "GL_Account_GUID") { row.GLAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Unit_Price") { row.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "Tax_Type") { row.TaxType = reader.ReadElementContentAsInt(); }
-                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Weight") { row.Weight = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UPC_SKU") { row.UPC_SKU = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Amount") { row.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "GL_Inventory_Account") { row.InventoryAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "INV_Account_GUID") { row.InventoryAccountGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Cost_of_Sales_Account") { row.CostOfSalesAccountID = reader.ReadElementContentAsString(); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Cost_of_SalesAccount_GUID") { row.CostOfSalesAccountGUID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Cost_of_Sales_Amount") { row.CostOfSalesAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "Job_ID") { row.JobID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "Retainage_Percent") { row.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (reader.Name == "UM_ID") { row.UnitOfMeasureID = reader.ReadElementContentAsString(); }
-                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
-                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", "")); }
+                                                if (reader.Name == "UM_Stocking_Units") { row.UMStockingUnits = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Quantity") { row.UMStockingQuantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
+                                                if (reader.Name == "Stocking_Unit_Price") { row.UMStockingUnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); }
                                                 if (settings.IncludeGUIDs == true && reader.Name == "Job_GUID") { row.JobGUID = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Serial_Number") { row.SerialNumber = reader.ReadElementContentAsString(); }
                                                 if (reader.Name == "Sales_Tax_Authority") { row.SalesTaxAuthority = reader.ReadElementContentAsString(); }
@@ -4095,7 +4115,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
                 }
                 writer.WriteStartElement("Discount_Amount");
-                writer.WriteString(journalItem.DiscountAmount.ToString());
+                writer.WriteString(journalItem.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 if (journalItem.DiscountDate.Length > 0)
                 {
@@ -4134,7 +4154,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     writer.WriteEndElement();
                 }
                 writer.WriteStartElement("Accounts_Receivable_Amount");
-                writer.WriteString(journalItem.ARAmount.ToString());
+                writer.WriteString(journalItem.ARAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Note");
                 writer.WriteString(journalItem.Note);
@@ -4248,7 +4268,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 {
                     writer.WriteStartElement("SalesLine");
                     writer.WriteStartElement("Quantity");
-                    writer.WriteString(journalItem.RowCollection[j].Quantity.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Quantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("SalesOrderDistributionNumber");
                     writer.WriteString(journalItem.RowCollection[j].OrderDistributionNumber.ToString());
@@ -4312,13 +4332,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Unit_Price");
-                    writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Tax_Type");
                     writer.WriteString(journalItem.RowCollection[j].TaxType.ToString());
                     writer.WriteEndElement();
                     writer.WriteStartElement("Weight");
-                    writer.WriteString(journalItem.RowCollection[j].Weight.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Weight.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].UPC_SKU.Length > 0)
                     {
@@ -4327,7 +4347,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Amount");
-                    writer.WriteString(journalItem.RowCollection[j].Amount.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].Amount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].InventoryAccountID.Length > 0)
                     {
@@ -4356,7 +4376,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Cost_of_Sales_Amount");
-                    writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].CostOfSalesAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].JobID.Length > 0)
                     {
@@ -4366,7 +4386,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("Retainage_Percent");
-                    writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].RetainagePercent.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if (journalItem.RowCollection[j].UnitOfMeasureID.Length > 0)
                     {
@@ -4376,13 +4396,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("UM_Stocking_Units");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Stocking_Quantity");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("Stocking_Unit_Price");
-                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString());
+                    writer.WriteString(journalItem.RowCollection[j].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     if ((journalItem.RowCollection[j].JobID.Length > 0) && settings.IncludeGUIDs)
                     {

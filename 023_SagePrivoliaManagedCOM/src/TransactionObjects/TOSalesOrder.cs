@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Sage.Privolia.ManagedCOM.TransactionObjects.Collections;
 using PeachwServer = Interop.PeachwServer;
@@ -510,15 +511,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Customer_PO") { journalEntry.CustomerPONumber = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Ship_VIA") { journalEntry.ShipVia = xmlReader.ReadElementContentAsString(); } }
               // Commas are removed before conversion, so "1,000.50" becomes 1000.50. The
-              // conversion uses the current culture and throws on empty or non-numeric text.
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              // conversion uses the invariant culture and throws on empty or non-numeric text.
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), System.Globalization.CultureInfo.InvariantCulture); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Displayed_Terms") { journalEntry.DisplayedTerms = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_ID") { journalEntry.SalesRepID = xmlReader.ReadElementContentAsString(); } }
               // Same as the other GUID fields: ignored when IncludeGUIDs is off.
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_GUID") { journalEntry.SalesRepGUID = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Account") { journalEntry.ARAccount = xmlReader.ReadElementContentAsString(); } }
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Acct_GUID") { journalEntry.ARAccountGUID = xmlReader.ReadElementContentAsString(); } }
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
               // The exact name Note does not match Internal_Note or Statement_Note, so each note
               // binds only to its own field.
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Note") { journalEntry.Note = xmlReader.ReadElementContentAsString(); } }
@@ -539,7 +540,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               {
                 // Line items are nested two levels deep. This loop walks SOLines, and the inner
                 // loop fills one row per SOLine.
-                if (xmlReader.Name == "SOLines")
+                if (xmlReader.Name == "SOLines" && !xmlReader.IsEmptyElement)
                 {
                   while (xmlReader.Read())
                   {
@@ -558,26 +559,26 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "DistributionNumber") { salesOrderRow.DistributionNumber = xmlReader.ReadElementContentAsInt(); } }
                           // Quantities and amounts drop commas before conversion. For example,
                           // "2,000" becomes 2000.
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_ID") { salesOrderRow.ItemID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_GUID") { salesOrderRow.ItemGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "SO_Description") { salesOrderRow.Description = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account") { salesOrderRow.GLAccount = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account_GUID") { salesOrderRow.GLAccountGUID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           // Tax_Type is read as an integer and throws on empty or non-numeric
                           // text.
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Tax_Type") { salesOrderRow.TaxType = xmlReader.ReadElementContentAsInt(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_ID") { salesOrderRow.UnitOfMeasureID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UPC_SKU") { salesOrderRow.UPC_SKU = xmlReader.ReadElementContentAsString(); } }
                           // Amount is only matched inside SOLine. The order-level loop has no
                           // Amount check, so Accounts_Receivable_Amount is the only total taken at
                           // that level.
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_ID") { salesOrderRow.JobID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_GUID") { salesOrderRow.JobGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Tax_Authority") { salesOrderRow.SalesTaxAuthority = xmlReader.ReadElementContentAsString(); } }
@@ -807,10 +808,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         xmlWriter.WriteEndElement(); //Ship_VIA
  
         xmlWriter.WriteStartElement("Discount_Amount");
-        // decimal.ToString uses the current culture. In a culture with a comma decimal separator
-        // the value is written with a comma, and the readers' comma stripping would then change it
-        // when it is read back.
-        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString());
+        // Written with the invariant culture, so the readers' comma stripping and invariant
+        // parse read the same value back on any machine.
+        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Discount_Amount
 
         xmlWriter.WriteStartElement("Displayed_Terms");
@@ -852,7 +852,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         }
 
         xmlWriter.WriteStartElement("Accounts_Receivable_Amount");
-        xmlWriter.WriteString(journalEntry.ARAmount.ToString());
+        xmlWriter.WriteString(journalEntry.ARAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Accounts_Receivable_Amount
 
         xmlWriter.WriteStartElement("Note");
@@ -916,7 +916,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           xmlWriter.WriteEndElement(); //DistributionNumber
 
           xmlWriter.WriteStartElement("Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Quantity
 
           // Item_ID, GL_Account, UM_ID and Job_ID carry the paw:id type and are written only when
@@ -955,9 +955,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
             xmlWriter.WriteEndElement(); //GL_Account_GUID
           }
 
-          // Numeric row fields are always written, 0 included, using current-culture formatting.
+          // Numeric row fields are always written, 0 included, using invariant-culture formatting.
           xmlWriter.WriteStartElement("Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Unit_Price
 
           xmlWriter.WriteStartElement("Tax_Type");
@@ -973,19 +973,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
                 
           xmlWriter.WriteStartElement("UM_Stocking_Units");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //UM_Stocking_Units
           
           xmlWriter.WriteStartElement("Stocking_Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Quantity
           
           xmlWriter.WriteStartElement("Stocking_Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Unit_Price
           
           xmlWriter.WriteStartElement("Weight");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Weight
 
           if (journalEntry.RowCollection[i].UPC_SKU.Length > 0) 
@@ -996,7 +996,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
           
           xmlWriter.WriteStartElement("Amount");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Amount
 
 
@@ -1316,13 +1316,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Customer_PO") { journalEntry.CustomerPONumber = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Ship_VIA") { journalEntry.ShipVia = xmlReader.ReadElementContentAsString(); } }
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Displayed_Terms") { journalEntry.DisplayedTerms = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_ID") { journalEntry.SalesRepID = xmlReader.ReadElementContentAsString(); } }
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_GUID") { journalEntry.SalesRepGUID = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Account") { journalEntry.ARAccount = xmlReader.ReadElementContentAsString(); } }
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Acct_GUID") { journalEntry.ARAccountGUID = xmlReader.ReadElementContentAsString(); } }
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Note") { journalEntry.Note = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Internal_Note") { journalEntry.InternalNote = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Note_Prints_After_Line_Items") { if (xmlReader.ReadElementContentAsString().ToUpper() == "TRUE") { journalEntry.NotePrintsAfterLineItems = true; } else { journalEntry.NotePrintsAfterLineItems = false; } } }
@@ -1335,7 +1335,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GUID") { journalEntry.TransactionGUID = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
               {
-                if (xmlReader.Name == "SOLines")
+                if (xmlReader.Name == "SOLines" && !xmlReader.IsEmptyElement)
                 {
                   // Line items are parsed exactly as in LoadAll, one row per SOLine and added at
                   // its closing tag.
@@ -1350,21 +1350,21 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         while (xmlReader.Read())
                         {
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "DistributionNumber") { salesOrderRow.DistributionNumber = xmlReader.ReadElementContentAsInt(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_ID") { salesOrderRow.ItemID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_GUID") { salesOrderRow.ItemGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "SO_Description") { salesOrderRow.Description = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account") { salesOrderRow.GLAccount = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account_GUID") { salesOrderRow.GLAccountGUID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Tax_Type") { salesOrderRow.TaxType = xmlReader.ReadElementContentAsInt(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_ID") { salesOrderRow.UnitOfMeasureID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UPC_SKU") { salesOrderRow.UPC_SKU = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_ID") { salesOrderRow.JobID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_GUID") { salesOrderRow.JobGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Tax_Authority") { salesOrderRow.SalesTaxAuthority = xmlReader.ReadElementContentAsString(); } }
@@ -1530,7 +1530,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         xmlWriter.WriteEndElement(); //Ship_VIA
 
         xmlWriter.WriteStartElement("Discount_Amount");
-        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString());
+        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Discount_Amount
 
         xmlWriter.WriteStartElement("Displayed_Terms");
@@ -1568,7 +1568,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         }
 
         xmlWriter.WriteStartElement("Accounts_Receivable_Amount");
-        xmlWriter.WriteString(journalEntry.ARAmount.ToString());
+        xmlWriter.WriteString(journalEntry.ARAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Accounts_Receivable_Amount
 
         xmlWriter.WriteStartElement("Note");
@@ -1629,7 +1629,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           xmlWriter.WriteEndElement(); //DistributionNumber
 
           xmlWriter.WriteStartElement("Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Quantity
 
           if (journalEntry.RowCollection[i].ItemID.Length > 0)
@@ -1667,7 +1667,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Unit_Price
 
           xmlWriter.WriteStartElement("Tax_Type");
@@ -1683,19 +1683,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("UM_Stocking_Units");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //UM_Stocking_Units
 
           xmlWriter.WriteStartElement("Stocking_Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Quantity
 
           xmlWriter.WriteStartElement("Stocking_Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Unit_Price
 
           xmlWriter.WriteStartElement("Weight");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Weight
 
           if (journalEntry.RowCollection[i].UPC_SKU.Length > 0)
@@ -1706,7 +1706,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("Amount");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Amount
 
           if (journalEntry.RowCollection[i].JobID.Length > 0)
@@ -1960,13 +1960,13 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Customer_PO") { journalEntry.CustomerPONumber = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Ship_VIA") { journalEntry.ShipVia = xmlReader.ReadElementContentAsString(); } }
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Discount_Amount") { journalEntry.DiscountAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Displayed_Terms") { journalEntry.DisplayedTerms = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_ID") { journalEntry.SalesRepID = xmlReader.ReadElementContentAsString(); } }
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Representative_GUID") { journalEntry.SalesRepGUID = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Account") { journalEntry.ARAccount = xmlReader.ReadElementContentAsString(); } }
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Acct_GUID") { journalEntry.ARAccountGUID = xmlReader.ReadElementContentAsString(); } }
-              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+              if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Accounts_Receivable_Amount") { journalEntry.ARAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Note") { journalEntry.Note = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Internal_Note") { journalEntry.InternalNote = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Note_Prints_After_Line_Items") { if (xmlReader.ReadElementContentAsString().ToUpper() == "TRUE") { journalEntry.NotePrintsAfterLineItems = true; } else { journalEntry.NotePrintsAfterLineItems = false; } } }
@@ -1979,7 +1979,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
               if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GUID") { journalEntry.TransactionGUID = xmlReader.ReadElementContentAsString(); } }
               if (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
               {
-                if (xmlReader.Name == "SOLines")
+                if (xmlReader.Name == "SOLines" && !xmlReader.IsEmptyElement)
                 {
                   // Rows are added in file order once each SOLine closes.
                   while (xmlReader.Read())
@@ -1993,21 +1993,21 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         while (xmlReader.Read())
                         {
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "DistributionNumber") { salesOrderRow.DistributionNumber = xmlReader.ReadElementContentAsInt(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Quantity") { salesOrderRow.Quantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_ID") { salesOrderRow.ItemID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Item_GUID") { salesOrderRow.ItemGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "SO_Description") { salesOrderRow.Description = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account") { salesOrderRow.GLAccount = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "GL_Account_GUID") { salesOrderRow.GLAccountGUID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Unit_Price") { salesOrderRow.UnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Tax_Type") { salesOrderRow.TaxType = xmlReader.ReadElementContentAsInt(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_ID") { salesOrderRow.UnitOfMeasureID = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UM_Stocking_Units") { salesOrderRow.UMStockingUnits = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Quantity") { salesOrderRow.UMStockingQuantity = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Stocking_Unit_Price") { salesOrderRow.UMStockingUnitPrice = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Weight") { salesOrderRow.Weight = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "UPC_SKU") { salesOrderRow.UPC_SKU = xmlReader.ReadElementContentAsString(); } }
-                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", "")); } }
+                          if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Amount") { salesOrderRow.Amount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_ID") { salesOrderRow.JobID = xmlReader.ReadElementContentAsString(); } }
                           if (settings.IncludeGUIDs && xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Job_GUID") { salesOrderRow.JobGUID = xmlReader.ReadElementContentAsString(); } }
                           if (xmlReader.NodeType == System.Xml.XmlNodeType.Element) { if (xmlReader.Name == "Sales_Tax_Authority") { salesOrderRow.SalesTaxAuthority = xmlReader.ReadElementContentAsString(); } }
@@ -2206,7 +2206,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         xmlWriter.WriteEndElement(); //Ship_VIA
 
         xmlWriter.WriteStartElement("Discount_Amount");
-        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString());
+        xmlWriter.WriteString(journalEntry.DiscountAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Discount_Amount
 
         xmlWriter.WriteStartElement("Displayed_Terms");
@@ -2244,7 +2244,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
         }
 
         xmlWriter.WriteStartElement("Accounts_Receivable_Amount");
-        xmlWriter.WriteString(journalEntry.ARAmount.ToString());
+        xmlWriter.WriteString(journalEntry.ARAmount.ToString(CultureInfo.InvariantCulture));
         xmlWriter.WriteEndElement(); //Accounts_Receivable_Amount
 
         xmlWriter.WriteStartElement("Note");
@@ -2305,7 +2305,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           xmlWriter.WriteEndElement(); //DistributionNumber
 
           xmlWriter.WriteStartElement("Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Quantity
 
           if (journalEntry.RowCollection[i].ItemID.Length > 0)
@@ -2343,7 +2343,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Unit_Price
 
           xmlWriter.WriteStartElement("Tax_Type");
@@ -2359,19 +2359,19 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("UM_Stocking_Units");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //UM_Stocking_Units
 
           xmlWriter.WriteStartElement("Stocking_Quantity");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Quantity
 
           xmlWriter.WriteStartElement("Stocking_Unit_Price");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Stocking_Unit_Price
 
           xmlWriter.WriteStartElement("Weight");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Weight
 
           if (journalEntry.RowCollection[i].UPC_SKU.Length > 0)
@@ -2382,7 +2382,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
           }
 
           xmlWriter.WriteStartElement("Amount");
-          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString());
+          xmlWriter.WriteString(journalEntry.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
           xmlWriter.WriteEndElement(); //Amount
 
           if (journalEntry.RowCollection[i].JobID.Length > 0)

@@ -356,9 +356,9 @@ namespace DorteRel.Repositories
             {
                 DateTime _result = DateTime.Now;
 
-                if (DateTime.TryParse(str, out _result))
+                if (DateTime.TryParse(str, out DateTime parsed))
                 {
-                    return _result;
+                    return parsed;
                 }
 
                 if (str.Length == 8)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -53,7 +54,7 @@ namespace Models.CSharp
                     {
                         if (value != null && !string.IsNullOrEmpty(value.ToString()))
                         {
-                            var valueToBeUpdated = value?.ToString();
+                            var valueToBeUpdated = value is DateTime ? ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : Convert.ToString(value, CultureInfo.InvariantCulture);
                             if (value.GetType() == typeof(bool))
                             {
                                 valueToBeUpdated = (bool)value ? "1" : "0";
@@ -132,7 +133,7 @@ namespace Models.CSharp
 			try
 			{
                 var date = DateTime.Now;
-                if (DateTime.TryParse(str, out date)) return date;
+                if (DateTime.TryParse(str, out DateTime parsedDate)) return parsedDate;
 				if (str.Length == 8)
 					return new DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)), int.Parse(str.Substring(6, 2)));
 				else return date; 

@@ -340,8 +340,8 @@ namespace POPs.OPERATING.Settings
             {
                 DateTime dt = DateTime.Now;
 
-                if (DateTime.TryParse(str, out dt))
-                    return dt;
+                if (DateTime.TryParse(str, out DateTime parsed))
+                    return parsed;
                 else if (str.Length == 8)
                     return new DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)), int.Parse(str.Substring(6, 2)));
 

@@ -744,9 +744,9 @@ namespace POPs.OPERATING.Settings
             try
             {
                 System.DateTime dt = System.DateTime.Now;
-                if (System.DateTime.TryParse(str, out dt))
+                if (System.DateTime.TryParse(str, out System.DateTime parsed))
                 {
-                    return dt;
+                    return parsed;
                 }
                 else
                 {

@@ -14,8 +14,8 @@ namespace Models.DataConverters
             // Check Null
             if (string.IsNullOrWhiteSpace(field)) return null;
 
-            // Any integer parses, including ones no enum member defines; non-numeric text throws.
-            return (SourceTypeEnum)int.Parse(field);
+            // A member name or any integer parses, including integers no enum member defines; other text throws.
+            return (SourceTypeEnum)global::System.Enum.Parse(typeof(SourceTypeEnum), field);
         }
 
         public string ToSQLField(object propertyValue)

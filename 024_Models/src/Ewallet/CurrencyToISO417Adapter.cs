@@ -118,7 +118,7 @@ namespace Models.Ewallet
             dics.Add("MMK", "104");
             dics.Add("MNT", "496");
             dics.Add("MOP", "446");
-            dics.Add("MRU", "13]");
+            dics.Add("MRU", "929");
             dics.Add("MUR", "480");
             dics.Add("MVR", "462");
             dics.Add("MWK", "454");

@@ -83,7 +83,7 @@ namespace Models.IntegrationAccSystem.DataModels.Daftra
         [JsonProperty("payment_method")] [StringLength(100)]public string Payment_method { get; set; }
         [JsonProperty("amount")] public double Amount { get; set; }
         [JsonProperty("transaction_id")] [StringLength(100)] public string Transaction_id { get; set; }
-        [JsonProperty("treasury_id")] [StringLength(100)] public int Treasury_id { get; set; }
+        [JsonProperty("treasury_id")] public int Treasury_id { get; set; }
         [JsonProperty("date")] public string Date { get; set; }
         [JsonProperty("staff_id")] public int Staff_id { get; set; }
     }

@@ -275,12 +275,12 @@ namespace DorteRel.Repositories
                             if (!rt_data.PaymentMethodsSum.ContainsKey(colName))
                             {
                                 rt_data.PaymentMethodsSum.Add(colName, sColTitle + "_" +
-                                    dsPayments.Tables[1].Rows[0][colName]?.ToString());
+                                    Convert.ToString(dsPayments.Tables[1].Rows[0][colName], System.Globalization.CultureInfo.InvariantCulture));
                             }
                             else
                             {
                                 rt_data.PaymentMethodsSum[colName] = sColTitle + "_" +
-                                    dsPayments.Tables[1].Rows[0][colName]?.ToString();
+                                    Convert.ToString(dsPayments.Tables[1].Rows[0][colName], System.Globalization.CultureInfo.InvariantCulture);
                             }
                             #endregion
                         }
@@ -335,12 +335,12 @@ namespace DorteRel.Repositories
                             if (!rt_data.PrepaidSum.ContainsKey(colName))
                             {
                                 rt_data.PrepaidSum.Add(colName, sColTitle + "_" +
-                                    dsPendingPayments.Tables[1].Rows[0][colName]?.ToString());
+                                    Convert.ToString(dsPendingPayments.Tables[1].Rows[0][colName], System.Globalization.CultureInfo.InvariantCulture));
                             }
                             else
                             {
                                 rt_data.PrepaidSum[colName] = sColTitle + "_" +
-                                    dsPendingPayments.Tables[1].Rows[0][colName]?.ToString();
+                                    Convert.ToString(dsPendingPayments.Tables[1].Rows[0][colName], System.Globalization.CultureInfo.InvariantCulture);
                             }
                             #endregion
                         }

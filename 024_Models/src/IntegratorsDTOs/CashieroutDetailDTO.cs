@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -165,16 +166,16 @@ namespace Models.IntegratorsDTOs
                 return this.PaymentMethodsSum == null || !this.PaymentMethodsSum.ContainsKey(key) ? 0 : this.getAmount(this.PaymentMethodsSum[key]);
         }
         /// <summary>
-        /// Takes the first unsigned decimal found in the text. For example, "SAR 12.50" gives 12.5
-        /// and "-3" gives 3, because the sign is dropped. A comma separator cuts the number short:
-        /// "1,200.00" gives 1. A null str makes Regex.Match throw.
+        /// Takes the first decimal found in the text, with its sign and any comma thousands
+        /// separators, read in the invariant culture. For example, "SAR 12.50" gives 12.5,
+        /// "-3" gives -3 and "1,200.00" gives 1200. A null str makes Regex.Match throw.
         /// </summary>
         private double getAmount(string str)
         {
-            var pattern = "[0-9]+(?:\\.[0-9]+)?";
+            var pattern = "-?[0-9]+(?:,[0-9]{3}(?![0-9]))*(?:\\.[0-9]+)?";
             var match = Regex.Match(str, pattern);
             if (match.Success)
-                return Convert.ToDouble(match.Value);
+                return double.Parse(match.Value.Replace(",", ""), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
 
             return 0;
         }

@@ -141,12 +141,12 @@ namespace Models.KitchenMemo
 
         public override bool RemoveKitchenMemo(string mCode)
         {
-            // With an empty code, the memo at index 1 is removed, not the one at index 0.
+            // With an empty code, no memo is removed.
             int index = 0;
             if(!string.IsNullOrEmpty(mCode))
                 index= GetIndexOfKitchenMemo(mCode);
             else
-                index = 1;
+                index = -1;
             if (index < 0)
                 return false;
             _memos.RemoveAt(index);

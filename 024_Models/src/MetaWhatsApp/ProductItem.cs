@@ -21,14 +21,14 @@ namespace Models.MetaWhatsApp
         public static implicit operator ProductItem(POPsProduct data)
         {
             // Id and Currency stay unset; the item name fills both Name and Description, and the
-            // decimal price becomes text in the current culture, e.g. 12.50 may become "12,50".
+            // decimal price becomes text in the invariant culture, e.g. 12.50 becomes "12.50".
             return new()
             {
                 RetailerId = data.ITEM_CODE,
                 Name = data.ITEM_NAME,
                 Size = data.ITEM_SIZE,
                 Description = data.ITEM_NAME,
-                Price = data.ITEM_PRICE.ToString(),
+                Price = data.ITEM_PRICE.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 Availability = data.ITEM_AVAILABILITY,
                 ImageUrl = data.ITEM_IMG
             };

@@ -1162,7 +1162,7 @@ namespace DorteRel.Pipe.WebApps
                     ITEM_SIZE = GetTitleCaseForEachWord(item["SizeName"]?.ToString()),
                     ITEM_STATUS = "active",
                     ITEM_AVAILABILITY = "in stock",
-                    ITEM_UNIT_PRICE = JsonConvert.SerializeObject(new { Value = price.ToString(), Currency = Repositories.OtherRepository.GetStoreCurrency(), Unit = item["UnitName"].ToString() }),
+                    ITEM_UNIT_PRICE = JsonConvert.SerializeObject(new { Value = price.ToString(System.Globalization.CultureInfo.InvariantCulture), Currency = Repositories.OtherRepository.GetStoreCurrency(), Unit = item["UnitName"].ToString() }),
                     ITEM_PRICE = price,
                     ITEM_LINK = "https://www.google.com",
                     Method = pair == null ? "" : pair.Value.Value,

@@ -6,6 +6,7 @@ namespace Models
     /// <summary>
     /// A modifier is keyed by SNO and LNO of its item plus its own TNO counter.
     /// </summary>
+    [System.Serializable]
     public class SaleItemModifier
     {
         [SqlField("SNO", typeof(StringIntegerConverter))]

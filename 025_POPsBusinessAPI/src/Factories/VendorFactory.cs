@@ -29,8 +29,8 @@ namespace POPs.Business.API.Factories
 
         public override void DeleteByFilter(params Generic.FilterExpression[] filters)
         {
-            // This where clause has no CUSTOMERTYPE condition, so it is not limited to vendors.
-            CustomerRepository.DeleteAll(Generic.FilterExpression.FiltersToWhereCluase(filters));
+            // The where clause is limited to vendors by the CUSTOMERTYPE condition.
+            CustomerRepository.DeleteAll("CUSTOMERTYPE = 1 AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")");
         }
 
         public override IReadOnlyList<Vendor> LoadAll()
@@ -42,7 +42,7 @@ namespace POPs.Business.API.Factories
         public override IReadOnlyList<Vendor> LoadByFilter(params Generic.FilterExpression[] filters)
         {
             // The vendor condition is prefixed with AND, so the filter clause must not be empty.
-            return CustomerRepository.GetAll("CUSTOMERTYPE = 1 AND " + Generic.FilterExpression.FiltersToWhereCluase(filters)).Select(o => { return Vendor.FromRawObject(o); }).ToList();
+            return CustomerRepository.GetAll("CUSTOMERTYPE = 1 AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")").Select(o => { return Vendor.FromRawObject(o); }).ToList();
         }
 
         public override void Save(Vendor obj)

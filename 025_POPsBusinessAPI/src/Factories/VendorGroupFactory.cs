@@ -27,8 +27,8 @@ namespace POPs.Business.API.Factories
 
         public override void DeleteByFilter(params Generic.FilterExpression[] filters)
         {
-            // This where clause has no BASH_CODE condition, so it is not limited to vendor groups.
-            BasdRepository.DeleteAll(Generic.FilterExpression.FiltersToWhereCluase(filters));
+            // The group condition is joined with AND, so the filter clause must not be empty.
+            BasdRepository.DeleteAll("BASH_CODE = 'CT' AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")");
         }
 
         public override IReadOnlyList<VendorGroup> LoadAll()
@@ -40,7 +40,7 @@ namespace POPs.Business.API.Factories
         public override IReadOnlyList<VendorGroup> LoadByFilter(params Generic.FilterExpression[] filters)
         {
             // The group condition is joined with AND, so the filter clause must not be empty.
-            return BasdRepository.GetAll("BASH_CODE = 'CT' AND " + Generic.FilterExpression.FiltersToWhereCluase(filters)).Select(o => { return VendorGroup.FromRawObject(o); }).ToList();
+            return BasdRepository.GetAll("BASH_CODE = 'CT' AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")").Select(o => { return VendorGroup.FromRawObject(o); }).ToList();
         }
 
         public override void Save(VendorGroup obj)

@@ -16,7 +16,7 @@ namespace POPs.Business.API
         public string VendorCode { get; set; }
         [ColName("CUSTOMER_GROUP")]
         public string VendorGroupCode { get; set; }
-        [ColName("NAME")]
+        [ColName("LASTNAME")]
         public string Name { get; set; }
         [ColName("PHONE")]
         public string Phone { get; set; }

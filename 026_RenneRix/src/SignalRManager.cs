@@ -279,6 +279,7 @@ namespace RenneRix
                         throw new TimeoutException("HubConnection.Start() is timeout");
 
                     }
+                    await startTask;
                     //we need to ask server side to verify the connect
                     //in this step connection checked to avoid uniqe id existence
                     if (NeedToVerifyConnectionByServer)
@@ -288,6 +289,7 @@ namespace RenneRix
                         // from OnConnectionExistInBlackList or OnOtherUniqueIDExists.
                         if (await Task.WhenAny(connectionVerfierHandle.Task, timeoutTask) == timeoutTask)
                         {
+                            StopCurrentConnection();
                             throw new TimeoutException("Operation Timeout");
                         }
                         //it seems there is an error ocured
@@ -324,6 +326,7 @@ namespace RenneRix
         {
             // The query string carries Username, UniqueID and classId, which the server reads on
             // connect.
+            _queryString["classId"] = UniqueClassId;
             _hubConnection = new HubConnection(BASE_URL, _queryString); //we pass the endpoint and query string separatly
             _hubConnection.Error += (e) => { Error?.Invoke(e); };
             _hubConnection.StateChanged += (s) => { ConnectionStateChanged?.Invoke(s); };
@@ -912,19 +915,26 @@ namespace RenneRix
         }
         async void OnRequestReceivedChunks(string responseId, string request, int senderChunkSize)
         {
-            var result = ExecuteCommand(Util.Decompress<Request>(request), SenderType.SignalR, null);
-            var data = result.Compress();
-            int sentLength = 0;
-            while (sentLength < data.Length)
+            try
             {
-                // The compressed string is cut into senderChunkSize characters per call; for
-                // example 250 characters with size 100 go out as 100, 100 and 50, each sent with
-                // the full length so the receiver knows when it is complete.
-                var chank = new String(data.Skip(sentLength).Take(senderChunkSize).ToArray());
-                await _serverHubProxy.Invoke("ResponseReturnChunks", responseId, chank, data.Length);
-                // Advancing by the chunk's real length makes the last short chunk end the loop; a
-                // senderChunkSize of zero or less would make every chunk empty and never end it.
-                sentLength += chank.Length;
+                var result = ExecuteCommand(Util.Decompress<Request>(request), SenderType.SignalR, null);
+                var data = result.Compress();
+                int sentLength = 0;
+                while (sentLength < data.Length)
+                {
+                    // The compressed string is cut into senderChunkSize characters per call; for
+                    // example 250 characters with size 100 go out as 100, 100 and 50, each sent with
+                    // the full length so the receiver knows when it is complete.
+                    var chank = new String(data.Skip(sentLength).Take(senderChunkSize).ToArray());
+                    await _serverHubProxy.Invoke("ResponseReturnChunks", responseId, chank, data.Length);
+                    // Advancing by the chunk's real length makes the last short chunk end the loop; a
+                    // senderChunkSize of zero or less would make every chunk empty and never end it.
+                    sentLength += chank.Length;
+                }
+            }
+            catch (Exception ex)
+            {
+                Error?.Invoke(ex);
             }
         }
         public void OnReportProgress(IntPtr ptrProgress,

@@ -13,14 +13,20 @@ namespace RenneRix
 
         public void AddString(string data)
         {
-            sb.Append(data);
+            lock (sb)
+            {
+                sb.Append(data);
+            }
         }
 
         public string Value
         {
             get
             {
-                return sb.ToString();
+                lock (sb)
+                {
+                    return sb.ToString();
+                }
             }
         }
 
@@ -30,9 +36,12 @@ namespace RenneRix
             {
                 while (true)
                 {
-                    if (sb.Length == dataLength)
+                    lock (sb)
                     {
-                        break;
+                        if (sb.Length >= dataLength)
+                        {
+                            break;
+                        }
                     }
                     System.Threading.Thread.Sleep(10);
                 }

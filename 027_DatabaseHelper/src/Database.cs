@@ -87,9 +87,9 @@ namespace DatabaseHelper
 
             DataTable DtTable = new DataTable();
             adapter.Fill(DtTable);
-            // preserveChanges is true, so for rows matched by key the incoming values are set as
+            // preserveChanges is false, so for rows matched by key the incoming values are set as
             // current; unmatched rows are added and later inserted by Update.
-            DtTable.Merge(otherTableToMarge, true, MissingSchemaAction.AddWithKey);
+            DtTable.Merge(otherTableToMarge, false, MissingSchemaAction.AddWithKey);
             // Rows present only in the database are left alone, since no delete command is set and
             // merging never marks rows deleted.
             adapter.Update(DtTable);

@@ -72,7 +72,7 @@ namespace DatabaseHelper.Helper
                 {
                     // Unhooks every detector's handler first so late notifications from the old
                     // subscriptions do nothing.
-                    _listOfDetectors.ForEach(o => { o._dependency.OnChange -= new OnChangeEventHandler(o.table_OnChange); });
+                    _listOfDetectors.ForEach(o => { if (o._dependency != null) { o._dependency.OnChange -= new OnChangeEventHandler(o.table_OnChange); } });
 
                     SqlServiceBroker.StopSqlDepandency(_database.ConnectionString);
                     // When the server is still unreachable, the throw lands in the catch below,
@@ -156,6 +156,7 @@ namespace DatabaseHelper.Helper
                     Console.WriteLine(ex.ToString());
                     if (!errorOcurred)
                     {
+                        errorOcurred = true;
                         _resetTimer.Start();
                     }
                 }

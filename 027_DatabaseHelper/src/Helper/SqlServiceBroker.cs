@@ -8,9 +8,8 @@ namespace DatabaseHelper.Helper
 
         public static void SetStatus(Database db, bool enable)
         {
-            // Checks the broker on the POPSR database only, no matter which database the
-            // connection points at.
-            string brokerEnabled = db.SelectOneValue("SELECT is_broker_enabled FROM sys.databases WHERE name = 'POPSR' ");
+            // Checks the broker on the database the connection points at.
+            string brokerEnabled = db.SelectOneValue("SELECT is_broker_enabled FROM sys.databases WHERE name = DB_NAME() ");
             // A missing database gives "", which bool.Parse rejects with FormatException.
             if (bool.Parse(brokerEnabled) && enable)
             {
@@ -23,7 +22,7 @@ namespace DatabaseHelper.Helper
 
             // ROLLBACK IMMEDIATE ends other sessions' open transactions so the ALTER does not wait
             // on them.
-            string cmd = string.Format("ALTER DATABASE POPSR SET {0} WITH ROLLBACK IMMEDIATE",enable ? "ENABLE_BROKER" : "DISABLE_BROKER");
+            string cmd = string.Format("DECLARE @s nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(DB_NAME()) + N' SET {0} WITH ROLLBACK IMMEDIATE'; EXEC(@s);",enable ? "ENABLE_BROKER" : "DISABLE_BROKER");
 
             using (SqlConnection conn = new SqlConnection(db.ConnectionString))
             {

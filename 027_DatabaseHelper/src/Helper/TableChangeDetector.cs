@@ -63,7 +63,7 @@ namespace DatabaseHelper.Helper
             {
                 if (errorOcurred)
                 {
-                    _listOfDetectors.ForEach(o => { o._dependency.OnChange -= new OnChangeEventHandler(o.table_OnChange); });
+                    _listOfDetectors.ForEach(o => { if (o._dependency != null) o._dependency.OnChange -= new OnChangeEventHandler(o.table_OnChange); });
 
                     SqlServiceBroker.StopSqlDepandency(_database.ConnectionString);
                     // The exception goes to the catch below, which keeps errorOcurred set and
@@ -136,6 +136,7 @@ namespace DatabaseHelper.Helper
                     Console.WriteLine(ex.ToString());
                     if (!errorOcurred)
                     {
+                        errorOcurred = true;
                         _resetTimer.Start();
                     }
                 }

@@ -181,6 +181,37 @@ namespace EInvoice.Tests
         }
 
         [Fact]
+        public void SaveXML_UnderACommaCulture_WritesDotAmountsAndThePaymentNoteAsPaymentNote()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var server = new LocalServer(r => Tuple.Create(500, "")))
+                {
+                    var invoice = TwoLinesWithDiscount();
+                    invoice.Lines[1].Qty = 1.5;
+                    invoice.Payments[0].PayyeAccountRef = "SA0380000000608010167519";
+                    invoice.Payments[0].Note = "Table 4";
+                    string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                    Client(server, OnboardedProvider()).SaveXML(invoice, path);
+
+                    var doc = new XmlDocument();
+                    doc.Load(path);
+                    var ns = new XmlNamespaceManager(doc.NameTable);
+                    ns.AddNamespace("cac", "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2");
+                    ns.AddNamespace("cbc", "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2");
+                    Assert.Equal("115.00", doc.SelectSingleNode("//cac:LegalMonetaryTotal/cbc:TaxInclusiveAmount", ns).InnerText);
+                    Assert.Equal("1.5", doc.SelectNodes("//cac:InvoiceLine/cbc:InvoicedQuantity", ns)[1].InnerText);
+                    var account = doc.SelectSingleNode("//cac:PaymentMeans/cac:PayeeFinancialAccount", ns);
+                    Assert.Equal(new[] { "ID", "PaymentNote" }, account.ChildNodes.Cast<XmlNode>().Select(n => n.LocalName));
+                    Assert.Equal("Table 4", account.SelectSingleNode("cbc:PaymentNote", ns).InnerText);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void Phase1QR_CarriesOnlyTheFirstFiveTags()
         {
             using (var server = new LocalServer(r => Tuple.Create(500, "")))

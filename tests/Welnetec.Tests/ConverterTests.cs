@@ -43,5 +43,21 @@ namespace Welnetec.Tests
             status.Status = (Models.Enum.OrderStatus)99;
             Assert.Throws<JsonSerializationException>(() => Serialize.ToJson(status));
         }
+
+        [Fact]
+        public void A_status_written_as_a_letter_code_reads_back_as_the_same_status()
+        {
+            var status = new Models.OrderStatus { WelnetecOrderId = "W-77", Status = Models.Enum.OrderStatus.Accepted };
+
+            Assert.Equal(Models.Enum.OrderStatus.Accepted, Serialize.FromJson<Models.OrderStatus>(Serialize.ToJson(status)).Status);
+        }
+
+        [Fact]
+        public void A_product_whose_category_id_is_a_plain_string_converts_for_the_update()
+        {
+            Product product = Serialize.FromJson<Product>("{\"product_id\":\"P9\",\"category_id\":\"G4\"}");
+
+            Assert.Equal("G4", ((ProductUpdate)product).CategoryId);
+        }
     }
 }

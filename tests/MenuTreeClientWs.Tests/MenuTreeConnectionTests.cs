@@ -46,10 +46,11 @@ namespace MenuTreeClientWs.Tests
                 await stream.WriteAsync(reply, 0, reply.Length);
             }
 
-            public async Task Send(string json)
+            // head 0x81 is a whole text message; 0x01 opens a split one and 0x80 ends it.
+            public async Task Send(string json, byte head = 0x81)
             {
                 byte[] payload = Encoding.UTF8.GetBytes(json);
-                var frame = new List<byte> { 0x81 };
+                var frame = new List<byte> { head };
                 if (payload.Length < 126) frame.Add((byte)payload.Length);
                 else { frame.Add(126); frame.Add((byte)(payload.Length >> 8)); frame.Add((byte)payload.Length); }
                 frame.AddRange(payload);
@@ -100,6 +101,27 @@ namespace MenuTreeClientWs.Tests
                 Assert.True(await Task.Run(() => receiver.Messages.TryTake(out message, 10000)));
                 Assert.Equal("menu_updated", message.action);
                 Assert.Equal(7, (int)((JObject)message.data)["menuId"]);
+            }
+            finally { connection.Dispose(); }
+        }
+
+        [Fact]
+        public async Task V2_hands_on_a_message_split_over_two_frames()
+        {
+            var server = new MenuServer();
+            var receiver = new Receiver();
+            var connection = new MenuTreeConnectionV2(server.Url, "T0KEN", receiver);
+            try
+            {
+                Task accepting = server.Accept().ContinueWith(_ => server.Send("{\"action\":\"connection_accepted\"}")).Unwrap();
+                await connection.Open();
+                await accepting;
+
+                await server.Send("{\"action\":\"menu_up", 0x01);
+                await server.Send("dated\",\"data\":{\"menuId\":7}}", 0x80);
+                MenuTreeMessage message = null;
+                Assert.True(await Task.Run(() => receiver.Messages.TryTake(out message, 10000)));
+                Assert.Equal("menu_updated", message.action);
             }
             finally { connection.Dispose(); }
         }

@@ -1,0 +1,44 @@
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Sage.Privolia.ManagedCOM;
+using Sage.Privolia.ManagedCOM.BusinessObjects;
+using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
+using Xunit;
+
+namespace Sage.Privolia.Tests
+{
+    public class BusinessObjectMendTests
+    {
+        public BusinessObjectMendTests()
+        {
+            Sage50Application.OpenCompany(CompanyTests.Settings(new BOAccountSettings()));
+        }
+
+        private static BOBillOfMaterials Bill(string id, string description, params string[] components)
+        {
+            var bill = new BOBillOfMaterials { AssemblyID = id, AssemblyDescription = description, NumberOfComponents = components.Length };
+            for (int i = 0; i < components.Length; i++)
+                bill.ComponentCollection.Add(new BOBillOfMaterialsComponent { ComponentID = components[i], ComponentNumber = i + 1, QuantityNeeded = 2 });
+            return bill;
+        }
+
+        [Fact]
+        public void A_bill_without_components_does_not_swallow_the_next_bill_of_the_data_file()
+        {
+            var settings = new BOBillOfMaterialsSettings { FileLocation = CompanyTests.Company, Filename = "bom-data" };
+            var bills = new BOBillOfMaterialsCollection();
+            bills.Add(Bill("KIT-1", "Empty kit"));
+            bills.Add(Bill("KIT-2", "Burger kit", "BUN", "PATTY"));
+            BOBillOfMaterials.WriteDataFile(settings, null, bills);
+
+            BOBillOfMaterialsCollection loaded = BOBillOfMaterials.ReadDataFile(settings, null);
+
+            Assert.Equal(2, loaded.Count);
+            Assert.Empty(loaded[0].ComponentCollection);
+            Assert.Equal("Burger kit", loaded[1].AssemblyDescription);
+            Assert.Equal(2, loaded[1].ComponentCollection.Count);
+        }
+
+    }
+}

@@ -40,5 +40,18 @@ namespace Sage.Privolia.Tests
             Assert.Equal(2, loaded[1].ComponentCollection.Count);
         }
 
+        [Fact]
+        public void An_inactive_job_saved_to_the_company_loads_back_inactive()
+        {
+            var settings = new BOJobSettings { FileLocation = CompanyTests.Company };
+            var jobs = new BOJobCollection();
+            jobs.Add(new BOJob { JobID = "J-1", Description = "Closed banquet", Inactive = true });
+            BOJob.SaveAll(settings, null, jobs);
+
+            BOJobCollection loaded = BOJob.LoadAll(settings, null);
+
+            Assert.True(loaded[0].Inactive);
+        }
+
     }
 }

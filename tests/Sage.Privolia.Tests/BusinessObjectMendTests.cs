@@ -53,5 +53,19 @@ namespace Sage.Privolia.Tests
             Assert.True(loaded[0].Inactive);
         }
 
+        [Fact]
+        public void A_vendors_discount_days_are_kept_apart_from_its_due_days()
+        {
+            var settings = new BOVendorSettings { FileLocation = CompanyTests.Company, IncludeDefaultExpenseGLAccount = true };
+            var vendors = new BOVendorCollection();
+            vendors.Add(new BOVendor { VendorID = "V-9", VendorName = "Fresh Produce", DueDays = 30, DiscountDays = 10 });
+            BOVendor.SaveAll(settings, null, vendors);
+            Assert.Equal(10, BOVendor.LoadAll(settings, null)[0].DiscountDays);
+
+            settings.Filename = "vendor-data";
+            BOVendor.WriteDataFile(settings, null, vendors);
+            Assert.Equal("10", (string)XDocument.Load(Path.Combine(CompanyTests.Company, "vendor-data.xml")).Descendants("Discount_Days").Single());
+        }
+
     }
 }

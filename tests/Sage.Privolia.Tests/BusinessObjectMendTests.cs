@@ -67,5 +67,20 @@ namespace Sage.Privolia.Tests
             Assert.Equal("10", (string)XDocument.Load(Path.Combine(CompanyTests.Company, "vendor-data.xml")).Descendants("Discount_Days").Single());
         }
 
+        [Fact]
+        public void The_employee_export_keeps_each_direct_deposit_accounts_percentage()
+        {
+            var settings = new BOEmployeeSettings { FileLocation = CompanyTests.Company, Filename = "employees", IncludeDirectDeposit = true, DeleteScratchFile = false };
+            // An export first leaves the side file of extra fields, which Import opens.
+            BOEmployee.Export(settings, null);
+            File.WriteAllText(Path.Combine(CompanyTests.Company, "employees.xml"), "<PAW_Employees><PAW_Employee><ID>E-1</ID><DirectDepositAccounts>"
+                + "<DirectDepositAccount><Index>1</Index><AccountNumber>123</AccountNumber><AccountPercent>40</AccountPercent></DirectDepositAccount>"
+                + "</DirectDepositAccounts></PAW_Employee></PAW_Employees>");
+            BOEmployee.Import(settings, null);
+
+            BOEmployee.Export(settings, null);
+
+            Assert.Equal("40", (string)XDocument.Load(Path.Combine(CompanyTests.Company, "employees.xml")).Descendants("AccountPercent").First());
+        }
     }
 }

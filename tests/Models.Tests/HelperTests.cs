@@ -50,6 +50,26 @@ namespace Models.Tests
         }
 
         [Fact]
+        public void UpdateDB_writes_a_price_with_a_point_under_a_comma_culture()
+        {
+            var item = new ItemMenu();
+            item.AllowUpdateEvenWhenEmpty(new[] { "Price" });
+            var sb = new StringBuilder();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                sb.UpdateDB(item, "Price", 12.5);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Contains("= N'12.5'", sb.ToString());
+        }
+
+        [Fact]
         public void UpdateCommand_names_the_parameter_or_NULL()
         {
             var item = new ItemMenu { ItemCode = "I1" };
@@ -139,6 +159,21 @@ namespace Models.Tests
             Assert.Equal("a=b", q["code"]);
             Assert.Equal("1,2", q["state"]);
             Assert.Equal("", q["empty"]);
+        }
+    }
+
+    public class CashierOutTests
+    {
+        [Fact]
+        public void Tender_totals_keep_their_sign_and_thousands()
+        {
+            var dto = new Models.IntegratorsDTOs.CashieroutDetailDTO
+            {
+                PaymentMethodsSum = new Dictionary<string, string> { { "PY100", "Cash_-25.50" }, { "CP1", "Visa_1,200.00" } }
+            };
+
+            Assert.Equal(-25.5, dto.salecash);
+            Assert.Equal(1200, dto.salecard);
         }
     }
 

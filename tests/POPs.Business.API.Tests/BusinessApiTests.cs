@@ -1,9 +1,12 @@
 using System;
 using System.Reflection;
+using System.Text;
 using POPs.Business.API.Exceptions;
 using POPs.Business.API.Factories;
 using POPs.Business.API.Generic;
+using TestServer;
 using Xunit;
+using ZENMETOR.Util;
 
 namespace POPs.Business.API.Tests
 {
@@ -31,6 +34,28 @@ namespace POPs.Business.API.Tests
         {
             Assert.Equal("Property not found", Assert.Throws<Exception>(() => FilterExpression.Property("Item.TaxInclude").ToString()).Message);
             Assert.Equal("Class not found", Assert.Throws<Exception>(() => FilterExpression.Property("Dish.Name").ToString()).Message);
+        }
+    }
+
+    public class VendorGroupTests
+    {
+        [Fact]
+        public void An_or_filter_on_vendor_groups_stays_in_their_section()
+        {
+            string sent = null;
+            using (var server = new LocalSqlServer(request =>
+            {
+                sent = Encoding.Unicode.GetString(request) + Encoding.Unicode.GetString(request, 1, request.Length - 1);
+                return LocalSqlServer.Done;
+            }))
+            {
+                clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                new VendorGroupFactory().LoadByFilter(FilterExpression.OrElse(
+                    FilterExpression.Equal(FilterExpression.Property("VendorGroup.Name"), FilterExpression.StringConstant("A")),
+                    FilterExpression.Equal(FilterExpression.Property("VendorGroup.Name"), FilterExpression.StringConstant("B"))));
+            }
+
+            Assert.Contains("WHERE BASH_CODE = 'CT' AND ((NAME = 'A') OR (NAME = 'B'))", sent);
         }
     }
 

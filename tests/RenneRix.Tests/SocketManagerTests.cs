@@ -116,6 +116,18 @@ namespace RenneRix.Tests
         }
 
         [Fact]
+        public async Task Waiting_for_chunks_ends_when_they_run_past_the_expected_length()
+        {
+            var accumulator = new StringAccumulator();
+            accumulator.AddString("abc");
+            accumulator.AddString("de");
+
+            var wait = accumulator.WaitTillValueReached(4);
+            Assert.Same(wait, await Task.WhenAny(wait, Task.Delay(5000)));
+            Assert.Equal("abcde", accumulator.Value);
+        }
+
+        [Fact]
         public async Task SignalR_connect_is_refused_without_a_valid_auth_key()
         {
             var manager = new SignalRManager(new IPEndPoint(IPAddress.Loopback, FreePort()), "user");

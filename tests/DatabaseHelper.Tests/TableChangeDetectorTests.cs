@@ -40,6 +40,22 @@ namespace DatabaseHelper.Tests
         }
 
         [Fact]
+        public void A_failed_subscription_is_retried_by_the_reset()
+        {
+            var detector = NewDetector();
+            var timer = (System.Timers.Timer)typeof(TableChangeDetector)
+                .GetField("_resetTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
+            detector.Begin();
+            // The reset runs, fails against the closed port and sets its ten-second retry.
+            for (int i = 0; i < 50 && timer.Interval != 10000; i++)
+                System.Threading.Thread.Sleep(100);
+
+            Assert.Equal(10000, timer.Interval);
+            detector.Dispose();
+        }
+
+        [Fact]
         public void An_invalid_query_stops_the_detector_and_is_reported_instead_of_a_change()
         {
             var detector = NewDetector();

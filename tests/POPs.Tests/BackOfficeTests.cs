@@ -45,7 +45,7 @@ namespace POPs.Tests
         }
 
         /// <summary>Points the program at a closed port of this machine.</summary>
-        private static void ClosedDatabase()
+        internal static void ClosedDatabase()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -74,7 +74,7 @@ namespace POPs.UTIL
                             //프린트 지역연결서비스 상태 (1 오프라인 0 온라인)
                             string prnOffline = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == row["PORT"]?.ToString()).Select(m => m["WorkOffline"].ToString().ToLower()).FirstOrDefault();
                             //프린트 포트이름
-                            string PortName = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == row["PORT"]?.ToString()).Select(m => m["PortName"].ToString().ToLower()).FirstOrDefault();
+                            string PortName = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == row["PORT"]?.ToString()).Select(m => m["PortName"].ToString()).FirstOrDefault();
 
                             // Win32_Printer Name is matched against the PORT column, so PORT holds
                             // the Windows printer name, not a port. When no printer matches,
@@ -90,9 +90,8 @@ namespace POPs.UTIL
                             }
 
                             // Pings only printers whose Windows port is a TCP/IP port; local or
-                            // shared ports get no reachability check. PortName was lowered above
-                            // while port names are compared exactly, so a port name with capitals
-                            // never matches.
+                            // shared ports get no reachability check. Port names are compared
+                            // exactly as Windows reports them.
                             if (ports.OfType<ManagementObject>().Any(m => m["Name"].ToString() == PortName))
                             {
                                 string HostAddress = ports.OfType<ManagementObject>().Where(m => m["Name"].ToString() == PortName).Select(m => m["HostAddress"].ToString()).FirstOrDefault();
@@ -228,7 +227,7 @@ namespace POPs.UTIL
                                 //프린트 지역연결서비스 상태 (1 오프라인 0 온라인)
                                 string prnOffline = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == (row["PORT"]?.ToString())).Select(m => m["WorkOffline"].ToString().ToLower()).FirstOrDefault();
                                 //프린트 포트이름
-                                string PortName = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == (row["PORT"]?.ToString())).Select(m => m["PortName"].ToString().ToLower()).FirstOrDefault();
+                                string PortName = printers.OfType<ManagementObject>().Where(m => m["Name"].ToString() == (row["PORT"]?.ToString())).Select(m => m["PortName"].ToString()).FirstOrDefault();
 
                                 if (!printers.OfType<ManagementObject>().Any(m => m["Name"].ToString() == (row["PORT"]?.ToString())))
                                 {

@@ -80,7 +80,7 @@ namespace POPs.UTIL
                         // (case-sensitive) against Win32_Printer.Name; an unmatched name leaves
                         // WorkOffline and PortName null.
                         string WorkOffline = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["WorkOffline"].ToString().ToLower()).FirstOrDefault();
-                        string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString().ToLower()).FirstOrDefault();
+                        string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString()).FirstOrDefault();
 
                         // An uninstalled printer is still checked further, but with a null
                         // PortName the network-port match below finds nothing and no ping is done.
@@ -94,8 +94,8 @@ namespace POPs.UTIL
                             MsgOut.AppendLine(string.Format(clsConfig.getmsg("6328"), Row["PrinterName"]?.ToString()));
                         }
 
-                        // PortName was lowercased, so only TCP/IP ports whose Name is already all
-                        // lowercase will match here.
+                        // PortName is compared exactly as Windows reports it against the TCP/IP
+                        // port names.
                         if (NetPCPrinters.OfType<ManagementObject>().Any(m => m["Name"].ToString() == PortName))
                         {
                             string Send = NetPCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == PortName).Select(m => m["HostAddress"].ToString()).FirstOrDefault();
@@ -240,7 +240,7 @@ namespace POPs.UTIL
 
                             string DriverName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["DriverName"].ToString()).FirstOrDefault();
                             string WorkOffline = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["WorkOffline"].ToString().ToLower()).FirstOrDefault();
-                            string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString().ToLower()).FirstOrDefault();
+                            string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString()).FirstOrDefault();
 
                             if (!PCPrinters.OfType<ManagementObject>().Any(m => m["Name"].ToString() == Row["PORT"]?.ToString()))
                             {
@@ -393,7 +393,7 @@ namespace POPs.UTIL
 
                     string DriverName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["DriverName"].ToString()).FirstOrDefault();
                     string WorkOffline = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["WorkOffline"].ToString().ToLower()).FirstOrDefault();
-                    string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString().ToLower()).FirstOrDefault();
+                    string PortName = PCPrinters.OfType<ManagementObject>().Where(m => m["Name"].ToString() == Row["PORT"]?.ToString()).Select(m => m["PortName"].ToString()).FirstOrDefault();
 
                     if (!PCPrinters.OfType<ManagementObject>().Any(m => m["Name"].ToString() == Row["PORT"]?.ToString()))
                     {

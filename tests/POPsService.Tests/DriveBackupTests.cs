@@ -18,6 +18,7 @@ namespace POPsService.Tests
 	/// returns. SQL Server is stood in for by a LocalSqlServer that, for BACKUP ... TO DISK = @path,
 	/// writes a file at that path.
 	/// </summary>
+	[Collection("SQL stand-in")]
 	public class DriveBackupTests : IDisposable
 	{
 		private readonly string dir = Path.Combine(Path.GetTempPath(), "drivebackup-" + Guid.NewGuid().ToString("N"));

@@ -13,7 +13,9 @@ using Microsoft.Owin.Hosting;
 using Owin;
 using POPsService.WebAPI;
 using POPsService.WebAPI.EnterpriseApi.ApiModels;
+using TestServer;
 using Xunit;
+using ZENMETOR.Util;
 
 namespace POPsService.Tests
 {
@@ -21,6 +23,7 @@ namespace POPsService.Tests
 	/// The Web API as the service configures it: Startup.Configuration builds the HttpConfiguration and
 	/// hands Web API's HttpServer to the app builder, which these tests call in memory.
 	/// </summary>
+	[Collection("SQL stand-in")]
 	public class WebApiTests
 	{
 		private class AppBuilder : IAppBuilder
@@ -88,6 +91,41 @@ namespace POPsService.Tests
 			{
 				var response = await client.GetAsync("enterprise/Language");
 				Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+			}
+		}
+
+		// The enterprise token is derived from the installation's product key: the test gives the
+		// filter one for the call, and the request carries it.
+		private static async Task<HttpResponseMessage> SendWithEnterpriseToken(HttpClient client, string uri)
+		{
+			var authKey = typeof(EnterpriseAuthorizeAttribute).GetField("authKey", BindingFlags.NonPublic | BindingFlags.Static);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EnterpriseAuthorizeAttribute).TypeHandle);
+			var saved = authKey.GetValue(null);
+			authKey.SetValue(null, "test-token");
+			try
+			{
+				var request = new HttpRequestMessage(HttpMethod.Get, uri);
+				request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", "test-token");
+				return await client.SendAsync(request);
+			}
+			finally
+			{
+				authKey.SetValue(null, saved);
+			}
+		}
+
+		[Fact]
+		public async Task AppLanguageExportWantsTheEnterpriseToken()
+		{
+			using (var sql = new LocalSqlServer(_ => LocalSqlServer.ResultSets(new[] { new[] { "Key", "ENG", "ARA", "CreatedDate", "ModifiedDate" }, new[] { "Hello", "Hello", "Marhaba", "", "" } })))
+			using (var client = Client())
+			{
+				clsDBProcess.SetConnectionString(sql.Server, "POPSR", "sa", "x", 5);
+				Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync("enterprise/AppLanguage/exportToSQL")).StatusCode);
+
+				var response = await SendWithEnterpriseToken(client, "enterprise/AppLanguage/exportToSQL");
+				Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+				Assert.Contains("'Marhaba'", await response.Content.ReadAsStringAsync());
 			}
 		}
 

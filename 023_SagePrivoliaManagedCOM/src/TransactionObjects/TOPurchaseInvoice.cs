@@ -1,5 +1,6 @@
 using Sage.IO.XML;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -691,9 +692,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Discount_Amount")
                         {
                             // Commas are stripped before conversion, so "1,234.50" becomes
-                            // 1234.50. Convert.ToDecimal uses the current culture, so a culture
-                            // with a comma decimal separator would read "12,50" as 1250.
-                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            // 1234.50. Convert.ToDecimal uses the invariant culture, so the
+                            // decimal point must be a period.
+                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "DisplayedTerms")
@@ -713,7 +714,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "AP_Amount")
                         {
-                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Ship_Via")
@@ -774,7 +775,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         // Each PurchaseLine becomes one row. Rows are added only when their end
                         // tag is reached, and the loop stops at the PurchaseLines end tag.
-                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines")
+                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines" && !XMLJournalFile.IsEmptyElement)
                         {
                             while (XMLJournalFile.Read())
                             {
@@ -788,7 +789,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     {
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Item_ID")
@@ -818,12 +819,12 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Unit_Price")
                                         {
-                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Weight")
                                         {
-                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UPC_SKU")
@@ -833,7 +834,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_ID")
@@ -848,17 +849,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UM_Stocking_Units")
                                         {
-                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Quantity")
                                         {
-                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Unit_Price")
                                         {
-                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (settings.IncludeGUIDs && XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_GUID")
@@ -1172,9 +1173,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("Discount_Amount");
-                // decimal.ToString uses the current culture. The reader strips commas only, so the
-                // separator format must stay readable by Convert.ToDecimal on the other end.
-                XMLFile.WriteString(item.DiscountAmount.ToString());
+                // Written with the invariant culture (a period decimal point), so the readers
+                // read it back on any machine.
+                XMLFile.WriteString(item.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 XMLFile.WriteStartElement("DisplayedTerms");
@@ -1199,7 +1200,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("AP_Amount");
-                XMLFile.WriteString(item.APAmount.ToString());
+                XMLFile.WriteString(item.APAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 if (item.ShipVia.Length > 0)
@@ -1271,7 +1272,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     XMLFile.WriteStartElement("PurchaseLine");
 
                     XMLFile.WriteStartElement("Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].ItemID.Length > 0)
@@ -1309,11 +1310,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Weight");
-                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -1324,7 +1325,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Amount");
-                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0)
@@ -1344,15 +1345,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("UM_Stocking_Units");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0 && settings.IncludeGUIDs)
@@ -1846,7 +1847,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Discount_Amount")
                         {
-                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "DisplayedTerms")
@@ -1866,7 +1867,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "AP_Amount")
                         {
-                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Ship_Via")
@@ -1923,7 +1924,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             tempJournal.NumberOfDistributions = XMLJournalFile.ReadElementContentAsInt();
                         }
 
-                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines")
+                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines" && !XMLJournalFile.IsEmptyElement)
                         {
                             while (XMLJournalFile.Read())
                             {
@@ -1937,7 +1938,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     {
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Item_ID")
@@ -1967,12 +1968,12 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Unit_Price")
                                         {
-                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Weight")
                                         {
-                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UPC_SKU")
@@ -1982,7 +1983,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_ID")
@@ -1997,17 +1998,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UM_Stocking_Units")
                                         {
-                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Quantity")
                                         {
-                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Unit_Price")
                                         {
-                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (settings.IncludeGUIDs && XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_GUID")
@@ -2275,7 +2276,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("Discount_Amount");
-                XMLFile.WriteString(item.DiscountAmount.ToString());
+                XMLFile.WriteString(item.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 XMLFile.WriteStartElement("DisplayedTerms");
@@ -2298,7 +2299,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("AP_Amount");
-                XMLFile.WriteString(item.APAmount.ToString());
+                XMLFile.WriteString(item.APAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 if (item.ShipVia.Length > 0)
@@ -2370,7 +2371,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     XMLFile.WriteStartElement("PurchaseLine");
 
                     XMLFile.WriteStartElement("Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].ItemID.Length > 0)
@@ -2408,11 +2409,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Weight");
-                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -2423,7 +2424,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Amount");
-                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0)
@@ -2443,15 +2444,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("UM_Stocking_Units");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0 && settings.IncludeGUIDs)
@@ -2859,7 +2860,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Discount_Amount")
                         {
-                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            tempJournal.DiscountAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "DisplayedTerms")
@@ -2879,7 +2880,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "AP_Amount")
                         {
-                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                            tempJournal.APAmount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Ship_Via")
@@ -2936,7 +2937,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                             tempJournal.NumberOfDistributions = XMLJournalFile.ReadElementContentAsInt();
                         }
 
-                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines")
+                        if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "PurchaseLines" && !XMLJournalFile.IsEmptyElement)
                         {
                             while (XMLJournalFile.Read())
                             {
@@ -2950,7 +2951,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                     {
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Quantity")
                                         {
-                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Quantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Item_ID")
@@ -2980,12 +2981,12 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Unit_Price")
                                         {
-                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Weight")
                                         {
-                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Weight = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UPC_SKU")
@@ -2995,7 +2996,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Amount")
                                         {
-                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.Amount = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_ID")
@@ -3010,17 +3011,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "UM_Stocking_Units")
                                         {
-                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnits = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Quantity")
                                         {
-                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingQuantity = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Stocking_Unit_Price")
                                         {
-                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""));
+                                            row.UMStockingUnitPrice = Convert.ToDecimal(XMLJournalFile.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
 
                                         if (settings.IncludeGUIDs && XMLJournalFile.NodeType == XmlNodeType.Element && XMLJournalFile.Name == "Job_GUID")
@@ -3313,7 +3314,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("Discount_Amount");
-                XMLFile.WriteString(item.DiscountAmount.ToString());
+                XMLFile.WriteString(item.DiscountAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 XMLFile.WriteStartElement("DisplayedTerms");
@@ -3338,7 +3339,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 }
 
                 XMLFile.WriteStartElement("AP_Amount");
-                XMLFile.WriteString(item.APAmount.ToString());
+                XMLFile.WriteString(item.APAmount.ToString(CultureInfo.InvariantCulture));
                 XMLFile.WriteEndElement();
 
                 if (item.ShipVia.Length > 0)
@@ -3410,7 +3411,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     XMLFile.WriteStartElement("PurchaseLine");
 
                     XMLFile.WriteStartElement("Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Quantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].ItemID.Length > 0)
@@ -3448,11 +3449,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Weight");
-                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Weight.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].UPC_SKU.Length > 0)
@@ -3463,7 +3464,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("Amount");
-                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].Amount.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0)
@@ -3483,15 +3484,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                     }
 
                     XMLFile.WriteStartElement("UM_Stocking_Units");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnits.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Quantity");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingQuantity.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     XMLFile.WriteStartElement("Stocking_Unit_Price");
-                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString());
+                    XMLFile.WriteString(item.RowCollection[i].UMStockingUnitPrice.ToString(CultureInfo.InvariantCulture));
                     XMLFile.WriteEndElement();
 
                     if (item.RowCollection[i].JobID.Length > 0 && settings.IncludeGUIDs)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -346,20 +347,20 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity")
 								{
 									// Thousands separators are stripped before parsing, so
-									// "1,234.50" becomes 1234.50. Convert.ToDecimal(string) parses
-									// with the current culture, so the decimal mark must match
-									// that culture.
-									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									// "1,234.50" becomes 1234.50. Convert.ToDecimal parses with
+									// the invariant culture, so the decimal mark must be a
+									// period.
+									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitPrice")
 								{
-									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
 								{
-									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
@@ -561,18 +562,18 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("Quantity");
-				// decimal.ToString() uses the current culture. The reader parses these values with
-				// the same culture after stripping commas, so a file round-trips correctly on a
-				// single machine.
-				writer.WriteString(item.Quantity.ToString());
+				// Written with the invariant culture. The reader parses these values with the
+				// same culture after stripping commas, so a file round-trips correctly on any
+				// machine.
+				writer.WriteString(item.Quantity.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("UnitPrice");
-				writer.WriteString(item.UnitPrice.ToString());
+				writer.WriteString(item.UnitPrice.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("BillingAmount");
-				writer.WriteString(item.BillingAmount.ToString());
+				writer.WriteString(item.BillingAmount.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				if (item.TicketDescriptionForInvoice.Length > 0)
@@ -842,17 +843,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity")
 								{
-									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitPrice")
 								{
-									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
 								{
-									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
@@ -1005,15 +1006,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("Quantity");
-				writer.WriteString(item.Quantity.ToString());
+				writer.WriteString(item.Quantity.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("UnitPrice");
-				writer.WriteString(item.UnitPrice.ToString());
+				writer.WriteString(item.UnitPrice.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("BillingAmount");
-				writer.WriteString(item.BillingAmount.ToString());
+				writer.WriteString(item.BillingAmount.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				if (item.TicketDescriptionForInvoice.Length > 0)
@@ -1238,17 +1239,17 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "Quantity")
 								{
-									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.Quantity = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitPrice")
 								{
-									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.UnitPrice = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
 								{
-									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""));
+									item.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",",""), CultureInfo.InvariantCulture);
 								}
 								
 								if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
@@ -1417,15 +1418,15 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("Quantity");
-				writer.WriteString(item.Quantity.ToString());
+				writer.WriteString(item.Quantity.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("UnitPrice");
-				writer.WriteString(item.UnitPrice.ToString());
+				writer.WriteString(item.UnitPrice.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				writer.WriteStartElement("BillingAmount");
-				writer.WriteString(item.BillingAmount.ToString());
+				writer.WriteString(item.BillingAmount.ToString(CultureInfo.InvariantCulture));
 				writer.WriteEndElement();
 				
 				if (item.TicketDescriptionForInvoice.Length > 0)

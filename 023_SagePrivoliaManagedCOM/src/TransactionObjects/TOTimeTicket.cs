@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.IO;
 using System.Text;
@@ -338,10 +339,10 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 {
                                     // Commas are stripped as thousands separators before parsing,
                                     // so "1,234.50" becomes 1234.50. Convert.ToDecimal then parses
-                                    // with the current culture. An empty element reaches
+                                    // with the invariant culture. An empty element reaches
                                     // Convert.ToDecimal as "" and throws a FormatException, which
                                     // ends the whole load.
-                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingStatus")
                                 {
@@ -349,11 +350,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitDuration")
                                 {
-                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
                                 {
-                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
                                 {
@@ -603,10 +604,9 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingRate");
-                // Decimal.ToString() formats with the current culture and does not add thousands
-                // separators. For example, 1234.5 becomes "1234.5" under a culture that uses a
-                // dot.
-                writer.WriteString(journal.BillingRate.ToString());
+                // Written with the invariant culture, without thousands
+                // separators. For example, 1234.5 becomes "1234.5".
+                writer.WriteString(journal.BillingRate.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingStatus");
@@ -614,11 +614,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("UnitDuration");
-                writer.WriteString(journal.UnitDuration.ToString());
+                writer.WriteString(journal.UnitDuration.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingAmount");
-                writer.WriteString(journal.BillingAmount.ToString());
+                writer.WriteString(journal.BillingAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (journal.TicketDescriptionForInvoice.Length > 0)
@@ -946,7 +946,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingRate")
                                 {
-                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingStatus")
                                 {
@@ -954,11 +954,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitDuration")
                                 {
-                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
                                 {
-                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
                                 {
@@ -1153,7 +1153,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingRate");
-                writer.WriteString(journal.BillingRate.ToString());
+                writer.WriteString(journal.BillingRate.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingStatus");
@@ -1161,11 +1161,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("UnitDuration");
-                writer.WriteString(journal.UnitDuration.ToString());
+                writer.WriteString(journal.UnitDuration.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingAmount");
-                writer.WriteString(journal.BillingAmount.ToString());
+                writer.WriteString(journal.BillingAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (journal.TicketDescriptionForInvoice.Length > 0)
@@ -1451,7 +1451,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingRate")
                                 {
-                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingRate = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingStatus")
                                 {
@@ -1459,11 +1459,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "UnitDuration")
                                 {
-                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.UnitDuration = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "BillingAmount")
                                 {
-                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                    newJournal.BillingAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                 }
                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "TicketDescriptionForInvoice")
                                 {
@@ -1686,7 +1686,7 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingRate");
-                writer.WriteString(journal.BillingRate.ToString());
+                writer.WriteString(journal.BillingRate.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingStatus");
@@ -1694,11 +1694,11 @@ namespace Sage.Privolia.ManagedCOM.TransactionObjects
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("UnitDuration");
-                writer.WriteString(journal.UnitDuration.ToString());
+                writer.WriteString(journal.UnitDuration.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("BillingAmount");
-                writer.WriteString(journal.BillingAmount.ToString());
+                writer.WriteString(journal.BillingAmount.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
 
                 if (journal.TicketDescriptionForInvoice.Length > 0)

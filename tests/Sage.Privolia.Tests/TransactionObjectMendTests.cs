@@ -76,13 +76,27 @@ namespace Sage.Privolia.Tests
                 Assert.Equal(12.5m, row.Amount);
 
                 // The accounting program's own files use a period and comma thousands.
-                File.WriteAllText(Path.Combine(Folder, "adjust.xml"), "<PAW_Items><PAW_Item><ID>FLOUR</ID><AmountAdjusted>1,234.50</AmountAdjusted><AdjustmentItems></AdjustmentItems></PAW_Item></PAW_Items>");
+                File.WriteAllText(Path.Combine(Folder, "adjust.xml"), "<PAW_Items><PAW_Item><ID>FLOUR</ID><AmountAdjusted>1,234.50</AmountAdjusted><AdjustmentItems /></PAW_Item></PAW_Items>");
                 Assert.Equal(1234.50m, TOInventoryAdjustment.ReadDataFile(settings, null)[0].AmountAdjusted);
             }
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        [Fact]
+        public void A_payroll_check_without_pay_fields_keeps_the_next_check()
+        {
+            var settings = new TOPayrollCheckSettings { FileLocation = Folder, Filename = "payroll" };
+            var checks = new TOPayrollCheckCollection();
+            checks.Add(new TOPayrollCheck { EmployeeID = "E-1", ReferenceNumber = "PR-1", Date = "03/15/2026" });
+            var paid = new TOPayrollCheck { EmployeeID = "E-2", ReferenceNumber = "PR-2", Date = "03/15/2026" };
+            paid.RowCollection.Add(new TOPayrollCheckRow { PayFieldNumber = 1, PayFieldAccount = "6000", PayFieldAmount = 100m });
+            checks.Add(paid);
+            TOPayrollCheck.WriteDataFile(settings, null, checks);
+
+            Assert.Equal(2, TOPayrollCheck.ReadDataFile(settings, null).Count);
         }
 
         private static TOPayment Payment(string vendor, string reference, int lines)
@@ -100,11 +114,13 @@ namespace Sage.Privolia.Tests
             var payments = new TOPaymentCollection();
             payments.Add(Payment("V-1", "CHK-1", 2));
             payments.Add(Payment("V-2", "CHK-2", 1));
+            payments.Add(Payment("V-2", "CHK-2", 1));
+            payments[2].Date = "03/17/2026";
             TOPayment.WriteDataFile(settings, null, payments);
 
             TOPaymentCollection read = TOPayment.ReadDataFile(settings, null);
 
-            Assert.Equal(2, read.Count);
+            Assert.Equal(3, read.Count);
             Assert.Equal(2, read[0].RowCollection.Count);
             Assert.Equal("V-2", read[1].VendorID);
             Assert.Single(read[1].RowCollection);

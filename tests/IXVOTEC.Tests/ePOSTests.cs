@@ -104,5 +104,18 @@ namespace IXVOTEC.Tests
             response[response.Length - 1] ^= 0xFF;
             Assert.Equal(NAK, Answer(response));
         }
+
+        /// <summary>
+        /// Optional fields a function lists are not cleared before sending.
+        /// </summary>
+        [Fact]
+        public void GenericFunctionKeepsItsGenericFields()
+        {
+            var pos = ConfiguredDriver();
+            pos.SetVariable(32, "1");
+            pos.SetVariable(33, "X");
+            Assert.False(pos.PAX_GenericFunction());
+            Assert.Equal("X", pos.GetVariable(33));
+        }
     }
 }

@@ -109,6 +109,20 @@ namespace DorteRel.Tests
         }
 
         [Fact]
+        public void A_raw_printer_receipt_keeps_both_texts_of_a_two_column_line_and_a_text_double_line()
+        {
+            var lines = new System.Collections.ArrayList();
+            var builder = new DorteRel.Helper.ReceiptBuilder<PrintXP.POSPrinter.WinRawPrinter>(lines);
+
+            builder.AddDoubleAlignmentRichString("Total", "12.00");
+            builder.AddDobuleLine();
+
+            Assert.Contains("Total", lines.Cast<object>());
+            Assert.Contains("12.00", lines.Cast<object>());
+            Assert.All(lines.Cast<object>(), line => Assert.IsType<string>(line));
+        }
+
+        [Fact]
         public void DirectPrint_OrderBill_gives_nothing_for_an_order_without_rows()
         {
             var data = OrderBillData();

@@ -110,8 +110,8 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 {
                     // Every seventh field of the direct deposit block is a GUID field.
                     bool isGUIDField = (fieldID - 556) % 7 == 0;
-                    // Field IDs 560, 567, 574, 581 and 588 satisfy (fieldID - 556) % 7 == 0, so
-                    // they are sent only when IncludeGUIDs is also set; the other 27 direct
+                    // Field IDs 563, 570, 577 and 584 (the PreNoteGUIDs) satisfy (fieldID - 556) % 7 == 0,
+                    // so they are sent only when IncludeGUIDs is also set; the other 28 direct
                     // deposit fields always go when IncludeDirectDeposit is set.
                     if (!isGUIDField || settings.IncludeGUIDs) importObject.AddToImportFieldList(fieldID);
                 }

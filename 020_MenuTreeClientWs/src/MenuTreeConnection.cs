@@ -87,13 +87,13 @@ namespace MenuTreeClientWs
             // already be safe to place in a URL.
             waitForConnection = new TaskCompletionSource<bool>();
             wes = new WebSocket4Net.WebSocket(url + "?token=" + token);
-            wes.Open();
             wes.ReceiveBufferSize = 4096;
-            // Handlers are attached after Open has been called, and every Connect creates a new
+            // Handlers are attached before Open, and every Connect creates a new
             // socket, so nothing is unsubscribed from the old one.
             wes.MessageReceived += Wes_MessageReceived;
             wes.Error += Wes_Error;
             wes.Closed += Wes_Closed;
+            wes.Open();
 
             // The 30-second wait does not observe the cancellation token passed in; a timeout
             // surfaces as TimeoutException.

@@ -37,7 +37,7 @@ namespace DorteRel.Tests
             string sql = null;
             using (var server = new LocalSqlServer(request =>
             {
-                sql = Encoding.Unicode.GetString(request) + Encoding.Unicode.GetString(request, 1, request.Length - 1);
+                sql = LocalSqlServer.Text(request);
                 return LocalSqlServer.Done;
             }))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Text;
 using POPs.Business.API.Exceptions;
 using POPs.Business.API.Factories;
 using POPs.Business.API.Generic;
@@ -45,7 +44,7 @@ namespace POPs.Business.API.Tests
             string sent = null;
             using (var server = new LocalSqlServer(request =>
             {
-                sent = Encoding.Unicode.GetString(request) + Encoding.Unicode.GetString(request, 1, request.Length - 1);
+                sent = LocalSqlServer.Text(request);
                 return LocalSqlServer.Done;
             }))
             {

@@ -47,6 +47,12 @@ namespace TestServer
             return tokens.ToArray();
         }
 
+        /// <summary>The SQL text of a request, read both ways, since the text's offset in the packet may be odd.</summary>
+        public static string Text(byte[] request)
+        {
+            return Encoding.Unicode.GetString(request) + Encoding.Unicode.GetString(request, 1, request.Length - 1);
+        }
+
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 
         /// <summary>The server name for clsDBProcess.SetConnectionString.</summary>

@@ -319,9 +319,9 @@ namespace POPs.Tests
             ((Control)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target)).Text = text;
         }
 
-        internal static void Invoke(object target, string method, params object[] args)
+        internal static object Invoke(object target, string method, params object[] args)
         {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         /// <summary>The SQL the action sent, from first to last, as the failed query writes it into today's error log.</summary>

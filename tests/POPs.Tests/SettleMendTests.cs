@@ -133,7 +133,7 @@ namespace POPs.Tests
             {
                 using (var list = new F_SEL_CHECK_N(""))
                 {
-                    var slip = (System.Collections.ArrayList)typeof(F_SEL_CHECK_N).GetMethod("printRestOfOrders", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { totals });
+                    var slip = (System.Collections.ArrayList)BackOfficeTests.Invoke(list, "printRestOfOrders", totals);
                     string zero = new DorteRel.Common.CLS_COMMON().FN_Qty_Display(0d, BASQTY.Price);
                     Assert.Equal(new DorteRel.Common.OrdCommon().EtcForm("Take out", "0", zero, 41), slip.Cast<string>().Single(l => l.StartsWith("Take out")));
                 }

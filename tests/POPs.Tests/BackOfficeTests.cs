@@ -264,10 +264,7 @@ namespace POPs.Tests
             bas.Columns.Add("BASH_CODE");
             bas.Columns.Add("BASD_CODE");
             bas.Rows.Add("FM", "100");
-            FieldInfo basData = typeof(clsConfig).GetField("basData", BindingFlags.NonPublic | BindingFlags.Static);
-            object settings = basData.GetValue(null);
-            basData.SetValue(null, bas);
-            try
+            WithSettings(bas, () =>
             {
                 using (var report = new F_REP_DETAIL_N())
                 {
@@ -279,11 +276,7 @@ namespace POPs.Tests
                     Assert.Equal("8.50", lines["Salad"]);
                     Assert.Equal("(0.50)", lines["Dressing"]);
                 }
-            }
-            finally
-            {
-                basData.SetValue(null, settings);
-            }
+            });
         }
 
         [Fact]
@@ -452,6 +445,22 @@ namespace POPs.Tests
                 }
                 string sql = FailedQueryOf(() => Invoke(sizes, "btnSave_Click", sizes, EventArgs.Empty), "UPDATE ITEM_SIZE", "SortCode='2' WHERE SizeCode='SZ2'");
                 Assert.Contains("SortCode='1' WHERE SizeCode='SZ1' AND ItemCode='100001'", sql);
+            }
+        }
+
+        /// <summary>Runs work with the BAS_D settings bas, then puts the earlier ones back.</summary>
+        internal static void WithSettings(DataTable bas, Action work)
+        {
+            FieldInfo basData = typeof(clsConfig).GetField("basData", BindingFlags.NonPublic | BindingFlags.Static);
+            object settings = basData.GetValue(null);
+            basData.SetValue(null, bas);
+            try
+            {
+                work();
+            }
+            finally
+            {
+                basData.SetValue(null, settings);
             }
         }
 

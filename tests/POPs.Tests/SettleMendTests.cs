@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Models;
 using POPs.CustomCtrl;
@@ -33,7 +32,7 @@ namespace POPs.Tests
             var bas = new DataTable();
             foreach (string column in new[] { "BASH_CODE", "BASD_CODE", "NAME" }) bas.Columns.Add(column);
             for (int i = 1; i <= 12; i++) bas.Rows.Add("CP", i.ToString("000"), "Card " + i);
-            WithSettings(bas, () =>
+            BackOfficeTests.WithSettings(bas, () =>
             {
                 using (var vendor = new F_PAY_VENDOR())
                 {
@@ -47,22 +46,6 @@ namespace POPs.Tests
                     Assert.Equal("CP010", type.Tag);
                 }
             });
-        }
-
-        /// <summary>Runs work with the BAS_D settings bas, then puts the earlier ones back.</summary>
-        private static void WithSettings(DataTable bas, Action work)
-        {
-            FieldInfo basData = typeof(clsConfig).GetField("basData", BindingFlags.NonPublic | BindingFlags.Static);
-            object settings = basData.GetValue(null);
-            basData.SetValue(null, bas);
-            try
-            {
-                work();
-            }
-            finally
-            {
-                basData.SetValue(null, settings);
-            }
         }
 
         [Fact]
@@ -129,7 +112,7 @@ namespace POPs.Tests
             bas.Columns.Add("BASH_CODE");
             bas.Columns.Add("BASD_CODE");
             bas.Rows.Add("FM", "100");
-            WithSettings(bas, () =>
+            BackOfficeTests.WithSettings(bas, () =>
             {
                 using (var list = new F_SEL_CHECK_N(""))
                 {

@@ -350,10 +350,16 @@ namespace POPs.Tests
         /// <summary>Cancels every dialog of type T the program opens while it is running.</summary>
         internal static Timer Dismiss<T>() where T : Form
         {
-            var dismiss = new Timer { Interval = 200 };
-            dismiss.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<T>().ToList()) m.DialogResult = DialogResult.Cancel; };
-            dismiss.Start();
-            return dismiss;
+            return WhileShown<T>(m => m.DialogResult = DialogResult.Cancel);
+        }
+
+        /// <summary>Does act to every dialog of type T the program opens while it is running.</summary>
+        internal static Timer WhileShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<T>().ToList()) act(m); };
+            timer.Start();
+            return timer;
         }
 
         [Fact]

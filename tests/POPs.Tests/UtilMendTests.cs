@@ -138,14 +138,7 @@ namespace POPs.Tests
         /// <summary>Presses the named button of each message the program shows while it is running.</summary>
         private static Timer Press(string button)
         {
-            var press = new Timer { Interval = 200 };
-            press.Tick += (s, e) =>
-            {
-                foreach (var m in Application.OpenForms.OfType<F_BAS_MESSAGE>().ToList())
-                    ((Button)m.Controls.Find(button, true)[0]).PerformClick();
-            };
-            press.Start();
-            return press;
+            return BackOfficeTests.WhileShown<F_BAS_MESSAGE>(m => ((Button)m.Controls.Find(button, true)[0]).PerformClick());
         }
     }
 }

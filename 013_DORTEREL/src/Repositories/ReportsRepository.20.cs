@@ -352,25 +352,7 @@ namespace DorteRel.Repositories
 
         public static DateTime ReportDateTime(string str)
         {
-            try
-            {
-                DateTime _result = DateTime.Now;
-
-                if (DateTime.TryParse(str, out DateTime parsed))
-                {
-                    return parsed;
-                }
-
-                if (str.Length == 8)
-                {
-                    return new DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)), int.Parse(str.Substring(6, 2)));
-                }
-                return _result;
-            }
-            catch
-            {
-                return DateTime.Now;
-            }
+            return Models.CSharp.StringExtensions.ToHdateDateTime(str);
         }
         public static DataTable REP_Audit_Accounting_Log_Msg(AccountingSystemEnum? system = null, string logID = null)
         {

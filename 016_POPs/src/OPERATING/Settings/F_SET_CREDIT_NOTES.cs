@@ -336,21 +336,7 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         public static DateTime ReportDateTime(string str)
         {
-            try
-            {
-                DateTime dt = DateTime.Now;
-
-                if (DateTime.TryParse(str, out DateTime parsed))
-                    return parsed;
-                else if (str.Length == 8)
-                    return new DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)), int.Parse(str.Substring(6, 2)));
-
-                return dt;
-            }
-            catch
-            {
-                return DateTime.Now;
-            }
+            return Models.CSharp.StringExtensions.ToHdateDateTime(str);
         }
         private void grdCreditNotes_MouseClick(object sender, MouseEventArgs e)
         {

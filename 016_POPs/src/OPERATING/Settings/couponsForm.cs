@@ -741,29 +741,7 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         public static System.DateTime ReportDateTime(string str)
         {
-            try
-            {
-                System.DateTime dt = System.DateTime.Now;
-                if (System.DateTime.TryParse(str, out System.DateTime parsed))
-                {
-                    return parsed;
-                }
-                else
-                {
-                    if (str.Length == 8)
-                    {
-                        return new System.DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)), int.Parse(str.Substring(6, 2)));
-                    }
-                    else
-                    {
-                        return dt;
-                    }
-                }
-            }
-            catch
-            {
-                return System.DateTime.Now;
-            }
+            return Models.CSharp.StringExtensions.ToHdateDateTime(str);
         }
         private void BtnProcess_Click(object sender, System.EventArgs e)
         {

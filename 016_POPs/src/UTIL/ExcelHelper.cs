@@ -69,6 +69,11 @@ namespace POPs.UTIL
                         XSSFCellStyle greyStyle = (XSSFCellStyle)wb.CreateCellStyle();
                         greyStyle.SetFillForegroundColor(new XSSFColor(new byte[] { 218, 218, 218 }));
                         greyStyle.FillPattern = FillPattern.SolidForeground;
+                        foreach (XSSFCellStyle style in new[] { plainStyle, greyStyle })
+                        {
+                            style.WrapText = true;
+                            style.VerticalAlignment = VerticalAlignment.Center;
+                        }
 
                         // data 삽입...
                         for (int j = 0; j < data[i].Rows.Count; j++)
@@ -94,10 +99,8 @@ namespace POPs.UTIL
                                 }
 
                                 valueCell.CellStyle = bstyle;
-                                valueCell.CellStyle.WrapText = true;
                                 valueCell.SetCellValue(data[i].Rows[j][h].ToString().Trim());
 
-                                bstyle.VerticalAlignment = VerticalAlignment.Center;
                                 ChangeProgress(progress, data[i]);
                                 progress++;
                             }

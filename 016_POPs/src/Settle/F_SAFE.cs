@@ -105,13 +105,14 @@ namespace POPs.Settle {
             string saleDate = EscapeSql(safe.SaleDate);
             string checkNo = EscapeSql(safe.CheckNo);
             empCode = EscapeSql(empCode);
+            string amountText = amount.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             var sb = new System.Text.StringBuilder();
             sb.AppendLine("INSERT INTO SAFE_LOG (TAB_CODE,SALEDATE,CHECK_NO,SNO,Amount,Balance,TranType,REG_EMPCODE,REG_DATE)");
             // SNO numbers log rows per table, sale date and check, starting at 1. With rows 1 and
             // 2 present the next is 3, and with none it is 0 + 1 = 1.
             sb.AppendLine("SELECT TAB_CODE,SALEDATE,CHECK_NO,(SELECT ISNULL(MAX(SNO),0)+1 FROM SAFE_LOG WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "')");
-            sb.AppendLine($",'{amount.ToString(System.Globalization.CultureInfo.InvariantCulture)}',Balance,'{(int)tranType}','{empCode}',GETDATE() FROM TAB_SAFE WHERE TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}'");
+            sb.AppendLine($",'{amountText}',Balance,'{(int)tranType}','{empCode}',GETDATE() FROM TAB_SAFE WHERE TAB_CODE='{tabCode}' AND SALEDATE='{saleDate}' AND CHECK_NO='{checkNo}'");
             sb.AppendLine();
             // A missing row is created with Balance set to the amount regardless of tranType. The
             // withdraw button is disabled at a zero balance, so only a deposit normally reaches
@@ -119,12 +120,12 @@ namespace POPs.Settle {
             sb.AppendLine("IF NOT EXISTS (SELECT TAB_CODE FROM TAB_SAFE WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "')");
             sb.AppendLine("BEGIN");
             sb.AppendLine("INSERT INTO TAB_SAFE(TAB_CODE,SALEDATE,CHECK_NO,Balance,REG_EMPCODE)");
-            sb.AppendLine($"VALUES ('{tabCode}','{saleDate}','{checkNo}','{amount.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{empCode}')");
+            sb.AppendLine($"VALUES ('{tabCode}','{saleDate}','{checkNo}','{amountText}','{empCode}')");
             sb.AppendLine("END");
             sb.AppendLine("ELSE");
             // The sign comes from tranType. A deposit of 25.5 onto 100 gives 125.5, and a
             // withdrawal of 25.5 gives 74.5.
-            sb.AppendLine("UPDATE TAB_SAFE SET Balance=Balance" + (tranType == Models.Enum.SafeTransactionEnum.Deposit ? "+" : "-") + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", REG_EMPCODE='" + empCode + "', REG_DATE=GETDATE()");
+            sb.AppendLine("UPDATE TAB_SAFE SET Balance=Balance" + (tranType == Models.Enum.SafeTransactionEnum.Deposit ? "+" : "-") + amountText + ", REG_EMPCODE='" + empCode + "', REG_DATE=GETDATE()");
             sb.AppendLine("WHERE TAB_CODE='" + tabCode + "' AND SALEDATE='" + saleDate + "' AND CHECK_NO='" + checkNo + "'");
 
             // DBExec returning 0 is taken as success. Only then is the slip printed and the

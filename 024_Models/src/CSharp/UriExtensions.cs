@@ -19,8 +19,7 @@ namespace Models.CSharp
                             .Split(new[] { '&', ';' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(parameter => parameter.Split(new[] { '=' }, 2))
                             .GroupBy(parts => parts[0],
-                                     parts => parts.Length > 2 ? string.Join("=", parts, 1, parts.Length - 1)
-                                               : (parts.Length > 1 ? parts[1] : ""))
+                                     parts => parts.Length > 1 ? parts[1] : "")
                             .ToDictionary(grouping => grouping.Key,
                                           grouping => string.Join(",", grouping));
         }

@@ -77,13 +77,15 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels.Qlub
 
                 // Lines are matched by Sort, not by ItemCode, so the same item on two lines is
                 // checked separately.
-                var newTotalItems = request.NewOrders.SelectMany(m => m.Items.Where(x => x.Sort == item.Sort).Select(x => x.Qty)).Sum();
-                var oldTotalItems = request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).Sum();
+                var newParts = request.NewOrders.SelectMany(m => m.Items.Where(x => x.Sort == item.Sort).Select(x => x.Qty)).ToList();
+                var oldParts = request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).ToList();
+                var newTotalItems = newParts.Sum();
+                var oldTotalItems = oldParts.Sum();
 
                 // Example: a line with Qty 3, where 1 stays and 2 move, passes because 1 + 2 = 3.
                 if (newTotalItems + oldTotalItems == item.Qty &&
-                    !request.NewOrders.SelectMany(m => m.Items.Where(x => x.Sort == item.Sort).Select(x => x.Qty)).Any(m => m < 0) &&
-                    !request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).Any(m => m < 0))
+                    !newParts.Any(m => m < 0) &&
+                    !oldParts.Any(m => m < 0))
                 {
                     // Units other than UN101 need only the matching total, so fractions such as
                     // 0.5 + 1.5 pass for them.
@@ -94,8 +96,8 @@ namespace POPsService.WebAPI.EnterpriseApi.ApiModels.Qlub
 
                     // For UN101 every quantity must be a whole number. A value is fractional only
                     // when it differs from both its floor and its ceiling.
-                    if (!request.NewOrders.SelectMany(m => m.Items.Where(x => x.Sort == item.Sort).Select(x => x.Qty)).Any(m => Math.Floor(m) != m && Math.Ceiling(m) != m) &&
-                        !request.OldItems.Where(x => x.Sort == item.Sort).Select(x => x.Qty).Any(m => Math.Floor(m) != m && Math.Ceiling(m) != m))
+                    if (!newParts.Any(m => Math.Floor(m) != m && Math.Ceiling(m) != m) &&
+                        !oldParts.Any(m => Math.Floor(m) != m && Math.Ceiling(m) != m))
                     {
                         continue;
                     }

@@ -121,15 +121,14 @@ namespace IXVOTEC.IXVOTEC
                     {
                         writeOnLog("sending ack to terminal : ACK Sent");
                         serialPort.SendByte(ackByte);
+                        if(paxControlFlags.transInProcess)
+                            resposeDataUnPack(tempBytes, tempBytes.Length);
                     }
                     else
                     {
                         writeOnLog("TX : NAK Sent");
                         serialPort.SendByte(NAK);
                     }
-
-                    if(paxControlFlags.transInProcess && ackByte == ACK)
-                        resposeDataUnPack(tempBytes, tempBytes.Length);
                 }
             }
             catch (Exception exc)

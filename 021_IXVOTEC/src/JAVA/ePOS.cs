@@ -1808,13 +1808,12 @@ namespace IXVOTEC.JAVA {
                     if (tempLRC == ACK) {
                         writeOnLog("sending ack to terminal : ACK Sent", false);
                         serialPort.SendByte(tempLRC);
+                        if (paxControlFlags.transInProcess)
+                            resposeDataUnPack(tempDataToBeFeed, tempDataToBeFeed.Length);
                     } else {
                         writeOnLog("TX : NAK Sent", false);
                         serialPort.SendByte(NAK);
                     }
-
-                    if (paxControlFlags.transInProcess && tempLRC == ACK)
-                        resposeDataUnPack(tempDataToBeFeed, tempDataToBeFeed.Length);
                 }
             } catch (Exception) {
                 paxControlFlags.isProcessingRspOver = true;
@@ -2264,6 +2263,13 @@ namespace IXVOTEC.JAVA {
         /// Constructor
         /// </summary>
         public ePOS() {
+            attachSerialHandlers();
+        }
+
+        /// <summary>
+        /// Attaches the serial port's handlers once, whether the constructor or PAX_Initialisation runs first.
+        /// </summary>
+        private static void attachSerialHandlers() {
             if (!alreadyAdded) {
                 serialPort.Sent += SerialPort_Sent;
                 serialPort.Received += SerialPort_Received;
@@ -2428,12 +2434,7 @@ namespace IXVOTEC.JAVA {
             formatLogHeader("PAX_Initialisation");
 
             writeOnLog("Clearing buffers", false);
-            if (!alreadyAdded) {
-                serialPort.Sent += SerialPort_Sent;
-                serialPort.Received += SerialPort_Received;
-                serialPort.LineStatusChanged += SerialPort_LineStatusChanged;
-                alreadyAdded = true;
-            }
+            attachSerialHandlers();
 
             bool valueFound = RegistryHandler.readRegistryValues();
             if (!valueFound)

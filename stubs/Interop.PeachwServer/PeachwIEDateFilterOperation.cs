@@ -1,5 +1,5 @@
 // Stand-in copy of an interop enumeration of the accounting program's COM server (Interop.PeachwServer),
-// moved here from 023_SagePrivoliaManagedCOM/src/Interop/PeachwServer with the server classes that take it.
+// moved here from Sage.Privolia.ManagedCOM/src/Interop/PeachwServer with the server classes that take it.
 namespace Interop.PeachwServer
 {
 	using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// The back office (016_POPs/src/OPERATING, issue 17), with the database a closed port of this
+// The back office (POPs/src/OPERATING, issue 17), with the database a closed port of this
 // machine so that every query fails at once as when the server is down: a report grid's Excel
 // export as the report screens' Excel button writes it (MenuUtil.SaveGrid, read back with NPOI,
 // over an older file of the same name); the item-type report's category query for a chosen period

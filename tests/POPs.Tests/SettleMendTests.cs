@@ -13,7 +13,7 @@ using ZENMETOR.Util;
 namespace POPs.Tests
 {
     /// <summary>
-    /// The settle screens' mends of issue 45 (016_POPs/src/Settle), with the database a closed
+    /// The settle screens' mends of issue 45 (POPs/src/Settle), with the database a closed
     /// port of this machine: the vendor payment's card types, the safe's log row, the order list's
     /// rows, function buttons and remaining-orders slip, the free-table picker, the stored pay
     /// codes and the customer display's playlist.

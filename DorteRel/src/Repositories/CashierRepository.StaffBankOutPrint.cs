@@ -40,7 +40,7 @@ namespace DorteRel.Repositories
             // Section letters are taken from this counter. The first enabled section is shown as
             // "A" and each later enabled section moves it on by one, so switching off a section
             // shifts the letters of all the sections after it.
-            int ic = (int)'A';
+            int sectionLetter = (int)'A';
             CLS_COMMON common = new CLS_COMMON();
             var list = new List<string[]>();
             var rBuilder = new ReceiptBuilder<DocumentPrinter>(list);
@@ -78,7 +78,7 @@ namespace DorteRel.Repositories
                     rBuilder.AddDobuleLine();
                     // Section A keeps the counter at 'A'. Only the later sections increment it
                     // before they use it.
-                    rBuilder.AddRichString(string.Format("{0}. ", (char)ic) + getprintmsg("5125"), fontType: 1);
+                    rBuilder.AddRichString(string.Format("{0}. ", (char)sectionLetter) + getprintmsg("5125"), fontType: 1);
 
                     rBuilder.AddDobuleLine();
                     list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(" - " + getprintmsg("5399"), common.FN_Qty_Display(cash_bank.cashinamt))));
@@ -105,13 +105,13 @@ namespace DorteRel.Repositories
                 {
                     //2. Sales Total start
 
-                    ic++;
+                    sectionLetter++;
 
                     rBuilder.AddDobuleLine();
                     
 
 
-                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)ic).ToString() + ". " + getprintmsg("5271"), common.FN_Qty_Display(cash_bank.SalesTotal))));
+                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)sectionLetter).ToString() + ". " + getprintmsg("5271"), common.FN_Qty_Display(cash_bank.SalesTotal))));
                     rBuilder.AddDobuleLine();
 
                     list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(" - " + getprintmsg("5461"), common.FN_Qty_Display(cash_bank.itemTotal))));
@@ -134,9 +134,9 @@ namespace DorteRel.Repositories
 
                 if (chkCTenderedfromSale)
                 {
-                    ic++;
+                    sectionLetter++;
                     rBuilder.AddDobuleLine();
-                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)ic).ToString() + ". " + getprintmsg("5402"), common.FN_Qty_Display(cash_bank.saletotal))));
+                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)sectionLetter).ToString() + ". " + getprintmsg("5402"), common.FN_Qty_Display(cash_bank.saletotal))));
 
                     list.Add(DocumentPrinter.GetContent("FONT", "FONT1"));
                     list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
@@ -148,19 +148,19 @@ namespace DorteRel.Repositories
                         // passed on to the printer as part of the content.
                         list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", string.Format("{0}|{1, 25}|{2}|2", getmsg(1778), (object)getmsg("1911"), (object)getmsg("1523"))));
                         list.Add(DocumentPrinter.GetContent("STR", "LINE1"));
-                        // boo stays true unless setting CF171 is "1". In that case each tender
+                        // printColumn stays true unless setting CF171 is "1". In that case each tender
                         // column is printed only when its count in the first row is non-zero,
                         // which hides tenders that were never used.
-                        bool boo = true;
+                        bool printColumn = true;
                         foreach (DataColumn item in dsS.Tables[13].Columns)
                         {
                             string colName = item.ColumnName;
                             if (clsConfig.codevals("CF171", 12) == "1")
                             {
-                                boo = clsUtil.str2int32(dsS.Tables[13].Rows[0][colName]) != 0;
+                                printColumn = clsUtil.str2int32(dsS.Tables[13].Rows[0][colName]) != 0;
                             }
 
-                            if (boo)
+                            if (printColumn)
                             {
                                 // A column matches when its name equals the lowercased header code
                                 // joined to the detail code, for example "py" + "01" matches the
@@ -182,17 +182,17 @@ namespace DorteRel.Repositories
 
                 if (chkDServiceProviderSales)
                 {
-                    ic++;
+                    sectionLetter++;
                     list.Add(DocumentPrinter.GetContent("FONT", "BOLD1"));
                     list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
-                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)ic).ToString() + ". " + getprintmsg("6701"), common.FN_Qty_Display(cash_bank.ServiceTotal))));
+                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)sectionLetter).ToString() + ". " + getprintmsg("6701"), common.FN_Qty_Display(cash_bank.ServiceTotal))));
                     list.Add(DocumentPrinter.GetContent("FONT", "FONT1"));
                     list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
                     list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(getprintmsg("6099"), string.Format("{0,10}", getprintmsg("1911")) + string.Format("{0,18}", getprintmsg("1523")))));
                     list.Add(DocumentPrinter.GetContent("STR", "LINE1"));
                     // Providers are lettered from 'a' upward inside this section. Each provider
                     // line is followed by its paid, credit, debit and provider-cash breakdown.
-                    int jc = (int)'a';
+                    int providerLetter = (int)'a';
                     foreach (ServiceProviderSales row in cash_bank.providerSales)
                     {
                         string iD = row.ID;
@@ -202,13 +202,13 @@ namespace DorteRel.Repositories
                         // The run of spaces pushes the count into the middle column.
                         // FN_Qty_Display is called with 0 and false for counts, so they appear as
                         // whole numbers rather than amounts.
-                        list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE", Str3Content(((char)jc).ToString() + ". " + providerName, "                         " + common.FN_Qty_Display(orderQty, 0, false), common.FN_Qty_Display(orderAmt))));
+                        list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE", Str3Content(((char)providerLetter).ToString() + ". " + providerName, "                         " + common.FN_Qty_Display(orderQty, 0, false), common.FN_Qty_Display(orderAmt))));
                         list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", Str3Content(" - " + getprintmsg("6672"), "                         " + common.FN_Qty_Display(row.PaidCnt, 0, false), common.FN_Qty_Display(row.PaidDelivery))));
                         list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", Str3Content(" - " + getprintmsg("6854"), "                         " + common.FN_Qty_Display(row.CreditCnt, 0, false), common.FN_Qty_Display(row.PaidCredit))));
                         list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", Str3Content(" - " + getprintmsg("6855"), "                         " + common.FN_Qty_Display(row.DebitCnt, 0, false), common.FN_Qty_Display(row.PaidDebit))));
                         list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", Str3Content(" - " + getprintmsg("7448"), "                         " + common.FN_Qty_Display(row.SPCashCnt, 0, false), common.FN_Qty_Display(row.PaidSPCash))));
                         rBuilder.AddLine();
-                        jc++;
+                        providerLetter++;
                     }
                 }
 
@@ -217,10 +217,10 @@ namespace DorteRel.Repositories
 
                 if (chkEHouseAccountSummary)
                 {
-                    ic++;
+                    sectionLetter++;
                     list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
                     list.Add(DocumentPrinter.GetContent("FONT", "BOLD1"));
-                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)ic).ToString() + ". " + getprintmsg("6002"), "")));
+                    list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(((char)sectionLetter).ToString() + ". " + getprintmsg("6002"), "")));
                     list.Add(DocumentPrinter.GetContent("FONT", "FONT1"));
                     list.Add(DocumentPrinter.GetContent("STR", "LINE2"));
                     list.Add(DocumentPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(getprintmsg("1778"), string.Format("{0,10}", getprintmsg("1911")) + string.Format("{0,18}", getprintmsg("1523")))));

@@ -35,13 +35,13 @@ namespace DorteRel.Repositories
                 
                 if (inv.IsRefunded)
                 {
-                    var sb1 = new StringBuilder();
-                    sb1.AppendLine("SELECT E.UUID FROM SALE_EINVOICE_EGYPT E");
-                    sb1.AppendLine("LEFT JOIN SALE_H H ON H.HDATE = E.HDATE AND H.HNO = E.HNO");
+                    var refundSql = new StringBuilder();
+                    refundSql.AppendLine("SELECT E.UUID FROM SALE_EINVOICE_EGYPT E");
+                    refundSql.AppendLine("LEFT JOIN SALE_H H ON H.HDATE = E.HDATE AND H.HNO = E.HNO");
                     // A refund is linked to the receipt whose SALE_H.REFUND_LINK equals hdate
                     // concatenated with hno. That UUID becomes the header's referenceUUID.
-                    sb1.AppendLine("WHERE ('" + EscapeSqlValue(hdate) + "'+'" + EscapeSqlValue(hno) + "') = H.REFUND_LINK");
-                    referenceUUID = clsDBProcess.DBSelect(sb1.ToString()).ToString();
+                    refundSql.AppendLine("WHERE ('" + EscapeSqlValue(hdate) + "'+'" + EscapeSqlValue(hno) + "') = H.REFUND_LINK");
+                    referenceUUID = clsDBProcess.DBSelect(refundSql.ToString()).ToString();
                 }
 
                 var itemsDataRecords = new List<ItemData>();

@@ -78,18 +78,18 @@ namespace DorteRel.Repositories
             // isOldLogic is read from config but never used below.
             var isOldLogic = clsConfig.codevals("CF120", 6) == "1";
             clsUtil.L4NLogger.AppendLog(" Beginning of InsertFinalPay \n");
-            var num = 0;
+            var clearGbn = 0;
             // CLEAR_GBN is "0" when the table is to be cleared and "3" when it must stay open; the
             // procedure receives it as a single character.
             if (dontClearTable)
-                num = 3;
-            string str1 = clsConfig.codevals("CF110", 2);
+                clearGbn = 3;
+            string closeTimeText = clsConfig.codevals("CF110", 2);
             // CF110 holds the close time as four digits, e.g. "1430" becomes "14:30" for the
             // CHAR(5) @CLOSETIME. A value shorter than four characters throws here.
-            string str2 = str1.Substring(0, 2) + ":" + str1.Substring(2, 2);
-            string str3 = "";
-            // str3 is the number format for the points value sent to the procedure.
-            clsConfig.getformat("110", ref str3);
+            string closeTime = closeTimeText.Substring(0, 2) + ":" + closeTimeText.Substring(2, 2);
+            string pointFormat = "";
+            // pointFormat is the number format for the points value sent to the procedure.
+            clsConfig.getformat("110", ref pointFormat);
             // Checks are closed one at a time in the order given; a failed procedure result stops
             // the loop and returns false, leaving later checks unprocessed.
             while (checksQ.Count > 0)
@@ -112,7 +112,7 @@ namespace DorteRel.Repositories
                 var priviousPointsCount = orderJsonData?.Points?.PointsRewards;
                 var pointCommand = CreateCheckCommand("SELECT dbo.F_CALCPOINT(@SALEDATE, @CHECK_NO, @POINT_CONFIG)", check.saledate, check.check_num);
                 pointCommand.Parameters.AddWithValue("@POINT_CONFIG", clsConfig.codevals("CF130", 8) ?? "");
-                var str4 = SelectValue(pointCommand);
+                var addPoints = SelectValue(pointCommand);
                 var numSql = "SELECT count(*) AS PointPaymentCount FROM ORDER_AC WHERE SALEDATE=@SALEDATE AND CHECK_NO=@CHECK_NO AND PAY_TYPE='PY105'";
                 bool CalculatePointsAgainIfTheHasPointsPayment = clsConfig.codevals("CF130", 13).ToBool();
                 var pointPaymentCountText = SelectValue(CreateCheckCommand(numSql, check.saledate, check.check_num));
@@ -121,20 +121,20 @@ namespace DorteRel.Repositories
                 // Only cash settlements earn points; any other settle type forces zero before
                 // formatting.
                 if (settleType != SettleType.Cash)
-                    str4 = "0";
+                    addPoints = "0";
 
                 // A check that already has a points payment (PY105) earns no new points unless
                 // CF130 position 13 allows recalculating.
                 if (pointPaymentCount == 0 || CalculatePointsAgainIfTheHasPointsPayment)
                 {
-                    str4 = str2float(str4).ToString(str3);
+                    addPoints = str2float(addPoints).ToString(pointFormat);
                 }
                 else
-                    str4 = str2float(0).ToString(str3);
+                    addPoints = str2float(0).ToString(pointFormat);
                 // Stored points from the source data override the cash rule and the points-payment
                 // rule alike.
                 if (priviousPointsCount is not null)
-                    str4 = ((double)priviousPointsCount).ToString(str3);
+                    addPoints = ((double)priviousPointsCount).ToString(pointFormat);
 
                 var customerCode = string.IsNullOrEmpty(check.customercode) ? "" : check.customercode.Trim();
                 if (string.IsNullOrEmpty(customerCode))
@@ -142,7 +142,7 @@ namespace DorteRel.Repositories
                     // An empty customer code falls back to the walk-in code "10000000", which
                     // never earns points.
                     customerCode = "10000000";
-                    str4 = "0";
+                    addPoints = "0";
                 }
                 // A code with no matching CUSTOMER row is also replaced by the walk-in code, but
                 // the points already worked out are kept.
@@ -220,7 +220,7 @@ namespace DorteRel.Repositories
                 objCommand.Parameters.Add(objParm);
 
                 objParm = new SqlParameter("@CLOSETIME", SqlDbType.Char, 5);
-                objParm.Value = str2;
+                objParm.Value = closeTime;
                 objCommand.Parameters.Add(objParm);
 
                 objParm = new SqlParameter("@CASHBOX", SqlDbType.Char, 5);
@@ -242,11 +242,11 @@ namespace DorteRel.Repositories
                 objCommand.Parameters.Add(objParm);
 
                 objParm = new SqlParameter("@ADDPOINT", SqlDbType.Decimal);
-                objParm.Value = str2float(str4);
+                objParm.Value = str2float(addPoints);
                 objCommand.Parameters.Add(objParm);
 
                 objParm = new SqlParameter("@CLEAR_GBN", SqlDbType.Char, 1);
-                objParm.Value = num.ToString();
+                objParm.Value = clearGbn.ToString();
                 objCommand.Parameters.Add(objParm);
 
                 objParm = new SqlParameter("@PAGERNO", SqlDbType.Int);
@@ -274,15 +274,15 @@ namespace DorteRel.Repositories
                 objCommand.CommandText = "PROC_SALE_PROCESS";
 
                 L4NLogger.AppendLog($" PROC_SALE_PROCESS Start for Table {check.tab_code} And SaleDate {check.saledate} And Check No {check.check_num}");
-                DataTable dt2 = new DataTable();
+                DataTable procResult = new DataTable();
                 var success = false;
                 // The procedure returns one row with RESULT, HDATE and HNO. RESULT 0 or below
                 // means success; an unreadable RESULT counts as failure.
-                if (DBSelect(objCommand, dt2, true) == 0 && dt2.Rows.Count > 0)
+                if (DBSelect(objCommand, procResult, true) == 0 && procResult.Rows.Count > 0)
                 {
                     try
                     {
-                        success = Convert.ToInt32(dt2.Rows[0]["RESULT"].ToString()) > 0 ? false : true;
+                        success = Convert.ToInt32(procResult.Rows[0]["RESULT"].ToString()) > 0 ? false : true;
                     }
                     catch
                     {
@@ -292,8 +292,8 @@ namespace DorteRel.Repositories
 
                     // HDATE and HNO name the new sale record and are used for every follow-up
                     // step, even when RESULT signals failure.
-                    var HDAte = dt2.Rows[0]["HDATE"].ToString();
-                    var HNo = dt2.Rows[0]["HNO"].ToString();
+                    var HDAte = procResult.Rows[0]["HDATE"].ToString();
+                    var HNo = procResult.Rows[0]["HNO"].ToString();
 
                     // Because of the operator grouping, cash over on any process type also writes
                     // a short/over record, while a shortage only does so for deliveries.

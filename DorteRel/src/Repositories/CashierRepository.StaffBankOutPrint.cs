@@ -146,7 +146,7 @@ namespace DorteRel.Repositories
                     {
                         // Each entry is split into three columns on "|". The trailing "|2" is
                         // passed on to the printer as part of the content.
-                        list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", string.Format("{0}|{1, 25}|{2}|2", getmsg(1778), (object)getmsg("1911"), (object)getmsg("1523"))));
+                        list.Add(DocumentPrinter.GetContent("STR", "ALIGNTRIPLE2", string.Format("{0}|{1, 25}|{2}|2", getmsg(1778), getmsg("1911"), getmsg("1523"))));
                         list.Add(DocumentPrinter.GetContent("STR", "LINE1"));
                         // printColumn stays true unless setting CF171 is "1". In that case each tender
                         // column is printed only when its count in the first row is non-zero,

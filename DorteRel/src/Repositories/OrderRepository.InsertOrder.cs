@@ -1016,7 +1016,7 @@ namespace DorteRel.Repositories
                                     {
                                         try
                                         {
-                                            var resultErrorMsg = await ((IOrderService)new OrderService()).TrySendToSubscribers(order);
+                                            var resultErrorMsg = await new OrderService().TrySendToSubscribers(order);
                                             if (!string.IsNullOrWhiteSpace(resultErrorMsg))
                                             {
                                                 clsUtil.TryShowMessageBox("Error", $"Error Sending Order ({order.TableInfo.saledate}-{order.TableInfo.check_num}) To Delivery Provider:{Environment.NewLine}{resultErrorMsg}");

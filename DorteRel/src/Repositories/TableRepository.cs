@@ -8,7 +8,6 @@ using System.Linq;
 using DorteRel.Helper;
 using DorteRel.Exceptions;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace DorteRel.Repositories
 {
@@ -158,8 +157,8 @@ namespace DorteRel.Repositories
                 sb.AppendLine("VALUES (@TAB_CODE, @floor_code, @max_guest");
                 sb.AppendLine($", @use_time, @picture, '{tableInfo.ConvertBooleanToString(tableInfo.Smoking)}'");
                 sb.AppendLine($", '{tableInfo.ConvertBooleanToString(tableInfo.Windows)}', '{tableInfo.ConvertBooleanToString(tableInfo.Booth)}', '{tableInfo.ConvertBooleanToString(tableInfo.Privacy)}'");
-                sb.AppendLine($", '{(table as Control).Location.X}', '{(table as Control).Location.Y}', '{LOCZ}', '{(table as Control).Width}'");
-                sb.AppendLine($", '{(table as Control).Height}', @tab_emp, '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', {(int)tableInfo.ChargeType}, {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}, {tableInfo.AllowedPeriod}, {table.Sort})");
+                sb.AppendLine($", '{table.Location.X}', '{table.Location.Y}', '{LOCZ}', '{table.Width}'");
+                sb.AppendLine($", '{table.Height}', @tab_emp, '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', {(int)tableInfo.ChargeType}, {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}, {tableInfo.AllowedPeriod}, {table.Sort})");
 
                 sb.AppendLine("END");
                 sb.AppendLine("ELSE");
@@ -171,8 +170,8 @@ namespace DorteRel.Repositories
                 sb.AppendLine("SET MAXGUEST = @max_guest");
                 sb.AppendLine($", USETIME = @use_time, PICTURE = @picture, SMOKING = '{tableInfo.ConvertBooleanToString(tableInfo.Smoking)}'");
                 sb.AppendLine($", WINDOW = '{tableInfo.ConvertBooleanToString(tableInfo.Windows)}', BOOTH = '{tableInfo.ConvertBooleanToString(tableInfo.Booth)}', PRIVACY = '{tableInfo.ConvertBooleanToString(tableInfo.Privacy)}'");
-                sb.AppendLine($", LOCX = '{(table as Control).Location.X}', LOCY = '{(table as Control).Location.Y}', LOCZ = '{LOCZ}', WIDTH = '{(table as Control).Width}'");
-                sb.AppendLine($", HEIGHT = '{(table as Control).Height}', TAB_EMP = @tab_emp, IS_SMALLTABLE = '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', CHARGETYPE = {(int)tableInfo.ChargeType}, CHARGE = {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}");
+                sb.AppendLine($", LOCX = '{table.Location.X}', LOCY = '{table.Location.Y}', LOCZ = '{LOCZ}', WIDTH = '{table.Width}'");
+                sb.AppendLine($", HEIGHT = '{table.Height}', TAB_EMP = @tab_emp, IS_SMALLTABLE = '{tableInfo.ConvertBooleanToString(tableInfo.IsSmallTable)}', CHARGETYPE = {(int)tableInfo.ChargeType}, CHARGE = {(tableInfo.ChargeType == Models.Enum.TableChargeType.NoCharge ? "NULL" : Util.GetValueOrNULL(tableInfo.Charge.ToString(), false))}");
                 sb.AppendLine($", ALLOWED_PERIOD = '{tableInfo.AllowedPeriod}'");
                 sb.AppendLine($", Sort = '{table.Sort}'");
                 sb.AppendLine("     WHERE TAB_CODE = @table_code");

@@ -391,7 +391,6 @@ namespace DorteRel.Repositories
         }
         public static string GetCustomerCodeByPhone(string phone)
         {
-            DataTable dt = new DataTable();
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("select dbo.F_GET_CUSTOMERCODE_BY_PHONE('" + SqlEscape(phone) + "')");
             string val = clsDBProcess.DBSelect(sql.ToString(), true);
@@ -412,7 +411,6 @@ namespace DorteRel.Repositories
 
         public static string GetPhoneByCustomerCode(string customerCode)
         {
-            DataTable dt = new DataTable();
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("DECLARE @Phone varchar(max)");
             sql.AppendLine("SELECT TOP 1 @Phone = PHONE FROM CUSTOMER WHERE CUSTOMER_CODE = '" + SqlEscape(customerCode) + "'");
@@ -429,7 +427,6 @@ namespace DorteRel.Repositories
 
         public static string GetCustomerName(string phone)
         {
-            DataTable dt = new DataTable();
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("SELECT LASTNAME FROM CUSTOMER ");
             sql.AppendLine("WHERE CUSTOMER_CODE = dbo.F_GET_CUSTOMERCODE_BY_PHONE('" + SqlEscape(phone) + "')");

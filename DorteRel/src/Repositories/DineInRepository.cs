@@ -30,10 +30,6 @@ namespace DorteRel.Repositories
 
         public static bool FN_Chked_UPDATE(DataSet ds, SortedList<string, bool> sl, string TabCode, string Checkno, bool MoveJoin, Moving G_Move = new Moving(), bool moveCharge = false, bool moveWithoutCharge = false, string posID = null)
         {
-            ArrayList list_cmd1 = new ArrayList();
-            ArrayList list_cmd2 = new ArrayList();
-            ArrayList list_cmd3 = new ArrayList();
-
             posID = posID ?? clsUtil.getposid();
 
             if (MoveJoin) // If Move Or Join the orders...

@@ -50,7 +50,6 @@ namespace DorteRel.Repositories
         /// </summary>
         public static decimal F_BEGINNING_BALANCE(string hdate_from, string hno, string cashbox)
         {
-            DataTable dt_tbl = new DataTable();
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "SELECT dbo.F_BEGINNING_BALANCE(@hdate, @hno, @cashbox) ";
 
@@ -104,7 +103,6 @@ namespace DorteRel.Repositories
 
         public static decimal F_CASH_TOTAL(string hdate_from, string hno, int pos_id, string cashbox)
         {
-            DataTable dt_tbl = new DataTable();
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "SELECT dbo.F_CASH_TOTAL(@hdate, @hno, @posid, @cashbox) ";
 
@@ -121,7 +119,6 @@ namespace DorteRel.Repositories
 
         public static decimal F_CASH_TOTAL_LOCAL(string hdate_from, string hno, int pos_id, string cashbox)
         {
-            DataTable dt_tbl = new DataTable();
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "SELECT dbo.F_CASH_TOTAL_LOCAL(@hdate, @hno, @posid, @cashbox) ";
 

@@ -219,8 +219,6 @@ namespace DorteRel.Repositories
 
         public static Dictionary<SaleID, Sale> GetAllSales(string whereCluase = null)
         {
-            var dt = new DataTable();
-
             // The where clause is passed to SaleConverter as given. A null value is left to the
             // converter.
             return new SaleConverter().ToSales(whereCluase);

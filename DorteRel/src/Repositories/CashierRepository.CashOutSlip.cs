@@ -369,8 +369,7 @@ namespace DorteRel.Repositories
                 }
 
                 // slipWidth may be null, in which case the choice of width is left to GetBitmap.
-                var printer = docPrinter.GetBitmap(content, slipWidth);
-                return printer;
+                return docPrinter.GetBitmap(content, slipWidth);
             }
         }
     }

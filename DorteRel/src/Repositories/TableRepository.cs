@@ -243,8 +243,7 @@ namespace DorteRel.Repositories
                     sb.Append(Util.GenerateSQLInsertOfModel(emp, null, new KeyValuePair<string, object>("TAB_CODE", "@code")));
                     sb.AppendLine();
                     sb.AppendLine("SELECT @code");
-                    var id = DBSelect(sb.ToString(), true);
-                    return id;
+                    return DBSelect(sb.ToString(), true);
                 }
                 else
                 {

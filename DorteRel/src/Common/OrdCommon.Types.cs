@@ -4,7 +4,7 @@ namespace DorteRel.Common
     {
         /// <summary>
         /// Which copy of a card slip is printed. Only MERCHANT and CUSTOMER copies carry a copy
-        /// line; the others (the copies 016's settle screens print) print without one.
+        /// line; the others (the copies POPs' settle screens print) print without one.
         /// </summary>
         public enum PrintTarget
         {

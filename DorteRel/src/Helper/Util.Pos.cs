@@ -35,7 +35,7 @@ namespace DorteRel.Helper
         /// <summary>
         /// "modifier group - modifier" for a modifier line: characters 2 to 4 of additionalCode pick
         /// the BAS_D "MA" group, eCode the modifier; MA999 marks text the user typed. Empty when
-        /// nothing matches. (016's PME_Common.GetModifierName does the same.)
+        /// nothing matches. (POPs' PME_Common.GetModifierName does the same.)
         /// </summary>
         public static string GetModifierName(string itemCode, string eCode, string hCode, string additionalCode)
         {

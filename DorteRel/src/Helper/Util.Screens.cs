@@ -17,7 +17,7 @@ using ZENMETOR.Util;
 namespace DorteRel.Helper
 {
     /// <summary>
-    /// The helpers 016's screens call: control search, the tender screens' currency list,
+    /// The helpers POPs' screens call: control search, the tender screens' currency list,
     /// receipt-printer slips, and the payment state of an order.
     /// </summary>
     public static partial class Util

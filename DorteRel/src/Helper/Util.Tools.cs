@@ -14,7 +14,7 @@ namespace DorteRel.Helper
     public static partial class Util
     {
         /// <summary>
-        /// The accounting data transfer tool (014, DataTransferTool.exe), expected beside the
+        /// The accounting data transfer tool (DataTransferTool.exe), expected beside the
         /// running program.
         /// </summary>
         public static string AccountingToolPath => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataTransferTool.exe");
@@ -36,7 +36,7 @@ namespace DorteRel.Helper
         }
 
         /// <summary>
-        /// Starts the fiscal device tool (003, POPsSDC.exe, beside the running program) unless it
+        /// Starts the fiscal device tool (POPsSDC.exe, beside the running program) unless it
         /// is already running.
         /// </summary>
         public static void RunSDCTool()

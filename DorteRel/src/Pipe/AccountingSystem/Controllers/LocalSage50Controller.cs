@@ -22,11 +22,12 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
 
     /// <summary>
     /// The local Sage 50 integration that IntegrationFactory creates for Privolia. It opens the
-    /// company file of the connection settings through Sage 50's COM server (023's
-    /// Sage50Application) and moves the sales, payments, customers, items, journals and inventory
-    /// adjustments through 023's BO/TO objects, which exchange import/export files with that
-    /// server. The server only adds records, so what needs a deletion (deleting or changing the
-    /// payments of a sale, clearing the company) refuses with NotSupportedException.
+    /// company file of the connection settings through Sage 50's COM server
+    /// (Sage.Privolia.ManagedCOM's Sage50Application) and moves the sales, payments, customers,
+    /// items, journals and inventory adjustments through Sage.Privolia.ManagedCOM's BO/TO objects,
+    /// which exchange import/export files with that server. The server only adds records,
+    /// so what needs a deletion (deleting or changing the payments of a sale, clearing the company)
+    /// refuses with NotSupportedException.
     /// </summary>
     public class LocalSage50Controller : LocalBaseController
     {
@@ -83,8 +84,8 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
         }
 
         /// <summary>
-        /// Opens the company of the connection settings and points a 023 settings object at it.
-        /// The exchange files go to the temporary folder.
+        /// Opens the company of the connection settings and points a Sage.Privolia.ManagedCOM
+        /// settings object at it. The exchange files go to the temporary folder.
         /// </summary>
         private T Company<T>(T settings) where T : ISettings
         {

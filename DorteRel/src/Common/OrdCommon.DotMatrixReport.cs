@@ -27,52 +27,52 @@ namespace DorteRel.Common
 		public ReportObject MakeDotMatrixReportObject(DataSet da, bool isSale, string hdate, string hno)
 		{
 			string format = "";
-			string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image", "logo", "printlogo.jpg");
+			string logoPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image", "logo", "printlogo.jpg");
 			clsConfig.getformat("110", ref format);
 			// A missing logo file yields an empty path so the receipt prints without a logo.
-			if (!File.Exists(text))
-				text = string.Empty;
+			if (!File.Exists(logoPath))
+				logoPath = string.Empty;
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("SELECT * FROM CustomEntries WHERE TypeCode='DM'");
 			DataSet dataSet = new DataSet();
 			clsDBProcess.DBSelect(stringBuilder.ToString(), dataSet);
-			int num = 1;
+			int lineNo = 1;
 			List<ItemLines> list = new List<ItemLines>();
 			// Line numbers count from 1 in data set order and are independent of SNO and LNO.
-			foreach (DataRow item2 in da.Tables[1].Rows)
+			foreach (DataRow itemRow in da.Tables[1].Rows)
 			{
 				ItemLines item = new ItemLines
 				{
-					Name1 = item2["NAME1"].ToString(),
-					Name2 = item2["NAME2"].ToString(),
-					Unit = clsConfig.codevals("UN" + item2["UnitCode"].ToString(), "NAME"),
-					No = num,
-					Sno = clsUtil.str2int32(item2["SNO"]),
-					Lno = clsUtil.str2int32(item2["LNO"]),
-					Qty = clsUtil.str2float(item2["QTY"].ToString()).ToString(Util.GetQtyFormat(true)),
-					QtyFormat = Util.GetUnitFormat(item2["UNIT"].ToString())
+					Name1 = itemRow["NAME1"].ToString(),
+					Name2 = itemRow["NAME2"].ToString(),
+					Unit = clsConfig.codevals("UN" + itemRow["UnitCode"].ToString(), "NAME"),
+					No = lineNo,
+					Sno = clsUtil.str2int32(itemRow["SNO"]),
+					Lno = clsUtil.str2int32(itemRow["LNO"]),
+					Qty = clsUtil.str2float(itemRow["QTY"].ToString()).ToString(Util.GetQtyFormat(true)),
+					QtyFormat = Util.GetUnitFormat(itemRow["UNIT"].ToString())
 				};
 				// Weighed items with no stored original price show a per-unit price derived from
 				// line total over quantity, e.g. Price 12.50 for Qty 2.5 prints 5.00; any other
 				// item prints OriginalPrice as is.
-				item.UnitPrice = item2["WEIGHTCHK"]?.ToString() != "1" || clsUtil.str2float(item2["OriginalPrice"]) != 0
-					? clsUtil.str2float(item2["OriginalPrice"]).ToString(Util.GetPriceFormat(true))
-					: (clsUtil.str2float(item2["Price"]) / clsUtil.str2float(item2["Qty"])).ToString(Util.GetPriceFormat(true));
+				item.UnitPrice = itemRow["WEIGHTCHK"]?.ToString() != "1" || clsUtil.str2float(itemRow["OriginalPrice"]) != 0
+					? clsUtil.str2float(itemRow["OriginalPrice"]).ToString(Util.GetPriceFormat(true))
+					: (clsUtil.str2float(itemRow["Price"]) / clsUtil.str2float(itemRow["Qty"])).ToString(Util.GetPriceFormat(true));
 
-				item.Discount = clsUtil.str2float(item2["DC_AMT"].ToString()).ToString(Util.GetPriceFormat(true));
-				item.ItemPrice = clsUtil.str2float(item2["PRICE"].ToString()).ToString(Util.GetPriceFormat(true));
+				item.Discount = clsUtil.str2float(itemRow["DC_AMT"].ToString()).ToString(Util.GetPriceFormat(true));
+				item.ItemPrice = clsUtil.str2float(itemRow["PRICE"].ToString()).ToString(Util.GetPriceFormat(true));
 				list.Add(item);
-				num++;
+				lineNo++;
 			}
 			List<ItemModifier> itemModifiers = GetItemModifiers(da.Tables["ModifiersTbl"]);
 			List<TaxInfo> taxDetails = GetTaxDetails(da.Tables["TaxSummaryTbl"]);
 			// An empty or whitespace customer code falls back to the fixed code "10000000", so a
 			// customer DTO is always looked up.
-			string text2 = string.IsNullOrWhiteSpace(da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString()) ? "10000000" : da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString();
-			Models.IntegratorsDTOs.CustomerDTO customerDTO = CustomerRepository.GetCustomerDTO(text2);
-			List<UserDefinedDiscountInfo> list2 = new List<UserDefinedDiscountInfo>();
-			string text3 = string.Empty;
-			string text4 = string.Empty;
+			string customerCode = string.IsNullOrWhiteSpace(da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString()) ? "10000000" : da.Tables[0].Rows[0]["CUSTOMER_CODE"].ToString();
+			Models.IntegratorsDTOs.CustomerDTO customerDTO = CustomerRepository.GetCustomerDTO(customerCode);
+			List<UserDefinedDiscountInfo> userDefinedDiscounts = new List<UserDefinedDiscountInfo>();
+			string qrCode = string.Empty;
+			string kangarooRewardQrCode = string.Empty;
 			if (isSale)
 			{
 				StringBuilder stringBuilder2 = new StringBuilder();
@@ -88,14 +88,14 @@ namespace DorteRel.Common
 				stringBuilder2.AppendLine("HAVING sum(SD.DC_AMT)>0");
 				DataTable dataTable = new DataTable();
 				clsDBProcess.DBSelect(stringBuilder2.ToString(), dataTable);
-				foreach (DataRow item3 in dataTable.Rows)
+				foreach (DataRow discountRow in dataTable.Rows)
 				{
 					UserDefinedDiscountInfo item = new UserDefinedDiscountInfo
 					{
-						DiscountName = item3["USER_DEFINED"].ToString(),
-						DiscountAmount = clsUtil.str2float(item3["DISCOUNT"].ToString()).ToString(Util.GetPriceFormat(true)),
+						DiscountName = discountRow["USER_DEFINED"].ToString(),
+						DiscountAmount = clsUtil.str2float(discountRow["DISCOUNT"].ToString()).ToString(Util.GetPriceFormat(true)),
 					};
-					list2.Add(item);
+					userDefinedDiscounts.Add(item);
 				}
 
 				// The builder collects into a throwaway list; only the strings returned by the QR
@@ -106,13 +106,13 @@ namespace DorteRel.Common
 				// FIRST_DATE must parse as a date here, otherwise the sale receipt throws before
 				// any QR is produced.
 				DateTime hDate = DateTime.Parse(da.Tables[0].Rows[0]["FIRST_DATE"].ToString());
-				text3 = this.TryPrintEnvoicingQR(hdate, hno, printer, TotalDue, taxValues, hDate, true);
-				text4 = this.TryPrintKangarooRewardsQR(isSale, hdate, hno, printer, true);
+				qrCode = this.TryPrintEnvoicingQR(hdate, hno, printer, TotalDue, taxValues, hDate, true);
+				kangarooRewardQrCode = this.TryPrintKangarooRewardsQR(isSale, hdate, hno, printer, true);
 			}
 			List<PaymentLine> paymentLines = GetPaymentLines(da.Tables["AccountTbl"]);
 			// Sales subtract DC_AMT from gross, orders subtract DC_ALL, because the two documents
 			// carry their discount totals in different columns.
-			double num2 = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_AMT"].ToString())) : (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_ALL"].ToString()));
+			double netAmount = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_AMT"].ToString())) : (clsUtil.str2float(da.Tables[0].Rows[0]["GrossSales"].ToString()) - clsUtil.str2float(da.Tables[0].Rows[0]["DC_ALL"].ToString()));
 			// Customer address parts come from CustomerTbl only for sales, which must then hold at
 			// least one row; orders leave them blank.
 			string deliveryAddress = isSale ? da.Tables["CustomerTbl"].Rows[0]["Address"].ToString() : "";
@@ -121,10 +121,10 @@ namespace DorteRel.Common
 			string city = isSale ? da.Tables["CustomerTbl"].Rows[0]["City"].ToString() : "";
 			string zip = isSale ? da.Tables["CustomerTbl"].Rows[0]["Zip"].ToString() : "";
 			string _strReportType = isSale ? da.Tables[0].Rows[0]["SALETYPE"].ToString() : "CO";
-			double num3 = clsUtil.str2float(da.Tables["AccountTbl"].AsEnumerable().Sum(m => clsUtil.str2float(m["APPAMT"].ToString())));
+			double appliedAmount = clsUtil.str2float(da.Tables["AccountTbl"].AsEnumerable().Sum(m => clsUtil.str2float(m["APPAMT"].ToString())));
 			// Change is total due minus everything applied across payments; for orders it is
 			// always zero.
-			double num4 = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()) - num3) : 0;
+			double change = isSale ? (clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()) - appliedAmount) : 0;
 			// With the CF172 setting on, sale receipts show the stored reference number as the
 			// check number instead of the sale number.
 			string checkNo = isSale ? (clsConfig.codevals("CF172", 8) == "1" ? da.Tables[0].Rows[0]["RefNumber"].ToString() : hno) : hno;
@@ -138,18 +138,18 @@ namespace DorteRel.Common
 			bool showHeader = isSale ? clsConfig.codevals("172", 7).ToBool() : clsConfig.codevals("CF173", 7).ToBool();
 			double payAmount = paymentLines.Sum(m => clsUtil.str2float(m.PaymentAmount));
 			double totalAmount = clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString());
-			return new ReportObject(list, itemModifiers, list2, taxDetails, paymentLines)
+			return new ReportObject(list, itemModifiers, userDefinedDiscounts, taxDetails, paymentLines)
 			{
-				QRCode = text3,
-				KangarooRewardQRCode = text4,
+				QRCode = qrCode,
+				KangarooRewardQRCode = kangarooRewardQrCode,
 				FooterMessage = da.Tables[0].Rows[0]["NOTE"].ToString(),
-				CustomerCode = text2,
+				CustomerCode = customerCode,
 				CustomerName = customerDTO.FIRSTNAME + customerDTO.MIDDLEINITIAL + customerDTO.LASTNAME,
 				CustomerAddress = customerDTO.Addresses.Count > 0 ?  customerDTO.Addresses[0].Address:"",
 				CustomerPhone = (string.IsNullOrWhiteSpace(customerDTO.PHONE) ? customerDTO.MOBILE : customerDTO.PHONE),
 				CustomerTRN = customerDTO.TRN,
 				CardNo = da.Tables[5].Rows.Count > 0 ? (da.Tables[5].Rows[0]["COMPANYNO"].ToString() + " ") : "",
-				Change = num4.ToString(Util.GetPriceFormat(true)),
+				Change = change.ToString(Util.GetPriceFormat(true)),
 				CheckNo = checkNo,
 				SaleDate = da.Tables[0].Rows[0]["FIRST_DATE"].ToString(),
 				DiscountTotal = clsUtil.str2float(da.Tables[0].Rows[0]["DC_AMT"].ToString()).ToString(Util.GetPriceFormat(true)),
@@ -158,12 +158,12 @@ namespace DorteRel.Common
 				AmountDue = clsUtil.str2float(da.Tables[0].Rows[0]["TOTALDUE"].ToString()).ToString(Util.GetPriceFormat(true)),
 				Gratuity = clsUtil.str2float(da.Tables[0].Rows[0]["TIP_AMT"].ToString()).ToString(Util.GetPriceFormat(true)),
 				ItemCount = da.Tables[1].Rows.Cast<DataRow>().Sum(m => clsUtil.str2float(m["QTY"].ToString())),
-				NetAmount = num2.ToString(Util.GetPriceFormat(true)),
+				NetAmount = netAmount.ToString(Util.GetPriceFormat(true)),
 				TotalAmount = totalAmount.ToString(Util.GetPriceFormat(true)),
 				PayAmount = payAmount.ToString(Util.GetPriceFormat(true)),
 				Balance = payAmount > 0 ? (totalAmount - payAmount).ToString(Util.GetPriceFormat(true)) : "",
 				EmployeeName = da.Tables[0].Rows[0]["EMPNAME"].ToString(),
-				LogoPath = text,
+				LogoPath = logoPath,
 				ShowHeader = !showHeader,
 				TotalTax = clsUtil.str2float(da.Tables[0].Rows[0]["TAX"].ToString()).ToString(Util.GetPriceFormat(true)),
 				PrimaryHeader = particular1,
@@ -184,73 +184,73 @@ namespace DorteRel.Common
 			// to their item line.
 			List<ItemModifier> GetItemModifiers(DataTable dt)
 			{
-				List<ItemModifier> list4 = new List<ItemModifier>();
-				foreach (DataRow item4 in dt.Rows)
+				List<ItemModifier> modifiers = new List<ItemModifier>();
+				foreach (DataRow modifierRow in dt.Rows)
 				{
-					ItemModifier item5 = new ItemModifier
+					ItemModifier modifier = new ItemModifier
 					{
-						No = clsUtil.str2int32(item4["SNO"]),
-						Sno = clsUtil.str2int32(item4["SNO"]),
-						Lno = clsUtil.str2int32(item4["LNO"]),
-						ModifierName = item4["NAME"].ToString(),
-						SecondModifierName = item4["NAME2"].ToString(),
-						ModifierPrice = clsUtil.str2float(item4["PRICE"].ToString()).ToString(Util.GetPriceFormat(true))
+						No = clsUtil.str2int32(modifierRow["SNO"]),
+						Sno = clsUtil.str2int32(modifierRow["SNO"]),
+						Lno = clsUtil.str2int32(modifierRow["LNO"]),
+						ModifierName = modifierRow["NAME"].ToString(),
+						SecondModifierName = modifierRow["NAME2"].ToString(),
+						ModifierPrice = clsUtil.str2float(modifierRow["PRICE"].ToString()).ToString(Util.GetPriceFormat(true))
 					};
-					list4.Add(item5);
+					modifiers.Add(modifier);
 				}
-				return list4;
+				return modifiers;
 			}
 
 			// Taxes with a zero amount are dropped so they never appear on the receipt.
 			List<TaxInfo> GetTaxDetails(DataTable dt)
 			{
-				List<TaxInfo> list4 = new List<TaxInfo>();
-				foreach (DataRow item4 in dt.Rows)
+				List<TaxInfo> taxes = new List<TaxInfo>();
+				foreach (DataRow taxRow in dt.Rows)
 				{
-					double num5 = clsUtil.str2float(item4["TaxAmount"].ToString());
-					if (num5 != 0.0)
+					double taxAmount = clsUtil.str2float(taxRow["TaxAmount"].ToString());
+					if (taxAmount != 0.0)
 					{
-						TaxInfo item5 = new TaxInfo
+						TaxInfo tax = new TaxInfo
 						{
-							TaxName = item4["SnapshotTaxName"].ToString(),
-							SecondTaxName = item4["SnapshotTaxName2"].ToString(),
-							TaxAmount = num5.ToString(Util.GetPriceFormat(true))
+							TaxName = taxRow["SnapshotTaxName"].ToString(),
+							SecondTaxName = taxRow["SnapshotTaxName2"].ToString(),
+							TaxAmount = taxAmount.ToString(Util.GetPriceFormat(true))
 						};
-						list4.Add(item5);
+						taxes.Add(tax);
 					}
 				}
-				return list4;
+				return taxes;
 			}
 
 			// Builds payment lines, using the LANGUAGE table entry named by FILED20 for the
 			// English and Arabic payment names when it is set.
 			List<PaymentLine> GetPaymentLines(DataTable dt)
 			{
-				List<PaymentLine> list4 = new List<PaymentLine>();
-				foreach (DataRow item4 in dt.Rows)
+				List<PaymentLine> lines = new List<PaymentLine>();
+				foreach (DataRow paymentRow in dt.Rows)
 				{
-					string text5 = item4["NAME"].ToString();
-					string text6 = text5;
-					string text7 = null;
-					if (!string.IsNullOrWhiteSpace(item4["FILED20"].ToString()))
+					string name = paymentRow["NAME"].ToString();
+					string englishName = name;
+					string arabicName = null;
+					if (!string.IsNullOrWhiteSpace(paymentRow["FILED20"].ToString()))
 					{
-						text6 = clsDBProcess.DBSelect($"SELECT ENG FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(item4["FILED20"])}", true);
-						text7 = clsDBProcess.DBSelect($"SELECT ARA FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(item4["FILED20"])}", true);
+						englishName = clsDBProcess.DBSelect($"SELECT ENG FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(paymentRow["FILED20"])}", true);
+						arabicName = clsDBProcess.DBSelect($"SELECT ARA FROM [LANGUAGE] WHERE ID={clsUtil.str2int32(paymentRow["FILED20"])}", true);
 					}
-					PaymentLine item5 = new PaymentLine
+					PaymentLine paymentLine = new PaymentLine
 					{
-						PaymentName = ((!string.IsNullOrWhiteSpace(text6)) ? text6 : text5),
-						SecondPaymentName = text7,
-						CardName = item4["CARDCOMPANY_NAME"].ToString(),
-						PayType = item4["PAY_TYPE"].ToString(),
-						CashPaid = clsUtil.str2float(item4["CASH_PAID"]).ToString(Util.GetPriceFormat(true)),
-						CashChange = clsUtil.str2float(item4["CASH_CHANGE"]).ToString(Util.GetPriceFormat(true)),
-						CardNo = item4["IDSTR"].ToString(),
-						PaymentAmount = clsUtil.str2float(item4["APPAMT"].ToString()).ToString(Util.GetPriceFormat(true))
+						PaymentName = ((!string.IsNullOrWhiteSpace(englishName)) ? englishName : name),
+						SecondPaymentName = arabicName,
+						CardName = paymentRow["CARDCOMPANY_NAME"].ToString(),
+						PayType = paymentRow["PAY_TYPE"].ToString(),
+						CashPaid = clsUtil.str2float(paymentRow["CASH_PAID"]).ToString(Util.GetPriceFormat(true)),
+						CashChange = clsUtil.str2float(paymentRow["CASH_CHANGE"]).ToString(Util.GetPriceFormat(true)),
+						CardNo = paymentRow["IDSTR"].ToString(),
+						PaymentAmount = clsUtil.str2float(paymentRow["APPAMT"].ToString()).ToString(Util.GetPriceFormat(true))
 					};
-					list4.Add(item5);
+					lines.Add(paymentLine);
 				}
-				return list4;
+				return lines;
 			}
 		}
 
@@ -264,12 +264,11 @@ namespace DorteRel.Common
 				return null;
 			// Sales and orders are read from different tables keyed by different date and number
 			// columns.
-			string text = isSale ? "SALE" : "ORDER";
-			string text2 = isSale ? "HDATE" : "SALEDATE";
-			string text3 = isSale ? "HNO" : "CHECK_NO";
-			DataSet orderBillDataSet = GetOrderBillDataSet(isSale, text2, text3, text, _strsaledate, _check_no);
-			DataTable item = Item_Print_Table();
-			DirectPrint_Label(orderBillDataSet, item);
+			string tableName = isSale ? "SALE" : "ORDER";
+			string saleDateCol = isSale ? "HDATE" : "SALEDATE";
+			string checkNoCol = isSale ? "HNO" : "CHECK_NO";
+			DataSet orderBillDataSet = GetOrderBillDataSet(isSale, saleDateCol, checkNoCol, tableName, _strsaledate, _check_no);
+			DirectPrint_Label(orderBillDataSet, Item_Print_Table());
 			// The data set is released once the labels have been printed.
 			orderBillDataSet.Dispose();
 			return null;

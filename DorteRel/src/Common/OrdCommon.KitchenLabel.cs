@@ -245,7 +245,7 @@ namespace DorteRel.Common
             foreach (string key in slTable.Keys)
             {
                 arr = new List<string[]>();
-                ArrayList list2 = (ArrayList)slTable[key];
+                ArrayList groupEntries = (ArrayList)slTable[key];
 
                 arr.Add(DocumentPrinter.GetContent("STR", "", ""));
 
@@ -270,7 +270,7 @@ namespace DorteRel.Common
                 }
                 #endregion
                 arr.Add(DocumentPrinter.GetContent("FONT", "FONT1", ""));
-                foreach (string[] str in list2)
+                foreach (string[] str in groupEntries)
                 {
                     double dquantity = 0;
                     string scquantity = "";

@@ -118,9 +118,9 @@ namespace DorteRel.Common
                 // The address prints for busi_type R or A or a delivery order, or when that order
                 // type's TIN flag is on. printTINForPickup is not tied to a busi_type, so it alone
                 // enables the block for every order type.
-                var flag1 = busi_type == "R" || busi_type == "A" || isDelivery;
-                var flag2 = (busi_type == "T" && printTINForDelivery) || (busi_type == "D" && printTINForDineIn) || printTINForPickup;
-                if ((flag1 || flag2 ) && dtCustomer != null  && dtCustomer.Rows.Count > 0)
+                var addressOrderType = busi_type == "R" || busi_type == "A" || isDelivery;
+                var tinFlagOn = (busi_type == "T" && printTINForDelivery) || (busi_type == "D" && printTINForDineIn) || printTINForPickup;
+                if ((addressOrderType || tinFlagOn ) && dtCustomer != null  && dtCustomer.Rows.Count > 0)
                 {
                     // Only the first customer row is used. Each named column must exist in
                     // dtCustomer, or the indexer throws.

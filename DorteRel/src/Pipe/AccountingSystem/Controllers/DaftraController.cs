@@ -307,9 +307,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                     // product list is read again.
                     List<string> itemList = new List<string> { "Discount", "Surcharge", "Gratuity", "Delivery Charge", "Table Charge" };
                     bool shouldReload = false;
-                    foreach (string item2 in itemList)
+                    foreach (string chargeName in itemList)
                     {
-                        if (item.Data.Count <= 0 || !item.Data.Any(m => m.Product.Name.Equals(item2, StringComparison.InvariantCultureIgnoreCase)))
+                        if (item.Data.Count <= 0 || !item.Data.Any(m => m.Product.Name.Equals(chargeName, StringComparison.InvariantCultureIgnoreCase)))
                         {
                             shouldReload = true;
                             var newProduct = new InsertProduct
@@ -319,7 +319,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                                     Staff_id = 0,
                                     Supplier_id = 0,
                                     Deactivate = false,
-                                    Description = item2,
+                                    Description = chargeName,
                                     Discount = null,
                                     Discount_type = null,
                                     Duration_minutes = 0,
@@ -331,7 +331,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                                     Follow_up_status = null,
                                     Low_stock_thershold = 0,
                                     Minimum_Price = 0,
-                                    Name = Regex.Replace(item2, "\\/|~|#|@|%|£|\\$|&|\\*|\\^", " "),
+                                    Name = Regex.Replace(chargeName, "\\/|~|#|@|%|£|\\$|&|\\*|\\^", " "),
                                     Notes = "",
                                     Product_code = "",
                                     Profit_margin = null,
@@ -388,9 +388,9 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                         taxPOPsList = itemPOPsList;
                     }
 
-                    foreach (var item2 in Enum.GetValues(ItemClassesEnum))
+                    foreach (var itemClass in Enum.GetValues(ItemClassesEnum))
                     {
-                        itemsPOPList.Add(new Entry(Enum.GetName(ItemClassesEnum, item2), item2.ToString().Replace("_", " ")));
+                        itemsPOPList.Add(new Entry(Enum.GetName(ItemClassesEnum, itemClass), itemClass.ToString().Replace("_", " ")));
                     }
 
                     var siteInfo = daftraRequest.Get<GetSiteResponse>(domain + "api2/site_info.json");

@@ -251,30 +251,30 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                         item.ORSalesPurchase.SalesOrPurchase.ORPrice.Price.SetValue(mItem.Price);
                         break;
                     case QuickbooksItemClasses.Inventory:
-                        QBFC13Lib.IItemInventoryAdd item2 = e.AppendItemInventoryAddRq();
-                        item2.Name.SetValue(mItem.Name);
-                        item2.SalesPrice.SetValue(mItem.Price);
-                        item2.PurchaseCost.SetValue(mItem.Cost);
-                        item2.IncomeAccountRef.FullName.SetValue(accountsName[0]);
-                        item2.AssetAccountRef.FullName.SetValue(accountsName[1]);
-                        item2.COGSAccountRef.FullName.SetValue(accountsName[2]);
+                        QBFC13Lib.IItemInventoryAdd inventoryItem = e.AppendItemInventoryAddRq();
+                        inventoryItem.Name.SetValue(mItem.Name);
+                        inventoryItem.SalesPrice.SetValue(mItem.Price);
+                        inventoryItem.PurchaseCost.SetValue(mItem.Cost);
+                        inventoryItem.IncomeAccountRef.FullName.SetValue(accountsName[0]);
+                        inventoryItem.AssetAccountRef.FullName.SetValue(accountsName[1]);
+                        inventoryItem.COGSAccountRef.FullName.SetValue(accountsName[2]);
                         break;
                     case QuickbooksItemClasses.Non_Inventory_Part:
-                        QBFC13Lib.IItemNonInventoryAdd item3 = e.AppendItemNonInventoryAddRq();
-                        item3.Name.SetValue(mItem.Name);
-                        item3.ORSalesPurchase.SalesOrPurchase.AccountRef.FullName.SetValue(accountsName[0]);
-                        item3.ORSalesPurchase.SalesOrPurchase.ORPrice.Price.SetValue(mItem.Price);
+                        QBFC13Lib.IItemNonInventoryAdd nonInventoryItem = e.AppendItemNonInventoryAddRq();
+                        nonInventoryItem.Name.SetValue(mItem.Name);
+                        nonInventoryItem.ORSalesPurchase.SalesOrPurchase.AccountRef.FullName.SetValue(accountsName[0]);
+                        nonInventoryItem.ORSalesPurchase.SalesOrPurchase.ORPrice.Price.SetValue(mItem.Price);
                         break;
                     case QuickbooksItemClasses.Inventory_Assembly:
-                        QBFC13Lib.IItemInventoryAssemblyAdd item4 = e.AppendItemInventoryAssemblyAddRq();
-                        item4.Name.SetValue(mItem.Name);
-                        item4.SalesPrice.SetValue(mItem.Price);
-                        item4.IncomeAccountRef.FullName.SetValue(accountsName[0]);
-                        item4.AssetAccountRef.FullName.SetValue(accountsName[1]);
-                        item4.COGSAccountRef.FullName.SetValue(accountsName[2]);
+                        QBFC13Lib.IItemInventoryAssemblyAdd assemblyItem = e.AppendItemInventoryAssemblyAddRq();
+                        assemblyItem.Name.SetValue(mItem.Name);
+                        assemblyItem.SalesPrice.SetValue(mItem.Price);
+                        assemblyItem.IncomeAccountRef.FullName.SetValue(accountsName[0]);
+                        assemblyItem.AssetAccountRef.FullName.SetValue(accountsName[1]);
+                        assemblyItem.COGSAccountRef.FullName.SetValue(accountsName[2]);
                         foreach (var receipeItem in mItem.ReceipeItems)
                         {
-                            var receipe = item4.ItemInventoryAssemblyLineList.Append();
+                            var receipe = assemblyItem.ItemInventoryAssemblyLineList.Append();
                             receipe.Quantity.SetValue(receipeItem.InventoryConvertRate.Value);
                             receipe.ItemInventoryRef.ListID.SetValue((dynamic)GetOrInsertItem(receipeItem, accountsName, QuickbooksItemClasses.Inventory));
                         }

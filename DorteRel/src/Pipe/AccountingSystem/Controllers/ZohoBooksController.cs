@@ -795,10 +795,10 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 					var reportingTags = DataBuilder.GetReportingTags();
 					if (reportingTags.Count > 0) {
 						zItem.tags = new List<ReportingTag>();
-						foreach (var item1 in reportingTags) {
+						foreach (var tag in reportingTags) {
 							zItem.tags.Add(new ReportingTag() {
-								tag_id = item1.Key.ID,
-								tag_option_id = item1.Value.ID
+								tag_id = tag.Key.ID,
+								tag_option_id = tag.Value.ID
 							});
 						}
 					}

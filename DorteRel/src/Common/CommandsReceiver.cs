@@ -1900,11 +1900,11 @@ namespace DorteRel.Common
                     {
                         if (type.IsEnum)
                         {
-                            result = (T)((object)Enum.Parse(type, commandData[index].ToString()));
+                            result = (T)Enum.Parse(type, commandData[index].ToString());
                         }
                         else
                         {
-                            result = (T)((object)Convert.ChangeType(commandData[index], type));
+                            result = (T)Convert.ChangeType(commandData[index], type);
                         }
                     }
                     else

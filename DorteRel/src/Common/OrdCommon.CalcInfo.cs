@@ -246,7 +246,7 @@ namespace DorteRel.Common
                     // table named HouseAccounBalanceTbl, which must hold a row 0.
                     var houseAccount = clsUtil.str2float(da.Tables["HouseAccounBalanceTbl"].Rows[0]["HouseAccount"]);
                     var settle = clsUtil.str2float(da.Tables["HouseAccounBalanceTbl"].Rows[0]["SETTLEMENT"]);
-                    PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("9082") + " : " + (clsUtil.str2float((object)(houseAccount - settle))).ToString(strformat), alignment: Alignment.Left);
+                    PrintLineInTwoLanguages(_arr, POPMC.clsConfig.getprintmsg("9082") + " : " + (clsUtil.str2float(houseAccount - settle)).ToString(strformat), alignment: Alignment.Left);
                 }
                 _arr.Add(GetContent("STR", "LINE1", ""));
             }

@@ -267,7 +267,7 @@ namespace DorteRel.Common
             {
                 // The subtotal is printed before the charges are taken out of _nettotal. Because
                 // of that it still includes the surcharge, delivery charge, table charge and tip.
-                content.Add(POSPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(clsConfig.getprintmsg("1595") + " : ", WrapAmountValue(Models.Enum.PrintTo.Receipt, clsUtil.str2float((object)_nettotal).ToString(msg_currency)))));
+                content.Add(POSPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(clsConfig.getprintmsg("1595") + " : ", WrapAmountValue(Models.Enum.PrintTo.Receipt, clsUtil.str2float(_nettotal).ToString(msg_currency)))));
             }
             // Each positive charge is taken away from _nettotal in turn. For example, a net total
             // of 100 with a surcharge of 5 and a tip of 2 leaves 93. The reduced figure is used
@@ -297,11 +297,11 @@ namespace DorteRel.Common
             if (Math.Abs(_dcall) > 0)
             {
                 content.Add(POSPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(clsConfig.getprintmsg("1612") + " : ", WrapAmountValue(Models.Enum.PrintTo.Receipt, (_dcall * -1).ToString(msg_currency)))));
-                content.Add(POSPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(clsConfig.getprintmsg("1645") + " : ", (clsUtil.str2float((object)_nettotal) - clsUtil.str2float((object)_dcall)).ToString(msg_currency))));
+                content.Add(POSPrinter.GetContent("STR", "ALIGNDOUBLE", Str2Content(clsConfig.getprintmsg("1645") + " : ", (clsUtil.str2float(_nettotal) - clsUtil.str2float(_dcall)).ToString(msg_currency))));
             }
-            if (clsUtil.str2float((object)_vattotal) != 0.0)
+            if (clsUtil.str2float(_vattotal) != 0.0)
             {
-                PrintDoubleLineInTwoLanguages(content, clsConfig.getprintmsg("8096"), " : " + WrapAmountValue(Models.Enum.PrintTo.Receipt, clsUtil.str2float((object)_vattotal).ToString(msg_currency)));
+                PrintDoubleLineInTwoLanguages(content, clsConfig.getprintmsg("8096"), " : " + WrapAmountValue(Models.Enum.PrintTo.Receipt, clsUtil.str2float(_vattotal).ToString(msg_currency)));
             }
             if (clsUtil.str2float(roundOffAmount) != 0.0)
             {

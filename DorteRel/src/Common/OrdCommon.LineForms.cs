@@ -850,7 +850,7 @@ namespace DorteRel.Common
                 {
                     // Select filters are built by joining strings, so SNO and LNO must be plain
                     // numbers. Any failure here only drops that item's option lines.
-                    foreach (DataRow dr_lower_option1 in da.Tables[2].Select("sno = " + (object)dr["SNO"]))
+                    foreach (DataRow dr_lower_option1 in da.Tables[2].Select("sno = " + dr["SNO"]))
                     {
                         _al.Add("\t" + dr_lower_option1["NAME1"].ToString());
                         if (dr_lower_option1["NAME2"] != null && dr_lower_option1["NAME2"].ToString() != "")

@@ -511,7 +511,7 @@ namespace DorteRel.Common
             // value is sent as an empty string, not DBNull.
             for (int idx = 0; idx + 1 < namesAndValues.Length; idx += 2)
             {
-                sqlCmd.Parameters.AddWithValue(namesAndValues[idx], (object)namesAndValues[idx + 1] ?? string.Empty);
+                sqlCmd.Parameters.AddWithValue(namesAndValues[idx], namesAndValues[idx + 1] ?? string.Empty);
             }
             return sqlCmd;
         }

@@ -403,8 +403,8 @@ namespace DorteRel.Common
                         // The point balance query only decides whether the line prints at all. The
                         // value shown is the row's APPAMT, not the balance. A customer code that
                         // finds nothing, which includes an empty code, skips the line.
-                        string dt3 = clsDBProcess.DBSelect("select (addpoint - usepoint) from customer where customer_code = '" + customercode?.Replace("'", "''") + "'");
-                        if (!string.IsNullOrEmpty(dt3))
+                        string pointBalance = clsDBProcess.DBSelect("select (addpoint - usepoint) from customer where customer_code = '" + customercode?.Replace("'", "''") + "'");
+                        if (!string.IsNullOrEmpty(pointBalance))
                         {
                             arr.Add(DocumentPrinter.GetContent(PrinterFunc.FONT, PrintFont.FONT2));
                             PrintDoubleLineInTwoLanguages(arr, clsConfig.getprintmsg("5308"), " : " + clsUtil.str2float(row["APPAMT"].ToString()).ToString(strformat), 2);

@@ -37,11 +37,11 @@ namespace DorteRel.Common
 
             if (!string.IsNullOrEmpty(clsConfig.codevals("CF120", 3)) && (Convert.ToInt32(clsConfig.codevals("CF120", 3)) != 0))
             {
-                int i2 = Convert.ToInt32(clsConfig.codevals("CF120", 3));
+                int copies = Convert.ToInt32(clsConfig.codevals("CF120", 3));
             }
             if (((_type.ToUpper() == "CARD") && !string.IsNullOrEmpty(_payinfo.strcardno)) && !string.IsNullOrEmpty(clsConfig.codevals("CF120", 5)))
             {
-                int i3 = Convert.ToInt32(clsConfig.codevals("CF120", 5));
+                int cardCopies = Convert.ToInt32(clsConfig.codevals("CF120", 5));
             }
             string subqtyult1 = "";
             if (_enmPrintType == PrintTypeEnum.VOIDED || _enmPrintType == PrintTypeEnum.VOID1_1)

@@ -201,14 +201,14 @@ namespace DorteRel.Common
                                                 // "Soup" and the serial is "X1". If "[[" is the
                                                 // first character, Substring gets length -1 and
                                                 // throws.
-                                                string pcs1 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                 string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                 buffer.Add("PRTF(BOLD1,0)");
                                                 buffer.Add("PRTF(FONT,0)");
                                                 buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
                                                 buffer.Add("PRTF(FONT,1)");
                                                 buffer.Add("PRTF(BOLD1,1)");
-                                                buffer.Add(aligndoubleleft(qtys, pcs1, PRTMAXWITH));
+                                                buffer.Add(aligndoubleleft(qtys, itemName, PRTMAXWITH));
                                                 if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                 {
                                                     buffer.Add("PRTF(BOLD1,0)");
@@ -241,7 +241,7 @@ namespace DorteRel.Common
                                             if (Strs[2] != null && Strs[2] != "")
                                             {
                                                 var head = "    ";
-                                                string pcs3 = Strs[2];
+                                                string displayName = Strs[2];
                                                 // Rows with Strs[4] "1" print as "< name >" in
                                                 // large, non-bold text with no quantity. The serial,
                                                 // if any, goes on its own small line above.
@@ -253,11 +253,11 @@ namespace DorteRel.Common
                                                         buffer.Add("PRTF(BOLD1,0)");
                                                         buffer.Add("PRTF(FONT,0)");
                                                         buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
-                                                        pcs3 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        displayName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     }
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,1)");
-                                                    buffer.Add("< " + pcs3 + " >");
+                                                    buffer.Add("< " + displayName + " >");
                                                     if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         buffer.Add("< " + Strs[9] + " >");
                                                 }
@@ -267,11 +267,11 @@ namespace DorteRel.Common
                                                     {
                                                         buffer.Add("PRTF(BOLD1,1)");
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        var pcs2 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        var itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                         // isVoidMarker appends " *" when Strs[8] holds any
                                                         // text. Only the indented rows, whose Strs[4] is
                                                         // neither "0" nor "1", carry it.
-                                                        buffer.Add(head + qtys + " " + pcs2 + isVoidMarker);
+                                                        buffer.Add(head + qtys + " " + itemName + isVoidMarker);
                                                         if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         {
                                                             buffer.Add("PRTF(BOLD1,0)");
@@ -352,14 +352,14 @@ namespace DorteRel.Common
                                             buffer.Add("PRTF(BOLD1,1)");
                                             if (Strs[2].IndexOf("[[") >= 0)
                                             {
-                                                string pcs4 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                 string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                 buffer.Add("PRTF(BOLD1,0)");
                                                 buffer.Add("PRTF(FONT,0)");
                                                 buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
                                                 buffer.Add("PRTF(FONT,1)");
                                                 buffer.Add("PRTF(BOLD1,1)");
-                                                buffer.Add(aligndoubleleft(qtys, pcs4, PRTMAXWITH));
+                                                buffer.Add(aligndoubleleft(qtys, itemName, PRTMAXWITH));
                                                 if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                 {
                                                     buffer.Add("PRTF(BOLD1,0)");
@@ -389,7 +389,7 @@ namespace DorteRel.Common
                                             if (Strs[2] != null && Strs[2] != "")
                                             {
                                                 var head = "    ";
-                                                string pcs5 = Strs[2];
+                                                string displayName = Strs[2];
                                                 if (Strs[4] == "1")
                                                 {
                                                     if (Strs[2].IndexOf("[[") >= 0)
@@ -398,11 +398,11 @@ namespace DorteRel.Common
                                                         buffer.Add("PRTF(BOLD1,0)");
                                                         buffer.Add("PRTF(FONT,0)");
                                                         buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
-                                                        pcs5 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        displayName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     }
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,1)");
-                                                    buffer.Add("< " + pcs5 + " >");
+                                                    buffer.Add("< " + displayName + " >");
                                                 }
                                                 else
                                                 {
@@ -410,8 +410,8 @@ namespace DorteRel.Common
                                                     {
                                                         buffer.Add("PRTF(BOLD1,1)");
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        var pcs6 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
-                                                        buffer.Add(head + qtys + " " + pcs6 + isVoidMarker);
+                                                        var itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        buffer.Add(head + qtys + " " + itemName + isVoidMarker);
                                                         if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         {
                                                             buffer.Add("PRTF(BOLD1,0)");
@@ -537,14 +537,14 @@ namespace DorteRel.Common
                                             buffer.Add("PRTF(BOLD1,1)");
                                             if (Strs[2].IndexOf("[[") >= 0)
                                             {
-                                                string pcs7 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                 string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                 buffer.Add("PRTF(BOLD1,0)");
                                                 buffer.Add("PRTF(FONT,0)");
                                                 buffer.Add(addqty1 + clsConfig.getmsg("2451") + "#: " + sn);
                                                 buffer.Add("PRTF(FONT,1)");
                                                 buffer.Add("PRTF(BOLD1,1)");
-                                                buffer.Add(aligndoubleleft(qtys, addqty1 + pcs7, PRTMAXWITH));
+                                                buffer.Add(aligndoubleleft(qtys, addqty1 + itemName, PRTMAXWITH));
                                                 if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                 {
                                                     buffer.Add("PRTF(FONT,0)");
@@ -577,7 +577,7 @@ namespace DorteRel.Common
                                             buffer.Add("PRTF(BOLD1,1)");
                                             if (Strs[2] != null && Strs[2] != "" && Convert.ToInt32(Strs[4]) > 0)
                                             {
-                                                string pcs9 = Strs[2];
+                                                string displayName = Strs[2];
                                                 if (Strs[4] == "1")
                                                 {
                                                     buffer.Add("PRTF(BOLD1,0)");
@@ -586,10 +586,10 @@ namespace DorteRel.Common
                                                     {
                                                         var sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                         buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
-                                                        pcs9 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        displayName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     }
                                                     buffer.Add("PRTF(FONT,1)");
-                                                    buffer.Add("< " + pcs9 + " >");
+                                                    buffer.Add("< " + displayName + " >");
                                                     if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         buffer.Add("< " + Strs[9] + " >");
                                                 }
@@ -597,10 +597,10 @@ namespace DorteRel.Common
                                                 {
                                                     if (Strs[2].IndexOf("[[") >= 0)
                                                     {
-                                                        var pcs8 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        var itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                         buffer.Add("PRTF(BOLD1,1)");
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        buffer.Add(head + qtys + " " + pcs8 + isVoidMarker);
+                                                        buffer.Add(head + qtys + " " + itemName + isVoidMarker);
                                                         if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         {
                                                             buffer.Add("PRTF(FONT,0)");
@@ -688,14 +688,14 @@ namespace DorteRel.Common
                                             buffer.Add("PRTF(BOLD1,1)");
                                             if (Strs[2].IndexOf("[[") >= 0)
                                             {
-                                                string pcs10 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                 string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                 buffer.Add("PRTF(BOLD1,0)");
                                                 buffer.Add("PRTF(FONT,0)");
                                                 buffer.Add(addqty2 + clsConfig.getmsg("2451") + "#: " + sn);
                                                 buffer.Add("PRTF(FONT,1)");
                                                 buffer.Add("PRTF(BOLD1,1)");
-                                                buffer.Add(aligndoubleleft(qtys, addqty2 + pcs10, PRTMAXWITH));
+                                                buffer.Add(aligndoubleleft(qtys, addqty2 + itemName, PRTMAXWITH));
                                                 if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                 {
                                                     buffer.Add("PRTF(FONT,0)");
@@ -727,17 +727,17 @@ namespace DorteRel.Common
                                                 var head = "    ";
                                                 if (Strs[4] == "1")
                                                 {
-                                                    string pcs11 = Strs[2];
+                                                    string displayName = Strs[2];
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,0)");
                                                     if (Strs[2].IndexOf("[[") >= 0)
                                                     {
                                                         var sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                         buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
-                                                        pcs11 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        displayName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     }
                                                     buffer.Add("PRTF(FONT,1)");
-                                                    buffer.Add("< " + pcs11 + " >");
+                                                    buffer.Add("< " + displayName + " >");
                                                     if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         buffer.Add("< " + Strs[9] + " >");
                                                 }
@@ -745,10 +745,10 @@ namespace DorteRel.Common
                                                 {
                                                     if (Strs[2].IndexOf("[[") >= 0)
                                                     {
-                                                        var pcs2 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                        var itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                         buffer.Add("PRTF(BOLD1,1)");
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        buffer.Add(head + qtys + " " + pcs2 + isVoidMarker);
+                                                        buffer.Add(head + qtys + " " + itemName + isVoidMarker);
                                                         if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                         {
                                                             buffer.Add("PRTF(FONT,0)");
@@ -884,11 +884,11 @@ namespace DorteRel.Common
                                                 buffer.Add("PRTF(BOLD1,1)");
                                                 if (Strs[2].IndexOf("[[") >= 0)
                                                 {
-                                                    string pcs12 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                    string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                     // Here the serial follows the item line, indented
                                                     // four spaces, instead of coming before it.
-                                                    buffer.Add(aligndoubleleft(qtys, pcs12, PRTMAXWITH));
+                                                    buffer.Add(aligndoubleleft(qtys, itemName, PRTMAXWITH));
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,0)");
                                                     buffer.Add("    " + clsConfig.getmsg("2451") + "#: " + sn);
@@ -916,7 +916,7 @@ namespace DorteRel.Common
                                                 if (Strs[2] != null && Strs[2] != "" && Convert.ToInt32(Strs[4]) > 0)
                                                 {
                                                     var head = "    ";
-                                                    string pcs13 = Strs[2];
+                                                    string displayName = Strs[2];
                                                     if (Strs[4] == "1")
                                                     {
                                                         buffer.Add("PRTF(BOLD1,0)");
@@ -925,10 +925,10 @@ namespace DorteRel.Common
                                                         {
                                                             var sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
                                                             buffer.Add(clsConfig.getmsg("2451") + "#: " + sn);
-                                                            pcs13 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                            displayName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                         }
                                                         buffer.Add("PRTF(FONT,1)");
-                                                        buffer.Add("< " + pcs13 + " >");
+                                                        buffer.Add("< " + displayName + " >");
                                                         if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                             buffer.Add("< " + Strs[9] + " >");
                                                     }
@@ -936,10 +936,10 @@ namespace DorteRel.Common
                                                     {
                                                         if (Strs[2].IndexOf("[[") >= 0)
                                                         {
-                                                            var pcs14 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                            var itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                             buffer.Add("PRTF(BOLD1,1)");
                                                             buffer.Add("PRTF(FONT,1)");
-                                                            buffer.Add(head + qtys + " " + pcs14 + isVoidMarker);
+                                                            buffer.Add(head + qtys + " " + itemName + isVoidMarker);
                                                             if (!string.IsNullOrEmpty(Strs[9]) & kitchenDualLang)
                                                             {
                                                                 buffer.Add("PRTF(FONT,0)");
@@ -1013,9 +1013,9 @@ namespace DorteRel.Common
                                                 buffer.Add("PRTF(BOLD1,1)");
                                                 if (Strs[2].IndexOf("[[") >= 0)
                                                 {
-                                                    string pcs15 = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
+                                                    string itemName = Strs[2].Substring(0, Strs[2].IndexOf("[[") - 1);
                                                     string sn = Strs[2].Substring(Strs[2].IndexOf("[[") + 3);
-                                                    buffer.Add(aligndoubleleft(qtys, pcs15, PRTMAXWITH));
+                                                    buffer.Add(aligndoubleleft(qtys, itemName, PRTMAXWITH));
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,0)");
                                                     buffer.Add("    " + clsConfig.getmsg("2451") + "#: " + sn);
@@ -1042,20 +1042,20 @@ namespace DorteRel.Common
                                                 if (Strs[2] != null && Strs[2] != "" && Strs[2].IndexOf("((") >= 0)
                                                 {
                                                     var head = "    ";
-                                                    string pcs16 = Strs[2].Substring(0, Strs[2].IndexOf("((") - 1);
+                                                    string itemPart = Strs[2].Substring(0, Strs[2].IndexOf("((") - 1);
                                                     string sn = Strs[2].Substring(Strs[2].IndexOf("((") + 3);
-                                                    if (pcs16.IndexOf("[[") >= 0)
+                                                    if (itemPart.IndexOf("[[") >= 0)
                                                     {
-                                                        string pcs2 = pcs16.Substring(0, pcs16.IndexOf("[[") - 1);
-                                                        string sn2 = pcs16.Substring(pcs16.IndexOf("[[") + 3);
-                                                        buffer.Add(qtys + " " + pcs2);
+                                                        string itemName = itemPart.Substring(0, itemPart.IndexOf("[[") - 1);
+                                                        string serial = itemPart.Substring(itemPart.IndexOf("[[") + 3);
+                                                        buffer.Add(qtys + " " + itemName);
                                                         buffer.Add("PRTF(BOLD1,0)");
                                                         buffer.Add("PRTF(FONT,0)");
-                                                        buffer.Add(head + clsConfig.getmsg("2451") + "#: " + sn2);
+                                                        buffer.Add(head + clsConfig.getmsg("2451") + "#: " + serial);
                                                     }
                                                     else
                                                     {
-                                                        buffer.Add(qtys + " " + pcs16);
+                                                        buffer.Add(qtys + " " + itemPart);
                                                     }
                                                     buffer.Add("PRTF(BOLD1,0)");
                                                     buffer.Add("PRTF(FONT,1)");

@@ -32,10 +32,10 @@ namespace DorteRel.Common
 			// A missing logo file yields an empty path so the receipt prints without a logo.
 			if (!File.Exists(logoPath))
 				logoPath = string.Empty;
-			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.AppendLine("SELECT * FROM CustomEntries WHERE TypeCode='DM'");
-			DataSet dataSet = new DataSet();
-			clsDBProcess.DBSelect(stringBuilder.ToString(), dataSet);
+			StringBuilder customEntriesQuery = new StringBuilder();
+			customEntriesQuery.AppendLine("SELECT * FROM CustomEntries WHERE TypeCode='DM'");
+			DataSet customEntries = new DataSet();
+			clsDBProcess.DBSelect(customEntriesQuery.ToString(), customEntries);
 			int lineNo = 1;
 			List<ItemLines> list = new List<ItemLines>();
 			// Line numbers count from 1 in data set order and are independent of SNO and LNO.
@@ -75,20 +75,20 @@ namespace DorteRel.Common
 			string kangarooRewardQrCode = string.Empty;
 			if (isSale)
 			{
-				StringBuilder stringBuilder2 = new StringBuilder();
-				stringBuilder2.AppendLine("SELECT A.NAME2 AS USER_DEFINED, sum(SD.DC_AMT) AS DISCOUNT FROM SALE_D SD");
-				stringBuilder2.AppendLine("LEFT JOIN ITEM I ON SD.ITEM_CODE = I.ITEM_CODE");
-				stringBuilder2.AppendLine("JOIN ITEM_CATEGORY IC ON IC.CATEGORY_CODE = I.CATEGORY_CODE");
-				stringBuilder2.AppendLine("INNER JOIN ACCOUNT A ON A.ACCOUNT_CODE = I.ACCOUNT_CODE");
+				StringBuilder discountQuery = new StringBuilder();
+				discountQuery.AppendLine("SELECT A.NAME2 AS USER_DEFINED, sum(SD.DC_AMT) AS DISCOUNT FROM SALE_D SD");
+				discountQuery.AppendLine("LEFT JOIN ITEM I ON SD.ITEM_CODE = I.ITEM_CODE");
+				discountQuery.AppendLine("JOIN ITEM_CATEGORY IC ON IC.CATEGORY_CODE = I.CATEGORY_CODE");
+				discountQuery.AppendLine("INNER JOIN ACCOUNT A ON A.ACCOUNT_CODE = I.ACCOUNT_CODE");
 				// Single quotes in the sale keys are doubled so they stay inside the SQL string
 				// literals.
-				stringBuilder2.AppendLine("WHERE SD.HDATE = '" + hdate?.Replace("'", "''") + "' AND SD.HNO = '" + hno?.Replace("'", "''") + "'");
-				stringBuilder2.AppendLine("GROUP BY A.NAME2");
+				discountQuery.AppendLine("WHERE SD.HDATE = '" + hdate?.Replace("'", "''") + "' AND SD.HNO = '" + hno?.Replace("'", "''") + "'");
+				discountQuery.AppendLine("GROUP BY A.NAME2");
 				// Only accounts with a positive summed discount appear as named discount lines.
-				stringBuilder2.AppendLine("HAVING sum(SD.DC_AMT)>0");
-				DataTable dataTable = new DataTable();
-				clsDBProcess.DBSelect(stringBuilder2.ToString(), dataTable);
-				foreach (DataRow discountRow in dataTable.Rows)
+				discountQuery.AppendLine("HAVING sum(SD.DC_AMT)>0");
+				DataTable discounts = new DataTable();
+				clsDBProcess.DBSelect(discountQuery.ToString(), discounts);
+				foreach (DataRow discountRow in discounts.Rows)
 				{
 					UserDefinedDiscountInfo item = new UserDefinedDiscountInfo
 					{
@@ -131,8 +131,8 @@ namespace DorteRel.Common
 			// Sale receipts take the header texts from the first 'DM' custom entry, orders from
 			// the second, so the CustomEntries query must return at least two rows for an order to
 			// print.
-			string particular1 = isSale ? dataSet.Tables[0].Rows[0]["Custom1"].ToString() : dataSet.Tables[0].Rows[1]["Custom1"].ToString();
-			string particular2 = isSale ? dataSet.Tables[0].Rows[0]["Custom2"].ToString() : dataSet.Tables[0].Rows[1]["Custom2"].ToString();
+			string particular1 = isSale ? customEntries.Tables[0].Rows[0]["Custom1"].ToString() : customEntries.Tables[0].Rows[1]["Custom1"].ToString();
+			string particular2 = isSale ? customEntries.Tables[0].Rows[0]["Custom2"].ToString() : customEntries.Tables[0].Rows[1]["Custom2"].ToString();
 			// The config flag is read per document type and inverted below, so a value of "1"
 			// hides the header.
 			bool showHeader = isSale ? clsConfig.codevals("172", 7).ToBool() : clsConfig.codevals("CF173", 7).ToBool();

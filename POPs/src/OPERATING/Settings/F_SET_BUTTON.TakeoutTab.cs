@@ -15,7 +15,7 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void InitializeComponentPart8()
         {
-            ((PBButton)this.pbImgButton43).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton43.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton44.BackColor = Color.Transparent;
             this.pbImgButton44.BaseColor = Color.LightSteelBlue;
             this.pbImgButton44.Dock = DockStyle.Fill;
@@ -30,7 +30,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton44.TabIndex = 25;
             this.pbImgButton44.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton44.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton44).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton44.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton45.BackColor = Color.Transparent;
             this.pbImgButton45.BaseColor = Color.LightSteelBlue;
             this.pbImgButton45.Dock = DockStyle.Fill;
@@ -45,7 +45,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton45.TabIndex = 24;
             this.pbImgButton45.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton45.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton45).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton45.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton46.BackColor = Color.Transparent;
             this.pbImgButton46.BaseColor = Color.LightSteelBlue;
             this.pbImgButton46.Dock = DockStyle.Fill;
@@ -60,7 +60,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton46.TabIndex = 27;
             this.pbImgButton46.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton46.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton46).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton46.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton47.BackColor = Color.Transparent;
             this.pbImgButton47.BaseColor = Color.LightSteelBlue;
             this.pbImgButton47.Dock = DockStyle.Fill;
@@ -75,7 +75,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton47.TabIndex = 26;
             this.pbImgButton47.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton47.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton47).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton47.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton48.BackColor = Color.Transparent;
             this.pbImgButton48.BaseColor = Color.LightSteelBlue;
             this.pbImgButton48.Dock = DockStyle.Fill;
@@ -90,7 +90,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton48.TabIndex = 29;
             this.pbImgButton48.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton48.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton48).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton48.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton49.BackColor = Color.Transparent;
             this.pbImgButton49.BaseColor = Color.LightSteelBlue;
             this.pbImgButton49.Dock = DockStyle.Fill;
@@ -105,7 +105,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton49.TabIndex = 28;
             this.pbImgButton49.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton49.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton49).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton49.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton50.BackColor = Color.Transparent;
             this.pbImgButton50.BaseColor = Color.LightSteelBlue;
             this.pbImgButton50.Dock = DockStyle.Fill;
@@ -120,7 +120,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton50.TabIndex = 31;
             this.pbImgButton50.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton50.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton50).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton50.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton51.BackColor = Color.Transparent;
             this.pbImgButton51.BaseColor = Color.LightSteelBlue;
             this.pbImgButton51.Dock = DockStyle.Fill;
@@ -135,7 +135,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton51.TabIndex = 32;
             this.pbImgButton51.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton51.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton51).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton51.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton52.BackColor = Color.Transparent;
             this.pbImgButton52.BaseColor = Color.LightSteelBlue;
             this.pbImgButton52.Dock = DockStyle.Fill;
@@ -150,7 +150,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton52.TabIndex = 33;
             this.pbImgButton52.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton52.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton52).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton52.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton53.BackColor = Color.Transparent;
             this.pbImgButton53.BaseColor = Color.LightSteelBlue;
             this.pbImgButton53.Dock = DockStyle.Fill;
@@ -165,7 +165,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton53.TabIndex = 34;
             this.pbImgButton53.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton53.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton53).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton53.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton55.BackColor = Color.Transparent;
             this.pbImgButton55.BaseColor = Color.LightSteelBlue;
             this.pbImgButton55.Dock = DockStyle.Fill;
@@ -180,7 +180,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton55.TabIndex = 36;
             this.pbImgButton55.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton55.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton55).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton55.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton56.BackColor = Color.Transparent;
             this.pbImgButton56.BaseColor = Color.LightSteelBlue;
             this.pbImgButton56.Dock = DockStyle.Fill;
@@ -195,7 +195,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton56.TabIndex = 37;
             this.pbImgButton56.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton56.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton56).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton56.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.pbImgButton57.BackColor = Color.Transparent;
             this.pbImgButton57.BaseColor = Color.LightSteelBlue;
             this.pbImgButton57.Dock = DockStyle.Fill;
@@ -210,7 +210,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton57.TabIndex = 38;
             this.pbImgButton57.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton57.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton57).MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
+            this.pbImgButton57.MouseClick += new MouseEventHandler(this.orderDListButton_MouseClick);
             this.label11.AutoSize = true;
             this.label11.BackColor = Color.Transparent;
             this.label11.Export = false;
@@ -310,7 +310,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton189.TabIndex = 26;
             this.pbImgButton189.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton189.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton189).MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
+            this.pbImgButton189.MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
             this.pbImgButton60.BackColor = Color.Transparent;
             this.pbImgButton60.BaseColor = Color.LightSteelBlue;
             this.pbImgButton60.Dock = DockStyle.Fill;
@@ -325,7 +325,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton60.TabIndex = 25;
             this.pbImgButton60.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton60.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton60).MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
+            this.pbImgButton60.MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
             this.pbImgButton61.BackColor = Color.Transparent;
             this.pbImgButton61.BaseColor = Color.LightSteelBlue;
             this.pbImgButton61.Dock = DockStyle.Fill;
@@ -340,7 +340,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton61.TabIndex = 24;
             this.pbImgButton61.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton61.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton61).MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
+            this.pbImgButton61.MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
             this.pbImgButton62.BackColor = Color.Transparent;
             this.pbImgButton62.BaseColor = Color.LightSteelBlue;
             this.pbImgButton62.Dock = DockStyle.Fill;
@@ -355,7 +355,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton62.TabIndex = 23;
             this.pbImgButton62.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton62.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton62).MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
+            this.pbImgButton62.MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
             this.pbImgButton63.BackColor = Color.Transparent;
             this.pbImgButton63.BaseColor = Color.LightSteelBlue;
             this.pbImgButton63.Dock = DockStyle.Fill;
@@ -370,7 +370,7 @@ namespace POPs.OPERATING.Settings
             this.pbImgButton63.TabIndex = 22;
             this.pbImgButton63.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.pbImgButton63.TextPosition = new Point(8, 8);
-            ((PBButton)this.pbImgButton63).MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
+            this.pbImgButton63.MouseClick += new MouseEventHandler(this.orderTSListButton_MouseClick);
             this.pbTitleGroupBox12.Controls.Add(this.tlpOrderT2);
             this.pbTitleGroupBox12.Controls.Add(this.label20);
             this.pbTitleGroupBox12.DrawText = false;

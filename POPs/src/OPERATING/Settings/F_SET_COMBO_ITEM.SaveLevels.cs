@@ -22,7 +22,7 @@ namespace POPs.OPERATING.Settings
 
             UnCheckItems();
 
-            var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+            var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
             var btnItem = (CustomCtrl.ModifierButton)sender;
 
             if (btnItem != null && btnItem.Tag != null)
@@ -167,7 +167,7 @@ namespace POPs.OPERATING.Settings
                 return;
             }
 
-            var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+            var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
             if (btnGroup != null)
             {
                 string levelName = txtLevelName.Text.Trim();
@@ -194,7 +194,7 @@ namespace POPs.OPERATING.Settings
 
         private void UpdateLevel()
         {
-            var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+            var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
             if (btnGroup != null)
             {
                 if (dtLevels.Rows.OfType<DataRow>().Any(m => !m["SUBMENU_LEVEL"].ToString().Equals(btnGroup.Tag?.ToString()) && m["LEVEL_NAME"].ToString().Equals(txtLevelName.Text.Trim(), StringComparison.OrdinalIgnoreCase))) //Check DUPLICATE level Names
@@ -234,8 +234,8 @@ namespace POPs.OPERATING.Settings
 
         private void UpdateItem()
         {
-            var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
-            var btnItem = ((TableLayoutPanel)tblLevelItems).Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
+            var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+            var btnItem = tblLevelItems.Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
 
             if (btnGroup != null && btnGroup.Tag != null && btnItem != null && btnItem.Tag != null)
             {
@@ -282,7 +282,7 @@ namespace POPs.OPERATING.Settings
         {
             try
             {
-                var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+                var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
                 if (btnGroup != null)
                 {
                     int subMenuLevel = clsUtil.str2int32(btnGroup.Tag);
@@ -315,8 +315,8 @@ namespace POPs.OPERATING.Settings
 
         private void btnMenuSizes_MouseClick(object sender, MouseEventArgs e)
         {
-            var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
-            var btnItem = ((TableLayoutPanel)tblLevelItems).Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
+            var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+            var btnItem = tblLevelItems.Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
 
             if (btnGroup != null && btnGroup.Tag != null && btnItem != null && btnItem.Tag != null)
             {
@@ -352,7 +352,7 @@ namespace POPs.OPERATING.Settings
             var currentPanel = GetCurrentPanel();
             if (currentPanel.Name == pnlLevel.Name)
             {
-                var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+                var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
                 if (btnGroup != null && btnGroup.Tag != null)
                 {
                     int itemsCount = ComboRepository.ItemsCountInLevel(itemCode, btnGroup.Tag.ToString());
@@ -379,8 +379,8 @@ namespace POPs.OPERATING.Settings
             }
             else if (currentPanel.Name == pnlItem.Name)
             {
-                var btnGroup = ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
-                var btnItem = ((TableLayoutPanel)tblLevelItems).Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
+                var btnGroup = tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>().Where(m => m.Checked).FirstOrDefault();
+                var btnItem = tblLevelItems.Controls.OfType<CustomCtrl.ModifierButton>().Where(m => m.TempChecked).FirstOrDefault();
 
                 if (btnGroup != null && btnGroup.Tag != null && btnItem != null && btnItem.Tag != null)
                 {
@@ -489,7 +489,7 @@ namespace POPs.OPERATING.Settings
 
         private void InitLevels()
         {
-            foreach (var btnGroup in ((TableLayoutPanel)tblSubGroup).Controls.OfType<CustomCtrl.ModifierSideRadioButton>())
+            foreach (var btnGroup in tblSubGroup.Controls.OfType<CustomCtrl.ModifierSideRadioButton>())
             {
                 btnGroup.Text = string.Empty;
                 btnGroup.BaseColor = Color.FromArgb(255, 224, 192);

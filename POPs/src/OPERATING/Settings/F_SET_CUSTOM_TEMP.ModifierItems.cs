@@ -169,7 +169,7 @@ namespace POPs.OPERATING.Settings
         {
             for (int i = 0; i < 24; i++)
             {
-                PMenuButton ModBtn = ((PMenuButton)((POSTableLayoutPanel)tbPanel_modItem).Controls["poschkButton" + i.ToString()]);
+                PMenuButton ModBtn = ((PMenuButton)tbPanel_modItem.Controls["poschkButton" + i.ToString()]);
                 if (ModBtn.Tag != null)
                 {
                     MODIFIERITEMINFO cuinfo = ((MODIFIERITEMINFO)ModBtn.Tag);
@@ -253,7 +253,7 @@ namespace POPs.OPERATING.Settings
         {
             for (int i = 0; i < 24; i++)
             {
-                PMenuButton ModBtn = ((PMenuButton)((POSTableLayoutPanel)tbPanel_modItem).Controls["poschkButton" + i.ToString()]);
+                PMenuButton ModBtn = ((PMenuButton)tbPanel_modItem.Controls["poschkButton" + i.ToString()]);
                 ModBtn.BackColor = System.Drawing.Color.White;
                 ModBtn.Tag = null;
                 ModBtn.MenuName = string.Empty;
@@ -312,7 +312,7 @@ namespace POPs.OPERATING.Settings
 
                     // If the grid has no control at that cell, ModBtn is null. Setting its Tag
                     // then throws, and the error dialog is shown.
-                    PMenuButton ModBtn = ((PMenuButton)((POSTableLayoutPanel)tbPanel_modItem).GetControlFromPosition(Convert.ToInt32(dr["LOCX"].ToString()), Convert.ToInt32(dr["LOCY"].ToString())));
+                    PMenuButton ModBtn = ((PMenuButton)tbPanel_modItem.GetControlFromPosition(Convert.ToInt32(dr["LOCX"].ToString()), Convert.ToInt32(dr["LOCY"].ToString())));
                     modifierbtn = ModBtn;
                     MODIFIERITEMINFO moditeminfo = new MODIFIERITEMINFO();
                     moditeminfo.name = dr["NAME"].ToString();
@@ -534,7 +534,7 @@ namespace POPs.OPERATING.Settings
             // handler directly with null event arguments. If none is enabled, nothing is selected.
             for (int i = 0; i < 10; i++)
             {
-                PBImgRadioButton pButton = ((PBImgRadioButton)((POSPanel)tlpModifierGroups).Controls["rdoGroup" + i.ToString()]);
+                PBImgRadioButton pButton = ((PBImgRadioButton)tlpModifierGroups.Controls["rdoGroup" + i.ToString()]);
                 if (pButton.Enabled)
                 {
                     pButton.Checked = true;

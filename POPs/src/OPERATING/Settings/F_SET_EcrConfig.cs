@@ -233,7 +233,7 @@ namespace POPs.OPERATING.Settings
             this.label1.Name = "label1";
             this.label1.Size = new Size(219, 32);
             this.label1.TabIndex = 332;
-            this.label1.Tag = (object)"1468";
+            this.label1.Tag = "1468";
             this.label1.Text = "Ecr Config";
             this.label1.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -325,7 +325,7 @@ namespace POPs.OPERATING.Settings
             this.label9.Name = "label9";
             this.label9.Size = new Size(144, 21);
             this.label9.TabIndex = 417;
-            this.label9.Tag = (object)"";
+            this.label9.Tag = "";
             this.label9.Text = "EcrStationName";
             this.label9.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -397,7 +397,7 @@ namespace POPs.OPERATING.Settings
             this.label11.Name = "label11";
             this.label11.Size = new Size(144, 21);
             this.label11.TabIndex = 414;
-            this.label11.Tag = (object)"";
+            this.label11.Tag = "";
             this.label11.Text = "EcrTillerFullName";
             this.label11.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -429,7 +429,7 @@ namespace POPs.OPERATING.Settings
             this.label15.Name = "label15";
             this.label15.Size = new Size(144, 21);
             this.label15.TabIndex = 411;
-            this.label15.Tag = (object)"";
+            this.label15.Tag = "";
             this.label15.Text = "EcrTillerUserName";
             this.label15.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -453,7 +453,7 @@ namespace POPs.OPERATING.Settings
             this.label17.Name = "label17";
             this.label17.Size = new Size(144, 21);
             this.label17.TabIndex = 408;
-            this.label17.Tag = (object)"";
+            this.label17.Tag = "";
             this.label17.Text = "Ecr CurrencyCode";
             this.label17.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -477,7 +477,7 @@ namespace POPs.OPERATING.Settings
             this.label5.Name = "label5";
             this.label5.Size = new Size(144, 21);
             this.label5.TabIndex = 405;
-            this.label5.Tag = (object)"";
+            this.label5.Tag = "";
             this.label5.Text = "Merchant Key";
             this.label5.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -501,7 +501,7 @@ namespace POPs.OPERATING.Settings
             this.label7.Name = "label7";
             this.label7.Size = new Size(144, 21);
             this.label7.TabIndex = 402;
-            this.label7.Tag = (object)"";
+            this.label7.Tag = "";
             this.label7.Text = "Merchan Id";
             this.label7.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -525,7 +525,7 @@ namespace POPs.OPERATING.Settings
             this.label3.Name = "label3";
             this.label3.Size = new Size(144, 21);
             this.label3.TabIndex = 399;
-            this.label3.Tag = (object)"";
+            this.label3.Tag = "";
             this.label3.Text = "Terminal Id";
             this.label3.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -549,7 +549,7 @@ namespace POPs.OPERATING.Settings
             this.label13.Name = "label13";
             this.label13.Size = new Size(144, 21);
             this.label13.TabIndex = 396;
-            this.label13.Tag = (object)"";
+            this.label13.Tag = "";
             this.label13.Text = "Protocol";
             this.label13.TextAlign = ContentAlignment.MiddleLeft;
             //

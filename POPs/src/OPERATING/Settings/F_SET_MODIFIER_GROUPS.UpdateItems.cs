@@ -159,7 +159,7 @@ namespace POPs.OPERATING.Settings
             PMenuButton RadioFound = GetItemPosition(ref LocX, ref LocY);
 
             #region GetGroup
-            RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton SelectedGroup = ((Control)rdoModifiersGroups).Controls.OfType<RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton>()
+            RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton SelectedGroup = rdoModifiersGroups.Controls.OfType<RENRAVEL.CustomControl.CheckedButtons.PBImgRadioButton>()
                 .Where(m => m.Name.Contains("rdoGroup") && m.Checked)
                 .FirstOrDefault();
 
@@ -299,7 +299,7 @@ namespace POPs.OPERATING.Settings
 
             // The item being edited is the button that is checked right now. With none checked,
             // nothing is saved and no message is shown.
-            PMenuButton RadioFound = ((TableLayoutPanel)tbPanel_modItem).Controls.OfType<PMenuButton>()
+            PMenuButton RadioFound = tbPanel_modItem.Controls.OfType<PMenuButton>()
                 .Where(m => m.Name.Contains("poschkButton") && m.TempChecked)
                 .FirstOrDefault();
 
@@ -449,7 +449,7 @@ namespace POPs.OPERATING.Settings
                 {
                     // The lookup runs on every pass of the loop, so the checked button is found
                     // again for each of the 24 cells.
-                    PMenuButton RadioFound = ((TableLayoutPanel)tbPanel_modItem).Controls.OfType<PMenuButton>()
+                    PMenuButton RadioFound = tbPanel_modItem.Controls.OfType<PMenuButton>()
                         .Where(m => m.Name.Contains("poschkButton") && m.TempChecked)
                         .FirstOrDefault();
 
@@ -510,13 +510,13 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void GetAdditionDetails(object AddCode)
         {
-            PMenuButton RadioFound = ((Control)tbPanel_AddTYPE).Controls.OfType<PMenuButton>()
+            PMenuButton RadioFound = tbPanel_AddTYPE.Controls.OfType<PMenuButton>()
                 .Where(m => m.Name.Contains("btnADDTYPE") && m.TempChecked)
                 .FirstOrDefault();
 
             // This expects an item button to be checked; if none is, the next line fails on a null
             // Tag.
-            PMenuButton RadioSelected = ((TableLayoutPanel)tbPanel_modItem).Controls.OfType<PMenuButton>()
+            PMenuButton RadioSelected = tbPanel_modItem.Controls.OfType<PMenuButton>()
                 .Where(m => m.Name.Contains("poschkButton") && m.TempChecked)
                 .FirstOrDefault();
 

@@ -1060,7 +1060,7 @@ namespace POPs.OPERATING.Settings
                         // ignoring case, and uses its BASD_CODE (column 0). With no match, the
                         // value is null.
                         cmbPort.SelectedValue =
-                            ((ComboBox)cmbPort).Items
+                            cmbPort.Items
                                 .Cast<DataRowView>()
                                 .Where(m => m.Row[1].ToString().Equals(ecrConfig.EcrCurrencyCode, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault()
                                 ?.Row?[0]

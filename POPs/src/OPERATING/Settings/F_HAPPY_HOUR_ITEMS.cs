@@ -174,16 +174,16 @@ namespace POPs.OPERATING.Settings
                             break;
                         }
 
-                        Row row1 = this.grdItem.Rows.Add();
+                        Row categoryRow = this.grdItem.Rows.Add();
                         // This runs once for each category. It sets the tree to column 0 with no
                         // lines or symbols, and adds the "Category" style that the next line
                         // reads.
                         this.ApplyTree(0);
-                        row1.Style = this.grdItem.Styles["Category"];
-                        row1[0] = dsResult.Tables[0].Rows[iCategory]["CATEGORY_NAME"].ToString();
-                        row1.UserData = dsResult.Tables[0].Rows[iCategory];
-                        row1.IsNode = true;
-                        row1.Node.Level = 0;
+                        categoryRow.Style = this.grdItem.Styles["Category"];
+                        categoryRow[0] = dsResult.Tables[0].Rows[iCategory]["CATEGORY_NAME"].ToString();
+                        categoryRow.UserData = dsResult.Tables[0].Rows[iCategory];
+                        categoryRow.IsNode = true;
+                        categoryRow.Node.Level = 0;
 
                         // Single quotes are doubled so that a category code containing a quote
                         // stays a valid filter string in DataTable.Select.
@@ -202,7 +202,7 @@ namespace POPs.OPERATING.Settings
 
                                 // Every category starts collapsed. It is expanded only through a
                                 // click handled in grdItem_MouseDown.
-                                row1.Node.Expanded = false;
+                                categoryRow.Node.Expanded = false;
                                 Row itemRow = this.grdItem.Rows.Add();
                                 itemRow[0] = dataRow["ItemName"].ToString();
 

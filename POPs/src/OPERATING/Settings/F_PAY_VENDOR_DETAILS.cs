@@ -57,17 +57,17 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     // Items are read from the second table, so the returned DataSet must hold at least two tables.
     foreach (DataRow row in purchaseData.Tables[1].Rows)
     {
-      Row row1 = this.grdInvoiceDetails.Rows.Add();
-      row1["ItemName"] = (object) row["NAME1"].ToString();
-      row1["PackSize"] = (object) row["PACKSIZE"].ToString();
-      row1["Quantity"] = (object) row["QTY"].ToString();
+      Row gridRow = this.grdInvoiceDetails.Rows.Add();
+      gridRow["ItemName"] = row["NAME1"].ToString();
+      gridRow["PackSize"] = row["PACKSIZE"].ToString();
+      gridRow["Quantity"] = row["QTY"].ToString();
       // Price and total are parsed and reformatted with PriceFormat; quantity and tax rate are
       // shown exactly as stored.
-      row1["Price"] = (object) clsUtil.str2float(row["PRICE"], false).ToString(PME_Common.PriceFormat);
-      row1["TaxRate"] = (object) row["TAXRATE"].ToString();
-      row1["TotalAmount"] = (object) clsUtil.str2float(row["SUMAMT"], false).ToString(PME_Common.PriceFormat);
+      gridRow["Price"] = clsUtil.str2float(row["PRICE"], false).ToString(PME_Common.PriceFormat);
+      gridRow["TaxRate"] = row["TAXRATE"].ToString();
+      gridRow["TotalAmount"] = clsUtil.str2float(row["SUMAMT"], false).ToString(PME_Common.PriceFormat);
       // Keeps the source record on the grid row for later lookup.
-      row1.UserData = (object) row;
+      gridRow.UserData = row;
     }
   }
 

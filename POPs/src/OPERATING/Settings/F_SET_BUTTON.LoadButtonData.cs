@@ -24,170 +24,170 @@ namespace POPs.OPERATING.Settings
 			// Without this DELETE, the INSERTs below would add duplicate rows next to the previous
 			// layout instead of replacing it.
 			stringBuilder.AppendLine(string.Format("DELETE BTNLOCATION WHERE FORMTYPE = 'FO' AND POS_ID = '{0}'", GetCurrentPOSID()));
-			for (int i = 0; i < tlpOrderD0.ColumnCount; i++)
+			for (int col = 0; col < tlpOrderD0.ColumnCount; col++)
 			{
 				// Empty cells and controls that are not image buttons are skipped, so a gap in the
 				// grid leaves no row and is loaded back as an empty slot.
-				if ((tlpOrderD0.GetControlFromPosition(i, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderD0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderD0.GetControlFromPosition(i, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderD0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
 					// BAS_BTN comes from the Tag of the control this button points to, which
 					// CreateDefaultButton sets to the source button. A button made any other way
 					// would fail here on a null Tag.
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{i}', 0, '0', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '0', NULL, NULL)");
 				}
 			}
-			for (int j = 0; j < tlpOrderD1.ColumnCount; j++)
+			for (int col = 0; col < tlpOrderD1.ColumnCount; col++)
 			{
-				if ((tlpOrderD1.GetControlFromPosition(j, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderD1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton2 = tlpOrderD1.GetControlFromPosition(j, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderD1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton2.Tag as Control).Tag.ToString())}', '{j}', 0, '1', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '1', NULL, NULL)");
 				}
 			}
 			// In a full grid both indices count, so the row index becomes LOCY. The single-row
 			// strips always store LOCY 0.
-			for (int k = 0; k < tlpOrderD2.RowCount; k++)
+			for (int row = 0; row < tlpOrderD2.RowCount; row++)
 			{
-				for (int l = 0; l < tlpOrderD2.ColumnCount; l++)
+				for (int col = 0; col < tlpOrderD2.ColumnCount; col++)
 				{
-					if (!((tlpOrderD2.GetControlFromPosition(l, k) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
+					if (!((tlpOrderD2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
 					{
-						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton3 = tlpOrderD2.GetControlFromPosition(l, k) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderD2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 						stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton3.Tag as Control).Tag.ToString())}', '{l}', '{k}', '0', NULL, NULL)");
+						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'D', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', '{row}', '0', NULL, NULL)");
 					}
 				}
 			}
-			for (int m = 0; m < tlpOrderT0.ColumnCount; m++)
+			for (int col = 0; col < tlpOrderT0.ColumnCount; col++)
 			{
-				if ((tlpOrderT0.GetControlFromPosition(m, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderT0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton4 = tlpOrderT0.GetControlFromPosition(m, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderT0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton4.Tag as Control).Tag.ToString())}', '{m}', 0, '0', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '0', NULL, NULL)");
 				}
 			}
-			for (int n = 0; n < tlpOrderT1.ColumnCount; n++)
+			for (int col = 0; col < tlpOrderT1.ColumnCount; col++)
 			{
-				if ((tlpOrderT1.GetControlFromPosition(n, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderT1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton5 = tlpOrderT1.GetControlFromPosition(n, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderT1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton5.Tag as Control).Tag.ToString())}', '{n}', 0, '1', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '1', NULL, NULL)");
 				}
 			}
-			for (int num = 0; num < tlpOrderT2.RowCount; num++)
+			for (int row = 0; row < tlpOrderT2.RowCount; row++)
 			{
-				for (int num2 = 0; num2 < tlpOrderT2.ColumnCount; num2++)
+				for (int col = 0; col < tlpOrderT2.ColumnCount; col++)
 				{
-					if (!((tlpOrderT2.GetControlFromPosition(num2, num) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
+					if (!((tlpOrderT2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
 					{
-						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton6 = tlpOrderT2.GetControlFromPosition(num2, num) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderT2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 						stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton6.Tag as Control).Tag.ToString())}', '{num2}', '{num}', '0', NULL, NULL)");
+						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'T', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', '{row}', '0', NULL, NULL)");
 					}
 				}
 			}
-			for (int num3 = 0; num3 < tlpOrderC0.ColumnCount; num3++)
+			for (int col = 0; col < tlpOrderC0.ColumnCount; col++)
 			{
-				if ((tlpOrderC0.GetControlFromPosition(num3, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderC0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton7 = tlpOrderC0.GetControlFromPosition(num3, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderC0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton7.Tag as Control).Tag.ToString())}', '{num3}', 0, '0', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '0', NULL, NULL)");
 				}
 			}
-			for (int num4 = 0; num4 < tlpOrderC1.ColumnCount; num4++)
+			for (int col = 0; col < tlpOrderC1.ColumnCount; col++)
 			{
-				if ((tlpOrderC1.GetControlFromPosition(num4, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderC1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton8 = tlpOrderC1.GetControlFromPosition(num4, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderC1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton8.Tag as Control).Tag.ToString())}', '{num4}', 0, '1', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '1', NULL, NULL)");
 				}
 			}
-			for (int num5 = 0; num5 < tlpOrderC2.RowCount; num5++)
+			for (int row = 0; row < tlpOrderC2.RowCount; row++)
 			{
-				for (int num6 = 0; num6 < tlpOrderC2.ColumnCount; num6++)
+				for (int col = 0; col < tlpOrderC2.ColumnCount; col++)
 				{
-					if (!((tlpOrderC2.GetControlFromPosition(num6, num5) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
+					if (!((tlpOrderC2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
 					{
-						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton9 = tlpOrderC2.GetControlFromPosition(num6, num5) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderC2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 						stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton9.Tag as Control).Tag.ToString())}', '{num6}', '{num5}', '0', NULL, NULL)");
+						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'C', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', '{row}', '0', NULL, NULL)");
 					}
 				}
 			}
-			for (int num7 = 0; num7 < tlpOrderA0.ColumnCount; num7++)
+			for (int col = 0; col < tlpOrderA0.ColumnCount; col++)
 			{
-				if ((tlpOrderA0.GetControlFromPosition(num7, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderA0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton10 = tlpOrderA0.GetControlFromPosition(num7, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderA0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton10.Tag as Control).Tag.ToString())}', '{num7}', 0, '0', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '0', NULL, NULL)");
 				}
 			}
-			for (int num8 = 0; num8 < tlpOrderA1.ColumnCount; num8++)
+			for (int col = 0; col < tlpOrderA1.ColumnCount; col++)
 			{
-				if ((tlpOrderA1.GetControlFromPosition(num8, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderA1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton11 = tlpOrderA1.GetControlFromPosition(num8, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderA1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton11.Tag as Control).Tag.ToString())}', '{num8}', 0, '1', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '1', NULL, NULL)");
 				}
 			}
-			for (int num9 = 0; num9 < tlpOrderA2.RowCount; num9++)
+			for (int row = 0; row < tlpOrderA2.RowCount; row++)
 			{
-				for (int num10 = 0; num10 < tlpOrderA2.ColumnCount; num10++)
+				for (int col = 0; col < tlpOrderA2.ColumnCount; col++)
 				{
-					if (!((tlpOrderA2.GetControlFromPosition(num10, num9) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
+					if (!((tlpOrderA2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton) == null))
 					{
-						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton12 = tlpOrderA2.GetControlFromPosition(num10, num9) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+						RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderA2.GetControlFromPosition(col, row) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 						stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton12.Tag as Control).Tag.ToString())}', '{num10}', '{num9}', '0', NULL, NULL)");
+						stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'A', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', '{row}', '0', NULL, NULL)");
 					}
 				}
 			}
-			for (int num11 = 0; num11 < tlpOrderE0.ColumnCount; num11++)
+			for (int col = 0; col < tlpOrderE0.ColumnCount; col++)
 			{
-				if ((tlpOrderE0.GetControlFromPosition(num11, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderE0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton13 = tlpOrderE0.GetControlFromPosition(num11, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderE0.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{((pBImgButton13.Tag as Control).Tag.ToString())}', '{num11}', 0, '0', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '0', NULL, NULL)");
 				}
 			}
-			for (int num12 = 0; num12 < tlpOrderE1.ColumnCount; num12++)
+			for (int col = 0; col < tlpOrderE1.ColumnCount; col++)
 			{
-				if ((tlpOrderE1.GetControlFromPosition(num12, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
+				if ((tlpOrderE1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton) != null)
 				{
-					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton14 = tlpOrderE1.GetControlFromPosition(num12, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
+					RENRAVEL.CustomControl.Buttons.PBImgButton pBImgButton = tlpOrderE1.GetControlFromPosition(col, 0) as RENRAVEL.CustomControl.Buttons.PBImgButton;
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{((pBImgButton14.Tag as Control).Tag.ToString())}', '{num12}', 0, '1', NULL, NULL)");
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{((pBImgButton.Tag as Control).Tag.ToString())}', '{col}', 0, '1', NULL, NULL)");
 				}
 			}
 			// These four codes are always written for 'E' as a fixed 2x2 block on page 2, whatever
 			// the grid shows, so they are saved even though no panel for them is read.
-			string[] array = new string[4]
+			string[] fixedCodes = new string[4]
 			{
 				"BL313",
 				"BL314",
 				"BL315",
 				"BL316"
 			};
-			int num13 = 0;
+			int codeIndex = 0;
 			// The outer index is the row (LOCY) and the inner one the column (LOCX), so the codes
 			// fill row 0 first: BL313 at (0,0), BL314 at (1,0), BL315 at (0,1), BL316 at (1,1).
-			for (int num14 = 0; num14 < 2; num14++)
+			for (int row = 0; row < 2; row++)
 			{
-				for (int num15 = 0; num15 < 2; num15++)
+				for (int col = 0; col < 2; col++)
 				{
 					stringBuilder.AppendLine("INSERT INTO BTNLOCATION (FORMTYPE, POS_ID, BUSI_TYPE, BAS_BTN, LOCX, LOCY, LOCZ, NOTE, ENABLECHK)");
-					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{array[num13]}', '{num15}', '{num14}', '0', NULL, NULL)");
-					num13++;
+					stringBuilder.AppendLine($"VALUES ('FO', '{GetCurrentPOSID()}', 'E', '{fixedCodes[codeIndex]}', '{col}', '{row}', '0', NULL, NULL)");
+					codeIndex++;
 				}
 			}
 			// The whole batch of DELETE and INSERTs is sent as one command, so the earlier DELETE

@@ -689,21 +689,21 @@ namespace POPs.OPERATING.Settings
             builder.AppendLine("ORDER BY L." + QuoteIdentifier(this.LanguageFiled) + " ");
             clsDBProcess.DBSelect(builder.ToString(), grid, true, true);
             this.grdLanguage.Redraw = false;
-            // Keeps the previous scroll position. For example, TopRow 5 gives num 4, so data rows
+            // Keeps the previous scroll position. For example, TopRow 5 gives firstEditorRow 4, so data rows
             // 4 to 20 (17 rows) get editors.
-            int num = (this.grdLanguage.TopRow > 0) ? (this.grdLanguage.TopRow - 1) : 0;
+            int firstEditorRow = (this.grdLanguage.TopRow > 0) ? (this.grdLanguage.TopRow - 1) : 0;
             // A count of 1 keeps only the header row.
             this.grdLanguage.Rows.Count = 1;
             this._grdControl.Clear();
-            int num2 = 0;
+            int dataIndex = 0;
             foreach (DataRow row in grid.Rows)
             {
-                Row row2 = this.grdLanguage.Rows.Add();
-                row2["select"] = row["Checked"]?.ToString();
-                row2["Id"] = row["ID"]?.ToString();
-                row2["defaultLang"] = row[this.LanguageFiled]?.ToString();
-                (row2 as Row).UserData = row;
-                if ((num2 >= num) && (num2 < (num + 0x11)))
+                Row gridRow = this.grdLanguage.Rows.Add();
+                gridRow["select"] = row["Checked"]?.ToString();
+                gridRow["Id"] = row["ID"]?.ToString();
+                gridRow["defaultLang"] = row[this.LanguageFiled]?.ToString();
+                (gridRow as Row).UserData = row;
+                if ((dataIndex >= firstEditorRow) && (dataIndex < (firstEditorRow + 0x11)))
                 {
                     RENRAVEL.CustomControl.ETC.RichComboBox control = new RENRAVEL.CustomControl.ETC.RichComboBox
                     {
@@ -716,10 +716,10 @@ namespace POPs.OPERATING.Settings
                     };
                     control.DropDown += new EventHandler(this.LangControl_MouseClick);
                     control.Tag = row;
-                    HostedControl item = new HostedControl(this.grdLanguage, control, (row2 as Row).Index, this.grdLanguage.Cols["userDefined"].Index);
+                    HostedControl item = new HostedControl(this.grdLanguage, control, (gridRow as Row).Index, this.grdLanguage.Cols["userDefined"].Index);
                     this._grdControl.Add(item);
                 }
-                num2++;
+                dataIndex++;
             }
             this.grdLanguage.Tag = grid;
             this.grdLanguage.Redraw = true;

@@ -475,23 +475,23 @@ namespace POPs.OPERATING.Settings
 				return;
 			}
 			this.LoadItems = false;
-			int num = this.grdItem.Rows.OfType<Row>().SkipWhile(delegate (Row m)
+			int rowCount = this.grdItem.Rows.OfType<Row>().SkipWhile(delegate (Row m)
 			{
 				return m.Index == 0;
 			}).Count<Row>();
-			int num2 = Enumerable.Count<Row>(from m in this.grdItem.Rows.OfType<Row>().SkipWhile(delegate (Row m)
+			int checkedCount = Enumerable.Count<Row>(from m in this.grdItem.Rows.OfType<Row>().SkipWhile(delegate (Row m)
 			{
 				return m.Index == 0;
 			})
 											 where (m[0] != null) && (m[0].GetType() == typeof(bool)) && (bool)m[0]
 											 select m);
-			double num3 = (double)(num / 2);
+			double halfCount = (double)(rowCount / 2);
 			foreach (Row row in Enumerable.OfType<Row>(this.grdItem.Rows).SkipWhile(delegate (Row m)
 			{
 				return m.Index == 0;
 			}))
 			{
-				if ((double)num2 > num3)
+				if ((double)checkedCount > halfCount)
 				{
 					row[0] = false;
 				}

@@ -230,15 +230,15 @@ namespace POPs.OPERATING.Settings
 
             // Example: tracks 1 and 2 checked gives STR3 "1,1,0", and the default characters give
             // STR1 "%|;| ", STR2 "?|?| " and STR4 "^|=| ".
-            string[] str3 = { chkTrack1.Checked ? "1" : "0", chkTrack2.Checked ? "1" : "0", chkTrack3.Checked ? "1" : "0" };
-            string[] str1 = { chkTrack1.Checked ? txtFChar1.Text : " ", chkTrack2.Checked ? txtFChar2.Text : " ", chkTrack3.Checked ? txtFChar3.Text : " " };
-            string[] str2 = { chkTrack1.Checked ? txtLChar1.Text : " ", chkTrack2.Checked ? txtLChar2.Text : " ", chkTrack3.Checked ? txtLChar3.Text : " " };
-            string[] str4 = { chkTrack1.Checked ? txtSep1.Text : " ", chkTrack2.Checked ? txtSep2.Text : " ", chkTrack3.Checked ? txtSep3.Text : " " };
+            string[] trackFlags = { chkTrack1.Checked ? "1" : "0", chkTrack2.Checked ? "1" : "0", chkTrack3.Checked ? "1" : "0" };
+            string[] firstChars = { chkTrack1.Checked ? txtFChar1.Text : " ", chkTrack2.Checked ? txtFChar2.Text : " ", chkTrack3.Checked ? txtFChar3.Text : " " };
+            string[] lastChars = { chkTrack1.Checked ? txtLChar1.Text : " ", chkTrack2.Checked ? txtLChar2.Text : " ", chkTrack3.Checked ? txtLChar3.Text : " " };
+            string[] separators = { chkTrack1.Checked ? txtSep1.Text : " ", chkTrack2.Checked ? txtSep2.Text : " ", chkTrack3.Checked ? txtSep3.Text : " " };
 
-            string strTrack = string.Join(",", str3);
-            string strfChar = string.Join("|", str1);
-            string strlChar = string.Join("|", str2);
-            string strSep = string.Join("|", str4);
+            string strTrack = string.Join(",", trackFlags);
+            string strfChar = string.Join("|", firstChars);
+            string strlChar = string.Join("|", lastChars);
+            string strSep = string.Join("|", separators);
 
             // Index 0 is "Not Set" and -1 means nothing is selected; both save an empty PORT.
             string _port = cmbMSRPort.SelectedIndex < 1 ? string.Empty : cmbMSRPort.Text.Trim();

@@ -276,14 +276,14 @@ namespace POPs.OPERATING.Settings
 				// tried again on the next load.
 				if (_taxToSelect != null)
 				{
-					Row row2 = grdTaxes.Rows.OfType<Row>().FirstOrDefault(delegate (Row x)
+					Row taxRow = grdTaxes.Rows.OfType<Row>().FirstOrDefault(delegate (Row x)
 					{
 						Models.TaxItem taxItem = x.UserData as Models.TaxItem;
 						return (taxItem != null) ? (taxItem.Id == _taxToSelect.Id) : false;
 					});
-					if (row2 != null)
+					if (taxRow != null)
 					{
-						grdTaxes.Row = row2.Index;
+						grdTaxes.Row = taxRow.Index;
 						_taxToSelect = null;
 					}
 				}
@@ -412,14 +412,14 @@ namespace POPs.OPERATING.Settings
 			try
 			{
 				string id = string.Empty;
-				TaxFlag? flag2 = null;
+				TaxFlag? selectedFlag = null;
 				// Row 0 is the header, so only rows above 0 hold an existing tax. The empty id on
 				// a new tax lets the duplicate-name check cover all taxes.
 				if (grdTaxes.Row > 0)
 				{
-					Models.TaxItem flag = (Models.TaxItem)grdTaxes.Rows[grdTaxes.Row].UserData;
-                    id = flag?.Id.ToString();
-					flag2 = flag?.Flag;
+					Models.TaxItem selectedTax = (Models.TaxItem)grdTaxes.Rows[grdTaxes.Row].UserData;
+                    id = selectedTax?.Id.ToString();
+					selectedFlag = selectedTax?.Flag;
 				}
 				if (DorteRel.Repositories.TaxesRepository.IsTaxExists(id, txtName.Text))
 				{
@@ -428,7 +428,7 @@ namespace POPs.OPERATING.Settings
 				}
 				// A Service tax must keep a zero rate. Any positive rate is rejected before
 				// anything is written.
-				if (flag2 == TaxFlag.Service && txtRate.Text.str2float() > 0.0)
+				if (selectedFlag == TaxFlag.Service && txtRate.Text.str2float() > 0.0)
 				{
 					PME_Common.ShowMessageDialog(8162);
 					return false;

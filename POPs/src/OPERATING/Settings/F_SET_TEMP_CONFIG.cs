@@ -143,29 +143,29 @@ namespace POPs.OPERATING.Settings
 
                     Row row = this.grdModifiers.Rows.Add();
 
-                    string str = string.Empty;
-                    string str2 = "0";
-                    string str3 = "0";
+                    string templateHCode = string.Empty;
+                    string selectMin = "0";
+                    string selectMax = "0";
                     // Without a template code, every group starts unchecked with Min and Max at 0.
                     if (!string.IsNullOrEmpty(this.TempCode))
                     {
-                        str = clsDBProcess.DBSelect("SELECT MODIFIER_HCODE FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
-                        str2 = clsDBProcess.DBSelect("SELECT SELECT_MIN FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
-                        str3 = clsDBProcess.DBSelect("SELECT SELECT_MAX FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
+                        templateHCode = clsDBProcess.DBSelect("SELECT MODIFIER_HCODE FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
+                        selectMin = clsDBProcess.DBSelect("SELECT SELECT_MIN FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
+                        selectMax = clsDBProcess.DBSelect("SELECT SELECT_MAX FROM TEMPLET_H WHERE TM_CODE='" + SqlText(this.TempCode) + "' AND MODIFIER_HCODE='" + SqlText(this.dtModifiers.Rows[i]["MODIFIER_HCODE"].ToString()) + "'", true);
                     }
-                    if (string.IsNullOrEmpty(str2))
+                    if (string.IsNullOrEmpty(selectMin))
                     {
-                        str2 = "0";
+                        selectMin = "0";
                     }
-                    if (string.IsNullOrEmpty(str3))
+                    if (string.IsNullOrEmpty(selectMax))
                     {
-                        str3 = "0";
+                        selectMax = "0";
                     }
                     // A group is checked when it already has a TEMPLET_H row for this template.
-                    row[0] = !string.IsNullOrEmpty(str);
+                    row[0] = !string.IsNullOrEmpty(templateHCode);
                     row[1] = this.dtModifiers.Rows[i]["NAME"].ToString();
-                    row["Min"] = str2;
-                    row["Max"] = str3;
+                    row["Min"] = selectMin;
+                    row["Max"] = selectMax;
                     // The source DataRow is kept on the grid row, because saving reads
                     // MODIFIER_HCODE from it.
                     row.UserData = this.dtModifiers.Rows[i];

@@ -66,7 +66,7 @@ namespace POPs.OPERATING.Settings
 		/// time.
 		/// </summary>
 		private List<string> drawnItems = new List<string>();
-		private Models.MenuTimeEnum menuTime = (Models.MenuTimeEnum)3;
+		private Models.MenuTimeEnum menuTime = Models.MenuTimeEnum.Default;
 		#endregion data members
 		#region controls
 		private System.ComponentModel.IContainer components;

@@ -758,7 +758,7 @@ namespace POPs.DINE
                 // This limit applies only when the table size is known (non-zero) and the CF111
                 // setting at index 6 is "1". The value compared is the largest table capacity, not
                 // the party.
-                if (PartySize < Adult && ZENMETOR.Util.clsUtil.str2int32((object)PartySize) != 0 && ZENMETOR.Util.clsConfig.codevals("CF111", 6) == "1")
+                if (PartySize < Adult && ZENMETOR.Util.clsUtil.str2int32(PartySize) != 0 && ZENMETOR.Util.clsConfig.codevals("CF111", 6) == "1")
                 {
                     using (F_BAS_MESSAGE fmsg = new F_BAS_MESSAGE(String.Empty, clsConfig.getmsg("1725") + " " + PartySize.ToString()))
                     {
@@ -941,7 +941,7 @@ namespace POPs.DINE
                         }
                     }
 
-                    if (ZENMETOR.Util.clsUtil.str2int32((object)MaxGuest) != 0 && ZENMETOR.Util.clsConfig.codevals("CF111", 6) == "1")
+                    if (ZENMETOR.Util.clsUtil.str2int32(MaxGuest) != 0 && ZENMETOR.Util.clsConfig.codevals("CF111", 6) == "1")
                     {
                         using (F_BAS_MESSAGE fmsg = new F_BAS_MESSAGE(String.Empty, clsConfig.getmsg("1725") + " " + MaxGuest.ToString()))
                         {

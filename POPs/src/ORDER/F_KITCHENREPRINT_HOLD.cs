@@ -132,7 +132,7 @@ namespace POPs.ORDER
                 // column.
                 string[] selectedSnos = (from m in grdMenus.Rows.OfType<Row>().Skip(1)
                                          where m["Sel"]?.ToString().ToBool() == true
-                                         select ((object)m["SNO"]).ToString()).ToArray();
+                                         select m["SNO"].ToString()).ToArray();
 
                 Program.clsOrdCommon.Printout(Program.clsOrdCommon.PrintKitchenNow(m_saledate, m_check_no, selectedSnos, true));
                 // The flag is set after printing, and the grid is reloaded to show what is still
@@ -236,13 +236,13 @@ namespace POPs.ORDER
             allItemsCancelled = false;
 
             // Cancel the item itself
-            DorteRel.Repositories.OrderRepository.CancelItem(m_saledate, m_check_no, ((object)row["SNO"]).ToString(), voidReason);
+            DorteRel.Repositories.OrderRepository.CancelItem(m_saledate, m_check_no, row["SNO"].ToString(), voidReason);
 
             // This check runs after every single item cancel, so the order is cancelled as soon as
             // the last item goes.
             if (DorteRel.Repositories.OrderRepository.IsAllItemsCancelled(m_saledate, m_check_no))
             {
-                DorteRel.Repositories.OrderRepository.CancelOrder(((object)row["TAB_CODE"]).ToString(), m_saledate, m_check_no, voidReason, true, null, null, false);
+                DorteRel.Repositories.OrderRepository.CancelOrder(row["TAB_CODE"].ToString(), m_saledate, m_check_no, voidReason, true, null, null, false);
                 allItemsCancelled = true;
             }
         }

@@ -69,7 +69,7 @@ namespace POPs.ORDER
                                   && !string.IsNullOrEmpty(m["ITEM_CODE"]?.ToString())
                                   && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                   && !CancelledItems.Contains(m["SNO"]?.ToString())
-                                  select (string)m["ITEM_CODE"].ToString()).ToArray();
+                                  select m["ITEM_CODE"].ToString()).ToArray();
                 string[] array2 = (from m in grdDatas.Rows.OfType<Row>()
                                    where m.Index != 0
                                    && string.IsNullOrEmpty(m["SizeCode"]?.ToString())
@@ -78,7 +78,7 @@ namespace POPs.ORDER
                                    && !string.IsNullOrEmpty(m["ITEM_CODE"]?.ToString())
                                    && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                    && !CancelledItems.Contains(m["SNO"]?.ToString())
-                                   select (string)m["SNO"].ToString()).ToArray();
+                                   select m["SNO"].ToString()).ToArray();
                 string[] array3 = (from m in grdDatas.Rows.OfType<Row>()
                                    where m.Index != 0
                                    && string.IsNullOrEmpty(m["SizeCode"]?.ToString())
@@ -87,7 +87,7 @@ namespace POPs.ORDER
                                    && !string.IsNullOrEmpty(m["ITEM_CODE"]?.ToString())
                                    && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                    && !CancelledItems.Contains(m["SNO"]?.ToString())
-                                   select (string)m["NAME1"].ToString()).ToArray();
+                                   select m["NAME1"].ToString()).ToArray();
                 OrderMenuItem Items = new OrderMenuItem(array2, array, array3);
                 DialogResult dialogResult;
                 // The picker reopens after each assignment so several items can get a salesperson.
@@ -310,14 +310,14 @@ namespace POPs.ORDER
                                           ).ToList();
 
                 string[] array = (from m in rowToProcess
-                                  select (string)m["SNO"].ToString()).ToArray();
+                                  select m["SNO"].ToString()).ToArray();
                 string[] array2 = (from m in rowToProcess
-                                   select (string)m["ITEM_CODE"].ToString()).ToArray();
+                                   select m["ITEM_CODE"].ToString()).ToArray();
                 string[] array3 = (from m in rowToProcess
                                    let n = (from x in sizes
                                             where x["SNO"]?.ToString() == m["SNO"]?.ToString()
-                                            select (string)x["NAME1"]?.ToString()).FirstOrDefault()
-                                   let name = (string)m["NAME1"].ToString()
+                                            select x["NAME1"]?.ToString()).FirstOrDefault()
+                                   let name = m["NAME1"].ToString()
                                    select (!string.IsNullOrWhiteSpace(n)) ? (n + " - " + name) : name).ToArray();
 
                 string selectedItem = string.Empty;

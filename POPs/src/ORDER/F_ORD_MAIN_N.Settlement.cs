@@ -74,7 +74,7 @@ namespace POPs.ORDER
                         // Rows with SNO 0, such as course headers or other non-item rows, are
                         // skipped. Course headers are found again or re-created with
                         // GetOrAddCourseHeaderRowIndex.
-                        if (ZENMETOR.Util.clsUtil.str2int32((object)res.Rows[i]["SNO"]) != 0)
+                        if (ZENMETOR.Util.clsUtil.str2int32(res.Rows[i]["SNO"]) != 0)
                         {
                             int? courseIndex = OrdMainHelper.GetOrAddCourseHeaderRowIndex(this.grdDatas, res.Rows[i]["Course"]?.ToString());
                             // When a course header exists, the item is inserted at the index it
@@ -130,7 +130,7 @@ namespace POPs.ORDER
                 {
                     using (F_BAS_MESSAGE fBasMessage = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5459")))
                     {
-                        int num = (int)((Form)fBasMessage).ShowDialog();
+                        fBasMessage.ShowDialog();
                         return false;
                     }
                 }
@@ -146,14 +146,14 @@ namespace POPs.ORDER
             {
                 using (F_BAS_MESSAGE fBasMessage = new F_BAS_MESSAGE(clsConfig.getmsg("1651"), clsConfig.getmsg("2396")))
                 {
-                    int num = (int)((Form)fBasMessage).ShowDialog();
+                    fBasMessage.ShowDialog();
                 }
             }
             else
             {
                 using (F_BAS_QTY fBasQty = new F_BAS_QTY(clsConfig.getmsg("5676"), clsConfig.getmsg("5273"), BASQTY.NONE, 1.0, 2000.0))
                 {
-                    DialogResult dialogResult = ((Form)fBasQty).ShowDialog();
+                    DialogResult dialogResult = fBasQty.ShowDialog();
                     if (dialogResult == DialogResult.OK)
                     {
                         // A result of 0 turns the preset quantity off but leaves the button image
@@ -225,7 +225,7 @@ namespace POPs.ORDER
 
                             using (F_BAS_MESSAGE fBasMessage7 = new F_BAS_MESSAGE("", clsConfig.getmsg("8882"), clsConfig.getmsg("1780"), clsConfig.getmsg("6850")))
                             {
-                                DialogResult result2 = ((Form)fBasMessage7).ShowDialog();
+                                DialogResult result2 = fBasMessage7.ShowDialog();
                                 // Answering No on the confirmation cancels the whole settlement,
                                 // so the switch below never runs.
                                 if (result2 == DialogResult.No)
@@ -692,7 +692,7 @@ namespace POPs.ORDER
             {
                 using (F_BAS_MESSAGE fBasMessage = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5245")))
                 {
-                    int num = (int)((Form)fBasMessage).ShowDialog();
+                    fBasMessage.ShowDialog();
                 }
                 return;
             }

@@ -132,7 +132,7 @@ namespace POPs.ORDER
         {
             string imagepath = row["PICTURE"]?.ToString();
             string path;
-            string extn = System.IO.Path.GetExtension((string)imagepath);
+            string extn = System.IO.Path.GetExtension(imagepath);
 
             if (System.IO.Path.IsPathRooted(imagepath.ToString()))
             {

@@ -363,10 +363,10 @@ namespace POPs.ORDER
                     string[] cols = _al[i - 1] as string[];
                     // The button number comes from cu_pagenum, not _page, so callers must have
                     // cu_pagenum equal to _page. On page 1, item 22 lands on btnSel1 (22 - 1*21).
-                    PBCheckedButton btn = (PBCheckedButton)this.tpButtons.Controls[((string)"btnSel" + ((i - ((cu_pagenum) * 21)).ToString()))];
+                    PBCheckedButton btn = (PBCheckedButton)this.tpButtons.Controls[("btnSel" + ((i - ((cu_pagenum) * 21)).ToString()))];
                     string text = string.Empty;
 
-                    btn.Tag = (object)cols;
+                    btn.Tag = cols;
                     btn.Visible = true;
 
                     // cols[0] may hold several lines separated by '|'. Each one becomes a text

@@ -229,28 +229,28 @@ namespace POPs.UTIL
             {
                 _row["QTY"] = 0;
             }
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
+            double unitPrice = 0.0;
+            double lineAmount = 0.0;
+            double modifierPrice = 0.0;
             // For weight items the modifier price is added once, not per unit of weight. For
             // example, ORGPRICE 10, SPRICE 2, QTY 1.5 and MPRICE 3 give round(1.5 × 12 + 3) = 21.
             if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
             {
-                num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString());
-                num3 = clsUtil.str2float(_row["MPRICE"].ToString());
+                unitPrice = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString());
+                modifierPrice = clsUtil.str2float(_row["MPRICE"].ToString());
             }
             else
             {
-                num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
+                unitPrice = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
             }
-            double num4 = clsUtil.str2float(_row["QTY"].ToString());
+            double qty = clsUtil.str2float(_row["QTY"].ToString());
             if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
             {
-                num2 = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * num + clsConfig.clacformatapply("110", num3));
+                lineAmount = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * unitPrice + clsConfig.clacformatapply("110", modifierPrice));
             }
             else
             {
-                num2 = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * num);
+                lineAmount = clsUtil.clsRound(clsUtil.str2float(_row["QTY"].ToString()) * unitPrice);
             }
             if (_row["DC_BAS"].ToString().Trim() != "")
             {
@@ -258,24 +258,24 @@ namespace POPs.UTIL
                 // set to 1. The cap below then compares against the whole line.
                 if (_row["WEIGHT"] != null && _row["WEIGHT"].ToString() == "1")
                 {
-                    num *= num4;
-                    num4 = 1.0;
+                    unitPrice *= qty;
+                    qty = 1.0;
                 }
                 // A fixed discount is capped at the line value. For example, DC_AMT 50 on a 2 × 15
                 // line becomes 30. Percentage discounts are left unchanged.
                 if (!OrderHelper.IsPercentageItemDiscount(_row["DC_BAS"].ToString()))
                 {
-                    if (clsUtil.str2float(_row["DC_AMT"].ToString()) < num * num4)
+                    if (clsUtil.str2float(_row["DC_AMT"].ToString()) < unitPrice * qty)
                     {
                         _row["DC_AMT"] = clsConfig.clacformatapply("110", clsUtil.str2float(_row["DC_AMT"].ToString()));
                     }
                     else
                     {
-                        _row["DC_AMT"] = clsConfig.clacformatapply("110", num * num4);
+                        _row["DC_AMT"] = clsConfig.clacformatapply("110", unitPrice * qty);
                     }
                 }
             }
-            _row["PRICE"] = clsUtil.clsRound(num2).ToString();
+            _row["PRICE"] = clsUtil.clsRound(lineAmount).ToString();
         }
 
         /// <summary>
@@ -292,23 +292,23 @@ namespace POPs.UTIL
             // Clearing to one row keeps only the fixed header row before reloading.
             _grid.Rows.Count = 1;
             StringBuilder stringBuilder = new StringBuilder();
-            string text = "ORDER";
-            string text2 = "SALEDATE";
-            string text3 = "CHECK_NO";
+            string tablePrefix = "ORDER";
+            string dateColumn = "SALEDATE";
+            string checkColumn = "CHECK_NO";
             // Sales history tables use HDATE/HNO keys and lack some columns. Those columns are
             // selected as zero or NULL so that one reader handles both sources.
             if (IsFromSales)
             {
-                text = "SALE";
-                text2 = "HDATE";
-                text3 = "HNO";
+                tablePrefix = "SALE";
+                dateColumn = "HDATE";
+                checkColumn = "HNO";
             }
             stringBuilder.AppendLine((IsFromSales ? "SELECT CAST(0 AS DECIMAL(18, 5)) AS " : "SELECT ") + "DC_RATE, DC_AMT, " + (IsFromSales ? "CAST(0 AS DECIMAL(18, 5)) AS " : "") + " DC_ALL, " + (IsFromSales ? "NULL AS " : "") + " DC_RATE_BAS ");
             stringBuilder.AppendLine("     , " + (IsFromSales ? "CAST(0 AS DECIMAL(18, 5)) AS " : "") + " SURCHARGE_RATE, SURCHARGE, SURCHARGE_TAX, " + (IsFromSales ? "NULL AS " : "") + " SURCHARGE_RATE_BAS ");
             stringBuilder.AppendLine("     , DEL_CHARGE, DEL_CHARGE_TAX, TIP_AMT, PERSON,Coupon,CAR_NUMBER, TABLE_CHARGE_TAX, DC_Auth");
-            stringBuilder.AppendLine("FROM " + text + "_H ");
-            stringBuilder.AppendLine("WHERE " + text2 + " = '" + SqlText(strdate) + "' ");
-            stringBuilder.AppendLine("AND " + text3 + " = '" + SqlText(strcheck_num) + "' ");
+            stringBuilder.AppendLine("FROM " + tablePrefix + "_H ");
+            stringBuilder.AppendLine("WHERE " + dateColumn + " = '" + SqlText(strdate) + "' ");
+            stringBuilder.AppendLine("AND " + checkColumn + " = '" + SqlText(strcheck_num) + "' ");
             if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable))
             {
                 foreach (DataRow row in dataTable.Rows)
@@ -356,22 +356,22 @@ namespace POPs.UTIL
             stringBuilder.AppendLine(", A.NAME2 AS UserDefinedType_NAME2");
             stringBuilder.AppendLine(", OD.GroupDiscountType, OD.LevelCode, OD.IsSoldAsCombo, OD.DC_Auth");
             stringBuilder.AppendLine(", OD.DisableInventoryDeduction, OD.DC_Type_Name as DCTypeName");
-            stringBuilder.AppendLine("FROM " + text + "_D OD ");
+            stringBuilder.AppendLine("FROM " + tablePrefix + "_D OD ");
             stringBuilder.AppendLine("JOIN ITEM ");
             stringBuilder.AppendLine("ON OD.ITEM_SUBMENU = ITEM.ITEM_CODE ");
             stringBuilder.AppendLine("JOIN ITEM_CATEGORY ");
             stringBuilder.AppendLine("ON ITEM.CATEGORY_CODE = ITEM_CATEGORY.CATEGORY_CODE ");
-            stringBuilder.AppendLine("LEFT OUTER JOIN " + text + "_M OM ");
-            stringBuilder.AppendLine("ON OD." + text3 + " = OM." + text3);
+            stringBuilder.AppendLine("LEFT OUTER JOIN " + tablePrefix + "_M OM ");
+            stringBuilder.AppendLine("ON OD." + checkColumn + " = OM." + checkColumn);
             stringBuilder.AppendLine("AND OD.ITEM_CODE = OM.ITEM_CODE ");
             stringBuilder.AppendLine("LEFT JOIN ACCOUNT A on ITEM.ACCOUNT_CODE = A.ACCOUNT_CODE");
-            stringBuilder.AppendLine("WHERE OD." + text2 + " = '" + SqlText(strdate) + "' ");
-            stringBuilder.AppendLine("AND OD." + text3 + " = '" + SqlText(strcheck_num) + "' ");
+            stringBuilder.AppendLine("WHERE OD." + dateColumn + " = '" + SqlText(strdate) + "' ");
+            stringBuilder.AppendLine("AND OD." + checkColumn + " = '" + SqlText(strcheck_num) + "' ");
             if (IsFromSales)
             {
                 // In sales history, cancelled lines and the lines they cancel are both excluded,
                 // so only surviving items load.
-                stringBuilder.AppendLine("AND OD.CANCEL_SNO IS NULL AND OD.SNO NOT IN (SELECT CANCEL_SNO FROM " + text + "_D WHERE " + text2 + " = '" + SqlText(strdate) + "' AND " + text3 + " = '" + SqlText(strcheck_num) + "' AND CANCEL_SNO IS NOT NULL)");
+                stringBuilder.AppendLine("AND OD.CANCEL_SNO IS NULL AND OD.SNO NOT IN (SELECT CANCEL_SNO FROM " + tablePrefix + "_D WHERE " + dateColumn + " = '" + SqlText(strdate) + "' AND " + checkColumn + " = '" + SqlText(strcheck_num) + "' AND CANCEL_SNO IS NOT NULL)");
             }
             stringBuilder.AppendLine("GROUP BY OD.SNO, OD.LNO, OD.QTY, OD.ITEM_CODE, OD.ITEM_SUBMENU, SUBPROCESS ");
             stringBuilder.AppendLine("       , ITEM.NAME1, ITEM.NAME2, OD.PRICE, OD.SPRICE, ITEM.WEIGHTCHK, OD.DC_BAS, OD.DC_AMT ");
@@ -393,7 +393,7 @@ namespace POPs.UTIL
             // ORDER BY SNO matters here. Parent rows (LNO 0) must exist before their sub-lines are
             // attached by the search below.
             stringBuilder.AppendLine("ORDER BY OD.SNO ");
-            bool flag = true;
+            bool usePrimaryName = true;
             int? defaultLanguage;
             // Language 2 switches names to the secondary name where one is present. Any other
             // value keeps the primary name.
@@ -405,58 +405,58 @@ namespace POPs.UTIL
                     switch (defaultLanguage.GetValueOrDefault())
                     {
                         case 1:
-                            flag = true;
+                            usePrimaryName = true;
                             break;
                         case 2:
-                            flag = false;
+                            usePrimaryName = false;
                             break;
                     }
                 }
             }
             if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable))
             {
-                foreach (DataRow row2 in dataTable.Rows)
+                foreach (DataRow itemRow in dataTable.Rows)
                 {
                     // LNO 0 is a main item and becomes a top-level row. Any other LNO is a
                     // sub-line placed under its parent.
-                    if (row2[1].ToString() == "0")
+                    if (itemRow[1].ToString() == "0")
                     {
-                        double num = row2["PRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["PRICE"].ToString()) : 0.0;
-                        double num2 = row2["SPRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["SPRICE"].ToString()) : 0.0;
-                        double num3 = row2["MPRICE"].ToString().Trim() != "" ? clsUtil.str2float(row2["MPRICE"].ToString()) : 0.0;
-                        double num4 = row2["DC_AMT"].ToString().Trim() != "" ? clsUtil.str2float(row2["DC_AMT"].ToString()) : 0.0;
+                        double basePrice = itemRow["PRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["PRICE"].ToString()) : 0.0;
+                        double sizePrice = itemRow["SPRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["SPRICE"].ToString()) : 0.0;
+                        double modifierPrice = itemRow["MPRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["MPRICE"].ToString()) : 0.0;
+                        double discountAmount = itemRow["DC_AMT"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["DC_AMT"].ToString()) : 0.0;
                         // Items with a course are inserted after the last row of that course, and
                         // a header row is created if needed.
-                        int? zero = GetOrAddCourseHeaderRowIndex(_grid, row2["Course"]?.ToString());
-                        C1.Win.C1FlexGrid.Row row = zero.HasValue ? _grid.AddItem(row2["SNO"].ToString(), zero.Value) : _grid.AddItem(row2["SNO"].ToString());
+                        int? zero = GetOrAddCourseHeaderRowIndex(_grid, itemRow["Course"]?.ToString());
+                        C1.Win.C1FlexGrid.Row row = zero.HasValue ? _grid.AddItem(itemRow["SNO"].ToString(), zero.Value) : _grid.AddItem(itemRow["SNO"].ToString());
                         row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                        string text4 = row2["NAME1"]?.ToString();
-                        if (!flag)
+                        string itemName = itemRow["NAME1"]?.ToString();
+                        if (!usePrimaryName)
                         {
-                            string text5 = row2["NAME2"]?.ToString();
-                            if (!string.IsNullOrWhiteSpace(text5))
+                            string secondName = itemRow["NAME2"]?.ToString();
+                            if (!string.IsNullOrWhiteSpace(secondName))
                             {
-                                text4 = text5;
+                                itemName = secondName;
                             }
                         }
-                        row["SNO"] = row2["SNO"];
-                        row["LNO"] = row2["LNO"];
-                        row["TNO"] = (row2["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
-                        row["PITEM_CODE"] = row2["ITEM_CODE"];
-                        row["ITEM_CODE"] = row2["ITEM_SUBMENU"];
-                        row["SUBPROCESS"] = row2["SUBPROCESS"];
-                        row["NAME1"] = text4;
-                        row["ORGPRICE"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
-                        row["SPRICE"] = row2["SPRICE"];
-                        row["MPRICE"] = row2["MPRICE"];
+                        row["SNO"] = itemRow["SNO"];
+                        row["LNO"] = itemRow["LNO"];
+                        row["TNO"] = (itemRow["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
+                        row["PITEM_CODE"] = itemRow["ITEM_CODE"];
+                        row["ITEM_CODE"] = itemRow["ITEM_SUBMENU"];
+                        row["SUBPROCESS"] = itemRow["SUBPROCESS"];
+                        row["NAME1"] = itemName;
+                        row["ORGPRICE"] = clsUtil.str2float(itemRow["PRICE"]).ToString(numformat);
+                        row["SPRICE"] = itemRow["SPRICE"];
+                        row["MPRICE"] = itemRow["MPRICE"];
                         row["LEVEL"] = 0;
-                        row["QTY"] = clsUtil.str2float(row2["QTY"]);
-                        row["PRICE"] = (num + num2 + num3) * clsUtil.str2float(row2["QTY"]);
-                        if (!string.IsNullOrEmpty(row2["DC_BAS"].ToString()))
+                        row["QTY"] = clsUtil.str2float(itemRow["QTY"]);
+                        row["PRICE"] = (basePrice + sizePrice + modifierPrice) * clsUtil.str2float(itemRow["QTY"]);
+                        if (!string.IsNullOrEmpty(itemRow["DC_BAS"].ToString()))
                         {
                             // TOPDCPRICE is the per-unit price after discount times quantity. For
                             // example, (10 + 0 + 0 - 2) × 3 = 24.
-                            row["TOPDCPRICE"] = (num + num2 + num3 - num4) * clsUtil.str2float(row["QTY"]);
+                            row["TOPDCPRICE"] = (basePrice + sizePrice + modifierPrice - discountAmount) * clsUtil.str2float(row["QTY"]);
                         }
                         // "*" in DD marks a row already saved, as opposed to a held row. Other
                         // code checks DD for "*".
@@ -464,91 +464,91 @@ namespace POPs.UTIL
                         {
                             row["DD"] = "*";
                         }
-                        row["CANCEL_SNO"] = row2["CANCEL_SNO"];
-                        row["WEIGHT"] = row2["WEIGHTCHK"];
-                        row["DC_BAS"] = row2["DC_BAS"];
-                        row["DC_AMT"] = row2["DC_AMT"];
-                        row["DISCOUNTCHK"] = row2["DISCOUNTCHK"];
-                        row["TAX1CHK"] = row2["TAX1CHK"];
-                        row["TAX2CHK"] = row2["TAX2CHK"];
-                        row["TAX3CHK"] = row2["TAX3CHK"];
-                        row["TM_CODE"] = row2["TM_CODE"];
-                        row["I_TM_CODE"] = row2["I_TM_CODE"];
+                        row["CANCEL_SNO"] = itemRow["CANCEL_SNO"];
+                        row["WEIGHT"] = itemRow["WEIGHTCHK"];
+                        row["DC_BAS"] = itemRow["DC_BAS"];
+                        row["DC_AMT"] = itemRow["DC_AMT"];
+                        row["DISCOUNTCHK"] = itemRow["DISCOUNTCHK"];
+                        row["TAX1CHK"] = itemRow["TAX1CHK"];
+                        row["TAX2CHK"] = itemRow["TAX2CHK"];
+                        row["TAX3CHK"] = itemRow["TAX3CHK"];
+                        row["TM_CODE"] = itemRow["TM_CODE"];
+                        row["I_TM_CODE"] = itemRow["I_TM_CODE"];
                         if (!IsFromSales)
                         {
-                            row["HOLDTIME"] = row2["HOLDTIME"];
-                            row["HoldTimeTerm"] = row2["HoldTimeTerm"];
-                            row["HoldTimeSort"] = row2["HoldTimeSort"];
-                            row["HoldTimeView"] = row2["HoldTimeView"];
-                            row["HOLDTIME_REGDATE"] = row2["HOLDTIME_REGDATE"];
+                            row["HOLDTIME"] = itemRow["HOLDTIME"];
+                            row["HoldTimeTerm"] = itemRow["HoldTimeTerm"];
+                            row["HoldTimeSort"] = itemRow["HoldTimeSort"];
+                            row["HoldTimeView"] = itemRow["HoldTimeView"];
+                            row["HOLDTIME_REGDATE"] = itemRow["HOLDTIME_REGDATE"];
                         }
-                        row["CategoryName"] = row2["CATEGORY_NAME"];
-                        row["OriginalPrice"] = row2["OriginalPrice"];
-                        if (!string.IsNullOrEmpty(row2["SEAT_NO"].ToString()) && row2["SEAT_NO"].ToString().Trim().Length > 0)
+                        row["CategoryName"] = itemRow["CATEGORY_NAME"];
+                        row["OriginalPrice"] = itemRow["OriginalPrice"];
+                        if (!string.IsNullOrEmpty(itemRow["SEAT_NO"].ToString()) && itemRow["SEAT_NO"].ToString().Trim().Length > 0)
                         {
-                            row["SEAT_NO"] = row2["SEAT_NO"];
-                            row["NAME1"] = row["NAME1"]?.ToString() + "\n" + clsConfig.getmsg("2451") + " #: " + row2["SEAT_NO"]?.ToString();
+                            row["SEAT_NO"] = itemRow["SEAT_NO"];
+                            row["NAME1"] = row["NAME1"]?.ToString() + "\n" + clsConfig.getmsg("2451") + " #: " + itemRow["SEAT_NO"]?.ToString();
                         }
-                        row["ORGPRICED"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
-                        if (!string.IsNullOrWhiteSpace(row2["UnitCode"]?.ToString()))
+                        row["ORGPRICED"] = clsUtil.str2float(itemRow["PRICE"]).ToString(numformat);
+                        if (!string.IsNullOrWhiteSpace(itemRow["UnitCode"]?.ToString()))
                         {
-                            row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
-                            string a = row2["UnitCode"]?.ToString();
+                            row["QTY"] = clsUtil.str2float(itemRow["QTY"]?.ToString()).ToString(Util.GetUnitFormat(itemRow["UnitCode"]?.ToString()));
+                            string a = itemRow["UnitCode"]?.ToString();
                             if (a == "101")
                             {
-                                row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]?.ToString()).ToString(numformat) + " / pc";
+                                row["ORGPRICED"] = "@ " + clsUtil.str2float(itemRow["PRICE"]?.ToString()).ToString(numformat) + " / pc";
                             }
                             else
                             {
-                                row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]?.ToString()).ToString(numformat) + " / " + clsConfig.codevals("UN" + row2["UnitCode"]?.ToString(), "NAME");
+                                row["ORGPRICED"] = "@ " + clsUtil.str2float(itemRow["PRICE"]?.ToString()).ToString(numformat) + " / " + clsConfig.codevals("UN" + itemRow["UnitCode"]?.ToString(), "NAME");
                             }
                         }
-                        else if (row2["WEIGHTCHK"].ToString() == "1")
+                        else if (itemRow["WEIGHTCHK"].ToString() == "1")
                         {
                             row["WEIGHT"] = "1";
-                            row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
-                            row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]).ToString(numformat) + " / " + clsConfig.codeval(clsConfig.codevals("CF118", 5));
+                            row["QTY"] = clsUtil.str2float(itemRow["QTY"]?.ToString()).ToString(Util.GetUnitFormat(itemRow["UnitCode"]?.ToString()));
+                            row["ORGPRICED"] = "@ " + clsUtil.str2float(itemRow["PRICE"]).ToString(numformat) + " / " + clsConfig.codeval(clsConfig.codevals("CF118", 5));
                         }
                         else
                         {
-                            row["QTY"] = clsUtil.str2float(row2["QTY"]);
-                            row["ORGPRICED"] = "@ " + clsUtil.str2float(row2["PRICE"]).ToString(numformat) + " / pc";
+                            row["QTY"] = clsUtil.str2float(itemRow["QTY"]);
+                            row["ORGPRICED"] = "@ " + clsUtil.str2float(itemRow["PRICE"]).ToString(numformat) + " / pc";
                         }
-                        string text10 = clsDBProcess.DBSelect("SELECT dbo.F_CHECKPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true);
-                        row["BuyCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_BUYPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true));
-                        row["FreeCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_FREEPROM('" + SqlText(row2["ITEM_CODE"]) + "','" + SqlText(row2["BUSI_TYPE"]) + "')", Log: true));
+                        string promotionFlag = clsDBProcess.DBSelect("SELECT dbo.F_CHECKPROM('" + SqlText(itemRow["ITEM_CODE"]) + "','" + SqlText(itemRow["BUSI_TYPE"]) + "')", Log: true);
+                        row["BuyCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_BUYPROM('" + SqlText(itemRow["ITEM_CODE"]) + "','" + SqlText(itemRow["BUSI_TYPE"]) + "')", Log: true));
+                        row["FreeCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_FREEPROM('" + SqlText(itemRow["ITEM_CODE"]) + "','" + SqlText(itemRow["BUSI_TYPE"]) + "')", Log: true));
                         // Promotion data comes from database functions for each item and business
                         // type, and is not taken from the saved line.
-                        row["IsPromotion"] = text10.ToLower() == "true";
-                        row["Saleman"] = row2["SALEMAN"]?.ToString().Trim();
-                        row["IsFree"] = row2["IsEntertainer"]?.ToString().ToLower() == "true";
-                        row["PromType"] = row2["PromType"]?.ToString();
-                        row["OriginalPrice"] = clsUtil.str2float(row2["OriginalPrice"]);
-                        row["PrintOriginalPrice"] = row2["PrintOriginalPrice"].ToString().ToBool();
-                        row["ItemEventType"] = clsUtil.str2int32(row2["ItemEventType"]);
-                        row["ItemEventAmount"] = clsUtil.str2float(row2["ItemEventAmount"]);
-                        row["EventLinkID"] = row2["EventLinkID"]?.ToString();
-                        row["TaxId"] = row2["TaxId"]?.ToString();
-                        row["TaxType"] = row2["TaxType"]?.ToString();
-                        row["SurchargeIncludedInItem"] = row2["SURCHARGE"]?.ToString();
-                        row["DCAMT_BY_BILL"] = row2["DCAMT_BY_BILL"]?.ToString();
-                        row["Course"] = row2["Course"]?.ToString();
-                        row["ManualDC"] = row2["ManualDC"]?.ToString();
-                        row["CATEGORY_CODE"] = row2["CATEGORY_CODE"];
-                        row["CATEGORY_NAME"] = row2["CATEGORY_NAME"];
-                        row["CourseUnassignable"] = row2["CourseUnassignable"];
-                        row["UserDefinedType_CODE"] = row2["UserDefinedType_CODE"];
-                        row["UserDefinedType_NAME1"] = row2["UserDefinedType_NAME1"];
-                        row["UserDefinedType_NAME2"] = row2["UserDefinedType_NAME2"];
-                        row["IsSoldAsCombo"] = row2["IsSoldAsCombo"]?.ToString();
-                        row["DC_Auth"] = row2["DC_Auth"].ToString();
+                        row["IsPromotion"] = promotionFlag.ToLower() == "true";
+                        row["Saleman"] = itemRow["SALEMAN"]?.ToString().Trim();
+                        row["IsFree"] = itemRow["IsEntertainer"]?.ToString().ToLower() == "true";
+                        row["PromType"] = itemRow["PromType"]?.ToString();
+                        row["OriginalPrice"] = clsUtil.str2float(itemRow["OriginalPrice"]);
+                        row["PrintOriginalPrice"] = itemRow["PrintOriginalPrice"].ToString().ToBool();
+                        row["ItemEventType"] = clsUtil.str2int32(itemRow["ItemEventType"]);
+                        row["ItemEventAmount"] = clsUtil.str2float(itemRow["ItemEventAmount"]);
+                        row["EventLinkID"] = itemRow["EventLinkID"]?.ToString();
+                        row["TaxId"] = itemRow["TaxId"]?.ToString();
+                        row["TaxType"] = itemRow["TaxType"]?.ToString();
+                        row["SurchargeIncludedInItem"] = itemRow["SURCHARGE"]?.ToString();
+                        row["DCAMT_BY_BILL"] = itemRow["DCAMT_BY_BILL"]?.ToString();
+                        row["Course"] = itemRow["Course"]?.ToString();
+                        row["ManualDC"] = itemRow["ManualDC"]?.ToString();
+                        row["CATEGORY_CODE"] = itemRow["CATEGORY_CODE"];
+                        row["CATEGORY_NAME"] = itemRow["CATEGORY_NAME"];
+                        row["CourseUnassignable"] = itemRow["CourseUnassignable"];
+                        row["UserDefinedType_CODE"] = itemRow["UserDefinedType_CODE"];
+                        row["UserDefinedType_NAME1"] = itemRow["UserDefinedType_NAME1"];
+                        row["UserDefinedType_NAME2"] = itemRow["UserDefinedType_NAME2"];
+                        row["IsSoldAsCombo"] = itemRow["IsSoldAsCombo"]?.ToString();
+                        row["DC_Auth"] = itemRow["DC_Auth"].ToString();
                         try
                         {
-                            if (!string.IsNullOrEmpty(row2["GroupDiscountType"]?.ToString()))
+                            if (!string.IsNullOrEmpty(itemRow["GroupDiscountType"]?.ToString()))
                             {
                                 // An invalid GroupDiscountType value is caught and stored as null
                                 // instead of stopping the load.
-                                row["GroupDiscountType"] = (int)(Group_Discount_Type)row2["GroupDiscountType"];
+                                row["GroupDiscountType"] = (int)(Group_Discount_Type)itemRow["GroupDiscountType"];
                             }
                         }
                         catch
@@ -557,161 +557,160 @@ namespace POPs.UTIL
                         }
                         // When configured, items linked to an event cannot take a further item
                         // discount.
-                        if (!string.IsNullOrWhiteSpace(row2["EventLinkID"]?.ToString()) && clsConfig.codevals("CF171", 8) == "1")
+                        if (!string.IsNullOrWhiteSpace(itemRow["EventLinkID"]?.ToString()) && clsConfig.codevals("CF171", 8) == "1")
                         {
                             row["DISCOUNTCHK"] = false;
                         }
-                        row["EmpCode"] = row2["REG_EMPCODE"];
-                        row["DisableInvDeduction"] = clsUtil.str2Bool(row2["DisableInventoryDeduction"]?.ToString());
-                        row["DCTypeName"] = row2["DCTypeName"]?.ToString();
-                        if (clsUtil.str2int32(row2["CANCEL_SNO"]) > 0)
+                        row["EmpCode"] = itemRow["REG_EMPCODE"];
+                        row["DisableInvDeduction"] = clsUtil.str2Bool(itemRow["DisableInventoryDeduction"]?.ToString());
+                        row["DCTypeName"] = itemRow["DCTypeName"]?.ToString();
+                        if (clsUtil.str2int32(itemRow["CANCEL_SNO"]) > 0)
                         {
-                            row["CancelledBy"] = row2["REG_EMPCODE"];
+                            row["CancelledBy"] = itemRow["REG_EMPCODE"];
                         }
                         row.IsNode = true;
-                        if (!string.IsNullOrEmpty(row2["SALEMAN"]?.ToString()))
+                        if (!string.IsNullOrEmpty(itemRow["SALEMAN"]?.ToString()))
                         {
-                            Node node = row.Node.AddNode(NodeTypeEnum.LastChild, "");
-                            node.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
-                            node.Row.StyleNew.ForeColor = Color.Green;
-                            node.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                            node.Row["NAME1"] = clsConfig.getmsg("6373") + ": " + clsUtil.getempname(row2["SALEMAN"]?.ToString());
-                            node.Row["LEVEL"] = node.Level;
-                            node.Row["SNO"] = row.Node.Row["SNO"];
-                            node.Row["LNO"] = row.Node.Row["LNO"];
-                            node.Row["DD"] = "Saleman";
-                            node.Row["Course"] = row2["Course"]?.ToString();
+                            Node salemanNode = row.Node.AddNode(NodeTypeEnum.LastChild, "");
+                            salemanNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            salemanNode.Row.StyleNew.ForeColor = Color.Green;
+                            salemanNode.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            salemanNode.Row["NAME1"] = clsConfig.getmsg("6373") + ": " + clsUtil.getempname(itemRow["SALEMAN"]?.ToString());
+                            salemanNode.Row["LEVEL"] = salemanNode.Level;
+                            salemanNode.Row["SNO"] = row.Node.Row["SNO"];
+                            salemanNode.Row["LNO"] = row.Node.Row["LNO"];
+                            salemanNode.Row["DD"] = "Saleman";
+                            salemanNode.Row["Course"] = itemRow["Course"]?.ToString();
                         }
                         // Complimentary lines get a zero-price label child. ApplyPromo then
                         // consumes buy units as if the promotion had granted them.
-                        if (row2["IsEntertainer"]?.ToString().ToLower() == "true")
+                        if (itemRow["IsEntertainer"]?.ToString().ToLower() == "true")
                         {
                             row["IsFree"] = true;
                             row["FreeCount"] = 0;
-                            Node node2 = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
-                            node2.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
-                            node2.Row.StyleNew.ForeColor = Color.SkyBlue;
-                            node2.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                            node2.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
-                            node2.Row["NAME1"] = clsConfig.getmsg("6307");
-                            node2.Row["PRICE"] = "0";
-                            node2.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
-                            node2.Row["LEVEL"] = node2.Level;
-                            node2.Row["SNO"] = row["SNO"];
-                            node2.Row["LNO"] = row.Node.Row["LNO"];
-                            node2.Row["DD"] = "";
-                            node2.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
-                            node2.Row["IsFree"] = true;
-                            node2.Row["FreeCount"] = 0;
-                            node2.Row["Course"] = row2["Course"]?.ToString();
+                            Node freeNode = row.Node.AddNode(NodeTypeEnum.FirstChild, "");
+                            freeNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            freeNode.Row.StyleNew.ForeColor = Color.SkyBlue;
+                            freeNode.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            freeNode.Row["ITEM_CODE"] = row.Node.Row["ITEM_CODE"];
+                            freeNode.Row["NAME1"] = clsConfig.getmsg("6307");
+                            freeNode.Row["PRICE"] = "0";
+                            freeNode.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
+                            freeNode.Row["LEVEL"] = freeNode.Level;
+                            freeNode.Row["SNO"] = row["SNO"];
+                            freeNode.Row["LNO"] = row.Node.Row["LNO"];
+                            freeNode.Row["DD"] = "";
+                            freeNode.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
+                            freeNode.Row["IsFree"] = true;
+                            freeNode.Row["FreeCount"] = 0;
+                            freeNode.Row["Course"] = itemRow["Course"]?.ToString();
                             ApplyPromo(ref _grid, clsUtil.str2int32(row["BuyCount"]?.ToString()));
                         }
-                        if (!string.IsNullOrWhiteSpace(row2["SizeCode"]?.ToString()))
+                        if (!string.IsNullOrWhiteSpace(itemRow["SizeCode"]?.ToString()))
                         {
                             // The size child is keyed by SNO. Its Grd_UserData carries the
                             // ItemSize that CreateOrderItemsFromGrid reads back.
-                            Node node3 = row.Node.AddNode(NodeTypeEnum.FirstChild, row2["SNO"]);
-                            node3.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
-                            node3.Row.StyleNew.ForeColor = Color.Navy;
-                            node3.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                            node3.Row["SNO"] = row2["SNO"];
-                            node3.Row["LNO"] = row2["LNO"];
+                            Node sizeNode = row.Node.AddNode(NodeTypeEnum.FirstChild, itemRow["SNO"]);
+                            sizeNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                            sizeNode.Row.StyleNew.ForeColor = Color.Navy;
+                            sizeNode.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                            sizeNode.Row["SNO"] = itemRow["SNO"];
+                            sizeNode.Row["LNO"] = itemRow["LNO"];
                             try
                             {
-                                string text11 = clsConfig.codeval(row2["SizeCode"].ToString());
-                                if (flag)
+                                string sizeName = clsConfig.codeval(itemRow["SizeCode"].ToString());
+                                if (usePrimaryName)
                                 {
-                                    node3.Row["NAME1"] = text11;
+                                    sizeNode.Row["NAME1"] = sizeName;
                                 }
                                 else
                                 {
-                                    string text12 = clsConfig.codevals(row2["SizeCode"].ToString(), 20);
-                                    node3.Row["NAME1"] = (string.IsNullOrWhiteSpace(text12) ? text11 : text12);
+                                    string secondSizeName = clsConfig.codevals(itemRow["SizeCode"].ToString(), 20);
+                                    sizeNode.Row["NAME1"] = (string.IsNullOrWhiteSpace(secondSizeName) ? sizeName : secondSizeName);
                                 }
                             }
                             catch
                             {
-                                node3.Row["NAME1"] = row2["NAME"];
+                                sizeNode.Row["NAME1"] = itemRow["NAME"];
                             }
-                            node3.Row["ITEM_CODE"] = row2["ITEM_CODE"];
-                            node3.Row["ORGPRICE"] = clsUtil.str2float(row2["SizePrice"]).ToString(numformat);
-                            node3.Row["SizePrice"] = row2["SizePrice"];
-                            node3.Row["SizeCode"] = row2["SizeCode"];
-                            node3.Row["OriginalPrice"] = row2["OriginalPrice"];
-                            node3.Row["Course"] = row2["Course"]?.ToString();
+                            sizeNode.Row["ITEM_CODE"] = itemRow["ITEM_CODE"];
+                            sizeNode.Row["ORGPRICE"] = clsUtil.str2float(itemRow["SizePrice"]).ToString(numformat);
+                            sizeNode.Row["SizePrice"] = itemRow["SizePrice"];
+                            sizeNode.Row["SizeCode"] = itemRow["SizeCode"];
+                            sizeNode.Row["OriginalPrice"] = itemRow["OriginalPrice"];
+                            sizeNode.Row["Course"] = itemRow["Course"]?.ToString();
                             if (!_bWithHoldFlag)
                             {
-                                node3.Row["DD"] = "*";
+                                sizeNode.Row["DD"] = "*";
                             }
                             Grd_UserData grd_UserData = default(Grd_UserData);
                             ItemSize itemSize = new ItemSize();
-                            itemSize.Price = clsUtil.str2float(row2["SizePrice"].ToString());
-                            itemSize.Name = clsConfig.codeval(row2["SizeCode"].ToString());
-                            itemSize.SizeCode = row2["SizeCode"]?.ToString();
-                            itemSize.OriginalPrice = clsUtil.str2float(row2["OriginalPrice"]);
+                            itemSize.Price = clsUtil.str2float(itemRow["SizePrice"].ToString());
+                            itemSize.Name = clsConfig.codeval(itemRow["SizeCode"].ToString());
+                            itemSize.SizeCode = itemRow["SizeCode"]?.ToString();
+                            itemSize.OriginalPrice = clsUtil.str2float(itemRow["OriginalPrice"]);
                             grd_UserData.SizeData = itemSize;
-                            node3.Row.UserData = grd_UserData;
+                            sizeNode.Row.UserData = grd_UserData;
                         }
                     }
                     else
                     {
                         // The search scans backwards, so the parent found is the nearest earlier
                         // row with the same SNO and LNO 0.
-                        for (int num6 = _grid.Rows.Count - 1; num6 > 0; num6--)
+                        for (int parentIndex = _grid.Rows.Count - 1; parentIndex > 0; parentIndex--)
                         {
-                            if (_grid.Rows[num6]["SNO"].ToString() == row2[0].ToString() && _grid.Rows[num6]["LNO"].ToString() == "0")
+                            if (_grid.Rows[parentIndex]["SNO"].ToString() == itemRow[0].ToString() && _grid.Rows[parentIndex]["LNO"].ToString() == "0")
                             {
-                                double num7 = (row2["PRICE"].ToString() != "") ? clsUtil.str2float(row2["PRICE"]) : 0.0;
-                                double num8 = (row2["SPRICE"].ToString() != "") ? clsUtil.str2float(row2["SPRICE"]) : 0.0;
-                                double num9 = (row2["MPRICE"].ToString() != "") ? clsUtil.str2float(row2["MPRICE"]) : 0.0;
-                                Node node4 = _grid.Rows[num6].Node;
-                                Node node5 = node4.AddNode(NodeTypeEnum.LastChild, row2["SNO"]);
-                                node5.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
-                                node5.Row.StyleNew.ForeColor = Color.Red;
-                                node5.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                                node5.Row["SNO"] = row2["SNO"];
-                                node5.Row["LNO"] = row2["LNO"];
-                                node5.Row["LevelCode"] = row2["LevelCode"];
-                                node5.Row["TNO"] = (row2["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
-                                node5.Row["PITEM_CODE"] = row2["ITEM_CODE"];
-                                node5.Row["ITEM_CODE"] = row2["ITEM_SUBMENU"];
-                                node5.Row["SUBPROCESS"] = row2["SUBPROCESS"];
-                                node5.Row["NAME1"] = ItemRepository.GetItemeNameWithSize(row2["ITEM_SUBMENU"]?.ToString(), row2["SizeCode"]?.ToString());
-                                node5.Row["ORGPRICE"] = clsUtil.str2float(row2["PRICE"]).ToString(numformat);
-                                node5.Row["SPRICE"] = row2["SPRICE"];
-                                node5.Row["MPRICE"] = row2["MPRICE"];
-                                node5.Row["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()).ToString(Util.GetUnitFormat(row2["UnitCode"]?.ToString()));
-                                node5.Row["LEVEL"] = node5.Level;
-                                node5.Row["PRICE"] = (num7 + num8 + num9) * clsUtil.str2float(row2["QTY"]);
-                                node5.Row["SizeCode"] = row2["SizeCode"]?.ToString();
-                                node5.Row["OriginalPrice"] = row2["OriginalPrice"];
-                                node5.Row["Course"] = row2["Course"]?.ToString();
+                                double subPrice = (itemRow["PRICE"].ToString() != "") ? clsUtil.str2float(itemRow["PRICE"]) : 0.0;
+                                double subSizePrice = (itemRow["SPRICE"].ToString() != "") ? clsUtil.str2float(itemRow["SPRICE"]) : 0.0;
+                                double subModifierPrice = (itemRow["MPRICE"].ToString() != "") ? clsUtil.str2float(itemRow["MPRICE"]) : 0.0;
+                                Node subNode = _grid.Rows[parentIndex].Node.AddNode(NodeTypeEnum.LastChild, itemRow["SNO"]);
+                                subNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                subNode.Row.StyleNew.ForeColor = Color.Red;
+                                subNode.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                                subNode.Row["SNO"] = itemRow["SNO"];
+                                subNode.Row["LNO"] = itemRow["LNO"];
+                                subNode.Row["LevelCode"] = itemRow["LevelCode"];
+                                subNode.Row["TNO"] = (itemRow["SUBPROCESS"].ToString() == "M") ? "0" : string.Empty;
+                                subNode.Row["PITEM_CODE"] = itemRow["ITEM_CODE"];
+                                subNode.Row["ITEM_CODE"] = itemRow["ITEM_SUBMENU"];
+                                subNode.Row["SUBPROCESS"] = itemRow["SUBPROCESS"];
+                                subNode.Row["NAME1"] = ItemRepository.GetItemeNameWithSize(itemRow["ITEM_SUBMENU"]?.ToString(), itemRow["SizeCode"]?.ToString());
+                                subNode.Row["ORGPRICE"] = clsUtil.str2float(itemRow["PRICE"]).ToString(numformat);
+                                subNode.Row["SPRICE"] = itemRow["SPRICE"];
+                                subNode.Row["MPRICE"] = itemRow["MPRICE"];
+                                subNode.Row["QTY"] = clsUtil.str2float(itemRow["QTY"]?.ToString()).ToString(Util.GetUnitFormat(itemRow["UnitCode"]?.ToString()));
+                                subNode.Row["LEVEL"] = subNode.Level;
+                                subNode.Row["PRICE"] = (subPrice + subSizePrice + subModifierPrice) * clsUtil.str2float(itemRow["QTY"]);
+                                subNode.Row["SizeCode"] = itemRow["SizeCode"]?.ToString();
+                                subNode.Row["OriginalPrice"] = itemRow["OriginalPrice"];
+                                subNode.Row["Course"] = itemRow["Course"]?.ToString();
                                 if (!_bWithHoldFlag)
                                 {
-                                    node5.Row["DD"] = "*";
+                                    subNode.Row["DD"] = "*";
                                 }
-                                node5.Row["IsFree"] = row2["IsEntertainer"];
-                                node5.Row["TM_CODE"] = row2["TM_CODE"];
-                                node5.Row["I_TM_CODE"] = row2["I_TM_CODE"];
+                                subNode.Row["IsFree"] = itemRow["IsEntertainer"];
+                                subNode.Row["TM_CODE"] = itemRow["TM_CODE"];
+                                subNode.Row["I_TM_CODE"] = itemRow["I_TM_CODE"];
                                 // Sales history has no hold-time columns, so the loop stops before
                                 // reading them.
                                 if (IsFromSales)
                                 {
                                     break;
                                 }
-                                node5.Row["HOLDTIME"] = row2["HOLDTIME"];
-                                node5.Row["HoldTimeTerm"] = row2["HoldTimeTerm"];
-                                node5.Row["HoldTimeSort"] = row2["HoldTimeSort"];
-                                node5.Row["HoldTimeView"] = row2["HoldTimeView"];
-                                node5.Row["CategoryName"] = row2["CATEGORY_NAME"];
-                                node5.Row["HOLDTIME_REGDATE"] = row2["HOLDTIME_REGDATE"];
+                                subNode.Row["HOLDTIME"] = itemRow["HOLDTIME"];
+                                subNode.Row["HoldTimeTerm"] = itemRow["HoldTimeTerm"];
+                                subNode.Row["HoldTimeSort"] = itemRow["HoldTimeSort"];
+                                subNode.Row["HoldTimeView"] = itemRow["HoldTimeView"];
+                                subNode.Row["CategoryName"] = itemRow["CATEGORY_NAME"];
+                                subNode.Row["HOLDTIME_REGDATE"] = itemRow["HOLDTIME_REGDATE"];
                                 break;
                             }
                         }
                     }
                 }
-                // Kitchen memos are stored in UserData keyed by memo text and code. Duplicate
-                // pairs are dropped. A memo with no code is free text from USEMEMO and is marked
+                // Kitchen memos are stored in UserData keyed by memo tablePrefix and code. Duplicate
+                // pairs are dropped. A memo with no code is free tablePrefix from USEMEMO and is marked
                 // as user input.
                 if (!IsFromSales)
                 {
@@ -723,34 +722,34 @@ namespace POPs.UTIL
                             stringBuilder.AppendLine("SELECT SNO, LNO, TNO, BAS_KM, USEMEMO ");
                             stringBuilder.AppendLine(", (SELECT FILED1 FROM BAS_D WHERE  BASH_CODE = LEFT(OK.BAS_KM,2) ");
                             stringBuilder.AppendLine("AND BASD_CODE = RIGHT(OK.BAS_KM,3)) AS BAS_KG, D.NAME, D.NAME2 ");
-                            stringBuilder.AppendLine("FROM " + text + "_K OK ");
+                            stringBuilder.AppendLine("FROM " + tablePrefix + "_K OK ");
                             stringBuilder.AppendLine("     LEFT JOIN BAS_D D ON BAS_KM = BASH_CODE +CONVERT(VARCHAR,BASD_CODE) ");
-                            stringBuilder.AppendLine("WHERE " + text2 + " = '" + SqlText(strdate) + "' AND " + text3 + " = '" + SqlText(strcheck_num) + "' AND SNO = '" + SqlText(_grid.Rows[k]["SNO"]) + "' AND LNO = '" + SqlText(_grid.Rows[k]["LNO"]) + "' ");
+                            stringBuilder.AppendLine("WHERE " + dateColumn + " = '" + SqlText(strdate) + "' AND " + checkColumn + " = '" + SqlText(strcheck_num) + "' AND SNO = '" + SqlText(_grid.Rows[k]["SNO"]) + "' AND LNO = '" + SqlText(_grid.Rows[k]["LNO"]) + "' ");
                             dataTable.Dispose();
                             dataTable = new DataTable();
                             if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count > 0)
                             {
                                 Dictionary<string, KitchenMemos> dictionary = new Dictionary<string, KitchenMemos>();
                                 var userData = (Grd_UserData?)_grid.Rows[k].UserData ?? default(Grd_UserData);
-                                foreach (DataRow row15 in dataTable.Rows)
+                                foreach (DataRow memoRow in dataTable.Rows)
                                 {
-                                    string text13 = row15["BAS_KM"].ToString().Trim();
-                                    string text14 = row15["BAS_KG"].ToString().Trim();
-                                    string text15 = row15["NAME"]?.ToString();
-                                    if (!flag)
+                                    string memoCode = memoRow["BAS_KM"].ToString().Trim();
+                                    string memoGroup = memoRow["BAS_KG"].ToString().Trim();
+                                    string memoName = memoRow["NAME"]?.ToString();
+                                    if (!usePrimaryName)
                                     {
-                                        string text16 = row15["NAME2"]?.ToString();
-                                        if (!string.IsNullOrWhiteSpace(text16))
+                                        string secondMemoName = memoRow["NAME2"]?.ToString();
+                                        if (!string.IsNullOrWhiteSpace(secondMemoName))
                                         {
-                                            text15 = text16;
+                                            memoName = secondMemoName;
                                         }
                                     }
-                                    string text17 = string.IsNullOrEmpty(text13) ? row15["USEMEMO"].ToString() : text15;
-                                    KitchenMemos kitchenMemos = new KitchenMemos(text13, text14, text17, true);
-                                    kitchenMemos.IsUserInput = string.IsNullOrWhiteSpace(row15["BAS_KM"].ToString().Trim());
-                                    if (!dictionary.ContainsKey(text17 + "|" + text13))
+                                    string memoText = string.IsNullOrEmpty(memoCode) ? memoRow["USEMEMO"].ToString() : memoName;
+                                    KitchenMemos kitchenMemos = new KitchenMemos(memoCode, memoGroup, memoText, true);
+                                    kitchenMemos.IsUserInput = string.IsNullOrWhiteSpace(memoRow["BAS_KM"].ToString().Trim());
+                                    if (!dictionary.ContainsKey(memoText + "|" + memoCode))
                                     {
-                                        dictionary.Add(text17 + "|" + text13, kitchenMemos);
+                                        dictionary.Add(memoText + "|" + memoCode, kitchenMemos);
                                     }
                                 }
                                 userData.KitchenMemoTypeOfKitchenMemo = dictionary;
@@ -767,70 +766,69 @@ namespace POPs.UTIL
                 // order line.
                 stringBuilder.AppendLine("     , CASE WHEN OM.MODIFIER_HCODE = '9999' AND OM.MODIFIER_ECODE = '999999' THEN OM.MODIFIER_ENTITY_UNAME ELSE MODE.NAME END AS NAME, MODE.SecondaryName ");
                 stringBuilder.AppendLine("     , OM.ITEM_CODE ,OM.MPRICE,OM.MODIFIER_HCODE,OM.MODIFIER_ECODE,OM.ADDITIONAL_CODE, MODE.IsStandaloneModifier, H.NAME AS GR1, H.NAME2 AS GR2");
-                stringBuilder.AppendLine("FROM " + text + "_M OM ");
+                stringBuilder.AppendLine("FROM " + tablePrefix + "_M OM ");
                 stringBuilder.AppendLine("JOIN MODIFIER_ENTITY MODE ON MODE.MODIFIER_ECODE = OM.MODIFIER_ECODE");
                 stringBuilder.AppendLine("LEFT JOIN MODIFIER_H H ON H.MODIFIER_HCODE = OM.MODIFIER_HCODE");
-                stringBuilder.AppendLine("WHERE OM." + text2 + " = '" + SqlText(strdate) + "' AND OM." + text3 + " = '" + SqlText(strcheck_num) + "'");
+                stringBuilder.AppendLine("WHERE OM." + dateColumn + " = '" + SqlText(strdate) + "' AND OM." + checkColumn + " = '" + SqlText(strcheck_num) + "'");
                 dataTable.Dispose();
                 dataTable = new DataTable();
                 if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count != 0)
                 {
-                    foreach (DataRow row16 in dataTable.Rows)
+                    foreach (DataRow modifierRow in dataTable.Rows)
                     {
                         for (int j = 1; j < _grid.Rows.Count; j++)
                         {
                             // A modifier is attached to the first grid row with the same SNO and
                             // LNO. This works only because sub-lines were created above.
-                            if (_grid.Rows[j]["SNO"].ToString() == row16[0].ToString() && _grid.Rows[j]["LNO"].ToString() == row16[1].ToString())
+                            if (_grid.Rows[j]["SNO"].ToString() == modifierRow[0].ToString() && _grid.Rows[j]["LNO"].ToString() == modifierRow[1].ToString())
                             {
-                                Node node6 = _grid.Rows[j].Node;
-                                Node node7 = node6.AddNode(NodeTypeEnum.LastChild, "");
-                                node7.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
-                                node7.Row.StyleNew.ForeColor = Color.Red;
-                                node7.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
-                                node7.Row["SNO"] = row16["SNO"];
-                                node7.Row["LNO"] = row16["LNO"];
-                                node7.Row["TNO"] = row16["TNO"];
+                                Node modifierNode = _grid.Rows[j].Node.AddNode(NodeTypeEnum.LastChild, "");
+                                modifierNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+                                modifierNode.Row.StyleNew.ForeColor = Color.Red;
+                                modifierNode.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
+                                modifierNode.Row["SNO"] = modifierRow["SNO"];
+                                modifierNode.Row["LNO"] = modifierRow["LNO"];
+                                modifierNode.Row["TNO"] = modifierRow["TNO"];
                                 try
                                 {
-                                    string text18 = "";
-                                    if (row16["IsStandaloneModifier"].ToString() == "1")
+                                    string groupName = "";
+                                    if (modifierRow["IsStandaloneModifier"].ToString() == "1")
                                     {
-                                        text18 = (flag ? row16["GR1"]?.ToString() : row16["GR2"]?.ToString());
+                                        groupName = (usePrimaryName ? modifierRow["GR1"]?.ToString() : modifierRow["GR2"]?.ToString());
                                     }
                                     else
                                     {
-                                        text18 = (flag ? clsConfig.codeval(row16["ADDITIONAL_CODE"].ToString()) : clsConfig.codevals(row16["ADDITIONAL_CODE"].ToString(), 20));
+                                        groupName = (usePrimaryName ? clsConfig.codeval(modifierRow["ADDITIONAL_CODE"].ToString()) : clsConfig.codevals(modifierRow["ADDITIONAL_CODE"].ToString(), 20));
                                     }
-                                    string text19 = flag ? row16["NAME"]?.ToString() : row16["SecondaryName"]?.ToString();
-                                    node7.Row["NAME1"] = text18 + " - " + text19;
+                                    string modifierName = usePrimaryName ? modifierRow["NAME"]?.ToString() : modifierRow["SecondaryName"]?.ToString();
+                                    modifierNode.Row["NAME1"] = groupName + " - " + modifierName;
                                 }
                                 catch
                                 {
-                                    node7.Row["NAME1"] = row16["NAME"];
+                                    modifierNode.Row["NAME1"] = modifierRow["NAME"];
                                 }
-                                node7.Row["ITEM_CODE"] = row16["ITEM_CODE"];
-                                node7.Row["ORGPRICE"] = clsUtil.str2float(row16["MPRICE"]).ToString(numformat);
-                                node7.Row["PRICE"] = row16["MPRICE"];
-                                node7.Row["MODIFIER_HCODE"] = row16["MODIFIER_HCODE"];
-                                node7.Row["MODIFIER_ECODE"] = row16["MODIFIER_ECODE"];
-                                node7.Row["ADDTYPECODE"] = row16["ADDITIONAL_CODE"];
+                                modifierNode.Row["ITEM_CODE"] = modifierRow["ITEM_CODE"];
+                                modifierNode.Row["ORGPRICE"] = clsUtil.str2float(modifierRow["MPRICE"]).ToString(numformat);
+                                modifierNode.Row["PRICE"] = modifierRow["MPRICE"];
+                                modifierNode.Row["MODIFIER_HCODE"] = modifierRow["MODIFIER_HCODE"];
+                                modifierNode.Row["MODIFIER_ECODE"] = modifierRow["MODIFIER_ECODE"];
+                                modifierNode.Row["ADDTYPECODE"] = modifierRow["ADDITIONAL_CODE"];
                                 if (!_bWithHoldFlag)
                                 {
-                                    node7.Row["DD"] = "*";
+                                    modifierNode.Row["DD"] = "*";
                                 }
                                 // ModifierData in UserData is what CreateOrderItemsFromGrid turns
                                 // into Modifier entries.
-                                Grd_UserData userData2 = ((Grd_UserData?)node7.Row.UserData) ?? default(Grd_UserData);
-                                userData2.ModifierData = new ADDTYPEINFO
+                                Grd_UserData modifierData = ((Grd_UserData?)modifierNode.Row.UserData) ?? default(Grd_UserData);
+                                modifierData.ModifierData = new ADDTYPEINFO
                                 {
-                                    entityname = row16["NAME"]?.ToString(),
-                                    modifier_hcode = row16["MODIFIER_HCODE"]?.ToString(),
-                                    modifier_ecode = row16["MODIFIER_ECODE"]?.ToString(),
-                                    addtypecode = row16["ADDITIONAL_CODE"]?.ToString(),
-                                    price = row16["MPRICE"]?.ToString()
+                                    entityname = modifierRow["NAME"]?.ToString(),
+                                    modifier_hcode = modifierRow["MODIFIER_HCODE"]?.ToString(),
+                                    modifier_ecode = modifierRow["MODIFIER_ECODE"]?.ToString(),
+                                    addtypecode = modifierRow["ADDITIONAL_CODE"]?.ToString(),
+                                    price = modifierRow["MPRICE"]?.ToString()
                                 };
-                                node7.Row.UserData = userData2;
+                                modifierNode.Row.UserData = modifierData;
                                 break;
                             }
                         }
@@ -843,8 +841,8 @@ namespace POPs.UTIL
                 dataTable = new DataTable();
                 stringBuilder = new StringBuilder();
                 stringBuilder.AppendLine("SELECT CA.CollectDate ");
-                stringBuilder.AppendLine("FROM " + text + "_CATERING CA ");
-                stringBuilder.AppendLine("WHERE CA." + text2 + " = '" + SqlText(strdate) + "' AND CA." + text3 + " = '" + SqlText(strcheck_num) + "'");
+                stringBuilder.AppendLine("FROM " + tablePrefix + "_CATERING CA ");
+                stringBuilder.AppendLine("WHERE CA." + dateColumn + " = '" + SqlText(strdate) + "' AND CA." + checkColumn + " = '" + SqlText(strcheck_num) + "'");
                 if (cGlobal.GetDBManager("ORDCMM").SelectQuery(stringBuilder.ToString(), dataTable) && dataTable.Rows.Count != 0)
                 {
                     m_tinfo.CollectDate = clsUtil.str2datetime(dataTable.Rows[0]["CollectDate"]?.ToString());
@@ -863,64 +861,63 @@ namespace POPs.UTIL
         public static void DispDiscount(ZENMETOR.Util.POSGrid _grid)
         {
             _grid.Redraw = false;
-            int num = _grid.Rows.Count - 1;
-            for (int num2 = num; num2 > 0; num2--)
+            for (int i = _grid.Rows.Count - 1; i > 0; i--)
             {
-                if (clsUtil.str2float(_grid.Rows[num2]["DC_AMT"]) != 0.0 && _grid.Rows[num2].Node.Level == 0)
+                if (clsUtil.str2float(_grid.Rows[i]["DC_AMT"]) != 0.0 && _grid.Rows[i].Node.Level == 0)
                 {
-                    Node node = _grid.Rows[num2].Node.AddNode(NodeTypeEnum.LastChild, "");
-                    if (_grid.Rows[num2]["DD"] != null && _grid.Rows[num2]["DD"].ToString().IndexOf("*") > -1)
+                    Node node = _grid.Rows[i].Node.AddNode(NodeTypeEnum.LastChild, "");
+                    if (_grid.Rows[i]["DD"] != null && _grid.Rows[i]["DD"].ToString().IndexOf("*") > -1)
                     {
                         node.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
                     }
-                    node.Row["SNO"] = _grid.Rows[num2]["SNO"];
-                    string name = clsConfig.codeval(_grid.Rows[num2]["DC_BAS"].ToString());
+                    node.Row["SNO"] = _grid.Rows[i]["SNO"];
+                    string name = clsConfig.codeval(_grid.Rows[i]["DC_BAS"].ToString());
                     double quantity = 0.0;
-                    if (_grid.Rows[num2]["WEIGHT"] != null && _grid.Rows[num2]["WEIGHT"].ToString() == "1")
+                    if (_grid.Rows[i]["WEIGHT"] != null && _grid.Rows[i]["WEIGHT"].ToString() == "1")
                     {
                         quantity = 1.0;
                     }
                     else
                     {
-                        quantity = clsUtil.str2float(_grid.Rows[num2]["QTY"].ToString());
+                        quantity = clsUtil.str2float(_grid.Rows[i]["QTY"].ToString());
                     }
                     node.Row["NAME1"] = name;
-                    double num3 = clsUtil.str2float(_grid.Rows[num2]["DC_AMT"]);
+                    double discountAmount = clsUtil.str2float(_grid.Rows[i]["DC_AMT"]);
                     // Manual and percentage discounts already hold the line amount. A fixed
                     // per-unit discount is multiplied by quantity, or by 1 for weighed items. For
                     // example, DC_AMT 2 × QTY 3 shows -6.
-                    if (OrderHelper.IsManualItemDiscount(_grid.Rows[num2]["DC_BAS"]?.ToString()))
+                    if (OrderHelper.IsManualItemDiscount(_grid.Rows[i]["DC_BAS"]?.ToString()))
                     {
-                        node.Row["PRICE"] = num3 * -1.0;
+                        node.Row["PRICE"] = discountAmount * -1.0;
                     }
-                    else if (!OrderHelper.IsPercentageItemDiscount(_grid.Rows[num2]["DC_BAS"]?.ToString()))
+                    else if (!OrderHelper.IsPercentageItemDiscount(_grid.Rows[i]["DC_BAS"]?.ToString()))
                     {
-                        node.Row["PRICE"] = num3 * -1.0 * quantity;
+                        node.Row["PRICE"] = discountAmount * -1.0 * quantity;
                     }
                     else
                     {
-                        node.Row["PRICE"] = num3 * -1.0;
+                        node.Row["PRICE"] = discountAmount * -1.0;
                     }
                 }
-                if (_grid.Rows[num2].UserData != null && _grid.Rows[num2].UserData.GetType() == typeof(Grd_UserData))
+                if (_grid.Rows[i].UserData != null && _grid.Rows[i].UserData.GetType() == typeof(Grd_UserData))
                 {
-                    Grd_UserData grd_UserData = (Grd_UserData)_grid.Rows[num2].UserData;
+                    Grd_UserData grd_UserData = (Grd_UserData)_grid.Rows[i].UserData;
                     Dictionary<string, KitchenMemos> kitchenMemoTypeOfKitchenMemo = grd_UserData.KitchenMemoTypeOfKitchenMemo;
                     if (kitchenMemoTypeOfKitchenMemo != null)
                     {
                         foreach (string key in kitchenMemoTypeOfKitchenMemo.Keys)
                         {
-                            string text2 = string.Empty;
-                            Node node2 = _grid.Rows[num2].Node.AddNode(NodeTypeEnum.LastChild, "");
-                            if (_grid.Rows[num2]["DD"] != null && _grid.Rows[num2]["DD"].ToString().IndexOf("*") > -1)
+                            string memoText = string.Empty;
+                            Node node2 = _grid.Rows[i].Node.AddNode(NodeTypeEnum.LastChild, "");
+                            if (_grid.Rows[i]["DD"] != null && _grid.Rows[i]["DD"].ToString().IndexOf("*") > -1)
                             {
                                 node2.Row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
                             }
                             KitchenMemos kitchenMemos = kitchenMemoTypeOfKitchenMemo[key];
                             node2.Row.UserData = kitchenMemos;
-                            text2 = kitchenMemos.GetKitchenMemo;
-                            node2.Row["SNO"] = _grid.Rows[num2]["SNO"];
-                            node2.Row["NAME1"] = text2;
+                            memoText = kitchenMemos.GetKitchenMemo;
+                            node2.Row["SNO"] = _grid.Rows[i]["SNO"];
+                            node2.Row["NAME1"] = memoText;
                         }
                     }
                 }
@@ -936,12 +933,11 @@ namespace POPs.UTIL
         public static void RemoveDiscount(ZENMETOR.Util.POSGrid _grid)
         {
             _grid.Redraw = false;
-            int num = _grid.Rows.Count - 1;
-            for (int num2 = num; num2 > 0; num2--)
+            for (int i = _grid.Rows.Count - 1; i > 0; i--)
             {
-                if (_grid.Rows[num2]["LNO"] == null)
+                if (_grid.Rows[i]["LNO"] == null)
                 {
-                    _grid.Rows.Remove(num2);
+                    _grid.Rows.Remove(i);
                 }
             }
             _grid.Redraw = true;

@@ -294,8 +294,8 @@ namespace POPs
         /// </summary>
         private static bool PosGlobalWrite(bool bLanguageUpdateFlag)
         {
-            bool flag1 = false;
-            bool flag2 = false;
+            bool envDialogAccepted = false;
+            bool succeeded = false;
             if (string.IsNullOrEmpty(clsUtil.readini("DB", "DBIP")) || string.IsNullOrEmpty(clsUtil.readini("LOCALE", "LANG")))
             {
                 using (F_ENV_SET f_ENV_SET = new F_ENV_SET())
@@ -309,9 +309,9 @@ namespace POPs
                     }
                     else
                     {
-                        flag1 = true;
+                        envDialogAccepted = true;
                         bLanguageUpdateFlag = true;
-                        flag2 = true;
+                        succeeded = true;
                     }
                 }
             }
@@ -319,7 +319,7 @@ namespace POPs
             // formats are rewritten and init is repeated so it reads the new values.
             clsDBProcess.SetToLiveDB();
             clsDBProcess.init(30);
-            if (flag1)
+            if (envDialogAccepted)
             {
                 UpdateUserDefinedFormat();
                 clsDBProcess.init(30);
@@ -334,7 +334,7 @@ namespace POPs
                 }
                 else
                 {
-                    flag2 = true;
+                    succeeded = true;
                 }
             }
             catch (Exception ex)
@@ -359,7 +359,7 @@ namespace POPs
                 // Application.Exit here runs on every path through this method, including success.
                 Application.Exit();
             }
-            return flag2;
+            return succeeded;
         }
         static void Application_Idle(object sender, EventArgs e)
         {

@@ -108,11 +108,9 @@ public class F_MULTI_SELECT : POSForm
 		this.title = title;
 		if (displayOnly)
 		{
-			RENRAVEL.CustomControl.Buttons.PBBImgButton pBBImgButton = btnSelectAll;
 			// In display-only mode the buttons that change the selection or confirm it are hidden,
 			// leaving only paging and close.
-			bool flag2 = (btnUnselectAll.Visible = (btnFinish.Visible = false));
-			pBBImgButton.Visible = flag2;
+			btnSelectAll.Visible = btnUnselectAll.Visible = btnFinish.Visible = false;
 		}
 	}
 

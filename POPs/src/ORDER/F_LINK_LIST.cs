@@ -145,11 +145,11 @@ public partial class F_LINK_LIST : POSForm
 			// Walks backwards so RemoveAt does not shift tables not yet checked. Checks with no
 			// matching order lines are dropped, which leaves DataSet table indexes and page slots
 			// in step.
-			for (int num = ds.Tables.Count - 1; num > -1; num--)
+			for (int i = ds.Tables.Count - 1; i > -1; i--)
 			{
-				if (ds.Tables[num].Rows.Count == 0)
+				if (ds.Tables[i].Rows.Count == 0)
 				{
-					ds.Tables.RemoveAt(num);
+					ds.Tables.RemoveAt(i);
 				}
 			}
 			// Zero-based index of the last page. An exact multiple of PAGE_BASE would otherwise
@@ -180,23 +180,23 @@ public partial class F_LINK_LIST : POSForm
 			panel1.Controls["btnDOWN" + i.ToString()].Visible = false;
 			panel1.Controls["grd" + i.ToString()].Visible = false;
 		}
-		int num = _page * PAGE_BASE;
-		int num2 = _page * PAGE_BASE + PAGE_BASE - 1;
+		int firstTable = _page * PAGE_BASE;
+		int lastTable = _page * PAGE_BASE + PAGE_BASE - 1;
 		// Clamps the last page to the tables that exist, so the unused slots stay hidden.
-		if (num2 + 1 > ds.Tables.Count)
+		if (lastTable + 1 > ds.Tables.Count)
 		{
-			num2 = ds.Tables.Count - 1;
+			lastTable = ds.Tables.Count - 1;
 		}
-		for (int j = num; j < num2 + 1; j++)
+		for (int j = firstTable; j < lastTable + 1; j++)
 		{
 			// Maps a table index to its on-screen slot 1..3: index 4 on page 1 goes to slot 2.
-			int num3 = j % PAGE_BASE + 1;
-			panel1.Controls["lblTname" + num3].Visible = true;
-			panel1.Controls["lblcheckno" + num3].Visible = true;
-			panel1.Controls["btnUP" + num3].Visible = true;
-			panel1.Controls["btnDOWN" + num3].Visible = true;
-			panel1.Controls["grd" + num3].Visible = true;
-			POSGrid pOSGrid = (POSGrid)panel1.Controls["grd" + num3];
+			int slotNo = j % PAGE_BASE + 1;
+			panel1.Controls["lblTname" + slotNo].Visible = true;
+			panel1.Controls["lblcheckno" + slotNo].Visible = true;
+			panel1.Controls["btnUP" + slotNo].Visible = true;
+			panel1.Controls["btnDOWN" + slotNo].Visible = true;
+			panel1.Controls["grd" + slotNo].Visible = true;
+			POSGrid pOSGrid = (POSGrid)panel1.Controls["grd" + slotNo];
 			// Keeps only the header row before refilling, so lists from a previous page do not
 			// carry over.
 			pOSGrid.Rows.Count = 1;
@@ -207,8 +207,8 @@ public partial class F_LINK_LIST : POSForm
 				row2["NAME"] = row["NAME1"];
 				// Set inside the loop, so the labels show the last row's values. All rows come
 				// from one check.
-				panel1.Controls["lblTname" + num3].Text = row["TABLENAME"].ToString();
-				panel1.Controls["lblcheckno" + num3].Text = row["CHECK_NO"].ToString();
+				panel1.Controls["lblTname" + slotNo].Text = row["TABLENAME"].ToString();
+				panel1.Controls["lblcheckno" + slotNo].Text = row["CHECK_NO"].ToString();
 			}
 		}
 	}
@@ -222,7 +222,7 @@ public partial class F_LINK_LIST : POSForm
 	{
 		try
 		{
-			string text = string.Empty;
+			string tabLink = string.Empty;
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("SELECT TAB_LINK ");
 			stringBuilder.AppendLine("FROM TAB ");
@@ -231,24 +231,24 @@ public partial class F_LINK_LIST : POSForm
 			if (cGlobal.GetDBManager("COMMON").SelectQuery(stringBuilder.ToString(), dataTable))
 			{
 				// SelectQuery returning true with no rows would throw here; the catch handles it.
-				text = dataTable.Rows[0]["TAB_LINK"].ToString();
+				tabLink = dataTable.Rows[0]["TAB_LINK"].ToString();
 			}
 			// An empty link means there is nothing to merge, so the combine is not attempted.
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(tabLink))
 			{
 				using F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(string.Empty, clsConfig.getmsg("5638"));
 				f_BAS_MESSAGE.ShowDialog();
 				return;
 			}
-			DataTable dataTable2 = new DataTable();
+			DataTable mergeTable = new DataTable();
 			string sqlCmd = "SELECT dbo.F_GETTABLENAME(TAB_CODE) as TABLENAME,TAB_CODE,SALEDATE,CHECK_NO,TAB_LINK FROM dbo.F_GETMERGECHK('" + EscapeSql(m_tablcode) + "')";
-			clsDBProcess.DBSelect(sqlCmd, dataTable2);
+			clsDBProcess.DBSelect(sqlCmd, mergeTable);
 			// First throws if the chosen table is missing from the merge result. The catch below
 			// then shows the error dialog, and the form stays open with no change.
-			DataRow dataRow = dataTable2.Rows.OfType<DataRow>().First((DataRow x) => x["tab_code"]?.ToString() == m_tablcode);
+			DataRow dataRow = mergeTable.Rows.OfType<DataRow>().First((DataRow x) => x["tab_code"]?.ToString() == m_tablcode);
 			// Every other linked order is passed as a source; the chosen table's order is the
 			// combine target.
-			List<OrderID> orderIDs = (from x in dataTable2.Rows.OfType<DataRow>()
+			List<OrderID> orderIDs = (from x in mergeTable.Rows.OfType<DataRow>()
 				where x["tab_code"].ToString() != m_tablcode
 				select new OrderID(x["saledate"].ToString(), x["check_no"].ToString(), x["tab_code"].ToString())).ToList();
 			OrderID orderID = OrderRepository.CombineOrder(orderIDs, dataRow["tab_code"].ToString(), dataRow["saledate"].ToString(), dataRow["check_no"].ToString(), new CombineOrderBundle
@@ -261,10 +261,10 @@ public partial class F_LINK_LIST : POSForm
 			m_chkinfo.tab_code = orderID.TabCode;
 			// Runs only after CombineOrder returns, so a failed combine leaves the table link and
 			// table states as they were.
-			StringBuilder stringBuilder2 = new StringBuilder();
-			stringBuilder2.AppendLine(DineInRepository.AppendResetUnusedTablesStatus());
-			stringBuilder2.AppendLine("UPDATE TAB SET TAB_LINK = '' WHERE TAB_CODE = '" + EscapeSql(m_tablcode) + "'");
-			clsDBProcess.DBExceWithoutTran(stringBuilder2.ToString());
+			StringBuilder resetSql = new StringBuilder();
+			resetSql.AppendLine(DineInRepository.AppendResetUnusedTablesStatus());
+			resetSql.AppendLine("UPDATE TAB SET TAB_LINK = '' WHERE TAB_CODE = '" + EscapeSql(m_tablcode) + "'");
+			clsDBProcess.DBExceWithoutTran(resetSql.ToString());
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}

@@ -55,19 +55,19 @@ namespace POPs.ORDER
 						}
 						else
 						{
-							string text = array2[0]["BAS_BTN"].ToString();
+							string basBtn = array2[0]["BAS_BTN"].ToString();
 							string text2 = clsConfig.codevals("CF163", 4);
 							string text3 = clsConfig.codevals("CF155", 10);
 							string text4 = clsConfig.codevals("CF155", 12);
 							// When the order comes from delivery into the DELIVERY process, BL313,
 							// BL314 and BL336 are always disabled, but they keep their caption.
-							if (processName == "DELIVERY" && isFromDelivery && (text == "BL313" || text == "BL314" || text == "BL336"))
+							if (processName == "DELIVERY" && isFromDelivery && (basBtn == "BL313" || basBtn == "BL314" || basBtn == "BL336"))
 							{
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
 								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
 								pbbimgButton.Enabled = false;
 							}
-							else if (processName == "DELIVERY" && isFromDelivery && text == "BL315" && clsConfig.GetPostype() == Models.Enum.PosTypeEnum.Counter && CLS_COMMON.Cashier_check() && PME_Common.CheckCashierSecurity())
+							else if (processName == "DELIVERY" && isFromDelivery && basBtn == "BL315" && clsConfig.GetPostype() == Models.Enum.PosTypeEnum.Counter && CLS_COMMON.Cashier_check() && PME_Common.CheckCashierSecurity())
 							{
 								if (text2 == "1" && text3 == "0" && text4 == "0")
 								{
@@ -81,7 +81,7 @@ namespace POPs.ORDER
 									pbbimgButton.Enabled = false;
 								}
 							}
-							else if ((clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter || !CLS_COMMON.Cashier_check() || !PME_Common.CheckCashierSecurity()) && (text == "BL313" || text == "BL314" || text == "BL315" || text == "BL336"))
+							else if ((clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter || !CLS_COMMON.Cashier_check() || !PME_Common.CheckCashierSecurity()) && (basBtn == "BL313" || basBtn == "BL314" || basBtn == "BL315" || basBtn == "BL336"))
 							{
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
 								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
@@ -95,7 +95,7 @@ namespace POPs.ORDER
 							// Joined tables lose BL303 and BL309. m_btalbemain is refreshed only
 							// on this path, so it keeps an older value when the table is not
 							// joined.
-							if (this.m_bjoined && (text == "BL303" || text == "BL309"))
+							if (this.m_bjoined && (basBtn == "BL303" || basBtn == "BL309"))
 							{
 								pbbimgButton.Enabled = false;
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
@@ -107,7 +107,7 @@ namespace POPs.ORDER
 							// set here.
 							if (m_strProcess == "TAKEOUT" || this.m_bIsFromBartab)
 							{
-								if (text == "BL310")
+								if (basBtn == "BL310")
 								{
 									pbbimgButton.Text = clsConfig.getmsg("5179");
 									pbbimgButton.Enabled = true;
@@ -138,34 +138,34 @@ namespace POPs.ORDER
 				this.tlpFunction.SuspendLayout();
 				// Clearing and re-adding controls is why the layout is suspended around this loop.
 				this.tlpFunction.Controls.Clear();
-				string text = string.Empty;
+				string busiCode = string.Empty;
 				// EATIN shares the "T" layout with TAKEOUT. An unknown process leaves the code
 				// empty, so every slot becomes an empty panel.
 				if (m_strProcess == "DINEIN")
 				{
-					text = "D";
+					busiCode = "D";
 				}
 				else if (m_strProcess == "TAKEOUT" || m_strProcess == "EATIN")
 				{
-					text = "T";
+					busiCode = "T";
 				}
 				else if (m_strProcess == "DELIVERY")
 				{
-					text = "E";
+					busiCode = "E";
 				}
 				else if (m_strProcess == "CATERING")
 				{
-					text = "A";
+					busiCode = "A";
 				}
 				else if (m_strProcess == "DRIVETHRU")
 				{
-					text = "C";
+					busiCode = "C";
 				}
 				for (int i = 0; i < 10; i++)
 				{
 					// Function buttons are the rows whose FILED2 is NULL. Settle buttons use
 					// FILED2 = '1' instead.
-					DataRow[] array = this.dtFunction.Select(string.Format("FILED2 IS NULL AND LOCX = '{0}' AND LOCZ = '{1}' AND BUSI_TYPE = '{2}'", i, this.CurrnetFunctionPage, text));
+					DataRow[] array = this.dtFunction.Select(string.Format("FILED2 IS NULL AND LOCX = '{0}' AND LOCZ = '{1}' AND BUSI_TYPE = '{2}'", i, this.CurrnetFunctionPage, busiCode));
 					if (array.Length == 0)
 					{
 						ZENMETOR.Util.POSPanel control = this.CreateFunctionEmpty();
@@ -174,18 +174,18 @@ namespace POPs.ORDER
 					else if (array[0]["BAS_BTN"].ToString() == "BL318" || array[0]["BAS_BTN"].ToString() == "BL319" || array[0]["BAS_BTN"].ToString() == "BL333" || array[0]["BAS_BTN"].ToString() == "BL334" || array[0]["BAS_BTN"].ToString() == "BL339" || array[0]["BAS_BTN"].ToString() == "BL323" || array[0]["BAS_BTN"].ToString() == "BL324" || array[0]["BAS_BTN"].ToString() == "BL325" || array[0]["BAS_BTN"].ToString() == "BL307")
 					{
 						RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton pbimgCheckedButton = this.CreateFunctionCheckedButton();
-						string text2 = string.Empty;
+						string buttonText = string.Empty;
 						// The caption falls back to NAME when the FILED20 message lookup gives
 						// empty. Plain buttons (line 190) test FILED20 itself instead.
 						if (string.IsNullOrEmpty(clsConfig.getmsg(array[0]["FILED20"].ToString())))
 						{
-							text2 = array[0]["NAME"].ToString();
+							buttonText = array[0]["NAME"].ToString();
 						}
 						else
 						{
-							text2 = clsConfig.getmsg(array[0]["FILED20"].ToString());
+							buttonText = clsConfig.getmsg(array[0]["FILED20"].ToString());
 						}
-						pbimgCheckedButton.Text = text2;
+						pbimgCheckedButton.Text = buttonText;
 						pbimgCheckedButton.Tag = array[0]["BAS_BTN"].ToString();
 						// BL333 and BL334 reflect the current table-charge and out-of-stock flags.
 						// The check state is set before the CheckedChanged handler is attached, so
@@ -313,26 +313,26 @@ namespace POPs.ORDER
 		/// </summary>
 		private void LoadFunctionButton(string busiType)
 		{
-			string text = string.Empty;
+			string busiCode = string.Empty;
 			if (busiType == "DINEIN")
 			{
-				text = "D";
+				busiCode = "D";
 			}
 			else if (busiType == "TAKEOUT" || busiType == "EATIN")
 			{
-				text = "T";
+				busiCode = "T";
 			}
 			else if (busiType == "DELIVERY")
 			{
-				text = "E";
+				busiCode = "E";
 			}
 			else if (busiType == "CATERING")
 			{
-				text = "A";
+				busiCode = "A";
 			}
 			else if (busiType == "DRIVETHRU")
 			{
-				text = "C";
+				busiCode = "C";
 			}
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendLine("DECLARE @POSID VARCHAR(2)");
@@ -371,14 +371,14 @@ namespace POPs.ORDER
 			stringBuilder.AppendLine("\t\t\t\t\t\t  FROM BTNLOCATION");
 			stringBuilder.AppendLine("\t\t\t\t\t\t WHERE POS_ID = @POSID");
 			stringBuilder.AppendLine("\t\t\t\t\t\t   AND FORMTYPE = 'FO'");
-			stringBuilder.AppendLine(string.Format("\t\t\t\t\t\t   AND BUSI_TYPE = '{0}'", text));
+			stringBuilder.AppendLine(string.Format("\t\t\t\t\t\t   AND BUSI_TYPE = '{0}'", busiCode));
 			stringBuilder.AppendLine("\t\t\t\t\t   ) BL");
 			stringBuilder.AppendLine("\t\tON BD.BASH_CODE + CONVERT(VARCHAR, BD.BASD_CODE) = BL.BAS_BTN");
 			stringBuilder.AppendLine("\t WHERE BD.BASH_CODE = 'BL'");
 			// Codes are limited to the range 300 to 399, with 399 excluded.
 			stringBuilder.AppendLine("\t   AND ( BASD_CODE >= 300 AND BASD_CODE < 400)");
 			stringBuilder.AppendLine("\t   AND BASD_CODE != '399'");
-			stringBuilder.AppendLine(string.Format("\t   AND (BD.FILED1 IS NULL OR BD.FILED1 = '{0}' OR BD.FILED3 = '{0}')", text));
+			stringBuilder.AppendLine(string.Format("\t   AND (BD.FILED1 IS NULL OR BD.FILED1 = '{0}' OR BD.FILED3 = '{0}')", busiCode));
 			if (clsConfig.appType == clsConfig.AppType.KIOSK)
 			{
 				// Kiosk builds hide BL300, BL322 and BL324.

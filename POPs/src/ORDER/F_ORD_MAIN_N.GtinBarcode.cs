@@ -123,17 +123,17 @@ namespace POPs.ORDER
         {
             format = null;
 
-            bool flag1 = !string.IsNullOrWhiteSpace(format1) && format1.Length == barcode.Length;
-            bool flag2 = !string.IsNullOrWhiteSpace(format2) && format2.Length == barcode.Length;
+            bool fitsFormat1 = !string.IsNullOrWhiteSpace(format1) && format1.Length == barcode.Length;
+            bool fitsFormat2 = !string.IsNullOrWhiteSpace(format2) && format2.Length == barcode.Length;
 
-            if (flag1 || flag2)
+            if (fitsFormat1 || fitsFormat2)
             {
-                var count_format1 = flag1 ? 1 : 0;
-                var count_format2 = flag2 ? 1 : 0;
+                var count_format1 = fitsFormat1 ? 1 : 0;
+                var count_format2 = fitsFormat2 ? 1 : 0;
 
                 // Scoring runs only when both layouts qualify. With a single candidate, it is
                 // chosen without comparison.
-                if (flag1 && flag2)
+                if (fitsFormat1 && fitsFormat2)
                 {
                     for (int i = 0; i < barcode.Length; i++)
                     {
@@ -141,7 +141,7 @@ namespace POPs.ORDER
                     }
                 }
 
-                if (flag1 && flag2)
+                if (fitsFormat1 && fitsFormat2)
                 {
                     for (int i = 0; i < barcode.Length; i++)
                     {

@@ -119,14 +119,14 @@ namespace POPs.ORDER
         private bool CheckPrepayed()
         {
             string SQLSTR = "select count(*) from order_ac where tab_code = '" + this.m_tinfo.tablecode?.Replace("'", "''") + "' and saledate ='" + this.m_tinfo.saledate?.Replace("'", "''") + "' and check_no = '" + this.m_tinfo.check_num?.Replace("'", "''") + "'";
-            string str1 = cGlobal.GetDBManager("ORDER").SelectQuery(SQLSTR);
+            string prepaidRows = cGlobal.GetDBManager("ORDER").SelectQuery(SQLSTR);
             // A check counts as prepaid only when order_ac has rows for it and the summed appamt
             // is non-zero. Catering orders are never blocked. A false result means editing must
             // stop.
-            if (str1 != "0" && !m_strProcess.Equals("CATERING", StringComparison.OrdinalIgnoreCase))
+            if (prepaidRows != "0" && !m_strProcess.Equals("CATERING", StringComparison.OrdinalIgnoreCase))
             {
-                string str2 = "select sum(appamt) from order_ac where tab_code = '" + this.m_tinfo.tablecode?.Replace("'", "''") + "' and saledate ='" + this.m_tinfo.saledate?.Replace("'", "''") + "' and check_no = '" + this.m_tinfo.check_num?.Replace("'", "''") + "'";
-                if (Convert.ToDouble(cGlobal.GetDBManager("ORDER").SelectQuery(str2)) != 0.0)
+                string prepaidSumSql = "select sum(appamt) from order_ac where tab_code = '" + this.m_tinfo.tablecode?.Replace("'", "''") + "' and saledate ='" + this.m_tinfo.saledate?.Replace("'", "''") + "' and check_no = '" + this.m_tinfo.check_num?.Replace("'", "''") + "'";
+                if (Convert.ToDouble(cGlobal.GetDBManager("ORDER").SelectQuery(prepaidSumSql)) != 0.0)
                 {
                     using (F_BAS_MESSAGE fBasMessage = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("5459")))
                     {
@@ -223,12 +223,12 @@ namespace POPs.ORDER
                         if (result)
                         {
 
-                            using (F_BAS_MESSAGE fBasMessage7 = new F_BAS_MESSAGE("", clsConfig.getmsg("8882"), clsConfig.getmsg("1780"), clsConfig.getmsg("6850")))
+                            using (F_BAS_MESSAGE confirmMessage = new F_BAS_MESSAGE("", clsConfig.getmsg("8882"), clsConfig.getmsg("1780"), clsConfig.getmsg("6850")))
                             {
-                                DialogResult result2 = fBasMessage7.ShowDialog();
+                                DialogResult confirmResult = confirmMessage.ShowDialog();
                                 // Answering No on the confirmation cancels the whole settlement,
                                 // so the switch below never runs.
-                                if (result2 == DialogResult.No)
+                                if (confirmResult == DialogResult.No)
                                 {
                                     return;
                                 }

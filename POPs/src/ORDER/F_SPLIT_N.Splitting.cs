@@ -32,16 +32,16 @@ namespace POPs.ORDER
 			// moves.
 			if (selectedItem.Count == 0 || selectedItem.Count == this.m_order.Items.Count)
 			{
-				bool flag = false;
+				bool hasPartQty = false;
 				for (int i = 0; i < selectedItem.Count; i++)
 				{
 					if (selectedItem[i].m_dSplitQty > 0.0 && selectedItem[i].m_dSplitQty != selectedItem[i].m_dQty)
 					{
-						flag = true;
+						hasPartQty = true;
 						break;
 					}
 				}
-				if (flag)
+				if (hasPartQty)
 				{
 					this.SplitOrder();
 					this.m_curSelectedCheckIndex = this.m_splitOrder.Count - 1;
@@ -104,8 +104,7 @@ namespace POPs.ORDER
 					{
 						using (F_BAS_QTY f_BAS_QTY = new F_BAS_QTY(clsConfig.getmsg("1914"), clsConfig.getmsg("1661"), BASQTY.CUSTOMER))
 						{
-							DialogResult dialogResult = f_BAS_QTY.ShowDialog();
-							if (dialogResult == DialogResult.OK)
+							if (f_BAS_QTY.ShowDialog() == DialogResult.OK)
 							{
 								this.boolEvenSplit = true;
 								this.boolManualSplit = false;
@@ -149,8 +148,7 @@ namespace POPs.ORDER
 					{
 						using (F_BAS_QTY f_BAS_QTY2 = new F_BAS_QTY(clsConfig.getmsg("7099"), clsConfig.getmsg("7100"), BASQTY.CUSTOMER))
 						{
-							DialogResult dialogResult2 = f_BAS_QTY2.ShowDialog();
-							if (dialogResult2 == DialogResult.OK)
+							if (f_BAS_QTY2.ShowDialog() == DialogResult.OK)
 							{
 								this.receipts = clsUtil.str2int32(f_BAS_QTY2.Result);
 								using (F_BILLS_AMT f_BILLS_AMT = new F_BILLS_AMT(this.receipts, ReceiptAmt))
@@ -378,8 +376,7 @@ namespace POPs.ORDER
 		private void btnPage_MouseClick(object sender, MouseEventArgs e)
 		{
 			PBButton pBButton = sender as PBButton;
-			int num = int.Parse(pBButton.Tag.ToString());
-			this.m_curSelectedCheckIndex = num;
+			this.m_curSelectedCheckIndex = int.Parse(pBButton.Tag.ToString());
 			// The first button's tag is the start index, but with several checks it stands for the
 			// pair ending one later, so the index is moved forward to keep the selected index at 1
 			// or more as DrawSplit needs.
@@ -492,9 +489,9 @@ namespace POPs.ORDER
 		private bool mandatoryTip()
 		{
 			bool result = false;
-			double num = clsUtil.str2float(this.m_orderData.Tables[3].Rows[0]["TIP_AMT"], false);
-			double num2 = clsUtil.str2float(this.m_orderData.Tables[3].Rows[0]["AMT"], false);
-			int num3 = Convert.ToInt32(this.m_orderData.Tables[3].Rows[0]["PERSON"]);
+			double tipAmount = clsUtil.str2float(this.m_orderData.Tables[3].Rows[0]["TIP_AMT"], false);
+			double orderAmount = clsUtil.str2float(this.m_orderData.Tables[3].Rows[0]["AMT"], false);
+			int guestCount = Convert.ToInt32(this.m_orderData.Tables[3].Rows[0]["PERSON"]);
 			string forceTipOption;
 			if ((forceTipOption = this.m_order.ForceTipOption) != null)
 			{
@@ -504,7 +501,7 @@ namespace POPs.ORDER
 					{
 						if (forceTipOption == "3")
 						{
-							if (clsUtil.str2float(this.m_order.ForceTipData0, false) < num2)
+							if (clsUtil.str2float(this.m_order.ForceTipData0, false) < orderAmount)
 							{
 								result = true;
 							}
@@ -515,7 +512,7 @@ namespace POPs.ORDER
 						result = true;
 					}
 				}
-				else if (clsUtil.str2float(this.m_order.ForceTipData0, false) < (double)num3)
+				else if (clsUtil.str2float(this.m_order.ForceTipData0, false) < (double)guestCount)
 				{
 					result = true;
 				}
@@ -574,10 +571,9 @@ namespace POPs.ORDER
 
 		private double CalculateTax(F_SPLIT_N.Item cItem, double qty)
 		{
-			double num = 0.0;
+			double baseAmount = 0.0;
 			double taxVal = 0.0;
 			double taxAmt = 0.0;
-			double result = 0.0;
 			double tax = 0.0;
 			double tax2 = 0.0;
 			double tax3 = 0.0;
@@ -587,76 +583,75 @@ namespace POPs.ORDER
 				subMenus = (from m in cItem.SubMenu.Values
 							select m.m_strItem_SubMenu).ToArray<string>();
 			}
-			double num2 = cItem.m_dPrice;
+			double itemPrice = cItem.m_dPrice;
 			if (clsConfig.codevals("CF109", 10) == "1"){
-				double num3 = 0.0;
+				double subItemsPrice = 0.0;
 				if (subMenus != null && subMenus.Length != 0){
 					foreach (string text in subMenus){
-						num3 += (double)clsUtil.str2float(clsUtil.GetSubItemPrice(text, cItem.m_strBusi_Type, cItem.SizeCode), false);
+						subItemsPrice += clsUtil.str2float(clsUtil.GetSubItemPrice(text, cItem.m_strBusi_Type, cItem.SizeCode), false);
 					}
 				}
-				num2 = (double)clsUtil.str2float(clsUtil.GetItemOrgPrice(cItem.m_strItem_SubMenu, cItem.m_strBusi_Type, cItem.SizeCode), false) + num3 + cItem.m_dMPrice;
+				itemPrice = clsUtil.str2float(clsUtil.GetItemOrgPrice(cItem.m_strItem_SubMenu, cItem.m_strBusi_Type, cItem.SizeCode), false) + subItemsPrice + cItem.m_dMPrice;
 			}
 			if (cItem.m_bApplyTax1){
-				clsUtil.Gs_Tax_Cal(num2, taxinfo.tax1.taxrate, cItem.Tax1Type, ref num, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
+				clsUtil.Gs_Tax_Cal(itemPrice, taxinfo.tax1.taxrate, cItem.Tax1Type, ref baseAmount, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
 			}
 			// The tax-1 share is multiplied by quantity even when tax 1 does not apply, using
 			// whatever taxVal holds at that point.
 			tax = TryMultiplyTaxQty(qty, taxVal, cItem.Tax1Type);
 			if (cItem.m_bApplyTax2){
-				double num4 = 0.0;
+				double tax2Base = 0.0;
 				// The CF102 flags choose what tax 2 is charged on: tax 1 alone, the price alone,
 				// or the price plus tax 1; when tax 1 is of type "2" the price is used alone.
 				if (clsConfig.codevals("CF102", 11) == "0" && clsConfig.codevals("CF102", 12) == "1"){
-					num4 = tax;
+					tax2Base = tax;
 				}else if (clsConfig.codevals("CF102", 11) == "1" && clsConfig.codevals("CF102", 12) == "0"){
-					num4 = num2;
+					tax2Base = itemPrice;
 				}else if (clsConfig.codevals("CF102", 11) == "1" && clsConfig.codevals("CF102", 12) == "1"){
 					if (cItem.Tax1Type == "2"){
-						num4 = num2;
+						tax2Base = itemPrice;
 					}else{
-						num4 = num2 + tax;
+						tax2Base = itemPrice + tax;
 					}
 				}
-				clsUtil.Gs_Tax_Cal(num4, taxinfo.tax2.taxrate, cItem.Tax2Type, ref num, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
+				clsUtil.Gs_Tax_Cal(tax2Base, taxinfo.tax2.taxrate, cItem.Tax2Type, ref baseAmount, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
 				tax2 = TryMultiplyTaxQty(qty, taxVal, cItem.Tax2Type);
 			}
 			if (cItem.m_bApplyTax3){
-				double num5 = 0.0;
+				double tax3Base = 0.0;
 				// The three CF103 flags choose whether tax 3 is charged on the price, on tax 1, on
 				// tax 2, or on a sum of these; no matching combination leaves a base of 0.
 				if (clsConfig.codevals("CF103", 11) == "0" && clsConfig.codevals("CF103", 12) == "0" && clsConfig.codevals("CF103", 13) == "1"){
-					num5 = tax2;
+					tax3Base = tax2;
 				}else if (clsConfig.codevals("CF103", 11) == "0" && clsConfig.codevals("CF103", 12) == "1" && clsConfig.codevals("CF103", 13) == "0"){
-					num5 = tax;
+					tax3Base = tax;
 				}else if (clsConfig.codevals("CF103", 11) == "0" && clsConfig.codevals("CF103", 12) == "1" && clsConfig.codevals("CF103", 13) == "1"){
-					num5 = tax + tax2;
+					tax3Base = tax + tax2;
 				}else if (clsConfig.codevals("CF103", 11) == "1" && clsConfig.codevals("CF103", 12) == "0" && clsConfig.codevals("CF103", 13) == "0"){
-					num5 = num2;
+					tax3Base = itemPrice;
 				}else if (clsConfig.codevals("CF103", 11) == "1" && clsConfig.codevals("CF103", 12) == "0" && clsConfig.codevals("CF103", 13) == "1"){
-					num5 = num2 + tax2;
+					tax3Base = itemPrice + tax2;
 				}else if (clsConfig.codevals("CF103", 11) == "1" && clsConfig.codevals("CF103", 12) == "1" && clsConfig.codevals("CF103", 13) == "0"){
 					if (cItem.Tax1Type == "2"){
-						num5 = num2;
+						tax3Base = itemPrice;
 					}else{
-						num5 = num2 + tax;
+						tax3Base = itemPrice + tax;
 					}
 				}else if (clsConfig.codevals("CF103", 11) == "1" && clsConfig.codevals("CF103", 12) == "1" && clsConfig.codevals("CF103", 13) == "1"){
 					if (cItem.Tax1Type == "2"){
-						num5 = num2;
+						tax3Base = itemPrice;
 					}else{
-						num5 = num2 + tax + tax2;
+						tax3Base = itemPrice + tax + tax2;
 					}
 				}
-				clsUtil.Gs_Tax_Cal(num5, taxinfo.tax3.taxrate, cItem.Tax3Type, ref num, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
+				clsUtil.Gs_Tax_Cal(tax3Base, taxinfo.tax3.taxrate, cItem.Tax3Type, ref baseAmount, ref taxVal, clsUtil.str2int32(clsConfig.codevals("FM", "110", 3)));
 				tax3 += TryMultiplyTaxQty(qty, taxVal, cItem.Tax3Type);
 			}
 			// The item keeps each computed tax part, and the method returns their sum.
 			cItem.Tax1 = tax;
 			cItem.Tax2 = tax2;
 			cItem.Tax3 = tax3;
-			result = tax + tax2 + tax3;
-			return result;
+			return tax + tax2 + tax3;
 		}
 
 		private string AddCom(string _strValue)

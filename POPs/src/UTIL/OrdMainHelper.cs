@@ -1094,8 +1094,8 @@ namespace POPs.UTIL
         /// Marks the cheapest qualifying rows free for one buy-X-get-Y group. If itemCode is null
         /// or blank, the filter accepts every row, so the whole promotion pool is treated as one
         /// group. The free quantity is computed from promotionItems with buyCount reduced by one.
-        /// For example, buy 2 get 1 with 7 items gives num2 = 1 and num4 = 2. Then num5 = 3 and
-        /// remainder num6 = 1, which is not above 1, so 3 units become free.
+        /// For example, buy 2 get 1 with 7 items gives buyPart = 1 and cycleSize = 2. Then cycles = 3 and
+        /// remainderQty = 1, which is not above 1, so 3 units become free.
         /// </summary>
         private static void ProcessPromotion(ref ZENMETOR.Util.POSGrid grid, double buyCount, double freeCnt, double promotionItems, string itemCode = null)
         {
@@ -1108,35 +1108,35 @@ namespace POPs.UTIL
             {
                 filter = (C1.Win.C1FlexGrid.Row m) => m["ITEM_CODE"].ToString().Equals(m["ITEM_CODE"].ToString());
             }
-            // The buy side is counted as buyCount minus one. Every cycle therefore spans num4 =
+            // The buy side is counted as buyCount minus one. Every cycle therefore spans cycleSize =
             // buyCount - 1 + freeCnt units.
-            double num2 = clsUtil.str2float(buyCount.ToString()) - 1.0;
-            double num3 = 0.0;
-            double num4 = num2 + clsUtil.str2float(freeCnt.ToString());
-            double num5 = Math.Floor(clsUtil.str2float(promotionItems.ToString()) / num4);
-            double num6 = clsUtil.str2float(promotionItems.ToString()) - num5 * num4;
+            double buyPart = clsUtil.str2float(buyCount.ToString()) - 1.0;
+            double freeQty = 0.0;
+            double cycleSize = buyPart + clsUtil.str2float(freeCnt.ToString());
+            double cycles = Math.Floor(clsUtil.str2float(promotionItems.ToString()) / cycleSize);
+            double remainderQty = clsUtil.str2float(promotionItems.ToString()) - cycles * cycleSize;
             // A leftover past the buy part of a partial cycle adds the excess as free units. For
-            // example, buy 3 get 1 with 9 items gives num4 = 3, num5 = 3, num6 = 0, so 3 units are
+            // example, buy 3 get 1 with 9 items gives cycleSize = 3, cycles = 3, remainderQty = 0, so 3 units are
             // free.
-            if (num6 > num2)
+            if (remainderQty > buyPart)
             {
-                num3 = num5 * clsUtil.str2float(freeCnt.ToString()) + num6 - num2;
+                freeQty = cycles * clsUtil.str2float(freeCnt.ToString()) + remainderQty - buyPart;
             }
             else
             {
-                num3 = num5 * clsUtil.str2float(freeCnt.ToString());
+                freeQty = cycles * clsUtil.str2float(freeCnt.ToString());
             }
-            // If nothing qualifies, or num3 is NaN, the method returns before touching the grid.
+            // If nothing qualifies, or freeQty is NaN, the method returns before touching the grid.
             // Writing !(x > 0) also covers the NaN case.
-            if (!(num3 > 0.0))
+            if (!(freeQty > 0.0))
             {
                 return;
             }
-            double freeq = num3;
+            double freeq = freeQty;
             // Each pass picks the cheapest non-free row that is still matched against the current
             // grid. Earlier passes change IsFree, QTY and row count, so the query must be re-run
             // every time.
-            for (int num7 = 0; num7 < num3; num7++)
+            for (int i = 0; i < freeQty; i++)
             {
                 string MinimumPrice = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
                                        where filter(m) && m["IsPromotion"]?.ToString().ToLower() == "true" && m["BuyCount"]?.ToString() == buyCount.ToString() && m["FreeCount"]?.ToString() == freeCnt.ToString() && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
@@ -1148,9 +1148,9 @@ namespace POPs.UTIL
                                              select m).LastOrDefault();
                 if (row != null)
                 {
-                    // row2 is a same-named, same-price row that is still explicitly non-free. Free
+                    // nonFreeRow is a same-named, same-price row that is still explicitly non-free. Free
                     // quantity moved onto row is taken from it.
-                    C1.Win.C1FlexGrid.Row row2 = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
+                    C1.Win.C1FlexGrid.Row nonFreeRow = (from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>()
                                                   where filter(m) && m["IsPromotion"]?.ToString().ToLower() == "true" && m["BuyCount"]?.ToString() == buyCount.ToString() && m["FreeCount"]?.ToString() == freeCnt.ToString() && clsUtil.str2float(m["ORGPRICE"]?.ToString()) == clsUtil.str2float(MinimumPrice) && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() == "false") && m["NAME1"] == row["NAME1"]
                                                   select m).LastOrDefault();
                     if (freeq > 0.0)
@@ -1163,19 +1163,19 @@ namespace POPs.UTIL
                             {
                                 if (clsUtil.str2float(row["QTY"]?.ToString()) > 1.0)
                                 {
-                                    freeq = num3 - clsUtil.str2float(row["QTY"].ToString());
+                                    freeq = freeQty - clsUtil.str2float(row["QTY"].ToString());
                                     row["QTY"] = clsUtil.str2float(row["QTY"].ToString()) + freeq;
                                     row["PRICE"] = clsUtil.str2float(row["QTY"]) * clsUtil.str2float(row["ORGPRICE"]);
                                     row["FreeCount"] = 0;
-                                    if (row2 != null)
+                                    if (nonFreeRow != null)
                                     {
-                                        row2["QTY"] = clsUtil.str2float(row2["QTY"]?.ToString()) - freeq;
-                                        row2["PRICE"] = clsUtil.str2float(row2["QTY"]) * clsUtil.str2float(row2["ORGPRICE"]);
-                                        row2["PromoApplied"] = buyCount;
+                                        nonFreeRow["QTY"] = clsUtil.str2float(nonFreeRow["QTY"]?.ToString()) - freeq;
+                                        nonFreeRow["PRICE"] = clsUtil.str2float(nonFreeRow["QTY"]) * clsUtil.str2float(nonFreeRow["ORGPRICE"]);
+                                        nonFreeRow["PromoApplied"] = buyCount;
                                     }
-                                    if (clsUtil.str2float(row2["QTY"]?.ToString()) < 1.0)
+                                    if (clsUtil.str2float(nonFreeRow["QTY"]?.ToString()) < 1.0)
                                     {
-                                        grid.Rows.Remove(row2);
+                                        grid.Rows.Remove(nonFreeRow);
                                     }
                                     continue;
                                 }
@@ -1247,11 +1247,11 @@ namespace POPs.UTIL
 
         public static double itemTPrice(C1.Win.C1FlexGrid.Row _row)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            num = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
-            num2 = clsUtil.str2float(_row["QTY"].ToString());
-            return num * num2;
+            double unitPrice = 0.0;
+            double qty = 0.0;
+            unitPrice = clsUtil.str2float(_row["ORGPRICE"].ToString()) + clsUtil.str2float(_row["SPRICE"].ToString()) + clsUtil.str2float(_row["MPRICE"].ToString());
+            qty = clsUtil.str2float(_row["QTY"].ToString());
+            return unitPrice * qty;
         }
 
         /// <summary>
@@ -1867,8 +1867,8 @@ namespace POPs.UTIL
             // A check that no longer exists in ORDER_H cannot be tendered.
             if (!m_chkinfo.IsBlank())
             {
-                string text = clsDBProcess.DBSelect("SELECT COUNT(SALEDATE) FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "' AND SALEDATE='" + SqlText(m_chkinfo.saledate) + "' AND CHECK_NO='" + SqlText(m_chkinfo.check_num) + "'", Log: true);
-                if (text == "0")
+                string openChecks = clsDBProcess.DBSelect("SELECT COUNT(SALEDATE) FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "' AND SALEDATE='" + SqlText(m_chkinfo.saledate) + "' AND CHECK_NO='" + SqlText(m_chkinfo.check_num) + "'", Log: true);
+                if (openChecks == "0")
                 {
                     return false;
                 }
@@ -1908,9 +1908,9 @@ namespace POPs.UTIL
             {
                 if (clsConfig.codevals("CF156", 4) == "1")
                 {
-                    string text2 = clsDBProcess.DBSelect("SELECT SERVER_EMPCODE FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "'", Log: true);
-                    string text3 = clsDBProcess.DBSelect("SELECT Supervisor FROM EMPLOYEE E WITH (NOLOCK) INNER JOIN EMPLOYEE_GROUP EG WITH (NOLOCK) ON EG.GROUP_CODE=E.GROUP_CODE WHERE E.EMPLOYEE_CODE='" + SqlText(clsUtil.getempno()) + "'", Log: true);
-                    if (!string.IsNullOrEmpty(text2) && !text2.Equals(clsUtil.getempno(), StringComparison.OrdinalIgnoreCase) && !text3.Equals("true", StringComparison.OrdinalIgnoreCase))
+                    string serverEmpCode = clsDBProcess.DBSelect("SELECT SERVER_EMPCODE FROM ORDER_H WITH (NOLOCK) WHERE TAB_CODE='" + SqlText(m_chkinfo.tab_code) + "'", Log: true);
+                    string supervisorFlag = clsDBProcess.DBSelect("SELECT Supervisor FROM EMPLOYEE E WITH (NOLOCK) INNER JOIN EMPLOYEE_GROUP EG WITH (NOLOCK) ON EG.GROUP_CODE=E.GROUP_CODE WHERE E.EMPLOYEE_CODE='" + SqlText(clsUtil.getempno()) + "'", Log: true);
+                    if (!string.IsNullOrEmpty(serverEmpCode) && !serverEmpCode.Equals(clsUtil.getempno(), StringComparison.OrdinalIgnoreCase) && !supervisorFlag.Equals("true", StringComparison.OrdinalIgnoreCase))
                     {
                         PME_Common.ShowMessageDialog(6940);
                         return false;
@@ -1922,11 +1922,11 @@ namespace POPs.UTIL
                 return false;
             }
             DialogResult dialogResult = DialogResult.None;
-            string text4 = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE ='" + SqlText(m_chkinfo.tab_code) + "'";
-            string text5 = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE = '" + SqlText(m_chkinfo.tab_code) + "' AND TAB_LINK = '" + SqlText(m_chkinfo.tab_code) + "'";
+            string linkSql = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE ='" + SqlText(m_chkinfo.tab_code) + "'";
+            string linkedToSelfSql = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE = '" + SqlText(m_chkinfo.tab_code) + "' AND TAB_LINK = '" + SqlText(m_chkinfo.tab_code) + "'";
             // For a table with a link, OK on the prompt lets the user pick the linked check.
             // Otherwise, tender is refused when the table links to itself.
-            if (cGlobal.GetDBManager("DINE").SelectQuery(text4) != "")
+            if (cGlobal.GetDBManager("DINE").SelectQuery(linkSql) != "")
             {
                 using (F_BAS_MESSAGE f_BAS_MESSAGE3 = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("1832"), MsgBtn.YesNo))
                 {
@@ -1946,7 +1946,7 @@ namespace POPs.UTIL
                         m_chkinfo.tab_code = result.tab_code;
                     }
                 }
-                else if (cGlobal.GetDBManager("DINE").SelectQuery(text5) != "")
+                else if (cGlobal.GetDBManager("DINE").SelectQuery(linkedToSelfSql) != "")
                 {
                     using (F_BAS_MESSAGE f_BAS_MESSAGE4 = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("1833")))
                     {

@@ -191,44 +191,42 @@ namespace POPs.ORDER
             foreach (C1.Win.C1FlexGrid.Row row in selectedRows)
             {
                 C1.Win.C1FlexGrid.Row userData = row.UserData as C1.Win.C1FlexGrid.Row;
-                int num = clsUtil.str2int32(userData["SNO"].ToString());
+                int sourceSNO = clsUtil.str2int32(userData["SNO"].ToString());
                 // Taken once per selected item, before any clone, so all cloned lines of that item
                 // share the same new SNO.
                 int nextSNO = OrdMainHelper.GetNextSNO(this.m_orderform.OrderItemsGrid);
-                bool flag = clsUtil.str2Bool(userData["CourseUnassignable"]?.ToString());
-                C1.Win.C1FlexGrid.Row row2 = null;
+                bool courseUnassignable = clsUtil.str2Bool(userData["CourseUnassignable"]?.ToString());
+                C1.Win.C1FlexGrid.Row cloneRow = null;
                 // Iterates a snapshot array because rows are inserted or added into the same grid
                 // inside the loop; enumerating the live collection would shift under the inserts.
-                foreach (C1.Win.C1FlexGrid.Row row3 in this.m_orderform.OrderItemsGrid.Rows.OfType<C1.Win.C1FlexGrid.Row>().ToArray<C1.Win.C1FlexGrid.Row>())
+                foreach (C1.Win.C1FlexGrid.Row sourceRow in this.m_orderform.OrderItemsGrid.Rows.OfType<C1.Win.C1FlexGrid.Row>().ToArray<C1.Win.C1FlexGrid.Row>())
                 {
                     // SNO is compared as a float against an int; a row whose SNO is missing or not
                     // numeric converts to whatever str2float yields and is skipped unless that
-                    // equals num.
-                    if (clsUtil.str2float(row3["SNO"]?.ToString(), false) == num)
+                    // equals sourceSNO.
+                    if (clsUtil.str2float(sourceRow["SNO"]?.ToString(), false) == sourceSNO)
                     {
-                        int? nullable2;
-                        int? nullable = null;
+                        int? courseIndex = null;
                         // Course placement applies only for dine-in with the CF184 setting on;
-                        // otherwise the nullable stays null and the clone is appended at the end
+                        // otherwise the courseIndex stays null and the clone is appended at the end
                         // of the grid.
                         if ((F_ORD_MAIN_N.m_strProcess == "DINEIN") && (clsConfig.codevals("CF184", 2) == "1"))
                         {
                             // Items flagged CourseUnassignable go under the header returned for a
                             // null course instead of their own course.
-                            if (flag)
+                            if (courseUnassignable)
                             {
-                                nullable = OrdMainHelper.GetOrAddCourseHeaderRowIndex(this.m_orderform.OrderItemsGrid, null);
+                                courseIndex = OrdMainHelper.GetOrAddCourseHeaderRowIndex(this.m_orderform.OrderItemsGrid, null);
                             }
                             else
                             {
-                                nullable = OrdMainHelper.GetOrAddCourseHeaderRowIndex(this.m_orderform.OrderItemsGrid, row3["Course"]?.ToString());
+                                courseIndex = OrdMainHelper.GetOrAddCourseHeaderRowIndex(this.m_orderform.OrderItemsGrid, sourceRow["Course"]?.ToString());
                             }
                         }
-                        nullable2 = nullable;
                         // A header index means the clone is inserted at that position; with no
                         // index it is appended.
-                        row2 = nullable2 != null ? this.m_orderform.OrderItemsGrid.Rows.Insert(nullable2.Value) : this.m_orderform.OrderItemsGrid.Rows.Add();
-                        this.m_orderform.RowClone(row3, row2, nextSNO.ToString());
+                        cloneRow = courseIndex != null ? this.m_orderform.OrderItemsGrid.Rows.Insert(courseIndex.Value) : this.m_orderform.OrderItemsGrid.Rows.Add();
+                        this.m_orderform.RowClone(sourceRow, cloneRow, nextSNO.ToString());
                     }
                 }
             }

@@ -63,19 +63,17 @@ namespace POPs.ORDER
             {
                 for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
-                    Row row2 = grdMenus.Rows.Add();
-                    row2.Height = 80;
-                    row2["SNO"] = dataSet.Tables[0].Rows[i]["SNO"].ToString();
-                    row2["TAB_CODE"] = dataSet.Tables[0].Rows[i]["TAB_CODE"].ToString();
-                    row2["NAME"] = dataSet.Tables[0].Rows[i]["NAME1"].ToString();
-                    row2["QTY"] = ZENMETOR.Util.clsUtil.str2float(dataSet.Tables[0].Rows[i]["QTY"].ToString(), false);
-                    Row row3 = row2;
-                    string columnName = "HOLDTIME_REGDATE";
+                    Row itemRow = grdMenus.Rows.Add();
+                    itemRow.Height = 80;
+                    itemRow["SNO"] = dataSet.Tables[0].Rows[i]["SNO"].ToString();
+                    itemRow["TAB_CODE"] = dataSet.Tables[0].Rows[i]["TAB_CODE"].ToString();
+                    itemRow["NAME"] = dataSet.Tables[0].Rows[i]["NAME1"].ToString();
+                    itemRow["QTY"] = ZENMETOR.Util.clsUtil.str2float(dataSet.Tables[0].Rows[i]["QTY"].ToString(), false);
                     // This is the wait shown to staff, in whole minutes since HOLDTIME_REGDATE.
                     // For example, an item registered at 12:00 shows "25" plus the message text at
                     // 12:25.
                     TimeSpan timeSpan = DateTime.Now - ZENMETOR.Util.clsUtil.str2datetime(dataSet.Tables[0].Rows[i]["HOLDTIME_REGDATE"].ToString());
-                    row3[columnName] = ZENMETOR.Util.clsUtil.str2int32(timeSpan.TotalMinutes).ToString() + " " + ZENMETOR.Util.clsConfig.getmsg("2174");
+                    itemRow["HOLDTIME_REGDATE"] = ZENMETOR.Util.clsUtil.str2int32(timeSpan.TotalMinutes).ToString() + " " + ZENMETOR.Util.clsConfig.getmsg("2174");
                 }
                 for (int j = 0; j < dataSet.Tables[1].Rows.Count; j++)
                 {

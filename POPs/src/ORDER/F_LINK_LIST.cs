@@ -202,9 +202,9 @@ public partial class F_LINK_LIST : POSForm
 			pOSGrid.Rows.Count = 1;
 			foreach (DataRow row in ds.Tables[j].Rows)
 			{
-				Row row2 = pOSGrid.Rows.Add();
-				row2["QTY"] = clsUtil.str2float(row["QTY"]);
-				row2["NAME"] = row["NAME1"];
+				Row lineRow = pOSGrid.Rows.Add();
+				lineRow["QTY"] = clsUtil.str2float(row["QTY"]);
+				lineRow["NAME"] = row["NAME1"];
 				// Set inside the loop, so the labels show the last row's values. All rows come
 				// from one check.
 				panel1.Controls["lblTname" + slotNo].Text = row["TABLENAME"].ToString();

@@ -65,24 +65,24 @@ namespace POPs.OPERATING.Reports
 			InitializeComponent();
 			InitFooterStyle("TotalHeader", (POSGrid)(object)grdHeader);
 			InitFooterStyle("TotalDetails", (POSGrid)(object)grdDetail);
-			((Control)pnlCenter).SendToBack();
+			pnlCenter.SendToBack();
 			VisiblePanel(true, true, true);
-			((Control)btnPrint).Visible = false;
-			((Control)btnSave).Visible = false;
-			((Control)chkGraphicChart).Visible = false;
-			((Control)pnKeyboard).Visible = true;
+			btnPrint.Visible = false;
+			btnSave.Visible = false;
+			chkGraphicChart.Visible = false;
+			pnKeyboard.Visible = true;
 			base.CanTimeSelected = true;
-			((Control)btnSelectColumns).Visible = true;
+			btnSelectColumns.Visible = true;
 			// The ticket-number filter is only shown when configuration value CF159 is "1";
 			// otherwise its box stays hidden and empty, so the ticket filter passes an empty
 			// string.
 			if (clsConfig.codevals("CF159", 1) == "1")
 			{
-				((Control)pnlTicket).Visible = true;
+				pnlTicket.Visible = true;
 			}
 			else
 			{
-				((Control)pnlTicket).Visible = false;
+				pnlTicket.Visible = false;
 			}
 		}
 
@@ -97,20 +97,20 @@ namespace POPs.OPERATING.Reports
 		{
 			// Both text filters are trimmed, so whitespace-only input behaves like an empty
 			// filter.
-			LoadGrid(lbFrom.Text, lbTo.Text, (POSGrid)(object)grdHeader, (POSGrid)(object)grdDetail, new QueryFilterCollection().AddFilter(new InvoiceNumberQueryFilter(((Control)txtInvNo).Text.Trim())).AddFilter(new TicketNumberQueryFilter(((Control)tbTicketNo).Text.Trim())), ((PBCheckedButton)chkSubmenu).Checked, TimeSelected);
+			LoadGrid(lbFrom.Text, lbTo.Text, (POSGrid)(object)grdHeader, (POSGrid)(object)grdDetail, new QueryFilterCollection().AddFilter(new InvoiceNumberQueryFilter(txtInvNo.Text.Trim())).AddFilter(new TicketNumberQueryFilter(tbTicketNo.Text.Trim())), chkSubmenu.Checked, TimeSelected);
 		}
 
 		private void BtnEventList()
 		{
-			((Control)btnUp).MouseClick += new MouseEventHandler(btnUp_MouseClick);
-			((Control)btnDown).MouseClick += new MouseEventHandler(btnDown_MouseClick);
-			((Control)btnExcel).MouseClick += new MouseEventHandler(btnExcel_MouseClick);
-			((Control)btnFrom).MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
-			((Control)btnTo).MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
-			((Control)lbTo).MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
-			((Control)lbFrom).MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
-			((Control)btnSendEmail).MouseClick += new MouseEventHandler(btnSendEmail_MouseClick);
-			((Control)btnSelectColumns).MouseClick += new MouseEventHandler(btnSelectColumns_MouseClick);
+			btnUp.MouseClick += new MouseEventHandler(btnUp_MouseClick);
+			btnDown.MouseClick += new MouseEventHandler(btnDown_MouseClick);
+			btnExcel.MouseClick += new MouseEventHandler(btnExcel_MouseClick);
+			btnFrom.MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
+			btnTo.MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
+			lbTo.MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
+			lbFrom.MouseClick += new MouseEventHandler(btnRefresh_MouseClick);
+			btnSendEmail.MouseClick += new MouseEventHandler(btnSendEmail_MouseClick);
+			btnSelectColumns.MouseClick += new MouseEventHandler(btnSelectColumns_MouseClick);
 		}
 
 		private void btnSelectColumns_MouseClick(object sender, MouseEventArgs e)
@@ -128,8 +128,8 @@ namespace POPs.OPERATING.Reports
 			{
 				((C1FlexGridBase)grdHeader).Redraw = false;
 				((C1FlexGridBase)grdDetail).Redraw = false;
-				((Control)grdHeader).Enabled = false;
-				((Control)grdDetail).Enabled = false;
+				grdHeader.Enabled = false;
+				grdDetail.Enabled = false;
 				((C1FlexGridBase)grdHeader).Row = -1;
 				// Flattens the header and its per-order details into one table on the hidden
 				// posGrid1, which is what gets emailed; Row is set to -1 first so selection
@@ -147,8 +147,8 @@ namespace POPs.OPERATING.Reports
 			}
 			finally
 			{
-				((Control)grdHeader).Enabled = true;
-				((Control)grdDetail).Enabled = true;
+				grdHeader.Enabled = true;
+				grdDetail.Enabled = true;
 				((C1FlexGridBase)grdHeader).Redraw = true;
 				((C1FlexGridBase)grdDetail).Redraw = true;
 			}
@@ -217,7 +217,7 @@ namespace POPs.OPERATING.Reports
 				CellStyle totalStyle = ((C1FlexGridBase)grdHeader).Styles[CellStyleEnum.GrandTotal];
 				totalStyle.BackColor = Color.Gray;
 				totalStyle.ForeColor = Color.White;
-				totalStyle.Font = new Font(((Control)grdHeader).Font, FontStyle.Bold);
+				totalStyle.Font = new Font(grdHeader.Font, FontStyle.Bold);
 				((C1FlexGridBase)grdHeader).Redraw = true;
 				// Column visibility is reapplied after the rows are built so the user's column
 				// choices survive a reload.
@@ -232,9 +232,9 @@ namespace POPs.OPERATING.Reports
 		private void btnRefresh_MouseClick(object sender, MouseEventArgs e)
 		{
 			// A From after To is clamped to To so the query never gets an inverted range.
-			if (DateTime.Compare(DateTime.Parse(((Control)lbFrom).Text), DateTime.Parse(((Control)lbTo).Text)) > 0)
+			if (DateTime.Compare(DateTime.Parse(lbFrom.Text), DateTime.Parse(lbTo.Text)) > 0)
 			{
-				((Control)lbFrom).Text = ((Control)lbTo).Text;
+				lbFrom.Text = lbTo.Text;
 			}
 			LoadGrid();
 		}
@@ -246,12 +246,12 @@ namespace POPs.OPERATING.Reports
 
 		private void btnUp_MouseClick(object sender, MouseEventArgs e)
 		{
-			if (((Control)grdHeader).Focused)
+			if (grdHeader.Focused)
 			{
 				POSGrid headerGrid = grdHeader;
 				((C1FlexGridBase)headerGrid).TopRow = ((C1FlexGridBase)headerGrid).TopRow - 9;
 			}
-			else if (((Control)grdDetail).Focused)
+			else if (grdDetail.Focused)
 			{
 				POSGrid detailGrid = grdDetail;
 				((C1FlexGridBase)detailGrid).TopRow = ((C1FlexGridBase)detailGrid).TopRow - 9;
@@ -260,12 +260,12 @@ namespace POPs.OPERATING.Reports
 
 		private void btnDown_MouseClick(object sender, MouseEventArgs e)
 		{
-			if (((Control)grdHeader).Focused)
+			if (grdHeader.Focused)
 			{
 				POSGrid headerGrid = grdHeader;
 				((C1FlexGridBase)headerGrid).TopRow = ((C1FlexGridBase)headerGrid).TopRow + 9;
 			}
-			else if (((Control)grdDetail).Focused)
+			else if (grdDetail.Focused)
 			{
 				POSGrid detailGrid = grdDetail;
 				((C1FlexGridBase)detailGrid).TopRow = ((C1FlexGridBase)detailGrid).TopRow + 9;
@@ -278,8 +278,8 @@ namespace POPs.OPERATING.Reports
 			{
 				((C1FlexGridBase)grdHeader).Redraw = false;
 				((C1FlexGridBase)grdDetail).Redraw = false;
-				((Control)grdHeader).Enabled = false;
-				((Control)grdDetail).Enabled = false;
+				grdHeader.Enabled = false;
+				grdDetail.Enabled = false;
 				((C1FlexGridBase)grdHeader).Row = -1;
 				// Same flattening as the email path; the hidden posGrid1 is the grid written to
 				// file, not the visible ones.
@@ -293,8 +293,8 @@ namespace POPs.OPERATING.Reports
 			}
 			finally
 			{
-				((Control)grdHeader).Enabled = true;
-				((Control)grdDetail).Enabled = true;
+				grdHeader.Enabled = true;
+				grdDetail.Enabled = true;
 				((C1FlexGridBase)grdHeader).Redraw = true;
 				((C1FlexGridBase)grdDetail).Redraw = true;
 			}
@@ -310,12 +310,12 @@ namespace POPs.OPERATING.Reports
 
 		private void btnLeft_Click(object sender, EventArgs e)
 		{
-			if (((Control)grdHeader).Focused)
+			if (grdHeader.Focused)
 			{
 				POSGrid headerGrid = grdHeader;
 				((C1FlexGridBase)headerGrid).LeftCol = ((C1FlexGridBase)headerGrid).LeftCol - 5;
 			}
-			else if (((Control)grdDetail).Focused)
+			else if (grdDetail.Focused)
 			{
 				POSGrid detailGrid = grdDetail;
 				((C1FlexGridBase)detailGrid).LeftCol = ((C1FlexGridBase)detailGrid).LeftCol - 5;
@@ -324,12 +324,12 @@ namespace POPs.OPERATING.Reports
 
 		private void btnRight_Click(object sender, EventArgs e)
 		{
-			if (((Control)grdHeader).Focused)
+			if (grdHeader.Focused)
 			{
 				POSGrid headerGrid = grdHeader;
 				((C1FlexGridBase)headerGrid).LeftCol = ((C1FlexGridBase)headerGrid).LeftCol + 5;
 			}
-			else if (((Control)grdDetail).Focused)
+			else if (grdDetail.Focused)
 			{
 				POSGrid detailGrid = grdDetail;
 				((C1FlexGridBase)detailGrid).LeftCol = ((C1FlexGridBase)detailGrid).LeftCol + 5;
@@ -401,7 +401,7 @@ namespace POPs.OPERATING.Reports
 			{
 				DataRow row = (DataRow)((RowCol)((C1FlexGridBase)grdHeader).Rows[((C1FlexGridBase)grdHeader).Row]).UserData;
 				QueryFilterCollection queryFilterCollection = new QueryFilterCollection();
-				if (((PBCheckedButton)chkSubmenu).Checked)
+				if (chkSubmenu.Checked)
 				{
 					queryFilterCollection.AddFilter(new SubMenuQueryFilter());
 				}
@@ -446,92 +446,92 @@ namespace POPs.OPERATING.Reports
 			btnClose = new PBIconButton();
 			pnlTopLine = new Panel();
 			label17 = new POSLabel();
-			((Control)pnTop).SuspendLayout();
-			((Control)pnKeyboard).SuspendLayout();
-			((Control)pnlCenter).SuspendLayout();
+			pnTop.SuspendLayout();
+			pnKeyboard.SuspendLayout();
+			pnlCenter.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)grdHeader).BeginInit();
 			((System.ComponentModel.ISupportInitialize)posGrid1).BeginInit();
 			((System.ComponentModel.ISupportInitialize)grdDetail).BeginInit();
-			((Control)pnlTicket).SuspendLayout();
-			((Control)pnlTopLine).SuspendLayout();
+			pnlTicket.SuspendLayout();
+			pnlTopLine.SuspendLayout();
 			base.SuspendLayout();
-			((Control)btnRefresh).TabStop = false;
-			((Control)btnRefresh).Visible = false;
-			((Control)btnUp).Location = new System.Drawing.Point(3, 131);
-			((Control)pnTop).Location = new System.Drawing.Point(16, 61);
-			((Control)btnDown).Location = new System.Drawing.Point(3, 195);
-			((Control)btnPrint).Location = new System.Drawing.Point(3, 323);
-			((Control)btnExcel).Location = new System.Drawing.Point(3, 387);
-			((Control)btnKeyboard).Dock = DockStyle.None;
-			((Control)btnKeyboard).Location = new System.Drawing.Point(7, 1);
-			((Control)btnKeyboard).Size = new System.Drawing.Size(45, 40);
-			((Control)btnKeyboard).Visible = true;
-			((Control)pnRight).Location = new System.Drawing.Point(945, 126);
-			((Control)pnRight).Size = new System.Drawing.Size(65, 514);
-			((Control)pnKeyboard).BackColor = Color.FromArgb(83, 83, 83);
-			((Control)pnKeyboard).BackgroundImage = (System.Drawing.Image)resources.GetObject("pnKeyboard.BackgroundImage");
-			((Control)pnKeyboard).Location = new System.Drawing.Point(902, 1);
-			((Control)btnSave).Location = new System.Drawing.Point(3, 259);
-			((Control)chkGraphicChart).Location = new System.Drawing.Point(3, 451);
-			((Control)btnSendEmail).Location = new System.Drawing.Point(67, 3);
-			((Control)btnSelectColumns).Location = new System.Drawing.Point(67, 67);
-			((Control)label1).BackColor = Color.Transparent;
+			btnRefresh.TabStop = false;
+			btnRefresh.Visible = false;
+			btnUp.Location = new System.Drawing.Point(3, 131);
+			pnTop.Location = new System.Drawing.Point(16, 61);
+			btnDown.Location = new System.Drawing.Point(3, 195);
+			btnPrint.Location = new System.Drawing.Point(3, 323);
+			btnExcel.Location = new System.Drawing.Point(3, 387);
+			btnKeyboard.Dock = DockStyle.None;
+			btnKeyboard.Location = new System.Drawing.Point(7, 1);
+			btnKeyboard.Size = new System.Drawing.Size(45, 40);
+			btnKeyboard.Visible = true;
+			pnRight.Location = new System.Drawing.Point(945, 126);
+			pnRight.Size = new System.Drawing.Size(65, 514);
+			pnKeyboard.BackColor = Color.FromArgb(83, 83, 83);
+			pnKeyboard.BackgroundImage = (System.Drawing.Image)resources.GetObject("pnKeyboard.BackgroundImage");
+			pnKeyboard.Location = new System.Drawing.Point(902, 1);
+			btnSave.Location = new System.Drawing.Point(3, 259);
+			chkGraphicChart.Location = new System.Drawing.Point(3, 451);
+			btnSendEmail.Location = new System.Drawing.Point(67, 3);
+			btnSelectColumns.Location = new System.Drawing.Point(67, 67);
+			label1.BackColor = Color.Transparent;
 			label1.Export = false;
-			((Control)label1).Font = new Font("Tahoma", 18f, FontStyle.Bold);
-			((Control)label1).ForeColor = Color.White;
-			((Control)label1).Location = new System.Drawing.Point(1, 5);
-			((Control)label1).Name = "label1";
-			((Control)label1).Size = new System.Drawing.Size(596, 32);
-			((Control)label1).TabIndex = 328;
-			((Control)label1).Tag = "7596";
-			((Control)label1).Text = "Transferred Orders Report";
-			((Label)label1).TextAlign = ContentAlignment.MiddleLeft;
-			((Control)pnlCenter).BackColor = Color.Gainsboro;
+			label1.Font = new Font("Tahoma", 18f, FontStyle.Bold);
+			label1.ForeColor = Color.White;
+			label1.Location = new System.Drawing.Point(1, 5);
+			label1.Name = "label1";
+			label1.Size = new System.Drawing.Size(596, 32);
+			label1.TabIndex = 328;
+			label1.Tag = "7596";
+			label1.Text = "Transferred Orders Report";
+			label1.TextAlign = ContentAlignment.MiddleLeft;
+			pnlCenter.BackColor = Color.Gainsboro;
 			pnlCenter.ColumnsPerRow = 0;
-			((Control)pnlCenter).Controls.Add((Control)(object)grdHeader);
-			((Control)pnlCenter).Controls.Add((Control)(object)posGrid1);
-			((Control)pnlCenter).Controls.Add((Control)(object)grdDetail);
-			((Control)pnlCenter).Controls.Add((Control)(object)pnlTicket);
-			((Control)pnlCenter).Controls.Add((Control)(object)label2);
-			((Control)pnlCenter).Controls.Add((Control)(object)posLabel1);
-			((Control)pnlCenter).Controls.Add((Control)(object)txtInvNo);
-			((Control)pnlCenter).Controls.Add((Control)btnRight);
-			((Control)pnlCenter).Controls.Add((Control)btnLeft);
-			((Control)pnlCenter).Controls.Add((Control)chkSubmenu);
+			pnlCenter.Controls.Add(grdHeader);
+			pnlCenter.Controls.Add(posGrid1);
+			pnlCenter.Controls.Add(grdDetail);
+			pnlCenter.Controls.Add(pnlTicket);
+			pnlCenter.Controls.Add(label2);
+			pnlCenter.Controls.Add(posLabel1);
+			pnlCenter.Controls.Add(txtInvNo);
+			pnlCenter.Controls.Add(btnRight);
+			pnlCenter.Controls.Add(btnLeft);
+			pnlCenter.Controls.Add(chkSubmenu);
 			pnlCenter.Export = false;
-			((Control)pnlCenter).Location = new System.Drawing.Point(7, 54);
-			((Control)pnlCenter).Name = "pnlCenter";
+			pnlCenter.Location = new System.Drawing.Point(7, 54);
+			pnlCenter.Name = "pnlCenter";
 			pnlCenter.Row = 0;
-			((Control)pnlCenter).Size = new System.Drawing.Size(1008, 705);
-			((Control)pnlCenter).TabIndex = 346;
+			pnlCenter.Size = new System.Drawing.Size(1008, 705);
+			pnlCenter.TabIndex = 346;
 			pnlCenter.WidthPercent = 0;
 			((C1FlexGridBase)grdHeader).AllowDragging = AllowDraggingEnum.Both;
 			((C1FlexGridBase)grdHeader).AllowEditing = false;
 			((C1FlexGridBase)grdHeader).AllowResizing = AllowResizingEnum.None;
 			((C1FlexGridBase)grdHeader).AllowSorting = AllowSortingEnum.None;
 			((C1FlexGridBase)grdHeader).AutoResize = false;
-			((Control)grdHeader).BackColor = Color.White;
-			((C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl)(object)grdHeader).BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+			grdHeader.BackColor = Color.White;
+			grdHeader.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
 			grdHeader.BRightSearch = false;
 			((C1FlexGridBase)grdHeader).ColumnInfo = resources.GetString("grdHeader.ColumnInfo");
 			grdHeader.Export = false;
 			((C1FlexGridBase)grdHeader).ExtendLastCol = true;
 			((C1FlexGridBase)grdHeader).FocusRect = FocusRectEnum.None;
-			((Control)grdHeader).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			grdHeader.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			grdHeader.IncludeFilter = true;
 			((C1FlexGridBase)grdHeader).KeyActionEnter = KeyActionEnum.None;
-			((Control)grdHeader).Location = new System.Drawing.Point(8, 75);
-			((Control)grdHeader).Margin = new Padding(0);
-			((Control)grdHeader).Name = "grdHeader";
+			grdHeader.Location = new System.Drawing.Point(8, 75);
+			grdHeader.Margin = new Padding(0);
+			grdHeader.Name = "grdHeader";
 			grdHeader.RowNumber = 0;
 			((C1FlexGridBase)grdHeader).Rows.Count = 1;
 			((C1FlexGridBase)grdHeader).Rows.DefaultSize = 18;
 			((C1FlexGridBase)grdHeader).Rows.MinSize = 30;
 			((C1FlexGridBase)grdHeader).SelectionMode = SelectionModeEnum.Row;
-			((Control)grdHeader).Size = new System.Drawing.Size(924, 336);
+			grdHeader.Size = new System.Drawing.Size(924, 336);
 			((C1FlexGridBase)grdHeader).StyleInfo = resources.GetString("grdHeader.StyleInfo");
-			((Control)grdHeader).TabIndex = 20033;
-			((Control)grdHeader).Tag = "1654|1653|6932|1009|1030|6927|2171|6070|1376|1517|1836|5041|1868|1107";
+			grdHeader.TabIndex = 20033;
+			grdHeader.Tag = "1654|1653|6932|1009|1030|6927|2171|6070|1376|1517|1836|5041|1868|1107";
 			grdHeader.TagEx = null;
 			((C1FlexGridBase)grdHeader).Tree.Style = TreeStyleFlags.CompleteLeaf;
 			grdHeader.UseAutoSizeCol = false;
@@ -542,214 +542,214 @@ namespace POPs.OPERATING.Reports
 			((C1FlexGridBase)posGrid1).AllowDragging = AllowDraggingEnum.None;
 			((C1FlexGridBase)posGrid1).AllowResizing = AllowResizingEnum.None;
 			((C1FlexGridBase)posGrid1).AllowSorting = AllowSortingEnum.None;
-			((Control)posGrid1).BackColor = Color.White;
+			posGrid1.BackColor = Color.White;
 			posGrid1.BRightSearch = false;
 			((C1FlexGridBase)posGrid1).ColumnInfo = "1,0,0,0,0,100,Columns:";
 			posGrid1.Export = false;
 			((C1FlexGridBase)posGrid1).ExtendLastCol = true;
 			((C1FlexGridBase)posGrid1).FocusRect = FocusRectEnum.None;
-			((Control)posGrid1).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			posGrid1.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			posGrid1.IncludeFilter = false;
 			((C1FlexGridBase)posGrid1).KeyActionEnter = KeyActionEnum.None;
-			((Control)posGrid1).Location = new System.Drawing.Point(998, 686);
-			((Control)posGrid1).Name = "posGrid1";
+			posGrid1.Location = new System.Drawing.Point(998, 686);
+			posGrid1.Name = "posGrid1";
 			posGrid1.RowNumber = 0;
 			((C1FlexGridBase)posGrid1).Rows.Count = 1;
 			((C1FlexGridBase)posGrid1).Rows.DefaultSize = 18;
 			((C1FlexGridBase)posGrid1).Rows.MinSize = 30;
 			((C1FlexGridBase)posGrid1).SelectionMode = SelectionModeEnum.Row;
-			((Control)posGrid1).Size = new System.Drawing.Size(19, 10);
+			posGrid1.Size = new System.Drawing.Size(19, 10);
 			((C1FlexGridBase)posGrid1).StyleInfo = resources.GetString("posGrid1.StyleInfo");
-			((Control)posGrid1).TabIndex = 457;
+			posGrid1.TabIndex = 457;
 			posGrid1.TagEx = null;
 			posGrid1.UseAutoSizeCol = false;
 			posGrid1.UserData2 = null;
-			((Control)posGrid1).Visible = false;
+			posGrid1.Visible = false;
 			posGrid1.WidthPercent = 0;
 			((C1FlexGridBase)grdDetail).AllowDragging = AllowDraggingEnum.Both;
 			((C1FlexGridBase)grdDetail).AllowResizing = AllowResizingEnum.Both;
 			((C1FlexGridBase)grdDetail).AllowSorting = AllowSortingEnum.None;
-			((Control)grdDetail).BackColor = Color.White;
-			((C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl)(object)grdDetail).BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+			grdDetail.BackColor = Color.White;
+			grdDetail.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
 			grdDetail.BRightSearch = false;
 			((C1FlexGridBase)grdDetail).ColumnInfo = resources.GetString("grdDetail.ColumnInfo");
 			grdDetail.Export = false;
 			((C1FlexGridBase)grdDetail).ExtendLastCol = true;
 			((C1FlexGridBase)grdDetail).FocusRect = FocusRectEnum.None;
-			((Control)grdDetail).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+			grdDetail.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			grdDetail.IncludeFilter = true;
 			((C1FlexGridBase)grdDetail).KeyActionEnter = KeyActionEnum.None;
-			((Control)grdDetail).Location = new System.Drawing.Point(8, 417);
-			((Control)grdDetail).Margin = new Padding(0);
-			((Control)grdDetail).Name = "grdDetail";
+			grdDetail.Location = new System.Drawing.Point(8, 417);
+			grdDetail.Margin = new Padding(0);
+			grdDetail.Name = "grdDetail";
 			grdDetail.RowNumber = 0;
 			((C1FlexGridBase)grdDetail).Rows.Count = 1;
 			((C1FlexGridBase)grdDetail).Rows.DefaultSize = 18;
 			((C1FlexGridBase)grdDetail).Rows.MinSize = 37;
 			((C1FlexGridBase)grdDetail).SelectionMode = SelectionModeEnum.Row;
-			((Control)grdDetail).Size = new System.Drawing.Size(924, 279);
+			grdDetail.Size = new System.Drawing.Size(924, 279);
 			((C1FlexGridBase)grdDetail).StyleInfo = resources.GetString("grdDetail.StyleInfo");
-			((Control)grdDetail).TabIndex = 20031;
-			((Control)grdDetail).Tag = "5162|6287|1344|5443|1104|5256|1148";
+			grdDetail.TabIndex = 20031;
+			grdDetail.Tag = "5162|6287|1344|5443|1104|5256|1148";
 			grdDetail.TagEx = null;
 			((C1FlexGridBase)grdDetail).Tree.Style = TreeStyleFlags.CompleteLeaf;
 			grdDetail.UseAutoSizeCol = false;
 			grdDetail.UserData2 = null;
 			((C1FlexGridBase)grdDetail).VisualStyle = VisualStyle.Office2007Silver;
 			grdDetail.WidthPercent = 0;
-			((Control)pnlTicket).Controls.Add((Control)(object)tbTicketNo);
-			((Control)pnlTicket).Controls.Add((Control)posLabel2);
-			((Control)pnlTicket).Controls.Add((Control)posLabel3);
-			((Control)pnlTicket).Location = new System.Drawing.Point(454, 3);
-			((Control)pnlTicket).Name = "pnlTicket";
-			((Control)pnlTicket).Size = new System.Drawing.Size(110, 64);
-			((Control)pnlTicket).TabIndex = 20028;
-			((Control)pnlTicket).Visible = false;
+			pnlTicket.Controls.Add(tbTicketNo);
+			pnlTicket.Controls.Add(posLabel2);
+			pnlTicket.Controls.Add(posLabel3);
+			pnlTicket.Location = new System.Drawing.Point(454, 3);
+			pnlTicket.Name = "pnlTicket";
+			pnlTicket.Size = new System.Drawing.Size(110, 64);
+			pnlTicket.TabIndex = 20028;
+			pnlTicket.Visible = false;
 			tbTicketNo.BASDCODE = "";
-			((Control)tbTicketNo).Font = new Font("Tahoma", 12.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-			((Control)tbTicketNo).ForeColor = Color.Navy;
-			((Control)tbTicketNo).Location = new System.Drawing.Point(3, 25);
-			((Control)tbTicketNo).Name = "tbTicketNo";
+			tbTicketNo.Font = new Font("Tahoma", 12.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			tbTicketNo.ForeColor = Color.Navy;
+			tbTicketNo.Location = new System.Drawing.Point(3, 25);
+			tbTicketNo.Name = "tbTicketNo";
 			tbTicketNo.NoEnter = false;
-			((Control)tbTicketNo).Size = new System.Drawing.Size(104, 28);
-			((Control)tbTicketNo).TabIndex = 20025;
-			((Control)tbTicketNo).TextChanged += new EventHandler(posTextBox1_TextChanged);
-			((Control)posLabel2).BackColor = Color.Navy;
+			tbTicketNo.Size = new System.Drawing.Size(104, 28);
+			tbTicketNo.TabIndex = 20025;
+			tbTicketNo.TextChanged += new EventHandler(posTextBox1_TextChanged);
+			posLabel2.BackColor = Color.Navy;
 			posLabel2.Export = false;
-			((Control)posLabel2).Location = new System.Drawing.Point(5, 11);
-			((Control)posLabel2).Name = "posLabel2";
-			((Control)posLabel2).Size = new System.Drawing.Size(4, 4);
-			((Control)posLabel2).TabIndex = 20027;
-			((Control)posLabel3).AutoSize = true;
+			posLabel2.Location = new System.Drawing.Point(5, 11);
+			posLabel2.Name = "posLabel2";
+			posLabel2.Size = new System.Drawing.Size(4, 4);
+			posLabel2.TabIndex = 20027;
+			posLabel3.AutoSize = true;
 			posLabel3.Export = false;
-			((Control)posLabel3).Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-			((Control)posLabel3).ForeColor = Color.Navy;
-			((Control)posLabel3).Location = new System.Drawing.Point(12, 4);
-			((Control)posLabel3).Name = "posLabel3";
-			((Control)posLabel3).Size = new System.Drawing.Size(66, 16);
-			((Control)posLabel3).TabIndex = 20026;
-			((Control)posLabel3).Tag = "6932";
-			((Control)posLabel3).Text = "Ticket No";
-			((Control)label2).BackColor = Color.Navy;
+			posLabel3.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			posLabel3.ForeColor = Color.Navy;
+			posLabel3.Location = new System.Drawing.Point(12, 4);
+			posLabel3.Name = "posLabel3";
+			posLabel3.Size = new System.Drawing.Size(66, 16);
+			posLabel3.TabIndex = 20026;
+			posLabel3.Tag = "6932";
+			posLabel3.Text = "Ticket No";
+			label2.BackColor = Color.Navy;
 			label2.Export = false;
-			((Control)label2).Location = new System.Drawing.Point(573, 14);
-			((Control)label2).Name = "label2";
-			((Control)label2).Size = new System.Drawing.Size(4, 4);
-			((Control)label2).TabIndex = 20024;
-			((Control)posLabel1).AutoSize = true;
+			label2.Location = new System.Drawing.Point(573, 14);
+			label2.Name = "label2";
+			label2.Size = new System.Drawing.Size(4, 4);
+			label2.TabIndex = 20024;
+			posLabel1.AutoSize = true;
 			posLabel1.Export = false;
-			((Control)posLabel1).Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-			((Control)posLabel1).ForeColor = Color.Navy;
-			((Control)posLabel1).Location = new System.Drawing.Point(578, 7);
-			((Control)posLabel1).Name = "posLabel1";
-			((Control)posLabel1).Size = new System.Drawing.Size(75, 16);
-			((Control)posLabel1).TabIndex = 20023;
-			((Control)posLabel1).Tag = "6216";
-			((Control)posLabel1).Text = "Invoice No";
+			posLabel1.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			posLabel1.ForeColor = Color.Navy;
+			posLabel1.Location = new System.Drawing.Point(578, 7);
+			posLabel1.Name = "posLabel1";
+			posLabel1.Size = new System.Drawing.Size(75, 16);
+			posLabel1.TabIndex = 20023;
+			posLabel1.Tag = "6216";
+			posLabel1.Text = "Invoice No";
 			txtInvNo.BASDCODE = "";
-			((Control)txtInvNo).Font = new Font("Tahoma", 12.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-			((Control)txtInvNo).ForeColor = Color.Navy;
-			((Control)txtInvNo).Location = new System.Drawing.Point(570, 28);
-			((Control)txtInvNo).Name = "txtInvNo";
+			txtInvNo.Font = new Font("Tahoma", 12.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			txtInvNo.ForeColor = Color.Navy;
+			txtInvNo.Location = new System.Drawing.Point(570, 28);
+			txtInvNo.Name = "txtInvNo";
 			txtInvNo.NoEnter = false;
-			((Control)txtInvNo).Size = new System.Drawing.Size(175, 28);
-			((Control)txtInvNo).TabIndex = 20022;
-			((Control)txtInvNo).TextChanged += new EventHandler(txtInvNo_TextChanged);
-			((Control)btnRight).BackColor = Color.Transparent;
+			txtInvNo.Size = new System.Drawing.Size(175, 28);
+			txtInvNo.TabIndex = 20022;
+			txtInvNo.TextChanged += new EventHandler(txtInvNo_TextChanged);
+			btnRight.BackColor = Color.Transparent;
 			((Control)btnRight).BackgroundImage = (System.Drawing.Image)(object)NResource.btnRight_on;
 			btnRight.DisableForeColor = Color.DimGray;
 			btnRight.DisableImage = (System.Drawing.Image)(object)NResource.btnRight_off;
 			btnRight.LanguageID = "";
-			((Control)btnRight).Location = new System.Drawing.Point(940, 638);
-			((Control)btnRight).Margin = new Padding(0);
+			btnRight.Location = new System.Drawing.Point(940, 638);
+			btnRight.Margin = new Padding(0);
 			btnRight.MouseDownForeColor = Color.White;
 			btnRight.MouseDownImage = (System.Drawing.Image)(object)NResource.btnRight_click;
-			((Control)btnRight).Name = "btnRight";
-			((Control)btnRight).Size = new System.Drawing.Size(58, 58);
-			((Control)btnRight).TabIndex = 20021;
+			btnRight.Name = "btnRight";
+			btnRight.Size = new System.Drawing.Size(58, 58);
+			btnRight.TabIndex = 20021;
 			btnRight.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnRight).Click += new EventHandler(btnRight_Click);
-			((Control)btnLeft).BackColor = Color.Transparent;
+			btnRight.Click += new EventHandler(btnRight_Click);
+			btnLeft.BackColor = Color.Transparent;
 			((Control)btnLeft).BackgroundImage = (System.Drawing.Image)(object)NResource.btnLeft_on;
 			btnLeft.DisableForeColor = Color.DimGray;
 			btnLeft.DisableImage = (System.Drawing.Image)(object)NResource.btnLeft_off;
 			btnLeft.LanguageID = "";
-			((Control)btnLeft).Location = new System.Drawing.Point(940, 580);
-			((Control)btnLeft).Margin = new Padding(0);
+			btnLeft.Location = new System.Drawing.Point(940, 580);
+			btnLeft.Margin = new Padding(0);
 			btnLeft.MouseDownForeColor = Color.White;
 			btnLeft.MouseDownImage = (System.Drawing.Image)(object)NResource.btnLeft_click;
-			((Control)btnLeft).Name = "btnLeft";
-			((Control)btnLeft).Size = new System.Drawing.Size(58, 58);
-			((Control)btnLeft).TabIndex = 20020;
+			btnLeft.Name = "btnLeft";
+			btnLeft.Size = new System.Drawing.Size(58, 58);
+			btnLeft.TabIndex = 20020;
 			btnLeft.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnLeft).Click += new EventHandler(btnLeft_Click);
-			((Control)chkSubmenu).BackColor = Color.Transparent;
-			((PBCheckedButton)chkSubmenu).Checked = false;
+			btnLeft.Click += new EventHandler(btnLeft_Click);
+			chkSubmenu.BackColor = Color.Transparent;
+			chkSubmenu.Checked = false;
 			chkSubmenu.CheckedBackgroundImage = null;
 			chkSubmenu.CheckedIcon = (System.Drawing.Image)(object)NResource.ChkBtn_on;
-			((PBCheckedButton)chkSubmenu).CheckState = System.Windows.Forms.CheckState.Unchecked;
+			chkSubmenu.CheckState = System.Windows.Forms.CheckState.Unchecked;
 			chkSubmenu.DisableImage = null;
-			((Control)chkSubmenu).Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-			((Control)chkSubmenu).ForeColor = Color.Navy;
+			chkSubmenu.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			chkSubmenu.ForeColor = Color.Navy;
 			chkSubmenu.Icon = (System.Drawing.Image)(object)NResource.ChkBtn_off;
 			chkSubmenu.LanguageID = "5926";
-			((Control)chkSubmenu).Location = new System.Drawing.Point(764, 25);
-			((Control)chkSubmenu).Name = "chkSubmenu";
-			((Control)chkSubmenu).Size = new System.Drawing.Size(238, 31);
-			((Control)chkSubmenu).TabIndex = 20019;
-			((PBCheckedButton)chkSubmenu).TagEx = null;
-			((Control)chkSubmenu).Text = "Show Combo Menu";
+			chkSubmenu.Location = new System.Drawing.Point(764, 25);
+			chkSubmenu.Name = "chkSubmenu";
+			chkSubmenu.Size = new System.Drawing.Size(238, 31);
+			chkSubmenu.TabIndex = 20019;
+			chkSubmenu.TagEx = null;
+			chkSubmenu.Text = "Show Combo Menu";
 			chkSubmenu.TextAlign = ContentAlignment.MiddleLeft;
-			((PBCheckedButton)chkSubmenu).CheckedChanged += new EventHandler(chkSubmenu_CheckedChanged);
-			((Control)btnClose).BackColor = Color.Transparent;
-			((Control)btnClose).BackgroundImageLayout = ImageLayout.None;
-			((Control)btnClose).Dock = DockStyle.Right;
+			chkSubmenu.CheckedChanged += new EventHandler(chkSubmenu_CheckedChanged);
+			btnClose.BackColor = Color.Transparent;
+			btnClose.BackgroundImageLayout = ImageLayout.None;
+			btnClose.Dock = DockStyle.Right;
 			btnClose.Icon = (System.Drawing.Image)resources.GetObject("btnClose.Icon");
 			btnClose.LanguageID = "";
-			((Control)btnClose).Location = new System.Drawing.Point(964, 0);
-			((Control)btnClose).Margin = new Padding(0);
-			((Control)btnClose).Name = "btnClose";
-			((Control)btnClose).Size = new System.Drawing.Size(60, 43);
-			((Control)btnClose).TabIndex = 478;
-			((Control)btnClose).Click += new EventHandler(btnClose_Click);
-			((Control)pnlTopLine).BackgroundImage = (System.Drawing.Image)resources.GetObject("pnlTopLine.BackgroundImage");
-			((Control)pnlTopLine).Controls.Add((Control)btnClose);
-			((Control)pnlTopLine).Controls.Add((Control)label17);
-			((Control)pnlTopLine).Controls.Add((Control)label1);
-			((Control)pnlTopLine).Dock = DockStyle.Top;
-			((Control)pnlTopLine).Location = new System.Drawing.Point(0, 0);
-			((Control)pnlTopLine).Name = "pnlTopLine";
-			((Control)pnlTopLine).Size = new System.Drawing.Size(1024, 43);
-			((Control)pnlTopLine).TabIndex = 20053;
+			btnClose.Location = new System.Drawing.Point(964, 0);
+			btnClose.Margin = new Padding(0);
+			btnClose.Name = "btnClose";
+			btnClose.Size = new System.Drawing.Size(60, 43);
+			btnClose.TabIndex = 478;
+			btnClose.Click += new EventHandler(btnClose_Click);
+			pnlTopLine.BackgroundImage = (System.Drawing.Image)resources.GetObject("pnlTopLine.BackgroundImage");
+			pnlTopLine.Controls.Add(btnClose);
+			pnlTopLine.Controls.Add(label17);
+			pnlTopLine.Controls.Add(label1);
+			pnlTopLine.Dock = DockStyle.Top;
+			pnlTopLine.Location = new System.Drawing.Point(0, 0);
+			pnlTopLine.Name = "pnlTopLine";
+			pnlTopLine.Size = new System.Drawing.Size(1024, 43);
+			pnlTopLine.TabIndex = 20053;
 			label17.Export = false;
-			((Label)label17).Image = (System.Drawing.Image)resources.GetObject("label17.Image");
-			((Control)label17).Location = new System.Drawing.Point(963, 0);
-			((Control)label17).Name = "label17";
-			((Control)label17).Size = new System.Drawing.Size(1, 43);
-			((Control)label17).TabIndex = 205;
+			label17.Image = (System.Drawing.Image)resources.GetObject("label17.Image");
+			label17.Location = new System.Drawing.Point(963, 0);
+			label17.Name = "label17";
+			label17.Size = new System.Drawing.Size(1, 43);
+			label17.TabIndex = 205;
 			this.BackColor = Color.FromArgb(83, 83, 83);
 			base.ClientSize = new System.Drawing.Size(1024, 768);
-			base.Controls.Add((Control)(object)pnlCenter);
-			base.Controls.Add((Control)(object)pnlTopLine);
-			((Control)this).Font = new Font("Microsoft Sans Serif", 9f);
+			base.Controls.Add(pnlCenter);
+			base.Controls.Add(pnlTopLine);
+			this.Font = new Font("Microsoft Sans Serif", 9f);
 			base.Name = "F_REP_TRANSFERRED_ORDERS";
 			this.Load += new EventHandler(F_REP_TRANSFERRED_ORDERS_Load);
-			((Control)this).Controls.SetChildIndex((Control)(object)pnlTopLine, 0);
-			((Control)this).Controls.SetChildIndex((Control)(object)pnlCenter, 0);
-			((Control)this).Controls.SetChildIndex((Control)(object)pnRight, 0);
-			((Control)this).Controls.SetChildIndex((Control)(object)pnTop, 0);
-			((Control)this).Controls.SetChildIndex((Control)(object)pnKeyboard, 0);
-			((Control)pnTop).ResumeLayout(false);
-			((Control)pnTop).PerformLayout();
-			((Control)pnKeyboard).ResumeLayout(false);
-			((Control)pnlCenter).ResumeLayout(false);
-			((Control)pnlCenter).PerformLayout();
+			this.Controls.SetChildIndex(pnlTopLine, 0);
+			this.Controls.SetChildIndex(pnlCenter, 0);
+			this.Controls.SetChildIndex(pnRight, 0);
+			this.Controls.SetChildIndex(pnTop, 0);
+			this.Controls.SetChildIndex(pnKeyboard, 0);
+			pnTop.ResumeLayout(false);
+			pnTop.PerformLayout();
+			pnKeyboard.ResumeLayout(false);
+			pnlCenter.ResumeLayout(false);
+			pnlCenter.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)grdHeader).EndInit();
 			((System.ComponentModel.ISupportInitialize)posGrid1).EndInit();
 			((System.ComponentModel.ISupportInitialize)grdDetail).EndInit();
-			((Control)pnlTicket).ResumeLayout(false);
-			((Control)pnlTicket).PerformLayout();
-			((Control)pnlTopLine).ResumeLayout(false);
+			pnlTicket.ResumeLayout(false);
+			pnlTicket.PerformLayout();
+			pnlTopLine.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
 	}

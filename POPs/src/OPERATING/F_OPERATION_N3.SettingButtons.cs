@@ -108,11 +108,11 @@ namespace POPs.OPERATING
             }
             catch
             {
-                string text1 = clsConfig.getmsg("6485");
-                string text2 = clsConfig.getmsg("6486");
-                string text3 = clsConfig.getmsg("1100");
+                string message = clsConfig.getmsg("6485");
+                string button1Text = clsConfig.getmsg("6486");
+                string button2Text = clsConfig.getmsg("1100");
                 // The title is empty and the three texts are looked up by message id.
-                using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(string.Empty, text1, text2, text3))
+                using (F_BAS_MESSAGE f = new F_BAS_MESSAGE(string.Empty, message, button1Text, button2Text))
                 {
                     f.ShowDialog();
                     // Only an OK answer goes on to the server setup and the retry. Any other

@@ -84,50 +84,49 @@ namespace POPs.OPERATING.Codes
 			// Each VN row's hide flag decides whether its provider tab is shown. basd_code 100 to
 			// 106 map to Elavon, Precidia, PAX, NETePay, CAYAN, WorldPay and First Data. Only the
 			// exact string "1" removes a tab; null, empty or any other value keeps it.
-			string str = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '100'", true);
-			string str1 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '101'", true);
-			string str2 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '102'", true);
-			string str3 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '103'", true);
-			string str4 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '104'", true);
-			string str5 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '105'", true);
-			string str6 = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '106'", true);
-			if (str == "1")
+			string hideElavon = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '100'", true);
+			string hidePrecidia = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '101'", true);
+			string hidePAX = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '102'", true);
+			string hideMercury = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '103'", true);
+			string hideMW = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '104'", true);
+			string hideWorldPay = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '105'", true);
+			string hideFirstData = clsDBProcess.DBSelect("select hide from bas_d where bash_code = 'VN' and basd_code = '106'", true);
+			if (hideElavon == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPageElavon);
 			}
-			if (str1 == "1")
+			if (hidePrecidia == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPagePrecidia);
 			}
-			if (str2 == "1")
+			if (hidePAX == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPagePAX);
 			}
-			if (str3 == "1")
+			if (hideMercury == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPageMercury);
 			}
-			if (str4 == "1")
+			if (hideMW == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPageMW);
 			}
-			if (str5 == "1")
+			if (hideWorldPay == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPageWorldPay);
 			}
-			if (str6 == "1")
+			if (hideFirstData == "1")
 			{
 				this.tbMain.TabPages.Remove(this.tabPageFirstData);
 			}
 			// FILED1 of CF/143 holds the active provider as "VN" followed by that provider's
 			// basd_code. For example, "VN102" preselects the PAX tab.
-			string str7 = clsDBProcess.DBSelect("select FILED1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
-			string strA = str7;
+			string activeProvider = clsDBProcess.DBSelect("select FILED1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
 			// With no CF/143 value, or a code not listed below, the tab selected in the designer
 			// stays selected.
-			if (strA != null)
+			if (activeProvider != null)
 			{
-				switch (strA)
+				switch (activeProvider)
 				{
 					// Tabs are removed before a tab is selected, so the hidden pages are already
 					// gone when SelectedTab is set.
@@ -190,11 +189,11 @@ namespace POPs.OPERATING.Codes
 			{
 				// Holds the device value from the row until it has been matched against the combo
 				// box items.
-				string str1 = "";
-				string str2 = this.tbMain.SelectedTab.Name;
-				if (str2 != null)
+				string deviceValue = "";
+				string selectedTabName = this.tbMain.SelectedTab.Name;
+				if (selectedTabName != null)
 				{
-					if (str2 == "tabPagePAX")
+					if (selectedTabName == "tabPagePAX")
 					{
 						// Columns filed1 to filed9 map in order onto the PAX controls by index.
 						// Adding or reordering a column shifts every assignment below it.
@@ -247,7 +246,7 @@ namespace POPs.OPERATING.Codes
 						arrayLists.Clear();
 						return;
 					}
-					else if (str2 == "tabPageMercury")
+					else if (selectedTabName == "tabPageMercury")
 					{
 						// Fourteen columns are read here. Index 9 is the device value and index 11
 						// is the Yes/No flag.
@@ -272,14 +271,14 @@ namespace POPs.OPERATING.Codes
 								this.mercury1.textBoxTimeout.Text = strArrays1[6].ToString();
 								this.mercury1.textBoxTerminalID.Text = strArrays1[7].ToString();
 								this.mercury1.textBoxTerminalName.Text = strArrays1[8].ToString();
-								str1 = strArrays1[9].ToString();
+								deviceValue = strArrays1[9].ToString();
 								bool flag = false;
 								// Column 1 of each bound row is compared with the stored device
 								// value. SelectedValue is set only when a match exists, so an
 								// unknown value leaves the current selection unchanged.
 								foreach (DataRowView item in this.mercury1.comboBoxDevice.Items)
 								{
-									if (item[1].ToString() == str1)
+									if (item[1].ToString() == deviceValue)
 									{
 										flag = true;
 										break;
@@ -291,7 +290,7 @@ namespace POPs.OPERATING.Codes
 								}
 								if (flag)
 								{
-									this.mercury1.comboBoxDevice.SelectedValue = str1;
+									this.mercury1.comboBoxDevice.SelectedValue = deviceValue;
 								}
 								this.mercury1.textBoxPadType.Text = strArrays1[10].ToString();
 								if (strArrays1[11].ToString() == "1")
@@ -308,7 +307,7 @@ namespace POPs.OPERATING.Codes
 						}
 						return;
 					}
-					else if (str2 == "tabPageMW")
+					else if (selectedTabName == "tabPageMW")
 					{
 						// Columns filed1 to filed9 for CAYAN. Index 3 is shown in the merchant key
 						// box as stored.
@@ -344,7 +343,7 @@ namespace POPs.OPERATING.Codes
 						}
 						return;
 					}
-					else if (str2 == "tabPageElavon")
+					else if (selectedTabName == "tabPageElavon")
 					{
 						// Elavon has six columns. The last one picks Live when it equals "LIVE" in
 						// any case, and Demo for anything else.
@@ -377,7 +376,7 @@ namespace POPs.OPERATING.Codes
 						}
 						return;
 					}
-					else if (str2 == "tabPageFirstData")
+					else if (selectedTabName == "tabPageFirstData")
 					{
 						// First Data has seven columns. Indexes 1 to 6 fill the text boxes in
 						// order.

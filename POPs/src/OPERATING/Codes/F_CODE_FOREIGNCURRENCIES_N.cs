@@ -674,10 +674,9 @@ namespace POPs.OPERATING.Codes
 		/// </summary>
 		private int GetPrecisions(decimal number)
 		{
-			int num1 = number.ToString().TrimEnd('0').SkipWhile(c => c != '.')
+			return number.ToString().TrimEnd('0').SkipWhile(c => c != '.')
 				.Skip(1)
 				.Count();
-			return num1;
 		}
 
 		protected override void Dispose(bool disposing)

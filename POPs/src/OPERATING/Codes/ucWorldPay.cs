@@ -115,11 +115,11 @@ namespace POPs.OPERATING.Codes
 			string text = string.Empty;
 			try
 			{
-				string text2 = clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = '143'", true);
+				string vnCode = clsDBProcess.DBSelect("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = '143'", true);
 				// Row count decides insert versus update; the string "0" means no WorldPay row
 				// exists yet.
-				string text3 = clsDBProcess.DBSelect("select count(*) " + Environment.NewLine + "from bas_d " + Environment.NewLine + "where bash_code = 'VN' and basd_code = '105'", true);
-				flag = Local_SaveToDatabase(_data, text3, text2);
+				string vnCount = clsDBProcess.DBSelect("select count(*) " + Environment.NewLine + "from bas_d " + Environment.NewLine + "where bash_code = 'VN' and basd_code = '105'", true);
+				flag = Local_SaveToDatabase(_data, vnCount, vnCode);
 				if (flag)
 				{
 					using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1000"), "Contents were successfully saved !!!"))

@@ -64,74 +64,74 @@ namespace POPs.OPERATING.Operations
             // With nothing chosen yet, the box shows a configured message text instead of a range.
             if (this.pwBoundaryBox.SelectedIndex < 0)
                 this.pwBoundaryBox.Text = clsConfig.getmsg("1613");
-            string str1 = "";
+            string usedPasswords = "";
             for (int index = 0; index < dtResult.Rows.Count; ++index)
             {
                 // Builds one space-separated string of every used password for the containment
                 // test below.
-                str1 = str1 + (object)dtResult.Rows[index]["LOGINPW"];
-                str1 += " ";
+                usedPasswords = usedPasswords + dtResult.Rows[index]["LOGINPW"];
+                usedPasswords += " ";
             }
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Password", typeof(string));
             using (RandomNumberGenerator random = new RNGCryptoServiceProvider())
             {
                 int count = 0;
-                int num1 = 0;
+                int rejected = 0;
                 while (count < 10)
                 {
                     // endIndex is exclusive, matching the "<" upper bound in the query, so range
                     // 1000..2000 yields 1000 to 1999.
-                    int num2 = NextRandom(random, startIndex, endIndex);
-                    string str2;
+                    int candidate = NextRandom(random, startIndex, endIndex);
+                    string candidateText;
                     // Values below 1000 are randomly shown with or without leading zeros, so 7 may
                     // appear as "7", "07", "007" or "0007"; each form is checked separately
                     // against the used list.
-                    if (num2 < 10)
+                    if (candidate < 10)
                     {
-                        int num3 = NextRandom(random, 0, 4);
-                        if (num3 == 3)
-                            str2 = "000" + (object)num2;
-                        else if (num3 == 2)
-                            str2 = "00" + (object)num2;
-                        else if (num3 == 1)
-                            str2 = "0" + (object)num2;
+                        int zeroPick = NextRandom(random, 0, 4);
+                        if (zeroPick == 3)
+                            candidateText = "000" + (object)candidate;
+                        else if (zeroPick == 2)
+                            candidateText = "00" + (object)candidate;
+                        else if (zeroPick == 1)
+                            candidateText = "0" + (object)candidate;
                         else
-                            str2 = num2.ToString();
+                            candidateText = candidate.ToString();
                     }
-                    else if (num2 < 100)
+                    else if (candidate < 100)
                     {
-                        int num3 = NextRandom(random, 0, 3);
-                        if (num3 == 2)
-                            str2 = "00" + (object)num2;
-                        else if (num3 == 1)
-                            str2 = "0" + (object)num2;
+                        int zeroPick = NextRandom(random, 0, 3);
+                        if (zeroPick == 2)
+                            candidateText = "00" + (object)candidate;
+                        else if (zeroPick == 1)
+                            candidateText = "0" + (object)candidate;
                         else
-                            str2 = num2.ToString();
+                            candidateText = candidate.ToString();
                     }
-                    else if (num2 < 1000)
-                        str2 = NextRandom(random, 0, 2) == 1 ? "0" + (object)num2 : num2.ToString();
+                    else if (candidate < 1000)
+                        candidateText = NextRandom(random, 0, 2) == 1 ? "0" + (object)candidate : candidate.ToString();
                     else
-                        str2 = num2.ToString();
+                        candidateText = candidate.ToString();
                     // Membership is a substring test on the space-joined list, so a candidate is
                     // rejected whenever it appears inside any used password, not only when it
                     // equals one; "12" is rejected if "3125" is taken.
-                    if (!str1.Contains(str2))
+                    if (!usedPasswords.Contains(candidateText))
                     {
-                        dataTable.Rows.Add((object)str2);
+                        dataTable.Rows.Add((object)candidateText);
                         ++count;
                     }
                     else
-                        ++num1;
+                        ++rejected;
                     // Gives up after 11110 rejected draws so a nearly full range cannot loop
                     // forever; the grid may then hold fewer than ten rows.
-                    if (num1 > 11110)
+                    if (rejected > 11110)
                         break;
                 }
             }
             // Rebinding replaces the previous batch entirely; duplicates within one batch are not
             // excluded.
-            this.pwGridView.DataSource = (object)dataTable;
+            this.pwGridView.DataSource = dataTable;
         }
 
         /// <summary>

@@ -109,8 +109,8 @@ namespace POPs.OPERATING.Operations
             row.Style = this.grdRLIST.Styles["GrandTotal"];
             row["LASTNAME"] = clsConfig.getmsg("1585");
             double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
+            double redeemedTotal = 0.0;
+            double remainingTotal = 0.0;
             // Table 1 holds one summary row per customer and drives the loop; table 0 holds the
             // individual entries. A customer with a summary row but no entries gets no rows at all
             // and is left out of the grand total.
@@ -180,15 +180,15 @@ namespace POPs.OPERATING.Operations
                     // agrees with the subtotal rows even when the entries shown do not add up to
                     // them.
                     num += Convert.ToDouble(dataTable.Rows[i]["APPAMT"].ToString());
-                    num2 += Convert.ToDouble(dataTable.Rows[i]["REDEEMEDAMT"].ToString());
-                    num3 += Convert.ToDouble(dataTable.Rows[i]["REMANDAMT"].ToString());
+                    redeemedTotal += Convert.ToDouble(dataTable.Rows[i]["REDEEMEDAMT"].ToString());
+                    remainingTotal += Convert.ToDouble(dataTable.Rows[i]["REMANDAMT"].ToString());
                 }
             }
 
             row["CUSTOMER_CODE"] = string.Empty;
             row["APPAMT"] = num.ToString();
-            row["REDEEMEDAMT"] = num2.ToString();
-            row["REMANDAMT"] = num3.ToString();
+            row["REDEEMEDAMT"] = redeemedTotal.ToString();
+            row["REMANDAMT"] = remainingTotal.ToString();
             // After every reload nothing is selected in a meaningful way, so pay and reprint stay
             // disabled until a row is clicked.
             base.btnSave.Enabled = false;

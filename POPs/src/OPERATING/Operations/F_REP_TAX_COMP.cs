@@ -72,8 +72,7 @@ namespace POPs.OPERATING.Operations
             this.btnSelectColumns.Visible = true;
             // The ticket-number filter is shown only when setting CF159 is "1". When hidden, its
             // box stays empty and is still passed to the query.
-            bool flag = clsConfig.codevals("CF159", 1) == "1";
-            if (flag)
+            if (clsConfig.codevals("CF159", 1) == "1")
             {
                 this.pnlTicket.Visible = true;
             }
@@ -109,13 +108,12 @@ namespace POPs.OPERATING.Operations
                     // load, so reloading never stacks results.
                     this.grdProduct.Rows.Count = 1;
                     DataTable dataTable = ReportsRepository.REP_TaxCompare(this.lbFrom.Text, this.lbTo.Text, this.txtInvNo.Text.Trim(), this.tbTicketNo.Text.Trim(), base.TimeSelected);
-                    double num = 0.0;
-                    double num2 = 0.0;
+                    double purchaseTaxTotal = 0.0;
+                    double salesTaxTotal = 0.0;
                     // The do-while below reads row 0 before any check, so this guard is what makes
                     // an empty result safe. With no rows, only the header remains and no totals or
                     // difference rows are added.
-                    bool flag = dataTable.Rows.Count > 0;
-                    if (flag)
+                    if (dataTable.Rows.Count > 0)
                     {
                         this.grdProduct.Redraw = false;
                         int index = 0;
@@ -124,30 +122,28 @@ namespace POPs.OPERATING.Operations
                             do
                             {
                                 Row row = this.grdProduct.Rows.Add();
-                                double num3 = (double)clsUtil.str2float(dataTable.Rows[index]["TAXRATE"].ToString(), false);
+                                double taxRate = (double)clsUtil.str2float(dataTable.Rows[index]["TAXRATE"].ToString(), false);
                                 // The rate is appended only when it is above zero, e.g. "Sales
                                 // 20%". A zero-rate entry shows the bare account name.
-                                row["AccDesc"] = dataTable.Rows[index]["Account"].ToString() + ((num3 > 0.0) ? (" " + clsUtil.str2float(dataTable.Rows[index]["TAXRATE"].ToString(), false).ToString() + "%") : "");
+                                row["AccDesc"] = dataTable.Rows[index]["Account"].ToString() + ((taxRate > 0.0) ? (" " + clsUtil.str2float(dataTable.Rows[index]["TAXRATE"].ToString(), false).ToString() + "%") : "");
                                 row["Date"] = clsUtil.str2datetime(dataTable.Rows[index]["HDATE"]?.ToString()).ToShortDateString();
                                 row["Reference"] = dataTable.Rows[index]["InvNo"].ToString();
                                 row["TicketNumber"] = dataTable.Rows[index]["TicketNumber"].ToString();
                                 row["VatNo"] = dataTable.Rows[index]["TaxNo"].ToString();
-                                double num4 = (double)clsUtil.str2float(dataTable.Rows[index]["TotalAmt"].ToString(), false);
+                                double amount = (double)clsUtil.str2float(dataTable.Rows[index]["TotalAmt"].ToString(), false);
                                 // The TranType match ignores case. Debit amounts go to the
                                 // purchase column and its total; credit amounts go to the sales
                                 // column and its total. Any other type fills neither amount column
                                 // and is left out of both totals.
-                                bool flag2 = dataTable.Rows[index]["TranType"].ToString().ToLower() == "debit";
-                                if (flag2)
+                                if (dataTable.Rows[index]["TranType"].ToString().ToLower() == "debit")
                                 {
-                                    row["PurTax"] = num4.ToString(this.strformat_price);
-                                    num += num4;
+                                    row["PurTax"] = amount.ToString(this.strformat_price);
+                                    purchaseTaxTotal += amount;
                                 }
-                                bool flag3 = dataTable.Rows[index]["TranType"].ToString().ToLower() == "credit";
-                                if (flag3)
+                                if (dataTable.Rows[index]["TranType"].ToString().ToLower() == "credit")
                                 {
-                                    row["SalesTax"] = num4.ToString(this.strformat_price);
-                                    num2 += num4;
+                                    row["SalesTax"] = amount.ToString(this.strformat_price);
+                                    salesTaxTotal += amount;
                                 }
                                 index++;
                             }
@@ -157,8 +153,8 @@ namespace POPs.OPERATING.Operations
                             this.grdProduct.AllowMerging = AllowMergingEnum.RestrictRows;
                             Row row2 = this.grdProduct.Rows.Add();
                             row2["Reference"] = clsConfig.getmsg("6228");
-                            row2["PurTax"] = num.ToString(this.strformat_price);
-                            row2["SalesTax"] = num2.ToString(this.strformat_price);
+                            row2["PurTax"] = purchaseTaxTotal.ToString(this.strformat_price);
+                            row2["SalesTax"] = salesTaxTotal.ToString(this.strformat_price);
                             Row row3 = this.grdProduct.Rows.Add();
                             // This row is stamped with today's date, not a date from the selected
                             // range.
@@ -167,7 +163,7 @@ namespace POPs.OPERATING.Operations
                             // The difference is purchase minus sales and is placed in the sales
                             // column. For example, purchases of 120.00 and sales of 200.00 show
                             // -80.00.
-                            row3["SalesTax"] = (num - num2).ToString(this.strformat_price);
+                            row3["SalesTax"] = (purchaseTaxTotal - salesTaxTotal).ToString(this.strformat_price);
                             CellStyle cellStyle = this.grdProduct.Styles.Add("TaxDiff");
                             cellStyle.BackColor = Color.Black;
                             cellStyle.ForeColor = Color.White;
@@ -214,8 +210,7 @@ namespace POPs.OPERATING.Operations
                     // When From is later than To, From is pulled back to To before reloading, so
                     // the query never receives an inverted range. The same check is repeated in
                     // the three handlers below.
-                    bool flag = DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0;
-                    if (flag)
+                    if (DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0)
                     {
                         this.lbFrom.Text = this.lbTo.Text;
                     }
@@ -223,8 +218,7 @@ namespace POPs.OPERATING.Operations
                 };
                 this.btnTo.MouseClick += delegate (object sender, MouseEventArgs e)
                 {
-                    bool flag = DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0;
-                    if (flag)
+                    if (DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0)
                     {
                         this.lbFrom.Text = this.lbTo.Text;
                     }
@@ -232,8 +226,7 @@ namespace POPs.OPERATING.Operations
                 };
                 this.lbFrom.MouseClick += delegate (object sender, MouseEventArgs e)
                 {
-                    bool flag = DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0;
-                    if (flag)
+                    if (DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0)
                     {
                         this.lbFrom.Text = this.lbTo.Text;
                     }
@@ -241,8 +234,7 @@ namespace POPs.OPERATING.Operations
                 };
                 this.lbTo.MouseClick += delegate (object sender, MouseEventArgs e)
                 {
-                    bool flag = DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0;
-                    if (flag)
+                    if (DateTime.Compare(DateTime.Parse(this.lbFrom.Text), DateTime.Parse(this.lbTo.Text)) > 0)
                     {
                         this.lbFrom.Text = this.lbTo.Text;
                     }

@@ -318,7 +318,7 @@ namespace POPs.OPERATING.Reports
 		private void SetDecryptdata()
 		{
 			string text = "";
-			string text2 = "";
+			string cardDigits = "";
 			// Row 0 is the fixed header row and the last row is the grand total added by Subtotal,
 			// so both are skipped. The CardNo column is looked up by name, so moving it keeps the
 			// masking on the right column.
@@ -330,11 +330,11 @@ namespace POPs.OPERATING.Reports
 					text = grdDetails.GetData(i, num).ToString();
 					if (!string.IsNullOrEmpty(text))
 					{
-						text2 = CreditInfo.creditlast4digit(text);
+						cardDigits = CreditInfo.creditlast4digit(text);
 						// Keeps only the last four characters of what creditlast4digit returns
 						// behind twelve asterisks, so the grid never shows more than four card
 						// digits. A result shorter than four characters makes Substring throw.
-						grdDetails.SetData(i, num, "************" + text2.Substring(text2.Length - 4, 4));
+						grdDetails.SetData(i, num, "************" + cardDigits.Substring(cardDigits.Length - 4, 4));
 					}
 				}
 			}

@@ -598,11 +598,11 @@ namespace POPs.OPERATING.Reports
                 if (pos_id > 0)
                 {
                     string item = ReportsRepository.F_EMPLOYEENAME(hdate_from, hno, cashbox);
-                    string str3 = ReportsRepository.F_CASHTRAYNAME(cashbox);
+                    string cashTrayName = ReportsRepository.F_CASHTRAYNAME(cashbox);
                     al.Add(Program.clsOrdCommon.aligndouble(clsConfig.getmsg("5375") + ": ", item, PRTMAXWITH));
                     // This prints the POS id and tray name together, for example "3/Tray A",
                     // aligned against the label.
-                    al.Add(Program.clsOrdCommon.aligndouble(clsConfig.getmsg("1620") + "/" + clsConfig.getmsg("5391") + ": ", pos_id.ToString() + "/" + str3, PRTMAXWITH));
+                    al.Add(Program.clsOrdCommon.aligndouble(clsConfig.getmsg("1620") + "/" + clsConfig.getmsg("5391") + ": ", pos_id.ToString() + "/" + cashTrayName, PRTMAXWITH));
                 }
                 al.Add(Program.clsOrdCommon.aligndouble(clsConfig.getmsg("5400") + ": ", this.ca.CashierIn, PRTMAXWITH));
                 al.Add(Program.clsOrdCommon.aligndouble(clsConfig.getmsg("5401") + ": ", this.ca.CashierOut, PRTMAXWITH));

@@ -38,9 +38,9 @@ namespace POPs.OPERATING.Reports
 				if (pos_id > 0)
 				{
 					string text = DorteRel.Repositories.ReportsRepository.F_EMPLOYEENAME(hdate_from, hno, cashbox);
-					string text2 = DorteRel.Repositories.ReportsRepository.F_CASHTRAYNAME(cashbox);
+					string cashTrayName = DorteRel.Repositories.ReportsRepository.F_CASHTRAYNAME(cashbox);
 					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5375") + ": ", text, PRTMAXWITH));
-					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("1620") + "/" + ZENMETOR.Util.clsConfig.getmsg("5391") + ": ", pos_id.ToString() + "/" + text2, PRTMAXWITH));
+					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("1620") + "/" + ZENMETOR.Util.clsConfig.getmsg("5391") + ": ", pos_id.ToString() + "/" + cashTrayName, PRTMAXWITH));
 				}
 				al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5400") + ": ", ca.CashierIn, PRTMAXWITH));
 				al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5401") + ": ", ca.CashierOut, PRTMAXWITH));

@@ -59,8 +59,7 @@ namespace DataTransferTool
                     }
                     else
                     {
-                        var model = (Entry)cmb.SelectedItem;
-                        return model;
+                        return (Entry)cmb.SelectedItem;
                     }
                 }
                 catch

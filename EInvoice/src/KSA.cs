@@ -117,8 +117,7 @@ namespace EInvoice
 
             // The production flag selects which stored certificate and key the signer uses.
             KSAInvoiceXMLSiginer signer = new KSAInvoiceXMLSiginer(DataProvider, invoice, useProductionCertificate);
-            var signResult = signer.SignXMLAndPopulateQR(xmlContent);
-            return signResult;
+            return signer.SignXMLAndPopulateQR(xmlContent);
         }
 
         public async Task<CSRResult> CreateCSRAndKeyPair(CSRInputs input)

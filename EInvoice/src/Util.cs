@@ -28,8 +28,7 @@ namespace EInvoice
             {
                 // Opens the config file named after this assembly's location, so settings come
                 // from the dll's own .config, not the host application's.
-                var config = ConfigurationManager.OpenExeConfiguration(typeof(Util).Assembly.Location);
-                return config;
+                return ConfigurationManager.OpenExeConfiguration(typeof(Util).Assembly.Location);
             }
             catch (Exception ex)
             {

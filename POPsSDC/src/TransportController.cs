@@ -30,8 +30,7 @@ namespace POPsSDC
                         var invoice = Program.App.CurrentSDC.GetInvoice(nonFisical).GetAwaiter().GetResult();
                         return JsonConvert.SerializeObject(invoice);
                     case "get_tax_authrity":
-                        var taxes = Program.App.CurrentSDC.GetTaxAuthority().GetAwaiter().GetResult();
-                        return taxes;
+                        return Program.App.CurrentSDC.GetTaxAuthority().GetAwaiter().GetResult();
                     case "open_config_window":
                         Program.App.ShowConfigurationPage();
                         return null;

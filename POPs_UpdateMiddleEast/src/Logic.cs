@@ -548,8 +548,7 @@ namespace POPs_UpdateMiddleEast
 
         public static string GetIP()
         {
-            var Out = Task.Run(() => PublicIP()).Result;
-            return Out;
+            return Task.Run(() => PublicIP()).Result;
         }
         
         public bool CheckPOPsLicense()

@@ -980,7 +980,7 @@ namespace DataTransferTool.Windows
             {
                 Dispatcher.Invoke(() =>
                 {
-                    var obj = new SyncModelInsertion(cash)
+                    SyncData.Add(new SyncModelInsertion(cash)
                     {
                         InvoiceRef = "~",
                         AmountDue = "~",
@@ -990,9 +990,7 @@ namespace DataTransferTool.Windows
                         CanInsert = true,
                         Operation = operation,
                         Date = cash.CashierInTimestamp?.ToShortDateString()
-                    };
-
-                    SyncData.Add(obj);
+                    });
                 });
             }
         }
@@ -1003,7 +1001,7 @@ namespace DataTransferTool.Windows
             {
                 Dispatcher.Invoke(() =>
                 {
-                    var obj = new SyncModelInsertion(cash)
+                    SyncData.Add(new SyncModelInsertion(cash)
                     {
                         InvoiceRef = "~",
                         AmountDue = controller.ToControllerFraction((decimal)cash.PaidAmount).ToString(),
@@ -1013,9 +1011,7 @@ namespace DataTransferTool.Windows
                         CanInsert = true,
                         Operation = operation,
                         Date = cash.RegDate.GetValueOrDefault().ToShortDateString()
-                    };
-
-                    SyncData.Add(obj);
+                    });
                 });
             }
         }

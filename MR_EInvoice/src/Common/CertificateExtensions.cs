@@ -111,8 +111,7 @@ namespace MR_EInvoice.Common
             using (var rsa = (RSACryptoServiceProvider)x509Certificate2.PublicKey.Key)
             {
                 // Encrypt the aesKey
-                var encryptedAesKey = rsa.Encrypt(aesKey, false);
-                return encryptedAesKey;
+                return rsa.Encrypt(aesKey, false);
             }
         }
 
@@ -242,8 +241,7 @@ namespace MR_EInvoice.Common
 
 
 
-                    var encryptedBytes2 = rsa.Encrypt(jsonBytes, false);
-                    return encryptedBytes2;
+                    return rsa.Encrypt(jsonBytes, false);
                 }
             }
             catch (Exception)

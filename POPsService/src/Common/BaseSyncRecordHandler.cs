@@ -33,8 +33,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Common
         /// </summary>
         public async Task<EntitesPullResult<T>> HandlePullRecord<T>(PullRecord record) where T : class
         {
-            var result = await GetRecords<T>(record.ClientLastRecordId);
-            return result;
+            return await GetRecords<T>(record.ClientLastRecordId);
         }
 
         protected abstract Task InsertNewRecord(string entityJson, DateTime clientInsertedDateUTC);

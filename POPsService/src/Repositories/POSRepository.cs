@@ -189,8 +189,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             var query = $"SELECT * FROM EnterprisePOSSettings WHERE POS_ID = '" + posId?.Replace("'", "''") + "'";
             System.Data.DataTable dt = new System.Data.DataTable();
             clsDBProcess.DBSelect(query, dt);
-            var result = dt.Rows.OfType<System.Data.DataRow>().ToDictionary(x => x["Settings_Key"].ToString(), x => x["SettingsValue"]?.ToString()?.NullIfWhiteSpace());
-            return result;
+            return dt.Rows.OfType<System.Data.DataRow>().ToDictionary(x => x["Settings_Key"].ToString(), x => x["SettingsValue"]?.ToString()?.NullIfWhiteSpace());
         }
     }
 }

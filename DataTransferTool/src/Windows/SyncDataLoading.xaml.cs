@@ -747,13 +747,13 @@ namespace DataTransferTool.Windows
 
         private void OnSyncError(Exception ex)
         {
-            string obj = "Failed";
+            string affectedObject = "Failed";
 
             if (ex is ErrorDialogException)
-                obj = (ex as ErrorDialogException).AffectedObject ?? obj;
+                affectedObject = (ex as ErrorDialogException).AffectedObject ?? affectedObject;
 
             clsUtil.writeerrlog(ex.ToString(), true);
-            errorList?.AddErrorItem(new ErrorItem() { Name = obj, ErrorMsg = ex.Message });
+            errorList?.AddErrorItem(new ErrorItem() { Name = affectedObject, ErrorMsg = ex.Message });
         }
 
         void InsertParallelObject(SyncModelInsertion objToInsert, AccountSystemLogOperationEnum operation)
@@ -871,10 +871,10 @@ namespace DataTransferTool.Windows
         {
             foreach (var sale in sales)
             {
-                var obj = SyncData.Where(o => o.RefObject == sale).FirstOrDefault();
-                if (obj != null && obj.CanInsert && !AccountSystemLogStatusEnumHelper.IsNoNeedToSync(obj.Status))
+                var syncRow = SyncData.Where(o => o.RefObject == sale).FirstOrDefault();
+                if (syncRow != null && syncRow.CanInsert && !AccountSystemLogStatusEnumHelper.IsNoNeedToSync(syncRow.Status))
                 {
-                    GridMapping.Add(obj, sale);
+                    GridMapping.Add(syncRow, sale);
                     totalToSync++;
                 }
             }
@@ -952,7 +952,7 @@ namespace DataTransferTool.Windows
             {
                 Dispatcher.Invoke(() =>
                 {
-                    var obj = new SyncModelInsertion(cash)
+                    var syncRow = new SyncModelInsertion(cash)
                     {
                         InvoiceRef = "~",
                         AmountDue = controller.ToControllerFraction(cash.Amt).ToString(),
@@ -964,12 +964,12 @@ namespace DataTransferTool.Windows
                         Date = cash.Date.ToShortDateString()
                     };
 
-                    SyncData.Add(obj);
+                    SyncData.Add(syncRow);
 
                     // Pay-out amounts are shown negated. This only changes the display text, not
                     // the CashID.
                     if (operation == AccountSystemLogOperationEnum.PayOut)
-                        obj.AmountDue = (clsUtil.str2decimal(obj.AmountDue) * -1m).ToString();
+                        syncRow.AmountDue = (clsUtil.str2decimal(syncRow.AmountDue) * -1m).ToString();
                 });
             }
         }

@@ -328,8 +328,8 @@ namespace IXVOTEC.IXVOTEC
             {
                 int i = 0;
                 int TempLen = 0;
-                string sPlus3 = string.Empty;
-                string sPlus1 = string.Empty;
+                string tagValue = string.Empty;
+                string tagLength = string.Empty;
                 string outputData = string.Empty;
                 string lrcVale = string.Empty;
                 string requiredTag = string.Empty;
@@ -342,8 +342,8 @@ namespace IXVOTEC.IXVOTEC
                     while (i < RxLen)
                     {
                         TempLen = 0;
-                        sPlus1 = string.Empty;
-                        sPlus3 = string.Empty;
+                        tagLength = string.Empty;
+                        tagValue = string.Empty;
                         
                         if (Rx[i] == 0x6F)
                         {
@@ -364,45 +364,45 @@ namespace IXVOTEC.IXVOTEC
                                 i++;
                             }
 
-                            byteArrayToString(Rx, i, ref sPlus1, 1);
+                            byteArrayToString(Rx, i, ref tagLength, 1);
                             i++;
 
-                            TempLen = Convert.ToInt32(sPlus1, 16);
-                            byteArrayToString(Rx, i, ref sPlus3, TempLen);
+                            TempLen = Convert.ToInt32(tagLength, 16);
+                            byteArrayToString(Rx, i, ref tagValue, TempLen);
                             i += TempLen;
 
                             switch (requiredTag)
                             {
                                 case "6F01":
-                                    PAX_ePosInvoice = encodeBytes(sPlus3);
-                                    writeOnLog("6F01", sPlus3, PAX_ePosInvoice);
+                                    PAX_ePosInvoice = encodeBytes(tagValue);
+                                    writeOnLog("6F01", tagValue, PAX_ePosInvoice);
                                     PAX_eposInvoiceDetail.Add(PAX_ePosInvoice);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_ePosInvoice = PAX_eposInvoiceDetail[PAX_eposInvoiceDetail.Count - 1];
                                     break;
 
                                 case "6F02":
-                                    PAX_TxnAmount = sPlus3.TrimStart(new char[] { '0' });
+                                    PAX_TxnAmount = tagValue.TrimStart(new char[] { '0' });
                                     PAX_TxnAmountDetail.Add(PAX_TxnAmount);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_TxnAmount = PAX_TxnAmountDetail[PAX_TxnAmountDetail.Count - 1];
 
-                                    writeOnLog("6F02", sPlus3, PAX_TxnAmount);
+                                    writeOnLog("6F02", tagValue, PAX_TxnAmount);
                                     break;
 
                                 case "6F03":
-                                    PAX_ExtraAmount = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F03", sPlus3, PAX_ExtraAmount);
+                                    PAX_ExtraAmount = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F03", tagValue, PAX_ExtraAmount);
                                     break;
 
                                 case "6F04":
-                                    PAX_CardholderName = encodeBytes(sPlus3);
-                                    writeOnLog("6F04", sPlus3, PAX_CardholderName);
+                                    PAX_CardholderName = encodeBytes(tagValue);
+                                    writeOnLog("6F04", tagValue, PAX_CardholderName);
                                     break;
 
                                 case "6F05":
 
-                                    PAX_CardNumber = sPlus3.TrimStart(new char[] { 'F' });
+                                    PAX_CardNumber = tagValue.TrimStart(new char[] { 'F' });
                                     if (PAX_CardNumber.Length > 0)
                                     {
                                         string chkOutput = PAX_CardNumber.Substring(PAX_CardNumber.Length - 1);
@@ -414,331 +414,331 @@ namespace IXVOTEC.IXVOTEC
                                         if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                             PAX_CardNumber = PAX_CardNumberDetail[PAX_CardNumberDetail.Count - 1];
                                     }
-                                    writeOnLog("6F05", sPlus3, PAX_CardNumber);
+                                    writeOnLog("6F05", tagValue, PAX_CardNumber);
                                     break;
 
                                 case "6F06":
-                                    PAX_PosInvoice = sPlus3.TrimStart(new char[] { '0' });
+                                    PAX_PosInvoice = tagValue.TrimStart(new char[] { '0' });
                                     PAX_PosInvoiceDetail.Add(PAX_PosInvoice);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_PosInvoice = PAX_PosInvoiceDetail[PAX_PosInvoiceDetail.Count - 1];
-                                    writeOnLog("6F06", sPlus3, PAX_PosInvoice);
+                                    writeOnLog("6F06", tagValue, PAX_PosInvoice);
                                     break;
 
                                 case "6F07":
-                                    PAX_CardName = encodeBytes(sPlus3);
+                                    PAX_CardName = encodeBytes(tagValue);
                                     PAX_CardNameList.Add(PAX_CardName);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse" &&
                                         paxControlFlags.lastUsedTransaction != "PAX_SummaryReportWithResponse")
                                         PAX_CardName = PAX_CardNameList[PAX_CardNameList.Count-1];
-                                    writeOnLog("6F07", sPlus3, PAX_CardName);
+                                    writeOnLog("6F07", tagValue, PAX_CardName);
                                     break;
 
                                 case "6F08":
-                                    PAX_EntryMode = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F08", sPlus3, PAX_EntryMode);
+                                    PAX_EntryMode = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F08", tagValue, PAX_EntryMode);
                                     break;
 
                                 case "6F09":
-                                    PAX_SignRequired = encodeBytes(sPlus3);
-                                    writeOnLog("6F09", sPlus3, PAX_SignRequired);
+                                    PAX_SignRequired = encodeBytes(tagValue);
+                                    writeOnLog("6F09", tagValue, PAX_SignRequired);
                                     break;
 
                                 case "6F10":
-                                    PAX_ActionCode = sPlus3.TrimStart(new char[] { '0' });                                        
-                                    writeOnLog("6F10", sPlus3, PAX_ActionCode);
+                                    PAX_ActionCode = tagValue.TrimStart(new char[] { '0' });                                        
+                                    writeOnLog("6F10", tagValue, PAX_ActionCode);
                                     break;
 
                                 case "6F11":
-                                    PAX_ResponseMsg = encodeBytes(sPlus3);
-                                    writeOnLog("6F11", sPlus3, PAX_ResponseMsg);
+                                    PAX_ResponseMsg = encodeBytes(tagValue);
+                                    writeOnLog("6F11", tagValue, PAX_ResponseMsg);
                                     break;
 
                                 case "6F12":
-                                    PAX_AuthCodeDetail.Add(encodeBytes(sPlus3));
+                                    PAX_AuthCodeDetail.Add(encodeBytes(tagValue));
                                     PAX_AuthCode = PAX_AuthCodeDetail[0];
-                                    writeOnLog("6F12", sPlus3, PAX_AuthCode);
+                                    writeOnLog("6F12", tagValue, PAX_AuthCode);
                                     break;
 
                                 case "6F13":
-                                    PAX_TxnDateTimeDetail.Add(sPlus3);
+                                    PAX_TxnDateTimeDetail.Add(tagValue);
                                     PAX_TxnDateTime = PAX_TxnDateTimeDetail[0];
-                                    writeOnLog("6F13", sPlus3, PAX_TxnDateTime);
+                                    writeOnLog("6F13", tagValue, PAX_TxnDateTime);
                                     break;
 
                                 case "6F14":
-                                    PAX_EmvLabel = encodeBytes(sPlus3);
-                                    writeOnLog("6F14", sPlus3, PAX_EmvLabel);
+                                    PAX_EmvLabel = encodeBytes(tagValue);
+                                    writeOnLog("6F14", tagValue, PAX_EmvLabel);
                                     break;
 
                                 case "6F15":
-                                    PAX_EmvAid = sPlus3;
-                                    writeOnLog("6F15", sPlus3, PAX_EmvAid);
+                                    PAX_EmvAid = tagValue;
+                                    writeOnLog("6F15", tagValue, PAX_EmvAid);
                                     break;
 
                                 case "6F16":
-                                    PAX_EmvTVR = sPlus3;
-                                    writeOnLog("6F16", sPlus3, PAX_EmvTVR);
+                                    PAX_EmvTVR = tagValue;
+                                    writeOnLog("6F16", tagValue, PAX_EmvTVR);
                                     break;
 
                                 case "6F17":
-                                    PAX_EmvTSI = sPlus3;
-                                    writeOnLog("6F17", sPlus3, PAX_EmvTSI);
+                                    PAX_EmvTSI = tagValue;
+                                    writeOnLog("6F17", tagValue, PAX_EmvTSI);
                                     break;
 
                                 case "6F18":
-                                    PAX_EmvAC = sPlus3;
-                                    writeOnLog("6F18", sPlus3, PAX_EmvAC);
+                                    PAX_EmvAC = tagValue;
+                                    writeOnLog("6F18", tagValue, PAX_EmvAC);
                                     break;
 
                                 case "6F19":
-                                    PAX_TotalDbCountSummary.Add(sPlus3.TrimStart(new char[] { '0' }));
+                                    PAX_TotalDbCountSummary.Add(tagValue.TrimStart(new char[] { '0' }));
                                     PAX_TotalDbCount = PAX_TotalDbCountSummary[0];
-                                    writeOnLog("6F19", sPlus3, PAX_TotalDbCount);
+                                    writeOnLog("6F19", tagValue, PAX_TotalDbCount);
                                     break;
 
                                 case "6F20":
-                                    PAX_TotalCrCountSummary.Add(sPlus3.TrimStart(new char[] { '0' }));
+                                    PAX_TotalCrCountSummary.Add(tagValue.TrimStart(new char[] { '0' }));
                                     PAX_TotalCrCount = PAX_TotalCrCountSummary[0];
-                                    writeOnLog("6F20", sPlus3, PAX_TotalCrCount);
+                                    writeOnLog("6F20", tagValue, PAX_TotalCrCount);
                                     break;
 
                                 case "6F21":
-                                    PAX_TotalDbAmountSummary.Add(sPlus3.TrimStart(new char[] { '0' }));
+                                    PAX_TotalDbAmountSummary.Add(tagValue.TrimStart(new char[] { '0' }));
                                     PAX_TotalDbAmount = PAX_TotalDbAmountSummary[0];
-                                    writeOnLog("6F21", sPlus3, PAX_TotalDbAmount);
+                                    writeOnLog("6F21", tagValue, PAX_TotalDbAmount);
                                     break;
 
                                 case "6F22":
-                                    PAX_TotalCrAmountSummary.Add(sPlus3.TrimStart(new char[] { '0' }));
+                                    PAX_TotalCrAmountSummary.Add(tagValue.TrimStart(new char[] { '0' }));
                                     PAX_TotalCrAmount = PAX_TotalCrAmountSummary[0];
-                                    writeOnLog("6F22", sPlus3, PAX_TotalCrAmount);
+                                    writeOnLog("6F22", tagValue, PAX_TotalCrAmount);
                                     break;
 
                                 case "6F23":
-                                    PAX_RRN = encodeBytes(sPlus3);
+                                    PAX_RRN = encodeBytes(tagValue);
                                     PAX_RRNDetail.Add(PAX_RRN);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_RRN = PAX_RRNDetail[PAX_RRNDetail.Count - 1];
-                                    writeOnLog("6F02", sPlus3, PAX_RRN);
+                                    writeOnLog("6F02", tagValue, PAX_RRN);
                                     break;
 
                                 case "6F24":
-                                    PAX_TID = encodeBytes(sPlus3);
+                                    PAX_TID = encodeBytes(tagValue);
                                     PAX_TIDList.Add(PAX_TID);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_TID = PAX_TIDList[PAX_TIDList.Count - 1];
-                                    writeOnLog("6F24", sPlus3, PAX_TID);
+                                    writeOnLog("6F24", tagValue, PAX_TID);
                                     break;
 
                                 case "6F25":
-                                    PAX_Batch = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F25", sPlus3, PAX_Batch);
+                                    PAX_Batch = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F25", tagValue, PAX_Batch);
                                     break;
 
                                 case "6F26":
-                                    PAX_MID = encodeBytes(sPlus3);
+                                    PAX_MID = encodeBytes(tagValue);
                                     PAX_MIDList.Add(PAX_MID);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_MID = PAX_MIDList[PAX_MIDList.Count - 1];
-                                    writeOnLog("6F26", sPlus3, PAX_MID);
+                                    writeOnLog("6F26", tagValue, PAX_MID);
                                     break;
 
                                 case "6F27":
-                                    PAX_CHCurr = encodeBytes(sPlus3);
-                                    writeOnLog("6F27", sPlus3, PAX_CHCurr);
+                                    PAX_CHCurr = encodeBytes(tagValue);
+                                    writeOnLog("6F27", tagValue, PAX_CHCurr);
                                     break;
 
                                 case "6F28":
-                                    PAX_CHCurrExp = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F28", sPlus3, PAX_CHCurrExp);
+                                    PAX_CHCurrExp = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F28", tagValue, PAX_CHCurrExp);
                                     break;
 
                                 case "6F29":
-                                    PAX_CHAmount = encodeBytes(sPlus3);
-                                    writeOnLog("6F29", sPlus3, PAX_CHAmount);
+                                    PAX_CHAmount = encodeBytes(tagValue);
+                                    writeOnLog("6F29", tagValue, PAX_CHAmount);
                                     break;
 
                                 case "6F30":
-                                    PAX_CHExchange = encodeBytes(sPlus3);
-                                    writeOnLog("6F30", sPlus3, PAX_CHExchange);
+                                    PAX_CHExchange = encodeBytes(tagValue);
+                                    writeOnLog("6F30", tagValue, PAX_CHExchange);
                                     break;                                
 
                                 case "6F31":
-                                    PAX_CHMarkup = encodeBytes(sPlus3);
-                                    writeOnLog("6F31", sPlus3, PAX_CHMarkup);
+                                    PAX_CHMarkup = encodeBytes(tagValue);
+                                    writeOnLog("6F31", tagValue, PAX_CHMarkup);
                                     break;
 
                                 case "6F38":
-                                    PAX_Version = encodeBytes(sPlus3);
-                                    writeOnLog("6F38", sPlus3, PAX_Version);
+                                    PAX_Version = encodeBytes(tagValue);
+                                    writeOnLog("6F38", tagValue, PAX_Version);
                                     break;
 
                                 case "6F39":
-                                    PAX_Expiry = sPlus3;
+                                    PAX_Expiry = tagValue;
                                     PAX_ExpiryDetail.Add(PAX_Expiry);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_Expiry = PAX_ExpiryDetail[PAX_ExpiryDetail.Count - 1];
-                                    writeOnLog("6F39", sPlus3, PAX_Expiry);
+                                    writeOnLog("6F39", tagValue, PAX_Expiry);
                                     break;
 
                                 case "6F40":
-                                    lrcVale = sPlus3;
-                                    writeOnLog("6F40", sPlus3, lrcVale);
+                                    lrcVale = tagValue;
+                                    writeOnLog("6F40", tagValue, lrcVale);
                                     break;
 
                                 case "6F41":
-                                    PAX_POS_Version = encodeBytes(sPlus3);
-                                    writeOnLog("6F41", sPlus3, PAX_POS_Version);
+                                    PAX_POS_Version = encodeBytes(tagValue);
+                                    writeOnLog("6F41", tagValue, PAX_POS_Version);
                                     break;
 
                                 case "6F42":
-                                    PAX_OS_Version = encodeBytes(sPlus3);
-                                    writeOnLog("6F42", sPlus3, PAX_OS_Version);
+                                    PAX_OS_Version = encodeBytes(tagValue);
+                                    writeOnLog("6F42", tagValue, PAX_OS_Version);
                                     break;
 
                                 case "6F43":
-                                    PAX_EMV_Version = encodeBytes(sPlus3);
-                                    writeOnLog("6F43", sPlus3, PAX_EMV_Version);
+                                    PAX_EMV_Version = encodeBytes(tagValue);
+                                    writeOnLog("6F43", tagValue, PAX_EMV_Version);
                                     break;
 
                                 case "6F44":
-                                    PAX_TerminalIndex = encodeBytes(sPlus3);
-                                    writeOnLog("6F44", sPlus3, PAX_TerminalIndex);
+                                    PAX_TerminalIndex = encodeBytes(tagValue);
+                                    writeOnLog("6F44", tagValue, PAX_TerminalIndex);
                                     break;
 
                                 case "6F45":
-                                    PAX_ActivityType = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F45", sPlus3, PAX_ActivityType);
+                                    PAX_ActivityType = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F45", tagValue, PAX_ActivityType);
                                     break;
 
                                 case "6F46":
-                                    PAX_SchemeType = sPlus3.TrimStart(new char[] { '0' });
-                                    writeOnLog("6F46", sPlus3, PAX_SchemeType);
+                                    PAX_SchemeType = tagValue.TrimStart(new char[] { '0' });
+                                    writeOnLog("6F46", tagValue, PAX_SchemeType);
                                     break;
 
                                 case "6F47":
-                                    PAX_UniqueNum = encodeBytes(sPlus3);
-                                    writeOnLog("6F47", sPlus3, PAX_UniqueNum);
+                                    PAX_UniqueNum = encodeBytes(tagValue);
+                                    writeOnLog("6F47", tagValue, PAX_UniqueNum);
                                     break;
 
                                 case "6F48":
-                                    PAX_OrgUniqueNum = encodeBytes(sPlus3);
-                                    writeOnLog("6F48", sPlus3, PAX_OrgUniqueNum);
+                                    PAX_OrgUniqueNum = encodeBytes(tagValue);
+                                    writeOnLog("6F48", tagValue, PAX_OrgUniqueNum);
                                     break;
 
                                 case "6F49":
-                                    PAX_AddData = encodeBytes(sPlus3);
-                                    writeOnLog("6F49", sPlus3, PAX_AddData);
+                                    PAX_AddData = encodeBytes(tagValue);
+                                    writeOnLog("6F49", tagValue, PAX_AddData);
                                     break;
 
                                 case "6F50":
-                                    PAX_TransactionType = encodeBytes(sPlus3);
+                                    PAX_TransactionType = encodeBytes(tagValue);
                                     PAX_TransactionTypeDetail.Add(PAX_TransactionType);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse" &&
                                         paxControlFlags.lastUsedTransaction != "PAX_SummaryReportWithResponse")
                                         PAX_TransactionType = PAX_TransactionTypeDetail[PAX_TransactionTypeDetail.Count - 1];
-                                    writeOnLog("6F50", sPlus3, PAX_TransactionType);
+                                    writeOnLog("6F50", tagValue, PAX_TransactionType);
                                     break;
 
                                 case "6F51":
-                                    PAX_MerchantName = encodeBytes(sPlus3).TrimEnd(new char[] { '\0' }).Trim();
+                                    PAX_MerchantName = encodeBytes(tagValue).TrimEnd(new char[] { '\0' }).Trim();
                                     PAX_MerchantNameList.Add(PAX_MerchantName);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse")
                                         PAX_MerchantName  = PAX_MerchantNameList[PAX_MerchantNameList.Count - 1];
-                                    writeOnLog("6F51", sPlus3, PAX_MerchantName);
+                                    writeOnLog("6F51", tagValue, PAX_MerchantName);
                                     break;
 
                                 case "6F52":
-                                    PAX_MerchantAddressL1 = encodeBytes(sPlus3);
-                                    writeOnLog("6F52", sPlus3, PAX_MerchantAddressL1);
+                                    PAX_MerchantAddressL1 = encodeBytes(tagValue);
+                                    writeOnLog("6F52", tagValue, PAX_MerchantAddressL1);
                                     break;
 
                                 case "6F53":
-                                    PAX_MerchantAddressL2 = encodeBytes(sPlus3);
-                                    writeOnLog("6F53", sPlus3, PAX_MerchantAddressL2);
+                                    PAX_MerchantAddressL2 = encodeBytes(tagValue);
+                                    writeOnLog("6F53", tagValue, PAX_MerchantAddressL2);
                                     break;
 
                                 case "6F54":
-                                    PAX_MerchantAddressL3 = encodeBytes(sPlus3);
-                                    writeOnLog("6F54", sPlus3, PAX_MerchantAddressL3);
+                                    PAX_MerchantAddressL3 = encodeBytes(tagValue);
+                                    writeOnLog("6F54", tagValue, PAX_MerchantAddressL3);
                                     break;
 
                                 case "6F55":
-                                    PAX_CardHolderVerfDetail.Add(sPlus3);
+                                    PAX_CardHolderVerfDetail.Add(tagValue);
                                     PAX_CardHolderVerf = PAX_CardHolderVerfDetail[0];
-                                    writeOnLog("6F55", sPlus3, PAX_CardHolderVerf);
+                                    writeOnLog("6F55", tagValue, PAX_CardHolderVerf);
                                     break;
 
                                 case "6F56":
-                                    PAX_CurrencyDetail.Add(encodeBytes(sPlus3));
+                                    PAX_CurrencyDetail.Add(encodeBytes(tagValue));
                                     PAX_Currency = PAX_CurrencyDetail[0];
-                                    writeOnLog("6F56", sPlus3, PAX_Currency);
+                                    writeOnLog("6F56", tagValue, PAX_Currency);
                                     break;
 
                                 case "6F57":
-                                    PAX_IsReversed = sPlus3;
-                                    writeOnLog("6F57", sPlus3, PAX_IsReversed);
+                                    PAX_IsReversed = tagValue;
+                                    writeOnLog("6F57", tagValue, PAX_IsReversed);
                                     break;
 
                                 case "6F58":
-                                    PAX_ResponseCode = encodeBytes(sPlus3);
-                                    writeOnLog("6F58", sPlus3, PAX_ResponseCode);
+                                    PAX_ResponseCode = encodeBytes(tagValue);
+                                    writeOnLog("6F58", tagValue, PAX_ResponseCode);
                                     break;
 
                                 case "6F59":
-                                    PAX_IsEpp = sPlus3;
-                                    writeOnLog("6F59", sPlus3, PAX_IsEpp);
+                                    PAX_IsEpp = tagValue;
+                                    writeOnLog("6F59", tagValue, PAX_IsEpp);
                                     break;
 
                                 case "6F60":
-                                    PAX_IsDCC = sPlus3;
-                                    writeOnLog("6F60", sPlus3, PAX_IsDCC);
+                                    PAX_IsDCC = tagValue;
+                                    writeOnLog("6F60", tagValue, PAX_IsDCC);
                                     break;
 
                                 case "6F61":
-                                    PAX_ACInfo = encodeBytes(sPlus3);
-                                    writeOnLog("6F61", sPlus3, PAX_ACInfo);
+                                    PAX_ACInfo = encodeBytes(tagValue);
+                                    writeOnLog("6F61", tagValue, PAX_ACInfo);
                                     break;
 
                                 case "6F62":
-                                    PAX_ErrorCode = encodeBytes(sPlus3);
-                                    writeOnLog("6F62", sPlus3, PAX_ErrorCode);
+                                    PAX_ErrorCode = encodeBytes(tagValue);
+                                    writeOnLog("6F62", tagValue, PAX_ErrorCode);
                                     break;
 
                                 case "6F63":
-                                    PAX_ErrorDescription = encodeBytes(sPlus3);
-                                    writeOnLog("6F63", sPlus3, PAX_ErrorDescription);
+                                    PAX_ErrorDescription = encodeBytes(tagValue);
+                                    writeOnLog("6F63", tagValue, PAX_ErrorDescription);
                                     break;
 
                                 case "6F64":
-                                    PAX_TotalCount = sPlus3;
-                                    PAX_TotalCountSummary.Add(sPlus3);
+                                    PAX_TotalCount = tagValue;
+                                    PAX_TotalCountSummary.Add(tagValue);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse" &&
                                         paxControlFlags.lastUsedTransaction != "PAX_SummaryReportWithResponse")
                                         PAX_TotalCount = PAX_TotalCountSummary[PAX_TotalCountSummary.Count-1];
-                                    writeOnLog("6F64", sPlus3, PAX_TotalCount);
+                                    writeOnLog("6F64", tagValue, PAX_TotalCount);
                                     break;
 
                                 case "6F65":
-                                    PAX_TotalAmount = sPlus3;
-                                    PAX_TotalAmountSummary.Add(sPlus3);
+                                    PAX_TotalAmount = tagValue;
+                                    PAX_TotalAmountSummary.Add(tagValue);
                                     if (paxControlFlags.lastUsedTransaction != "PAX_DetailReportWithResponse" &&
                                         paxControlFlags.lastUsedTransaction != "PAX_SummaryReportWithResponse")
                                         PAX_TotalAmount = PAX_TotalAmountSummary[PAX_TotalAmountSummary.Count - 1];
-                                    writeOnLog("6F65", sPlus3, PAX_TotalAmount);
+                                    writeOnLog("6F65", tagValue, PAX_TotalAmount);
                                     break;
 
                                 case "6F66":
                                     rspCodeFound = true;
-                                    string value = sPlus3;
+                                    string value = tagValue;
 
                                     if (value == "00")
                                         paxControlFlags.isFinalMessage = true;
                                     else
                                         paxControlFlags.isFinalMessage = false;
 
-                                    writeOnLog("6F66", sPlus3, value);
+                                    writeOnLog("6F66", tagValue, value);
                                     break;
                             }
                         }

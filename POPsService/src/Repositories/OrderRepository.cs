@@ -698,12 +698,12 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
 
             List<SplitCheck> result = new();
 
-            var order1 = res.Item2;
+            var oldOrder = res.Item2;
             result.Add(new SplitCheck
             {
-                NetSales = (decimal)order1.NetSales,
-                TotalAmount = (decimal)order1.TableInfo.TotalAmount + (decimal)order1.TableInfo.roundOff,
-                Items = order1.OrderItems.Select(m => new SplitCheckItem
+                NetSales = (decimal)oldOrder.NetSales,
+                TotalAmount = (decimal)oldOrder.TableInfo.TotalAmount + (decimal)oldOrder.TableInfo.roundOff,
+                Items = oldOrder.OrderItems.Select(m => new SplitCheckItem
                 {
                     ItemCode = m.ItemCode,
                     Sort = m.SNO,
@@ -713,13 +713,13 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                 }).ToList()
             });
 
-            foreach (var order12 in res.Item1)
+            foreach (var newOrder in res.Item1)
             {
                 var splitCheck = new SplitCheck
                 {
-                    NetSales = (decimal)order12.NetSales,
-                    TotalAmount = (decimal)order12.TableInfo.TotalAmount + (decimal)order12.TableInfo.roundOff,
-                    Items = order12.OrderItems.Select(m => new SplitCheckItem
+                    NetSales = (decimal)newOrder.NetSales,
+                    TotalAmount = (decimal)newOrder.TableInfo.TotalAmount + (decimal)newOrder.TableInfo.roundOff,
+                    Items = newOrder.OrderItems.Select(m => new SplitCheckItem
                     {
                         ItemCode = m.ItemCode,
                         Sort = m.SNO,

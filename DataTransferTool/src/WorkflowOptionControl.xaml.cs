@@ -130,11 +130,10 @@ namespace DataTransferTool
                 {
                     if (value != null)
                     {
-                        var temp = value;
                         // Selects by Equals against List, so a value that is not in List (or
                         // matches more than one item, which makes SingleOrDefault throw) ends with
                         // no selection.
-                        cmb.SelectedItem = List.SingleOrDefault(o => o.Equals(temp));
+                        cmb.SelectedItem = List.SingleOrDefault(o => o.Equals(value));
                     }
                     else
                     {

@@ -23,8 +23,8 @@ namespace POPs.Business.API.Factories
         public void Delete(Order obj)
         {
             // The order code is split back into sale date and check number, the repository's key.
-            var o = obj.ToOrderID();
-            OrderRepository.Delete(o.SaleDate, o.CheckNo);
+            var orderId = obj.ToOrderID();
+            OrderRepository.Delete(orderId.SaleDate, orderId.CheckNo);
         }
 
         public IReadOnlyList<Order> LoadAll()

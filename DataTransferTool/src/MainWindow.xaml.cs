@@ -382,26 +382,26 @@ namespace DataTransferTool
 
         private bool OnStep3Finished()
         {
-            var flag =  Step3Done();
-            if (flag)
+            var done =  Step3Done();
+            if (done)
                 Step4Begin?.Invoke();
-            return flag;
+            return done;
         }
 
         private bool OnStep2Finished()
         {
-            var flag = Step2Done();
-            if (flag)
+            var done = Step2Done();
+            if (done)
                 Step3Begin?.Invoke();
-            return flag;
+            return done;
         }
 
         private bool OnStep1Finished()
         {
-            var flag = Step1Done();
-            if (flag)
+            var done = Step1Done();
+            if (done)
                 Step2Begin?.Invoke();
-            return flag;
+            return done;
         }
 
         /// <summary>

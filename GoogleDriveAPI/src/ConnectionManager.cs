@@ -41,10 +41,10 @@ namespace GoogleDriveAPI
         {
             get
             {
-                var flag = false;
+                var connected = false;
                 if (UserCredential != null)
-                    flag = true;
-                return flag;
+                    connected = true;
+                return connected;
             }
         }
 

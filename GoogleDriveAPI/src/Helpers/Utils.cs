@@ -24,8 +24,8 @@ namespace GoogleDriveAPI.Helpers
 
             long bytes = Math.Abs(byteCount);
             int place = Convert.ToInt32(Math.Floor(Math.Log(bytes, 1024)));
-            double num = Math.Round(bytes / (Math.Pow(1024, place)), 1);
-            return (Math.Sign(byteCount) * num).ToString() + suffix[place];
+            double scaled = Math.Round(bytes / (Math.Pow(1024, place)), 1);
+            return (Math.Sign(byteCount) * scaled).ToString() + suffix[place];
         }
 
         public static void MemoryStreamToFileStream(MemoryStream stream, string savePath)

@@ -21,7 +21,7 @@ namespace Models.IntegratorsDTOs
         /// </summary>
         public static implicit operator ItemSizeDTO(UpdateItemSizeDTO data)
         {
-            var obj =  new ItemSizeDTO
+            var itemSize =  new ItemSizeDTO
             {
                 ApplyPoints = data.ApplyPoints,
                 ClientAppDeliveryPrice = data.ClientAppDeliveryPrice,
@@ -48,7 +48,7 @@ namespace Models.IntegratorsDTOs
 
             // A fresh list is assigned even when the source has none, so callers get an empty list
             // instead of null.
-            obj.ServiceProviderPrices = new List<ServiceProviderPrice>();
+            itemSize.ServiceProviderPrices = new List<ServiceProviderPrice>();
 
             if (data.ServiceProviderPrices != null)
             {
@@ -56,11 +56,11 @@ namespace Models.IntegratorsDTOs
                 {
                     // Each entry goes through the implicit ServiceProviderPrice operator, which
                     // drops Name.
-                    obj.ServiceProviderPrices.Add( (ServiceProviderPrice)sProvider);
+                    itemSize.ServiceProviderPrices.Add( (ServiceProviderPrice)sProvider);
                 }
             }
 
-            return obj;
+            return itemSize;
         }
     }
 }

@@ -25,13 +25,13 @@ namespace POPs.Business.API.Factories
         {
             // A binary serialize and deserialize round trip gives a deep copy; the type must be
             // serializable.
-            var obj = BinarySerializerHelper.DeserializeFromByte<T>(BinarySerializerHelper.SerializeToByte(otherObj));
+            var copy = BinarySerializerHelper.DeserializeFromByte<T>(BinarySerializerHelper.SerializeToByte(otherObj));
             // Copies are marked new so saving them inserts instead of overwriting the source row.
-            if (obj is BObject)
+            if (copy is BObject)
             {
-                MarkAsNew<BObject>(obj as BObject);
+                MarkAsNew<BObject>(copy as BObject);
             }
-            return obj;
+            return copy;
         }
 
         protected void MarkAsNew<E>(E obj)

@@ -1,6 +1,0 @@
-using ZENMETOR;
-using ZENMETOR.Util;
-
-namespace PrinoVio
-{
-}

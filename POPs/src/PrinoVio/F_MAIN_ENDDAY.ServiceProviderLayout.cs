@@ -10,21 +10,21 @@ namespace PrinoVio
         /// </summary>
         private void InitializeComponentPart3()
         {
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidDeliveryCnt1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServiceCnt1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.posLabel66);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidDebitAmt1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidDebit1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidCredit1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidDelivery1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidDeliveryAmt1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServicePaidCreditAmt1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.posLabel67);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.posLabel68);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblService1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServiceTitle1);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.posLabel69);
-            this.panel6.Controls.Add((System.Windows.Forms.Control)this.lblServiceProviderTotal);
+            this.panel6.Controls.Add(this.lblServicePaidDeliveryCnt1);
+            this.panel6.Controls.Add(this.lblServiceCnt1);
+            this.panel6.Controls.Add(this.posLabel66);
+            this.panel6.Controls.Add(this.lblServicePaidDebitAmt1);
+            this.panel6.Controls.Add(this.lblServicePaidDebit1);
+            this.panel6.Controls.Add(this.lblServicePaidCredit1);
+            this.panel6.Controls.Add(this.lblServicePaidDelivery1);
+            this.panel6.Controls.Add(this.lblServicePaidDeliveryAmt1);
+            this.panel6.Controls.Add(this.lblServicePaidCreditAmt1);
+            this.panel6.Controls.Add(this.posLabel67);
+            this.panel6.Controls.Add(this.posLabel68);
+            this.panel6.Controls.Add(this.lblService1);
+            this.panel6.Controls.Add(this.lblServiceTitle1);
+            this.panel6.Controls.Add(this.posLabel69);
+            this.panel6.Controls.Add(this.lblServiceProviderTotal);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel6.Location = new System.Drawing.Point(0, 0);
             this.panel6.Name = "panel6";
@@ -40,7 +40,7 @@ namespace PrinoVio
             this.lblServicePaidSPCash2.Name = "lblServicePaidSPCash2";
             this.lblServicePaidSPCash2.Size = new System.Drawing.Size(210, 13);
             this.lblServicePaidSPCash2.TabIndex = 669;
-            this.lblServicePaidSPCash2.Tag = (object)"";
+            this.lblServicePaidSPCash2.Tag = "";
             this.lblServicePaidSPCash2.Text = "- Paid By Cash (for service provider)";
             this.lblServicePaidSPCash2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidSPCash2.Visible = false;
@@ -80,7 +80,7 @@ namespace PrinoVio
             this.lblServicePaidSPCash1.Name = "lblServicePaidSPCash1";
             this.lblServicePaidSPCash1.Size = new System.Drawing.Size(210, 13);
             this.lblServicePaidSPCash1.TabIndex = 666;
-            this.lblServicePaidSPCash1.Tag = (object)"";
+            this.lblServicePaidSPCash1.Tag = "";
             this.lblServicePaidSPCash1.Text = "- Paid By Cash (for service provider)";
             this.lblServicePaidSPCash1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidSPCash1.Visible = false;
@@ -120,7 +120,7 @@ namespace PrinoVio
             this.lblSProviderPaidSPCashTitle.Name = "lblSProviderPaidSPCashTitle";
             this.lblSProviderPaidSPCashTitle.Size = new System.Drawing.Size(242, 13);
             this.lblSProviderPaidSPCashTitle.TabIndex = 664;
-            this.lblSProviderPaidSPCashTitle.Tag = (object)"";
+            this.lblSProviderPaidSPCashTitle.Tag = "";
             this.lblSProviderPaidSPCashTitle.Text = "- Total Paid By Cash (for service provider)";
             this.lblSProviderPaidSPCashTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSProviderPaidSPCash.BackColor = System.Drawing.Color.Ivory;
@@ -210,7 +210,7 @@ namespace PrinoVio
             this.lblServicePaidDebit2.Name = "lblServicePaidDebit2";
             this.lblServicePaidDebit2.Size = new System.Drawing.Size(118, 13);
             this.lblServicePaidDebit2.TabIndex = 625;
-            this.lblServicePaidDebit2.Tag = (object)"";
+            this.lblServicePaidDebit2.Tag = "";
             this.lblServicePaidDebit2.Text = "- Paid By Debit Card";
             this.lblServicePaidDebit2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidDebit2.Visible = false;
@@ -224,7 +224,7 @@ namespace PrinoVio
             this.lblServicePaidCredit2.Name = "lblServicePaidCredit2";
             this.lblServicePaidCredit2.Size = new System.Drawing.Size(122, 13);
             this.lblServicePaidCredit2.TabIndex = 623;
-            this.lblServicePaidCredit2.Tag = (object)"";
+            this.lblServicePaidCredit2.Tag = "";
             this.lblServicePaidCredit2.Text = "- Paid By Credit Card";
             this.lblServicePaidCredit2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidCredit2.Visible = false;
@@ -238,7 +238,7 @@ namespace PrinoVio
             this.lblServicePaidDelivery2.Name = "lblServicePaidDelivery2";
             this.lblServicePaidDelivery2.Size = new System.Drawing.Size(105, 13);
             this.lblServicePaidDelivery2.TabIndex = 622;
-            this.lblServicePaidDelivery2.Tag = (object)"";
+            this.lblServicePaidDelivery2.Tag = "";
             this.lblServicePaidDelivery2.Text = "- Paid on delivery";
             this.lblServicePaidDelivery2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidDelivery2.Visible = false;
@@ -291,7 +291,7 @@ namespace PrinoVio
             this.lblServiceTitle2.Name = "lblServiceTitle2";
             this.lblServiceTitle2.Size = new System.Drawing.Size(54, 13);
             this.lblServiceTitle2.TabIndex = 619;
-            this.lblServiceTitle2.Tag = (object)"";
+            this.lblServiceTitle2.Tag = "";
             this.lblServiceTitle2.Text = "b. Credit";
             this.lblServiceTitle2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServiceTitle2.Visible = false;
@@ -315,7 +315,7 @@ namespace PrinoVio
             this.lblSProviderPaidDebitTitle.Name = "lblSProviderPaidDebitTitle";
             this.lblSProviderPaidDebitTitle.Size = new System.Drawing.Size(312, 13);
             this.lblSProviderPaidDebitTitle.TabIndex = 559;
-            this.lblSProviderPaidDebitTitle.Tag = (object)"";
+            this.lblSProviderPaidDebitTitle.Tag = "";
             this.lblSProviderPaidDebitTitle.Text = "- Total Paid Online By Debit Card (for service provider)";
             this.lblSProviderPaidDebitTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSProviderPaidCreditTitle.AutoSize = true;
@@ -328,7 +328,7 @@ namespace PrinoVio
             this.lblSProviderPaidCreditTitle.Name = "lblSProviderPaidCreditTitle";
             this.lblSProviderPaidCreditTitle.Size = new System.Drawing.Size(316, 13);
             this.lblSProviderPaidCreditTitle.TabIndex = 616;
-            this.lblSProviderPaidCreditTitle.Tag = (object)"";
+            this.lblSProviderPaidCreditTitle.Tag = "";
             this.lblSProviderPaidCreditTitle.Text = "- Total Paid Online By Credit Card (for service provider)";
             this.lblSProviderPaidCreditTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSProviderPaidCredit.BackColor = System.Drawing.Color.Ivory;
@@ -359,7 +359,7 @@ namespace PrinoVio
             this.chkDServiceProvider.Size = new System.Drawing.Size(237, 18);
             this.chkDServiceProvider.TabIndex = 614;
             this.chkDServiceProvider.TabStop = false;
-            this.chkDServiceProvider.TagEx = (object)null;
+            this.chkDServiceProvider.TagEx = null;
             this.chkDServiceProvider.Text = "D. Sales By Service Provider";
             this.chkDServiceProvider.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.chkDServiceProvider.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chkSectionPrint_MouseClick);
@@ -373,7 +373,7 @@ namespace PrinoVio
             this.lblSProviderPaidOnDeliveryTitle.Name = "lblSProviderPaidOnDeliveryTitle";
             this.lblSProviderPaidOnDeliveryTitle.Size = new System.Drawing.Size(137, 13);
             this.lblSProviderPaidOnDeliveryTitle.TabIndex = 561;
-            this.lblSProviderPaidOnDeliveryTitle.Tag = (object)"";
+            this.lblSProviderPaidOnDeliveryTitle.Tag = "";
             this.lblSProviderPaidOnDeliveryTitle.Text = "- Total Paid on delivery";
             this.lblSProviderPaidOnDeliveryTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblSProviderPaidOnDelivery.BackColor = System.Drawing.Color.Ivory;
@@ -420,7 +420,7 @@ namespace PrinoVio
             this.posLabel65.Name = "posLabel65";
             this.posLabel65.Size = new System.Drawing.Size(94, 13);
             this.posLabel65.TabIndex = 542;
-            this.posLabel65.Tag = (object)"1911";
+            this.posLabel65.Tag = "1911";
             this.posLabel65.Text = "Count";
             this.posLabel65.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblServicePaidDebitCnt1.BackColor = System.Drawing.Color.Ivory;
@@ -508,7 +508,7 @@ namespace PrinoVio
             this.lblServicePaidDebit1.Name = "lblServicePaidDebit1";
             this.lblServicePaidDebit1.Size = new System.Drawing.Size(118, 13);
             this.lblServicePaidDebit1.TabIndex = 532;
-            this.lblServicePaidDebit1.Tag = (object)"";
+            this.lblServicePaidDebit1.Tag = "";
             this.lblServicePaidDebit1.Text = "- Paid By Debit Card";
             this.lblServicePaidDebit1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidDebit1.Visible = false;
@@ -522,7 +522,7 @@ namespace PrinoVio
             this.lblServicePaidCredit1.Name = "lblServicePaidCredit1";
             this.lblServicePaidCredit1.Size = new System.Drawing.Size(122, 13);
             this.lblServicePaidCredit1.TabIndex = 528;
-            this.lblServicePaidCredit1.Tag = (object)"";
+            this.lblServicePaidCredit1.Tag = "";
             this.lblServicePaidCredit1.Text = "- Paid By Credit Card";
             this.lblServicePaidCredit1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidCredit1.Visible = false;
@@ -536,7 +536,7 @@ namespace PrinoVio
             this.lblServicePaidDelivery1.Name = "lblServicePaidDelivery1";
             this.lblServicePaidDelivery1.Size = new System.Drawing.Size(105, 13);
             this.lblServicePaidDelivery1.TabIndex = 527;
-            this.lblServicePaidDelivery1.Tag = (object)"";
+            this.lblServicePaidDelivery1.Tag = "";
             this.lblServicePaidDelivery1.Text = "- Paid on delivery";
             this.lblServicePaidDelivery1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServicePaidDelivery1.Visible = false;
@@ -576,7 +576,7 @@ namespace PrinoVio
             this.posLabel67.Name = "posLabel67";
             this.posLabel67.Size = new System.Drawing.Size(94, 13);
             this.posLabel67.TabIndex = 523;
-            this.posLabel67.Tag = (object)"1523";
+            this.posLabel67.Tag = "1523";
             this.posLabel67.Text = "Amount";
             this.posLabel67.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.posLabel68.AutoSize = true;
@@ -589,7 +589,7 @@ namespace PrinoVio
             this.posLabel68.Name = "posLabel68";
             this.posLabel68.Size = new System.Drawing.Size(100, 13);
             this.posLabel68.TabIndex = 524;
-            this.posLabel68.Tag = (object)"6099";
+            this.posLabel68.Tag = "6099";
             this.posLabel68.Text = "Service Provider";
             this.posLabel68.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblService1.BackColor = System.Drawing.Color.Ivory;
@@ -615,7 +615,7 @@ namespace PrinoVio
             this.lblServiceTitle1.Name = "lblServiceTitle1";
             this.lblServiceTitle1.Size = new System.Drawing.Size(47, 13);
             this.lblServiceTitle1.TabIndex = 522;
-            this.lblServiceTitle1.Tag = (object)"";
+            this.lblServiceTitle1.Tag = "";
             this.lblServiceTitle1.Text = "a. Cash";
             this.lblServiceTitle1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblServiceTitle1.Visible = false;

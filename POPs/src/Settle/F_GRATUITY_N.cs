@@ -92,9 +92,9 @@ namespace POPs.Settle
 			// The initial ▲ matches the first load, which sorts by column 4 ascending, so the
 			// header arrow and the data order agree.
 			grdDatas.Cols[4].Caption = clsConfig.getmsg("1654") + " ▲";
-			((Control)lbFrom).Text = DateTime.Now.ToString("d");
-			((Control)lbTo).Text = DateTime.Now.ToString("d");
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+			lbFrom.Text = DateTime.Now.ToString("d");
+			lbTo.Text = DateTime.Now.ToString("d");
+			FillData(lbFrom.Text, lbTo.Text, 4);
 		}
 
 		private void InitSetStyle()
@@ -113,17 +113,17 @@ namespace POPs.Settle
 
 		private void FillData()
 		{
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+			FillData(lbFrom.Text, lbTo.Text, 4);
 		}
 
 		private void FillData(string date_from, string date_to)
 		{
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+			FillData(lbFrom.Text, lbTo.Text, 4);
 		}
 
 		private void FillData(int column)
 		{
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, column);
+			FillData(lbFrom.Text, lbTo.Text, column);
 		}
 
 		/// <summary>
@@ -338,7 +338,7 @@ namespace POPs.Settle
 		{
 			using (F_BAS_QTY qtyForm = new F_BAS_QTY(clsConfig.getmsg("5257"), clsConfig.getmsg("5257"), BASQTY.QTY))
 			{
-				if (((Form)qtyForm).ShowDialog() == DialogResult.OK && Convert.ToDouble(qtyForm.Result) > 0.0)
+				if (qtyForm.ShowDialog() == DialogResult.OK && Convert.ToDouble(qtyForm.Result) > 0.0)
 				{
 					// The grid is marked Pending before the database write, so the grid shows
 					// Pending even before the write has run.
@@ -373,14 +373,14 @@ namespace POPs.Settle
 			stringBuilder.AppendLine("VALUES (@hdate, @hno, @sno, @input_no, @input_amt, @input_date, @input_empcode, @isfinal) ");
 			stringBuilder.AppendLine("");
 			SqlCommand command = new SqlCommand();
-			command.Parameters.AddWithValue("@hdate", SqlDbType.Char).Value = ((object)grdDatas.Rows[row]["HDATE"]).ToString();
-			command.Parameters.AddWithValue("@hno", SqlDbType.Char).Value = ((object)grdDatas.Rows[row]["HNO"]).ToString();
-			command.Parameters.AddWithValue("@sno", SqlDbType.Int).Value = ((object)grdDatas.Rows[row]["SNO"]).ToString();
-			command.Parameters.AddWithValue("@input_amt", SqlDbType.Money).Value = ((object)grdDatas.Rows[row]["TIP_AMT"]).ToString();
+			command.Parameters.AddWithValue("@hdate", SqlDbType.Char).Value = grdDatas.Rows[row]["HDATE"].ToString();
+			command.Parameters.AddWithValue("@hno", SqlDbType.Char).Value = grdDatas.Rows[row]["HNO"].ToString();
+			command.Parameters.AddWithValue("@sno", SqlDbType.Int).Value = grdDatas.Rows[row]["SNO"].ToString();
+			command.Parameters.AddWithValue("@input_amt", SqlDbType.Money).Value = grdDatas.Rows[row]["TIP_AMT"].ToString();
 			command.Parameters.AddWithValue("@input_date", SqlDbType.DateTime).Value = DateTime.Now;
 			command.Parameters.AddWithValue("@input_empcode", SqlDbType.Char).Value = clsUtil.getempno();
 			// ISFINAL was set to "1" a few lines above, so this always passes 1 here.
-			command.Parameters.AddWithValue("@isfinal", SqlDbType.Bit).Value = ((((object)grdDatas.Rows[row]["ISFINAL"]).ToString() == string.Empty) ? 0 : 1);
+			command.Parameters.AddWithValue("@isfinal", SqlDbType.Bit).Value = ((grdDatas.Rows[row]["ISFINAL"].ToString() == string.Empty) ? 0 : 1);
 			command.CommandText = stringBuilder.ToString();
 			clsDBProcess.DBSelect(command);
 			return true;
@@ -388,43 +388,43 @@ namespace POPs.Settle
 
 		private void btnTo_MouseClick(object sender, MouseEventArgs e)
 		{
-			using (F_SEL_DATE dateForm = new F_SEL_DATE(Convert.ToDateTime(((Control)lbTo).Text)))
+			using (F_SEL_DATE dateForm = new F_SEL_DATE(Convert.ToDateTime(lbTo.Text)))
 			{
-				if (((Form)dateForm).ShowDialog() == DialogResult.OK)
+				if (dateForm.ShowDialog() == DialogResult.OK)
 				{
-					((Control)lbTo).Text = Convert.ToDateTime(dateForm.Result).ToString("d");
+					lbTo.Text = Convert.ToDateTime(dateForm.Result).ToString("d");
 					// If the new end date is before the start date, the start date moves up to it,
 					// so the range never runs backwards.
-					if (DateTime.Compare(DateTime.Parse(((Control)lbFrom).Text), DateTime.Parse(((Control)lbTo).Text)) > 0)
+					if (DateTime.Compare(DateTime.Parse(lbFrom.Text), DateTime.Parse(lbTo.Text)) > 0)
 					{
-						((Control)lbFrom).Text = ((Control)lbTo).Text;
+						lbFrom.Text = lbTo.Text;
 					}
-					FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+					FillData(lbFrom.Text, lbTo.Text, 4);
 				}
 			}
 		}
 
 		private void btnFrom_MouseClick(object sender, MouseEventArgs e)
 		{
-			using (F_SEL_DATE dateForm = new F_SEL_DATE(Convert.ToDateTime(((Control)lbFrom).Text)))
+			using (F_SEL_DATE dateForm = new F_SEL_DATE(Convert.ToDateTime(lbFrom.Text)))
 			{
-				if (((Form)dateForm).ShowDialog() == DialogResult.OK)
+				if (dateForm.ShowDialog() == DialogResult.OK)
 				{
-					((Control)lbFrom).Text = Convert.ToDateTime(dateForm.Result).ToString("d");
+					lbFrom.Text = Convert.ToDateTime(dateForm.Result).ToString("d");
 					// If the new start date is after the end date, the end date moves back to it,
 					// so the range never runs backwards.
-					if (DateTime.Compare(DateTime.Parse(((Control)lbFrom).Text), DateTime.Parse(((Control)lbTo).Text)) > 0)
+					if (DateTime.Compare(DateTime.Parse(lbFrom.Text), DateTime.Parse(lbTo.Text)) > 0)
 					{
-						((Control)lbTo).Text = ((Control)lbFrom).Text;
+						lbTo.Text = lbFrom.Text;
 					}
-					FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+					FillData(lbFrom.Text, lbTo.Text, 4);
 				}
 			}
 		}
 
 		private void pictureBox2_Click(object sender, EventArgs e)
 		{
-			((Form)this).DialogResult = DialogResult.Cancel;
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void btnAdjust_MouseClick(object sender, MouseEventArgs e)
@@ -434,11 +434,11 @@ namespace POPs.Settle
 			if (grdDatas.Row > 0)
 			{
 				// Under VN106, a payment already marked Done cannot be changed from this button.
-				if (m_vncode.ToUpper() == "VN106" && ((object)grdDatas.Rows[grdDatas.Row]["ISTIPADJUSTED"]).ToString().ToUpper() == "DONE")
+				if (m_vncode.ToUpper() == "VN106" && grdDatas.Rows[grdDatas.Row]["ISTIPADJUSTED"].ToString().ToUpper() == "DONE")
 				{
 					using (F_BAS_MESSAGE messageForm = new F_BAS_MESSAGE("Information", clsConfig.getmsg("6026")))
 					{
-						((Form)messageForm).ShowDialog();
+						messageForm.ShowDialog();
 					}
 				}
 				else
@@ -450,19 +450,19 @@ namespace POPs.Settle
 					string hNo = "";
 					string sNo = "";
 					double tipAll = 0.0;
-					appNo = ((grdDatas.Rows[grdDatas.Row]["APPNO"] == null) ? "" : ((object)grdDatas.Rows[grdDatas.Row]["APPNO"]).ToString());
-					hDate = ((grdDatas.Rows[grdDatas.Row]["HDATE"] == null) ? "" : ((object)grdDatas.Rows[grdDatas.Row]["HDATE"]).ToString());
-					hNo = ((grdDatas.Rows[grdDatas.Row]["HNO"] == null) ? "" : ((object)grdDatas.Rows[grdDatas.Row]["HNO"]).ToString());
-					sNo = ((grdDatas.Rows[grdDatas.Row]["SNO"] == null) ? "" : ((object)grdDatas.Rows[grdDatas.Row]["SNO"]).ToString());
-					tab = ((grdDatas.Rows[grdDatas.Row]["TAB"] == null) ? "" : ((object)grdDatas.Rows[grdDatas.Row]["TAB"]).ToString());
-					tipAll = ((grdDatas.Rows[grdDatas.Row]["TIP_ALL"] != null) ? clsUtil.str2float(((object)grdDatas.Rows[grdDatas.Row]["TIP_ALL"]).ToString()) : 0.0);
+					appNo = ((grdDatas.Rows[grdDatas.Row]["APPNO"] == null) ? "" : grdDatas.Rows[grdDatas.Row]["APPNO"].ToString());
+					hDate = ((grdDatas.Rows[grdDatas.Row]["HDATE"] == null) ? "" : grdDatas.Rows[grdDatas.Row]["HDATE"].ToString());
+					hNo = ((grdDatas.Rows[grdDatas.Row]["HNO"] == null) ? "" : grdDatas.Rows[grdDatas.Row]["HNO"].ToString());
+					sNo = ((grdDatas.Rows[grdDatas.Row]["SNO"] == null) ? "" : grdDatas.Rows[grdDatas.Row]["SNO"].ToString());
+					tab = ((grdDatas.Rows[grdDatas.Row]["TAB"] == null) ? "" : grdDatas.Rows[grdDatas.Row]["TAB"].ToString());
+					tipAll = ((grdDatas.Rows[grdDatas.Row]["TIP_ALL"] != null) ? clsUtil.str2float(grdDatas.Rows[grdDatas.Row]["TIP_ALL"].ToString()) : 0.0);
 					using (F_GRATUITY_CHANGE changeForm = new F_GRATUITY_CHANGE(hDate, hNo, sNo, appNo, tab, tipAll))
 					{
-						((Form)changeForm).ShowDialog();
+						changeForm.ShowDialog();
 					}
-					((Control)lbTo).Text = DateTime.Now.ToString("d");
-					FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
-					FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+					lbTo.Text = DateTime.Now.ToString("d");
+					FillData(lbFrom.Text, lbTo.Text, 4);
+					FillData(lbFrom.Text, lbTo.Text, 4);
 					// Restores the scroll position saved before the change dialog, since the
 					// reload starts the grid from the top.
 					grdDatas.TopRow = topRow;
@@ -472,7 +472,7 @@ namespace POPs.Settle
 			{
 				using (F_BAS_MESSAGE messageForm2 = new F_BAS_MESSAGE("Information", clsConfig.getmsg("6024")))
 				{
-					((Form)messageForm2).ShowDialog();
+					messageForm2.ShowDialog();
 				}
 			}
 		}
@@ -481,8 +481,8 @@ namespace POPs.Settle
 		{
 			using (F_BAS_MESSAGE messageForm = new F_BAS_MESSAGE("Information", clsConfig.getmsg("6025"), "Yes", "No"))
 			{
-				((Form)messageForm).ShowDialog();
-				if (((Form)messageForm).DialogResult == DialogResult.No)
+				messageForm.ShowDialog();
+				if (messageForm.DialogResult == DialogResult.No)
 				{
 					return;
 				}
@@ -492,7 +492,7 @@ namespace POPs.Settle
 			// Pending ones.
 			for (int i = 1; i < grdDatas.Rows.Count; i++)
 			{
-				if (((object)grdDatas.Rows[i]["ISTIPADJUSTED"]).ToString().ToUpper() != "DONE")
+				if (grdDatas.Rows[i]["ISTIPADJUSTED"].ToString().ToUpper() != "DONE")
 				{
 					string appNo = "";
 					string tab = "";
@@ -500,12 +500,12 @@ namespace POPs.Settle
 					string hNo = "";
 					string sNo = "";
 					double tipAll = 0.0;
-					appNo = ((grdDatas.Rows[i]["APPNO"] == null) ? "" : ((object)grdDatas.Rows[i]["APPNO"]).ToString());
-					hDate = ((grdDatas.Rows[i]["HDATE"] == null) ? "" : ((object)grdDatas.Rows[i]["HDATE"]).ToString());
-					hNo = ((grdDatas.Rows[i]["HNO"] == null) ? "" : ((object)grdDatas.Rows[i]["HNO"]).ToString());
-					sNo = ((grdDatas.Rows[i]["SNO"] == null) ? "" : ((object)grdDatas.Rows[i]["SNO"]).ToString());
-					tab = ((grdDatas.Rows[i]["TAB"] == null) ? "" : ((object)grdDatas.Rows[i]["TAB"]).ToString());
-					tipAll = ((grdDatas.Rows[i]["TIP_ALL"] != null) ? clsUtil.str2float(((object)grdDatas.Rows[i]["TIP_ALL"]).ToString()) : 0.0);
+					appNo = ((grdDatas.Rows[i]["APPNO"] == null) ? "" : grdDatas.Rows[i]["APPNO"].ToString());
+					hDate = ((grdDatas.Rows[i]["HDATE"] == null) ? "" : grdDatas.Rows[i]["HDATE"].ToString());
+					hNo = ((grdDatas.Rows[i]["HNO"] == null) ? "" : grdDatas.Rows[i]["HNO"].ToString());
+					sNo = ((grdDatas.Rows[i]["SNO"] == null) ? "" : grdDatas.Rows[i]["SNO"].ToString());
+					tab = ((grdDatas.Rows[i]["TAB"] == null) ? "" : grdDatas.Rows[i]["TAB"].ToString());
+					tipAll = ((grdDatas.Rows[i]["TIP_ALL"] != null) ? clsUtil.str2float(grdDatas.Rows[i]["TIP_ALL"].ToString()) : 0.0);
 					// A true result from batchProcess is treated as a failure, and that check's
 					// HDATE-HNO is collected for the report.
 					if (new F_GRATUITY_CHANGE(hDate, hNo, sNo, appNo, tab, tipAll).batchProcess())
@@ -525,23 +525,23 @@ namespace POPs.Settle
 				}
 				using (F_BAS_MESSAGE messageForm2 = new F_BAS_MESSAGE("Information", message))
 				{
-					((Form)messageForm2).ShowDialog();
+					messageForm2.ShowDialog();
 				}
 			}
 			else
 			{
 				using (F_BAS_MESSAGE messageForm3 = new F_BAS_MESSAGE("Information", clsConfig.getmsg("2251")))
 				{
-					((Form)messageForm3).ShowDialog();
+					messageForm3.ShowDialog();
 				}
 			}
 			// Reloads with the default sort so the adjusted states from the batch are shown.
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+			FillData(lbFrom.Text, lbTo.Text, 4);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			((Form)this).DialogResult = DialogResult.Cancel;
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void pbImgButton1_MouseClick(object sender, MouseEventArgs e)
@@ -559,7 +559,7 @@ namespace POPs.Settle
 
 		private void btnClear_MouseClick(object sender, MouseEventArgs e)
 		{
-			((Control)lbTo).Text = DateTime.Now.ToString("d");
+			lbTo.Text = DateTime.Now.ToString("d");
 			FillData();
 		}
 
@@ -570,7 +570,7 @@ namespace POPs.Settle
 
 		private void chkUnadjusted_CheckedChanged(object sender, EventArgs e)
 		{
-			FillData(((Control)lbFrom).Text, ((Control)lbTo).Text, 4);
+			FillData(lbFrom.Text, lbTo.Text, 4);
 		}
 
 		private void grdDatas_MouseClick(object sender, MouseEventArgs e)
@@ -647,11 +647,11 @@ namespace POPs.Settle
 			}
 			else if (grdDatas.Col == 10)
 			{
-				if (m_vncode.ToUpper() == "VN106" && ((object)grdDatas.Rows[grdDatas.Row]["ISTIPADJUSTED"]).ToString().ToUpper() == "DONE")
+				if (m_vncode.ToUpper() == "VN106" && grdDatas.Rows[grdDatas.Row]["ISTIPADJUSTED"].ToString().ToUpper() == "DONE")
 				{
 					using (F_BAS_MESSAGE messageForm = new F_BAS_MESSAGE("Information", clsConfig.getmsg("6026")))
 					{
-						((Form)messageForm).ShowDialog();
+						messageForm.ShowDialog();
 					}
 					return;
 				}
@@ -704,364 +704,364 @@ namespace POPs.Settle
 			btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
 			lblLine = new POSLabel();
 			btnKeyboard = new RENRAVEL.CustomControl.Buttons.PBBImgButton();
-			((Control)pnlCenter).SuspendLayout();
+			pnlCenter.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)grdDatas).BeginInit();
-			((Control)posPanel4).SuspendLayout();
-			((Control)pnlCenterTop).SuspendLayout();
-			((Control)this).SuspendLayout();
-			((Control)label1).BackColor = Color.Transparent;
+			posPanel4.SuspendLayout();
+			pnlCenterTop.SuspendLayout();
+			this.SuspendLayout();
+			label1.BackColor = Color.Transparent;
 			label1.Export = false;
-			((Control)label1).Font = new Font("Tahoma", 18f, FontStyle.Bold);
-			((Control)label1).ForeColor = Color.White;
-			((Control)label1).Location = new Point(12, 6);
-			((Control)label1).Name = "label1";
-			((Control)label1).Size = new Size(363, 42);
-			((Control)label1).TabIndex = 4;
-			((Control)label1).Tag = (object)"1052";
-			((Control)label1).Text = "Tip Adjustment";
+			label1.Font = new Font("Tahoma", 18f, FontStyle.Bold);
+			label1.ForeColor = Color.White;
+			label1.Location = new Point(12, 6);
+			label1.Name = "label1";
+			label1.Size = new Size(363, 42);
+			label1.TabIndex = 4;
+			label1.Tag = "1052";
+			label1.Text = "Tip Adjustment";
 			label1.TextAlign = ContentAlignment.MiddleLeft;
-			((Control)pnlCenter).BackColor = Color.White;
+			pnlCenter.BackColor = Color.White;
 			pnlCenter.ColumnsPerRow = 0;
-			((Control)pnlCenter).Controls.Add((Control)(object)btnFrom);
-			((Control)pnlCenter).Controls.Add((Control)(object)btnTo);
-			((Control)pnlCenter).Controls.Add((Control)(object)lbFrom);
-			((Control)pnlCenter).Controls.Add((Control)(object)btnAdjustAll);
-			((Control)pnlCenter).Controls.Add((Control)(object)chkUnadjusted);
-			((Control)pnlCenter).Controls.Add((Control)(object)btnDown);
-			((Control)pnlCenter).Controls.Add((Control)(object)btnUp);
-			((Control)pnlCenter).Controls.Add((Control)(object)btnAdjust);
-			((Control)pnlCenter).Controls.Add((Control)(object)grdDatas);
-			((Control)pnlCenter).Controls.Add((Control)(object)lbTo);
-			((Control)pnlCenter).Controls.Add((Control)(object)posPanel9);
-			((Control)pnlCenter).Controls.Add((Control)(object)posPanel8);
-			((Control)pnlCenter).Controls.Add((Control)(object)posPanel4);
-			((Control)pnlCenter).Controls.Add((Control)(object)pnlCenterTop);
+			pnlCenter.Controls.Add(btnFrom);
+			pnlCenter.Controls.Add(btnTo);
+			pnlCenter.Controls.Add(lbFrom);
+			pnlCenter.Controls.Add(btnAdjustAll);
+			pnlCenter.Controls.Add(chkUnadjusted);
+			pnlCenter.Controls.Add(btnDown);
+			pnlCenter.Controls.Add(btnUp);
+			pnlCenter.Controls.Add(btnAdjust);
+			pnlCenter.Controls.Add(grdDatas);
+			pnlCenter.Controls.Add(lbTo);
+			pnlCenter.Controls.Add(posPanel9);
+			pnlCenter.Controls.Add(posPanel8);
+			pnlCenter.Controls.Add(posPanel4);
+			pnlCenter.Controls.Add(pnlCenterTop);
 			pnlCenter.Export = false;
-			((Control)pnlCenter).Location = new Point(4, 49);
-			((Control)pnlCenter).Name = "pnlCenter";
+			pnlCenter.Location = new Point(4, 49);
+			pnlCenter.Name = "pnlCenter";
 			pnlCenter.Row = 0;
-			((Control)pnlCenter).Size = new Size(1016, 714);
-			((Control)pnlCenter).TabIndex = 200;
+			pnlCenter.Size = new Size(1016, 714);
+			pnlCenter.TabIndex = 200;
 			pnlCenter.WidthPercent = 0;
-			((Control)btnFrom).BackColor = Color.Transparent;
-			((Control)btnFrom).BackgroundImage = (Image)NResource.btnCal_on;
+			btnFrom.BackColor = Color.Transparent;
+			((Control)btnFrom).BackgroundImage = NResource.btnCal_on;
 			btnFrom.DisableForeColor = Color.DimGray;
-			btnFrom.DisableImage = (Image)NResource.btnCal_off;
+			btnFrom.DisableImage = NResource.btnCal_off;
 			btnFrom.LanguageID = "";
-			((Control)btnFrom).Location = new Point(165, 18);
+			btnFrom.Location = new Point(165, 18);
 			btnFrom.MouseDownForeColor = Color.White;
-			btnFrom.MouseDownImage = (Image)NResource.btnCal_click;
-			((Control)btnFrom).Name = "btnFrom";
-			((Control)btnFrom).Size = new Size(58, 58);
-			((Control)btnFrom).TabIndex = 20048;
+			btnFrom.MouseDownImage = NResource.btnCal_click;
+			btnFrom.Name = "btnFrom";
+			btnFrom.Size = new Size(58, 58);
+			btnFrom.TabIndex = 20048;
 			btnFrom.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnFrom).MouseClick += btnFrom_MouseClick;
-			((Control)btnTo).BackColor = Color.Transparent;
-			((Control)btnTo).BackgroundImage = (Image)NResource.btnCal_on;
+			btnFrom.MouseClick += btnFrom_MouseClick;
+			btnTo.BackColor = Color.Transparent;
+			((Control)btnTo).BackgroundImage = NResource.btnCal_on;
 			btnTo.DisableForeColor = Color.DimGray;
-			btnTo.DisableImage = (Image)NResource.btnCal_off;
+			btnTo.DisableImage = NResource.btnCal_off;
 			btnTo.LanguageID = "";
-			((Control)btnTo).Location = new Point(378, 18);
+			btnTo.Location = new Point(378, 18);
 			btnTo.MouseDownForeColor = Color.White;
-			btnTo.MouseDownImage = (Image)NResource.btnCal_click;
-			((Control)btnTo).Name = "btnTo";
-			((Control)btnTo).Size = new Size(58, 58);
-			((Control)btnTo).TabIndex = 20047;
+			btnTo.MouseDownImage = NResource.btnCal_click;
+			btnTo.Name = "btnTo";
+			btnTo.Size = new Size(58, 58);
+			btnTo.TabIndex = 20047;
 			btnTo.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnTo).MouseClick += btnTo_MouseClick;
-			((Control)lbFrom).AutoSize = true;
+			btnTo.MouseClick += btnTo_MouseClick;
+			lbFrom.AutoSize = true;
 			lbFrom.Export = false;
-			((Control)lbFrom).Font = new Font("Arial", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			((Control)lbFrom).Location = new Point(32, 37);
-			((Control)lbFrom).Name = "lbFrom";
-			((Control)lbFrom).Size = new Size(120, 24);
-			((Control)lbFrom).TabIndex = 20045;
-			((Control)lbFrom).Text = "01-01-2009";
-			((Control)btnAdjustAll).Anchor = AnchorStyles.None;
-			((Control)btnAdjustAll).BackColor = Color.Transparent;
-			((Control)btnAdjustAll).BackgroundImage = (Image)NResource._1btnON_116x58;
-			((Control)btnAdjustAll).BackgroundImageLayout = ImageLayout.Stretch;
+			lbFrom.Font = new Font("Arial", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			lbFrom.Location = new Point(32, 37);
+			lbFrom.Name = "lbFrom";
+			lbFrom.Size = new Size(120, 24);
+			lbFrom.TabIndex = 20045;
+			lbFrom.Text = "01-01-2009";
+			btnAdjustAll.Anchor = AnchorStyles.None;
+			btnAdjustAll.BackColor = Color.Transparent;
+			((Control)btnAdjustAll).BackgroundImage = NResource._1btnON_116x58;
+			btnAdjustAll.BackgroundImageLayout = ImageLayout.Stretch;
 			btnAdjustAll.DisableForeColor = Color.White;
-			btnAdjustAll.DisableImage = (Image)NResource._1btnOFF_116x58;
-			((Control)btnAdjustAll).Font = new Font("Tahoma", 10.25f, FontStyle.Bold);
-			((Control)btnAdjustAll).ForeColor = Color.FromArgb(83, 83, 83);
+			btnAdjustAll.DisableImage = NResource._1btnOFF_116x58;
+			btnAdjustAll.Font = new Font("Tahoma", 10.25f, FontStyle.Bold);
+			btnAdjustAll.ForeColor = Color.FromArgb(83, 83, 83);
 			btnAdjustAll.LanguageID = "";
-			((Control)btnAdjustAll).Location = new Point(889, 82);
+			btnAdjustAll.Location = new Point(889, 82);
 			btnAdjustAll.MouseDownForeColor = Color.White;
-			btnAdjustAll.MouseDownImage = (Image)NResource._1btnCLICK_116x58;
-			((Control)btnAdjustAll).Name = "btnAdjustAll";
-			((Control)btnAdjustAll).Size = new Size(116, 58);
-			((Control)btnAdjustAll).TabIndex = 20044;
-			((Control)btnAdjustAll).TabStop = false;
-			((Control)btnAdjustAll).Text = "Adjust All";
+			btnAdjustAll.MouseDownImage = NResource._1btnCLICK_116x58;
+			btnAdjustAll.Name = "btnAdjustAll";
+			btnAdjustAll.Size = new Size(116, 58);
+			btnAdjustAll.TabIndex = 20044;
+			btnAdjustAll.TabStop = false;
+			btnAdjustAll.Text = "Adjust All";
 			btnAdjustAll.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnAdjustAll).MouseClick += btnAdjustAll_MouseClick;
-			((Control)chkUnadjusted).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			((Control)chkUnadjusted).BackColor = Color.Transparent;
-			((RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)chkUnadjusted).Checked = true;
-			chkUnadjusted.CheckedBackgroundImage = (Image)null;
-			chkUnadjusted.CheckedIcon = (Image)NResource.ChkBtn_on;
-			((RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)chkUnadjusted).CheckState = CheckState.Checked;
+			btnAdjustAll.MouseClick += btnAdjustAll_MouseClick;
+			chkUnadjusted.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			chkUnadjusted.BackColor = Color.Transparent;
+			chkUnadjusted.Checked = true;
+			chkUnadjusted.CheckedBackgroundImage = null;
+			chkUnadjusted.CheckedIcon = NResource.ChkBtn_on;
+			chkUnadjusted.CheckState = CheckState.Checked;
 			chkUnadjusted.DisableImage = null;
-			((Control)chkUnadjusted).Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			((Control)chkUnadjusted).ForeColor = Color.Navy;
-			chkUnadjusted.Icon = (Image)NResource.ChkBtn_off;
+			chkUnadjusted.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			chkUnadjusted.ForeColor = Color.Navy;
+			chkUnadjusted.Icon = NResource.ChkBtn_off;
 			chkUnadjusted.LanguageID = "5978";
-			((Control)chkUnadjusted).Location = new Point(551, 34);
-			((Control)chkUnadjusted).Name = "chkUnadjusted";
-			((Control)chkUnadjusted).Size = new Size(156, 28);
-			((Control)chkUnadjusted).TabIndex = 20043;
-			((RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)chkUnadjusted).TagEx = null;
-			((Control)chkUnadjusted).Text = "Un-adjusted Only";
+			chkUnadjusted.Location = new Point(551, 34);
+			chkUnadjusted.Name = "chkUnadjusted";
+			chkUnadjusted.Size = new Size(156, 28);
+			chkUnadjusted.TabIndex = 20043;
+			chkUnadjusted.TagEx = null;
+			chkUnadjusted.Text = "Un-adjusted Only";
 			chkUnadjusted.TextAlign = ContentAlignment.MiddleLeft;
-			((RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)chkUnadjusted).CheckedChanged += chkUnadjusted_CheckedChanged;
-			((Control)btnDown).BackColor = Color.Transparent;
-			((Control)btnDown).BackgroundImage = (Image)NResource.btnDown_on_116x58;
+			chkUnadjusted.CheckedChanged += chkUnadjusted_CheckedChanged;
+			btnDown.BackColor = Color.Transparent;
+			((Control)btnDown).BackgroundImage = NResource.btnDown_on_116x58;
 			btnDown.DisableForeColor = Color.DimGray;
-			btnDown.DisableImage = (Image)NResource.btnDown_off_116x58;
+			btnDown.DisableImage = NResource.btnDown_off_116x58;
 			btnDown.LanguageID = "";
-			((Control)btnDown).Location = new Point(889, 647);
-			((Control)btnDown).Margin = new Padding(0);
+			btnDown.Location = new Point(889, 647);
+			btnDown.Margin = new Padding(0);
 			btnDown.MouseDownForeColor = Color.White;
-			btnDown.MouseDownImage = (Image)NResource.btnDown_click_116x58;
-			((Control)btnDown).Name = "btnDown";
-			((Control)btnDown).Size = new Size(116, 58);
-			((Control)btnDown).TabIndex = 20039;
+			btnDown.MouseDownImage = NResource.btnDown_click_116x58;
+			btnDown.Name = "btnDown";
+			btnDown.Size = new Size(116, 58);
+			btnDown.TabIndex = 20039;
 			btnDown.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnDown).MouseClick += pbImgButton2_MouseClick;
-			((Control)btnUp).BackColor = Color.Transparent;
-			((Control)btnUp).BackgroundImage = (Image)NResource.btnUp_on_116x58;
+			btnDown.MouseClick += pbImgButton2_MouseClick;
+			btnUp.BackColor = Color.Transparent;
+			((Control)btnUp).BackgroundImage = NResource.btnUp_on_116x58;
 			btnUp.DisableForeColor = Color.DimGray;
-			btnUp.DisableImage = (Image)NResource.btnUp_off_116x58;
+			btnUp.DisableImage = NResource.btnUp_off_116x58;
 			btnUp.LanguageID = "";
-			((Control)btnUp).Location = new Point(889, 582);
-			((Control)btnUp).Margin = new Padding(0);
+			btnUp.Location = new Point(889, 582);
+			btnUp.Margin = new Padding(0);
 			btnUp.MouseDownForeColor = Color.White;
-			btnUp.MouseDownImage = (Image)NResource.btnUp_click_116x58;
-			((Control)btnUp).Name = "btnUp";
-			((Control)btnUp).Size = new Size(116, 58);
-			((Control)btnUp).TabIndex = 20038;
+			btnUp.MouseDownImage = NResource.btnUp_click_116x58;
+			btnUp.Name = "btnUp";
+			btnUp.Size = new Size(116, 58);
+			btnUp.TabIndex = 20038;
 			btnUp.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnUp).MouseClick += pbImgButton1_MouseClick;
-			((Control)btnAdjust).Anchor = AnchorStyles.None;
-			((Control)btnAdjust).BackColor = Color.Transparent;
-			((Control)btnAdjust).BackgroundImage = (Image)NResource._1btnON_116x58;
-			((Control)btnAdjust).BackgroundImageLayout = ImageLayout.Stretch;
+			btnUp.MouseClick += pbImgButton1_MouseClick;
+			btnAdjust.Anchor = AnchorStyles.None;
+			btnAdjust.BackColor = Color.Transparent;
+			((Control)btnAdjust).BackgroundImage = NResource._1btnON_116x58;
+			btnAdjust.BackgroundImageLayout = ImageLayout.Stretch;
 			btnAdjust.DisableForeColor = Color.White;
-			btnAdjust.DisableImage = (Image)NResource._1btnOFF_116x58;
-			((Control)btnAdjust).Font = new Font("Tahoma", 10.25f, FontStyle.Bold);
-			((Control)btnAdjust).ForeColor = Color.FromArgb(83, 83, 83);
+			btnAdjust.DisableImage = NResource._1btnOFF_116x58;
+			btnAdjust.Font = new Font("Tahoma", 10.25f, FontStyle.Bold);
+			btnAdjust.ForeColor = Color.FromArgb(83, 83, 83);
 			btnAdjust.LanguageID = "1712";
-			((Control)btnAdjust).Location = new Point(889, 18);
+			btnAdjust.Location = new Point(889, 18);
 			btnAdjust.MouseDownForeColor = Color.White;
-			btnAdjust.MouseDownImage = (Image)NResource._1btnCLICK_116x58;
-			((Control)btnAdjust).Name = "btnAdjust";
-			((Control)btnAdjust).Size = new Size(116, 58);
-			((Control)btnAdjust).TabIndex = 20037;
-			((Control)btnAdjust).TabStop = false;
-			((Control)btnAdjust).Text = "Change Gratuity";
+			btnAdjust.MouseDownImage = NResource._1btnCLICK_116x58;
+			btnAdjust.Name = "btnAdjust";
+			btnAdjust.Size = new Size(116, 58);
+			btnAdjust.TabIndex = 20037;
+			btnAdjust.TabStop = false;
+			btnAdjust.Text = "Change Gratuity";
 			btnAdjust.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnAdjust).MouseClick += btnAdjust_MouseClick;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).AllowDragging = AllowDraggingEnum.None;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).AllowEditing = false;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).AllowResizing = AllowResizingEnum.None;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).AllowSorting = AllowSortingEnum.None;
-			((Control)grdDatas).BackColor = Color.White;
-			((C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl)grdDatas).BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
+			btnAdjust.MouseClick += btnAdjust_MouseClick;
+			grdDatas.AllowDragging = AllowDraggingEnum.None;
+			grdDatas.AllowEditing = false;
+			grdDatas.AllowResizing = AllowResizingEnum.None;
+			grdDatas.AllowSorting = AllowSortingEnum.None;
+			grdDatas.BackColor = Color.White;
+			grdDatas.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.FixedSingle;
 			grdDatas.BRightSearch = true;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).ColumnInfo = resources.GetString("grdDatas.ColumnInfo");
+			grdDatas.ColumnInfo = resources.GetString("grdDatas.ColumnInfo");
 			grdDatas.Export = false;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).ExtendLastCol = true;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).FocusRect = FocusRectEnum.None;
-			((Control)grdDatas).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).KeyActionEnter = KeyActionEnum.None;
-			((Control)grdDatas).Location = new Point(11, 78);
-			((Control)grdDatas).Name = "grdDatas";
+			grdDatas.ExtendLastCol = true;
+			grdDatas.FocusRect = FocusRectEnum.None;
+			grdDatas.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			grdDatas.KeyActionEnter = KeyActionEnum.None;
+			grdDatas.Location = new Point(11, 78);
+			grdDatas.Name = "grdDatas";
 			grdDatas.RowNumber = 0;
-			((RowColCollection)((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).Rows).Count = 1;
-			((RowColCollection)((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).Rows).DefaultSize = 18;
-			((RowColCollection)((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).Rows).MinSize = 60;
-			((C1.Win.C1FlexGrid.Util.BaseControls.ScrollableControl)grdDatas).ScrollBars = ScrollBars.Vertical;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).SelectionMode = SelectionModeEnum.Row;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).ShowSort = false;
-			((Control)grdDatas).Size = new Size(872, 627);
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).StyleInfo = resources.GetString("grdDatas.StyleInfo");
-			((Control)grdDatas).TabIndex = 177;
-			((Control)grdDatas).TabStop = false;
-			((Control)grdDatas).Tag = (object)"1229|||1719|1654|5246||5247|1652|1107|7813";
-			grdDatas.TagEx = (object)null;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).Tree.Column = 0;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).Tree.Style = TreeStyleFlags.None;
+			((RowColCollection)grdDatas.Rows).Count = 1;
+			((RowColCollection)grdDatas.Rows).DefaultSize = 18;
+			((RowColCollection)grdDatas.Rows).MinSize = 60;
+			grdDatas.ScrollBars = ScrollBars.Vertical;
+			grdDatas.SelectionMode = SelectionModeEnum.Row;
+			grdDatas.ShowSort = false;
+			grdDatas.Size = new Size(872, 627);
+			grdDatas.StyleInfo = resources.GetString("grdDatas.StyleInfo");
+			grdDatas.TabIndex = 177;
+			grdDatas.TabStop = false;
+			grdDatas.Tag = "1229|||1719|1654|5246||5247|1652|1107|7813";
+			grdDatas.TagEx = null;
+			grdDatas.Tree.Column = 0;
+			grdDatas.Tree.Style = TreeStyleFlags.None;
 			grdDatas.UseAutoSizeCol = false;
-			grdDatas.UserData2 = (object)null;
-			((C1.Win.C1FlexGrid.C1FlexGridBase)grdDatas).VisualStyle = VisualStyle.Office2007Silver;
+			grdDatas.UserData2 = null;
+			grdDatas.VisualStyle = VisualStyle.Office2007Silver;
 			grdDatas.WidthPercent = 0;
-			((Control)grdDatas).MouseClick += grdDatas_MouseClick;
-			((Control)grdDatas).MouseDoubleClick += btnAdjust_MouseClick;
-			((Control)lbTo).AutoSize = true;
+			grdDatas.MouseClick += grdDatas_MouseClick;
+			grdDatas.MouseDoubleClick += btnAdjust_MouseClick;
+			lbTo.AutoSize = true;
 			lbTo.Export = false;
-			((Control)lbTo).Font = new Font("Arial", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			((Control)lbTo).Location = new Point(248, 37);
-			((Control)lbTo).Name = "lbTo";
-			((Control)lbTo).Size = new Size(120, 24);
-			((Control)lbTo).TabIndex = 175;
-			((Control)lbTo).Text = "01-01-2009";
-			((Control)posPanel9).BackgroundImage = resources.GetObject("posPanel9.BackgroundImage") as Image;
+			lbTo.Font = new Font("Arial", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			lbTo.Location = new Point(248, 37);
+			lbTo.Name = "lbTo";
+			lbTo.Size = new Size(120, 24);
+			lbTo.TabIndex = 175;
+			lbTo.Text = "01-01-2009";
+			posPanel9.BackgroundImage = resources.GetObject("posPanel9.BackgroundImage") as Image;
 			posPanel9.ColumnsPerRow = 0;
-			((Control)posPanel9).Dock = DockStyle.Right;
+			posPanel9.Dock = DockStyle.Right;
 			posPanel9.Export = false;
-			((Control)posPanel9).Location = new Point(999, 17);
-			((Control)posPanel9).Name = "posPanel9";
+			posPanel9.Location = new Point(999, 17);
+			posPanel9.Name = "posPanel9";
 			posPanel9.Row = 0;
-			((Control)posPanel9).Size = new Size(17, 680);
-			((Control)posPanel9).TabIndex = 3;
+			posPanel9.Size = new Size(17, 680);
+			posPanel9.TabIndex = 3;
 			posPanel9.WidthPercent = 0;
-			((Control)posPanel8).BackgroundImage = resources.GetObject("posPanel8.BackgroundImage") as Image;
+			posPanel8.BackgroundImage = resources.GetObject("posPanel8.BackgroundImage") as Image;
 			posPanel8.ColumnsPerRow = 0;
-			((Control)posPanel8).Dock = DockStyle.Left;
+			posPanel8.Dock = DockStyle.Left;
 			posPanel8.Export = false;
-			((Control)posPanel8).Location = new Point(0, 17);
-			((Control)posPanel8).Name = "posPanel8";
+			posPanel8.Location = new Point(0, 17);
+			posPanel8.Name = "posPanel8";
 			posPanel8.Row = 0;
-			((Control)posPanel8).Size = new Size(17, 680);
-			((Control)posPanel8).TabIndex = 2;
+			posPanel8.Size = new Size(17, 680);
+			posPanel8.TabIndex = 2;
 			posPanel8.WidthPercent = 0;
 			posPanel4.ColumnsPerRow = 0;
-			((Control)posPanel4).Controls.Add((Control)(object)posPanel5);
-			((Control)posPanel4).Controls.Add((Control)(object)posPanel6);
-			((Control)posPanel4).Controls.Add((Control)(object)posPanel7);
-			((Control)posPanel4).Dock = DockStyle.Bottom;
+			posPanel4.Controls.Add(posPanel5);
+			posPanel4.Controls.Add(posPanel6);
+			posPanel4.Controls.Add(posPanel7);
+			posPanel4.Dock = DockStyle.Bottom;
 			posPanel4.Export = false;
-			((Control)posPanel4).Location = new Point(0, 697);
-			((Control)posPanel4).Name = "posPanel4";
+			posPanel4.Location = new Point(0, 697);
+			posPanel4.Name = "posPanel4";
 			posPanel4.Row = 0;
-			((Control)posPanel4).Size = new Size(1016, 17);
-			((Control)posPanel4).TabIndex = 1;
+			posPanel4.Size = new Size(1016, 17);
+			posPanel4.TabIndex = 1;
 			posPanel4.WidthPercent = 0;
-			((Control)posPanel5).BackgroundImage = resources.GetObject("posPanel5.BackgroundImage") as Image;
-			((Control)posPanel5).BackgroundImageLayout = ImageLayout.Stretch;
+			posPanel5.BackgroundImage = resources.GetObject("posPanel5.BackgroundImage") as Image;
+			posPanel5.BackgroundImageLayout = ImageLayout.Stretch;
 			posPanel5.ColumnsPerRow = 0;
-			((Control)posPanel5).Dock = DockStyle.Top;
+			posPanel5.Dock = DockStyle.Top;
 			posPanel5.Export = false;
-			((Control)posPanel5).Location = new Point(17, 0);
-			((Control)posPanel5).Name = "posPanel5";
+			posPanel5.Location = new Point(17, 0);
+			posPanel5.Name = "posPanel5";
 			posPanel5.Row = 0;
-			((Control)posPanel5).Size = new Size(982, 17);
-			((Control)posPanel5).TabIndex = 3;
+			posPanel5.Size = new Size(982, 17);
+			posPanel5.TabIndex = 3;
 			posPanel5.WidthPercent = 0;
-			((Control)posPanel6).BackgroundImage = resources.GetObject("posPanel6.BackgroundImage") as Image;
+			posPanel6.BackgroundImage = resources.GetObject("posPanel6.BackgroundImage") as Image;
 			posPanel6.ColumnsPerRow = 0;
-			((Control)posPanel6).Dock = DockStyle.Right;
+			posPanel6.Dock = DockStyle.Right;
 			posPanel6.Export = false;
-			((Control)posPanel6).Location = new Point(999, 0);
-			((Control)posPanel6).Name = "posPanel6";
+			posPanel6.Location = new Point(999, 0);
+			posPanel6.Name = "posPanel6";
 			posPanel6.Row = 0;
-			((Control)posPanel6).Size = new Size(17, 17);
-			((Control)posPanel6).TabIndex = 1;
+			posPanel6.Size = new Size(17, 17);
+			posPanel6.TabIndex = 1;
 			posPanel6.WidthPercent = 0;
-			((Control)posPanel7).BackgroundImage = resources.GetObject("posPanel7.BackgroundImage") as Image;
+			posPanel7.BackgroundImage = resources.GetObject("posPanel7.BackgroundImage") as Image;
 			posPanel7.ColumnsPerRow = 0;
-			((Control)posPanel7).Dock = DockStyle.Left;
+			posPanel7.Dock = DockStyle.Left;
 			posPanel7.Export = false;
-			((Control)posPanel7).Location = new Point(0, 0);
-			((Control)posPanel7).Name = "posPanel7";
+			posPanel7.Location = new Point(0, 0);
+			posPanel7.Name = "posPanel7";
 			posPanel7.Row = 0;
-			((Control)posPanel7).Size = new Size(17, 17);
-			((Control)posPanel7).TabIndex = 0;
+			posPanel7.Size = new Size(17, 17);
+			posPanel7.TabIndex = 0;
 			posPanel7.WidthPercent = 0;
 			pnlCenterTop.ColumnsPerRow = 0;
-			((Control)pnlCenterTop).Controls.Add((Control)(object)posPanel3);
-			((Control)pnlCenterTop).Controls.Add((Control)(object)posPanel2);
-			((Control)pnlCenterTop).Controls.Add((Control)(object)posPanel1);
-			((Control)pnlCenterTop).Dock = DockStyle.Top;
+			pnlCenterTop.Controls.Add(posPanel3);
+			pnlCenterTop.Controls.Add(posPanel2);
+			pnlCenterTop.Controls.Add(posPanel1);
+			pnlCenterTop.Dock = DockStyle.Top;
 			pnlCenterTop.Export = false;
-			((Control)pnlCenterTop).Location = new Point(0, 0);
-			((Control)pnlCenterTop).Name = "pnlCenterTop";
+			pnlCenterTop.Location = new Point(0, 0);
+			pnlCenterTop.Name = "pnlCenterTop";
 			pnlCenterTop.Row = 0;
-			((Control)pnlCenterTop).Size = new Size(1016, 17);
-			((Control)pnlCenterTop).TabIndex = 0;
+			pnlCenterTop.Size = new Size(1016, 17);
+			pnlCenterTop.TabIndex = 0;
 			pnlCenterTop.WidthPercent = 0;
-			((Control)posPanel3).BackgroundImage = resources.GetObject("posPanel3.BackgroundImage") as Image;
-			((Control)posPanel3).BackgroundImageLayout = ImageLayout.Stretch;
+			posPanel3.BackgroundImage = resources.GetObject("posPanel3.BackgroundImage") as Image;
+			posPanel3.BackgroundImageLayout = ImageLayout.Stretch;
 			posPanel3.ColumnsPerRow = 0;
-			((Control)posPanel3).Dock = DockStyle.Top;
+			posPanel3.Dock = DockStyle.Top;
 			posPanel3.Export = false;
-			((Control)posPanel3).Location = new Point(17, 0);
-			((Control)posPanel3).Name = "posPanel3";
+			posPanel3.Location = new Point(17, 0);
+			posPanel3.Name = "posPanel3";
 			posPanel3.Row = 0;
-			((Control)posPanel3).Size = new Size(982, 17);
-			((Control)posPanel3).TabIndex = 3;
+			posPanel3.Size = new Size(982, 17);
+			posPanel3.TabIndex = 3;
 			posPanel3.WidthPercent = 0;
-			((Control)posPanel2).BackgroundImage = resources.GetObject("posPanel2.BackgroundImage") as Image;
+			posPanel2.BackgroundImage = resources.GetObject("posPanel2.BackgroundImage") as Image;
 			posPanel2.ColumnsPerRow = 0;
-			((Control)posPanel2).Dock = DockStyle.Right;
+			posPanel2.Dock = DockStyle.Right;
 			posPanel2.Export = false;
-			((Control)posPanel2).Location = new Point(999, 0);
-			((Control)posPanel2).Name = "posPanel2";
+			posPanel2.Location = new Point(999, 0);
+			posPanel2.Name = "posPanel2";
 			posPanel2.Row = 0;
-			((Control)posPanel2).Size = new Size(17, 17);
-			((Control)posPanel2).TabIndex = 1;
+			posPanel2.Size = new Size(17, 17);
+			posPanel2.TabIndex = 1;
 			posPanel2.WidthPercent = 0;
-			((Control)posPanel1).BackgroundImage = resources.GetObject("posPanel1.BackgroundImage") as Image;
+			posPanel1.BackgroundImage = resources.GetObject("posPanel1.BackgroundImage") as Image;
 			posPanel1.ColumnsPerRow = 0;
-			((Control)posPanel1).Dock = DockStyle.Left;
+			posPanel1.Dock = DockStyle.Left;
 			posPanel1.Export = false;
-			((Control)posPanel1).Location = new Point(0, 0);
-			((Control)posPanel1).Name = "posPanel1";
+			posPanel1.Location = new Point(0, 0);
+			posPanel1.Name = "posPanel1";
 			posPanel1.Row = 0;
-			((Control)posPanel1).Size = new Size(17, 17);
-			((Control)posPanel1).TabIndex = 0;
+			posPanel1.Size = new Size(17, 17);
+			posPanel1.TabIndex = 0;
 			posPanel1.WidthPercent = 0;
-			((Control)btnClose).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			((Control)btnClose).BackColor = Color.Transparent;
+			btnClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			btnClose.BackColor = Color.Transparent;
 			btnClose.Icon = (Image)resources.GetObject("btnClose.Icon");
 			btnClose.LanguageID = "";
-			((Control)btnClose).Location = new Point(961, 5);
-			((Control)btnClose).Name = "btnClose";
-			((Control)btnClose).Size = new Size(59, 38);
-			((Control)btnClose).TabIndex = 208;
-			((Control)btnClose).Text = "pbIconButton1";
-			((Control)btnClose).Click += pictureBox2_Click;
-			((Control)lblLine).BackColor = Color.Gray;
+			btnClose.Location = new Point(961, 5);
+			btnClose.Name = "btnClose";
+			btnClose.Size = new Size(59, 38);
+			btnClose.TabIndex = 208;
+			btnClose.Text = "pbIconButton1";
+			btnClose.Click += pictureBox2_Click;
+			lblLine.BackColor = Color.Gray;
 			lblLine.Export = false;
-			((Control)lblLine).Location = new Point(963, 11);
-			((Control)lblLine).Name = "lblLine";
-			((Control)lblLine).Size = new Size(1, 27);
-			((Control)lblLine).TabIndex = 409;
-			((Control)btnKeyboard).BackColor = Color.Transparent;
+			lblLine.Location = new Point(963, 11);
+			lblLine.Name = "lblLine";
+			lblLine.Size = new Size(1, 27);
+			lblLine.TabIndex = 409;
+			btnKeyboard.BackColor = Color.Transparent;
 			((Control)btnKeyboard).BackgroundImage = resources.GetObject("btnKeyboard.BackgroundImage") as Image;
 			btnKeyboard.DisableForeColor = Color.DimGray;
 			btnKeyboard.DisableImage = resources.GetObject("btnKeyboard.DisableImage") as Image;
 			btnKeyboard.LanguageID = "";
-			((Control)btnKeyboard).Location = new Point(909, 7);
+			btnKeyboard.Location = new Point(909, 7);
 			btnKeyboard.MouseDownForeColor = Color.White;
 			btnKeyboard.MouseDownImage = resources.GetObject("btnKeyboard.MouseDownImage") as Image;
-			((Control)btnKeyboard).Name = "btnKeyboard";
-			((Control)btnKeyboard).Size = new Size(32, 32);
-			((Control)btnKeyboard).TabIndex = 408;
-			((Control)btnKeyboard).TabStop = false;
+			btnKeyboard.Name = "btnKeyboard";
+			btnKeyboard.Size = new Size(32, 32);
+			btnKeyboard.TabIndex = 408;
+			btnKeyboard.TabStop = false;
 			btnKeyboard.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)btnKeyboard).Click += btnKeyboard_Click;
-			((Control)this).BackColor = Color.FromArgb(83, 83, 83);
-			((Form)this).ClientSize = new Size(1024, 768);
-			((Control)this).Controls.Add((Control)(object)lblLine);
-			((Control)this).Controls.Add((Control)(object)btnKeyboard);
-			((Control)this).Controls.Add((Control)(object)btnClose);
-			((Control)this).Controls.Add((Control)(object)pnlCenter);
-			((Control)this).Controls.Add((Control)(object)label1);
-			((Control)this).Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			((Form)this).FormBorderStyle = FormBorderStyle.None;
-			((Form)this).Name = "F_GRATUITY_N";
-			((Form)this).ShowIcon = false;
-			((Form)this).ShowInTaskbar = false;
-			((Form)this).StartPosition = FormStartPosition.CenterScreen;
-			((Form)this).Load += F_GRATUITY_Load;
-			((Control)pnlCenter).ResumeLayout(false);
-			((Control)pnlCenter).PerformLayout();
+			btnKeyboard.Click += btnKeyboard_Click;
+			this.BackColor = Color.FromArgb(83, 83, 83);
+			this.ClientSize = new Size(1024, 768);
+			this.Controls.Add(lblLine);
+			this.Controls.Add(btnKeyboard);
+			this.Controls.Add(btnClose);
+			this.Controls.Add(pnlCenter);
+			this.Controls.Add(label1);
+			this.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.FormBorderStyle = FormBorderStyle.None;
+			this.Name = "F_GRATUITY_N";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.Load += F_GRATUITY_Load;
+			pnlCenter.ResumeLayout(false);
+			pnlCenter.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)grdDatas).EndInit();
-			((Control)posPanel4).ResumeLayout(false);
-			((Control)pnlCenterTop).ResumeLayout(false);
-			((Control)this).ResumeLayout(false);
+			posPanel4.ResumeLayout(false);
+			pnlCenterTop.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 }

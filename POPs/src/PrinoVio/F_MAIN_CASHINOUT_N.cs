@@ -200,7 +200,7 @@ namespace PrinoVio
             this.InitializeComponent();
             this.posId = clsUtil.getposid();
 
-            ((Control)this.posClock1).Text = DateTime.Now.ToString();
+            this.posClock1.Text = DateTime.Now.ToString();
 
             #region View and Data Array Allocation
 
@@ -236,76 +236,76 @@ namespace PrinoVio
             this.G_CashBox_Name = CashBoxName;
             if (this.G_Type == 7 || this.G_Type == 9)
             {
-                ((Control)this.chkSettle).Visible = true;
+                this.chkSettle.Visible = true;
             }
             else
             {
-                ((Control)this.chkSettle).Visible = true;
+                this.chkSettle.Visible = true;
             }
             if (this.G_Type == 0 || this.G_Type == 4)
             {
-                ((Control)this.pEndCheck).Visible = false;
-                ((Control)this.pEndCheck).Enabled = false;
+                this.pEndCheck.Visible = false;
+                this.pEndCheck.Enabled = false;
 
-                ((Control)this.pEndCredit).Visible = false;
-                ((Control)this.pEndCredit).Enabled = false;
+                this.pEndCredit.Visible = false;
+                this.pEndCredit.Enabled = false;
 
-                ((Control)this.pEndTerminal).Visible = false;
-                ((Control)this.pEndTerminal).Enabled = false;
+                this.pEndTerminal.Visible = false;
+                this.pEndTerminal.Enabled = false;
 
                 // Only type 0 records the cash box code at construction.
                 if (G_Type == 0)
                     clsConfig.setcashboxcode(CashBox);
 
-                ((Control)this.chkEnd).Visible = false;
-                ((Control)this.chkSettle).Visible = false;
-                ((Control)this.chkBlind).Visible = false;
+                this.chkEnd.Visible = false;
+                this.chkSettle.Visible = false;
+                this.chkBlind.Visible = false;
                 switch (this.G_Type)
                 {
                     case 0:
-                        ((Control)this.lblTitle).Text = clsConfig.getmsg("1347");
+                        this.lblTitle.Text = clsConfig.getmsg("1347");
                         break;
                     case 4:
-                        ((Control)this.lblTitle).Text = clsConfig.getmsg("6769");
+                        this.lblTitle.Text = clsConfig.getmsg("6769");
                         break;
                 }
-                ((Control)this.btnCardUp).Visible = false;
-                ((Control)this.btnCardDown).Visible = false;
-                ((Control)this.btnUp).Visible = false;
-                ((Control)this.btnDown).Visible = false;
+                this.btnCardUp.Visible = false;
+                this.btnCardDown.Visible = false;
+                this.btnUp.Visible = false;
+                this.btnDown.Visible = false;
             }
             else
             {
-                ((Control)this.pEndCheck).Visible = true;
-                ((Control)this.pEndCheck).Enabled = true;
+                this.pEndCheck.Visible = true;
+                this.pEndCheck.Enabled = true;
 
-                ((Control)this.pEndCredit).Visible = true;
-                ((Control)this.pEndCredit).Enabled = true;
+                this.pEndCredit.Visible = true;
+                this.pEndCredit.Enabled = true;
 
-                ((Control)this.pEndTerminal).Visible = true;
-                ((Control)this.pEndTerminal).Enabled = true;
+                this.pEndTerminal.Visible = true;
+                this.pEndTerminal.Enabled = true;
 
                 // The closing end time comes from the database server clock, not the local clock,
                 // so the payment range matches server timestamps.
                 this.G_Enddate = clsDBProcess.DBSelect("SELECT GETDATE()", true);
-                ((Control)this.chkEnd).Visible = true;
-                ((Control)this.chkBlind).Visible = false;
+                this.chkEnd.Visible = true;
+                this.chkBlind.Visible = false;
 
 
                 switch (this.G_Type)
                 {
 
                     case 1:
-                        ((Control)this.lblTitle).Text = clsConfig.getmsg("1348");
+                        this.lblTitle.Text = clsConfig.getmsg("1348");
                         break;
                     case 5:
-                        ((Control)this.lblTitle).Text = clsConfig.getmsg("6770");
+                        this.lblTitle.Text = clsConfig.getmsg("6770");
                         break;
                 }
-                ((Control)this.btnCardUp).Visible = true;
-                ((Control)this.btnCardDown).Visible = true;
-                ((Control)this.btnUp).Visible = true;
-                ((Control)this.btnDown).Visible = true;
+                this.btnCardUp.Visible = true;
+                this.btnCardDown.Visible = true;
+                this.btnUp.Visible = true;
+                this.btnDown.Visible = true;
             }
 
             this.FN_Text();
@@ -338,8 +338,8 @@ namespace PrinoVio
         {
             if (G_EditBlind)
             {
-                ((Control)this.chkSettle).Visible = false;
-                ((Control)this.chkBlind).Visible = false;
+                this.chkSettle.Visible = false;
+                this.chkBlind.Visible = false;
             }
             // This print job is sent on every load, before the denominations are read.
             ArrayList ar = new ArrayList();
@@ -353,11 +353,11 @@ namespace PrinoVio
             if (this.G_Type == 0 || this.G_Type == 4)
             {
                 G_EMPLOYEE = clsUtil.getempname();
-                ((Control)this.lbl_cashierinfo).Text = this.G_CashBox_Name + " / " + clsConfig.getmsg("1357") + ":" + this.G_EMPLOYEE + "\r\n" + this.G_StartDate;
+                this.lbl_cashierinfo.Text = this.G_CashBox_Name + " / " + clsConfig.getmsg("1357") + ":" + this.G_EMPLOYEE + "\r\n" + this.G_StartDate;
             }
             else
             {
-                ((Control)this.lbl_cashierinfo).Text = this.G_CashBox_Name + " / " + clsConfig.getmsg("1357") + ": " + this.G_EMPLOYEE + "\r\n" + this.G_StartDate + " - " + this.G_Enddate;
+                this.lbl_cashierinfo.Text = this.G_CashBox_Name + " / " + clsConfig.getmsg("1357") + ": " + this.G_EMPLOYEE + "\r\n" + this.G_StartDate + " - " + this.G_Enddate;
             }
 
             this.G_OutData.CashierName = this.G_EMPLOYEE;
@@ -373,22 +373,22 @@ namespace PrinoVio
             {
                 if (clsConfig.codevals("CF155", 7) == "1" && !hideCashierOutDetails)
                 {
-                    ((Control)this.btnPrintSales).Visible = true;
+                    this.btnPrintSales.Visible = true;
                 }
                 else
                 {
-                    ((Control)this.btnPrintSales).Visible = false;
+                    this.btnPrintSales.Visible = false;
                 }
 
                 // The foreign-currency button appears only when more than one FC code exists, so a
                 // single currency needs no picker.
                 int chainedUnit = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT COUNT(*) FROM BAS_D WHERE BASH_CODE='FC'", true));
-                ((Control)this.btnForeignCurrUnits).Visible = chainedUnit > 1;
+                this.btnForeignCurrUnits.Visible = chainedUnit > 1;
             }
             else
             {
-                ((Control)this.btnPrintSales).Visible = false;
-                ((Control)this.btnForeignCurrUnits).Visible = false;
+                this.btnPrintSales.Visible = false;
+                this.btnForeignCurrUnits.Visible = false;
             }
 
             if (G_Type == 7 || G_Type == 9)

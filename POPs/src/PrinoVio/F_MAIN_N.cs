@@ -581,7 +581,7 @@ namespace PrinoVio
                     });
                     if (msgClicked)
                     {
-                        ((Form)this).Invoke((MethodInvoker)(() =>
+                        this.Invoke((MethodInvoker)(() =>
                         {
                             using (F_SELECT_HOLETIME_ORDERS f1 = new F_SELECT_HOLETIME_ORDERS(true))
                             {
@@ -637,7 +637,7 @@ namespace PrinoVio
                     });
                     if (msgClicked)
                     {
-                        ((Form)this).Invoke((MethodInvoker)(() =>
+                        this.Invoke((MethodInvoker)(() =>
                         {
                             using (POPs.ORDER.F_KITCHENREPRINT_ORDERS f1 = new POPs.ORDER.F_KITCHENREPRINT_ORDERS())
                             {
@@ -680,7 +680,7 @@ namespace PrinoVio
                     });
                     if (msgClicked)
                     {
-                        ((Form)this).Invoke((MethodInvoker)(() =>
+                        this.Invoke((MethodInvoker)(() =>
                         {
                             using (POPs.ORDER.F_CATERING_LIST f1 = new POPs.ORDER.F_CATERING_LIST(true))
                             {

@@ -228,7 +228,7 @@ namespace POPs.Settle
             // buttons.
             SetButtonLayout();
 
-            this.pnTop.Controls.Add((Control)this.posClock1);
+            this.pnTop.Controls.Add(this.posClock1);
             this.m_balance = _totalval;
             this.m_recno = _recno;
             clsConfig.getformat("110", ref this.m_strformat);

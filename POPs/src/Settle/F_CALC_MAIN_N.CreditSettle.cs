@@ -21,7 +21,7 @@ namespace POPs.Settle
         {
             // Any open pre-authorisation on this bill blocks card settlement before the terminal
             // dialog opens, so nothing is charged or written.
-            if (Convert.ToInt32(CheckPreAuthCount("")) > 0)
+            if (CheckPreAuthCount("") > 0)
             {
                 using (F_BAS_MESSAGE oFrm = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("5578")))
                 {
@@ -110,7 +110,7 @@ namespace POPs.Settle
             if (string.IsNullOrEmpty(payinfo.RecordNo))
                 strRecordno = "";
             else
-                strRecordno = payinfo.RecordNo.ToString();
+                strRecordno = payinfo.RecordNo;
 
             // The cash box comes from the delivering employee's staff bank when one exists.
             // Otherwise the terminal's configured cash box is used.
@@ -404,14 +404,14 @@ namespace POPs.Settle
                                 // of the plain message box for the same text.
                                 if (clsConfig.codevals("CF115", 20) == "1")
                                 {
-                                    using (ETC.F_CHANGE oFrm = new ETC.F_CHANGE(clsConfig.getmsg("2194"), "Cash Back : " + payinfo.Cashback.ToString(), 45F))
+                                    using (ETC.F_CHANGE oFrm = new ETC.F_CHANGE(clsConfig.getmsg("2194"), "Cash Back : " + payinfo.Cashback, 45F))
                                     {
                                         oFrm.ShowDialog(this);
                                     }
                                 }
                                 else
                                 {
-                                    using (F_BAS_MESSAGE oFrm = new F_BAS_MESSAGE(clsConfig.getmsg("2194"), "Cash Back : " + payinfo.Cashback.ToString(), 45F))
+                                    using (F_BAS_MESSAGE oFrm = new F_BAS_MESSAGE(clsConfig.getmsg("2194"), "Cash Back : " + payinfo.Cashback, 45F))
                                     {
                                         oFrm.ShowDialog(this);
                                     }
@@ -542,9 +542,7 @@ namespace POPs.Settle
                             // DialogResult is set to OK, which closes the settle form, only when
                             // InsertFinalPay reports success. Otherwise the form stays open with
                             // the balance at zero.
-                            bool flag = InsertFinalPay("CARD", payinfo, 0.00, "");
-
-                            if (flag == true)
+                            if (InsertFinalPay("CARD", payinfo, 0.00, ""))
                             {
                                 // The bill lines built for printing are handed back to the caller
                                 // through m_outcheck.

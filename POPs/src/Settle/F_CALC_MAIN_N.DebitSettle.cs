@@ -62,7 +62,7 @@ namespace POPs.Settle
                         // Cashback is the approved amount above what was applied to the check. For
                         // example, approved 50.00 with 40.00 paid gives 10.00 cashback. Zero or
                         // negative results store 0.
-                        dblRemainAmt = Convert.ToDouble(payinfo.ApprovedAmount) - Convert.ToDouble(payinfo.dpayed);
+                        dblRemainAmt = Convert.ToDouble(payinfo.ApprovedAmount) - payinfo.dpayed;
                         if (dblRemainAmt > 0)
                         {
                             payinfo.dCashback = dblRemainAmt;
@@ -106,7 +106,7 @@ namespace POPs.Settle
                 }
                 else
                 {
-                    strRecordNo = payinfo.RecordNo.ToString();
+                    strRecordNo = payinfo.RecordNo;
                 }
                 // The staff member's own cash drawer is used when one exists. Otherwise the
                 // station's configured drawer is used.

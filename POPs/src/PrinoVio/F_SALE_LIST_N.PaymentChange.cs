@@ -32,14 +32,14 @@ namespace PrinoVio
             {
                 return;
             }
-            PAYINFO pAYINFO = default(PAYINFO);
-            string text = ZENMETOR.Util.clsDBProcess.DBSelect("select count (SAC.pay_type) \r\n" +
+            PAYINFO payInfo = default(PAYINFO);
+            string debitPayCount = ZENMETOR.Util.clsDBProcess.DBSelect("select count (SAC.pay_type) \r\n" +
                 "from sale_ac SAC \r\n" +
                 "join  bas_d BD on BD.bash_code + Convert(varchar(10),BD.basd_code) = SAC.pay_type\r\n" +
                 "where hdate+hno = '" + grdRefund.Rows[grdRefund.Row]["[HDATE]"] + "'\r\n" +
                 "and recall_end is null and appamt >=0 and apptype not in ('2','4') \r\n" +
                 "and (pay_type = 'PY101' and apptype = '6') ");
-            if (text != "0")
+            if (debitPayCount != "0")
             {
                 using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1588"), clsConfig.getmsg("5921")))
                 {
@@ -55,8 +55,6 @@ namespace PrinoVio
                 }
                 return;
             }
-            ArrayList arrayList = new ArrayList();
-            ArrayList arrayList2 = new ArrayList();
             if (grdRefund.RowSel > 0)
             {
                 if (EndClosed(grdRefund.RowSel))
@@ -103,41 +101,41 @@ namespace PrinoVio
                 {
                     m_regempcode = clsUtil.getempno();
                 }
-                string text2 = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString();
-                string value = "";
-                string text3 = "";
-                string text4 = "";
-                double num = 0.0;
-                string text5 = "";
+                string saleKey = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString();
+                string paySno = "";
+                string query = "";
+                string payApptype = "";
+                double payAmount = 0.0;
+                string newPayKey = "";
 
-                string str = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8);
-                string pp = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8);
+                string hdate = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(0, 8);
+                string hno = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString().Substring(8);
 
                 int appCnt =
                     dtRefund.Rows
                     .OfType<System.Data.DataRow>()
                     .Where(m =>
-                        m["HHDATE"]?.ToString() == str &&
-                        m["HNO"]?.ToString() == pp)
+                        m["HHDATE"]?.ToString() == hdate &&
+                        m["HNO"]?.ToString() == hno)
                     .Select(m => clsUtil.str2int32(m["APPCNT"]))
                     .FirstOrDefault();
 
                 if (Convert.ToInt32(grdRefund.Rows[grdRefund.Row]["APPCNT"].ToString()) == 1)
                 {
-                    ArrayList arrayList3 = new ArrayList();
-                    string str2 = "";
+                    ArrayList payRows = new ArrayList();
+                    string payQuery = "";
 
-                    str2 += $" SELECT sno,pay_type+apptype, CAST(ROUND(appamt / ISNULL(CurrencyConvRate, 1) + ISNULL(CurrencyRoundOff, 0),  {DorteRel.Helper.Util.Round})  AS DECIMAL(18, 5)) as appamt from sale_ac" + Environment.NewLine;
-                    str2 = str2 + " WHERE  HDATE + HNO = '" + text2 + "'" + Environment.NewLine;
-                    str2 = str2 + " AND    ISNULL(CANCEL_SNO,'0') = '0' " + Environment.NewLine;
-                    str2 = str2 + " AND SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC " + Environment.NewLine;
-                    str2 = str2 + "					WHERE  HDATE+HNO = '" + text2 + "') ";
-                    ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(str2, arrayList3);
-                    foreach (string[] item in arrayList3)
+                    payQuery += $" SELECT sno,pay_type+apptype, CAST(ROUND(appamt / ISNULL(CurrencyConvRate, 1) + ISNULL(CurrencyRoundOff, 0),  {DorteRel.Helper.Util.Round})  AS DECIMAL(18, 5)) as appamt from sale_ac" + Environment.NewLine;
+                    payQuery = payQuery + " WHERE  HDATE + HNO = '" + saleKey + "'" + Environment.NewLine;
+                    payQuery = payQuery + " AND    ISNULL(CANCEL_SNO,'0') = '0' " + Environment.NewLine;
+                    payQuery = payQuery + " AND SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC " + Environment.NewLine;
+                    payQuery = payQuery + "					WHERE  HDATE+HNO = '" + saleKey + "') ";
+                    ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(payQuery, payRows);
+                    foreach (string[] item in payRows)
                     {
-                        value = item[0];
-                        text4 = item[1];
-                        num = clsUtil.clsRound(item[2]);
+                        paySno = item[0];
+                        payApptype = item[1];
+                        payAmount = clsUtil.clsRound(item[2]);
                     }
                 }
                 else
@@ -149,30 +147,30 @@ namespace PrinoVio
                     selectQuery.AppendLine("FROM SALE_AC SAC ");
                     selectQuery.AppendLine("LEFT JOIN BAS_D BD on BD.bash_code + Convert(varchar(10),BD.basd_code) = SAC.pay_type");
                     selectQuery.AppendLine("LEFT JOIN BAS_D FC on FC.bash_code + CAST(FC.BASD_CODE AS VARCHAR) = SAC.CurrencyCode AND SAC.CurrencyCode != 'FC100'");
-                    selectQuery.AppendLine("WHERE hdate+hno = '" + text2 + "'");
+                    selectQuery.AppendLine("WHERE hdate+hno = '" + saleKey + "'");
                     selectQuery.AppendLine("AND ISNULL(CANCEL_SNO,'0') = '0' ");
                     selectQuery.AppendLine("AND SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC ");
-                    selectQuery.AppendLine("WHERE HDATE+HNO = '" + text2 + "') ");
-                    StringBuilder stringBuilder = new StringBuilder();
-                    stringBuilder.AppendLine("SELECT COUNT(*)  FROM   SALE_AC SAC");
-                    stringBuilder.AppendLine("LEFT JOIN BAS_D BD on BD.bash_code + Convert(varchar(10),BD.basd_code) = SAC.pay_type");
-                    stringBuilder.AppendLine("WHERE hdate+hno = '" + text2 + "' AND   ISNULL(CANCEL_SNO,'0') = '0'");
-                    stringBuilder.AppendLine("AND   SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE  HDATE+HNO = '" + text2 + "')");
-                    string text8 = clsDBProcess.DBSelect(stringBuilder.ToString());
-                    if (clsUtil.str2int32(text8) > 0)
+                    selectQuery.AppendLine("WHERE HDATE+HNO = '" + saleKey + "') ");
+                    StringBuilder countQuery = new StringBuilder();
+                    countQuery.AppendLine("SELECT COUNT(*)  FROM   SALE_AC SAC");
+                    countQuery.AppendLine("LEFT JOIN BAS_D BD on BD.bash_code + Convert(varchar(10),BD.basd_code) = SAC.pay_type");
+                    countQuery.AppendLine("WHERE hdate+hno = '" + saleKey + "' AND   ISNULL(CANCEL_SNO,'0') = '0'");
+                    countQuery.AppendLine("AND   SNO NOT IN (SELECT CANCEL_SNO FROM SALE_AC WHERE  HDATE+HNO = '" + saleKey + "')");
+                    string payCount = clsDBProcess.DBSelect(countQuery.ToString());
+                    if (clsUtil.str2int32(payCount) > 0)
                     {
                         using (F_SELMOD_N f_SELMOD_N = new F_SELMOD_N(selectQuery.ToString(), null, new TABLEINFO()))
                         {
                             f_SELMOD_N.StartPosition = FormStartPosition.CenterParent;
-                            DialogResult dialogResult = f_SELMOD_N.ShowDialog(this);
-                            string[] array2 = (string[])f_SELMOD_N.GetResult();
-                            if (array2 == null)
+                            f_SELMOD_N.ShowDialog(this);
+                            string[] selected = (string[])f_SELMOD_N.GetResult();
+                            if (selected == null)
                             {
                                 return;
                             }
-                            value = array2[1];
-                            text4 = array2[2];
-                            num = clsUtil.str2float(array2[3]);
+                            paySno = selected[1];
+                            payApptype = selected[2];
+                            payAmount = clsUtil.str2float(selected[3]);
                         }
                     }
                     else
@@ -180,31 +178,31 @@ namespace PrinoVio
                         return;
                     }
                 }
-                if (text4 == "PY1011")
+                if (payApptype == "PY1011")
                 {
-                    DialogResult dialogResult2 = DialogResult.None;
-                    string a = CanVoid();
-                    if (a == "0")
+                    DialogResult voidResult = DialogResult.None;
+                    string canVoid = CanVoid();
+                    if (canVoid == "0")
                     {
                         bool isCreditIncl = false;
-                        dialogResult2 = clsSattleCommon.ProcessVoid(num, text2 + value, false, ref pAYINFO, ref isCreditIncl, F_VOID.showCardFormHandler);
+                        voidResult = clsSattleCommon.ProcessVoid(payAmount, saleKey + paySno, false, ref payInfo, ref isCreditIncl, F_VOID.showCardFormHandler);
                     }
                     else
                     {
-                        using (F_CALC_CARD_N f_CALC_CARD_N = new F_CALC_CARD_N(Tender_Type.CC, F_CALC_CARD_N.TTYPE.RETURN, num, text2 + value, false, "", "", decimal.Zero))
+                        using (F_CALC_CARD_N f_CALC_CARD_N = new F_CALC_CARD_N(Tender_Type.CC, F_CALC_CARD_N.TTYPE.RETURN, payAmount, saleKey + paySno, false, "", "", decimal.Zero))
                         {
-                            dialogResult2 = f_CALC_CARD_N.ShowDialog();
-                            pAYINFO = f_CALC_CARD_N.GetResult();
+                            voidResult = f_CALC_CARD_N.ShowDialog();
+                            payInfo = f_CALC_CARD_N.GetResult();
                         }
                     }
-                    if (dialogResult2 != DialogResult.OK)
+                    if (voidResult != DialogResult.OK)
                     {
                         return;
                     }
-                    text3 = "declare @newsno int" + Environment.NewLine +
+                    query = "declare @newsno int" + Environment.NewLine +
                             "declare @recno varchar(32) " + Environment.NewLine +
                             "select @newsno = isnull(max(sno),0)+1 from sale_ac " + Environment.NewLine +
-                            "where hdate+hno = '" + text2 + "'" + Environment.NewLine +
+                            "where hdate+hno = '" + saleKey + "'" + Environment.NewLine +
                             "insert into sale_ac " + Environment.NewLine +
                             "(HDATE,HNO,SNO," + Environment.NewLine +
                             "CASHBOX,PAY_GUBUN,PAY_TYPE," + Environment.NewLine +
@@ -216,24 +214,24 @@ namespace PrinoVio
                             "TIP_EMP,IDSTR,SETTLE_END,POS_ID, CANCEL_SNO, cardswip, CurrencyCode, CurrencyConvRate, CurrencyRoundOff, PREAUTHAMT)" + Environment.NewLine +
                             "select HDATE,HNO,@newsno," + Environment.NewLine +
                             "'" + clsConfig.getcashboxcode() + "','1',PAY_TYPE," + Environment.NewLine +
-                            "IDTYPE,'2','" + SqlText(pAYINFO.strappno) + "'," + Environment.NewLine +
+                            "IDTYPE,'2','" + SqlText(payInfo.strappno) + "'," + Environment.NewLine +
                             "appdate, APPAMT,AMT," + Environment.NewLine +
                             "VAT,TIP_AMT,EXPDATE," + Environment.NewLine +
                             "INMM,CARDNAME,CARDCOMPANY_CODE," + Environment.NewLine +
                             "COMPANYNO,'" + m_regempcode + "',getdate()," + Environment.NewLine +
-                            "TIP_EMP,'" + SqlText(pAYINFO.strcardno) + "',SETTLE_END,'" + clsUtil.getposid() + "', SNO, cardswip, CurrencyCode, CurrencyConvRate, CurrencyRoundOff, PREAUTHAMT from sale_ac " + Environment.NewLine +
-                            "where HDATE+HNO = '" + text2 + "' and SNO = '" + value + "'" + Environment.NewLine +
-                            "update sale_ac set recall_end ='1' where hdate+hno='" + text2 + "' and sno = '" + value + "'" + Environment.NewLine +
-                            "select '" + text2 + "'+convert(varchar(20),@newsno)";
+                            "TIP_EMP,'" + SqlText(payInfo.strcardno) + "',SETTLE_END,'" + clsUtil.getposid() + "', SNO, cardswip, CurrencyCode, CurrencyConvRate, CurrencyRoundOff, PREAUTHAMT from sale_ac " + Environment.NewLine +
+                            "where HDATE+HNO = '" + saleKey + "' and SNO = '" + paySno + "'" + Environment.NewLine +
+                            "update sale_ac set recall_end ='1' where hdate+hno='" + saleKey + "' and sno = '" + paySno + "'" + Environment.NewLine +
+                            "select '" + saleKey + "'+convert(varchar(20),@newsno)";
 
-                    text5 = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
+                    newPayKey = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(query);
                 }
                 else
                 {
-                    text3 = "declare @newsno int" + Environment.NewLine +
+                    query = "declare @newsno int" + Environment.NewLine +
                             "declare @recno varchar(32) " + Environment.NewLine +
                             "select @newsno = isnull(max(sno),0)+1 from sale_ac " + Environment.NewLine +
-                            "where hdate+hno = '" + text2 + "'" + Environment.NewLine +
+                            "where hdate+hno = '" + saleKey + "'" + Environment.NewLine +
                             "insert into sale_ac " + Environment.NewLine +
                             "(HDATE,HNO,SNO," + Environment.NewLine +
                             "CASHBOX,PAY_GUBUN,PAY_TYPE," + Environment.NewLine +
@@ -251,71 +249,70 @@ namespace PrinoVio
                             "INMM,CARDNAME,CARDCOMPANY_CODE," + Environment.NewLine +
                             "COMPANYNO,'" + m_regempcode + "',getdate()," + Environment.NewLine +
                             "TIP_EMP,IDSTR,SETTLE_END,'" + clsUtil.getposid() + "', SNO, cardswip, CurrencyCode, CurrencyConvRate, CurrencyRoundOff * -1, PREAUTHAMT * -1 from sale_ac " + Environment.NewLine +
-                            "where HDATE+HNO = '" + text2 + "' and SNO = '" + value + "'";
+                            "where HDATE+HNO = '" + saleKey + "' and SNO = '" + paySno + "'";
 
-                    StringBuilder stringBuilder2 = new StringBuilder();
-                    stringBuilder2.AppendLine("INSERT INTO [SALE_AC_POINTS] (HDATE, HNO, SNO, ITEM_SNO, POINTS)");
-                    stringBuilder2.AppendLine("SELECT HDATE, HNO, @newsno, ITEM_SNO, POINTS * -1 FROM SALE_AC_POINTS");
-                    stringBuilder2.AppendLine("WHERE HDATE+HNO = '" + text2 + "'");
+                    StringBuilder pointsQuery = new StringBuilder();
+                    pointsQuery.AppendLine("INSERT INTO [SALE_AC_POINTS] (HDATE, HNO, SNO, ITEM_SNO, POINTS)");
+                    pointsQuery.AppendLine("SELECT HDATE, HNO, @newsno, ITEM_SNO, POINTS * -1 FROM SALE_AC_POINTS");
+                    pointsQuery.AppendLine("WHERE HDATE+HNO = '" + saleKey + "'");
 
-                    if (text4 == "PY1003")
+                    if (payApptype == "PY1003")
                     {
-                        string text6 = clsConfig.codevals("CF110", 2);
-                        text6 = text6.Substring(0, 2) + ":" + text6.Substring(2, 2);
-                        text3 = text3 + "declare @cashgenno char(12)" + Environment.NewLine +
+                        string cashTime = clsConfig.codevals("CF110", 2);
+                        cashTime = cashTime.Substring(0, 2) + ":" + cashTime.Substring(2, 2);
+                        query = query + "declare @cashgenno char(12)" + Environment.NewLine +
                                 "declare @cashhdate char(8)" + Environment.NewLine +
                                 "declare @cashhno char(4)" + Environment.NewLine +
                                 "declare @cashamt numeric(11,3)" + Environment.NewLine +
-                                "select @cashgenno = DBO.F_HDATEHNO('CASH','" + text6 + "')" + Environment.NewLine +
+                                "select @cashgenno = DBO.F_HDATEHNO('CASH','" + cashTime + "')" + Environment.NewLine +
                                 "select @cashhdate = left(@cashgenno,8)" + Environment.NewLine +
                                 "select @cashhno = right(@cashgenno,4)" + Environment.NewLine +
                                 "select @cashamt =  AMT*(-1) from sale_ac where " + Environment.NewLine +
-                                "hdate + hno = '" + text2 + "' and sno ='" + value + "'" + Environment.NewLine +
+                                "hdate + hno = '" + saleKey + "' and sno ='" + paySno + "'" + Environment.NewLine +
                                 "insert into cash(hdate,hno,pos_id," + Environment.NewLine +
                                 "cashbox,cash_type,account_code," + Environment.NewLine +
                                 "amt,sale_id,sd,reg_empcode,reg_date) values" + Environment.NewLine +
                                 "(@cashhdate,@cashhno,'" + clsUtil.getposid() + "'" + Environment.NewLine +
                                 ",'" + clsConfig.getcashboxcode() + "','4','1101'," + Environment.NewLine +
-                                "@cashamt,'" + text2 + "',0," + Environment.NewLine +
+                                "@cashamt,'" + saleKey + "',0," + Environment.NewLine +
                                 "'" + m_regempcode + "',getdate())" + Environment.NewLine;
                     }
-                    DataRow[] array;
-                    text3 = text3 + "update sale_ac set recall_end ='1' where hdate+hno='" + text2 + "' and sno = '" + value + "'" + Environment.NewLine;
-                    array = dsDetail.Tables[1].Select("PAY_TYPE = 'PY103'");
+                    DataRow[] creditRows;
+                    query = query + "update sale_ac set recall_end ='1' where hdate+hno='" + saleKey + "' and sno = '" + paySno + "'" + Environment.NewLine;
+                    creditRows = dsDetail.Tables[1].Select("PAY_TYPE = 'PY103'");
 
                     switch (vncode.ToString())
                     {
                         case "VN200":
-                            foreach (DataRow creditRow in array)
+                            foreach (DataRow creditRow in creditRows)
                             {
                                 ZENMETOR.Util.clsDBProcess.DBExec(" update credit set us_amt=us_amt-" + creditRow["AMOUNT"].ToString() + " where credit_no = '" + SqlText(creditRow["IDSTR"]) + "' ");
                             }
                             break;
                         case "VN201":
-                            if (array.Length != 0)
+                            if (creditRows.Length != 0)
                             {
-                                VoidGiftCard(vncode, array[0]["APPNO"].ToString());
+                                VoidGiftCard(vncode, creditRows[0]["APPNO"].ToString());
                             }
                             break;
 
                     }
-                    text3 = text3 + "select '" + text2 + "'+convert(varchar(20),@newsno)" + Environment.NewLine;
-                    text5 = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(text3);
+                    query = query + "select '" + saleKey + "'+convert(varchar(20),@newsno)" + Environment.NewLine;
+                    newPayKey = ZENMETOR.Util.cGlobal.GetDBManager("RECALL").SelectQuery(query);
                 }
-                if (text5 != "")
+                if (newPayKey != "")
                 {
-                    ArrayList arrayList4 = new ArrayList();
-                    if (text4 == "PY1011")
+                    if (payApptype == "PY1011")
                     {
                         if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
-                            clsOrdCommon.Direct_MakeSaleBill(text5, false, PrintTypeEnum.REPRINT, pAYINFO);
-                            clsOrdCommon.Direct_MakeSaleBill(text2.Substring(0, 8), text2.Substring(8, 4), text5.Substring(12), PrintTypeEnum.REPRINT, 0.0, "", new TABLEINFO(), pAYINFO, ReceiptTypeEnum.Normal, clsUtil.getposid());
+                            clsOrdCommon.Direct_MakeSaleBill(newPayKey, false, PrintTypeEnum.REPRINT, payInfo);
+                            clsOrdCommon.Direct_MakeSaleBill(saleKey.Substring(0, 8), saleKey.Substring(8, 4), newPayKey.Substring(12), PrintTypeEnum.REPRINT, 0.0, "", new TABLEINFO(), payInfo, ReceiptTypeEnum.Normal, clsUtil.getposid());
                         }
                     }
                     else if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                     {
-                        clsOrdCommon.Direct_MakeSaleBill(text2.Substring(0, 8), text2.Substring(8, 4), text5.Substring(12), PrintTypeEnum.REPRINT, RemainBalance, vncode, new TABLEINFO(), pAYINFO, ReceiptTypeEnum.Normal, clsUtil.getposid());
+                        clsOrdCommon.Direct_MakeSaleBill(saleKey.Substring(0, 8), saleKey.Substring(8, 4), newPayKey.Substring(12), PrintTypeEnum.REPRINT, RemainBalance, vncode, new TABLEINFO(), payInfo, ReceiptTypeEnum.Normal, clsUtil.getposid());
                     }
                 }
                 else
@@ -324,38 +321,38 @@ namespace PrinoVio
                     return;
                 }
 
-                text3 = "declare @newsno int" + Environment.NewLine +
+                query = "declare @newsno int" + Environment.NewLine +
                         "declare @cashgenno char(12)" + Environment.NewLine +
                         "declare @cashhdate char(8)" + Environment.NewLine +
                         "declare @cashhno char(4)" + Environment.NewLine;
-                DialogResult dialogResult3 = DialogResult.None;
-                using (F_CALC_MAIN3 c_CALC_MAIN = new F_CALC_MAIN3(num, text2, m_regempcode))
+                DialogResult settleResult = DialogResult.None;
+                using (F_CALC_MAIN3 c_CALC_MAIN = new F_CALC_MAIN3(payAmount, saleKey, m_regempcode))
                 {
-                    dialogResult3 = c_CALC_MAIN.ShowDialog();
-                    if (dialogResult3 == DialogResult.OK)
+                    settleResult = c_CALC_MAIN.ShowDialog();
+                    if (settleResult == DialogResult.OK)
                     {
-                        foreach (string item2 in c_CALC_MAIN.GetQuery())
+                        foreach (string queryLine in c_CALC_MAIN.GetQuery())
                         {
-                            text3 += item2 + Environment.NewLine;
+                            query += queryLine + Environment.NewLine;
                         }
-                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(text3);
-                        StringBuilder stringBuilder3 = new StringBuilder();
-                        stringBuilder3.AppendLine("DECLARE @ADDPOINT NUMERIC(9, 2)");
-                        stringBuilder3.AppendLine("SELECT @ADDPOINT = DBO.F_CALCPOINT_REFUND('" + text2.Substring(0, 8) + "', '" + text2.Substring(8, 4) + "', '" + clsConfig.codevals("CF130", 8) + "')");
-                        stringBuilder3.AppendLine("UPDATE SALE_H SET SALETYPE = 'C', CAN_INSERT_INTEGRATION = 1, ADDPOINT = @ADDPOINT WHERE HDATE = '" + text2.Substring(0, 8) + "' AND HNO = '" + text2.Substring(8, 4) + "'");
-                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(stringBuilder3.ToString());
+                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(query);
+                        StringBuilder refundQuery = new StringBuilder();
+                        refundQuery.AppendLine("DECLARE @ADDPOINT NUMERIC(9, 2)");
+                        refundQuery.AppendLine("SELECT @ADDPOINT = DBO.F_CALCPOINT_REFUND('" + saleKey.Substring(0, 8) + "', '" + saleKey.Substring(8, 4) + "', '" + clsConfig.codevals("CF130", 8) + "')");
+                        refundQuery.AppendLine("UPDATE SALE_H SET SALETYPE = 'C', CAN_INSERT_INTEGRATION = 1, ADDPOINT = @ADDPOINT WHERE HDATE = '" + saleKey.Substring(0, 8) + "' AND HNO = '" + saleKey.Substring(8, 4) + "'");
+                        ZENMETOR.Util.cGlobal.GetDBManager("RECALL").ExecuteQuery(refundQuery.ToString());
                         clsOrdCommon.ClearCDPWait();
                         ArrayList billInfo = c_CALC_MAIN.GetBillInfo();
                         clsOrdCommon.Printout(billInfo);
 
                         if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {
-                            clsOrdCommon.Direct_MakeFinalCheck(text2.Substring(0, 8), text2.Substring(8, 4), "", default(PAYINFO), false, PrintTypeEnum.SALE, true, true, 0.0, "",
+                            clsOrdCommon.Direct_MakeFinalCheck(saleKey.Substring(0, 8), saleKey.Substring(8, 4), "", default(PAYINFO), false, PrintTypeEnum.SALE, true, true, 0.0, "",
                                 Convert.ToInt32(clsConfig.codevals("CF120", 3))
                                 );
                         }
 
-                        DorteRel.Repositories.SalesRepository.SendInvoiceToAccountingSoftware(text2.Substring(0, 8), text2.Substring(8, 4), Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Create);
+                        DorteRel.Repositories.SalesRepository.SendInvoiceToAccountingSoftware(saleKey.Substring(0, 8), saleKey.Substring(8, 4), Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Create);
                     }
                     else
                     {

@@ -157,8 +157,8 @@ namespace POPs.Settle
 		}
 		private void drawCardTypes(int page)
 		{
-			int num = this.TPCPS.ColumnCount * this.TPCPS.RowCount;
-			if (clsConfig.codevals("CP", true).Length < (page + 1) * num + 1)
+			int perPage = this.TPCPS.ColumnCount * this.TPCPS.RowCount;
+			if (clsConfig.codevals("CP", true).Length < (page + 1) * perPage + 1)
 			{
 				this.btnRight.Enabled = false;
 			}
@@ -174,23 +174,23 @@ namespace POPs.Settle
 			{
 				this.btnLeft.Enabled = false;
 			}
-			int num2 = 0;
-			int num3 = 0;
-			System.Data.DataRow[] array = clsConfig.codevals("CP", true);
-			for (int i = 0; i < array.Length; i++)
+			int btnNo = 0;
+			int cardIndex = 0;
+			System.Data.DataRow[] cards = clsConfig.codevals("CP", true);
+			for (int i = 0; i < cards.Length; i++)
 			{
-				System.Data.DataRow dataRow = array[i];
-				if (num3 >= page * num && num3 < (page + 1) * num)
+				System.Data.DataRow card = cards[i];
+				if (cardIndex >= page * perPage && cardIndex < (page + 1) * perPage)
 				{
-					num2++;
-					PBImgButton cubtn = (PBImgButton)this.TPCPS.Controls["btnCP" + num2.ToString()];
-					if (num3 < clsConfig.codevals("CP", true).Length)
+					btnNo++;
+					PBImgButton cubtn = (PBImgButton)this.TPCPS.Controls["btnCP" + btnNo.ToString()];
+					if (cardIndex < clsConfig.codevals("CP", true).Length)
 					{
-						cubtn.Text = dataRow["NAME"].ToString();
-						cubtn.Tag = dataRow["BASH_CODE"].ToString() + dataRow["BASD_CODE"].ToString();
+						cubtn.Text = card["NAME"].ToString();
+						cubtn.Tag = card["BASH_CODE"].ToString() + card["BASD_CODE"].ToString();
 						System.Threading.Tasks.Task.Run<Image>(delegate
 						{
-							return this.CardLogo(dataRow["FILED14"].ToString());
+							return this.CardLogo(card["FILED14"].ToString());
 						}).ContinueWith<Image>((System.Threading.Tasks.Task<Image> x) => cubtn.Image = x.Result, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 						cubtn.Enabled = true;
 					}
@@ -201,25 +201,25 @@ namespace POPs.Settle
 						cubtn.Image = null;
 						cubtn.Enabled = false;
 					}
-					if (num2 == this.m_ctlmaxidx)
+					if (btnNo == this.m_ctlmaxidx)
 					{
-						num3++;
+						cardIndex++;
 						break;
 					}
 				}
-				num3++;
+				cardIndex++;
 			}
-			if (num3 % num > 0)
+			if (cardIndex % perPage > 0)
 			{
-				while (num3 < (page + 1) * num)
+				while (cardIndex < (page + 1) * perPage)
 				{
-					num2 = num3 % num + 1;
-					PBImgButton pBImgButton = (PBImgButton)this.TPCPS.Controls["btnCP" + num2.ToString()];
-					pBImgButton.Text = string.Empty;
-					pBImgButton.Tag = null;
-					pBImgButton.Image = null;
-					pBImgButton.Enabled = false;
-					num3++;
+					btnNo = cardIndex % perPage + 1;
+					PBImgButton emptyBtn = (PBImgButton)this.TPCPS.Controls["btnCP" + btnNo.ToString()];
+					emptyBtn.Text = string.Empty;
+					emptyBtn.Tag = null;
+					emptyBtn.Image = null;
+					emptyBtn.Enabled = false;
+					cardIndex++;
 				}
 			}
 			if (this.btnCP1.Tag != null)
@@ -320,8 +320,8 @@ namespace POPs.Settle
 					if (this.cuidx == 1)
 					{
 						this.txtRECV.Text = this.txtRECV.Text + e.KeyPadStringValue;
-						double num = clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
-						if (num > this.m_dorgbal)
+						double received = clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
+						if (received > this.m_dorgbal)
 						{
 							this.txtRECV.Text = "";
 						}
@@ -343,10 +343,10 @@ namespace POPs.Settle
 		}
 		private void calcbal()
 		{
-			double num = clsUtil.str2float(this.lblOrgbal.Text, false);
-			double num2 = clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
-			double num4 = num - num2;
-			if (num4 < 0.0)
+			double orgBal = clsUtil.str2float(this.lblOrgbal.Text, false);
+			double received = clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
+			double afterBal = orgBal - received;
+			if (afterBal < 0.0)
 			{
 				if (this.isRefund)
 				{
@@ -355,11 +355,11 @@ namespace POPs.Settle
 					this.txtRECV.Text = "0";
 					return;
 				}
-				num4 = 0.0;
+				afterBal = 0.0;
 			}
-			this.m_payinfo.dafterbal = num4;
-			this.m_payinfo.dorgbal = num;
-			this.m_payinfo.dpayed = num2;
+			this.m_payinfo.dafterbal = afterBal;
+			this.m_payinfo.dorgbal = orgBal;
+			this.m_payinfo.dpayed = received;
 		}
 		private void txtRECV_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -371,14 +371,14 @@ namespace POPs.Settle
 		}
 		private void txtRECV_TextChanged(object sender, EventArgs e)
 		{
-			double num;
-			if (!double.TryParse(this.txtRECV.Text.Trim(), out num))
+			double received;
+			if (!double.TryParse(this.txtRECV.Text.Trim(), out received))
 			{
 				this.txtRECV.Text = "0.000";
 			}
-			double num2 = (this.lblOrgbal.Text == "") ? 0.0 : Convert.ToDouble(this.lblOrgbal.Text.Trim());
-			num = ((this.txtRECV.Text == "") ? 0.0 : Convert.ToDouble(this.txtRECV.Text.Trim()));
-			if (num > num2)
+			double orgBal = (this.lblOrgbal.Text == "") ? 0.0 : Convert.ToDouble(this.lblOrgbal.Text.Trim());
+			received = ((this.txtRECV.Text == "") ? 0.0 : Convert.ToDouble(this.txtRECV.Text.Trim()));
+			if (received > orgBal)
 			{
 				this.txtRECV.Text = "0";
 			}
@@ -418,11 +418,11 @@ namespace POPs.Settle
 			this.m_cp.Track2SS = ";";
 			this.m_cp.Track2ES = "=";
 			this.receivedStr += e.KeyChar.ToString();
-			int num = -100;
+			int trackResult = -100;
 			if (e.KeyChar.ToString() == this.m_cp.Track2ES)
 			{
-				num = this.m_cp.ParseTrack2(this.receivedStr);
-				if (num == 2)
+				trackResult = this.m_cp.ParseTrack2(this.receivedStr);
+				if (trackResult == 2)
 				{
 					this.txtCardNo.Text = this.m_cp.PAN.Right(4);
 					this.m_payinfo.Swiped = true;
@@ -459,31 +459,29 @@ namespace POPs.Settle
 				this.btnSendToTerminal.Enabled = false;
 				this.btnSendToTerminal.Text = clsConfig.getmsg(8016);
 				string gmodel = clsConfig.GetMODEL("T00");
-				string text = this.txtRECV.Text;
-				string text2 = gmodel;
-				if (text2 != null)
+				string amountText = this.txtRECV.Text;
+				if (gmodel != null)
 				{
-					if (text2 == "MD800" || text2 == "MD803" || text2 == "MD805" || text2 == "MD806" || text2 == "MD807")
+					if (gmodel == "MD800" || gmodel == "MD803" || gmodel == "MD805" || gmodel == "MD806" || gmodel == "MD807")
 					{
-						text = this.txtRECV.Text.Replace(".", "").Replace(",", "");
+						amountText = this.txtRECV.Text.Replace(".", "").Replace(",", "");
 					}
-					else if (text2 == "MD808")
+					else if (gmodel == "MD808")
 					{
 						decimal value;
 						decimal.TryParse(this.txtRECV.Text.Replace(",", ""), out value);
-						text = value.ToString("0.000").Replace(".", "");
+						amountText = value.ToString("0.000").Replace(".", "");
 					}
 				}
 				string refNo = this.AdditionalRefChar() + this.refNumber;
-				DorteRel.PayMethodProcessors.PurchaseResult purchaseObj = await this.payTerminal.SendPurchaseAsync(text, refNo, null);
+				DorteRel.PayMethodProcessors.PurchaseResult purchaseObj = await this.payTerminal.SendPurchaseAsync(amountText, refNo, null);
 				string pan = purchaseObj.Pan;
 				string authCode = purchaseObj.AuthCode;
 				if (string.IsNullOrWhiteSpace(pan) || string.IsNullOrWhiteSpace(authCode))
 				{
 					throw new Exception("Encountered an error during the purchase process");
 				}
-				text2 = gmodel;
-				if (text2 == "MD800" || text2 == "MD803")
+				if (gmodel == "MD800" || gmodel == "MD803")
 				{
 					pan = pan.Trim().Replace("\0", string.Empty);
 					authCode = authCode.Trim().Replace("\0", string.Empty);

@@ -91,10 +91,10 @@ namespace POPs.Settle
 
         private void F_GRATUITY_INPUT_Load(object sender, EventArgs e)
         {
-            // num is the number of decimal places used when rounding presets. num2 is computed
+            // decimals is the number of decimal places used when rounding presets. scale is computed
             // here but not read afterwards.
-            int num = Convert.ToInt32(clsConfig.codevals("FM101", 3));
-            int num2 = Convert.ToInt32(Math.Pow(10.0, (double)num));
+            int decimals = Convert.ToInt32(clsConfig.codevals("FM101", 3));
+            int scale = Convert.ToInt32(Math.Pow(10.0, (double)decimals));
             string format = "";
             clsConfig.getformat("110", ref format);
             // When CF150 field 4 is "1", the presets are fixed sums. They apply only if the
@@ -103,8 +103,8 @@ namespace POPs.Settle
             // fixed sums apply; with a bill of 40, percentages apply.
             if (clsConfig.codevals("CF150", 4) == "1")
             {
-                double num3 = Convert.ToDouble(clsConfig.codevals("CF150", 5));
-                if ((num3 == 0.0) || (num3 > this.m_orgval))
+                double threshold = Convert.ToDouble(clsConfig.codevals("CF150", 5));
+                if ((threshold == 0.0) || (threshold > this.m_orgval))
                 {
                     this.sAmt1 = Convert.ToDouble(clsConfig.codevals("CF150", 6));
                     this.sAmt2 = Convert.ToDouble(clsConfig.codevals("CF150", 7));
@@ -143,43 +143,43 @@ namespace POPs.Settle
                     return;
                 }
             }
-            string s = clsConfig.codevals("CF150", 1);
-            string str3 = clsConfig.codevals("CF150", 2);
-            string str4 = clsConfig.codevals("CF150", 3);
+            string percent1 = clsConfig.codevals("CF150", 1);
+            string percent2 = clsConfig.codevals("CF150", 2);
+            string percent3 = clsConfig.codevals("CF150", 3);
             // CF101 field 9 chooses the base for the percentage: the amount due when it is "1",
-            // otherwise _orgamt. For example, 15% of 42.00 gives 6.30, rounded to num places.
+            // otherwise _orgamt. For example, 15% of 42.00 gives 6.30, rounded to decimals places.
             if (clsConfig.codevals("CF101", 9) == "1")
             {
                 // A percentage string that str2int32 reads as zero or less hides its button. The
                 // rate itself is still parsed as a float, so a value like "12.5" keeps its
                 // fraction.
-                if (clsUtil.str2int32(s) > 0)
+                if (clsUtil.str2int32(percent1) > 0)
                 {
-                    this.sAmt1 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(s, false) / 100.0);
-                    this.sAmt1 = Math.Round(this.sAmt1, num);
-                    this.btnPercent1.Text = s + "% : " + this.sAmt1.ToString(format);
+                    this.sAmt1 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(percent1, false) / 100.0);
+                    this.sAmt1 = Math.Round(this.sAmt1, decimals);
+                    this.btnPercent1.Text = percent1 + "% : " + this.sAmt1.ToString(format);
                     this.btnPercent1.Visible = true;
                 }
                 else
                 {
                     this.btnPercent1.Visible = false;
                 }
-                if (clsUtil.str2int32(str3) > 0)
+                if (clsUtil.str2int32(percent2) > 0)
                 {
-                    this.sAmt2 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(str3, false) / 100.0);
-                    this.sAmt2 = Math.Round(this.sAmt2, num);
-                    this.btnPercent2.Text = str3 + "% : " + this.sAmt2.ToString(format);
+                    this.sAmt2 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(percent2, false) / 100.0);
+                    this.sAmt2 = Math.Round(this.sAmt2, decimals);
+                    this.btnPercent2.Text = percent2 + "% : " + this.sAmt2.ToString(format);
                     this.btnPercent2.Visible = true;
                 }
                 else
                 {
                     this.btnPercent2.Visible = false;
                 }
-                if (clsUtil.str2int32(str4) > 0)
+                if (clsUtil.str2int32(percent3) > 0)
                 {
-                    this.sAmt3 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(str4, false) / 100.0);
-                    this.sAmt3 = Math.Round(this.sAmt3, num);
-                    this.btnPercent3.Text = str4 + "% : " + this.sAmt3.ToString(format);
+                    this.sAmt3 = clsUtil.str2float(this.m_orgval, false) * (clsUtil.str2float(percent3, false) / 100.0);
+                    this.sAmt3 = Math.Round(this.sAmt3, decimals);
+                    this.btnPercent3.Text = percent3 + "% : " + this.sAmt3.ToString(format);
                     this.btnPercent3.Visible = true;
                 }
                 else
@@ -189,33 +189,33 @@ namespace POPs.Settle
             }
             else
             {
-                if (clsUtil.str2int32(s) > 0)
+                if (clsUtil.str2int32(percent1) > 0)
                 {
-                    this.sAmt1 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(s, false) / 100.0);
-                    this.sAmt1 = Math.Round(this.sAmt1, num);
-                    this.btnPercent1.Text = s + "% : " + this.sAmt1.ToString(format);
+                    this.sAmt1 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(percent1, false) / 100.0);
+                    this.sAmt1 = Math.Round(this.sAmt1, decimals);
+                    this.btnPercent1.Text = percent1 + "% : " + this.sAmt1.ToString(format);
                     this.btnPercent1.Visible = true;
                 }
                 else
                 {
                     this.btnPercent1.Visible = false;
                 }
-                if (clsUtil.str2int32(str3) > 0)
+                if (clsUtil.str2int32(percent2) > 0)
                 {
-                    this.sAmt2 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(str3, false) / 100.0);
-                    this.sAmt2 = Math.Round(this.sAmt2, num);
-                    this.btnPercent2.Text = str3 + "% : " + this.sAmt2.ToString(format);
+                    this.sAmt2 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(percent2, false) / 100.0);
+                    this.sAmt2 = Math.Round(this.sAmt2, decimals);
+                    this.btnPercent2.Text = percent2 + "% : " + this.sAmt2.ToString(format);
                     this.btnPercent2.Visible = true;
                 }
                 else
                 {
                     this.btnPercent2.Visible = false;
                 }
-                if (clsUtil.str2int32(str4) > 0)
+                if (clsUtil.str2int32(percent3) > 0)
                 {
-                    this.sAmt3 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(str4, false) / 100.0);
-                    this.sAmt3 = Math.Round(this.sAmt3, num);
-                    this.btnPercent3.Text = str4 + "% : " + this.sAmt3.ToString(format);
+                    this.sAmt3 = clsUtil.str2float(this.m_orgamt, false) * (clsUtil.str2float(percent3, false) / 100.0);
+                    this.sAmt3 = Math.Round(this.sAmt3, decimals);
+                    this.btnPercent3.Text = percent3 + "% : " + this.sAmt3.ToString(format);
                     this.btnPercent3.Visible = true;
                 }
                 else

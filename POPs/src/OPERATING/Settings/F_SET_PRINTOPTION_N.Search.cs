@@ -159,14 +159,14 @@ namespace POPs.OPERATING.Settings
                                     RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton pbIconRadioButton = control as RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton;
                                     if (pbIconRadioButton != null)
                                     {
-                                        pnlNewPanel.Controls.Add((Control)GenerateNewPBIconRadioButton(pbIconRadioButton, resources));
+                                        pnlNewPanel.Controls.Add(GenerateNewPBIconRadioButton(pbIconRadioButton, resources));
                                     }
                                     else
                                     {
                                         POSLabel lblLabelPanel = control as POSLabel;
                                         if (lblLabelPanel != null)
                                         {
-                                            pnlNewPanel.Controls.Add((Control)GenerateNewPOSLabel(lblLabelPanel, resources));
+                                            pnlNewPanel.Controls.Add(GenerateNewPOSLabel(lblLabelPanel, resources));
                                         }
 
                                     }
@@ -195,14 +195,14 @@ namespace POPs.OPERATING.Settings
                                     RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton pbIconRadioButton = control as RENRAVEL.CustomControl.CheckedButtons.PBIconRadioButton;
                                     if (pbIconRadioButton != null)
                                     {
-                                        pnlNewPanel.Controls.Add((Control)GenerateNewPBIconRadioButton(pbIconRadioButton, resources));
+                                        pnlNewPanel.Controls.Add(GenerateNewPBIconRadioButton(pbIconRadioButton, resources));
                                     }
                                     else
                                     {
                                         POSLabel lblLabelPanel = control as POSLabel;
                                         if (lblLabelPanel != null)
                                         {
-                                            pnlNewPanel.Controls.Add((Control)GenerateNewPOSLabel(lblLabelPanel, resources));
+                                            pnlNewPanel.Controls.Add(GenerateNewPOSLabel(lblLabelPanel, resources));
                                         }
 
                                     }

@@ -282,18 +282,18 @@ namespace POPs.OPERATING.Settings
             tabQuickServe.BackgroundImageLayout = ImageLayout.None;
             // The order of Controls.Add sets z-order: the control added first sits in front where
             // bounds overlap. Reordering these lines can change which control covers another.
-            tabQuickServe.Controls.Add((Control) pbLineTextPanel14);
-            tabQuickServe.Controls.Add((Control) lbl);
-            tabQuickServe.Controls.Add((Control) chkCustomerRecentOrderQS);
-            tabQuickServe.Controls.Add((Control) list_QServeAllowChangingOrderType);
-            tabQuickServe.Controls.Add((Control) groupBox1);
-            tabQuickServe.Controls.Add((Control) chkPersionAcceptingPayment_q);
-            tabQuickServe.Controls.Add((Control) chkInputQuantity_q);
-            tabQuickServe.Controls.Add((Control) chkInputGuest_q);
-            tabQuickServe.Controls.Add((Control) chkPersonOrdering_q);
-            tabQuickServe.Controls.Add((Control) chkEmployeeTip_q);
-            tabQuickServe.Controls.Add((Control) chkTipAdjustment_q);
-            tabQuickServe.Controls.Add((Control) chkManualTip_q);
+            tabQuickServe.Controls.Add(pbLineTextPanel14);
+            tabQuickServe.Controls.Add(lbl);
+            tabQuickServe.Controls.Add(chkCustomerRecentOrderQS);
+            tabQuickServe.Controls.Add(list_QServeAllowChangingOrderType);
+            tabQuickServe.Controls.Add(groupBox1);
+            tabQuickServe.Controls.Add(chkPersionAcceptingPayment_q);
+            tabQuickServe.Controls.Add(chkInputQuantity_q);
+            tabQuickServe.Controls.Add(chkInputGuest_q);
+            tabQuickServe.Controls.Add(chkPersonOrdering_q);
+            tabQuickServe.Controls.Add(chkEmployeeTip_q);
+            tabQuickServe.Controls.Add(chkTipAdjustment_q);
+            tabQuickServe.Controls.Add(chkManualTip_q);
             tabQuickServe.Location = new Point(4, 40);
             tabQuickServe.Name = "tabQuickServe";
             tabQuickServe.Padding = new Padding(3);
@@ -302,11 +302,11 @@ namespace POPs.OPERATING.Settings
             tabQuickServe.Text = "Quick Serve";
             pbLineTextPanel14.BackColor = Color.Transparent;
             pbLineTextPanel14.BaseColor = Color.Transparent;
-            pbLineTextPanel14.Controls.Add((Control) panel12);
-            pbLineTextPanel14.Controls.Add((Control) rdoQServeCloseEvenIfBalance);
-            pbLineTextPanel14.Controls.Add((Control) posLabel31);
-            pbLineTextPanel14.Controls.Add((Control) rdoQServeCloseAfterPaymentOrders);
-            pbLineTextPanel14.Controls.Add((Control) rdoQServeDontCloseOrders);
+            pbLineTextPanel14.Controls.Add(panel12);
+            pbLineTextPanel14.Controls.Add(rdoQServeCloseEvenIfBalance);
+            pbLineTextPanel14.Controls.Add(posLabel31);
+            pbLineTextPanel14.Controls.Add(rdoQServeCloseAfterPaymentOrders);
+            pbLineTextPanel14.Controls.Add(rdoQServeDontCloseOrders);
             pbLineTextPanel14.LineColor = Color.FromArgb(42, 42, 42);
             pbLineTextPanel14.LineWidth = 1f;
             // Fits inside the 982 × 588 tab: 528 + 444 = 972 and 355 + 220 = 575, leaving 10 and
@@ -320,11 +320,11 @@ namespace POPs.OPERATING.Settings
             // panel12. While it is hidden, Visible on any of those children reads false even
             // though only the panel was set.
             pbLineTextPanel14.Visible = false;
-            panel12.Controls.Add((Control) chQServeAutoCloseOpenOrders);
-            panel12.Controls.Add((Control) panel1);
-            panel12.Controls.Add((Control) tbQSeveAutoClosePeriod);
-            panel12.Controls.Add((Control) posLabel23);
-            panel12.Controls.Add((Control) posLabel22);
+            panel12.Controls.Add(chQServeAutoCloseOpenOrders);
+            panel12.Controls.Add(panel1);
+            panel12.Controls.Add(tbQSeveAutoClosePeriod);
+            panel12.Controls.Add(posLabel23);
+            panel12.Controls.Add(posLabel22);
             // Bottom edge at 137 + 80 = 217, inside the 220-pixel height of pbLineTextPanel14.
             panel12.Location = new Point(8, 137);
             panel12.Name = "panel12";
@@ -354,8 +354,8 @@ namespace POPs.OPERATING.Settings
             // 16 left edge, and panel3 is the 18 × 1 bottom edge at y 15, the last row of panel1's
             // 16-pixel height. Their anchors keep the lines on the left and bottom edges if panel1
             // is resized.
-            panel1.Controls.Add((Control) panel2);
-            panel1.Controls.Add((Control) panel3);
+            panel1.Controls.Add(panel2);
+            panel1.Controls.Add(panel3);
             panel1.Location = new Point(12, 4);
             panel1.Name = "panel1";
             panel1.Size = new Size(18, 16);
@@ -533,7 +533,7 @@ namespace POPs.OPERATING.Settings
             list_QServeAllowChangingOrderType.Name = "list_QServeAllowChangingOrderType";
             list_QServeAllowChangingOrderType.Size = new Size(439, 202);
             list_QServeAllowChangingOrderType.TabIndex = 459;
-            groupBox1.Controls.Add((Control) pbLineTextPanel8);
+            groupBox1.Controls.Add(pbLineTextPanel8);
             // Bottom edge is 146 + 96 = 242, the y of chkCustomerRecentOrderQS, so the two touch.
             // Moving either one needs the other moved to keep them apart.
             groupBox1.Location = new Point(10, 146);
@@ -547,10 +547,10 @@ namespace POPs.OPERATING.Settings
             pbLineTextPanel8.BaseColor = Color.Transparent;
             // chkCustomerInfoQS is added before posLabel14, so where the two overlap on the top
             // row the checkbox is in front of the label.
-            pbLineTextPanel8.Controls.Add((Control) rdoCustomerMandatoryQS);
-            pbLineTextPanel8.Controls.Add((Control) chkCustomerInfoQS);
-            pbLineTextPanel8.Controls.Add((Control) posLabel14);
-            pbLineTextPanel8.Controls.Add((Control) rdoCustomerOptionalQS);
+            pbLineTextPanel8.Controls.Add(rdoCustomerMandatoryQS);
+            pbLineTextPanel8.Controls.Add(chkCustomerInfoQS);
+            pbLineTextPanel8.Controls.Add(posLabel14);
+            pbLineTextPanel8.Controls.Add(rdoCustomerOptionalQS);
             pbLineTextPanel8.LineColor = Color.FromArgb(42, 42, 42);
             pbLineTextPanel8.LineWidth = 1f;
             // Leaves a 6-pixel margin inside the 476 × 96 group box: 6 + 464 = 470 on the right

@@ -89,8 +89,8 @@ namespace POPs.OPERATING.Settings
         private void SetProtocol()
         {
             this.cboProtocol.Items.Clear();
-            this.cboProtocol.Items.Add((object)1);
-            this.cboProtocol.Items.Add((object)2);
+            this.cboProtocol.Items.Add(1);
+            this.cboProtocol.Items.Add(2);
             this.cboProtocol.SelectedIndex = 0;
         }
 
@@ -156,7 +156,7 @@ namespace POPs.OPERATING.Settings
                 return;
             // Cast to int because the items are boxed ints; a boxed byte would never equal them
             // and the selection would not change.
-            this.cboProtocol.SelectedItem = (object)(int)this.ecrConfig.Protocol;
+            this.cboProtocol.SelectedItem = (int)this.ecrConfig.Protocol;
             this.txtEcrCurrCode.Text = this.ecrConfig.EcrCurrencyCode;
             this.txtEcrTillerUser.Text = this.ecrConfig.EcrTillerUserName;
             this.txtEcrTillerName.Text = this.ecrConfig.EcrTillerFullName;

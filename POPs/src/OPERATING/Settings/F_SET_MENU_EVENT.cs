@@ -690,7 +690,7 @@ namespace POPs.OPERATING.Settings
                     if (row.Index > 0 && (bool)(row[0]))
                     {
                         string item_code = ((DataRow)row.UserData)["ITEM_CODE"].ToString();
-                        string Rank = ((object)row[3]).ToString();
+                        string Rank = row[3].ToString();
                         string reason = txtbox_note.Text;
 
                         // 이벤트그룹아이템 삭제

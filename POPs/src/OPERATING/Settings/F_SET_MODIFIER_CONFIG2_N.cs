@@ -514,8 +514,8 @@ namespace POPs.OPERATING.Settings
             else if (e.Col == 2 || e.Col == 3)
             {
                 // A blank cell counts as 0 for the comparison.
-                object SELECT_MIN = (object)grdItem.GetData(e.Row, 2) ?? (object)0;
-                object SELECT_MAX = (object)grdItem.GetData(e.Row, 3) ?? (object)0;
+                object SELECT_MIN = grdItem.GetData(e.Row, 2) ?? 0;
+                object SELECT_MAX = grdItem.GetData(e.Row, 3) ?? 0;
 
                 if (SELECT_MIN != null && SELECT_MAX != null)
                 {

@@ -91,7 +91,7 @@ namespace POPs.OPERATING.Settings
 
 
 
-                            foreach (Control Lapcontrol in ((Control)lapAge)?.Controls)
+                            foreach (Control Lapcontrol in lapAge?.Controls)
                             {
                                 /********************* add all Lables ******************/
                                 if (Lapcontrol as POSLabel != null) {

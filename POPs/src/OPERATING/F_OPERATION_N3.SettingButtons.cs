@@ -131,7 +131,7 @@ namespace POPs.OPERATING
                     // retry that the user answers with OK nests another call, so the chain ends
                     // only when a prompt is answered with anything but OK or the e-mail dialog
                     // opens.
-                    this.btnEmail_MouseClick((object)null, (MouseEventArgs)null);
+                    this.btnEmail_MouseClick(null, null);
                 }
             }
         }

@@ -199,7 +199,7 @@ namespace POPs.OPERATING.Codes
             this.chkRunSDCStartup.Size = new Size(322, 32);
             this.chkRunSDCStartup.TabIndex = 20041;
             this.chkRunSDCStartup.Tag = "100";
-            this.chkRunSDCStartup.TagEx = (object)null;
+            this.chkRunSDCStartup.TagEx = null;
             this.chkRunSDCStartup.Text = "Run SDC when windows startup";
             this.chkRunSDCStartup.TextAlign = ContentAlignment.MiddleLeft;
             this.chkUseSDC.BackColor = Color.Transparent;
@@ -217,7 +217,7 @@ namespace POPs.OPERATING.Codes
             this.chkUseSDC.Size = new Size(322, 31);
             this.chkUseSDC.TabIndex = 20040;
             this.chkUseSDC.Tag = "100";
-            this.chkUseSDC.TagEx = (object)null;
+            this.chkUseSDC.TagEx = null;
             this.chkUseSDC.Text = "Use SDC";
             this.chkUseSDC.TextAlign = ContentAlignment.MiddleLeft;
             this.chkUseSDC.CheckedChanged += new EventHandler(this.chkUseSDC_CheckedChanged);

@@ -118,7 +118,7 @@ namespace POPs.OPERATING.Operations
                     // equals one; "12" is rejected if "3125" is taken.
                     if (!usedPasswords.Contains(candidateText))
                     {
-                        dataTable.Rows.Add((object)candidateText);
+                        dataTable.Rows.Add(candidateText);
                         ++count;
                     }
                     else
@@ -142,7 +142,7 @@ namespace POPs.OPERATING.Operations
             for (int rowIndex = 0; rowIndex < 10; ++rowIndex)
             {
                 this.pwGridView.Rows.Add();
-                this.pwGridView.Rows[rowIndex].Cells[0].Value = (object)aTable.Rows[rowIndex]["Password"].ToString();
+                this.pwGridView.Rows[rowIndex].Cells[0].Value = aTable.Rows[rowIndex]["Password"].ToString();
             }
         }
 
@@ -387,17 +387,17 @@ namespace POPs.OPERATING.Operations
             this.pwBoundaryBox.FormattingEnabled = true;
             this.pwBoundaryBox.Items.AddRange(new object[11]
             {
-            (object) "All",
-            (object) "0000~0999",
-            (object) "1000~1999",
-            (object) "2000~2999",
-            (object) "3000~3999",
-            (object) "4000~4999",
-            (object) "5000~5999",
-            (object) "6000~6999",
-            (object) "7000~7999",
-            (object) "8000~8999",
-            (object) "9000~9999"
+            "All",
+            "0000~0999",
+            "1000~1999",
+            "2000~2999",
+            "3000~3999",
+            "4000~4999",
+            "5000~5999",
+            "6000~6999",
+            "7000~7999",
+            "8000~8999",
+            "9000~9999"
             });
             this.pwBoundaryBox.Location = new Point(33, 46);
             this.pwBoundaryBox.Name = "pwBoundaryBox";

@@ -90,7 +90,7 @@ namespace POPs.OPERATING.Operations
 		public F_OPER_EMPPAYOPTION_N()
         {
 			InitializeComponent();
-			((RadioButton)rdoWeeklyOvertime).Checked = true;
+			rdoWeeklyOvertime.Checked = true;
 			try
 			{
 				// The lists must be filled before LoadDataSetting, because it selects values and
@@ -115,10 +115,10 @@ namespace POPs.OPERATING.Operations
 
 		private void LoadPayIntervalWeekList()
 		{
-			((ComboBox)cbPayIntervalWeek).Items.Add((object)"1");
-			((ComboBox)cbPayIntervalWeek).Items.Add((object)"2");
-			((ComboBox)cbPayIntervalWeek).Items.Add((object)"4");
-			((ListControl)cbPayIntervalWeek).SelectedIndex = 0;
+			cbPayIntervalWeek.Items.Add("1");
+			cbPayIntervalWeek.Items.Add("2");
+			cbPayIntervalWeek.Items.Add("4");
+			cbPayIntervalWeek.SelectedIndex = 0;
 		}
 
 		/// <summary>
@@ -185,9 +185,9 @@ namespace POPs.OPERATING.Operations
 				7,
 				clsConfig.getmsg("1212")
 			});
-			((ComboBox)cbFirstDayOfWeek).DataSource = dataTable;
-			((ListControl)cbFirstDayOfWeek).ValueMember = "ID";
-			((ListControl)cbFirstDayOfWeek).DisplayMember = "NAME";
+			cbFirstDayOfWeek.DataSource = dataTable;
+			cbFirstDayOfWeek.ValueMember = "ID";
+			cbFirstDayOfWeek.DisplayMember = "NAME";
 		}
 
 		private void LoadDataSetting()
@@ -200,28 +200,28 @@ namespace POPs.OPERATING.Operations
 			DataTable dataTable = new DataTable();
 			if (cGlobal.GetDBManager("COMMON").SelectQuery(stringBuilder.ToString(), dataTable))
 			{
-				((ListControl)cbFirstDayOfWeek).SelectedValue = (object)dataTable.Rows[0]["FILED1"].ToString();
-				((ListControl)cbPayIntervalWeek).SelectedIndex = cbPayIntervalWeek_Selected(dataTable.Rows[0]["FILED2"].ToString());
+				cbFirstDayOfWeek.SelectedValue = dataTable.Rows[0]["FILED1"].ToString();
+				cbPayIntervalWeek.SelectedIndex = cbPayIntervalWeek_Selected(dataTable.Rows[0]["FILED2"].ToString());
 				txtWeeklyOverTimeHours.Text = dataTable.Rows[0]["FILED3"].ToString();
-				((PBCheckedButton)chkUseScheduledBreak).Checked = ((dataTable.Rows[0]["FILED4"].ToString() == "1") ? 1 : 0) != 0;
-				((RadioButton)rdoWeeklyOvertime).Checked = ((dataTable.Rows[0]["FILED5"].ToString() == "0") ? 1 : 0) != 0;
-				if (((RadioButton)rdoWeeklyOvertime).Checked)
+				chkUseScheduledBreak.Checked = ((dataTable.Rows[0]["FILED4"].ToString() == "1") ? 1 : 0) != 0;
+				rdoWeeklyOvertime.Checked = ((dataTable.Rows[0]["FILED5"].ToString() == "0") ? 1 : 0) != 0;
+				if (rdoWeeklyOvertime.Checked)
 				{
-					((RadioButton)rdoDailyOvertime).Checked = false;
+					rdoDailyOvertime.Checked = false;
 				}
 				else
 				{
-					((RadioButton)rdoDailyOvertime).Checked = true;
+					rdoDailyOvertime.Checked = true;
 				}
-				((PBCheckedButton)chkDoubleTimeAfter12thHours).Checked = ((dataTable.Rows[0]["FILED6"].ToString() == "1") ? 1 : 0) != 0;
-				((PBCheckedButton)chk7thWorkingDayOTDT).Checked = ((dataTable.Rows[0]["FILED7"].ToString() == "1") ? 1 : 0) != 0;
+				chkDoubleTimeAfter12thHours.Checked = ((dataTable.Rows[0]["FILED6"].ToString() == "1") ? 1 : 0) != 0;
+				chk7thWorkingDayOTDT.Checked = ((dataTable.Rows[0]["FILED7"].ToString() == "1") ? 1 : 0) != 0;
 				txtDailyRegularWorkingHour.Text = dataTable.Rows[0]["FILED8"].ToString();
 			}
 		}
 
 		private void rdoWeeklyOvertime_CheckedChanged(object sender, EventArgs e)
 		{
-			if (((RadioButton)rdoWeeklyOvertime).Checked)
+			if (rdoWeeklyOvertime.Checked)
 			{
 				pnDailyOC.Enabled = false;
 			}
@@ -244,7 +244,7 @@ namespace POPs.OPERATING.Operations
 			}
 			using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1803"), clsConfig.getmsg("5773"), clsConfig.getmsg("5774"), clsConfig.getmsg("1154")))
 			{
-				if (((Form)f_BAS_MESSAGE).ShowDialog() == DialogResult.OK)
+				if (f_BAS_MESSAGE.ShowDialog() == DialogResult.OK)
 				{
 					if (SavePayroll())
 					{
@@ -274,9 +274,9 @@ namespace POPs.OPERATING.Operations
 			{
 				using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE("", clsConfig.getmsg("1000")))
 				{
-					((Form)f_BAS_MESSAGE).ShowDialog();
+					f_BAS_MESSAGE.ShowDialog();
 				}
-				((Control)cbFirstDayOfWeek).Focus();
+				cbFirstDayOfWeek.Focus();
 				// Retakes the snapshot after a successful save, so a later close sees no changes
 				// and does not prompt again.
 				m_listControl = OperationsUtil.GetControl(this);
@@ -285,7 +285,7 @@ namespace POPs.OPERATING.Operations
 			{
 				using (F_BAS_MESSAGE f_BAS_MESSAGE2 = new F_BAS_MESSAGE("", clsConfig.getmsg("5638")))
 				{
-					((Form)f_BAS_MESSAGE2).ShowDialog();
+					f_BAS_MESSAGE2.ShowDialog();
 				}
 			}
 			return m_success;
@@ -306,18 +306,18 @@ namespace POPs.OPERATING.Operations
 			// Only updates the existing row, so this screen never creates it.
 			stringBuilder.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = '117' ");
 			SqlCommand sqlCommand = new SqlCommand();
-			sqlCommand.Parameters.AddWithValue("@filed1", (object)SqlDbType.NVarChar).Value = (object)((ListControl)cbFirstDayOfWeek).SelectedValue.ToString();
+			sqlCommand.Parameters.AddWithValue("@filed1", SqlDbType.NVarChar).Value = cbFirstDayOfWeek.SelectedValue.ToString();
 			// Saves the item text rather than its index, so cbPayIntervalWeek_Selected can map it
 			// back on the next load.
-			sqlCommand.Parameters.AddWithValue("@filed2", (object)SqlDbType.NVarChar).Value = (object)((ComboBox)cbPayIntervalWeek).SelectedItem.ToString();
-			sqlCommand.Parameters.AddWithValue("@filed3", (object)SqlDbType.NVarChar).Value = (object)txtWeeklyOverTimeHours.Text.Trim();
+			sqlCommand.Parameters.AddWithValue("@filed2", SqlDbType.NVarChar).Value = cbPayIntervalWeek.SelectedItem.ToString();
+			sqlCommand.Parameters.AddWithValue("@filed3", SqlDbType.NVarChar).Value = txtWeeklyOverTimeHours.Text.Trim();
 			// Checkbox and radio states are stored as "0" or "1", which is what LoadDataSetting
 			// compares against.
-			sqlCommand.Parameters.AddWithValue("@filed4", (object)SqlDbType.NVarChar).Value = (object)Convert.ToInt32(((PBCheckedButton)chkUseScheduledBreak).Checked);
-			sqlCommand.Parameters.AddWithValue("@filed5", (object)SqlDbType.NVarChar).Value = (object)Convert.ToInt32(((RadioButton)rdoDailyOvertime).Checked);
-			sqlCommand.Parameters.AddWithValue("@filed6", (object)SqlDbType.NVarChar).Value = (object)Convert.ToInt32(((PBCheckedButton)chkDoubleTimeAfter12thHours).Checked);
-			sqlCommand.Parameters.AddWithValue("@filed7", (object)SqlDbType.NVarChar).Value = (object)Convert.ToInt32(((PBCheckedButton)chk7thWorkingDayOTDT).Checked);
-			sqlCommand.Parameters.AddWithValue("@filed8", (object)SqlDbType.NVarChar).Value = (object)txtDailyRegularWorkingHour.Text.Trim();
+			sqlCommand.Parameters.AddWithValue("@filed4", SqlDbType.NVarChar).Value = Convert.ToInt32(chkUseScheduledBreak.Checked);
+			sqlCommand.Parameters.AddWithValue("@filed5", SqlDbType.NVarChar).Value = Convert.ToInt32(rdoDailyOvertime.Checked);
+			sqlCommand.Parameters.AddWithValue("@filed6", SqlDbType.NVarChar).Value = Convert.ToInt32(chkDoubleTimeAfter12thHours.Checked);
+			sqlCommand.Parameters.AddWithValue("@filed7", SqlDbType.NVarChar).Value = Convert.ToInt32(chk7thWorkingDayOTDT.Checked);
+			sqlCommand.Parameters.AddWithValue("@filed8", SqlDbType.NVarChar).Value = txtDailyRegularWorkingHour.Text.Trim();
 			sqlCommand.CommandText = stringBuilder.ToString();
 			if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sqlCommand))
 			{
@@ -344,18 +344,18 @@ namespace POPs.OPERATING.Operations
 		{
 			if (pnDailyOC.Enabled)
 			{
-				((Control)lb1).BackColor = Color.OrangeRed;
-				((Control)lb4).BackColor = Color.Navy;
-				((Control)chkDoubleTimeAfter12thHours).ForeColor = Color.Navy;
-				((Control)chk7thWorkingDayOTDT).ForeColor = Color.Navy;
+				lb1.BackColor = Color.OrangeRed;
+				lb4.BackColor = Color.Navy;
+				chkDoubleTimeAfter12thHours.ForeColor = Color.Navy;
+				chk7thWorkingDayOTDT.ForeColor = Color.Navy;
 				pnDailyOC.LineColor = Color.FromArgb(68, 111, 243);
 			}
 			else
 			{
-				((Control)lb1).BackColor = Color.FromArgb(85, 85, 85);
-				((Control)lb4).BackColor = Color.FromArgb(85, 85, 85);
-				((Control)chkDoubleTimeAfter12thHours).ForeColor = Color.FromArgb(85, 85, 85);
-				((Control)chk7thWorkingDayOTDT).ForeColor = Color.FromArgb(85, 85, 85);
+				lb1.BackColor = Color.FromArgb(85, 85, 85);
+				lb4.BackColor = Color.FromArgb(85, 85, 85);
+				chkDoubleTimeAfter12thHours.ForeColor = Color.FromArgb(85, 85, 85);
+				chk7thWorkingDayOTDT.ForeColor = Color.FromArgb(85, 85, 85);
 				pnDailyOC.LineColor = Color.FromArgb(85, 85, 85);
 			}
 		}
@@ -375,9 +375,9 @@ namespace POPs.OPERATING.Operations
 			TextBox textBox = (TextBox)sender;
 			// Clears any value below 1. Together with MaxLength 3, this keeps the hour fields
 			// empty or within 1 to 999.
-			if (textBox.Text != "" && Convert.ToInt32(((Control)textBox).Text.Trim()) < 1)
+			if (textBox.Text != "" && Convert.ToInt32(textBox.Text.Trim()) < 1)
 			{
-				((Control)textBox).Text = "";
+				textBox.Text = "";
 			}
 		}
 

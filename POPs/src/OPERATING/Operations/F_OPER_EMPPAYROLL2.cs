@@ -176,7 +176,7 @@ namespace POPs.OPERATING.Operations
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float(PayRate, false).ToString(), false)} ");
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(PayType, false)} ");
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL((grdRLIST.Rows[i]["OvertimeType"])?.ToString(), true)} ");
-                        sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float((object)fOTPayRate, false).ToString(), false)} ");
+                        sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float(fOTPayRate, false).ToString(), false)} ");
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float((grdRLIST.Rows[i]["DailyHours"])?.ToString(), false).ToString(), false)} ");
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float((grdRLIST.Rows[i]["WorkDays"])?.ToString(), false).ToString(), false)} ");
                         sbqry.AppendLine($",{DorteRel.Helper.Util.GetValueOrNULL(clsUtil.str2float((grdRLIST.Rows[i]["HoursWorked"])?.ToString(), false).ToString(), false)} ");

@@ -452,10 +452,10 @@ public partial class F_MAIN_ENDOFSHIFT : POSForm
 		c1DockingTab1.VisualStyle = VisualStyle.Office2007Silver;
 		c1DockingTab1.VisualStyleBase = VisualStyle.Office2007Silver;
 		tabCashInOut.Controls.Add(panel3);
-		((Control)(object)tabCashInOut).Location = new Point(1, 106);
+		((Control)tabCashInOut).Location = new Point(1, 106);
 		tabCashInOut.Name = "tabCashInOut";
 		tabCashInOut.Size = new Size(465, 389);
-		((Control)(object)tabCashInOut).TabIndex = 0;
+		((Control)tabCashInOut).TabIndex = 0;
 		tabCashInOut.Tag = "5186";
 		tabCashInOut.Text = "Cash In/Out";
 		panel3.BackColor = Color.Ivory;

@@ -21,7 +21,7 @@ namespace POPs.OPERATING.Reports
             chkFGiftCardSummary.Size = new System.Drawing.Size(236, 18);
             chkFGiftCardSummary.TabIndex = 605;
             chkFGiftCardSummary.TabStop = false;
-            chkFGiftCardSummary.TagEx = ((object)(null));
+            chkFGiftCardSummary.TagEx = null;
             chkFGiftCardSummary.Text = "G. Gift Card Summary";
             chkFGiftCardSummary.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             chkFGiftCardSummary.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chkSectionPrint_MouseClick);

@@ -149,7 +149,7 @@ namespace POPs.OPERATING.Reports
                 var children = this.FindAllChildrenByType<POSGrid>().ToList();
                 // Grids are rebuilt on every query, so old grids are removed first; without this,
                 // each refresh would stack another grid in the layout.
-                children.ForEach(x => ((Control)x).Parent.RemoveControl((Control)x));
+                children.ForEach(x => x.Parent.RemoveControl(x));
 
                 // Flags true,true,false,false ask for the six summary tables read below by index;
                 // their order is Tables[0..5] as assigned.

@@ -130,7 +130,7 @@ namespace POPs.OPERATING.Reports
                     Row row = grdReport.Rows.Add();
                     row["Provider"] = r["NAME"]?.ToString();
                     // Boxed as int so the order count is stored as a number rather than as text.
-                    row["OrdCount"] = (object)clsUtil.str2int32(r["OrdersCount"]?.ToString()); 
+                    row["OrdCount"] = clsUtil.str2int32(r["OrdersCount"]?.ToString()); 
                     // The displayed amounts are formatted from the raw parsed values, not the
                     // rounded locals above, so PriceFormat alone decides the shown precision.
                     row["LocalPay"] = clsUtil.str2float(r["LocalPayment"]?.ToString()).ToString(POPs.UTIL.PME_Common.PriceFormat);

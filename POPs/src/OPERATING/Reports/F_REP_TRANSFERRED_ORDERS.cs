@@ -63,8 +63,8 @@ namespace POPs.OPERATING.Reports
 		public F_REP_TRANSFERRED_ORDERS()
 		{
 			InitializeComponent();
-			InitFooterStyle("TotalHeader", (POSGrid)(object)grdHeader);
-			InitFooterStyle("TotalDetails", (POSGrid)(object)grdDetail);
+			InitFooterStyle("TotalHeader", grdHeader);
+			InitFooterStyle("TotalDetails", grdDetail);
 			pnlCenter.SendToBack();
 			VisiblePanel(true, true, true);
 			btnPrint.Visible = false;
@@ -97,7 +97,7 @@ namespace POPs.OPERATING.Reports
 		{
 			// Both text filters are trimmed, so whitespace-only input behaves like an empty
 			// filter.
-			LoadGrid(lbFrom.Text, lbTo.Text, (POSGrid)(object)grdHeader, (POSGrid)(object)grdDetail, new QueryFilterCollection().AddFilter(new InvoiceNumberQueryFilter(txtInvNo.Text.Trim())).AddFilter(new TicketNumberQueryFilter(tbTicketNo.Text.Trim())), chkSubmenu.Checked, TimeSelected);
+			LoadGrid(lbFrom.Text, lbTo.Text, grdHeader, grdDetail, new QueryFilterCollection().AddFilter(new InvoiceNumberQueryFilter(txtInvNo.Text.Trim())).AddFilter(new TicketNumberQueryFilter(tbTicketNo.Text.Trim())), chkSubmenu.Checked, TimeSelected);
 		}
 
 		private void BtnEventList()
@@ -117,7 +117,7 @@ namespace POPs.OPERATING.Reports
 		{
 			// The first two columns are passed separately to the column picker, keeping them out
 			// of the user's hide/show choices.
-			SelectColumnsToShow((POSGrid)(object)grdHeader, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.OfType<Column>((System.Collections.IEnumerable)((C1FlexGridBase)grdHeader).Cols), 2)));
+			SelectColumnsToShow(grdHeader, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.OfType<Column>((System.Collections.IEnumerable)((C1FlexGridBase)grdHeader).Cols), 2)));
 		}
 
 		private void btnSendEmail_MouseClick(object sender, MouseEventArgs e)
@@ -134,13 +134,13 @@ namespace POPs.OPERATING.Reports
 				// Flattens the header and its per-order details into one table on the hidden
 				// posGrid1, which is what gets emailed; Row is set to -1 first so selection
 				// changes during the join do not redraw the detail grid.
-				DataTable dataSource = MenuUtil.JoinTwoGrids((POSGrid)(object)grdHeader, (POSGrid)(object)grdDetail, 4, true, true, true);
-				((C1FlexGridBase)posGrid1).DataSource = (object)dataSource;
-				POPs.UTIL.PME_Common.HideColumnHandler((POSGrid)(object)posGrid1);
+				DataTable dataSource = MenuUtil.JoinTwoGrids(grdHeader, grdDetail, 4, true, true, true);
+				((C1FlexGridBase)posGrid1).DataSource = dataSource;
+				POPs.UTIL.PME_Common.HideColumnHandler(posGrid1);
 				// Slashes in the report title are replaced because the title becomes part of the
 				// attachment file name; the timestamp suffix is to the minute, e.g.
 				// title_202401311545.
-				ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("7596").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), (POSGrid)(object)posGrid1, clsConfig.getmsg("7596"), lbFrom.Text, lbTo.Text, false);
+				ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("7596").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), posGrid1, clsConfig.getmsg("7596"), lbFrom.Text, lbTo.Text, false);
 			}
 			catch
 			{
@@ -283,10 +283,10 @@ namespace POPs.OPERATING.Reports
 				((C1FlexGridBase)grdHeader).Row = -1;
 				// Same flattening as the email path; the hidden posGrid1 is the grid written to
 				// file, not the visible ones.
-				DataTable dataSource = MenuUtil.JoinTwoGrids((POSGrid)(object)grdHeader, (POSGrid)(object)grdDetail, 4, true, true, true);
-				((C1FlexGridBase)posGrid1).DataSource = (object)dataSource;
-				POPs.UTIL.PME_Common.HideColumnHandler((POSGrid)(object)posGrid1);
-				MenuUtil.SaveGridToFiles((POSGrid)(object)posGrid1, clsConfig.getmsg("7596") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, clsConfig.getmsg("7596"), lbFrom.Text, lbTo.Text, false, (List<CellRange>)null, false, false, false);
+				DataTable dataSource = MenuUtil.JoinTwoGrids(grdHeader, grdDetail, 4, true, true, true);
+				((C1FlexGridBase)posGrid1).DataSource = dataSource;
+				POPs.UTIL.PME_Common.HideColumnHandler(posGrid1);
+				MenuUtil.SaveGridToFiles(posGrid1, clsConfig.getmsg("7596") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, clsConfig.getmsg("7596"), lbFrom.Text, lbTo.Text, false, (List<CellRange>)null, false, false, false);
 			}
 			catch
 			{
@@ -656,28 +656,28 @@ namespace POPs.OPERATING.Reports
 			txtInvNo.TabIndex = 20022;
 			txtInvNo.TextChanged += new EventHandler(txtInvNo_TextChanged);
 			btnRight.BackColor = Color.Transparent;
-			((Control)btnRight).BackgroundImage = (System.Drawing.Image)(object)NResource.btnRight_on;
+			((Control)btnRight).BackgroundImage = NResource.btnRight_on;
 			btnRight.DisableForeColor = Color.DimGray;
-			btnRight.DisableImage = (System.Drawing.Image)(object)NResource.btnRight_off;
+			btnRight.DisableImage = NResource.btnRight_off;
 			btnRight.LanguageID = "";
 			btnRight.Location = new System.Drawing.Point(940, 638);
 			btnRight.Margin = new Padding(0);
 			btnRight.MouseDownForeColor = Color.White;
-			btnRight.MouseDownImage = (System.Drawing.Image)(object)NResource.btnRight_click;
+			btnRight.MouseDownImage = NResource.btnRight_click;
 			btnRight.Name = "btnRight";
 			btnRight.Size = new System.Drawing.Size(58, 58);
 			btnRight.TabIndex = 20021;
 			btnRight.TextAlign = ContentAlignment.MiddleCenter;
 			btnRight.Click += new EventHandler(btnRight_Click);
 			btnLeft.BackColor = Color.Transparent;
-			((Control)btnLeft).BackgroundImage = (System.Drawing.Image)(object)NResource.btnLeft_on;
+			((Control)btnLeft).BackgroundImage = NResource.btnLeft_on;
 			btnLeft.DisableForeColor = Color.DimGray;
-			btnLeft.DisableImage = (System.Drawing.Image)(object)NResource.btnLeft_off;
+			btnLeft.DisableImage = NResource.btnLeft_off;
 			btnLeft.LanguageID = "";
 			btnLeft.Location = new System.Drawing.Point(940, 580);
 			btnLeft.Margin = new Padding(0);
 			btnLeft.MouseDownForeColor = Color.White;
-			btnLeft.MouseDownImage = (System.Drawing.Image)(object)NResource.btnLeft_click;
+			btnLeft.MouseDownImage = NResource.btnLeft_click;
 			btnLeft.Name = "btnLeft";
 			btnLeft.Size = new System.Drawing.Size(58, 58);
 			btnLeft.TabIndex = 20020;
@@ -686,12 +686,12 @@ namespace POPs.OPERATING.Reports
 			chkSubmenu.BackColor = Color.Transparent;
 			chkSubmenu.Checked = false;
 			chkSubmenu.CheckedBackgroundImage = null;
-			chkSubmenu.CheckedIcon = (System.Drawing.Image)(object)NResource.ChkBtn_on;
+			chkSubmenu.CheckedIcon = NResource.ChkBtn_on;
 			chkSubmenu.CheckState = System.Windows.Forms.CheckState.Unchecked;
 			chkSubmenu.DisableImage = null;
 			chkSubmenu.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
 			chkSubmenu.ForeColor = Color.Navy;
-			chkSubmenu.Icon = (System.Drawing.Image)(object)NResource.ChkBtn_off;
+			chkSubmenu.Icon = NResource.ChkBtn_off;
 			chkSubmenu.LanguageID = "5926";
 			chkSubmenu.Location = new System.Drawing.Point(764, 25);
 			chkSubmenu.Name = "chkSubmenu";

@@ -118,7 +118,7 @@ namespace POPs.ORDER
                 // one button.
                 if (string.IsNullOrWhiteSpace(ZENMETOR.Util.clsConfig.codevals("BT304", 1)))
                 {
-                    POPs.OPERATING.Settings.F_SET_MENU_DESIGN.AdjustButtonsBySize(this.tlpMenu, (Models.Enum.MenuGridSize)19);
+                    POPs.OPERATING.Settings.F_SET_MENU_DESIGN.AdjustButtonsBySize(this.tlpMenu, Models.Enum.MenuGridSize.FiveXSix);
                 }
                 else
                 {

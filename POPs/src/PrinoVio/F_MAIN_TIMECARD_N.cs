@@ -424,7 +424,7 @@ namespace PrinoVio
 				}
 				if (clsConfig.codevals("CF118", 2) == "1")
 				{
-					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode((Models.Enum.PrintTo)0) != Models.Enum.PrintModeEnum.Network)
+					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.Network)
 					{
 						this.DirectPrintClock(clsConfig.getmsg("5080"), this.lbName.Text.Trim(), _strNowDateTime);
 					}
@@ -469,7 +469,7 @@ namespace PrinoVio
 				}
 				if (clsConfig.codevals("CF118", 2) == "1")
 				{
-					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode((Models.Enum.PrintTo)0) != Models.Enum.PrintModeEnum.Network)
+					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.Network)
 					{
 						this.DirectPrintClock(clsConfig.getmsg("5081"), this.lbName.Text.Trim(), _strNowDateTime);
 					}
@@ -566,7 +566,7 @@ namespace PrinoVio
 				}
 				if (clsConfig.codevals("CF118", 2) == "1")
 				{
-					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode((Models.Enum.PrintTo)0) != Models.Enum.PrintModeEnum.Network)
+					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.Network)
 					{
 						this.DirectPrintClock(clsConfig.getmsg("5082"), this.lbName.Text.Trim(), DateTime.Now.ToString());
 					}
@@ -613,7 +613,7 @@ namespace PrinoVio
 				this.btnClock.Visible = true;
 				if (clsConfig.codevals("CF118", 2) == "1")
 				{
-					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode((Models.Enum.PrintTo)0) != Models.Enum.PrintModeEnum.Network)
+					if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(clsConfig.GetPORT("R00")) && Util.GetPrintMode(Models.Enum.PrintTo.Receipt) != Models.Enum.PrintModeEnum.Network)
 					{
 						this.DirectPrintClock(clsConfig.getmsg("5083"), this.lbName.Text.Trim(), DateTime.Now.ToString());
 					}
@@ -694,7 +694,7 @@ namespace PrinoVio
 		{
 			// Direct printing is skipped entirely in network print mode; callers route that case
 			// to PrintClock instead.
-			if (Util.GetPrintMode((Models.Enum.PrintTo)0) == Models.Enum.PrintModeEnum.Network)
+			if (Util.GetPrintMode(Models.Enum.PrintTo.Receipt) == Models.Enum.PrintModeEnum.Network)
 			{
 				return;
 			}

@@ -1378,9 +1378,9 @@ namespace POPs.OPERATING.Operations
 
         private static EmpRulesEnum ParseEmpRule(string value)
         {
-            if (string.Equals(value, clsConfig.getmsg(5375)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)0;
-            if (string.Equals(value, clsConfig.getmsg(6763)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)1;
-            if (string.Equals(value, clsConfig.getmsg(6748)?.Trim(), StringComparison.OrdinalIgnoreCase)) return (EmpRulesEnum)2;
+            if (string.Equals(value, clsConfig.getmsg(5375)?.Trim(), StringComparison.OrdinalIgnoreCase)) return EmpRulesEnum.Cashier;
+            if (string.Equals(value, clsConfig.getmsg(6763)?.Trim(), StringComparison.OrdinalIgnoreCase)) return EmpRulesEnum.Waiter;
+            if (string.Equals(value, clsConfig.getmsg(6748)?.Trim(), StringComparison.OrdinalIgnoreCase)) return EmpRulesEnum.Driver;
             return (EmpRulesEnum)Enum.Parse(typeof(EmpRulesEnum), value);
         }
 

@@ -251,7 +251,7 @@ namespace POPs.OPERATING.Settings
 				{
 					// The button grid is resized before GenerateButtons runs, so the buttons are
 					// created for the chosen layout.
-					F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, (Models.Enum.MenuGridSize)19);
+					F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, Models.Enum.MenuGridSize.FiveXSix);
 				}
 				else
 				{

@@ -1,4 +1,4 @@
-// Screens written from their callers, and the reports' payment table (issue 24), with the database
+// Screens written from their callers, and the reports' payment table, with the database
 // a closed port of this machine so that every query fails at once: the cash tender's keypad
 // (F_CALC_CASH_N), the check picker's result (F_MAIN_SELCHECK_N), the reservation table picker's
 // time (F_DINE_FLVIEW2_N), and the queries the report payment table and the reservation and

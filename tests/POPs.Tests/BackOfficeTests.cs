@@ -1,4 +1,4 @@
-// The back office (POPs/src/OPERATING, issue 17), with the database a closed port of this
+// The back office (POPs/src/OPERATING), with the database a closed port of this
 // machine so that every query fails at once as when the server is down: a report grid's Excel
 // export as the report screens' Excel button writes it (MenuUtil.SaveGrid, read back with NPOI,
 // over an older file of the same name); the item-type report's category query for a chosen period
@@ -6,8 +6,8 @@
 // leaves); the setup wizard (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and
 // the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
 // are given (PaymentMethodsRows), whose reload frees the labels it replaces; and the security
-// tasks' Save of the ticks the screen loaded (F_SET_SECURITY_TASKS, issue 33, its SQL read from
-// the error log); and, for issue 41, with rows from a TDS listener of this machine
+// tasks' Save of the ticks the screen loaded (F_SET_SECURITY_TASKS, its SQL read from
+// the error log); and with rows from a TDS listener of this machine
 // (LocalSqlServer) where a screen needs them: the happy-hours filter reopened, a service
 // provider renamed, a combo group's item delete, the Deliverect settings' stored time, the menu
 // sizes' Save of two edited slots, payroll close and the adjustment sheet, the vendor edit's tax

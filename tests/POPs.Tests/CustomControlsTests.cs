@@ -1,4 +1,4 @@
-// The POS's own controls (POPs/src/CustomCtrl, issue 39): the controls a settings grid hosts
+// The POS's own controls (POPs/src/CustomCtrl): the controls a settings grid hosts
 // in its cells (HostedControl), and the tax pop-up the sales reports open under their tax label
 // (F_SHOW_TAXES).
 using System;

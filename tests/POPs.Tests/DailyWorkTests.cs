@@ -28,7 +28,7 @@ namespace POPs.Tests
 {
     /// <summary>
     /// The daily work behind the order, settle and delivery screens that runs without the
-    /// database (issue 16): splitting a four-item check evenly and by item (F_SPLIT_N), moving
+    /// database: splitting a four-item check evenly and by item (F_SPLIT_N), moving
     /// items to another check and back (F_MOVEITEMS_N), the cash a grouped-delivery settlement
     /// puts on each check (F_CALC_MAIN_N), the kitchen memo presenter, and the delivery map page
     /// for a customer's address (clsMap). The database is a closed port of this machine, so the

@@ -11,7 +11,7 @@ using ZENMETOR.Util;
 namespace POPs.Tests
 {
     /// <summary>
-    /// Order entry (F_ORD_MAIN_N, issue 23): items picked on the menu buttons of a new check land
+    /// Order entry (F_ORD_MAIN_N): items picked on the menu buttons of a new check land
     /// in the order grid. The database is a closed port of this machine.
     /// </summary>
     public class OrderEntryTests

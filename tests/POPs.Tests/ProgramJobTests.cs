@@ -20,12 +20,12 @@ using ZENMETOR.Util;
 namespace POPs.Tests
 {
     /// <summary>
-    /// The POS program's own helpers that run without the database (issue 15): ExcelHelper writing
+    /// The POS program's own helpers that run without the database: ExcelHelper writing
     /// tables to an .xlsx and filling a copied template as the back-office exports do (both read
-    /// back with NPOI); MqttBrokerManager on the 004 broker at 127.0.0.1
+    /// back with NPOI); MqttBrokerManager on the mqtt_broker at 127.0.0.1
     /// (its fixed port 1884) as the POS uses it: connect, a settings-change message out, the
     /// kitchen's order-ready and item-ready messages in as notices on the main form, then the
-    /// link closed; and 013's ReceiptBuilder laying out receipt entries for the DocumentPrinter.
+    /// link closed; and DorteRel's ReceiptBuilder laying out receipt entries for the DocumentPrinter.
     /// </summary>
     public class ProgramJobTests
     {

@@ -13,14 +13,14 @@ using ZENMETOR.Util;
 namespace POPs.Tests
 {
     /// <summary>
-    /// The settle screens' mends of issue 45 (POPs/src/Settle), with the database a closed
+    /// The settle screens (POPs/src/Settle), with the database a closed
     /// port of this machine: the vendor payment's card types, the safe's log row, the order list's
     /// rows, function buttons and remaining-orders slip, the free-table picker, the stored pay
     /// codes and the customer display's playlist.
     /// </summary>
-    public class SettleMendTests
+    public class SettleScreenTests
     {
-        public SettleMendTests()
+        public SettleScreenTests()
         {
             BackOfficeTests.ClosedDatabase();
         }
@@ -152,7 +152,7 @@ namespace POPs.Tests
         [Fact]
         public void Customer_display_plays_the_next_image_after_an_unreadable_one()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "SettleMendTests_" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "SettleScreenTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {

@@ -13,13 +13,13 @@ using ZENMETOR.Util;
 namespace POPs.Tests
 {
     /// <summary>
-    /// The POS program's helpers of UTIL as issue 45 mended them: the conflict choice of an
+    /// The POS program's helpers of UTIL: the conflict choice of an
     /// import, a large Excel export, the promotion recount and the void of an item in a course.
     /// The database is a closed port of this machine.
     /// </summary>
-    public class UtilMendTests
+    public class UtilHelperTests
     {
-        public UtilMendTests()
+        public UtilHelperTests()
         {
             BackOfficeTests.ClosedDatabase();
         }

@@ -8,9 +8,9 @@ using Xunit;
 
 namespace Sage.Privolia.Tests
 {
-    public class BusinessObjectMendTests
+    public class BusinessObjectTests
     {
-        public BusinessObjectMendTests()
+        public BusinessObjectTests()
         {
             Sage50Application.OpenCompany(CompanyTests.Settings(new BOAccountSettings()));
         }

@@ -8,9 +8,9 @@ using Xunit;
 
 namespace Sage.Privolia.Tests
 {
-    public class TransactionObjectMendTests
+    public class TransactionObjectTests
     {
-        private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "to-mends-" + Guid.NewGuid().ToString("N"))).FullName;
+        private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "transaction-objects-" + Guid.NewGuid().ToString("N"))).FullName;
 
         private static TOGeneral Entry(string reference, params decimal[] amounts)
         {

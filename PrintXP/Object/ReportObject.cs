@@ -5,7 +5,7 @@ namespace PrintXP.Object
 {
     /// <summary>
     /// A sale or bill as the dot matrix layouts print it; amounts and counts come formatted as
-    /// text. (016's Models/Object/ReportObject.cs is an older copy of these classes.)
+    /// text. (POPs' Models/Object/ReportObject.cs is an older copy of these classes.)
     /// </summary>
     [Serializable]
     public class ReportObject

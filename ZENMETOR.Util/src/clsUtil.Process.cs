@@ -16,7 +16,7 @@ namespace ZENMETOR.Util
 {
     public static partial class clsUtil
     {
-        /// <summary>The Windows service of the suite's server (022 POPsService).</summary>
+        /// <summary>The Windows service of the suite's server (POPsService).</summary>
         public const string POPS_SERVICE_NAME = "POPsService";
 
         #region processes and services

@@ -1,5 +1,5 @@
 // Stand-in for the Apex serial ECR driver (vendor DLL, served by no registry): the types and
-// members 013's ApexEcrPayTerminal calls. With no terminal attached Open answers false and a
+// members DorteRel's ApexEcrPayTerminal calls. With no terminal attached Open answers false and a
 // sale is not approved.
 namespace ApexSerialEcr
 {

@@ -1,4 +1,4 @@
-// Stand-in for BarcodeLib's Barcode, TYPE and AlignmentPositions (the members 013 calls):
+// Stand-in for BarcodeLib's Barcode, TYPE and AlignmentPositions (the members DorteRel calls):
 // Encode draws the bars with ZXing.Net, the label under them when IncludeLabel is set.
 using System;
 using System.Drawing;

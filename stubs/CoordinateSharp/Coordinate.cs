@@ -1,5 +1,5 @@
 // Stand-in for CoordinateSharp's Coordinate, CoordinatePart and UniversalTransverseMercator (the
-// members 013 calls): a UTM position converted to WGS84 degrees by ProjNET.
+// members DorteRel calls): a UTM position converted to WGS84 degrees by ProjNET.
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 

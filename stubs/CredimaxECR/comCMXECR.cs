@@ -1,5 +1,5 @@
 // Stand-in for the Credimax ECR driver's comCMXECR (vendor DLL, served by no registry): the
-// members 013 and 016 call. No terminal is attached, so an authorisation gets no approval code.
+// members DorteRel and POPs call. No terminal is attached, so an authorisation gets no approval code.
 namespace CredimaxECR
 {
     public class comCMXECR

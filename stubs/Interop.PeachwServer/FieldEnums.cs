@@ -1,6 +1,6 @@
 // Stand-in for the field-number enumerations of the accounting program's COM import/export
 // server (Interop.PeachwServer), which ships only with that program. Members are the ones that
-// part 023 names; their numbers are declaration order, not the program's own field
+// Sage.Privolia.ManagedCOM names; their numbers are declaration order, not the program's own field
 // numbers, which the stand-in server does not need: it keeps whole records.
 namespace Interop.PeachwServer
 {

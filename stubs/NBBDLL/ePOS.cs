@@ -1,5 +1,5 @@
 // Stand-in for the NBB terminal driver's ePOS class (vendor DLL, served by no registry): the
-// members 013 calls. No terminal is attached, so initialising and selling answer false.
+// members DorteRel calls. No terminal is attached, so initialising and selling answer false.
 namespace ePOS.NBBDLL
 {
     public class ePOS

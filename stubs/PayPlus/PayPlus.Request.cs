@@ -1,5 +1,5 @@
 // Stand-in for the PayPlus card-processing library (vendor DLL, served by no registry): the
-// request, STAN and HTTP-post types 016's card screen calls. The request XML is built from the
+// request, STAN and HTTP-post types POPs' card screen calls. The request XML is built from the
 // card's fields; no gateway is reachable, so a post answers "ServiceUnavailable" and approves nothing.
 using System;
 using System.IO;

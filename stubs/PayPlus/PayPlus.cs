@@ -1,5 +1,5 @@
 // Stand-in for the PayPlus card-processing library (vendor DLL, served by no registry): the
-// types and members 013 and 016's card and gift screens call. No processor is reachable from here, so each request answers
+// types and members DorteRel and POPs' card and gift screens call. No processor is reachable from here, so each request answers
 // with an error and approves nothing.
 namespace PayPlus
 {

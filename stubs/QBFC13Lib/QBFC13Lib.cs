@@ -1,5 +1,5 @@
 // Stand-in for QuickBooks' QBFC13 COM interop (Interop.QBFC13Lib, part of the QuickBooks SDK,
-// served by no registry): the types and members 013 uses. QBSessionManager cannot open a
+// served by no registry): the types and members DorteRel uses. QBSessionManager cannot open a
 // connection because no QuickBooks is installed; the request and response interfaces are only
 // declared, their deeper members typed dynamic as the COM objects would be late-bound.
 using System.Runtime.InteropServices;

@@ -129,7 +129,7 @@ namespace POPsSDC.Tests
                 Thread.Sleep(100);
             try
             {
-                // The POS side: 013's client sends to POSGLOBAL.ini's server address on port 12419.
+                // The POS side: DorteRel's client sends to POSGLOBAL.ini's server address on port 12419.
                 DorteRel.Initializer.CommonucationCenter = new DorteRel.Common.CommonucationCenter();
                 var response = await DorteRel.Pipe.Apps.SDCApp.Instance.GetFijiFisicalInvoice(TwoItemInvoice("PAC1"));
 

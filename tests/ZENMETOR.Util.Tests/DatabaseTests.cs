@@ -56,7 +56,7 @@ namespace ZENMETOR.Util.Tests
             }
         }
 
-        // 025's ApiConfig gives no timeout (0): SqlClient's default applies, not Connect Timeout=0 (for ever).
+        // POPs.Business.API's ApiConfig gives no timeout (0): SqlClient's default applies, not Connect Timeout=0 (for ever).
         [Fact]
         public void No_timeout_given_leaves_the_connect_timeout_to_SqlClient()
         {

@@ -1,4 +1,4 @@
-// Stand-in for Swashbuckle.Core's SwaggerDocsConfig and SwaggerUiConfig: the settings 022 makes.
+// Stand-in for Swashbuckle.Core's SwaggerDocsConfig and SwaggerUiConfig: the settings POPsService makes.
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;

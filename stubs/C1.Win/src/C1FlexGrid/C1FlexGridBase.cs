@@ -2,7 +2,7 @@
 // columns and cells, binds to a list (DataTable, DataView, DataSet or list of objects), keeps the selection,
 // finds, sorts, writes subtotal and tree rows and saves its cells as text. Painting, mouse, keys and editing are in C1FlexGridBase.View.cs.
 // A cell's check is the one set on it, else its Boolean value's; a Boolean column's data cell with no value is unticked.
-// ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the 016 form
+// ColumnInfo also reads a plain column list of this project's own making (not the vendor's format), as the POPs form
 // .resx files hold it: "Columns:" then comma-separated entries, each "Name" or "Name=Caption", empty for an unnamed
 // column, or "#" for an unnamed fixed column (leading ones only); the grid then has exactly those columns. A name may
 // end in ":Type", a System type (say "SEL:Boolean"), which becomes the column's DataType; then, before any "=Caption",

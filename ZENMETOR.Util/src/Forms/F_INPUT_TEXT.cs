@@ -21,7 +21,7 @@ namespace ZENMETOR.Util
         public string Result { get; private set; }
 
         public F_INPUT_TEXT(int titleId, int messageId, Func<string, bool> validate = null)
-            : this((int?)titleId, messageId, validate, null)
+            : this(titleId, messageId, validate, null)
         {
         }
 

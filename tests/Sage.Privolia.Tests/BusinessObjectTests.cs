@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Sage.Privolia.Tests
 {
+    [Collection("Company")]
     public class BusinessObjectTests
     {
         public BusinessObjectTests()

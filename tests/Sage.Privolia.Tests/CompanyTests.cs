@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Sage.Privolia.Tests
 {
+    [Collection("Company")]
     public class CompanyTests
     {
         // The stand-in server keeps one open company for the whole run, as the program does.

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Sage.Privolia.Tests
 {
+    [Collection("Company")]
     public class TransactionObjectTests
     {
         private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "transaction-objects-" + Guid.NewGuid().ToString("N"))).FullName;

@@ -6,7 +6,7 @@ namespace POPs.OPERATING.Settings
 {
     /// <summary>
     /// Help of F_SET_WEIGHT_SCALE_BARCODE: the letters of a label-barcode layout as the order
-    /// screen reads them (F_ORD_MAIN_N.18 through Util.GetValueBasedOnBarcodeFormat).
+    /// screen reads them (F_ORD_MAIN_N.GtinBarcode through Util.GetValueBasedOnBarcodeFormat).
     /// </summary>
     public class F_WEIGHT_BARCODE_HELP : POSForm
     {

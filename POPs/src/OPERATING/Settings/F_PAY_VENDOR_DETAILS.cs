@@ -113,7 +113,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.label1.Name = "label1";
     this.label1.Size = new Size(256, 32);
     this.label1.TabIndex = 329;
-    this.label1.Tag =  "7321";
+    this.label1.Tag = "7321";
     this.label1.Text = "Invoice Details";
     this.label1.TextAlign = ContentAlignment.MiddleLeft;
     this.pnlCenter.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -143,7 +143,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.lblInvoiceDate.Name = "lblInvoiceDate";
     this.lblInvoiceDate.Size = new Size(445, 21);
     this.lblInvoiceDate.TabIndex = 20125;
-    this.lblInvoiceDate.Tag =  "";
+    this.lblInvoiceDate.Tag = "";
     this.lblInvoiceDate.TextAlign = ContentAlignment.MiddleLeft;
     this.posLabel5.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
     this.posLabel5.ForeColor = Color.Navy;
@@ -151,7 +151,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.posLabel5.Name = "posLabel5";
     this.posLabel5.Size = new Size(109, 21);
     this.posLabel5.TabIndex = 20124;
-    this.posLabel5.Tag =  "7322";
+    this.posLabel5.Tag = "7322";
     this.posLabel5.Text = "Invoice Date";
     this.posLabel5.TextAlign = ContentAlignment.MiddleLeft;
     this.posLabel2.BackColor = Color.Navy;
@@ -170,7 +170,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.lblInvoiceNo.Name = "lblInvoiceNo";
     this.lblInvoiceNo.Size = new Size(445, 21);
     this.lblInvoiceNo.TabIndex = 20100;
-    this.lblInvoiceNo.Tag =  "";
+    this.lblInvoiceNo.Tag = "";
     this.lblInvoiceNo.TextAlign = ContentAlignment.MiddleLeft;
     this.lblVendorName.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
     this.lblVendorName.ForeColor = Color.Navy;
@@ -178,7 +178,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.lblVendorName.Name = "lblVendorName";
     this.lblVendorName.Size = new Size(445, 21);
     this.lblVendorName.TabIndex = 20099;
-    this.lblVendorName.Tag =  "";
+    this.lblVendorName.Tag = "";
     this.lblVendorName.TextAlign = ContentAlignment.MiddleLeft;
     this.posLabel1.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
     this.posLabel1.ForeColor = Color.Navy;
@@ -186,7 +186,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.posLabel1.Name = "posLabel1";
     this.posLabel1.Size = new Size(109, 21);
     this.posLabel1.TabIndex = 20098;
-    this.posLabel1.Tag =  "6216";
+    this.posLabel1.Tag = "6216";
     this.posLabel1.Text = "Invoice No#";
     this.posLabel1.TextAlign = ContentAlignment.MiddleLeft;
     this.posLabel11.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -195,7 +195,7 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.posLabel11.Name = "posLabel11";
     this.posLabel11.Size = new Size(109, 21);
     this.posLabel11.TabIndex = 20097;
-    this.posLabel11.Tag =  "1262";
+    this.posLabel11.Tag = "1262";
     this.posLabel11.Text = "Vendor Name";
     this.posLabel11.TextAlign = ContentAlignment.MiddleLeft;
     this.grdInvoiceDetails.AllowDragging = AllowDraggingEnum.Both;
@@ -221,8 +221,8 @@ public class F_PAY_VENDOR_DETAILS : POSForm
     this.grdInvoiceDetails.StyleInfo = componentResourceManager.GetString("grdInvoiceDetails.StyleInfo");
     this.grdInvoiceDetails.TabIndex = 20093;
     this.grdInvoiceDetails.TabStop = false;
-    this.grdInvoiceDetails.Tag =  "5011|6445|5771|1218|5015|1868";
-    this.grdInvoiceDetails.TagEx =  null;
+    this.grdInvoiceDetails.Tag = "5011|6445|5771|1218|5015|1868";
+    this.grdInvoiceDetails.TagEx = null;
     this.grdInvoiceDetails.UseAutoSizeCol = false;
     this.grdInvoiceDetails.UserData2 = null;
     this.grdInvoiceDetails.VisualStyle = VisualStyle.Office2007Silver;

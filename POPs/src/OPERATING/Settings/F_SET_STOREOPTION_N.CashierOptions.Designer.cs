@@ -18,7 +18,7 @@ namespace POPs.OPERATING.Settings
       this.chkPublishItemNotification.Name = "chkPublishItemNotification";
       this.chkPublishItemNotification.Size = new Size(476, 28);
       this.chkPublishItemNotification.TabIndex = 557;
-      this.chkPublishItemNotification.TagEx =  null;
+      this.chkPublishItemNotification.TagEx = null;
       this.chkPublishItemNotification.Text = "Publish notification when item is ready in KDS ";
       this.chkPublishItemNotification.TextAlign = ContentAlignment.MiddleLeft;
       this.chkPublishOrderNotification.BackColor = Color.Transparent;
@@ -35,7 +35,7 @@ namespace POPs.OPERATING.Settings
       this.chkPublishOrderNotification.Name = "chkPublishOrderNotification";
       this.chkPublishOrderNotification.Size = new Size(476, 28);
       this.chkPublishOrderNotification.TabIndex = 556;
-      this.chkPublishOrderNotification.TagEx =  null;
+      this.chkPublishOrderNotification.TagEx = null;
       this.chkPublishOrderNotification.Text = "Publish notification when order is ready in KDS ";
       this.chkPublishOrderNotification.TextAlign = ContentAlignment.MiddleLeft;
       this.chkPublishOrderNotification.CheckedChanged += new EventHandler(this.tbPublishNotification_CheckedChanged);
@@ -54,8 +54,8 @@ namespace POPs.OPERATING.Settings
       this.chkShowOrdersInOrderScreen.Size = new Size(399, 40);
       this.chkShowOrdersInOrderScreen.TabIndex = 554;
       this.chkShowOrdersInOrderScreen.TabStop = false;
-      this.chkShowOrdersInOrderScreen.Tag =  "1644";
-      this.chkShowOrdersInOrderScreen.TagEx =  null;
+      this.chkShowOrdersInOrderScreen.Tag = "1644";
+      this.chkShowOrdersInOrderScreen.TagEx = null;
       this.chkShowOrdersInOrderScreen.Text = "Show Recent Orders List in Order Screen";
       this.chkShowOrdersInOrderScreen.TextAlign = ContentAlignment.MiddleLeft;
       this.chkShowOrdersInOrderScreen.MouseClick += new MouseEventHandler(this.chkShowOrdersInOrderScreen_MouseClick);
@@ -74,7 +74,7 @@ namespace POPs.OPERATING.Settings
       this.chkDisableOrdering.Size = new Size(476, 28);
       this.chkDisableOrdering.TabIndex = 555;
       this.chkDisableOrdering.TabStop = false;
-      this.chkDisableOrdering.TagEx =  null;
+      this.chkDisableOrdering.TagEx = null;
       this.chkDisableOrdering.Text = "Disable Ordering In Order Screen (Allow Only Sales)";
       this.chkDisableOrdering.TextAlign = ContentAlignment.MiddleLeft;
       this.chkDisableOrdering.Click += new EventHandler(this.chkDisableOrdering_Click);
@@ -93,8 +93,8 @@ namespace POPs.OPERATING.Settings
       this.chkAllowVoidFromDiffPOS.Size = new Size(488, 40);
       this.chkAllowVoidFromDiffPOS.TabIndex = 554;
       this.chkAllowVoidFromDiffPOS.TabStop = false;
-      this.chkAllowVoidFromDiffPOS.Tag =  "9104";
-      this.chkAllowVoidFromDiffPOS.TagEx =  null;
+      this.chkAllowVoidFromDiffPOS.Tag = "9104";
+      this.chkAllowVoidFromDiffPOS.TagEx = null;
       this.chkAllowVoidFromDiffPOS.Text = "Allow Employee to void/refund orders from other POS, regardless of the original sale location";
       this.chkAllowVoidFromDiffPOS.TextAlign = ContentAlignment.MiddleLeft;
       this.posLabel36.BackColor = Color.Navy;
@@ -113,7 +113,7 @@ namespace POPs.OPERATING.Settings
       this.posLabel37.Name = "posLabel37";
       this.posLabel37.Size = new Size(327, 21);
       this.posLabel37.TabIndex = 552;
-      this.posLabel37.Tag =  "9172";
+      this.posLabel37.Tag = "9172";
       this.posLabel37.Text = "Out of Stock Action";
       this.posLabel37.TextAlign = ContentAlignment.MiddleLeft;
       this.cboOutOfStockAction.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -149,8 +149,8 @@ namespace POPs.OPERATING.Settings
       this.chkEnterpriseHouseAccount.Size = new Size(399, 40);
       this.chkEnterpriseHouseAccount.TabIndex = 463;
       this.chkEnterpriseHouseAccount.TabStop = false;
-      this.chkEnterpriseHouseAccount.Tag =  "1644";
-      this.chkEnterpriseHouseAccount.TagEx =  null;
+      this.chkEnterpriseHouseAccount.Tag = "1644";
+      this.chkEnterpriseHouseAccount.TagEx = null;
       this.chkEnterpriseHouseAccount.Text = "House account";
       this.chkEnterpriseHouseAccount.TextAlign = ContentAlignment.MiddleLeft;
       this.posLabel35.Export = false;
@@ -161,7 +161,7 @@ namespace POPs.OPERATING.Settings
       this.posLabel35.Name = "posLabel35";
       this.posLabel35.Size = new Size(403, 21);
       this.posLabel35.TabIndex = 462;
-      this.posLabel35.Tag =  "";
+      this.posLabel35.Tag = "";
       this.posLabel35.Text = "Restaurant+ Payment Methods";
       this.posLabel35.TextAlign = ContentAlignment.MiddleLeft;
       this.tbCallCenter.BackColor = Color.Gainsboro;
@@ -172,7 +172,7 @@ namespace POPs.OPERATING.Settings
       this.tbCallCenter.Padding = new Padding(3);
       this.tbCallCenter.Size = new Size(968, 563);
       this.tbCallCenter.TabIndex = 1;
-      this.tbCallCenter.Tag =  "6381";
+      this.tbCallCenter.Tag = "6381";
       this.tbCallCenter.Text = "Call Center";
       this.groupCallCenterServer.Controls.Add(this.pbLineTextPanel9);
       this.groupCallCenterServer.Controls.Add(this.ckBeeb);
@@ -189,7 +189,7 @@ namespace POPs.OPERATING.Settings
       this.groupCallCenterServer.Size = new Size(475, 233);
       this.groupCallCenterServer.TabIndex = 454;
       this.groupCallCenterServer.TabStop = false;
-      this.groupCallCenterServer.Tag =  "6406";
+      this.groupCallCenterServer.Tag = "6406";
       this.groupCallCenterServer.Text = "Call Center (Sender)";
       this.pbLineTextPanel9.BackColor = Color.Transparent;
       this.pbLineTextPanel9.BaseColor = Color.Transparent;
@@ -215,7 +215,7 @@ namespace POPs.OPERATING.Settings
       this.rdoBranchCheckNo.Name = "rdoBranchCheckNo";
       this.rdoBranchCheckNo.Size = new Size(206, 28);
       this.rdoBranchCheckNo.TabIndex = 464;
-      this.rdoBranchCheckNo.Tag =  "";
+      this.rdoBranchCheckNo.Tag = "";
       this.rdoBranchCheckNo.Text = "Branch";
       this.rdoBranchCheckNo.TextAlignment = ContentAlignment.MiddleLeft;
       this.rdoBranchCheckNo.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -228,7 +228,7 @@ namespace POPs.OPERATING.Settings
       this.posLabel10.Name = "posLabel10";
       this.posLabel10.Size = new Size(431, 21);
       this.posLabel10.TabIndex = 462;
-      this.posLabel10.Tag =  "7384";
+      this.posLabel10.Tag = "7384";
       this.posLabel10.Text = "Show check number in order list for:";
       this.posLabel10.TextAlign = ContentAlignment.MiddleLeft;
       this.rdoCallCenterCheckNo.BackColor = Color.Transparent;
@@ -245,7 +245,7 @@ namespace POPs.OPERATING.Settings
       this.rdoCallCenterCheckNo.Size = new Size(206, 28);
       this.rdoCallCenterCheckNo.TabIndex = 463;
       this.rdoCallCenterCheckNo.TabStop = true;
-      this.rdoCallCenterCheckNo.Tag =  "";
+      this.rdoCallCenterCheckNo.Tag = "";
       this.rdoCallCenterCheckNo.Text = "Call Center";
       this.rdoCallCenterCheckNo.TextAlignment = ContentAlignment.MiddleLeft;
       this.rdoCallCenterCheckNo.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -266,7 +266,7 @@ namespace POPs.OPERATING.Settings
       this.ckBeeb.Size = new Size(311, 28);
       this.ckBeeb.TabIndex = 457;
       this.ckBeeb.TabStop = false;
-      this.ckBeeb.TagEx =  null;
+      this.ckBeeb.TagEx = null;
       this.ckBeeb.Text = "Beeb When Internet Not Avaliable";
       this.ckBeeb.TextAlign = ContentAlignment.MiddleLeft;
       this.label6.Export = false;
@@ -275,7 +275,7 @@ namespace POPs.OPERATING.Settings
       this.label6.Name = "label6";
       this.label6.Size = new Size(202, 27);
       this.label6.TabIndex = 449;
-      this.label6.Tag =  "6506";
+      this.label6.Tag = "6506";
       this.label6.Text = "Send Timeout:";
       this.label6.TextAlign = ContentAlignment.MiddleCenter;
       this.tbTimeout.Location = new Point(389, 20);
@@ -302,7 +302,7 @@ namespace POPs.OPERATING.Settings
       this.label9.Name = "label9";
       this.label9.Size = new Size(139, 46);
       this.label9.TabIndex = 447;
-      this.label9.Tag =  "6505";
+      this.label9.Tag = "6505";
       this.label9.Text = "Resend Interval";
       this.label8.Export = false;
       this.label8.IsFlexible = false;
@@ -310,7 +310,7 @@ namespace POPs.OPERATING.Settings
       this.label8.Name = "label8";
       this.label8.Size = new Size(132, 45);
       this.label8.TabIndex = 446;
-      this.label8.Tag =  "6504";
+      this.label8.Tag = "6504";
       this.label8.Text = "Re-Send count:";
       this.tb_sendCount.Location = new Point(146, 57);
       this.tb_sendCount.Minimum = new Decimal(new int[4]
@@ -345,8 +345,8 @@ namespace POPs.OPERATING.Settings
       this.ck_Resend.Size = new Size(163, 28);
       this.ck_Resend.TabIndex = 443;
       this.ck_Resend.TabStop = false;
-      this.ck_Resend.Tag =  "";
-      this.ck_Resend.TagEx =  null;
+      this.ck_Resend.Tag = "";
+      this.ck_Resend.TagEx = null;
       this.ck_Resend.Text = "Enable Resend";
       this.ck_Resend.TextAlign = ContentAlignment.MiddleLeft;
       this.pk_resendTime.CalendarFont = new Font("Arial", 10f);
@@ -366,7 +366,7 @@ namespace POPs.OPERATING.Settings
       this.groupOrdersReceiver.Size = new Size(475, 261);
       this.groupOrdersReceiver.TabIndex = 455;
       this.groupOrdersReceiver.TabStop = false;
-      this.groupOrdersReceiver.Tag =  "6405";
+      this.groupOrdersReceiver.Tag = "6405";
       this.groupOrdersReceiver.Text = "Orders Receiver";
       this.chkSMS.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
       this.chkSMS.BackColor = Color.Transparent;
@@ -384,8 +384,8 @@ namespace POPs.OPERATING.Settings
       this.chkSMS.Size = new Size(451, 28);
       this.chkSMS.TabIndex = 456;
       this.chkSMS.TabStop = false;
-      this.chkSMS.Tag =  "6175";
-      this.chkSMS.TagEx =  null;
+      this.chkSMS.Tag = "6175";
+      this.chkSMS.TagEx = null;
       this.chkSMS.Text = "Send SMS when order status changed";
       this.chkSMS.TextAlign = ContentAlignment.MiddleLeft;
       this.tbCashierInOut.BackColor = Color.Gainsboro;
@@ -402,7 +402,7 @@ namespace POPs.OPERATING.Settings
       this.tbCashierInOut.Padding = new Padding(3);
       this.tbCashierInOut.Size = new Size(968, 563);
       this.tbCashierInOut.TabIndex = 2;
-      this.tbCashierInOut.Tag =  "2107";
+      this.tbCashierInOut.Tag = "2107";
       this.tbCashierInOut.Text = "Cashier In/Out";
       this.chkHideTerminalSales.BackColor = Color.Transparent;
       this.chkHideTerminalSales.Checked = false;
@@ -419,8 +419,8 @@ namespace POPs.OPERATING.Settings
       this.chkHideTerminalSales.Size = new Size(437, 39);
       this.chkHideTerminalSales.TabIndex = 545;
       this.chkHideTerminalSales.TabStop = false;
-      this.chkHideTerminalSales.Tag =  "";
-      this.chkHideTerminalSales.TagEx =  null;
+      this.chkHideTerminalSales.Tag = "";
+      this.chkHideTerminalSales.TagEx = null;
       this.chkHideTerminalSales.Text = "Hide Terminal card sales";
       this.chkHideTerminalSales.TextAlign = ContentAlignment.MiddleLeft;
       this.txtCashieroutHours.BackColor = Color.White;
@@ -451,7 +451,7 @@ namespace POPs.OPERATING.Settings
       this.posLabel4.Name = "posLabel4";
       this.posLabel4.Size = new Size(58, 21);
       this.posLabel4.TabIndex = 543;
-      this.posLabel4.Tag =  "7221";
+      this.posLabel4.Tag = "7221";
       this.posLabel4.Text = "Hours";
       this.posLabel4.TextAlign = ContentAlignment.MiddleLeft;
       this.chkMandatoryCashieroutAfter.BackColor = Color.Transparent;
@@ -469,7 +469,7 @@ namespace POPs.OPERATING.Settings
       this.chkMandatoryCashieroutAfter.Size = new Size(224, 28);
       this.chkMandatoryCashieroutAfter.TabIndex = 542;
       this.chkMandatoryCashieroutAfter.TabStop = false;
-      this.chkMandatoryCashieroutAfter.TagEx =  null;
+      this.chkMandatoryCashieroutAfter.TagEx = null;
       this.chkMandatoryCashieroutAfter.Text = "Mandatory Cashier out after";
       this.chkMandatoryCashieroutAfter.TextAlign = ContentAlignment.MiddleLeft;
       this.chkMandatoryCashieroutAfter.CheckedChanged += new EventHandler(this.chkMandatoryCashieroutAfter_CheckedChanged);
@@ -488,7 +488,7 @@ namespace POPs.OPERATING.Settings
       this.chkCashierIn.Size = new Size(476, 28);
       this.chkCashierIn.TabIndex = 7;
       this.chkCashierIn.TabStop = false;
-      this.chkCashierIn.TagEx =  null;
+      this.chkCashierIn.TagEx = null;
       this.chkCashierIn.Text = "Check Cashier-In when POPs program starts";
       this.chkCashierIn.TextAlign = ContentAlignment.MiddleLeft;
       this.chkPrintBeforeCashierout.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -507,7 +507,7 @@ namespace POPs.OPERATING.Settings
       this.chkPrintBeforeCashierout.Size = new Size(475, 28);
       this.chkPrintBeforeCashierout.TabIndex = 452;
       this.chkPrintBeforeCashierout.TabStop = false;
-      this.chkPrintBeforeCashierout.TagEx =  null;
+      this.chkPrintBeforeCashierout.TagEx = null;
       this.chkPrintBeforeCashierout.Text = "Allow employee to print sales total before cashier out";
       this.chkPrintBeforeCashierout.TextAlign = ContentAlignment.MiddleLeft;
       this.chkEnableCashierSecurity.BackColor = Color.Transparent;
@@ -525,7 +525,7 @@ namespace POPs.OPERATING.Settings
       this.chkEnableCashierSecurity.Size = new Size(437, 39);
       this.chkEnableCashierSecurity.TabIndex = 3;
       this.chkEnableCashierSecurity.TabStop = false;
-      this.chkEnableCashierSecurity.TagEx =  null;
+      this.chkEnableCashierSecurity.TagEx = null;
       this.chkEnableCashierSecurity.Text = "Enable Cashier out Security";
       this.chkEnableCashierSecurity.TextAlign = ContentAlignment.MiddleLeft;
       this.chkCashierOut.BackColor = Color.Transparent;
@@ -543,7 +543,7 @@ namespace POPs.OPERATING.Settings
       this.chkCashierOut.Size = new Size(476, 28);
       this.chkCashierOut.TabIndex = 8;
       this.chkCashierOut.TabStop = false;
-      this.chkCashierOut.TagEx =  null;
+      this.chkCashierOut.TagEx = null;
       this.chkCashierOut.Text = "Check Cashier-Out before program exits";
       this.chkCashierOut.TextAlign = ContentAlignment.MiddleLeft;
       this.tbInventoryOptions.BackColor = Color.Gainsboro;
@@ -553,7 +553,7 @@ namespace POPs.OPERATING.Settings
       this.tbInventoryOptions.Padding = new Padding(3);
       this.tbInventoryOptions.Size = new Size(968, 557);
       this.tbInventoryOptions.TabIndex = 4;
-      this.tbInventoryOptions.Tag =  "8941";
+      this.tbInventoryOptions.Tag = "8941";
       this.tbInventoryOptions.Text = "Inventory Options";
       this.posPanel1.ColumnsPerRow = 0;
       this.posPanel1.Controls.Add(this.chkMustEnterReason);

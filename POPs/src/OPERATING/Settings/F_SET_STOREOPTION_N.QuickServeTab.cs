@@ -45,7 +45,7 @@ namespace POPs.OPERATING.Settings
             // Labels and the group box keep their text id in Tag, while the checkboxes and radios
             // keep it in LanguageID. Anything that looks up ids has to read the property that
             // matches the control type.
-            posLabel1.Tag =  "6641";
+            posLabel1.Tag = "6641";
             posLabel1.Text = "Default Allowed Period";
             posLabel1.TextAlign = ContentAlignment.MiddleLeft;
             txtDefaultAllowedPeriod.BackColor = Color.White;
@@ -406,7 +406,7 @@ namespace POPs.OPERATING.Settings
             posLabel23.Name = "posLabel23";
             posLabel23.Size = new Size(194, 30);
             posLabel23.TabIndex = 535;
-            posLabel23.Tag =  "8403";
+            posLabel23.Tag = "8403";
             posLabel23.Text = "Close after payment with";
             posLabel23.TextAlign = ContentAlignment.MiddleLeft;
             posLabel22.Export = false;
@@ -420,7 +420,7 @@ namespace POPs.OPERATING.Settings
             posLabel22.Name = "posLabel22";
             posLabel22.Size = new Size(107, 21);
             posLabel22.TabIndex = 536;
-            posLabel22.Tag =  "2174";
+            posLabel22.Tag = "2174";
             posLabel22.Text = "Minutes";
             posLabel22.TextAlign = ContentAlignment.MiddleLeft;
             rdoQServeCloseEvenIfBalance.BackColor = Color.Transparent;
@@ -437,7 +437,7 @@ namespace POPs.OPERATING.Settings
             rdoQServeCloseEvenIfBalance.Name = "rdoQServeCloseEvenIfBalance";
             rdoQServeCloseEvenIfBalance.Size = new Size(385, 28);
             rdoQServeCloseEvenIfBalance.TabIndex = 463;
-            rdoQServeCloseEvenIfBalance.Tag =  "";
+            rdoQServeCloseEvenIfBalance.Tag = "";
             rdoQServeCloseEvenIfBalance.Text = "Allow close orders even if there's a balance";
             rdoQServeCloseEvenIfBalance.TextAlignment = ContentAlignment.MiddleLeft;
             rdoQServeCloseEvenIfBalance.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -450,7 +450,7 @@ namespace POPs.OPERATING.Settings
             posLabel31.Name = "posLabel31";
             posLabel31.Size = new Size(322, 21);
             posLabel31.TabIndex = 462;
-            posLabel31.Tag =  "8407";
+            posLabel31.Tag = "8407";
             posLabel31.Text = "Order Closing Stratigy";
             posLabel31.TextAlign = ContentAlignment.MiddleLeft;
             rdoQServeCloseAfterPaymentOrders.BackColor = Color.Transparent;
@@ -468,7 +468,7 @@ namespace POPs.OPERATING.Settings
             rdoQServeCloseAfterPaymentOrders.Size = new Size(385, 28);
             rdoQServeCloseAfterPaymentOrders.TabIndex = 459;
             rdoQServeCloseAfterPaymentOrders.TabStop = true;
-            rdoQServeCloseAfterPaymentOrders.Tag =  "";
+            rdoQServeCloseAfterPaymentOrders.Tag = "";
             rdoQServeCloseAfterPaymentOrders.Text = "Close automatically after receiving payment";
             rdoQServeCloseAfterPaymentOrders.TextAlignment = ContentAlignment.MiddleLeft;
             rdoQServeCloseAfterPaymentOrders.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -485,7 +485,7 @@ namespace POPs.OPERATING.Settings
             rdoQServeDontCloseOrders.Name = "rdoQServeDontCloseOrders";
             rdoQServeDontCloseOrders.Size = new Size(385, 28);
             rdoQServeDontCloseOrders.TabIndex = 458;
-            rdoQServeDontCloseOrders.Tag =  "";
+            rdoQServeDontCloseOrders.Tag = "";
             rdoQServeDontCloseOrders.Text = "Do not close orders after receiving payment";
             rdoQServeDontCloseOrders.TextAlignment = ContentAlignment.MiddleLeft;
             rdoQServeDontCloseOrders.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -502,7 +502,7 @@ namespace POPs.OPERATING.Settings
             lbl.Name = "lbl";
             lbl.Size = new Size(431, 21);
             lbl.TabIndex = 460;
-            lbl.Tag =  "7345";
+            lbl.Tag = "7345";
             lbl.Text = "Allow changing the order type in order screen";
             lbl.TextAlign = ContentAlignment.MiddleLeft;
             chkCustomerRecentOrderQS.BackColor = Color.Transparent;
@@ -541,7 +541,7 @@ namespace POPs.OPERATING.Settings
             groupBox1.Size = new Size(476, 96);
             groupBox1.TabIndex = 456;
             groupBox1.TabStop = false;
-            groupBox1.Tag =  "1056";
+            groupBox1.Tag = "1056";
             groupBox1.Text = "Customer Information";
             pbLineTextPanel8.BackColor = Color.Transparent;
             pbLineTextPanel8.BaseColor = Color.Transparent;
@@ -574,7 +574,7 @@ namespace POPs.OPERATING.Settings
             rdoCustomerMandatoryQS.Size = new Size(108, 28);
             rdoCustomerMandatoryQS.TabIndex = 457;
             rdoCustomerMandatoryQS.TabStop = true;
-            rdoCustomerMandatoryQS.Tag =  "";
+            rdoCustomerMandatoryQS.Tag = "";
             rdoCustomerMandatoryQS.Text = "Mandatory";
             rdoCustomerMandatoryQS.TextAlignment = ContentAlignment.MiddleLeft;
             rdoCustomerMandatoryQS.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -595,7 +595,7 @@ namespace POPs.OPERATING.Settings
             chkCustomerInfoQS.Size = new Size(458, 28);
             chkCustomerInfoQS.TabIndex = 456;
             chkCustomerInfoQS.TabStop = false;
-            chkCustomerInfoQS.Tag =  "6175";
+            chkCustomerInfoQS.Tag = "6175";
             chkCustomerInfoQS.TagEx = null;
             chkCustomerInfoQS.Text = "Input Customer Information When Ordering";
             chkCustomerInfoQS.TextAlign = ContentAlignment.MiddleLeft;
@@ -608,7 +608,7 @@ namespace POPs.OPERATING.Settings
             posLabel14.Name = "posLabel14";
             posLabel14.Size = new Size(322, 21);
             posLabel14.TabIndex = 461;
-            posLabel14.Tag =  "6720";
+            posLabel14.Tag = "6720";
             posLabel14.Text = "Input Customer Information When Ordering";
             posLabel14.TextAlign = ContentAlignment.MiddleLeft;
             rdoCustomerOptionalQS.BackColor = Color.Transparent;
@@ -625,7 +625,7 @@ namespace POPs.OPERATING.Settings
             rdoCustomerOptionalQS.Size = new Size(91, 28);
             rdoCustomerOptionalQS.TabIndex = 458;
             rdoCustomerOptionalQS.TabStop = true;
-            rdoCustomerOptionalQS.Tag =  "";
+            rdoCustomerOptionalQS.Tag = "";
             rdoCustomerOptionalQS.Text = "Optional";
             rdoCustomerOptionalQS.TextAlignment = ContentAlignment.MiddleLeft;
             rdoCustomerOptionalQS.TextImageRelation = TextImageRelation.ImageAboveText;

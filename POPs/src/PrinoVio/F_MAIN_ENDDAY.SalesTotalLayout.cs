@@ -170,10 +170,10 @@ public partial class F_MAIN_ENDDAY : POSForm
 		label8.TabIndex = 535;
 		label8.Text = "____________________________________________________________";
 		tabSalesTotal.Controls.Add(panel4);
-		tabSalesTotal.Location = new Point(1, 106);
+		((Control)tabSalesTotal).Location = new Point(1, 106);
 		tabSalesTotal.Name = "tabSalesTotal";
 		tabSalesTotal.Size = new Size(466, 343);
-		tabSalesTotal.TabIndex = 1;
+		((Control)tabSalesTotal).TabIndex = 1;
 		tabSalesTotal.Tag = "5271";
 		tabSalesTotal.Text = "Sales Total";
 		panel4.BackColor = Color.Ivory;
@@ -454,10 +454,10 @@ public partial class F_MAIN_ENDDAY : POSForm
 		lbBItemDiscountTitle.Text = "  (Item Discount)";
 		lbBItemDiscountTitle.TextAlign = ContentAlignment.MiddleLeft;
 		tabTenderedSales.Controls.Add(panel5);
-		tabTenderedSales.Location = new Point(1, 106);
+		((Control)tabTenderedSales).Location = new Point(1, 106);
 		tabTenderedSales.Name = "tabTenderedSales";
 		tabTenderedSales.Size = new Size(466, 343);
-		tabTenderedSales.TabIndex = 2;
+		((Control)tabTenderedSales).TabIndex = 2;
 		tabTenderedSales.Tag = "5402";
 		tabTenderedSales.Text = "Tendered From Sales";
 		panel5.AutoScroll = true;
@@ -628,10 +628,10 @@ public partial class F_MAIN_ENDDAY : POSForm
 		lbCabcTotal.TextAlign = ContentAlignment.MiddleRight;
 		lbCabcTotal.Visible = false;
 		tabServiceProvider.Controls.Add(panel6);
-		tabServiceProvider.Location = new Point(1, 106);
+		((Control)tabServiceProvider).Location = new Point(1, 106);
 		tabServiceProvider.Name = "tabServiceProvider";
 		tabServiceProvider.Size = new Size(466, 343);
-		tabServiceProvider.TabIndex = 7;
+		((Control)tabServiceProvider).TabIndex = 7;
 		tabServiceProvider.Tag = "6701";
 		tabServiceProvider.Text = "Sales By Service Provider";
 		panel6.BackColor = Color.Ivory;

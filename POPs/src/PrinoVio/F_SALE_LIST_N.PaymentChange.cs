@@ -104,7 +104,7 @@ namespace PrinoVio
                 string saleKey = grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString();
                 string paySno = "";
                 string query = "";
-                string payApptype = "";
+                string payTypeAppType = "";
                 double payAmount = 0.0;
                 string newPayKey = "";
 
@@ -134,7 +134,7 @@ namespace PrinoVio
                     foreach (string[] item in payRows)
                     {
                         paySno = item[0];
-                        payApptype = item[1];
+                        payTypeAppType = item[1];
                         payAmount = clsUtil.clsRound(item[2]);
                     }
                 }
@@ -169,7 +169,7 @@ namespace PrinoVio
                                 return;
                             }
                             paySno = selected[1];
-                            payApptype = selected[2];
+                            payTypeAppType = selected[2];
                             payAmount = clsUtil.str2float(selected[3]);
                         }
                     }
@@ -178,7 +178,7 @@ namespace PrinoVio
                         return;
                     }
                 }
-                if (payApptype == "PY1011")
+                if (payTypeAppType == "PY1011")
                 {
                     DialogResult voidResult = DialogResult.None;
                     string canVoid = CanVoid();
@@ -256,7 +256,7 @@ namespace PrinoVio
                     pointsQuery.AppendLine("SELECT HDATE, HNO, @newsno, ITEM_SNO, POINTS * -1 FROM SALE_AC_POINTS");
                     pointsQuery.AppendLine("WHERE HDATE+HNO = '" + saleKey + "'");
 
-                    if (payApptype == "PY1003")
+                    if (payTypeAppType == "PY1003")
                     {
                         string cashTime = clsConfig.codevals("CF110", 2);
                         cashTime = cashTime.Substring(0, 2) + ":" + cashTime.Substring(2, 2);
@@ -302,7 +302,7 @@ namespace PrinoVio
                 }
                 if (newPayKey != "")
                 {
-                    if (payApptype == "PY1011")
+                    if (payTypeAppType == "PY1011")
                     {
                         if (PrintXP.POSPrinter.DocumentPrinter.CheckPrintDriver(ZENMETOR.Util.clsConfig.GetPORT("R00")))
                         {

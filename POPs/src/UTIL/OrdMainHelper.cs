@@ -422,13 +422,13 @@ namespace POPs.UTIL
                     if (itemRow[1].ToString() == "0")
                     {
                         double basePrice = itemRow["PRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["PRICE"].ToString()) : 0.0;
-                        double sizePrice = itemRow["SPRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["SPRICE"].ToString()) : 0.0;
+                        double subItemsPrice = itemRow["SPRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["SPRICE"].ToString()) : 0.0;
                         double modifierPrice = itemRow["MPRICE"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["MPRICE"].ToString()) : 0.0;
                         double discountAmount = itemRow["DC_AMT"].ToString().Trim() != "" ? clsUtil.str2float(itemRow["DC_AMT"].ToString()) : 0.0;
                         // Items with a course are inserted after the last row of that course, and
                         // a header row is created if needed.
-                        int? zero = GetOrAddCourseHeaderRowIndex(_grid, itemRow["Course"]?.ToString());
-                        C1.Win.C1FlexGrid.Row row = zero.HasValue ? _grid.AddItem(itemRow["SNO"].ToString(), zero.Value) : _grid.AddItem(itemRow["SNO"].ToString());
+                        int? courseIndex = GetOrAddCourseHeaderRowIndex(_grid, itemRow["Course"]?.ToString());
+                        C1.Win.C1FlexGrid.Row row = courseIndex.HasValue ? _grid.AddItem(itemRow["SNO"].ToString(), courseIndex.Value) : _grid.AddItem(itemRow["SNO"].ToString());
                         row.StyleNew.BackColor = clsConfig.GetGridMarkColor();
                         string itemName = itemRow["NAME1"]?.ToString();
                         if (!usePrimaryName)
@@ -451,12 +451,12 @@ namespace POPs.UTIL
                         row["MPRICE"] = itemRow["MPRICE"];
                         row["LEVEL"] = 0;
                         row["QTY"] = clsUtil.str2float(itemRow["QTY"]);
-                        row["PRICE"] = (basePrice + sizePrice + modifierPrice) * clsUtil.str2float(itemRow["QTY"]);
+                        row["PRICE"] = (basePrice + subItemsPrice + modifierPrice) * clsUtil.str2float(itemRow["QTY"]);
                         if (!string.IsNullOrEmpty(itemRow["DC_BAS"].ToString()))
                         {
                             // TOPDCPRICE is the per-unit price after discount times quantity. For
                             // example, (10 + 0 + 0 - 2) × 3 = 24.
-                            row["TOPDCPRICE"] = (basePrice + sizePrice + modifierPrice - discountAmount) * clsUtil.str2float(row["QTY"]);
+                            row["TOPDCPRICE"] = (basePrice + subItemsPrice + modifierPrice - discountAmount) * clsUtil.str2float(row["QTY"]);
                         }
                         // "*" in DD marks a row already saved, as opposed to a held row. Other
                         // code checks DD for "*".
@@ -662,7 +662,7 @@ namespace POPs.UTIL
                             if (_grid.Rows[parentIndex]["SNO"].ToString() == itemRow[0].ToString() && _grid.Rows[parentIndex]["LNO"].ToString() == "0")
                             {
                                 double subPrice = (itemRow["PRICE"].ToString() != "") ? clsUtil.str2float(itemRow["PRICE"]) : 0.0;
-                                double subSizePrice = (itemRow["SPRICE"].ToString() != "") ? clsUtil.str2float(itemRow["SPRICE"]) : 0.0;
+                                double subLineSubItemsPrice = (itemRow["SPRICE"].ToString() != "") ? clsUtil.str2float(itemRow["SPRICE"]) : 0.0;
                                 double subModifierPrice = (itemRow["MPRICE"].ToString() != "") ? clsUtil.str2float(itemRow["MPRICE"]) : 0.0;
                                 Node subNode = _grid.Rows[parentIndex].Node.AddNode(NodeTypeEnum.LastChild, itemRow["SNO"]);
                                 subNode.Row.StyleNew.Font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
@@ -681,7 +681,7 @@ namespace POPs.UTIL
                                 subNode.Row["MPRICE"] = itemRow["MPRICE"];
                                 subNode.Row["QTY"] = clsUtil.str2float(itemRow["QTY"]?.ToString()).ToString(Util.GetUnitFormat(itemRow["UnitCode"]?.ToString()));
                                 subNode.Row["LEVEL"] = subNode.Level;
-                                subNode.Row["PRICE"] = (subPrice + subSizePrice + subModifierPrice) * clsUtil.str2float(itemRow["QTY"]);
+                                subNode.Row["PRICE"] = (subPrice + subLineSubItemsPrice + subModifierPrice) * clsUtil.str2float(itemRow["QTY"]);
                                 subNode.Row["SizeCode"] = itemRow["SizeCode"]?.ToString();
                                 subNode.Row["OriginalPrice"] = itemRow["OriginalPrice"];
                                 subNode.Row["Course"] = itemRow["Course"]?.ToString();
@@ -709,8 +709,8 @@ namespace POPs.UTIL
                         }
                     }
                 }
-                // Kitchen memos are stored in UserData keyed by memo tablePrefix and code. Duplicate
-                // pairs are dropped. A memo with no code is free tablePrefix from USEMEMO and is marked
+                // Kitchen memos are stored in UserData keyed by memo text and code. Duplicate
+                // pairs are dropped. A memo with no code is free text from USEMEMO and is marked
                 // as user input.
                 if (!IsFromSales)
                 {

@@ -108,7 +108,7 @@ namespace POPs.OPERATING.Operations
             Row row = this.grdRLIST.Rows.Add();
             row.Style = this.grdRLIST.Styles["GrandTotal"];
             row["LASTNAME"] = clsConfig.getmsg("1585");
-            double num = 0.0;
+            double appAmtTotal = 0.0;
             double redeemedTotal = 0.0;
             double remainingTotal = 0.0;
             // Table 1 holds one summary row per customer and drives the loop; table 0 holds the
@@ -179,14 +179,14 @@ namespace POPs.OPERATING.Operations
                     // The grand total sums the server's subtotals, not the entry rows, so it
                     // agrees with the subtotal rows even when the entries shown do not add up to
                     // them.
-                    num += Convert.ToDouble(dataTable.Rows[i]["APPAMT"].ToString());
+                    appAmtTotal += Convert.ToDouble(dataTable.Rows[i]["APPAMT"].ToString());
                     redeemedTotal += Convert.ToDouble(dataTable.Rows[i]["REDEEMEDAMT"].ToString());
                     remainingTotal += Convert.ToDouble(dataTable.Rows[i]["REMANDAMT"].ToString());
                 }
             }
 
             row["CUSTOMER_CODE"] = string.Empty;
-            row["APPAMT"] = num.ToString();
+            row["APPAMT"] = appAmtTotal.ToString();
             row["REDEEMEDAMT"] = redeemedTotal.ToString();
             row["REMANDAMT"] = remainingTotal.ToString();
             // After every reload nothing is selected in a meaningful way, so pay and reprint stay

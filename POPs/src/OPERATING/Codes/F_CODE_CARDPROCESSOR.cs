@@ -184,7 +184,7 @@ namespace POPs.OPERATING.Codes
 			ArrayList arrayLists = new ArrayList();
 			// This is the same active-provider code read at load. Each branch compares it with the
 			// row's filed1 to tick that page's processor box.
-			string str = clsDBProcess.DBSelect(string.Concat("select FILED1 ", Environment.NewLine, "from bas_d ", Environment.NewLine, "where bash_code = 'CF' and basd_code = '143'"), true);
+			string activeProcessorCode = clsDBProcess.DBSelect(string.Concat("select FILED1 ", Environment.NewLine, "from bas_d ", Environment.NewLine, "where bash_code = 'CF' and basd_code = '143'"), true);
 			if (this.tbMain.SelectedTab != null)
 			{
 				// Holds the device value from the row until it has been matched against the combo
@@ -207,7 +207,7 @@ namespace POPs.OPERATING.Codes
 							{
 								// The comparison ignores case, so "vn102" and "VN102" both count
 								// as the active provider.
-								if (strArrays[0].ToString().ToUpper() == str.ToUpper())
+								if (strArrays[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucPAX.checkBoxProcessor.Checked = true;
 								}
@@ -255,7 +255,7 @@ namespace POPs.OPERATING.Codes
 						{
 							foreach (string[] strArrays1 in arrayLists)
 							{
-								if (strArrays1[0].ToString().ToUpper() == str.ToUpper())
+								if (strArrays1[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.mercury1.checkBoxProcessor.Checked = true;
 								}
@@ -272,7 +272,7 @@ namespace POPs.OPERATING.Codes
 								this.mercury1.textBoxTerminalID.Text = strArrays1[7].ToString();
 								this.mercury1.textBoxTerminalName.Text = strArrays1[8].ToString();
 								deviceValue = strArrays1[9].ToString();
-								bool flag = false;
+								bool deviceFound = false;
 								// Column 1 of each bound row is compared with the stored device
 								// value. SelectedValue is set only when a match exists, so an
 								// unknown value leaves the current selection unchanged.
@@ -280,15 +280,15 @@ namespace POPs.OPERATING.Codes
 								{
 									if (item[1].ToString() == deviceValue)
 									{
-										flag = true;
+										deviceFound = true;
 										break;
 									}
 									else
 									{
-										flag = false;
+										deviceFound = false;
 									}
 								}
-								if (flag)
+								if (deviceFound)
 								{
 									this.mercury1.comboBoxDevice.SelectedValue = deviceValue;
 								}
@@ -316,7 +316,7 @@ namespace POPs.OPERATING.Codes
 						{
 							foreach (string[] strArrays2 in arrayLists)
 							{
-								if (strArrays2[0].ToString().ToUpper() == str.ToUpper())
+								if (strArrays2[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucMW.checkBoxProcessor.Checked = true;
 								}
@@ -352,7 +352,7 @@ namespace POPs.OPERATING.Codes
 						{
 							foreach (string[] strArrays3 in arrayLists)
 							{
-								if (strArrays3[0].ToString().ToUpper() == str.ToUpper())
+								if (strArrays3[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucElavon.checkBoxProcessor.Checked = true;
 								}
@@ -385,7 +385,7 @@ namespace POPs.OPERATING.Codes
 						{
 							foreach (string[] strArrays4 in arrayLists)
 							{
-								if (strArrays4[0].ToString().ToUpper() == str.ToUpper())
+								if (strArrays4[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucFirstData.checkBoxProcessor.Checked = true;
 								}

@@ -100,12 +100,12 @@ namespace POPs.OPERATING.Codes
             #region Employees
 
             var deliveryBoyTb = EmployeeRepository.GetEmployees();
-            var dataRow1 = deliveryBoyTb.NewRow();
+            var defaultServerRow = deliveryBoyTb.NewRow();
             // A leading row with code "-1" is inserted as the first, default choice; it stays
             // selected unless a stored employee code matches a row.
-            dataRow1["EMPLOYEE_CODE"] = "-1";
-            dataRow1["NAME"] = clsConfig.getmsg("1613");
-            deliveryBoyTb.Rows.InsertAt(dataRow1, 0);
+            defaultServerRow["EMPLOYEE_CODE"] = "-1";
+            defaultServerRow["NAME"] = clsConfig.getmsg("1613");
+            deliveryBoyTb.Rows.InsertAt(defaultServerRow, 0);
             // AcceptChanges marks the inserted row as unchanged, so the table holds no pending
             // edits once bound.
             deliveryBoyTb.AcceptChanges();
@@ -116,10 +116,10 @@ namespace POPs.OPERATING.Codes
             // A separate table is loaded for the second combo, so the two combos do not share a
             // data source and their selections stay independent.
             var posManTb = EmployeeRepository.GetEmployees();
-            var dataRow2 = posManTb.NewRow();
-            dataRow2["EMPLOYEE_CODE"] = "-1";
-            dataRow2["NAME"] = clsConfig.getmsg("1613");
-            posManTb.Rows.InsertAt(dataRow2, 0);
+            var defaultTenderedByRow = posManTb.NewRow();
+            defaultTenderedByRow["EMPLOYEE_CODE"] = "-1";
+            defaultTenderedByRow["NAME"] = clsConfig.getmsg("1613");
+            posManTb.Rows.InsertAt(defaultTenderedByRow, 0);
             posManTb.AcceptChanges();
             cboTenderedBy.ValueMember = "EMPLOYEE_CODE";
             cboTenderedBy.DisplayMember = "NAME";

@@ -195,9 +195,9 @@ namespace POPs.OPERATING.Codes
             checkList.Tag = null;
             if (filters?.Values != null)
             {
-                foreach(string str in filters.Values)
+                foreach(string filterValue in filters.Values)
                 {
-                    checkList.Items.Add(str, true);
+                    checkList.Items.Add(filterValue, true);
                     // The Tag is set only when at least one value was added, so an empty or null
                     // selection leaves Tag null and SetFilter then sends no filter for that list.
                     checkList.Tag = filters;

@@ -361,8 +361,8 @@ namespace POPs.OPERATING.Codes
                 objSFD.FileName = fileName;
 
                 // Cancel or closing the dialog writes nothing and shows no message.
-                var flag = objSFD.ShowDialog();
-                if (flag == DialogResult.OK)
+                var saveResult = objSFD.ShowDialog();
+                if (saveResult == DialogResult.OK)
                 {
                     StringBuilder sb = new StringBuilder();
 

@@ -81,15 +81,15 @@ namespace POPs.OPERATING.Codes
             {
                 // Only one VN/101 row is expected. If there were several, the last row's values
                 // would win.
-                foreach (string[] str in ar)
+                foreach (string[] fields in ar)
                 {
-                    _data.ProcessorCode = str[0].ToString();
-                    this.textBoxIP.Text = str[1].ToString();
-                    this.textBoxTCPPort.Text = str[2].ToString();
+                    _data.ProcessorCode = fields[0].ToString();
+                    this.textBoxIP.Text = fields[1].ToString();
+                    this.textBoxTCPPort.Text = fields[2].ToString();
 
                     // Only the exact text "Yes" turns signature capture on. Any other value
                     // selects No.
-                    if (str[3].ToString() == "Yes")
+                    if (fields[3].ToString() == "Yes")
                     {
                         this.radioButtonYes.Checked = true;
                     }
@@ -98,17 +98,17 @@ namespace POPs.OPERATING.Codes
                         this.radioButtonNo.Checked = true;
                     }
 
-                    if (str[4].ToString() != "")
+                    if (fields[4].ToString() != "")
                     {
                         // SelectedItem only takes effect if the stored address is among the
                         // adapters found on this machine. Otherwise the first entry in the list
                         // stays selected.
-                        cbMacAddress.SelectedItem = str[4].ToString();
+                        cbMacAddress.SelectedItem = fields[4].ToString();
                     }
 
                     // Only "0" selects the device method. Any other value, including an empty one,
                     // selects TNP-CG.
-                    if (str[5].ToString() == "0")
+                    if (fields[5].ToString() == "0")
                     {
                         rbPOSLynx.Checked = true;
                     }
@@ -118,7 +118,7 @@ namespace POPs.OPERATING.Codes
                     }
 
                     // Only "1" enables the external PIN pad.
-                    if (str[6].ToString() == "1")
+                    if (fields[6].ToString() == "1")
                     {
                         cbExternalDevice.Checked = true;
                     }

@@ -73,14 +73,14 @@ namespace POPs.OPERATING.Codes
 			WorldPayInputData worldPayInputData = new WorldPayInputData();
 			// Processor code of the currently active processor, compared below to decide whether
 			// the checkbox starts ticked.
-			string b = clsDBProcess.DBSelect("select filed1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
-			System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-			clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5 from bas_d where bash_code = 'VN' and basd_code = '105'", arrayList, true, false);
-			if (arrayList.Count != 0)
+			string activeProcessorCode = clsDBProcess.DBSelect("select filed1 from bas_d where bash_code = 'CF' and basd_code = '143'", true);
+			System.Collections.ArrayList processorRows = new System.Collections.ArrayList();
+			clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5 from bas_d where bash_code = 'VN' and basd_code = '105'", processorRows, true, false);
+			if (processorRows.Count != 0)
 			{
 				// Only one row is expected; if there were several, the last row's values would end
 				// up in the boxes.
-				foreach (string[] item in arrayList)
+				foreach (string[] item in processorRows)
 				{
 					worldPayInputData.ProcessorCode = item[0].ToString();
 					textBoxIP.Text = item[1].ToString();
@@ -89,7 +89,7 @@ namespace POPs.OPERATING.Codes
 					tbSubID.Text = item[4].ToString();
 				}
 				// Case-insensitive match; "vn105" and "VN105" both count as active.
-				if (worldPayInputData.ProcessorCode.ToUpper() == b.ToUpper())
+				if (worldPayInputData.ProcessorCode.ToUpper() == activeProcessorCode.ToUpper())
 				{
 					checkBoxProcessor.Checked = true;
 				}
@@ -111,7 +111,7 @@ namespace POPs.OPERATING.Codes
 
 		private void SaveToDatabase(WorldPayInputData _data)
 		{
-			bool flag = false;
+			bool saved = false;
 			string text = string.Empty;
 			try
 			{
@@ -119,8 +119,8 @@ namespace POPs.OPERATING.Codes
 				// Row count decides insert versus update; the string "0" means no WorldPay row
 				// exists yet.
 				string vnCount = clsDBProcess.DBSelect("select count(*) " + Environment.NewLine + "from bas_d " + Environment.NewLine + "where bash_code = 'VN' and basd_code = '105'", true);
-				flag = Local_SaveToDatabase(_data, vnCount, vnCode);
-				if (flag)
+				saved = Local_SaveToDatabase(_data, vnCount, vnCode);
+				if (saved)
 				{
 					using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1000"), "Contents were successfully saved !!!"))
 					{
@@ -152,7 +152,7 @@ namespace POPs.OPERATING.Codes
 
 		private bool Local_SaveToDatabase(WorldPayInputData _data, string _strCount, string _vncode)
 		{
-			string text = string.Empty;
+			string sql = string.Empty;
 			string processorCode = SqlQuote(_data.ProcessorCode);
 			string ipAddress = SqlQuote(_data.IPAddress);
 			string accountID = SqlQuote(_data.AccountID);
@@ -160,27 +160,27 @@ namespace POPs.OPERATING.Codes
 			string subID = SqlQuote(_data.SubID);
 			if (_strCount == "0")
 			{
-				text = "insert bas_d (bash_code, basd_code, name, hide, filed1, filed2, filed3, filed4, filed5, name2) values ('VN', '105', 'WorldPay', '0', N'" + processorCode + "', N'" + ipAddress + "', N'" + accountID + "', N'" + merchantPIN + "', N'" + subID + "', 'WorldPay')";
+				sql = "insert bas_d (bash_code, basd_code, name, hide, filed1, filed2, filed3, filed4, filed5, name2) values ('VN', '105', 'WorldPay', '0', N'" + processorCode + "', N'" + ipAddress + "', N'" + accountID + "', N'" + merchantPIN + "', N'" + subID + "', 'WorldPay')";
 			}
 			else
 			{
-				text = "update bas_d set name='WorldPay', filed1=N'" + processorCode + "', filed2=N'" + ipAddress + "', filed3=N'" + accountID + "', filed4=N'" + merchantPIN + "', filed5=N'" + subID + "', name2='WorldPay' where bash_code = 'VN' and basd_code = '105'";
+				sql = "update bas_d set name='WorldPay', filed1=N'" + processorCode + "', filed2=N'" + ipAddress + "', filed3=N'" + accountID + "', filed4=N'" + merchantPIN + "', filed5=N'" + subID + "', name2='WorldPay' where bash_code = 'VN' and basd_code = '105'";
 			}
 			// The active-processor row changes only after the WorldPay row saves; if that save
 			// fails, nothing else changes and false is returned.
-			if (cGlobal.GetDBManager("COMMON").ExecuteQuery(text))
+			if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sql))
 			{
 				// Ticked: the WorldPay values are copied into the active-processor row, and filed6
 				// to filed20 are nulled so nothing is left over from another processor.
 				if (checkBoxProcessor.Checked)
 				{
-					text = "update bas_d set filed1=N'" + processorCode + "', filed2=N'" + ipAddress + "', filed3=N'" + accountID + "', filed4=N'" + merchantPIN + "', filed5 = N'" + subID + "', filed6 = null, filed7 = null, filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null where bash_code = 'CF' and basd_code = '143'";
-					clsDBProcess.DBExec(text, true, false);
+					sql = "update bas_d set filed1=N'" + processorCode + "', filed2=N'" + ipAddress + "', filed3=N'" + accountID + "', filed4=N'" + merchantPIN + "', filed5 = N'" + subID + "', filed6 = null, filed7 = null, filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null where bash_code = 'CF' and basd_code = '143'";
+					clsDBProcess.DBExec(sql, true, false);
 				}
 				else if (_vncode.ToUpper() == "VN105")
 				{
-					text = "update bas_d set filed1 = null, filed2 = null, filed3 = null, filed4 = null, filed5 = null, filed6 = null, filed7 = null, filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null where bash_code = 'CF' and basd_code = '143'";
-					clsDBProcess.DBExec(text, true, false);
+					sql = "update bas_d set filed1 = null, filed2 = null, filed3 = null, filed4 = null, filed5 = null, filed6 = null, filed7 = null, filed8 = null, filed9 = null, filed10 = null, filed11 = null, filed12 = null, filed13 = null, filed14 = null, filed15 = null, filed16 = null, filed17 = null, filed18 = null, filed19 = null, filed20 = null where bash_code = 'CF' and basd_code = '143'";
+					clsDBProcess.DBExec(sql, true, false);
 				}
 				return true;
 			}
@@ -201,36 +201,36 @@ namespace POPs.OPERATING.Codes
 
 		private void btnGetIP_Click(object sender, EventArgs e)
 		{
-			string text = null;
+			string publicIP = null;
 			string strWebURL = null;
 			// Tries the public lookup sites in order and stops at the first one that returns an
 			// address; the user-entered URL is tried last.
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				strWebURL = "http://checkip.dyndns.org/";
-				text = GetPublicIP(strWebURL);
+				publicIP = GetPublicIP(strWebURL);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				strWebURL = "http://IPChicken.com/";
-				text = GetPublicIP(strWebURL);
+				publicIP = GetPublicIP(strWebURL);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				strWebURL = "http://dynupdate.no-ip.com/ip.php";
-				text = GetPublicIP(strWebURL);
+				publicIP = GetPublicIP(strWebURL);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				strWebURL = "http://whatismyipaddress.com/";
-				text = GetPublicIP(strWebURL);
+				publicIP = GetPublicIP(strWebURL);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				strWebURL = textBoxURL.Text.Trim();
-				text = GetPublicIP(strWebURL);
+				publicIP = GetPublicIP(strWebURL);
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(publicIP))
 			{
 				using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(string.Empty, "Failed to find the public IP address.  \nPlease try again after entering a website URL that searches the public IP address."))
 				{
@@ -238,7 +238,7 @@ namespace POPs.OPERATING.Codes
 				}
 			}
 			// Set even when every lookup fails, which leaves the box empty.
-			textBoxIP.Text = text;
+			textBoxIP.Text = publicIP;
 		}
 
 		private string GetPublicIP(string strWebURL)

@@ -709,10 +709,10 @@ namespace POPs.OPERATING
             {
                 using (F_CARDLOGIN f_cardlogin = new F_CARDLOGIN())
                 {
-                    DialogResult dialogResult = f_cardlogin.ShowDialog();
+                    DialogResult loginResult = f_cardlogin.ShowDialog();
                     // Only an OK result from the login counts. Cancel or closing the window leaves
                     // loggedIn false, so the processor dialog stays closed.
-                    if (dialogResult == DialogResult.OK)
+                    if (loginResult == DialogResult.OK)
                         loggedIn = true;
                 }
             }

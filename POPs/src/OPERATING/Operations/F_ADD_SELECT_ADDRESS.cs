@@ -401,10 +401,10 @@ namespace POPs.OPERATING.Operations
 
             cmd.CommandText = query.ToString();
             // The COUNT comes back as text. An empty result counts as a missing city.
-            string obj = cGlobal.GetDBManager("COMMON").SelectQuery(cmd);
-            if (!string.IsNullOrEmpty(obj))
+            string cityCount = cGlobal.GetDBManager("COMMON").SelectQuery(cmd);
+            if (!string.IsNullOrEmpty(cityCount))
             {
-                if (Convert.ToInt32(obj) > 0) { return true; }
+                if (Convert.ToInt32(cityCount) > 0) { return true; }
             }
             return false;
         }

@@ -69,10 +69,10 @@ namespace POPs.OPERATING.Operations
         {
             int year = DateTime.Now.Year;
             int month = DateTime.Now.Month;
-            int num = DateTime.DaysInMonth(year, month);
+            int daysInMonth = DateTime.DaysInMonth(year, month);
             if (daycheck)
             {
-                if (DateTime.Now.Day == num)
+                if (DateTime.Now.Day == daysInMonth)
                 {
                     using (F_OPER_HOUSE_ACCOUNT_LIST_N formBase = new F_OPER_HOUSE_ACCOUNT_LIST_N())
                     {
@@ -119,63 +119,63 @@ namespace POPs.OPERATING.Operations
             {
                 // The customer code is put inside quotes in a DataTable filter expression, so a
                 // code that contains a single quote breaks the filter.
-                DataRow[] array = dsResult.Tables[0].Select(string.Format("CUSTOMER_CODE = '{0}'", dataTable.Rows[i]["CUSTOMER_CODE"].ToString()));
-                if (array.Length != 0)
+                DataRow[] customerEntries = dsResult.Tables[0].Select(string.Format("CUSTOMER_CODE = '{0}'", dataTable.Rows[i]["CUSTOMER_CODE"].ToString()));
+                if (customerEntries.Length != 0)
                 {
                     // The subtotal row is added before the customer's entries so that it sits
                     // above them and can act as the collapsible tree node for them; it is filled
                     // in only after the entry loop.
-                    Row row2 = this.grdRLIST.Rows.Add();
-                    for (int j = 0; j < array.Length; j++)
+                    Row subtotalRow = this.grdRLIST.Rows.Add();
+                    for (int j = 0; j < customerEntries.Length; j++)
                     {
-                        Row row3 = this.grdRLIST.Rows.Add();
-                        row3["LASTNAME"] = array[j]["CUSTOMER_NAME"].ToString();
-                        row3["CUSTOMER_CODE"] = array[j]["CUSTOMER_CODE"].ToString();
-                        row3["PHONE"] = array[j]["PHONE"].ToString();
+                        Row entryRow = this.grdRLIST.Rows.Add();
+                        entryRow["LASTNAME"] = customerEntries[j]["CUSTOMER_NAME"].ToString();
+                        entryRow["CUSTOMER_CODE"] = customerEntries[j]["CUSTOMER_CODE"].ToString();
+                        entryRow["PHONE"] = customerEntries[j]["PHONE"].ToString();
                         // For type "H" (a charge) the amount adds to the balance. For type "P" (a
                         // payment) it is shown as redeemed and as a negative remainder, e.g.
                         // APPAMT 25 gives REDEEMEDAMT 25 and REMANDAMT -25. Any other type leaves
                         // the three amount cells empty.
-                        if (array[j]["TYPE"].ToString() == "H")
+                        if (customerEntries[j]["TYPE"].ToString() == "H")
                         {
-                            row3["APPAMT"] = array[j]["APPAMT"].ToString();
-                            row3["REDEEMEDAMT"] = "0";
-                            row3["REMANDAMT"] = array[j]["APPAMT"].ToString();
+                            entryRow["APPAMT"] = customerEntries[j]["APPAMT"].ToString();
+                            entryRow["REDEEMEDAMT"] = "0";
+                            entryRow["REMANDAMT"] = customerEntries[j]["APPAMT"].ToString();
                         }
-                        else if (array[j]["TYPE"].ToString() == "P")
+                        else if (customerEntries[j]["TYPE"].ToString() == "P")
                         {
-                            row3["APPAMT"] = "0";
-                            row3["REDEEMEDAMT"] = array[j]["APPAMT"].ToString();
-                            row3["REMANDAMT"] = Convert.ToString(Convert.ToDouble(array[j]["APPAMT"].ToString()) * -1.0);
+                            entryRow["APPAMT"] = "0";
+                            entryRow["REDEEMEDAMT"] = customerEntries[j]["APPAMT"].ToString();
+                            entryRow["REMANDAMT"] = Convert.ToString(Convert.ToDouble(customerEntries[j]["APPAMT"].ToString()) * -1.0);
                         }
-                        row3["NOTE"] = array[j]["NOTE"].ToString();
-                        row3["RECEIPNO"] = array[j]["CHECK_LINK"].ToString();
-                        row3["TicketNo"] = array[j]["TicketNumber"].ToString();
-                        row3["RefNo"] = array[j]["InvSeq"].ToString();
-                        row3["HDATE"] = array[j]["HDATE"].ToString();
-                        row3["HNO"] = array[j]["HNO"].ToString();
-                        row3["SNO"] = array[j]["SNO"].ToString();
-                        row3["REGDATE"] = array[j]["REG_DATE"].ToString();
-                        if (array[j]["TYPE"].ToString().Equals("P"))
+                        entryRow["NOTE"] = customerEntries[j]["NOTE"].ToString();
+                        entryRow["RECEIPNO"] = customerEntries[j]["CHECK_LINK"].ToString();
+                        entryRow["TicketNo"] = customerEntries[j]["TicketNumber"].ToString();
+                        entryRow["RefNo"] = customerEntries[j]["InvSeq"].ToString();
+                        entryRow["HDATE"] = customerEntries[j]["HDATE"].ToString();
+                        entryRow["HNO"] = customerEntries[j]["HNO"].ToString();
+                        entryRow["SNO"] = customerEntries[j]["SNO"].ToString();
+                        entryRow["REGDATE"] = customerEntries[j]["REG_DATE"].ToString();
+                        if (customerEntries[j]["TYPE"].ToString().Equals("P"))
                         {
-                            row3.Style = this.grdRLIST.Styles["Pay"];
+                            entryRow.Style = this.grdRLIST.Styles["Pay"];
                         }
                         // The source DataRow is kept on the grid row because reprint reads HDATE,
                         // HNO, SNO, TYPE and APPAMT from it rather than from the displayed cells.
-                        row3.UserData = array[j];
+                        entryRow.UserData = customerEntries[j];
                     }
-                    row2.Style = this.grdRLIST.Styles["Total"];
-                    row2["LASTNAME"] = dataTable.Rows[i]["CUSTOMER_NAME"] + " " + clsConfig.getmsg("1585");
-                    row2["CUSTOMER_CODE"] = dataTable.Rows[i]["CUSTOMER_CODE"].ToString();
-                    row2["APPAMT"] = dataTable.Rows[i]["APPAMT"].ToString();
-                    row2["REDEEMEDAMT"] = dataTable.Rows[i]["REDEEMEDAMT"].ToString();
-                    row2["REMANDAMT"] = dataTable.Rows[i]["REMANDAMT"].ToString();
+                    subtotalRow.Style = this.grdRLIST.Styles["Total"];
+                    subtotalRow["LASTNAME"] = dataTable.Rows[i]["CUSTOMER_NAME"] + " " + clsConfig.getmsg("1585");
+                    subtotalRow["CUSTOMER_CODE"] = dataTable.Rows[i]["CUSTOMER_CODE"].ToString();
+                    subtotalRow["APPAMT"] = dataTable.Rows[i]["APPAMT"].ToString();
+                    subtotalRow["REDEEMEDAMT"] = dataTable.Rows[i]["REDEEMEDAMT"].ToString();
+                    subtotalRow["REMANDAMT"] = dataTable.Rows[i]["REMANDAMT"].ToString();
                     // Subtotal rows keep their summary DataRow and are marked as nodes; IsNode is
                     // how the click and reprint handlers tell a subtotal from a single entry.
-                    row2.UserData = dataTable.Rows[i];
-                    row2.IsNode = true;
-                    row2.Node.Level = 0;
-                    row2.Node.Expanded = false;
+                    subtotalRow.UserData = dataTable.Rows[i];
+                    subtotalRow.IsNode = true;
+                    subtotalRow.Node.Level = 0;
+                    subtotalRow.Node.Expanded = false;
                     // The grand total sums the server's subtotals, not the entry rows, so it
                     // agrees with the subtotal rows even when the entries shown do not add up to
                     // them.
@@ -197,9 +197,9 @@ namespace POPs.OPERATING.Operations
         private void SetCulomn()
         {
             this.grdRLIST.Tree.Style = TreeStyleFlags.Simple;
-            int num = this.grdRLIST.Cols.IndexOf("TREE");
+            int treeColumn = this.grdRLIST.Cols.IndexOf("TREE");
             // When the column layout has no TREE column, the tree lines are drawn in column 0.
-            this.grdRLIST.Tree.Column = ((num >= 0) ? num : 0);
+            this.grdRLIST.Tree.Column = ((treeColumn >= 0) ? treeColumn : 0);
             CellStyle cellStyle = this.grdRLIST.Styles.Add("GrandTotal");
             cellStyle.BackColor = Color.Black;
             cellStyle.ForeColor = Color.White;
@@ -262,16 +262,16 @@ namespace POPs.OPERATING.Operations
             {
                 return;
             }
-            string text = this.grdRLIST.Rows[this.grdRLIST.Row]["CUSTOMER_CODE"].ToString();
+            string customerCode = this.grdRLIST.Rows[this.grdRLIST.Row]["CUSTOMER_CODE"].ToString();
             using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE("", clsConfig.getmsg("5767"), MsgBtn.OKCancel))
             {
                 if (f_BAS_MESSAGE.ShowDialog() == DialogResult.OK)
                 {
-                    if (string.IsNullOrEmpty(text))
+                    if (string.IsNullOrEmpty(customerCode))
                     {
                         return;
                     }
-                    this.HouseAccountTenderProcess(text);
+                    this.HouseAccountTenderProcess(customerCode);
                 }
             }
         }

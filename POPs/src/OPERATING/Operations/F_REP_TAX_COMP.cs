@@ -151,24 +151,24 @@ namespace POPs.OPERATING.Operations
                             // RestrictRows is set before the summary rows are added, so merging
                             // among them does not reach into the data rows above.
                             this.grdProduct.AllowMerging = AllowMergingEnum.RestrictRows;
-                            Row row2 = this.grdProduct.Rows.Add();
-                            row2["Reference"] = clsConfig.getmsg("6228");
-                            row2["PurTax"] = purchaseTaxTotal.ToString(this.strformat_price);
-                            row2["SalesTax"] = salesTaxTotal.ToString(this.strformat_price);
-                            Row row3 = this.grdProduct.Rows.Add();
+                            Row totalRow = this.grdProduct.Rows.Add();
+                            totalRow["Reference"] = clsConfig.getmsg("6228");
+                            totalRow["PurTax"] = purchaseTaxTotal.ToString(this.strformat_price);
+                            totalRow["SalesTax"] = salesTaxTotal.ToString(this.strformat_price);
+                            Row differenceRow = this.grdProduct.Rows.Add();
                             // This row is stamped with today's date, not a date from the selected
                             // range.
-                            row3["Date"] = DateTime.Now.ToShortDateString();
-                            row3["Reference"] = clsConfig.getmsg("6223");
+                            differenceRow["Date"] = DateTime.Now.ToShortDateString();
+                            differenceRow["Reference"] = clsConfig.getmsg("6223");
                             // The difference is purchase minus sales and is placed in the sales
                             // column. For example, purchases of 120.00 and sales of 200.00 show
                             // -80.00.
-                            row3["SalesTax"] = (purchaseTaxTotal - salesTaxTotal).ToString(this.strformat_price);
+                            differenceRow["SalesTax"] = (purchaseTaxTotal - salesTaxTotal).ToString(this.strformat_price);
                             CellStyle cellStyle = this.grdProduct.Styles.Add("TaxDiff");
                             cellStyle.BackColor = Color.Black;
                             cellStyle.ForeColor = Color.White;
-                            row2.Style = cellStyle;
-                            row3.Style = cellStyle;
+                            totalRow.Style = cellStyle;
+                            differenceRow.Style = cellStyle;
                             this.grdProduct.Redraw = true;
                         }
                     }

@@ -405,9 +405,9 @@ namespace POPs.OPERATING.Operations
                 this.DirectSaleReport();
                 return;
             }
-            ArrayList array = new ArrayList();
-            this.SaleReport(array);
-            Program.clsOrdCommon.Printout(array);
+            ArrayList reportLines = new ArrayList();
+            this.SaleReport(reportLines);
+            Program.clsOrdCommon.Printout(reportLines);
         }
 
         private void btnDown_MouseClick(object sender, MouseEventArgs e)

@@ -264,16 +264,16 @@ namespace POPs.OPERATING.Operations
                     {
                         // The row label comes from the business type plus the delivery flag.
                         // IsDelivery comes back from SQL as the text "1" or "0".
-                        string str = DorteRel.Helper.Util.BusiTypeToLanguageString(dr["BUSI_TYPE"].ToString(), Models.CSharp.StringExtensions.ToBool(dr["IsDelivery"].ToString()));
+                        string rowLabel = DorteRel.Helper.Util.BusiTypeToLanguageString(dr["BUSI_TYPE"].ToString(), Models.CSharp.StringExtensions.ToBool(dr["IsDelivery"].ToString()));
                         // The null-conditional check lets a null SALE value skip the suffix
                         // instead of throwing.
                         if (dr["SALE"]?.ToString() == "0")
                         {
-                            str += " (" + clsConfig.getmsg("6276") + ")";
+                            rowLabel += " (" + clsConfig.getmsg("6276") + ")";
                         }
                         // The amount is reformatted to the current display precision, so it can
                         // show fewer places than the five kept by the SQL cast.
-                        receiptBuilder.AddTripleAlignmentRichString(str, dr["CNT"].ToString(), PME_Common.GetNumberByCurrentPrecision(dr["TAMT"].ToString()), 1, 1);
+                        receiptBuilder.AddTripleAlignmentRichString(rowLabel, dr["CNT"].ToString(), PME_Common.GetNumberByCurrentPrecision(dr["TAMT"].ToString()), 1, 1);
                     }
 
                     printData.Add(PrintXP.POSPrinter.DocumentPrinter.GetContent("STR", "LINE1", ""));

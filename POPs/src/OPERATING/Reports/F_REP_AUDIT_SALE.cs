@@ -151,17 +151,17 @@ namespace POPs.OPERATING.Reports
                 foreach (System.Data.DataRow drData in dsResult.Tables["CurrentHeader"].Rows)
                 {
 
-                    Row row1 = grdReport.Rows.Add();
-                    row1.Style = grdReport.Styles["GrandTotal"];
-                    row1["ReceiptNumber"] = drData["RECEIPT_NUMBER"]?.ToString();
-                    row1["TicketNumber"] = drData["TicketNumber"]?.ToString();
+                    Row receiptRow = grdReport.Rows.Add();
+                    receiptRow.Style = grdReport.Styles["GrandTotal"];
+                    receiptRow["ReceiptNumber"] = drData["RECEIPT_NUMBER"]?.ToString();
+                    receiptRow["TicketNumber"] = drData["TicketNumber"]?.ToString();
                     // The Qty and Posid cells of the header row hold labelled text (person count,
                     // table name) instead of numbers.
-                    row1["Qty"] = clsConfig.getmsg("5698") + ": " + drData["PERSON"]?.ToString();
-                    row1["Posid"] = clsConfig.getmsg("1030") + ": " + drData["TableName"]?.ToString();
-                    row1["Item"] = drData["LastEdit"]?.ToString();
-                    row1["SPRICE"] = clsUtil.str2float(drData["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                    row1["Status"] = drData["Status"]?.ToString().Trim();
+                    receiptRow["Qty"] = clsConfig.getmsg("5698") + ": " + drData["PERSON"]?.ToString();
+                    receiptRow["Posid"] = clsConfig.getmsg("1030") + ": " + drData["TableName"]?.ToString();
+                    receiptRow["Item"] = drData["LastEdit"]?.ToString();
+                    receiptRow["SPRICE"] = clsUtil.str2float(drData["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                    receiptRow["Status"] = drData["Status"]?.ToString().Trim();
 
                     // The receipt number is split on '-' and its first two parts are matched
                     // against SALEDATE and CHECK_NO of the earlier tables. A receipt number
@@ -177,16 +177,16 @@ namespace POPs.OPERATING.Reports
 
                     foreach (var dr in dOld)
                     {
-                        Row row3 = grdReport.Rows.Add();
-                        row3["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
-                        row3["TicketNumber"] = "";
-                        row3["Qty"] = clsConfig.getmsg("5698") + ": " + dr["PERSON"]?.ToString();
-                        row3["Posid"] = clsConfig.getmsg("1030") + ": " + dr["TableName"]?.ToString();
+                        Row prevHeaderRow = grdReport.Rows.Add();
+                        prevHeaderRow["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
+                        prevHeaderRow["TicketNumber"] = "";
+                        prevHeaderRow["Qty"] = clsConfig.getmsg("5698") + ": " + dr["PERSON"]?.ToString();
+                        prevHeaderRow["Posid"] = clsConfig.getmsg("1030") + ": " + dr["TableName"]?.ToString();
                         // The LastEdit text is copied from the current header, not from the
                         // earlier snapshot.
-                        row3["Item"] = drData["LastEdit"]?.ToString();
-                        row3["SPRICE"] = clsUtil.str2float(dr["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                        row3["Status"] = dr["Status"]?.ToString().Trim();
+                        prevHeaderRow["Item"] = drData["LastEdit"]?.ToString();
+                        prevHeaderRow["SPRICE"] = clsUtil.str2float(dr["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                        prevHeaderRow["Status"] = dr["Status"]?.ToString().Trim();
                     }
                     #endregion
 
@@ -214,10 +214,10 @@ namespace POPs.OPERATING.Reports
                         && m["CHECK_NO"]?.ToString() == drData["CHECK_NO"]?.ToString()
                         && clsUtil.str2datetime(m["REG_DATE"]?.ToString()) == latestRegDate).Select(m => m["REG_EMPCODE"]?.ToString()).FirstOrDefault();
 
-                    Row row4 = grdReport.Rows.Add();
-                    row4.Style = grdReport.Styles["Current"];
-                    row4["ReceiptNumber"] = LastEditEmp;
-                    row4.UserData = LastEditCode;
+                    Row lastEditorRow = grdReport.Rows.Add();
+                    lastEditorRow.Style = grdReport.Styles["Current"];
+                    lastEditorRow["ReceiptNumber"] = LastEditEmp;
+                    lastEditorRow.UserData = LastEditCode;
 
 
 
@@ -231,21 +231,21 @@ namespace POPs.OPERATING.Reports
 
                     foreach (var dr in Query1)
                     {
-                        Row row5 = grdReport.Rows.Add();
-                        row5["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
-                        row5["TicketNumber"] = "";
-                        row5["Item"] = dr["ItemName"]?.ToString();
-                        row5["ItemSize"] = dr["MenuSize"]?.ToString();
+                        Row lineRow = grdReport.Rows.Add();
+                        lineRow["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
+                        lineRow["TicketNumber"] = "";
+                        lineRow["Item"] = dr["ItemName"]?.ToString();
+                        lineRow["ItemSize"] = dr["MenuSize"]?.ToString();
                         // The quantity is parsed as an integer but formatted with the price
                         // format.
-                        row5["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
+                        lineRow["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
 
-                        row5["PosID"] = dr["POS_ID"]?.ToString();
+                        lineRow["PosID"] = dr["POS_ID"]?.ToString();
 
 
-                        row5["SPRICE"] = clsUtil.str2float(dr["SPRICE"]?.ToString()).ToString(PME_Common.PriceFormat);
-                        row5["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                        row5["Status"] = dr["Status"]?.ToString().Trim();
+                        lineRow["SPRICE"] = clsUtil.str2float(dr["SPRICE"]?.ToString()).ToString(PME_Common.PriceFormat);
+                        lineRow["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                        lineRow["Status"] = dr["Status"]?.ToString().Trim();
                     }
 
                     // Names and codes of the other staff who edited before the newest time.
@@ -262,13 +262,13 @@ namespace POPs.OPERATING.Reports
                     var ChangeIDEmpCode1 = ChangeGroups1.Select(g => g.Key).ToArray();
                     foreach (var Emp in ChangeIDEmpCode1)
                     {
-                        Row row7 = grdReport.Rows.Add();
-                        row7.Style = grdReport.Styles["Changes"];
+                        Row editorRow = grdReport.Rows.Add();
+                        editorRow.Style = grdReport.Styles["Changes"];
 
                         // The name sits at the same index as the code in the parallel array built
                         // above.
-                        row7["ReceiptNumber"] = ChangeID1[Array.IndexOf(ChangeIDEmpCode1, Emp)];
-                        row7.UserData = Emp;
+                        editorRow["ReceiptNumber"] = ChangeID1[Array.IndexOf(ChangeIDEmpCode1, Emp)];
+                        editorRow.UserData = Emp;
 
                         // This also takes lines by this employee stamped at or after the newest
                         // time. The filter is on code only, not on date.
@@ -279,26 +279,26 @@ namespace POPs.OPERATING.Reports
 
                         foreach (var dr in Query2)
                         {
-                            Row row5 = grdReport.Rows.Add();
-                            row5["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
-                            row5["TicketNumber"] = "";
-                            row5["Item"] = dr["ItemName"]?.ToString();
-                            row5["ItemSize"] = dr["MenuSize"]?.ToString();
-                            row5["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
+                            Row lineRow = grdReport.Rows.Add();
+                            lineRow["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
+                            lineRow["TicketNumber"] = "";
+                            lineRow["Item"] = dr["ItemName"]?.ToString();
+                            lineRow["ItemSize"] = dr["MenuSize"]?.ToString();
+                            lineRow["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
 
-                            row5["PosID"] = dr["POS_ID"]?.ToString();
+                            lineRow["PosID"] = dr["POS_ID"]?.ToString();
 
-                            row5["SPRICE"] = clsUtil.str2float(dr["SPRICE"]?.ToString()).ToString(PME_Common.PriceFormat);
-                            row5["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                            row5["Status"] = dr["Status"]?.ToString().Trim();
+                            lineRow["SPRICE"] = clsUtil.str2float(dr["SPRICE"]?.ToString()).ToString(PME_Common.PriceFormat);
+                            lineRow["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                            lineRow["Status"] = dr["Status"]?.ToString().Trim();
                         }
 
                         // The row becomes a level-1 node only after its line rows are added. The
                         // plain rows that follow a node, up to the next node, form its collapsible
                         // children.
-                        row7.IsNode = true;
-                        row7.Node.Level = 1;
-                        row7.Node.Expanded = false;
+                        editorRow.IsNode = true;
+                        editorRow.Node.Level = 1;
+                        editorRow.Node.Expanded = false;
                     }
 
                     // Each distinct ChangeID is one saved earlier version of the receipt. The
@@ -322,11 +322,11 @@ namespace POPs.OPERATING.Reports
                             .Where(m => m["SALEDATE"]?.ToString() == Receipt[0] && m["CHECK_NO"]?.ToString() == Receipt[1]
                             && m["ChangeID"].ToString() == changeID).Select(m => m["REG_EMPCODE"]?.ToString()).FirstOrDefault();
 
-                        Row row8 = grdReport.Rows.Add();
-                        row8.Style = grdReport.Styles["Changes"];
+                        Row versionRow = grdReport.Rows.Add();
+                        versionRow.Style = grdReport.Styles["Changes"];
 
-                        row8["ReceiptNumber"] = LastEditEmp1;
-                        row8.UserData = LastEditCode1;
+                        versionRow["ReceiptNumber"] = LastEditEmp1;
+                        versionRow.UserData = LastEditCode1;
 
                         // Lines are sorted by SNO and then LNO as strings. Multi-digit numbers
                         // therefore sort by text, so for example "10" comes before "9".
@@ -347,22 +347,22 @@ namespace POPs.OPERATING.Reports
                             // SPRICE alone.
                             var TotalPrice = PriceIncTax + MPrice + SPrice;
 
-                            Row row6 = grdReport.Rows.Add();
-                            row6["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
-                            row6["Item"] = dr["ItemName"]?.ToString();
-                            row6["ItemSize"] = dr["MenuSize"]?.ToString();
-                            row6["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
+                            Row versionLineRow = grdReport.Rows.Add();
+                            versionLineRow["ReceiptNumber"] = dr["REG_DATE"]?.ToString();
+                            versionLineRow["Item"] = dr["ItemName"]?.ToString();
+                            versionLineRow["ItemSize"] = dr["MenuSize"]?.ToString();
+                            versionLineRow["Qty"] = clsUtil.str2int32(dr["QTY"]?.ToString()).ToString(PME_Common.PriceFormat);
 
-                            row6["PosID"] = dr["POS_ID"]?.ToString();
+                            versionLineRow["PosID"] = dr["POS_ID"]?.ToString();
 
-                            row6["SPRICE"] = TotalPrice.ToString(PME_Common.PriceFormat);
-                            row6["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                            row6["Status"] = dr["Status"]?.ToString().Trim();
+                            versionLineRow["SPRICE"] = TotalPrice.ToString(PME_Common.PriceFormat);
+                            versionLineRow["DC_AMT"] = clsUtil.str2float(dr["DC_AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                            versionLineRow["Status"] = dr["Status"]?.ToString().Trim();
                         }
 
-                        row8.IsNode = true;
-                        row8.Node.Level = 1;
-                        row8.Node.Expanded = false;
+                        versionRow.IsNode = true;
+                        versionRow.Node.Level = 1;
+                        versionRow.Node.Expanded = false;
                     }
 
 
@@ -371,13 +371,13 @@ namespace POPs.OPERATING.Reports
                     // Node flags are set last, after every child row exists. The receipt row is
                     // level 0, and the last-editor and change rows are level 1 beneath it. All
                     // nodes start collapsed.
-                    row4.IsNode = true;
-                    row4.Node.Level = 1;
-                    row4.Node.Expanded = false;
+                    lastEditorRow.IsNode = true;
+                    lastEditorRow.Node.Level = 1;
+                    lastEditorRow.Node.Expanded = false;
 
-                    row1.IsNode = true;
-                    row1.Node.Level = 0;
-                    row1.Node.Expanded = false;
+                    receiptRow.IsNode = true;
+                    receiptRow.Node.Level = 0;
+                    receiptRow.Node.Expanded = false;
 
                 }
 

@@ -149,13 +149,13 @@ namespace POPs.OPERATING.Reports
 				DataTable dataTable = ReportsRepository.REP_SalesByCardType_Header(lbFrom, lbTo, appType, timeSelected);
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    Row row2 = grdHeader.Rows.Add();
-                    row2["CompanyName"] = row["CARDCOMPANY_NAME"].ToString();
-                    row2["TotalAmount"] = clsUtil.str2float(row["AMT"], false).ToString(PME_Common.PriceFormat);
-                    row2["TotalCommission"] = clsUtil.str2float(row["Commission"], false).ToString(PME_Common.PriceFormat);
+                    Row gridRow = grdHeader.Rows.Add();
+                    gridRow["CompanyName"] = row["CARDCOMPANY_NAME"].ToString();
+                    gridRow["TotalAmount"] = clsUtil.str2float(row["AMT"], false).ToString(PME_Common.PriceFormat);
+                    gridRow["TotalCommission"] = clsUtil.str2float(row["Commission"], false).ToString(PME_Common.PriceFormat);
                     // Keeps the source row so SelChange can read the date range and company code
                     // for the detail query.
-                    row2.UserData = row;
+                    gridRow.UserData = row;
                 }
                 if (grdHeader.Rows.Count > 1)
 				{
@@ -190,8 +190,8 @@ namespace POPs.OPERATING.Reports
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			string result = string.Empty;
-			string[] array = new string[4];
-			int num = 0;
+			string[] checkTypes = new string[4];
+			int checkTypeCount = 0;
 			if (chkAll.Checked)
 			{
 				// An empty string means no filter on transaction type; the same empty result is
@@ -200,25 +200,25 @@ namespace POPs.OPERATING.Reports
 			}
 			if (chkSettle.Checked)
 			{
-                array[num++] = "'1'";
+                checkTypes[checkTypeCount++] = "'1'";
 			}
 			if (chkCancel.Checked)
 			{
-                array[num++] = "'2'";
+                checkTypes[checkTypeCount++] = "'2'";
 			}
 			if (chkManualSettle.Checked)
 			{
-                array[num++] = "'3'";
+                checkTypes[checkTypeCount++] = "'3'";
 			}
 			if (chkCancelManualSettle.Checked)
 			{
-                array[num++] = "'4'";
+                checkTypes[checkTypeCount++] = "'4'";
             }
-			if (num > 0)
+			if (checkTypeCount > 0)
 			{
 				// Gives a quoted list such as "'1', '3'" when Settle and Manual Settle are
 				// checked; the repository is expected to use it inside an IN clause.
-				result = string.Join(", ", array, 0, num);
+				result = string.Join(", ", checkTypes, 0, checkTypeCount);
 			}
 			return result;
 		}
@@ -317,24 +317,24 @@ namespace POPs.OPERATING.Reports
 
 		private void SetDecryptdata()
 		{
-			string text = "";
+			string cardNo = "";
 			string cardDigits = "";
 			// Row 0 is the fixed header row and the last row is the grand total added by Subtotal,
 			// so both are skipped. The CardNo column is looked up by name, so moving it keeps the
 			// masking on the right column.
-			int num = grdDetails.Cols["CardNo"].Index;
+			int cardNoColumn = grdDetails.Cols["CardNo"].Index;
 			for (int i = 1; i < grdDetails.Rows.Count - 1; i++)
 			{
-				if (grdDetails.GetData(i, num) != null)
+				if (grdDetails.GetData(i, cardNoColumn) != null)
 				{
-					text = grdDetails.GetData(i, num).ToString();
-					if (!string.IsNullOrEmpty(text))
+					cardNo = grdDetails.GetData(i, cardNoColumn).ToString();
+					if (!string.IsNullOrEmpty(cardNo))
 					{
-						cardDigits = CreditInfo.creditlast4digit(text);
+						cardDigits = CreditInfo.creditlast4digit(cardNo);
 						// Keeps only the last four characters of what creditlast4digit returns
 						// behind twelve asterisks, so the grid never shows more than four card
 						// digits. A result shorter than four characters makes Substring throw.
-						grdDetails.SetData(i, num, "************" + cardDigits.Substring(cardDigits.Length - 4, 4));
+						grdDetails.SetData(i, cardNoColumn, "************" + cardDigits.Substring(cardDigits.Length - 4, 4));
 					}
 				}
 			}
@@ -367,17 +367,17 @@ namespace POPs.OPERATING.Reports
 				grdDetails.Cols["Commission"].Format = grdHeader.SetGrid_ColFormat(POSGrid.GridFormatID.TotalAmt);
 				foreach (DataRow row in table.Rows)
 				{
-					Row row2 = grdDetails.Rows.Add();
-					row2["RegDate"] = clsUtil.str2datetime(row["REG_DATE"].ToString()).ToString();
-					row2["ReceiptNumber"] = row["ReceptNumber"].ToString();
-					row2["TicketNumber"] = row["TicketNumber"].ToString();
-					row2["CardNo"] = row["IDSTR"].ToString();
-					row2["TroutD"] = row["APPNO"].ToString();
-					row2["Employee"] = row["Employee"].ToString();
-					row2["SaleTAMT"] = clsUtil.str2float(row["SaleTAMT"], false).ToString(PME_Common.PriceFormat);
-					row2["PayTAMT"] = clsUtil.str2float(row["PayTAMT"], false).ToString(PME_Common.PriceFormat);
-					row2["RefNumber"] = row["RefNumber"]?.ToString() ?? "";
-					row2["Commission"] = clsUtil.str2float(row["Commission"], false).ToString(PME_Common.PriceFormat);
+					Row gridRow = grdDetails.Rows.Add();
+					gridRow["RegDate"] = clsUtil.str2datetime(row["REG_DATE"].ToString()).ToString();
+					gridRow["ReceiptNumber"] = row["ReceptNumber"].ToString();
+					gridRow["TicketNumber"] = row["TicketNumber"].ToString();
+					gridRow["CardNo"] = row["IDSTR"].ToString();
+					gridRow["TroutD"] = row["APPNO"].ToString();
+					gridRow["Employee"] = row["Employee"].ToString();
+					gridRow["SaleTAMT"] = clsUtil.str2float(row["SaleTAMT"], false).ToString(PME_Common.PriceFormat);
+					gridRow["PayTAMT"] = clsUtil.str2float(row["PayTAMT"], false).ToString(PME_Common.PriceFormat);
+					gridRow["RefNumber"] = row["RefNumber"]?.ToString() ?? "";
+					gridRow["Commission"] = clsUtil.str2float(row["Commission"], false).ToString(PME_Common.PriceFormat);
 				}
 				grdDetails.Tree.Column = 0;
 				grdDetails.Tree.Style = TreeStyleFlags.Simple;

@@ -121,7 +121,7 @@ public class F_REP_CASHIER_N : F_BASE
         dataSet.Tables.Add(DorteRel.Repositories.ReportsRepository.SPC_CASHIER_BANK_INFO(fromDate, tDate));
         if (dataSet.Tables[0].Rows.Count > 0)
         {
-            int num = 1;
+            int gridRow = 1;
             foreach (DataRow row in dataSet.Tables[0].Rows)
             {
                 grdCahier.AddItem(new object[11]
@@ -139,24 +139,24 @@ public class F_REP_CASHIER_N : F_BASE
                     row["IsEndOfDay"].ToString()
                 });
                 CellRange cellRange = default(CellRange);
-                // Rows are added in data order after the header row, so num tracks the grid row of
+                // Rows are added in data order after the header row, so gridRow tracks the grid row of
                 // the item just added (first data row is 1). Only the cell gets the style, not the
                 // whole row.
                 if (row["IsStartOfDay"].ToString() == '1'.ToString())
                 {
                     // Column 0 holds CASHIERIN, so a start-of-day entry is marked on its cash-in
                     // time in blue italic.
-                    cellRange = grdCahier.GetCellRange(num, 0, num, 0);
+                    cellRange = grdCahier.GetCellRange(gridRow, 0, gridRow, 0);
                     cellRange.Style = m_StartOfReport;
                 }
                 if (row["IsEndOfDay"].ToString() == '1'.ToString())
                 {
                     // Column 1 holds CASHIEROUT, so an end-of-day entry is marked on its cash-out
                     // time in red italic.
-                    cellRange = grdCahier.GetCellRange(num, 1, num, 1);
+                    cellRange = grdCahier.GetCellRange(gridRow, 1, gridRow, 1);
                     cellRange.Style = m_EndOfReport;
                 }
-                num++;
+                gridRow++;
             }
         }
     }
@@ -255,9 +255,9 @@ public class F_REP_CASHIER_N : F_BASE
     private void Cashierout_print()
     {
         string cashBox = grdCahier.Rows[grdCahier.Row]["CASHBOX"].ToString();
-        string text = grdCahier.Rows[grdCahier.Row]["HDATEHNO"].ToString();
-        string hdate = text.Substring(0, 8);
-        string hno = text.Substring(8, 4);
+        string hdateHno = grdCahier.Rows[grdCahier.Row]["HDATEHNO"].ToString();
+        string hdate = hdateHno.Substring(0, 8);
+        string hno = hdateHno.Substring(8, 4);
         int pos_id = Convert.ToInt32(grdCahier.Rows[grdCahier.Row]["POSID"].ToString());
         F_REP_ENDOFDAY f_REP_ENDOFDAY = new F_REP_ENDOFDAY();
         f_REP_ENDOFDAY.CashoutPrint(hdate, hno, pos_id, cashBox, chkPrintSalesItem.Checked, "5393");

@@ -67,8 +67,8 @@ namespace POPs.OPERATING.Reports
 		{
 			// Slashes in the localized title become spaces for the e-mail text and underscores in
 			// the attachment name, which gets a yyyyMMddHHmm stamp.
-			string text = clsConfig.getmsg("7972").Replace("/", " ");
-			ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("7972").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), grdReport, text);
+			string reportTitle = clsConfig.getmsg("7972").Replace("/", " ");
+			ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("7972").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), grdReport, reportTitle);
 		}
 
 		private void LoadGrid()
@@ -127,8 +127,8 @@ namespace POPs.OPERATING.Reports
 
 		private void btnExcel_MouseClick(object sender, MouseEventArgs e)
 		{
-			string text = clsConfig.getmsg("7972").Replace("/", " ");
-			MenuUtil.SaveGridToFiles(grdReport, text + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, text);
+			string reportTitle = clsConfig.getmsg("7972").Replace("/", " ");
+			MenuUtil.SaveGridToFiles(grdReport, reportTitle + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), openFolderAfterSave: true, reportTitle);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)

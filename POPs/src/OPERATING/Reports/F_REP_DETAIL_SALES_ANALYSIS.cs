@@ -530,39 +530,39 @@ namespace POPs.OPERATING.Reports
                 //Load Analysis portion
                 grdOrdAnalysis.Rows.Count = 0;
 
-                Row row1 = grdOrdAnalysis.Rows.Add();
+                Row analysisRow = grdOrdAnalysis.Rows.Add();
                 // Expects exactly one summary row. An empty table throws here, and the outer catch
                 // handles it.
                 DataRow drOrderAnalysis = dsData.Tables["OrderAnalysis"].Rows[0];
 
                 // Each row holds two label/value pairs in columns 0–3. The fifth row has only the
                 // payment total.
-                row1[0] = clsConfig.getmsg("7871");
-                row1[1] = clsUtil.str2int32(drOrderAnalysis["Invoices"]);
-                row1[2] = clsConfig.getmsg("1917");
-                row1[3] = clsUtil.str2float(drOrderAnalysis["Sales"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow[0] = clsConfig.getmsg("7871");
+                analysisRow[1] = clsUtil.str2int32(drOrderAnalysis["Invoices"]);
+                analysisRow[2] = clsConfig.getmsg("1917");
+                analysisRow[3] = clsUtil.str2float(drOrderAnalysis["Sales"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
 
-                row1 = grdOrdAnalysis.Rows.Add();
-                row1[0] = clsConfig.getmsg("2309");
-                row1[1] = clsUtil.str2float(drOrderAnalysis["AvgPerInvoice"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
-                row1[2] = clsConfig.getmsg("6270");
-                row1[3] = clsUtil.str2float(drOrderAnalysis["ReturnAmt"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow = grdOrdAnalysis.Rows.Add();
+                analysisRow[0] = clsConfig.getmsg("2309");
+                analysisRow[1] = clsUtil.str2float(drOrderAnalysis["AvgPerInvoice"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow[2] = clsConfig.getmsg("6270");
+                analysisRow[3] = clsUtil.str2float(drOrderAnalysis["ReturnAmt"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
 
-                row1 = grdOrdAnalysis.Rows.Add();
-                row1[0] = clsConfig.getmsg("7144");
-                row1[1] = clsUtil.str2int32(drOrderAnalysis["ItemsCount"]);
-                row1[2] = clsConfig.getmsg("6538");
-                row1[3] = clsUtil.str2float(drOrderAnalysis["Discount"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow = grdOrdAnalysis.Rows.Add();
+                analysisRow[0] = clsConfig.getmsg("7144");
+                analysisRow[1] = clsUtil.str2int32(drOrderAnalysis["ItemsCount"]);
+                analysisRow[2] = clsConfig.getmsg("6538");
+                analysisRow[3] = clsUtil.str2float(drOrderAnalysis["Discount"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
 
-                row1 = grdOrdAnalysis.Rows.Add();
-                row1[0] = clsConfig.getmsg("7872");
-                row1[1] = clsUtil.str2float(drOrderAnalysis["AvgPerItem"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
-                row1[2] = clsConfig.getmsg("5041");
-                row1[3] = clsUtil.str2float(drOrderAnalysis["Tax"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow = grdOrdAnalysis.Rows.Add();
+                analysisRow[0] = clsConfig.getmsg("7872");
+                analysisRow[1] = clsUtil.str2float(drOrderAnalysis["AvgPerItem"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow[2] = clsConfig.getmsg("5041");
+                analysisRow[3] = clsUtil.str2float(drOrderAnalysis["Tax"]).ToString(POPs.UTIL.PME_Common.PriceFormat);
 
-                row1 = grdOrdAnalysis.Rows.Add();
-                row1[0] = clsConfig.getmsg("6826");
-                row1[1] = amt.ToString(POPs.UTIL.PME_Common.PriceFormat);
+                analysisRow = grdOrdAnalysis.Rows.Add();
+                analysisRow[0] = clsConfig.getmsg("6826");
+                analysisRow[1] = amt.ToString(POPs.UTIL.PME_Common.PriceFormat);
 
                 grdOrdAnalysis.AutoSizeCols();
 
@@ -932,11 +932,11 @@ namespace POPs.OPERATING.Reports
                     // as a child row, with its price in brackets as both unit price and amount.
                     row.Style = this.grdDetail.Styles["PARENT"];
 
-                    C1.Win.C1FlexGrid.Row row1 = this.grdDetail.Rows.Add();
-                    row1.Style = this.grdDetail.Styles["CHILDS"];
-                    row1["Menu"] = dr["Name"].ToString();
-                    row1["UnitPrice"] = "(" + cmm.FN_Qty_Display(dr["MPRICE"]?.ToString(), BASQTY.Price) + ")";
-                    row1["Amount"] = row1["UnitPrice"];
+                    C1.Win.C1FlexGrid.Row subMenuRow = this.grdDetail.Rows.Add();
+                    subMenuRow.Style = this.grdDetail.Styles["CHILDS"];
+                    subMenuRow["Menu"] = dr["Name"].ToString();
+                    subMenuRow["UnitPrice"] = "(" + cmm.FN_Qty_Display(dr["MPRICE"]?.ToString(), BASQTY.Price) + ")";
+                    subMenuRow["Amount"] = subMenuRow["UnitPrice"];
                     row.IsNode = true;
                     row.Node.Level = 1;
                 }

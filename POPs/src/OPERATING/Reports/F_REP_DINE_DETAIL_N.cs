@@ -514,13 +514,13 @@ namespace POPs.OPERATING.Reports {
                 foreach (DataRow drDetail in tblDetail.Rows.OfType<DataRow>().Where(x => x["HDATE"].ToString() == drData["HDATE"].ToString() && x["HNO"].ToString() == drData["HNO"].ToString() && x["SNO"].ToString() == drData["SNO"].ToString() && x["LNO"].ToString() == drData["LNO"].ToString())) {
 
                     row.Style = grdDetail.Styles["PARENT"];
-                    var row2 = grdDetail.Rows.Add();
-                    row2.Style = grdDetail.Styles["CHILDS"];
-                    row2["Menu"] = drDetail["Name"].ToString();
+                    var modifierRow = grdDetail.Rows.Add();
+                    modifierRow.Style = grdDetail.Styles["CHILDS"];
+                    modifierRow["Menu"] = drDetail["Name"].ToString();
                     // A modifier price is shown in parentheses and copied into the amount column,
                     // so it reads as part of the item above.
-                    row2["UnitPrice"] = '(' + cmm.FN_Qty_Display(drDetail["MPRICE"]?.ToString(), BASQTY.PRICE) + ')';
-                    row2["Amount"] = row2["UnitPrice"];
+                    modifierRow["UnitPrice"] = '(' + cmm.FN_Qty_Display(drDetail["MPRICE"]?.ToString(), BASQTY.PRICE) + ')';
+                    modifierRow["Amount"] = modifierRow["UnitPrice"];
                     row.IsNode = true;
                     row.Node.Level = 1;
                 }

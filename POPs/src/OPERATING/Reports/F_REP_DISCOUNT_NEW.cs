@@ -137,17 +137,17 @@ namespace POPs.OPERATING.Reports
                     totalStyle.BackColor = Color.Black;
                     totalStyle.ForeColor = Color.White;
                     totalStyle.Font = new Font(this.grdHeader.Font, FontStyle.Bold);
-                    Row row1 = grdHeader.Rows.Add();
-                    row1.Style = totalStyle;
-                    row1.IsNode = true;
-                    row1.Node.Level = 0;
-                    row1.Node.Expanded = true;
-                    row1[1] = clsConfig.getmsg("1585");
+                    Row grandTotalRow = grdHeader.Rows.Add();
+                    grandTotalRow.Style = totalStyle;
+                    grandTotalRow.IsNode = true;
+                    grandTotalRow.Node.Level = 0;
+                    grandTotalRow.Node.Expanded = true;
+                    grandTotalRow[1] = clsConfig.getmsg("1585");
                     // Every ticket falls in exactly one group, so these totals equal the sum of
                     // the group subtotals. For example, subtotals of 100.00 and 40.50 give 140.50.
-                    row1[3] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["OrgPrice"].ToString(), false)).ToString(PME_Common.PriceFormat);
-                    row1[4] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["ON_TOTAL_DISCOUNT"].ToString(), false)).ToString(PME_Common.PriceFormat);
-                    row1[5] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["TAMT"].ToString(), false)).ToString(PME_Common.PriceFormat);
+                    grandTotalRow[3] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["OrgPrice"].ToString(), false)).ToString(PME_Common.PriceFormat);
+                    grandTotalRow[4] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["ON_TOTAL_DISCOUNT"].ToString(), false)).ToString(PME_Common.PriceFormat);
+                    grandTotalRow[5] = dt1.Rows.OfType<DataRow>().Sum(x => clsUtil.str2float(x["TAMT"].ToString(), false)).ToString(PME_Common.PriceFormat);
                     // A blank row separates the grand total from the summary by discount kind.
                     grdHeader.Rows.Add();
                     DataTable dt = ds.Tables[1];

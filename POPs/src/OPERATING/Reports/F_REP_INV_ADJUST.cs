@@ -138,20 +138,20 @@ namespace POPs.OPERATING.Reports
                     && m["HDATE"]?.ToString() == ID2
                     && m["HNO"]?.ToString() == ID3).
                     Sum(m => clsUtil.str2float(m["QTY"]?.ToString())).ToString();
-                C1.Win.C1FlexGrid.Row row1 = this.grdReport.Rows.Add();
-                row1.Style = this.grdReport.Styles["Total"];
+                C1.Win.C1FlexGrid.Row totalRow = this.grdReport.Rows.Add();
+                totalRow.Style = this.grdReport.Styles["Total"];
 
                 // The total row shows the adjustment date in the Item column rather than an item
                 // name.
-                row1["Item"] = clsUtil.str2datetime(ID2).ToShortDateString();
-                row1["Qty"] = clsUtil.str2float(totQty).ToString("#.00000");
-                row1["Qty"] = clsUtil.str2float(totOnhand).ToString("#.00000");
-                row1["CQty"] = clsUtil.str2float(totCountedQty).ToString("#.00000");
-                row1["PQty"] = clsUtil.str2float(totAdjQty).ToString("#.00000");
-                row1["Price"] = clsUtil.str2float(dr["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
-                row1["Note"] = dr["NOTE"]?.ToString();
-                row1["AdjBy"] = dr["AdjustedBy"]?.ToString();
-                row1["AdjType"] = adjTypeStr;
+                totalRow["Item"] = clsUtil.str2datetime(ID2).ToShortDateString();
+                totalRow["Qty"] = clsUtil.str2float(totQty).ToString("#.00000");
+                totalRow["Qty"] = clsUtil.str2float(totOnhand).ToString("#.00000");
+                totalRow["CQty"] = clsUtil.str2float(totCountedQty).ToString("#.00000");
+                totalRow["PQty"] = clsUtil.str2float(totAdjQty).ToString("#.00000");
+                totalRow["Price"] = clsUtil.str2float(dr["AMT"]?.ToString()).ToString(PME_Common.PriceFormat);
+                totalRow["Note"] = dr["NOTE"]?.ToString();
+                totalRow["AdjBy"] = dr["AdjustedBy"]?.ToString();
+                totalRow["AdjType"] = adjTypeStr;
                 // Item rows are added directly after their total row, so the tree nests them under
                 // it by position.
                 foreach (System.Data.DataRow dr1 in dsInv.Tables[1].Rows.OfType<DataRow>().
@@ -176,10 +176,10 @@ namespace POPs.OPERATING.Reports
                 }
                 // The total row becomes a collapsed level-0 node, so its item lines stay hidden
                 // until it is expanded.
-                row1.IsNode = true;
-                row1.Node.Level = 0;
-                row1.Node.Expanded = false;
-                row1.UserData = dr;
+                totalRow.IsNode = true;
+                totalRow.Node.Level = 0;
+                totalRow.Node.Expanded = false;
+                totalRow.UserData = dr;
             }
         }
 

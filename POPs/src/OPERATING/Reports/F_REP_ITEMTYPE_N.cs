@@ -236,13 +236,13 @@ namespace POPs.OPERATING.Reports
             {
 
                 // The slice size is the "%" value, while the label on the slice shows QTY.
-                double value = clsUtil.str2float(ds.Tables[1].Rows[i]["%"].ToString()), value1 = clsUtil.str2float(ds.Tables[1].Rows[i]["QTY"].ToString());
+                double value = clsUtil.str2float(ds.Tables[1].Rows[i]["%"].ToString()), quantity = clsUtil.str2float(ds.Tables[1].Rows[i]["QTY"].ToString());
                 C1.Win.C1Chart.ChartDataSeries series = dsc.AddNewSeries();
                 series.PointData.Length = 1;
                 series.Y[0] = value;
                 series.Label = string.Format("{0} ({1:c})", ds.Tables[1].Rows[i]["Category"].ToString(), value.ToString("0.#") + " %");
                 C1.Win.C1Chart.Label label = this.chartItemCategory.ChartLabels.LabelsCollection.AddNewLabel();
-                label.Text = value1.ToString("0.#");
+                label.Text = quantity.ToString("0.#");
                 label.Compass = C1.Win.C1Chart.LabelCompassEnum.At;
                 label.Offset = -10;
                 label.Connected = false;

@@ -274,23 +274,23 @@ namespace POPs.OPERATING.Reports
 
               if (answer != null)
               {
-                var b = new StringBuilder();
+                var messages = new StringBuilder();
                 if (answer.validationResults?.warningMessages != null && answer.validationResults.warningMessages.Length > 0)
                 {
-                  b.AppendLine($"Warnings: {string.Join("\r\n", answer.validationResults.warningMessages.Select(x => x.message))}");
+                  messages.AppendLine($"Warnings: {string.Join("\r\n", answer.validationResults.warningMessages.Select(x => x.message))}");
                 }
 
                 // The message box shows only when there are warnings or errors; with an empty or
                 // missing response nothing is shown.
                 if (answer.validationResults?.errorMessages != null && answer.validationResults?.errorMessages.Length > 0)
                 {
-                  b.AppendLine();
-                  b.AppendLine($"Errors: {string.Join("\r\n", answer.validationResults?.errorMessages.Select(x => x.message))}");
+                  messages.AppendLine();
+                  messages.AppendLine($"Errors: {string.Join("\r\n", answer.validationResults?.errorMessages.Select(x => x.message))}");
                 }
 
-                if (b.Length > 0)
+                if (messages.Length > 0)
                 {
-                  using (var msg = new POPs.OPERATING.Settings.F_Message(b.ToString()))
+                  using (var msg = new POPs.OPERATING.Settings.F_Message(messages.ToString()))
                   {
                     msg.ShowDialog(this);
                   }

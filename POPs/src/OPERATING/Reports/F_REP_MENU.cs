@@ -70,8 +70,8 @@ namespace POPs.OPERATING.Reports
 			// The e-mail subject uses the report title with slashes replaced by spaces, while the
 			// attachment name uses underscores and a minute timestamp, for example
 			// "Menu_Report_202401011230".
-			string text = clsConfig.getmsg("5418").Replace("/", " ");
-			ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("5418").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), grdReport, text, "", "", false);
+			string reportTitle = clsConfig.getmsg("5418").Replace("/", " ");
+			ReportEmailButton.OpenEmailDialog(clsConfig.getmsg("5418").Replace("/", "_") + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), grdReport, reportTitle, "", "", false);
 		}
 
 		private void LoadGrid()
@@ -148,8 +148,8 @@ namespace POPs.OPERATING.Reports
 
 		private void btnExcel_MouseClick(object sender, MouseEventArgs e)
 		{
-			string text = clsConfig.getmsg("5418").Replace("/", " ");
-			MenuUtil.SaveGridToFiles(grdReport, text + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, text, "", "", false, (List<CellRange>)null, false, false, false);
+			string reportTitle = clsConfig.getmsg("5418").Replace("/", " ");
+			MenuUtil.SaveGridToFiles(grdReport, reportTitle + "_" + DateTime.Now.ToString("yyyyMMddHHmm"), true, reportTitle, "", "", false, (List<CellRange>)null, false, false, false);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)

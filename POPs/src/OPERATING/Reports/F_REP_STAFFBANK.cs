@@ -109,7 +109,7 @@ public class F_REP_STAFFBANK : F_BASE
             return;
         }
         // Grid row index of the row being added; starts at 1 because row 0 is the fixed header.
-        int num = 1;
+        int gridRow = 1;
         foreach (DataRow row in dataSet.Tables[0].Rows)
         {
             // Each value is passed in grid column order, so the column layout from the designer
@@ -121,15 +121,15 @@ public class F_REP_STAFFBANK : F_BASE
             // for an end-of-day row; a row with both flags gets both.
             if (row["IsStartOfDay"].ToString() == "1")
             {
-                cellRange = grdCahier.GetCellRange(num, 0, num, 0);
+                cellRange = grdCahier.GetCellRange(gridRow, 0, gridRow, 0);
                 cellRange.Style = m_StartOfReport;
             }
             if (row["IsEndOfDay"].ToString() == "1")
             {
-                cellRange = grdCahier.GetCellRange(num, 1, num, 1);
+                cellRange = grdCahier.GetCellRange(gridRow, 1, gridRow, 1);
                 cellRange.Style = m_EndOfReport;
             }
-            num++;
+            gridRow++;
         }
     }
 
@@ -202,11 +202,11 @@ public class F_REP_STAFFBANK : F_BASE
     private void Cashierout_print()
     {
         string staffBank = grdCahier.Rows[grdCahier.Row]["CASHBOX"].ToString();
-        string text = grdCahier.Rows[grdCahier.Row]["HDATEHNO"].ToString();
+        string hdateHno = grdCahier.Rows[grdCahier.Row]["HDATEHNO"].ToString();
         // HDATEHNO is split by position: the first 8 characters are the date and the next 4 the
         // passcode, so a shorter value throws here.
-        string date = text.Substring(0, 8);
-        string passcode = text.Substring(8, 4);
+        string date = hdateHno.Substring(0, 8);
+        string passcode = hdateHno.Substring(8, 4);
         int pos_id = Convert.ToInt32(grdCahier.Rows[grdCahier.Row]["POSID"].ToString());
         CashierRepository.PrintStaffBankOut("6775", pos_id, date, passcode, staffBank);
     }

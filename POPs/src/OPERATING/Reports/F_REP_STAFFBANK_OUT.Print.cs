@@ -18,8 +18,8 @@ namespace POPs.OPERATING.Reports
 		/// </summary>
 		private void PrintReport(ArrayList al)
 		{
-			string b = "";
-			ZENMETOR.Util.clsConfig.getformat("110", ref b);
+			string format = "";
+			ZENMETOR.Util.clsConfig.getformat("110", ref format);
 			try
 			{
 				al.Add("CHECK");
@@ -37,9 +37,9 @@ namespace POPs.OPERATING.Reports
 				// header goes straight to the cashier in and out lines.
 				if (pos_id > 0)
 				{
-					string text = DorteRel.Repositories.ReportsRepository.F_EMPLOYEENAME(hdate_from, hno, cashbox);
+					string employeeName = DorteRel.Repositories.ReportsRepository.F_EMPLOYEENAME(hdate_from, hno, cashbox);
 					string cashTrayName = DorteRel.Repositories.ReportsRepository.F_CASHTRAYNAME(cashbox);
-					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5375") + ": ", text, PRTMAXWITH));
+					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5375") + ": ", employeeName, PRTMAXWITH));
 					al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("1620") + "/" + ZENMETOR.Util.clsConfig.getmsg("5391") + ": ", pos_id.ToString() + "/" + cashTrayName, PRTMAXWITH));
 				}
 				al.Add(Program.clsOrdCommon.aligndouble(ZENMETOR.Util.clsConfig.getmsg("5400") + ": ", ca.CashierIn, PRTMAXWITH));
@@ -264,14 +264,14 @@ namespace POPs.OPERATING.Reports
 				// Returning here keeps the report from printing twice through both paths.
 				return;
 			}
-			ArrayList arrayList = new ArrayList();
-			this.PrintReport(arrayList);
+			ArrayList printLines = new ArrayList();
+			this.PrintReport(printLines);
 			// The marker is inserted after the body is built so it sits at index 0, ahead of
 			// "CHECK". This leaves the count above zero even if PrintReport added nothing.
-			arrayList.Insert(0, "IGNORECOPYNUMBER");
-			if (arrayList.Count > 0)
+			printLines.Insert(0, "IGNORECOPYNUMBER");
+			if (printLines.Count > 0)
 			{
-				Program.clsOrdCommon.Printout(arrayList);
+				Program.clsOrdCommon.Printout(printLines);
 			}
 		}
 		public void DrawEndOfDay(string Hdate, string HNo, int posid, string CashBox, bool isPrintItems , string Rtitle)

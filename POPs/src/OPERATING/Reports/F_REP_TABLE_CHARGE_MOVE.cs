@@ -114,7 +114,7 @@ namespace POPs.OPERATING.Reports
                 // row.
                 foreach (DataRow dr in dsResult.Tables["CurrentHeader"].Rows)
                 {
-                    string[] num = dr["RECEIPT_NUMBER"]?.ToString().Split('-');
+                    string[] receiptParts = dr["RECEIPT_NUMBER"]?.ToString().Split('-');
 
                     Row r = grdReport.Rows.Add();
                     r["ReceiptNumber"] = dr["RECEIPT_NUMBER"]?.ToString();

@@ -116,35 +116,35 @@ namespace POPs.OPERATING.Reports
                 DataTable dt = ReportsRepository.REP_TAX_SUMMERY(lbFrom.Text, lbTo.Text, TimeSelected, true, false,false,false);
                 foreach (DataRow row in dt.Rows)
                 {
-                    Row row1 = grdSales.Rows.Add();
+                    Row gridRow = grdSales.Rows.Add();
                     var taxItem = taxInfo.TaxItems.FirstOrDefault(x => x.Id == clsUtil.str2int32(row["SnapshotTaxId"].ToString()));
-                    row1["TaxName"] = row["SnapshotTaxName"]?.ToString();
-                    row1["Code"] = string.IsNullOrEmpty(row["SnapshotCode"]?.ToString()) ? "" : row["SnapshotCode"]?.ToString();
+                    gridRow["TaxName"] = row["SnapshotTaxName"]?.ToString();
+                    gridRow["Code"] = string.IsNullOrEmpty(row["SnapshotCode"]?.ToString()) ? "" : row["SnapshotCode"]?.ToString();
                     // A tax with a positive MinTax has no single rate, so the percentage shows
                     // "--"; a tax missing from the current tax setup falls back to the rate
                     // snapshotted on the row, e.g. 8.25 becomes "8.3%".
-                    row1["TaxPercentage"] = taxItem == null || taxItem.MinTax <= 0 ? clsUtil.str2float(row["SnapshotRate"]?.ToString()).ToString("0.#") + "%" : "--";
-                    row1["TaxableAmount"] = clsUtil.str2float(row["TaxableAmount"]?.ToString()).ToString(PME_Common.PriceFormat);
-                    row1["TaxAmount"] = clsUtil.str2float(row["TaxAmount"]?.ToString()).ToString(PME_Common.PriceFormat);
+                    gridRow["TaxPercentage"] = taxItem == null || taxItem.MinTax <= 0 ? clsUtil.str2float(row["SnapshotRate"]?.ToString()).ToString("0.#") + "%" : "--";
+                    gridRow["TaxableAmount"] = clsUtil.str2float(row["TaxableAmount"]?.ToString()).ToString(PME_Common.PriceFormat);
+                    gridRow["TaxAmount"] = clsUtil.str2float(row["TaxAmount"]?.ToString()).ToString(PME_Common.PriceFormat);
                     // The source DataRow is kept on the grid row so the raw query values stay
                     // reachable after formatting.
-                    row1.UserData = row;
+                    gridRow.UserData = row;
                 }
                 // The third flag takes the payout checkbox, so toggling it changes only the
                 // purchase table; sales are queried with it fixed to false.
                 dt = ReportsRepository.REP_TAX_SUMMERY(lbFrom.Text, lbTo.Text, TimeSelected, false, true, chkPayoutTax.Checked,false);
                 foreach (DataRow row in dt.Rows)
                 {
-                    Row row1 = gridPurchase.Rows.Add();
+                    Row gridRow = gridPurchase.Rows.Add();
                     var taxItem = taxInfo.TaxItems.FirstOrDefault(x => x.Id == clsUtil.str2int32(row["SnapshotTaxId"].ToString()));
-                    row1["TaxName"] = row["SnapshotTaxName"]?.ToString();
-                    row1["Code"] = string.IsNullOrEmpty(row["SnapshotCode"]?.ToString()) ? "" : row["SnapshotCode"]?.ToString();
-                    row1["TaxPercentage"] = taxItem == null || taxItem.MinTax <= 0 ? clsUtil.str2float(row["SnapshotRate"]?.ToString()).ToString("0.#") + "%" : "--";
+                    gridRow["TaxName"] = row["SnapshotTaxName"]?.ToString();
+                    gridRow["Code"] = string.IsNullOrEmpty(row["SnapshotCode"]?.ToString()) ? "" : row["SnapshotCode"]?.ToString();
+                    gridRow["TaxPercentage"] = taxItem == null || taxItem.MinTax <= 0 ? clsUtil.str2float(row["SnapshotRate"]?.ToString()).ToString("0.#") + "%" : "--";
                     // Purchase amounts come back negative, so they are sign-flipped for display; a
                     // stored -12.50 shows as 12.50 and sums into a positive total row.
-                    row1["TaxableAmount"] = (clsUtil.str2float(row["TaxableAmount"]?.ToString()) * -1).ToString(PME_Common.PriceFormat);
-                    row1["TaxAmount"] = (clsUtil.str2float(row["TaxAmount"]?.ToString()) * -1).ToString(PME_Common.PriceFormat);
-                    row1.UserData = row;
+                    gridRow["TaxableAmount"] = (clsUtil.str2float(row["TaxableAmount"]?.ToString()) * -1).ToString(PME_Common.PriceFormat);
+                    gridRow["TaxAmount"] = (clsUtil.str2float(row["TaxAmount"]?.ToString()) * -1).ToString(PME_Common.PriceFormat);
+                    gridRow.UserData = row;
                 }
                 SetSubTotalToGrid(grdSales);
                 SetSubTotalToGrid(gridPurchase);

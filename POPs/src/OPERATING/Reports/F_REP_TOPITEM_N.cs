@@ -432,14 +432,14 @@ namespace POPs.OPERATING.Reports
             {
                 if (FBQ.ShowDialog() == DialogResult.OK)
                 {
-                    int num = clsUtil.str2int32(FBQ.Result);
+                    int itemCount = clsUtil.str2int32(FBQ.Result);
                     // A zero or unparsable entry becomes 1, so the report always asks for at least
                     // one item.
-                    if (num == 0)
+                    if (itemCount == 0)
                     {
-                        num = 1;
+                        itemCount = 1;
                     }
-                    this.txtNumberOfItems.Text = num.ToString();
+                    this.txtNumberOfItems.Text = itemCount.ToString();
                 }
             }
         }

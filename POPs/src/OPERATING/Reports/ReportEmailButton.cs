@@ -48,7 +48,7 @@ namespace POPs.OPERATING.Reports
             try
             {
                 PME_Common.ShowPleaseWait(null);
-                string str = "";
+                string extension = "";
                 // An export type other than EXCEL or PDF, or null, leaves the file with no
                 // extension.
                 string text = exportType;
@@ -56,14 +56,14 @@ namespace POPs.OPERATING.Reports
                 {
                     if (text == "EXCEL")
                     {
-                        str = ".xlsx";
+                        extension = ".xlsx";
                     }
                     else if (text == "PDF")
                     {
-                        str = ".pdf";
+                        extension = ".pdf";
                     }
                 }
-                path = System.IO.Path.GetTempPath() + "\\" + fileName + "_" + DateTime.Now.ToString("yyyyMMddHHmm") + str;
+                path = System.IO.Path.GetTempPath() + "\\" + fileName + "_" + DateTime.Now.ToString("yyyyMMddHHmm") + extension;
 
                 MenuUtil.SaveGrid(sheets, path, exportType, ReportName, From, To, true, false, false);
                 PME_Common.HidePleaseWait();

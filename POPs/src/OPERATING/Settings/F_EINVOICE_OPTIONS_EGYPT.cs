@@ -170,8 +170,8 @@ namespace POPs.OPERATING.Settings
             LoadData();
             // The server flag comes from the local dat file, not the database, so it is a setting
             // of this machine.
-            bool flag = clsUtil.ReadDatFileValueNoEncryption("EGYPT_EINVOICE", "LIVE_FLAG").ToBool();
-            if (flag)
+            bool isLive = clsUtil.ReadDatFileValueNoEncryption("EGYPT_EINVOICE", "LIVE_FLAG").ToBool();
+            if (isLive)
             {
                 chkLive.Text = clsConfig.getmsg("8876").Replace("{0}", clsConfig.getmsg("8875"));
             }
@@ -179,7 +179,7 @@ namespace POPs.OPERATING.Settings
             {
                 chkLive.Text = clsConfig.getmsg("8876").Replace("{0}", clsConfig.getmsg("5849"));
             }
-            chkLive.Checked = flag;
+            chkLive.Checked = isLive;
         }
 
         /// <summary>
@@ -430,8 +430,8 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void chkLive_Click(object sender, EventArgs e)
         {
-            bool flag = PME_Common.ShowAreYouSureDialog();
-            if (!flag)
+            bool confirmed = PME_Common.ShowAreYouSureDialog();
+            if (!confirmed)
             {
                 return;
             }

@@ -48,17 +48,17 @@ namespace POPs.OPERATING.Settings
 
          DataTable dataTable = new DataTable();
 
-         // Every later lookup reads array[0] with no check, so rows 137, 138, 139, 140, 141 and
+         // Every later lookup reads settingRows[0] with no check, so rows 137, 138, 139, 140, 141 and
          // 175 under BASH_CODE 'CF' must all exist. If one is missing, opening the form throws an
          // IndexOutOfRangeException.
          if (!dBManager.SelectQuery("SELECT * FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE IN ('137', '138', '139', '140', '141',175)", dataTable))
          {
             throw new Exception();
          }
-         DataRow[] array = dataTable.Select("BASD_CODE = '137'");
-         array = dataTable.Select("BASD_CODE = '138'");
+         DataRow[] settingRows = dataTable.Select("BASD_CODE = '137'");
+         settingRows = dataTable.Select("BASD_CODE = '138'");
 
-         if (array[0]["FILED3"].ToString() == "1")
+         if (settingRows[0]["FILED3"].ToString() == "1")
          {
 
             (chkCloseBackup as PBCheckedButton).Checked = true;
@@ -72,9 +72,9 @@ namespace POPs.OPERATING.Settings
          chkOnTimeBackup_CheckedChanged(null, null);
 
 
-         array = dataTable.Select("BASD_CODE = '139'");
+         settingRows = dataTable.Select("BASD_CODE = '139'");
 
-         if (array[0]["FILED5"].ToString() == "1")
+         if (settingRows[0]["FILED5"].ToString() == "1")
          {
 
             (chkStartBackup as PBCheckedButton).Checked = true;
@@ -94,7 +94,7 @@ namespace POPs.OPERATING.Settings
 
          // Setting this radio button raises no handler here. Only rdoDayBackup has a
          // CheckedChanged handler, and that handler sets the day panel's enabled state and colour.
-         if (array[0]["FILED4"].ToString() == "1")
+         if (settingRows[0]["FILED4"].ToString() == "1")
          {
 
             rdoStartBackup.Checked = true;
@@ -106,9 +106,9 @@ namespace POPs.OPERATING.Settings
             rdoStartBackup.Checked = false;
 
          }
-         array = dataTable.Select("BASD_CODE = '140'");
+         settingRows = dataTable.Select("BASD_CODE = '140'");
 
-         if (array[0]["FILED10"].ToString() == "1")
+         if (settingRows[0]["FILED10"].ToString() == "1")
          {
 
             rdoDayBackup.Checked = true;
@@ -119,7 +119,7 @@ namespace POPs.OPERATING.Settings
             rdoDayBackup.Checked = false;
          }
 
-         if (array[0]["FILED11"].ToString() == "1")
+         if (settingRows[0]["FILED11"].ToString() == "1")
          {
             (chkDay0 as PBCheckedButton).Checked = true;
          }
@@ -127,7 +127,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay0 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED12"].ToString() == "1")
+         if (settingRows[0]["FILED12"].ToString() == "1")
          {
             (chkDay1 as PBCheckedButton).Checked = true;
          }
@@ -135,7 +135,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay1 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED13"].ToString() == "1")
+         if (settingRows[0]["FILED13"].ToString() == "1")
          {
             (chkDay2 as PBCheckedButton).Checked = true;
          }
@@ -143,7 +143,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay2 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED14"].ToString() == "1")
+         if (settingRows[0]["FILED14"].ToString() == "1")
          {
             (chkDay3 as PBCheckedButton).Checked = true;
          }
@@ -151,7 +151,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay3 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED15"].ToString() == "1")
+         if (settingRows[0]["FILED15"].ToString() == "1")
          {
             (chkDay4 as PBCheckedButton).Checked = true;
          }
@@ -159,7 +159,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay4 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED16"].ToString() == "1")
+         if (settingRows[0]["FILED16"].ToString() == "1")
          {
             (chkDay5 as PBCheckedButton).Checked = true;
          }
@@ -167,7 +167,7 @@ namespace POPs.OPERATING.Settings
          {
             (chkDay5 as PBCheckedButton).Checked = false;
          }
-         if (array[0]["FILED17"].ToString() == "1")
+         if (settingRows[0]["FILED17"].ToString() == "1")
          {
             (chkDay6 as PBCheckedButton).Checked = true;
          }
@@ -176,16 +176,16 @@ namespace POPs.OPERATING.Settings
             (chkDay6 as PBCheckedButton).Checked = false;
          }
 
-         array = dataTable.Select("BASD_CODE = '141'");
+         settingRows = dataTable.Select("BASD_CODE = '141'");
 
-         clientSecretPath = array[0]["FILED2"].ToString();
+         clientSecretPath = settingRows[0]["FILED2"].ToString();
          // An empty FILED19 is shown as 10, the same default used by txtMaxFileCount_TextChanged
          // and btnFileCountSave_MouseClick.
-         txtMaxFileCount.Text = array[0]["FILED19"].ToString() == "" ? "10" : array[0]["FILED19"].ToString();
+         txtMaxFileCount.Text = settingRows[0]["FILED19"].ToString() == "" ? "10" : settingRows[0]["FILED19"].ToString();
 
-         array = dataTable.Select("BASD_CODE = '175'");
+         settingRows = dataTable.Select("BASD_CODE = '175'");
 
-         if (array[0]["FILED5"].ToString() == "1")
+         if (settingRows[0]["FILED5"].ToString() == "1")
          {
 
             (chkOnTimeBackup as PBCheckedButton).Checked = true;
@@ -203,7 +203,7 @@ namespace POPs.OPERATING.Settings
          // loading.
          try
          {
-            dateTimePicker1.Text = array[0]["FILED6"].ToString();
+            dateTimePicker1.Text = settingRows[0]["FILED6"].ToString();
          }
          catch
          {
@@ -298,7 +298,7 @@ namespace POPs.OPERATING.Settings
          {
             try
             {
-               var obj = JToken.Parse(strInput);
+               var token = JToken.Parse(strInput);
                return true;
             }
             catch (Newtonsoft.Json.JsonReaderException jex)
@@ -561,19 +561,19 @@ namespace POPs.OPERATING.Settings
 
       private void btnFileCountSave_MouseClick(object sender, MouseEventArgs e)
       {
-         using (F_BAS_QTY num = new F_BAS_QTY("Max File Count", BASQTY.QTY))
+         using (F_BAS_QTY countDialog = new F_BAS_QTY("Max File Count", BASQTY.QTY))
          {
-            if (num.ShowDialog() == DialogResult.OK)
+            if (countDialog.ShowDialog() == DialogResult.OK)
             {
                // Convert.ToInt32 throws on non-numeric input. Zero and negative counts are
                // replaced by 10.
-               if (Convert.ToInt32(num.Result.Trim()) < 1)
+               if (Convert.ToInt32(countDialog.Result.Trim()) < 1)
                {
                   txtMaxFileCount.Text = "10";
                }
                else
                {
-                  txtMaxFileCount.Text = num.Result.Trim();
+                  txtMaxFileCount.Text = countDialog.Result.Trim();
                }
 
                bool isSuccess = false;

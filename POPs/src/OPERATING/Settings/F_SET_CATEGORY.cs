@@ -230,8 +230,8 @@ namespace POPs.OPERATING.Settings
         {
             DataRow drMenu = grdCategory.Rows[grdCategory.Row].UserData as DataRow;
             // Ticks the tills already linked to the selected menu type.
-            var obj = cboMenuPosList.DropDownControl as SelectPOSMachine;
-            obj.SetData(new SelectPOSMachine.MenuPOSInputData
+            var posSelector = cboMenuPosList.DropDownControl as SelectPOSMachine;
+            posSelector.SetData(new SelectPOSMachine.MenuPOSInputData
             {
                 MenuCode = drMenu["MENU_CODE"]?.ToString(),
             });

@@ -250,10 +250,10 @@ namespace POPs.OPERATING.Settings
                             continue;
                         var ID = clsUtil.str2int32((grdCreditNotes.Rows[i].UserData as DataRow)["ID"]);
                         var strQuery = new StringBuilder();
-                        var flag = (grdCreditNotes.Rows[i].UserData as DataRow)["Active"].ToString();
+                        var active = (grdCreditNotes.Rows[i].UserData as DataRow)["Active"].ToString();
                         // The same button both deletes and restores, flipping Active between '1'
                         // and '0' for each checked row.
-                        strQuery.AppendLine("UPDATE CreditNotes SET Active='" + (flag == "1" ? "0" : "1") + "' WHERE ID='" + ID + "'");
+                        strQuery.AppendLine("UPDATE CreditNotes SET Active='" + (active == "1" ? "0" : "1") + "' WHERE ID='" + ID + "'");
                         clsDBProcess.DBExec(strQuery.ToString());
                     }
                     catch (Exception ex)

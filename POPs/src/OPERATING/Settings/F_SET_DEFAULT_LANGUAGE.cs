@@ -310,10 +310,10 @@ namespace POPs.OPERATING.Settings
             {
                 return;
             }
-            string text = this.grdLanguage.Rows[this.grdLanguage.Row][2].ToString();
+            string baseText = this.grdLanguage.Rows[this.grdLanguage.Row][2].ToString();
             // Texts that contain format placeholders or are exactly "%" cannot be given a user
             // translation; a message is shown instead.
-            if (text.Contains("{0}") || text.Contains("{1}") || (text == "%"))
+            if (baseText.Contains("{0}") || baseText.Contains("{1}") || (baseText == "%"))
             {
                 using (F_BAS_MESSAGE f_bas_message = new F_BAS_MESSAGE("", clsConfig.getmsg("5973")))
                 {
@@ -794,8 +794,8 @@ namespace POPs.OPERATING.Settings
         /// </summary>
         private void LangControl_MouseClick(object sender, EventArgs e)
         {
-            string text = ((sender as RENRAVEL.CustomControl.ETC.RichComboBox).Tag as DataRow)[2]?.ToString() ?? string.Empty;
-            if ((text.Contains("{0}") || text.Contains("{1}")) || (text == "%"))
+            string baseText = ((sender as RENRAVEL.CustomControl.ETC.RichComboBox).Tag as DataRow)[2]?.ToString() ?? string.Empty;
+            if ((baseText.Contains("{0}") || baseText.Contains("{1}")) || (baseText == "%"))
             {
                 using (F_BAS_MESSAGE f_bas_message = new F_BAS_MESSAGE("", clsConfig.getmsg("5973")))
                 {

@@ -804,7 +804,7 @@ namespace POPs.OPERATING.Settings
             }
 
 
-            bool flag = false;
+            bool saved = false;
             foreach (char type in GetSelectedBusinessTypeString())
             {
             string busi_type = ("" + type);
@@ -868,9 +868,9 @@ namespace POPs.OPERATING.Settings
             sc.Parameters.AddWithValue("@note", SqlDbType.NVarChar).Value = "";
             sc.CommandText = sbQuery.ToString();
 
-            flag = pos.ExecuteQuery(sc);
+            saved = pos.ExecuteQuery(sc);
             }
-            if (flag)
+            if (saved)
             {
                 InitEventInfo();
 

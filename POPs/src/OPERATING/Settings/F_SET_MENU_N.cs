@@ -255,10 +255,10 @@ namespace POPs.OPERATING.Settings
 				}
 				else
 				{
-					int num = clsUtil.str2int32(clsConfig.codevals("BT304", 1));
+					int gridSize = clsUtil.str2int32(clsConfig.codevals("BT304", 1));
 					// A negative stored grid size falls back to size 19, the same size used when
 					// the setting is blank. For example, -1 gives 19 and 12 stays 12.
-					F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, (Models.Enum.MenuGridSize)(num < 0 ? 19 : num));
+					F_SET_MENU_DESIGN.AdjustButtonsBySize(tlpMenu, (Models.Enum.MenuGridSize)(gridSize < 0 ? 19 : gridSize));
 				}
 				// This order matters: the buttons must exist before LoadAll draws groups and items
 				// into grid cells through GetControlFromPosition.
@@ -440,18 +440,18 @@ namespace POPs.OPERATING.Settings
 		private void DrawMenuGroup()
 		{
 			PBImgRadioButton pBImgRadioButton = null;
-			int num;
-            for (num = 0; num < 10; num++)
+			int slot;
+            for (slot = 0; slot < 10; slot++)
 			{
-				PBImgRadioButton pBImgRadioButton2 = this.tlpMenuGroup.GetControlFromPosition(0, num) as PBImgRadioButton;
+				PBImgRadioButton pBImgRadioButton2 = this.tlpMenuGroup.GetControlFromPosition(0, slot) as PBImgRadioButton;
 				// LOCZ is the page and LOCY is the row on the 10-slot group strip. A slot is
 				// filled only when exactly one group matches, so zero matches or several matches
 				// both leave the button blank.
-				DataRow[] array = this.dtMenuGroup.Select(string.Format("LOCZ = '{0}' AND LOCY = '{1}'", this.currentMenuGroupPage, num));
-				if (array.Length == 1)
+				DataRow[] groupRows = this.dtMenuGroup.Select(string.Format("LOCZ = '{0}' AND LOCY = '{1}'", this.currentMenuGroupPage, slot));
+				if (groupRows.Length == 1)
 				{
-					pBImgRadioButton2.Text = array[0]["NAME1"].ToString();
-					pBImgRadioButton2.Tag = array[0]["GROUP_CODE"].ToString();
+					pBImgRadioButton2.Text = groupRows[0]["NAME1"].ToString();
+					pBImgRadioButton2.Tag = groupRows[0]["GROUP_CODE"].ToString();
 					pBImgRadioButton2.Checked = false;
 					if (pBImgRadioButton == null)
 					{
@@ -496,13 +496,13 @@ namespace POPs.OPERATING.Settings
 			for (int i = 0; i < 10; i++)
 			{
 				PBImgRadioButton pBImgRadioButton = this.tlpMenuGroup.GetControlFromPosition(0, i) as PBImgRadioButton;
-				DataRow[] array = this.dtMenuGroup.Select(string.Format("LOCZ = '{0}' AND LOCY = '{1}'", this.currentMenuGroupPage, i));
-				if (array.Length == 1)
+				DataRow[] groupRows = this.dtMenuGroup.Select(string.Format("LOCZ = '{0}' AND LOCY = '{1}'", this.currentMenuGroupPage, i));
+				if (groupRows.Length == 1)
 				{
-					pBImgRadioButton.Text = array[0]["NAME1"].ToString();
-					pBImgRadioButton.Tag = array[0]["GROUP_CODE"].ToString();
+					pBImgRadioButton.Text = groupRows[0]["NAME1"].ToString();
+					pBImgRadioButton.Tag = groupRows[0]["GROUP_CODE"].ToString();
 					pBImgRadioButton.Checked = false;
-					if (array[0]["GROUP_CODE"].ToString() == selectedGroupCode)
+					if (groupRows[0]["GROUP_CODE"].ToString() == selectedGroupCode)
 					{
 						pBImgRadioButton.Checked = true;
 					}
@@ -522,11 +522,11 @@ namespace POPs.OPERATING.Settings
 			{
 				return -1;
 			}
-			DataRow[] array = this.dtMenuGroup.Select(string.Format("GROUP_CODE = '{0}'", groupCode));
-			if (array.Length == 1)
+			DataRow[] groupRows = this.dtMenuGroup.Select(string.Format("GROUP_CODE = '{0}'", groupCode));
+			if (groupRows.Length == 1)
 			{
 				// int.Parse throws if LOCZ is not a whole number.
-				return int.Parse(array[0]["LOCZ"].ToString());
+				return int.Parse(groupRows[0]["LOCZ"].ToString());
 			}
 			return -1;
 		}
@@ -544,15 +544,15 @@ namespace POPs.OPERATING.Settings
 					// ISNULL turns a null SUBGROUP_CODE into an empty string. Items without a
 					// subgroup therefore match when no subgroup is checked. When several items
 					// share a cell, only the first one is shown.
-					DataRow[] array = this.dtMenu.Select(string.Format("GROUP_CODE = '{0}' AND LOCX = '{1}' AND LOCY = '{2}' AND LOCZ = '{3}' AND ISNULL(SUBGROUP_CODE, '') = '{4}'", new object[] { checkedMenuGroupCode, j, i, CurrentMenuPage,currentSubGroupCode }));
+					DataRow[] menuRows = this.dtMenu.Select(string.Format("GROUP_CODE = '{0}' AND LOCX = '{1}' AND LOCY = '{2}' AND LOCZ = '{3}' AND ISNULL(SUBGROUP_CODE, '') = '{4}'", new object[] { checkedMenuGroupCode, j, i, CurrentMenuPage,currentSubGroupCode }));
 					PMenuRadioButton menuRadioButton = this.tlpMenu.GetControlFromPosition(j, i) as PMenuRadioButton;
 					menuRadioButton.Checked = false;
-					if (array.Length >= 1)
+					if (menuRows.Length >= 1)
 					{
-						menuRadioButton.MenuName = array[0]["NAME1"].ToString();
+						menuRadioButton.MenuName = menuRows[0]["NAME1"].ToString();
 						// The price is parsed as a float and then shown with display format "110".
-						menuRadioButton.MenuPrice = clsUtil.str2float(array[0]["PRICE"].ToString(), false).ToString(fmt);
-						menuRadioButton.Tag = array[0]["ITEM_CODE"].ToString();
+						menuRadioButton.MenuPrice = clsUtil.str2float(menuRows[0]["PRICE"].ToString(), false).ToString(fmt);
+						menuRadioButton.Tag = menuRows[0]["ITEM_CODE"].ToString();
 						// A bottom height of 38 gives filled buttons room for the price strip.
 						// Empty buttons get 0.
 						menuRadioButton.BottomHeight = 38;
@@ -562,9 +562,9 @@ namespace POPs.OPERATING.Settings
 							// Pictures are looked up in this order: the stored path as it is, then
 							// a path rebuilt under the application folder. If neither file exists,
 							// no image is shown.
-							if (array[0]["PICTURE"] != null && !string.IsNullOrEmpty(array[0]["PICTURE"].ToString()))
+							if (menuRows[0]["PICTURE"] != null && !string.IsNullOrEmpty(menuRows[0]["PICTURE"].ToString()))
 							{
-								string picture = array[0]["PICTURE"].ToString();
+								string picture = menuRows[0]["PICTURE"].ToString();
 
 								//try the direct path first
 								if (System.IO.File.Exists(picture))
@@ -573,12 +573,12 @@ namespace POPs.OPERATING.Settings
 								}
 								else
 								{
-									if (System.IO.Path.IsPathRooted(array[0]["PICTURE"].ToString()))
+									if (System.IO.Path.IsPathRooted(menuRows[0]["PICTURE"].ToString()))
 									{
-										if (array[0]["PICTURE"].ToString().Trim().ToLower().IndexOf("image") != -1)
+										if (menuRows[0]["PICTURE"].ToString().Trim().ToLower().IndexOf("image") != -1)
 										{
 											//extract image path from full path and combine it with the application path
-											string imgPath = array[0]["PICTURE"].ToString().Trim().Substring(array[0]["PICTURE"].ToString().Trim().ToLower().IndexOf("image"));
+											string imgPath = menuRows[0]["PICTURE"].ToString().Trim().Substring(menuRows[0]["PICTURE"].ToString().Trim().ToLower().IndexOf("image"));
 											picture = Path.Combine(Application.StartupPath, imgPath);
 										}
                                     }
@@ -586,7 +586,7 @@ namespace POPs.OPERATING.Settings
                                     {
                                         // A relative stored path is taken as relative to the
                                         // application folder.
-                                        picture = Path.Combine(Application.StartupPath, array[0]["PICTURE"].ToString());
+                                        picture = Path.Combine(Application.StartupPath, menuRows[0]["PICTURE"].ToString());
 									}
 									if (File.Exists(picture))
 									{
@@ -607,7 +607,7 @@ namespace POPs.OPERATING.Settings
                         catch { }
 						// drawnItems records every item placed on the current page. FillMenuData
 						// reads it to leave those items out of the pick list.
-						drawnItems.Add(array[0]["ITEM_CODE"].ToString());
+						drawnItems.Add(menuRows[0]["ITEM_CODE"].ToString());
 					}
 					else
 					{

@@ -198,7 +198,7 @@ namespace POPs.OPERATING.Settings
 				this.cboDepartureTemplates.SelectedItem?.ToString(),
 				this.cboArrivalTemplates.SelectedItem?.ToString()
 			});
-			DeliveryNotificationParams obj = new DeliveryNotificationParams
+			DeliveryNotificationParams deliveryParams = new DeliveryNotificationParams
 			{
 				DepartureParams = this.tbDepartureParams.Text,
 				ArrivalParams = this.tbArrivalParams.Text
@@ -225,7 +225,7 @@ namespace POPs.OPERATING.Settings
 			stringBuilder.AppendLine(",FILED19 = N'" + SqlEscape(notificationTemplates) + "'");
 			// The delivery parameters are stored as a JSON object with DepartureParams and
 			// ArrivalParams.
-			stringBuilder.AppendLine(",FILED20 = N'" + SqlEscape(JsonConvert.SerializeObject(obj)) + "'");
+			stringBuilder.AppendLine(",FILED20 = N'" + SqlEscape(JsonConvert.SerializeObject(deliveryParams)) + "'");
 			stringBuilder.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 194");
 			stringBuilder.AppendLine();
 			stringBuilder.AppendLine("UPDATE BAS_D");
@@ -366,9 +366,9 @@ namespace POPs.OPERATING.Settings
 		{
 			if (Regex.IsMatch(sender.Text, "[\\t\\n]") || Regex.IsMatch(sender.Text, "[ ]{4,}"))
 			{
-				string text = Regex.Replace(sender.Text, "[\\t\\n]", "");
-				text = Regex.Replace(text, "[ ]{4,}", "");
-				sender.Text = text;
+				string cleanedText = Regex.Replace(sender.Text, "[\\t\\n]", "");
+				cleanedText = Regex.Replace(cleanedText, "[ ]{4,}", "");
+				sender.Text = cleanedText;
 				sender.SelectionStart = sender.Text.Length;
 			}
 		}

@@ -462,12 +462,12 @@ namespace POPs.OPERATING.Settings
 
                     if (RadioFound != null)
                     {
-                        int num = row * 4 + col;
+                        int cellNumber = row * 4 + col;
                         // All non-digit characters are stripped from the name, so any digits
                         // elsewhere in it would join the cell number and the button would match
                         // the wrong cell or none.
                         string otherLocX = System.Text.RegularExpressions.Regex.Replace(RadioFound.Name, "[^0-9]+", string.Empty);
-                        if (otherLocX == num.ToString())
+                        if (otherLocX == cellNumber.ToString())
                         {
                             LOCX = col.ToString();
                             LOCY = row.ToString();

@@ -135,14 +135,14 @@ namespace POPs.OPERATING.Settings
 			// Rows.Count = 1 keeps only the fixed header row and clears the data rows left from
 			// the last category, so data rows start at index 1.
 			this.grdRecipe.Rows.Count = 1;
-			string str = string.Empty;
+			string priceFormat = string.Empty;
 			// Prices are shown with the display format that the config returns for "110".
-			clsConfig.getformat("110", ref str);
+			clsConfig.getformat("110", ref priceFormat);
 			for (int i = 0; i < dtResult.Rows.Count; i++)
 			{
 				Row row = this.grdRecipe.Rows.Add();
 				row[0] = dtResult.Rows[i]["NAME1"].ToString();
-				row[1] = clsUtil.str2float(dtResult.Rows[i]["PRICE"].ToString(), false).ToString(str);
+				row[1] = clsUtil.str2float(dtResult.Rows[i]["PRICE"].ToString(), false).ToString(priceFormat);
 				// The whole source row is kept on the grid row so GetCode and GetName can read
 				// columns that the grid does not show.
 				row.UserData = dtResult.Rows[i];

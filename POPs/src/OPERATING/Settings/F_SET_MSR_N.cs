@@ -91,12 +91,12 @@ namespace POPs.OPERATING.Settings
                         if (m_dataTable.Rows.Count > 0)
                         {
                             //Track Selection
-                            string str = clsUtil.RemoveComma(m_dataTable.Rows[0]["STR3"].ToString());
+                            string trackFlags = clsUtil.RemoveComma(m_dataTable.Rows[0]["STR3"].ToString());
                             string[] trackselection = new string[7];
 
-                            for (int i = 0; i < str.Length; i++)
+                            for (int i = 0; i < trackFlags.Length; i++)
                             {
-                                trackselection[i] = str.Substring(i, 1);
+                                trackselection[i] = trackFlags.Substring(i, 1);
                             }
 
                             chkTrack1.Checked = (trackselection[0] == "1") ? true : false;

@@ -54,17 +54,17 @@ namespace POPs.OPERATING.Settings {
         #region FUNCTIONS
 
         private void LoadData() {
-            StringBuilder str = new StringBuilder();
-            str.AppendLine("SELECT TI.TAB_CODE, T.TableNo, TI.TABG_CODE, T.[NAME] TableName, G.[NAME] TableGroup, TI.SMOKING, TI.BOOTH, TI.PRIVACY, TI.WINDOW, TI.MAXGUEST");
-            str.AppendLine("FROM TAB_INFORMATION TI");
-            str.AppendLine("INNER JOIN TAB_GROUP G ON G.TABG_CODE = TI.TABG_CODE");
+            StringBuilder query = new StringBuilder();
+            query.AppendLine("SELECT TI.TAB_CODE, T.TableNo, TI.TABG_CODE, T.[NAME] TableName, G.[NAME] TableGroup, TI.SMOKING, TI.BOOTH, TI.PRIVACY, TI.WINDOW, TI.MAXGUEST");
+            query.AppendLine("FROM TAB_INFORMATION TI");
+            query.AppendLine("INNER JOIN TAB_GROUP G ON G.TABG_CODE = TI.TABG_CODE");
             // LEFT JOIN means TableNo and TableName can be DBNull, which shows as an empty cell.
-            str.AppendLine("LEFT OUTER JOIN TAB T ON TI.TAB_CODE = T.TAB_CODE");
+            query.AppendLine("LEFT OUTER JOIN TAB T ON TI.TAB_CODE = T.TAB_CODE");
             // HIDE is compared as the string '0'; a table shows only if both it and its group are
             // visible.
-            str.AppendLine("WHERE TI.HIDE = '0' AND G.HIDE='0'");
-            str.AppendLine("ORDER BY TI.TAB_CODE");
-            clsDBProcess.DBSelect(str.ToString(), dtTables, true, true);
+            query.AppendLine("WHERE TI.HIDE = '0' AND G.HIDE='0'");
+            query.AppendLine("ORDER BY TI.TAB_CODE");
+            clsDBProcess.DBSelect(query.ToString(), dtTables, true, true);
             DrawItemList(dtTables);
         }
 

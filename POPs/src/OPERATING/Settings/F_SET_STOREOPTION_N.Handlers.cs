@@ -224,8 +224,8 @@ namespace POPs.OPERATING.Settings
         {
             // The chained assignment enables the mandatory option and checks the optional one when
             // the box is on, so optional becomes the default choice.
-            bool flag = rdoCustomerMandatoryQS.Enabled = rdoCustomerOptionalQS.Checked = chkCustomerInfoQS.Checked;
-            rdoCustomerOptionalQS.Enabled = flag;
+            bool isChecked = rdoCustomerMandatoryQS.Enabled = rdoCustomerOptionalQS.Checked = chkCustomerInfoQS.Checked;
+            rdoCustomerOptionalQS.Enabled = isChecked;
             // Turning the box off clears both radio buttons, so no customer-info mode is left
             // selected.
             if (!chkCustomerInfoQS.Checked)

@@ -81,34 +81,34 @@ namespace POPs.OPERATING.Settings
 		private void LoadUltraMsgData()
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			// The array indexes below follow this column order: array[0] is FILED4 and array[11]
+			// The array indexes below follow this column order: values[0] is FILED4 and values[11]
 			// is FILED15. Keep this list, the index reads and the UPDATE in step when adding or
 			// moving a column.
 			stringBuilder.AppendLine("SELECT FILED4, FILED5, FILED6, FILED7, FILED8, FILED9, FILED10, FILED11, FILED12, FILED13, FILED14, FILED15");
 			stringBuilder.AppendLine("FROM BAS_D WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
-			string[] array = clsDBProcess.DBSelectOneRow(stringBuilder.ToString(), true);
+			string[] values = clsDBProcess.DBSelectOneRow(stringBuilder.ToString(), true);
 			// Each flag column holds either one value for all four service types or a comma list
 			// in the order Dine-In, Quick Serve, Drive-Thru, Delivery, such as "1,0,1,1". More
 			// than one part selects the per-type form, which is then read by index 0 to 3.
-			bool sendReceiptPerType = array[0].Split(new char[]
+			bool sendReceiptPerType = values[0].Split(new char[]
 			{
 				','
 			}).Count<string>() > 1;
 			if (sendReceiptPerType)
 			{
-				chkSendReceiptDineIn.Checked = array[0].Split(new char[]
+				chkSendReceiptDineIn.Checked = values[0].Split(new char[]
 				{
 					','
 				})[0].ToBool();
-				chkSendReceiptQuickServe.Checked = array[0].Split(new char[]
+				chkSendReceiptQuickServe.Checked = values[0].Split(new char[]
 				{
 					','
 				})[1].ToBool();
-				chkSendReceiptDriveThru.Checked = array[0].Split(new char[]
+				chkSendReceiptDriveThru.Checked = values[0].Split(new char[]
 				{
 					','
 				})[2].ToBool();
-				chkSendReceiptDelivery.Checked = array[0].Split(new char[]
+				chkSendReceiptDelivery.Checked = values[0].Split(new char[]
 				{
 					','
 				})[3].ToBool();
@@ -118,102 +118,102 @@ namespace POPs.OPERATING.Settings
 				// A single value, the older one-for-all form, is copied to all four service types.
 				// After the first save the column always holds the four-part list, so this branch
 				// is only taken for rows not yet saved from this screen.
-				chkSendReceiptDineIn.Checked = (chkSendReceiptQuickServe.Checked = (chkSendReceiptDriveThru.Checked = (chkSendReceiptDelivery.Checked = array[0].ToBool())));
+				chkSendReceiptDineIn.Checked = (chkSendReceiptQuickServe.Checked = (chkSendReceiptDriveThru.Checked = (chkSendReceiptDelivery.Checked = values[0].ToBool())));
 			}
-			bool receiptExtraMsgPerType = array[1].Split(new char[]
+			bool receiptExtraMsgPerType = values[1].Split(new char[]
 			{
 				','
 			}).Count<string>() > 1;
 			if (receiptExtraMsgPerType)
 			{
-				chkReceiptSendExtraMsgDineIn.Checked = array[1].Split(new char[]
+				chkReceiptSendExtraMsgDineIn.Checked = values[1].Split(new char[]
 				{
 					','
 				})[0].ToBool();
-				chkReceiptSendExtraMsgQuickServe.Checked = array[1].Split(new char[]
+				chkReceiptSendExtraMsgQuickServe.Checked = values[1].Split(new char[]
 				{
 					','
 				})[1].ToBool();
-				chkReceiptSendExtraMsgDriveThru.Checked = array[1].Split(new char[]
+				chkReceiptSendExtraMsgDriveThru.Checked = values[1].Split(new char[]
 				{
 					','
 				})[2].ToBool();
-				chkReceiptSendExtraMsgDelivery.Checked = array[1].Split(new char[]
+				chkReceiptSendExtraMsgDelivery.Checked = values[1].Split(new char[]
 				{
 					','
 				})[3].ToBool();
 			}
 			else
 			{
-				chkReceiptSendExtraMsgDineIn.Checked = (chkReceiptSendExtraMsgQuickServe.Checked = (chkReceiptSendExtraMsgDriveThru.Checked = (chkReceiptSendExtraMsgDelivery.Checked = array[1].ToBool())));
+				chkReceiptSendExtraMsgDineIn.Checked = (chkReceiptSendExtraMsgQuickServe.Checked = (chkReceiptSendExtraMsgDriveThru.Checked = (chkReceiptSendExtraMsgDelivery.Checked = values[1].ToBool())));
 			}
 			// The dine-in receipt text sits in FILED6, between the flag columns. The other service
 			// types' texts come later, in FILED10 to FILED15.
-			tbReceiptTxtDineIn.Text = array[2].ToString();
-			bool customerOrderPerType = array[3].Split(new char[]
+			tbReceiptTxtDineIn.Text = values[2].ToString();
+			bool customerOrderPerType = values[3].Split(new char[]
 			{
 				','
 			}).Count<string>() > 1;
 			if (customerOrderPerType)
 			{
-				chkCustomerOrderDineIn.Checked = array[3].Split(new char[]
+				chkCustomerOrderDineIn.Checked = values[3].Split(new char[]
 				{
 					','
 				})[0].ToBool();
-				chkCustomerOrderQuickServe.Checked = array[3].Split(new char[]
+				chkCustomerOrderQuickServe.Checked = values[3].Split(new char[]
 				{
 					','
 				})[1].ToBool();
-				chkCustomerOrderDriveThru.Checked = array[3].Split(new char[]
+				chkCustomerOrderDriveThru.Checked = values[3].Split(new char[]
 				{
 					','
 				})[2].ToBool();
-				chkCustomerOrderDelivery.Checked = array[3].Split(new char[]
+				chkCustomerOrderDelivery.Checked = values[3].Split(new char[]
 				{
 					','
 				})[3].ToBool();
 			}
 			else
 			{
-				chkCustomerOrderDineIn.Checked = (chkCustomerOrderQuickServe.Checked = (chkCustomerOrderDriveThru.Checked = (chkCustomerOrderDelivery.Checked = array[3].ToBool())));
+				chkCustomerOrderDineIn.Checked = (chkCustomerOrderQuickServe.Checked = (chkCustomerOrderDriveThru.Checked = (chkCustomerOrderDelivery.Checked = values[3].ToBool())));
 			}
-			bool customerOrderExtraMsgPerType = array[4].Split(new char[]
+			bool customerOrderExtraMsgPerType = values[4].Split(new char[]
 			{
 				','
 			}).Count<string>() > 1;
 			if (customerOrderExtraMsgPerType)
 			{
-				chkCustOrderSendExtraMsgDineIn.Checked = array[4].Split(new char[]
+				chkCustOrderSendExtraMsgDineIn.Checked = values[4].Split(new char[]
 				{
 					','
 				})[0].ToBool();
-				chkCustOrderSendExtraMsgQuickServe.Checked = array[4].Split(new char[]
+				chkCustOrderSendExtraMsgQuickServe.Checked = values[4].Split(new char[]
 				{
 					','
 				})[1].ToBool();
-				chkCustOrderSendExtraMsgDriveThru.Checked = array[4].Split(new char[]
+				chkCustOrderSendExtraMsgDriveThru.Checked = values[4].Split(new char[]
 				{
 					','
 				})[2].ToBool();
-				chkCustOrderSendExtraMsgDelivery.Checked = array[4].Split(new char[]
+				chkCustOrderSendExtraMsgDelivery.Checked = values[4].Split(new char[]
 				{
 					','
 				})[3].ToBool();
 			}
 			else
 			{
-				chkCustOrderSendExtraMsgDineIn.Checked = (chkCustOrderSendExtraMsgQuickServe.Checked = (chkCustOrderSendExtraMsgDriveThru.Checked = (chkCustOrderSendExtraMsgDelivery.Checked = array[4].ToBool())));
+				chkCustOrderSendExtraMsgDineIn.Checked = (chkCustOrderSendExtraMsgQuickServe.Checked = (chkCustOrderSendExtraMsgDriveThru.Checked = (chkCustOrderSendExtraMsgDelivery.Checked = values[4].ToBool())));
 			}
 			// FILED9 is the dine-in customer order text. FILED10 to 12 hold the receipt texts and
 			// FILED13 to 15 the customer order texts, each in the order Quick Serve, Drive-Thru,
 			// Delivery.
-			tbCustomerOrderTxtDineIn.Text = array[5].ToString();
-			tbReceiptTxtQuickServe.Text = array[6].ToString();
-			tbReceiptTxtDriveThru.Text = array[7].ToString();
-			tbReceiptTxtDelivery.Text = array[8].ToString();
-			tbCustomerOrderTxtQuickServe.Text = array[9].ToString();
-			tbCustomerOrderTxtDriveThru.Text = array[10].ToString();
-			tbCustomerOrderTxtDelivery.Text = array[11].ToString();
+			tbCustomerOrderTxtDineIn.Text = values[5].ToString();
+			tbReceiptTxtQuickServe.Text = values[6].ToString();
+			tbReceiptTxtDriveThru.Text = values[7].ToString();
+			tbReceiptTxtDelivery.Text = values[8].ToString();
+			tbCustomerOrderTxtQuickServe.Text = values[9].ToString();
+			tbCustomerOrderTxtDriveThru.Text = values[10].ToString();
+			tbCustomerOrderTxtDelivery.Text = values[11].ToString();
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)

@@ -188,7 +188,7 @@ namespace POPs.OPERATING.Settings
                 }
             }
 
-            string text = string.Empty;
+            string portSetting = string.Empty;
 
             // This branch tests the PORTPROPERTY value loaded from the database, not the in-memory
             // setting. When the stored value is empty, the default for the chosen port type is
@@ -199,26 +199,26 @@ namespace POPs.OPERATING.Settings
                 // string is "ip,port", while every other port uses the eleven-field serial layout.
                 if (cmbScalePort.SelectedValue?.ToString() == "300")
                 {
-                    text = m_defaultEathernetPortSetting;
+                    portSetting = m_defaultEathernetPortSetting;
                 }
                 else
                 {
-                    text = m_defaultSerialPortSetting;
+                    portSetting = m_defaultSerialPortSetting;
                 }
             }
             else
             {
-                text = m_UpdateSerialPortSetting;
+                portSetting = m_UpdateSerialPortSetting;
             }
 
             if (cmbScalePort.SelectedValue?.ToString() == "300")
             {
                 // The default ",9600" splits into an empty IP and port 9600. A string saved by the
                 // Ethernet UpdatePortProperty ends with a comma: "ip,9600," splits into three
-                // parts, and array[1] is still the port.
-                string[] array = text.Split(new char[1] { ',' });
-                string ip = array[0];
-                int port = clsUtil.str2int32(array[1]);
+                // parts, and settingFields[1] is still the port.
+                string[] settingFields = portSetting.Split(new char[1] { ',' });
+                string ip = settingFields[0];
+                int port = clsUtil.str2int32(settingFields[1]);
                 F_SET_PORTPROPERTY_ETHERNET.PortProperty property = new F_SET_PORTPROPERTY_ETHERNET.PortProperty(ip, port);
                 using (F_SET_PORTPROPERTY_ETHERNET f_SET_PORTPROPERTY_ETHERNET = new F_SET_PORTPROPERTY_ETHERNET(property))
                 {
@@ -238,24 +238,24 @@ namespace POPs.OPERATING.Settings
                 // parity, data bits, stop bits, handshake, read buffer, write buffer, RTS, DTR,
                 // discard null, parity replace. Enum fields are stored by name, for example "None"
                 // and "One".
-                string[] array = text.Split(new char[1] { ',' });
+                string[] settingFields = portSetting.Split(new char[1] { ',' });
                 // A setting in the network layout has fewer fields, so the serial default is
                 // read instead.
-                if (array.Length < 11)
+                if (settingFields.Length < 11)
                 {
-                    array = m_defaultSerialPortSetting.Split(new char[1] { ',' });
+                    settingFields = m_defaultSerialPortSetting.Split(new char[1] { ',' });
                 }
-                int baudRate = int.Parse(array[0]);
-                System.IO.Ports.Parity parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), array[1]);
-                int dataBit = int.Parse(array[2]);
-                System.IO.Ports.StopBits stopBit = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), array[3]);
-                System.IO.Ports.Handshake handshake = (System.IO.Ports.Handshake)Enum.Parse(typeof(System.IO.Ports.Handshake), array[4]);
-                int readBuffer = int.Parse(array[5]);
-                int writeBuffer = int.Parse(array[6]);
-                bool rtsEnable = bool.Parse(array[7]);
-                bool dtrEnable = bool.Parse(array[8]);
-                bool discardNull = bool.Parse(array[9]);
-                int parityReplace = int.Parse(array[10]);
+                int baudRate = int.Parse(settingFields[0]);
+                System.IO.Ports.Parity parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), settingFields[1]);
+                int dataBit = int.Parse(settingFields[2]);
+                System.IO.Ports.StopBits stopBit = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), settingFields[3]);
+                System.IO.Ports.Handshake handshake = (System.IO.Ports.Handshake)Enum.Parse(typeof(System.IO.Ports.Handshake), settingFields[4]);
+                int readBuffer = int.Parse(settingFields[5]);
+                int writeBuffer = int.Parse(settingFields[6]);
+                bool rtsEnable = bool.Parse(settingFields[7]);
+                bool dtrEnable = bool.Parse(settingFields[8]);
+                bool discardNull = bool.Parse(settingFields[9]);
+                int parityReplace = int.Parse(settingFields[10]);
                 PortProperty property = new PortProperty(baudRate, parity, dataBit, stopBit, handshake, readBuffer, writeBuffer, rtsEnable, dtrEnable, discardNull, parityReplace);
                 using (F_SET_PORTPROPERTY f_SET_PORTPROPERTY = new F_SET_PORTPROPERTY(property))
                 {

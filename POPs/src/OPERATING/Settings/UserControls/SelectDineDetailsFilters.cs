@@ -162,62 +162,62 @@ namespace POPs.OPERATING.Settings.UserControls
 
         private void LoadChargeTypes()
         {
-            var str = new System.Text.StringBuilder();
-            str.AppendLine("SELECT * FROM (");
+            var query = new System.Text.StringBuilder();
+            query.AppendLine("SELECT * FROM (");
             // Fixed IDs from -1 to 4. ORDER BY ID puts the "all" row (-1) first. UNION also drops
             // any duplicate rows.
-            str.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 0, N'" + SqlText(clsConfig.getmsg("6636")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 1, N'" + SqlText(clsConfig.getmsg("6634")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 2, N'" + SqlText(clsConfig.getmsg("6635")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 3, N'" + SqlText(clsConfig.getmsg("6637")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 4, N'" + SqlText(clsConfig.getmsg("8200")) + "'");
-            str.AppendLine(") A ORDER BY ID");
-            clsDBProcess.DBSelect(str.ToString(), dt, true, true);
+            query.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 0, N'" + SqlText(clsConfig.getmsg("6636")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 1, N'" + SqlText(clsConfig.getmsg("6634")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 2, N'" + SqlText(clsConfig.getmsg("6635")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 3, N'" + SqlText(clsConfig.getmsg("6637")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 4, N'" + SqlText(clsConfig.getmsg("8200")) + "'");
+            query.AppendLine(") A ORDER BY ID");
+            clsDBProcess.DBSelect(query.ToString(), dt, true, true);
         }
 
         private void LoadTableTypes()
         {
-            var str = new System.Text.StringBuilder();
-            str.AppendLine("SELECT * FROM (");
-            str.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 0, N'" + SqlText(clsConfig.getmsg("1172")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 1, N'" + SqlText(clsConfig.getmsg("1173")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 2, N'" + SqlText(clsConfig.getmsg("1174")) + "'");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT 3, N'" + SqlText(clsConfig.getmsg("1175")) + "'");
-            str.AppendLine(") A ORDER BY ID");
-            clsDBProcess.DBSelect(str.ToString(), dt, true, true);
+            var query = new System.Text.StringBuilder();
+            query.AppendLine("SELECT * FROM (");
+            query.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 0, N'" + SqlText(clsConfig.getmsg("1172")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 1, N'" + SqlText(clsConfig.getmsg("1173")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 2, N'" + SqlText(clsConfig.getmsg("1174")) + "'");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT 3, N'" + SqlText(clsConfig.getmsg("1175")) + "'");
+            query.AppendLine(") A ORDER BY ID");
+            clsDBProcess.DBSelect(query.ToString(), dt, true, true);
         }
 
         private void LoadTableGroups()
         {
-            var str = new System.Text.StringBuilder();
+            var query = new System.Text.StringBuilder();
             // There is no ORDER BY here, so the row order, including where "all" lands, is left to
             // the database.
-            str.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT TABG_CODE, NAME FROM TAB_GROUP");
-            clsDBProcess.DBSelect(str.ToString(), dt, true, true);
+            query.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT TABG_CODE, NAME FROM TAB_GROUP");
+            clsDBProcess.DBSelect(query.ToString(), dt, true, true);
         }
 
         private void LoadTableNames(string tabGroupCode)
         {
-            var str = new System.Text.StringBuilder();
-            str.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
-            str.AppendLine("UNION");
-            str.AppendLine("SELECT T.TAB_CODE, T.NAME FROM TAB T");
+            var query = new System.Text.StringBuilder();
+            query.AppendLine("SELECT -1 ID, N'" + SqlText(clsConfig.getmsg("1613")) + "' NAME");
+            query.AppendLine("UNION");
+            query.AppendLine("SELECT T.TAB_CODE, T.NAME FROM TAB T");
             // Only tables whose group code is in the list are kept. An empty list keeps no tables.
-            str.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + SqlInList(tabGroupCode));
-            clsDBProcess.DBSelect(str.ToString(), dt, true, true);
+            query.AppendLine("LEFT JOIN TAB_INFORMATION TI ON T.TAB_CODE = TI.TAB_CODE WHERE TI.TABG_CODE IN " + SqlInList(tabGroupCode));
+            clsDBProcess.DBSelect(query.ToString(), dt, true, true);
         }
 
         private void GenerateControls()

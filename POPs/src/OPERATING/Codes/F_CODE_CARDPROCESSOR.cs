@@ -181,7 +181,7 @@ namespace POPs.OPERATING.Codes
 		/// </summary>
 		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ArrayList arrayLists = new ArrayList();
+			ArrayList processorRows = new ArrayList();
 			// This is the same active-provider code read at load. Each branch compares it with the
 			// row's filed1 to tick that page's processor box.
 			string activeProcessorCode = clsDBProcess.DBSelect(string.Concat("select FILED1 ", Environment.NewLine, "from bas_d ", Environment.NewLine, "where bash_code = 'CF' and basd_code = '143'"), true);
@@ -197,17 +197,17 @@ namespace POPs.OPERATING.Codes
 					{
 						// Columns filed1 to filed9 map in order onto the PAX controls by index.
 						// Adding or reordering a column shifts every assignment below it.
-						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9 from bas_d where bash_code = 'VN' and basd_code = '102'", arrayLists, true, false);
-						if (arrayLists.Count != 0)
+						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9 from bas_d where bash_code = 'VN' and basd_code = '102'", processorRows, true, false);
+						if (processorRows.Count != 0)
 						{
 							// Each row overwrites the same controls, so if bas_d returns more than
 							// one row, the last row's values are the ones shown. If there are no
 							// rows, the page keeps its current contents.
-							foreach (string[] strArrays in arrayLists)
+							foreach (string[] fields in processorRows)
 							{
 								// The comparison ignores case, so "vn102" and "VN102" both count
 								// as the active provider.
-								if (strArrays[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
+								if (fields[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucPAX.checkBoxProcessor.Checked = true;
 								}
@@ -216,7 +216,7 @@ namespace POPs.OPERATING.Codes
 									this.ucPAX.checkBoxProcessor.Checked = false;
 								}
 								// Any value other than "TCP", including empty, selects UART.
-								if (strArrays[1].ToString().ToUpper() == "TCP")
+								if (fields[1].ToString().ToUpper() == "TCP")
 								{
 									this.ucPAX.radioButtonTCP.Checked = true;
 								}
@@ -224,14 +224,14 @@ namespace POPs.OPERATING.Codes
 								{
 									this.ucPAX.radioButtonUART.Checked = true;
 								}
-								this.ucPAX.textBoxIP.Text = strArrays[2].ToString();
-								this.ucPAX.textBoxTCPPort.Text = strArrays[3].ToString();
-								this.ucPAX.textBoxMerchantNum.Text = strArrays[4].ToString();
-								this.ucPAX.textBoxSerialPort.Text = strArrays[5].ToString();
-								this.ucPAX.textBoxTimeout.Text = strArrays[6].ToString();
-								this.ucPAX.textBoxTerminalID.Text = strArrays[7].ToString();
+								this.ucPAX.textBoxIP.Text = fields[2].ToString();
+								this.ucPAX.textBoxTCPPort.Text = fields[3].ToString();
+								this.ucPAX.textBoxMerchantNum.Text = fields[4].ToString();
+								this.ucPAX.textBoxSerialPort.Text = fields[5].ToString();
+								this.ucPAX.textBoxTimeout.Text = fields[6].ToString();
+								this.ucPAX.textBoxTerminalID.Text = fields[7].ToString();
 								// Only "1" selects Yes; every other value selects No.
-								if (strArrays[8].ToString() == "1")
+								if (fields[8].ToString() == "1")
 								{
 									this.ucPAX.radioButtonYes.Checked = true;
 								}
@@ -243,19 +243,19 @@ namespace POPs.OPERATING.Codes
 						}
 						// The list is shared by every branch and filled by DBSelect. Clearing it
 						// keeps rows from one provider out of a later read.
-						arrayLists.Clear();
+						processorRows.Clear();
 						return;
 					}
 					else if (selectedTabName == "tabPageMercury")
 					{
 						// Fourteen columns are read here. Index 9 is the device value and index 11
 						// is the Yes/No flag.
-						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9, filed10, filed11, filed12, filed13, filed14 from bas_d where bash_code = 'VN' and basd_code = '103'", arrayLists, true, false);
-						if (arrayLists.Count != 0)
+						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9, filed10, filed11, filed12, filed13, filed14 from bas_d where bash_code = 'VN' and basd_code = '103'", processorRows, true, false);
+						if (processorRows.Count != 0)
 						{
-							foreach (string[] strArrays1 in arrayLists)
+							foreach (string[] fields in processorRows)
 							{
-								if (strArrays1[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
+								if (fields[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.mercury1.checkBoxProcessor.Checked = true;
 								}
@@ -263,15 +263,15 @@ namespace POPs.OPERATING.Codes
 								{
 									this.mercury1.checkBoxProcessor.Checked = false;
 								}
-								this.mercury1.textBoxHostName1.Text = strArrays1[1].ToString();
-								this.mercury1.textBoxHostName2.Text = strArrays1[2].ToString();
-								this.mercury1.textBoxTCPPort.Text = strArrays1[3].ToString();
-								this.mercury1.textBoxMerchantID.Text = strArrays1[4].ToString();
-								this.mercury1.textBoxSerialPort.Text = strArrays1[5].ToString();
-								this.mercury1.textBoxTimeout.Text = strArrays1[6].ToString();
-								this.mercury1.textBoxTerminalID.Text = strArrays1[7].ToString();
-								this.mercury1.textBoxTerminalName.Text = strArrays1[8].ToString();
-								deviceValue = strArrays1[9].ToString();
+								this.mercury1.textBoxHostName1.Text = fields[1].ToString();
+								this.mercury1.textBoxHostName2.Text = fields[2].ToString();
+								this.mercury1.textBoxTCPPort.Text = fields[3].ToString();
+								this.mercury1.textBoxMerchantID.Text = fields[4].ToString();
+								this.mercury1.textBoxSerialPort.Text = fields[5].ToString();
+								this.mercury1.textBoxTimeout.Text = fields[6].ToString();
+								this.mercury1.textBoxTerminalID.Text = fields[7].ToString();
+								this.mercury1.textBoxTerminalName.Text = fields[8].ToString();
+								deviceValue = fields[9].ToString();
 								bool deviceFound = false;
 								// Column 1 of each bound row is compared with the stored device
 								// value. SelectedValue is set only when a match exists, so an
@@ -292,8 +292,8 @@ namespace POPs.OPERATING.Codes
 								{
 									this.mercury1.comboBoxDevice.SelectedValue = deviceValue;
 								}
-								this.mercury1.textBoxPadType.Text = strArrays1[10].ToString();
-								if (strArrays1[11].ToString() == "1")
+								this.mercury1.textBoxPadType.Text = fields[10].ToString();
+								if (fields[11].ToString() == "1")
 								{
 									this.mercury1.radioButtonYes.Checked = true;
 								}
@@ -301,8 +301,8 @@ namespace POPs.OPERATING.Codes
 								{
 									this.mercury1.radioButtonNo.Checked = true;
 								}
-								this.mercury1.textBoxProductName.Text = strArrays1[12].ToString();
-								this.mercury1.textBoxProductVersion.Text = strArrays1[13].ToString();
+								this.mercury1.textBoxProductName.Text = fields[12].ToString();
+								this.mercury1.textBoxProductVersion.Text = fields[13].ToString();
 							}
 						}
 						return;
@@ -311,12 +311,12 @@ namespace POPs.OPERATING.Codes
 					{
 						// Columns filed1 to filed9 for CAYAN. Index 3 is shown in the merchant key
 						// box as stored.
-						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9 from bas_d where bash_code = 'VN' and basd_code = '104'", arrayLists, true, false);
-						if (arrayLists.Count != 0)
+						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8, filed9 from bas_d where bash_code = 'VN' and basd_code = '104'", processorRows, true, false);
+						if (processorRows.Count != 0)
 						{
-							foreach (string[] strArrays2 in arrayLists)
+							foreach (string[] fields in processorRows)
 							{
-								if (strArrays2[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
+								if (fields[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucMW.checkBoxProcessor.Checked = true;
 								}
@@ -324,14 +324,14 @@ namespace POPs.OPERATING.Codes
 								{
 									this.ucMW.checkBoxProcessor.Checked = false;
 								}
-								this.ucMW.textBoxMerchantName.Text = strArrays2[1].ToString();
-								this.ucMW.textBoxMerchantDBA.Text = strArrays2[2].ToString();
-								this.ucMW.textBoxMerchantKey.Text = strArrays2[3].ToString();
-								this.ucMW.textBoxMerchantID.Text = strArrays2[4].ToString();
-								this.ucMW.textBoxIP.Text = strArrays2[5].ToString();
-								this.ucMW.textBoxTimeout.Text = strArrays2[6].ToString();
-								this.ucMW.textBoxTCPPort.Text = strArrays2[7].ToString();
-								if (strArrays2[8].ToString() == "1")
+								this.ucMW.textBoxMerchantName.Text = fields[1].ToString();
+								this.ucMW.textBoxMerchantDBA.Text = fields[2].ToString();
+								this.ucMW.textBoxMerchantKey.Text = fields[3].ToString();
+								this.ucMW.textBoxMerchantID.Text = fields[4].ToString();
+								this.ucMW.textBoxIP.Text = fields[5].ToString();
+								this.ucMW.textBoxTimeout.Text = fields[6].ToString();
+								this.ucMW.textBoxTCPPort.Text = fields[7].ToString();
+								if (fields[8].ToString() == "1")
 								{
 									this.ucMW.radioButtonYes.Checked = true;
 								}
@@ -347,12 +347,12 @@ namespace POPs.OPERATING.Codes
 					{
 						// Elavon has six columns. The last one picks Live when it equals "LIVE" in
 						// any case, and Demo for anything else.
-						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6 from bas_d where bash_code = 'VN' and basd_code = '100'", arrayLists, true, false);
-						if (arrayLists.Count != 0)
+						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6 from bas_d where bash_code = 'VN' and basd_code = '100'", processorRows, true, false);
+						if (processorRows.Count != 0)
 						{
-							foreach (string[] strArrays3 in arrayLists)
+							foreach (string[] fields in processorRows)
 							{
-								if (strArrays3[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
+								if (fields[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucElavon.checkBoxProcessor.Checked = true;
 								}
@@ -360,11 +360,11 @@ namespace POPs.OPERATING.Codes
 								{
 									this.ucElavon.checkBoxProcessor.Checked = false;
 								}
-								this.ucElavon.textBoxIP.Text = strArrays3[1].ToString();
-								this.ucElavon.textBoxUserID.Text = strArrays3[2].ToString();
-								this.ucElavon.textBoxPIN.Text = strArrays3[3].ToString();
-								this.ucElavon.textBoxMerchantID.Text = strArrays3[4].ToString();
-								if (strArrays3[5].ToString().ToUpper() == "LIVE")
+								this.ucElavon.textBoxIP.Text = fields[1].ToString();
+								this.ucElavon.textBoxUserID.Text = fields[2].ToString();
+								this.ucElavon.textBoxPIN.Text = fields[3].ToString();
+								this.ucElavon.textBoxMerchantID.Text = fields[4].ToString();
+								if (fields[5].ToString().ToUpper() == "LIVE")
 								{
 									this.ucElavon.radioButtonLive.Checked = true;
 								}
@@ -380,12 +380,12 @@ namespace POPs.OPERATING.Codes
 					{
 						// First Data has seven columns. Indexes 1 to 6 fill the text boxes in
 						// order.
-						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7 from bas_d where bash_code = 'VN' and basd_code = '106'", arrayLists, true, false);
-						if (arrayLists.Count != 0)
+						clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7 from bas_d where bash_code = 'VN' and basd_code = '106'", processorRows, true, false);
+						if (processorRows.Count != 0)
 						{
-							foreach (string[] strArrays4 in arrayLists)
+							foreach (string[] fields in processorRows)
 							{
-								if (strArrays4[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
+								if (fields[0].ToString().ToUpper() == activeProcessorCode.ToUpper())
 								{
 									this.ucFirstData.checkBoxProcessor.Checked = true;
 								}
@@ -393,12 +393,12 @@ namespace POPs.OPERATING.Codes
 								{
 									this.ucFirstData.checkBoxProcessor.Checked = false;
 								}
-								this.ucFirstData.tbProjectID.Text = strArrays4[1].ToString();
-								this.ucFirstData.tbTerminalID.Text = strArrays4[2].ToString();
-								this.ucFirstData.tbGroupID.Text = strArrays4[3].ToString();
-								this.ucFirstData.tbMerchantID.Text = strArrays4[4].ToString();
-								this.ucFirstData.tbUrl.Text = strArrays4[5].ToString();
-								this.ucFirstData.tbTimeout.Text = strArrays4[6].ToString();
+								this.ucFirstData.tbProjectID.Text = fields[1].ToString();
+								this.ucFirstData.tbTerminalID.Text = fields[2].ToString();
+								this.ucFirstData.tbGroupID.Text = fields[3].ToString();
+								this.ucFirstData.tbMerchantID.Text = fields[4].ToString();
+								this.ucFirstData.tbUrl.Text = fields[5].ToString();
+								this.ucFirstData.tbTimeout.Text = fields[6].ToString();
 							}
 						}
 						return;

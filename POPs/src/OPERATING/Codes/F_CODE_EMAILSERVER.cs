@@ -61,17 +61,17 @@ namespace POPs.OPERATING.Codes
             clsDBProcess.DBSelect("select filed1, filed2, filed3, filed4, filed5, filed6, filed7, filed8 from bas_d where bash_code = 'EM' and basd_code = '100'", list, true, false);
             if (list.Count != 0)
             {
-                foreach (string[] strArray in list)
+                foreach (string[] fields in list)
                 {
-                    this.tbServer.Text = strArray[0].ToString();
-                    this.tbPort.Text = strArray[1].ToString();
-                    this.tbUserName.Text = strArray[2].ToString();
-                    this.tbPassword.Text = EncryptDecrypt.GetDecryptText(strArray[3].ToString());
-                    this.tbSender.Text = strArray[4].ToString();
-                    this.tbEmail.Text = strArray[5].ToString();
+                    this.tbServer.Text = fields[0].ToString();
+                    this.tbPort.Text = fields[1].ToString();
+                    this.tbUserName.Text = fields[2].ToString();
+                    this.tbPassword.Text = EncryptDecrypt.GetDecryptText(fields[3].ToString());
+                    this.tbSender.Text = fields[4].ToString();
+                    this.tbEmail.Text = fields[5].ToString();
                     // Any letter case of "true" turns SSL on, and every other stored value turns
                     // it off, so an empty row from Clear still loads cleanly.
-                    if (strArray[6].ToString().ToLower() == "true")
+                    if (fields[6].ToString().ToLower() == "true")
                     {
                         this.checkBoxSSL.Checked = true;
                     }
@@ -79,9 +79,9 @@ namespace POPs.OPERATING.Codes
                     {
                         this.checkBoxSSL.Checked = false;
                     }
-                    // strArray[7] is read with a null check and only the exact string "1" turns
+                    // fields[7] is read with a null check and only the exact string "1" turns
                     // default settings on; any other value, including null, leaves it off.
-                    string s = strArray[7]?.ToString();
+                    string s = fields[7]?.ToString();
                     chkDefaultSettings.Checked = s == "1";
                 }
             }

@@ -650,8 +650,8 @@ namespace POPs.OPERATING.Settings
             /// </summary>
             public static F_SET_EcrConfig.EcrConfig FromString(string str)
             {
-                string[] strArray = str.Split(',');
-                return new F_SET_EcrConfig.EcrConfig(strArray[1], strArray[2], strArray[3], strArray[4], strArray[5], strArray[6], strArray[7], byte.Parse(strArray[0]));
+                string[] parts = str.Split(',');
+                return new F_SET_EcrConfig.EcrConfig(parts[1], parts[2], parts[3], parts[4], parts[5], parts[6], parts[7], byte.Parse(parts[0]));
             }
         }
     }

@@ -155,11 +155,11 @@ namespace POPs.UTIL
                     {
                         if (_grid.Rows[i].Node.Children > 0)
                         {
-                            ArrayList arrayList = new ArrayList();
-                            _grid.GetChild(_grid.Rows[i].Node, ball: false, arrayList);
+                            ArrayList childNodes = new ArrayList();
+                            _grid.GetChild(_grid.Rows[i].Node, ball: false, childNodes);
                             // A parent with children but a null SUBPROCESS is given an empty one.
                             // CreateOrderItemsFromGrid later calls ToString on this column.
-                            if (arrayList.Count > 0 && _grid.Rows[i]["SUBPROCESS"] == null)
+                            if (childNodes.Count > 0 && _grid.Rows[i]["SUBPROCESS"] == null)
                             {
                                 _grid.Rows[i]["SUBPROCESS"] = "";
                             }
@@ -962,11 +962,11 @@ namespace POPs.UTIL
             }
             // The free row prefers SNO + 1 as its key. If that SNO is taken, it uses the current
             // maximum SNO + 1, keeping every SNO unique in the grid.
-            int num = clsUtil.str2int32(OriginalRow["SNO"]?.ToString()) + 1;
-            if (!grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Any((C1.Win.C1FlexGrid.Row m) => m["SNO"].ToString() == num.ToString()))
+            int freeSno = clsUtil.str2int32(OriginalRow["SNO"]?.ToString()) + 1;
+            if (!grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Any((C1.Win.C1FlexGrid.Row m) => m["SNO"].ToString() == freeSno.ToString()))
             {
-                row["SNO"] = num;
-                row.Node.Row["SNO"] = num;
+                row["SNO"] = freeSno;
+                row.Node.Row["SNO"] = freeSno;
             }
             else
             {
@@ -989,7 +989,7 @@ namespace POPs.UTIL
             node.Row["PRICE"] = "0";
             node.Row["ORGPRICE"] = clsUtil.str2float("0").ToString(PME_Common.PriceFormat);
             node.Row["LEVEL"] = node.Level;
-            node.Row["SNO"] = num;
+            node.Row["SNO"] = freeSno;
             node.Row["LNO"] = "0";
             node.Row["DD"] = "";
             node.Row["TM_CODE"] = row.Node.Row["TM_CODE"];
@@ -1004,9 +1004,9 @@ namespace POPs.UTIL
         /// </summary>
         private static void ApplyPromo(ref ZENMETOR.Util.POSGrid grid, double BuyCount, string itemCode = null)
         {
-            double num;
+            double remaining;
             IEnumerable<C1.Win.C1FlexGrid.Row> enumerable;
-            num = BuyCount;
+            remaining = BuyCount;
             // SkipWhile only drops leading rows with Index 0. This is just the header row, because
             // indices are unique.
             enumerable = from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().SkipWhile((C1.Win.C1FlexGrid.Row m) => m.Index == 0)
@@ -1025,24 +1025,24 @@ namespace POPs.UTIL
                     // A row with fewer units than are still owed is fully consumed, and the
                     // remainder moves on to later rows. For example, BuyCount 3 over rows with QTY
                     // 2 and 4 yields 2 and 1.
-                    if (clsUtil.str2int32(item["QTY"]?.ToString()) < num)
+                    if (clsUtil.str2int32(item["QTY"]?.ToString()) < remaining)
                     {
                         item["PromoApplied"] = item["QTY"];
-                        num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                        remaining -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
                     }
                     else
                     {
-                        item["PromoApplied"] = num;
-                        num -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
+                        item["PromoApplied"] = remaining;
+                        remaining -= clsUtil.str2int32(item["PromoApplied"]?.ToString());
                     }
                     continue;
                 }
                 // The increment is limited to the units still owed and to the row's unapplied
                 // quantity, so the running remainder does not go negative.
                 int applied = clsUtil.str2int32(item["PromoApplied"]?.ToString());
-                double add = Math.Min(num, clsUtil.str2int32(item["QTY"]?.ToString()) - applied);
+                double add = Math.Min(remaining, clsUtil.str2int32(item["QTY"]?.ToString()) - applied);
                 item["PromoApplied"] = applied + add;
-                num -= add;
+                remaining -= add;
             }
         }
 
@@ -1061,20 +1061,20 @@ namespace POPs.UTIL
                 string item_code = item["ITEM_CODE"]?.ToString();
                 // The base price is kept in ORGPRICE. Size and modifier prices are added by
                 // CalcPrice, so they are not included here.
-                double num = clsUtil.str2float(item["ORGPRICE"]?.ToString());
-                item["ORGPRICE"] = num;
+                double orgPrice = clsUtil.str2float(item["ORGPRICE"]?.ToString());
+                item["ORGPRICE"] = orgPrice;
                 item["IsFree"] = false;
                 item["PromoApplied"] = 0;
                 // Order screens may pass a long process name. Only names longer than one character
                 // are converted to the short code that F_FREEPROM expects.
                 item["FreeCount"] = clsUtil.str2int32(clsDBProcess.DBSelect("SELECT dbo.F_FREEPROM('" + SqlText(item_code) + "','" + SqlText((strProcess.Length > 1) ? clsOrdCommon.convprocess(strProcess) : strProcess) + "')", Log: true));
-                ArrayList arrayList = new ArrayList();
-                grid.GetChild(item.Node, ball: false, arrayList);
-                foreach (Node item2 in arrayList)
+                ArrayList childNodes = new ArrayList();
+                grid.GetChild(item.Node, ball: false, childNodes);
+                foreach (Node child in childNodes)
                 {
-                    if (item2.Row["IsFree"] != null && (bool)item2.Row["IsFree"])
+                    if (child.Row["IsFree"] != null && (bool)child.Row["IsFree"])
                     {
-                        list.Add(item2);
+                        list.Add(child);
                     }
                 }
             }
@@ -1260,14 +1260,14 @@ namespace POPs.UTIL
         /// </summary>
         public static bool UpdateCouponReceiptNoCloud(string couponNo, string guid, string checkLink, TABLEINFO m_tinfo)
         {
-            bool flag = true;
+            bool updated = true;
             if (string.IsNullOrWhiteSpace(guid) || guid.Length < 12)
             {
-                return flag;
+                return updated;
             }
             if (CloudRepository.ManageCouponsOnline)
             {
-                flag = false;
+                updated = false;
                 DataTable dataTable = new DataTable();
                 clsDBProcess.DBSelect("SELECT FILED18 HasCloud, FILED17 ExpiryDate FROM BAS_D WHERE BASH_CODE='CF' AND BASD_CODE='169' AND FILED17>GETDATE() AND FILED18=1", dataTable, Log: true);
                 // A missing or expired subscription only shows a message. The server call still
@@ -1280,9 +1280,9 @@ namespace POPs.UTIL
                 try
                 {
                     var couponResult = REST_Helper.UpdateCouponCheckNo(new object[] { couponNo, CloudRepository.ServerKey, guid, checkLink });
-                    flag = (bool)couponResult[0];
+                    updated = (bool)couponResult[0];
                     int res_code = clsUtil.str2int32(couponResult[1]);
-                    if (!flag)
+                    if (!updated)
                     {
                         PME_Common.ShowMessageDialog(res_code);
                     }
@@ -1302,7 +1302,7 @@ namespace POPs.UTIL
                     PME_Common.HidePleaseWait();
                 }
             }
-            return flag;
+            return updated;
         }
 
         /// <summary>
@@ -1318,10 +1318,10 @@ namespace POPs.UTIL
             // kept.
             int? courseInsertAtIndex = string.IsNullOrWhiteSpace(srcRow["Course"]?.ToString()) ? null : GetOrAddCourseHeaderRowIndex(grdDatas, srcRow["Course"]?.ToString());
             C1.Win.C1FlexGrid.Row row = courseInsertAtIndex.HasValue ? grdDatas.Rows.Insert(courseInsertAtIndex.Value) : grdDatas.Rows.Add();
-            bool flag = false;
+            bool isWeighed = false;
             if (srcRow["WEIGHT"]?.ToString() == "1")
             {
-                flag = true;
+                isWeighed = true;
             }
             foreach (C1.Win.C1FlexGrid.Column col in grdDatas.Cols)
             {
@@ -1339,7 +1339,7 @@ namespace POPs.UTIL
                 }
                 else if (col.Name == "PRICE")
                 {
-                    if (flag)
+                    if (isWeighed)
                     {
                         row[col.Name] = -1.0 * clsUtil.str2float(srcRow["PRICE"]?.ToString());
                     }
@@ -1377,9 +1377,9 @@ namespace POPs.UTIL
                             aDDTYPEINFO.modifier_hcode = ((item.Row["MODIFIER_HCODE"] == null) ? "" : item.Row["MODIFIER_HCODE"].ToString());
                             aDDTYPEINFO.modifier_ecode = ((item.Row["MODIFIER_ECODE"] == null) ? "" : item.Row["MODIFIER_ECODE"].ToString());
                             aDDTYPEINFO.price = item.Row["ORGPRICE"].ToString();
-                            Grd_UserData item2 = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
-                            item2.ModifierData = aDDTYPEINFO;
-                            childRow.UserData = item2;
+                            Grd_UserData userData = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
+                            userData.ModifierData = aDDTYPEINFO;
+                            childRow.UserData = userData;
                         }
                         else if (!string.IsNullOrEmpty(item.Row["SizeCode"]?.ToString()))
                         {
@@ -1448,8 +1448,8 @@ namespace POPs.UTIL
         /// </summary>
         public static bool hasCancel(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow)
         {
-            int num = grdDatas.FindRow(srcRow["SNO"], 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
-            if (num > 0)
+            int voidRow = grdDatas.FindRow(srcRow["SNO"], 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
+            if (voidRow > 0)
             {
                 if (hasCancelMaxQty(grdDatas, srcRow) > 0.0)
                 {
@@ -1467,32 +1467,32 @@ namespace POPs.UTIL
         /// </summary>
         public static double hasCancelMaxQty(ZENMETOR.Util.POSGrid grdDatas, C1.Win.C1FlexGrid.Row srcRow)
         {
-            bool flag = true;
-            flag = ((srcRow["CANCEL_SNO"] == null) ? true : (string.IsNullOrEmpty(srcRow["CANCEL_SNO"].ToString()) ? true : false));
+            bool isOriginal = true;
+            isOriginal = ((srcRow["CANCEL_SNO"] == null) ? true : (string.IsNullOrEmpty(srcRow["CANCEL_SNO"].ToString()) ? true : false));
             int start = 1;
-            int num = 1;
-            double num2 = 0.0;
-            int num3 = 0;
-            object obj = null;
+            int prevStart = 1;
+            double totalQty = 0.0;
+            int itemRow = 0;
+            object itemSno = null;
             try
             {
                 // When srcRow is itself a void, it starts from the row it cancels. Otherwise it
                 // starts from the grid's current row.
-                num3 = ((!flag) ? grdDatas.FindRow(srcRow["CANCEL_SNO"], start, grdDatas.Cols.IndexOf("SNO"), false) : grdDatas.Row);
-                obj = grdDatas.Rows[num3]["SNO"];
-                num2 = clsUtil.str2float(grdDatas.Rows[num3]["QTY"].ToString());
+                itemRow = ((!isOriginal) ? grdDatas.FindRow(srcRow["CANCEL_SNO"], start, grdDatas.Cols.IndexOf("SNO"), false) : grdDatas.Row);
+                itemSno = grdDatas.Rows[itemRow]["SNO"];
+                totalQty = clsUtil.str2float(grdDatas.Rows[itemRow]["QTY"].ToString());
                 while (start >= 0)
                 {
-                    num = start;
+                    prevStart = start;
                     // FindRow returns -1 when there is no further match, which ends the loop.
-                    start = grdDatas.FindRow(obj, start + 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
-                    if (start >= 0 && start != num)
+                    start = grdDatas.FindRow(itemSno, start + 1, grdDatas.Cols.IndexOf("CANCEL_SNO"), false);
+                    if (start >= 0 && start != prevStart)
                     {
-                        if (!flag && grdDatas.Rows[start]["SNO"] == srcRow["SNO"])
+                        if (!isOriginal && grdDatas.Rows[start]["SNO"] == srcRow["SNO"])
                         {
                             continue;
                         }
-                        if (flag && grdDatas.Rows[start]["DD"] == null)
+                        if (isOriginal && grdDatas.Rows[start]["DD"] == null)
                         {
                             return -1.0;
                         }
@@ -1500,14 +1500,14 @@ namespace POPs.UTIL
                         {
                             return -1.0;
                         }
-                        num2 += clsUtil.str2float(grdDatas.Rows[start]["QTY"].ToString());
+                        totalQty += clsUtil.str2float(grdDatas.Rows[start]["QTY"].ToString());
                     }
-                    else if (start == num)
+                    else if (start == prevStart)
                     {
                         break;
                     }
                 }
-                return num2;
+                return totalQty;
             }
             catch
             {
@@ -1660,13 +1660,13 @@ namespace POPs.UTIL
                         // seconds ahead gives 2. A past time gives zero or a negative value.
                         orderItem.HoldTimeInMinute = ((item4["HOLDTIME"] is DateTime) ? ((double?)(int)Math.Ceiling(((DateTime)item4["HOLDTIME"] - DateTime.Now).TotalMinutes)) : null);
                     }
-                    bool flag = item4["IsFree"]?.ToString()?.ToLower() == "true";
+                    bool isFree = item4["IsFree"]?.ToString()?.ToLower() == "true";
                     orderItem.HoldTimeSort = (!string.IsNullOrWhiteSpace(item4["HoldTimeSort"]?.ToString())) ? int.Parse(item4["HoldTimeSort"].ToString()) : (int?)null;
                     orderItem.HoldTimeTerm = ((!string.IsNullOrWhiteSpace(item4["HoldTimeTerm"]?.ToString())) ? item4["HoldTimeTerm"]?.ToString() : null);
                     orderItem.HoldTimeView = ((!string.IsNullOrWhiteSpace(item4["HoldTimeView"]?.ToString())) ? item4["HoldTimeView"]?.ToString() : null);
-                    orderItem.IsFree = flag;
+                    orderItem.IsFree = isFree;
                     // Free items are priced at 0, and the regular price stays in OriginalPrice.
-                    orderItem.OverridePrice = (flag ? 0.0 : clsUtil.clsRound(clsUtil.str2float(item4["ORGPRICE"].ToString())));
+                    orderItem.OverridePrice = (isFree ? 0.0 : clsUtil.clsRound(clsUtil.str2float(item4["ORGPRICE"].ToString())));
                     orderItem.Qty = clsUtil.str2float(quantity);
                     orderItem.SeatNo = ((!string.IsNullOrWhiteSpace(item4["SEAT_NO"]?.ToString())) ? new int?(int.Parse(item4["SEAT_NO"].ToString())) : null);
                     orderItem.LevelCode = ((string.IsNullOrWhiteSpace(item4["LevelCode"]?.ToString())) ? null : item4["LevelCode"].ToString());
@@ -1823,45 +1823,45 @@ namespace POPs.UTIL
         /// <summary>
         /// Decides whether the check may go to payment. It runs through the checks below, some of
         /// which show dialogs, and may replace m_chkinfo with a linked check and set regempcode.
-        /// flag says whether a cashier must be chosen for this process type.
+        /// selectCashier says whether a cashier must be chosen for this process type.
         /// </summary>
         public static bool CanTenderOrder(ref SCHKINFO m_chkinfo)
         {
-            bool flag = false;
+            bool selectCashier = false;
             switch (m_chkinfo.strprocess)
             {
                 case "DINEIN":
                     if (clsConfig.codevals("CF111", 9) == "1")
                     {
-                        flag = true;
+                        selectCashier = true;
                     }
                     else
                     {
-                        flag = false;
+                        selectCashier = false;
                     }
                     break;
                 case "TAKEOUT":
                     if (!(clsConfig.codevals("CF112", 9) == "1"))
                     {
-                        flag = false;
+                        selectCashier = false;
                     }
                     else
                     {
-                        flag = true;
+                        selectCashier = true;
                     }
                     break;
                 case "DELIVERY":
                     if (!(clsConfig.codevals("CF114", 9) == "1"))
                     {
-                        flag = false;
+                        selectCashier = false;
                     }
                     else
                     {
-                        flag = true;
+                        selectCashier = true;
                     }
                     break;
                 default:
-                    flag = false;
+                    selectCashier = false;
                     break;
             }
             // A check that no longer exists in ORDER_H cannot be tendered.
@@ -1921,7 +1921,7 @@ namespace POPs.UTIL
             {
                 return false;
             }
-            DialogResult dialogResult = DialogResult.None;
+            DialogResult linkAnswer = DialogResult.None;
             string linkSql = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE ='" + SqlText(m_chkinfo.tab_code) + "'";
             string linkedToSelfSql = "SELECT TAB_LINK FROM TAB WITH (NOLOCK) WHERE TAB_CODE = '" + SqlText(m_chkinfo.tab_code) + "' AND TAB_LINK = '" + SqlText(m_chkinfo.tab_code) + "'";
             // For a table with a link, OK on the prompt lets the user pick the linked check.
@@ -1930,9 +1930,9 @@ namespace POPs.UTIL
             {
                 using (F_BAS_MESSAGE f_BAS_MESSAGE3 = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("1832"), MsgBtn.YesNo))
                 {
-                    dialogResult = f_BAS_MESSAGE3.ShowDialog();
+                    linkAnswer = f_BAS_MESSAGE3.ShowDialog();
                 }
-                if (dialogResult == DialogResult.OK)
+                if (linkAnswer == DialogResult.OK)
                 {
                     using (F_LINK_LIST f_LINK_LIST = new F_LINK_LIST(m_chkinfo.tab_code))
                     {
@@ -1957,7 +1957,7 @@ namespace POPs.UTIL
             }
             // If cashier selection is required, cancelling it refuses the tender. Otherwise the
             // logged-in employee is recorded.
-            if (flag)
+            if (selectCashier)
             {
                 using (F_SELECT_EMP f_SELECT_EMP = new F_SELECT_EMP("Cashier"))
                 {

@@ -61,7 +61,7 @@ namespace POPs.ORDER
                 string[] CancelledItems = grdDatas.Rows.OfType<Row>().Where(m => m.Index != 0 && !string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())).Select(m => m["CANCEL_SNO"]?.ToString()).ToArray();
                 // The three arrays come from the same filter in the same row order, so index i in
                 // each refers to the same item. Change the filter in all three together.
-                string[] array = (from m in grdDatas.Rows.OfType<Row>()
+                string[] itemCodes = (from m in grdDatas.Rows.OfType<Row>()
                                   where m.Index != 0
                                   && string.IsNullOrEmpty(m["SizeCode"]?.ToString())
                                   && clsUtil.str2int32(m["LNO"]?.ToString()) == 0
@@ -70,7 +70,7 @@ namespace POPs.ORDER
                                   && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                   && !CancelledItems.Contains(m["SNO"]?.ToString())
                                   select m["ITEM_CODE"].ToString()).ToArray();
-                string[] array2 = (from m in grdDatas.Rows.OfType<Row>()
+                string[] snos = (from m in grdDatas.Rows.OfType<Row>()
                                    where m.Index != 0
                                    && string.IsNullOrEmpty(m["SizeCode"]?.ToString())
                                    && clsUtil.str2int32(m["LNO"]?.ToString()) == 0
@@ -79,7 +79,7 @@ namespace POPs.ORDER
                                    && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                    && !CancelledItems.Contains(m["SNO"]?.ToString())
                                    select m["SNO"].ToString()).ToArray();
-                string[] array3 = (from m in grdDatas.Rows.OfType<Row>()
+                string[] itemNames = (from m in grdDatas.Rows.OfType<Row>()
                                    where m.Index != 0
                                    && string.IsNullOrEmpty(m["SizeCode"]?.ToString())
                                    && clsUtil.str2int32(m["LNO"]?.ToString()) == 0
@@ -88,16 +88,16 @@ namespace POPs.ORDER
                                    && string.IsNullOrWhiteSpace(m["CANCEL_SNO"]?.ToString())
                                    && !CancelledItems.Contains(m["SNO"]?.ToString())
                                    select m["NAME1"].ToString()).ToArray();
-                OrderMenuItem Items = new OrderMenuItem(array2, array, array3);
-                DialogResult dialogResult;
+                OrderMenuItem Items = new OrderMenuItem(snos, itemCodes, itemNames);
+                DialogResult pickerResult;
                 // The picker reopens after each assignment so several items can get a salesperson.
                 // Only Cancel from the picker ends the loop.
                 while (true)
                 {
                     using (f_SELMENU_N = new F_SELMENU_N(Items))
                     {
-                        dialogResult = f_SELMENU_N.ShowDialog();
-                        if (dialogResult == DialogResult.OK)
+                        pickerResult = f_SELMENU_N.ShowDialog();
+                        if (pickerResult == DialogResult.OK)
                         {
                             string ItemSNO = f_SELMENU_N.GetItem();
                             Row parentRow = grdDatas.Rows.OfType<Row>().Where(m => m["SNO"].ToString() == ItemSNO).FirstOrDefault();
@@ -140,7 +140,7 @@ namespace POPs.ORDER
                                 continue;
                             }
                         }
-                        if (dialogResult == DialogResult.Cancel)
+                        if (pickerResult == DialogResult.Cancel)
                         {
                             break;
                         }
@@ -173,8 +173,8 @@ namespace POPs.ORDER
             }
             using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("5621"), string.Format(clsConfig.getmsg("6301"), m_tinfo.Copoun), clsConfig.getmsg(5108), clsConfig.getmsg(5109), clsConfig.getmsg(6137)))
             {
-                DialogResult dialogResult = f_BAS_MESSAGE.ShowDialog();
-                if (dialogResult == DialogResult.OK)
+                DialogResult answer = f_BAS_MESSAGE.ShowDialog();
+                if (answer == DialogResult.OK)
                 {
                     using (F_BAS_COUPON f_BAS_COUPON = new F_BAS_COUPON(m_tinfo.Copoun))
                     {
@@ -192,7 +192,7 @@ namespace POPs.ORDER
                 }
                 // OK from this dialog means replace the coupon. Cancel means remove it. Any other
                 // result leaves the coupon unchanged.
-                if (dialogResult != DialogResult.Cancel)
+                if (answer != DialogResult.Cancel)
                 {
                     return;
                 }
@@ -309,11 +309,11 @@ namespace POPs.ORDER
                                    select m
                                           ).ToList();
 
-                string[] array = (from m in rowToProcess
+                string[] snos = (from m in rowToProcess
                                   select m["SNO"].ToString()).ToArray();
-                string[] array2 = (from m in rowToProcess
+                string[] itemCodes = (from m in rowToProcess
                                    select m["ITEM_CODE"].ToString()).ToArray();
-                string[] array3 = (from m in rowToProcess
+                string[] itemNames = (from m in rowToProcess
                                    let n = (from x in sizes
                                             where x["SNO"]?.ToString() == m["SNO"]?.ToString()
                                             select x["NAME1"]?.ToString()).FirstOrDefault()
@@ -321,7 +321,7 @@ namespace POPs.ORDER
                                    select (!string.IsNullOrWhiteSpace(n)) ? (n + " - " + name) : name).ToArray();
 
                 string selectedItem = string.Empty;
-                OrderMenuItem Items = new OrderMenuItem(array, array2, array3);
+                OrderMenuItem Items = new OrderMenuItem(snos, itemCodes, itemNames);
                 using (F_SELMENU_N f_SELMENU_N = new F_SELMENU_N(Items))
                 {
                     f_SELMENU_N.ShowDialog();

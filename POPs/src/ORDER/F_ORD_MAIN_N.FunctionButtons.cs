@@ -31,7 +31,7 @@ namespace POPs.ORDER
 					x.BackgroundImage = OrderResource._05_order_btn_02_on;
 					x.Enabled = true;
 				});
-				string[] array = clsConfig.GetSETTLE_BTN().Split(new char[]
+				string[] settleButtons = clsConfig.GetSETTLE_BTN().Split(new char[]
 				{
 					','
 				});
@@ -45,17 +45,17 @@ namespace POPs.ORDER
 						// LOCX is the column (j) and LOCY is the row (i), matching
 						// GetControlFromPosition(column, row) on the next line. Only the first
 						// matching row is used when several share a cell.
-						DataRow[] array2 = this.dtFunction.Select(string.Format("FILED2 = '1' AND LOCX = '{0}' AND LOCY = '{1}'", j, i));
+						DataRow[] cellRows = this.dtFunction.Select(string.Format("FILED2 = '1' AND LOCX = '{0}' AND LOCY = '{1}'", j, i));
 						RENRAVEL.CustomControl.Buttons.PBBImgButton pbbimgButton = this.tlpSettle.GetControlFromPosition(j, i) as RENRAVEL.CustomControl.Buttons.PBBImgButton;
 						// A cell with no configured row is shown as disabled with the "die" image.
-						if (array2.Length == 0)
+						if (cellRows.Length == 0)
 						{
 							pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
 							pbbimgButton.Enabled = false;
 						}
 						else
 						{
-							string basBtn = array2[0]["BAS_BTN"].ToString();
+							string basBtn = cellRows[0]["BAS_BTN"].ToString();
 							string text2 = clsConfig.codevals("CF163", 4);
 							string text3 = clsConfig.codevals("CF155", 10);
 							string text4 = clsConfig.codevals("CF155", 12);
@@ -64,33 +64,33 @@ namespace POPs.ORDER
 							if (processName == "DELIVERY" && isFromDelivery && (basBtn == "BL313" || basBtn == "BL314" || basBtn == "BL336"))
 							{
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
-								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
+								pbbimgButton.Text = clsConfig.getmsg(cellRows[0]["FILED20"].ToString());
 								pbbimgButton.Enabled = false;
 							}
 							else if (processName == "DELIVERY" && isFromDelivery && basBtn == "BL315" && clsConfig.GetPostype() == Models.Enum.PosTypeEnum.Counter && CLS_COMMON.Cashier_check() && PME_Common.CheckCashierSecurity())
 							{
 								if (text2 == "1" && text3 == "0" && text4 == "0")
 								{
-									pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
-									pbbimgButton.Tag = array2[0]["BAS_BTN"].ToString();
+									pbbimgButton.Text = clsConfig.getmsg(cellRows[0]["FILED20"].ToString());
+									pbbimgButton.Tag = cellRows[0]["BAS_BTN"].ToString();
 								}
 								else
 								{
 									pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
-									pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
+									pbbimgButton.Text = clsConfig.getmsg(cellRows[0]["FILED20"].ToString());
 									pbbimgButton.Enabled = false;
 								}
 							}
 							else if ((clsConfig.GetPostype() != Models.Enum.PosTypeEnum.Counter || !CLS_COMMON.Cashier_check() || !PME_Common.CheckCashierSecurity()) && (basBtn == "BL313" || basBtn == "BL314" || basBtn == "BL315" || basBtn == "BL336"))
 							{
 								pbbimgButton.BackgroundImage = OrderResource._05_order_btn_02_die;
-								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
+								pbbimgButton.Text = clsConfig.getmsg(cellRows[0]["FILED20"].ToString());
 								pbbimgButton.Enabled = false;
 							}
 							else
 							{
-								pbbimgButton.Text = clsConfig.getmsg(array2[0]["FILED20"].ToString());
-								pbbimgButton.Tag = array2[0]["BAS_BTN"].ToString();
+								pbbimgButton.Text = clsConfig.getmsg(cellRows[0]["FILED20"].ToString());
+								pbbimgButton.Tag = cellRows[0]["BAS_BTN"].ToString();
 							}
 							// Joined tables lose BL303 and BL309. m_btalbemain is refreshed only
 							// on this path, so it keeps an older value when the table is not
@@ -165,32 +165,32 @@ namespace POPs.ORDER
 				{
 					// Function buttons are the rows whose FILED2 is NULL. Settle buttons use
 					// FILED2 = '1' instead.
-					DataRow[] array = this.dtFunction.Select(string.Format("FILED2 IS NULL AND LOCX = '{0}' AND LOCZ = '{1}' AND BUSI_TYPE = '{2}'", i, this.CurrnetFunctionPage, busiCode));
-					if (array.Length == 0)
+					DataRow[] buttonRows = this.dtFunction.Select(string.Format("FILED2 IS NULL AND LOCX = '{0}' AND LOCZ = '{1}' AND BUSI_TYPE = '{2}'", i, this.CurrnetFunctionPage, busiCode));
+					if (buttonRows.Length == 0)
 					{
 						ZENMETOR.Util.POSPanel control = this.CreateFunctionEmpty();
 						this.tlpFunction.Controls.Add(control, i, 0);
 					}
-					else if (array[0]["BAS_BTN"].ToString() == "BL318" || array[0]["BAS_BTN"].ToString() == "BL319" || array[0]["BAS_BTN"].ToString() == "BL333" || array[0]["BAS_BTN"].ToString() == "BL334" || array[0]["BAS_BTN"].ToString() == "BL339" || array[0]["BAS_BTN"].ToString() == "BL323" || array[0]["BAS_BTN"].ToString() == "BL324" || array[0]["BAS_BTN"].ToString() == "BL325" || array[0]["BAS_BTN"].ToString() == "BL307")
+					else if (buttonRows[0]["BAS_BTN"].ToString() == "BL318" || buttonRows[0]["BAS_BTN"].ToString() == "BL319" || buttonRows[0]["BAS_BTN"].ToString() == "BL333" || buttonRows[0]["BAS_BTN"].ToString() == "BL334" || buttonRows[0]["BAS_BTN"].ToString() == "BL339" || buttonRows[0]["BAS_BTN"].ToString() == "BL323" || buttonRows[0]["BAS_BTN"].ToString() == "BL324" || buttonRows[0]["BAS_BTN"].ToString() == "BL325" || buttonRows[0]["BAS_BTN"].ToString() == "BL307")
 					{
 						RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton pbimgCheckedButton = this.CreateFunctionCheckedButton();
 						string buttonText = string.Empty;
 						// The caption falls back to NAME when the FILED20 message lookup gives
 						// empty. Plain buttons (line 190) test FILED20 itself instead.
-						if (string.IsNullOrEmpty(clsConfig.getmsg(array[0]["FILED20"].ToString())))
+						if (string.IsNullOrEmpty(clsConfig.getmsg(buttonRows[0]["FILED20"].ToString())))
 						{
-							buttonText = array[0]["NAME"].ToString();
+							buttonText = buttonRows[0]["NAME"].ToString();
 						}
 						else
 						{
-							buttonText = clsConfig.getmsg(array[0]["FILED20"].ToString());
+							buttonText = clsConfig.getmsg(buttonRows[0]["FILED20"].ToString());
 						}
 						pbimgCheckedButton.Text = buttonText;
-						pbimgCheckedButton.Tag = array[0]["BAS_BTN"].ToString();
+						pbimgCheckedButton.Tag = buttonRows[0]["BAS_BTN"].ToString();
 						// BL333 and BL334 reflect the current table-charge and out-of-stock flags.
 						// The check state is set before the CheckedChanged handler is attached, so
 						// building the button does not fire it.
-						if (array[0]["BAS_BTN"].ToString() == "BL333")
+						if (buttonRows[0]["BAS_BTN"].ToString() == "BL333")
 						{
 							if (this.isDisableTableCharge)
 							{
@@ -201,7 +201,7 @@ namespace POPs.ORDER
 								pbimgCheckedButton.Checked = false;
 							}
 						}
-						if (array[0]["BAS_BTN"].ToString() == "BL334")
+						if (buttonRows[0]["BAS_BTN"].ToString() == "BL334")
 						{
 							if (this.isOutOfStock)
 							{
@@ -218,23 +218,23 @@ namespace POPs.ORDER
 					else
 					{
 						RENRAVEL.CustomControl.Buttons.PBBImgButton pbbimgButton = this.CreateFucntionButton();
-						if (string.IsNullOrEmpty(array[0]["FILED20"].ToString()))
+						if (string.IsNullOrEmpty(buttonRows[0]["FILED20"].ToString()))
 						{
-							pbbimgButton.Text = array[0]["NAME"].ToString();
+							pbbimgButton.Text = buttonRows[0]["NAME"].ToString();
 						}
 						else
 						{
-							pbbimgButton.Text = clsConfig.getmsg(array[0]["FILED20"].ToString());
+							pbbimgButton.Text = clsConfig.getmsg(buttonRows[0]["FILED20"].ToString());
 						}
-						if (array[0]["BAS_BTN"].ToString().Equals("BL335"))
+						if (buttonRows[0]["BAS_BTN"].ToString().Equals("BL335"))
 						{
 							// BL335 needs a table, a sale date and a check number, all non-blank.
 							pbbimgButton.Enabled = !string.IsNullOrWhiteSpace(this.m_tinfo.tablecode) && !string.IsNullOrWhiteSpace(this.m_tinfo.saledate) && !string.IsNullOrWhiteSpace(this.m_tinfo.check_num);
 						}
-						pbbimgButton.Tag = array[0]["BAS_BTN"].ToString();
+						pbbimgButton.Tag = buttonRows[0]["BAS_BTN"].ToString();
 						pbbimgButton.Click += this.functionButton_Click;
 						// BL302 is highlighted while a preselected quantity is pending.
-						if (this.m_preselqty != 0 && array[0]["BAS_BTN"].ToString() == "BL302")
+						if (this.m_preselqty != 0 && buttonRows[0]["BAS_BTN"].ToString() == "BL302")
 						{
 							pbbimgButton.BackgroundImage = OrderResource._05_order_btn_bg02_on;
 						}
@@ -262,9 +262,9 @@ namespace POPs.ORDER
 		/// </summary>
 		private void SetNoTaxCheck(bool isCheck)
 		{
-			foreach (object obj in this.tlpFunction.Controls)
+			foreach (object child in this.tlpFunction.Controls)
 			{
-				Control control = (Control)obj;
+				Control control = (Control)child;
 				if (control.Tag != null && control.Tag.ToString() == "BL318")
 				{
 					((RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton)control).Checked = isCheck;
@@ -275,9 +275,9 @@ namespace POPs.ORDER
 
 		private void SetNOSurchargeCheck(bool isCheck)
 		{
-			foreach (object obj in this.tlpFunction.Controls)
+			foreach (object child in this.tlpFunction.Controls)
 			{
-				Control control = (Control)obj;
+				Control control = (Control)child;
 				if (control.Tag != null && control.Tag.ToString() == "BL339")
 				{
 					((RENRAVEL.CustomControl.CheckedButtons.PBImgCheckedButton)control).Checked = isCheck;
@@ -293,9 +293,9 @@ namespace POPs.ORDER
 		private Control GetFunctionControl(string bas_code)
 		{
 			Control result;
-			foreach (object obj in this.tlpFunction.Controls)
+			foreach (object child in this.tlpFunction.Controls)
 			{
-				Control control = (Control)obj;
+				Control control = (Control)child;
 				if (control.Tag != null && control.Tag.ToString() == bas_code)
 				{
 					result = control;
@@ -547,19 +547,19 @@ namespace POPs.ORDER
 			try
 			{
 				this.currentGroupCode = pbimgRadioButton.Tag.ToString();
-				DataRow[] array = this.M_mnuitemcnts.Select("GROUP_CODE='" + this.currentGroupCode + "'");
-				if (array.Length != 0)
+				DataRow[] groupCounts = this.M_mnuitemcnts.Select("GROUP_CODE='" + this.currentGroupCode + "'");
+				if (groupCounts.Length != 0)
 				{
 					// Worked example when the layout is not location-based (m_useloc false), with
 					// MNUITEM_PAGE of 20: 40 items give last page 1, 41 items give last page 2,
 					// and 0 items give last page 0. The result is the zero-based index of the last
 					// page.
-					if (array[0]["PMAX"].ToString() != "0" && array[0]["PMAX"] != DBNull.Value)
+					if (groupCounts[0]["PMAX"].ToString() != "0" && groupCounts[0]["PMAX"] != DBNull.Value)
 					{
 						// With location layout, PMAX is taken as the last page directly.
 						if (this.m_useloc)
 						{
-							this.m_mnuitemMaxPage = int.Parse(array[0]["PMAX"].ToString());
+							this.m_mnuitemMaxPage = int.Parse(groupCounts[0]["PMAX"].ToString());
 						}
 						else if (this.M_mnuItem.Select("GROUP_CODE = '" + this.currentGroupCode + "'").Length % this.MNUITEM_PAGE == 0)
 						{
@@ -650,14 +650,14 @@ namespace POPs.ORDER
 				try
 				{
 					this.subGroupCode = pbimgRadioButton.Tag.ToString();
-					DataRow[] array = this.M_mnuitemcnts.Select("SUBGROUP_CODE='" + this.subGroupCode + "' AND GROUP_CODE='" + this.currentGroupCode + "'");
-					if (array.Length != 0)
+					DataRow[] subGroupCounts = this.M_mnuitemcnts.Select("SUBGROUP_CODE='" + this.subGroupCode + "' AND GROUP_CODE='" + this.currentGroupCode + "'");
+					if (subGroupCounts.Length != 0)
 					{
-						if (array[0]["PMAX"].ToString() != "0" && array[0]["PMAX"] != DBNull.Value)
+						if (subGroupCounts[0]["PMAX"].ToString() != "0" && subGroupCounts[0]["PMAX"] != DBNull.Value)
 						{
 							if (this.m_useloc)
 							{
-								this.m_mnuitemMaxPage = int.Parse(array[0]["PMAX"].ToString());
+								this.m_mnuitemMaxPage = int.Parse(subGroupCounts[0]["PMAX"].ToString());
 							}
 							else if (this.M_mnuItem.Select("SUBGROUP_CODE='" + this.subGroupCode + "' AND GROUP_CODE = '" + this.currentGroupCode + "'").Length % this.MNUITEM_PAGE == 0)
 							{

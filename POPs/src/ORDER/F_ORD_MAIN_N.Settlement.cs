@@ -49,8 +49,8 @@ namespace POPs.ORDER
             using (F_VOID f_VOID = new F_VOID(this.grdDatas, this.m_tinfo, this.chkKitchen.Checked, selected, this._reOrder))
             {
                 OrdMainHelper.DispDiscount(this.grdDatas);
-                DialogResult dialogResult = f_VOID.ShowDialog();
-                if (dialogResult == DialogResult.OK)
+                DialogResult voidResult = f_VOID.ShowDialog();
+                if (voidResult == DialogResult.OK)
                 {
                     this.QtyChanged = true;
                     this.HasChanges = true;
@@ -98,7 +98,7 @@ namespace POPs.ORDER
                 // Abort means the whole order was dropped in the dialog. Delivery and the D/S main
                 // modes close this form with Cancel; the other modes clear the screen and restart
                 // the idle clear timer.
-                if (dialogResult == DialogResult.Abort)
+                if (voidResult == DialogResult.Abort)
                 {
                     if (F_MAIN_N.mainprocess == "D" | F_MAIN_N.mainprocess == "S" || m_strProcess == "DELIVERY")
                     {
@@ -153,8 +153,8 @@ namespace POPs.ORDER
             {
                 using (F_BAS_QTY fBasQty = new F_BAS_QTY(clsConfig.getmsg("5676"), clsConfig.getmsg("5273"), BASQTY.NONE, 1.0, 2000.0))
                 {
-                    DialogResult dialogResult = fBasQty.ShowDialog();
-                    if (dialogResult == DialogResult.OK)
+                    DialogResult qtyResult = fBasQty.ShowDialog();
+                    if (qtyResult == DialogResult.OK)
                     {
                         // A result of 0 turns the preset quantity off but leaves the button image
                         // in its "on" state. Cancel turns it off and resets the image. Allowed
@@ -422,7 +422,7 @@ namespace POPs.ORDER
             bool res = false;
             bool res1 = false;
             ArrayList SQLAR = new ArrayList();
-            bool flag = false;
+            bool loaded = false;
             if (Moved == 0)
             {
                 DataSet tlist = new DataSet();
@@ -430,12 +430,12 @@ namespace POPs.ORDER
 
                 SQLAR.AddRange(new string[] { SQLSTR, SQLSTR2 });
 
-                flag = cGlobal.GetDBManager("DINE").SelectQuery(SQLAR, tlist);
+                loaded = cGlobal.GetDBManager("DINE").SelectQuery(SQLAR, tlist);
                 SQLAR = null;
 
                 POPs.DINE.F_DINE_FLVIEW_N.CheckSelect ct = new POPs.DINE.F_DINE_FLVIEW_N.CheckSelect();
 
-                if (flag == false) return false;
+                if (loaded == false) return false;
 
                 // With several checks, either searchCheckNo picks one or the user does. An
                 // unmatched searchCheckNo gives a null row and throws on the next line.
@@ -519,10 +519,10 @@ namespace POPs.ORDER
                 {
                     DorteRel.Common.CLS_COMMON.FN_LockTable(uTable.Code);
                     DataTable tlist = new DataTable();
-                    flag = cGlobal.GetDBManager("DINE").SelectQuery(SQLSTR, tlist);
+                    loaded = cGlobal.GetDBManager("DINE").SelectQuery(SQLSTR, tlist);
                     SQLAR = null;
 
-                    if (flag == false || tlist.Rows.Count >= 2)
+                    if (loaded == false || tlist.Rows.Count >= 2)
                     {
                         DorteRel.Common.CLS_COMMON.FN_Unlock(uTable.Code, true);
                         return false;

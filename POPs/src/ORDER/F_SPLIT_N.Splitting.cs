@@ -127,11 +127,11 @@ namespace POPs.ORDER
 										this.m_splitOrder.Add(m_splited_Order);
 									}
 									List<F_SPLIT_N.Item> allItem = this.m_order.GetAllItem();
-									foreach (F_SPLIT_N.Item item2 in allItem)
+									foreach (F_SPLIT_N.Item originalItem in allItem)
 									{
 										// Each original line is reduced by the guest count so the
 										// part left on the original check matches one share.
-										this.m_order.UpdateOriginalOrder(item2.m_strSNO, guestN);
+										this.m_order.UpdateOriginalOrder(originalItem.m_strSNO, guestN);
 									}
 									this.RefreshSplits();
 									return;
@@ -174,12 +174,12 @@ namespace POPs.ORDER
 												this.m_splitOrder.Add(m_splited_Order);
 											}
 											List<F_SPLIT_N.Item> allItem2 = this.m_order.GetAllItem();
-											foreach (F_SPLIT_N.Item item2 in allItem2)
+											foreach (F_SPLIT_N.Item originalItem in allItem2)
 											{
 												// Item3 is the ratio returned for the amount split,
 												// and it is applied to every original line in the
 												// same way the guest count is for an even split.
-												this.m_order.UpdateOriginalOrder(item2.m_strSNO, splitedOrderByAmount.Item3);
+												this.m_order.UpdateOriginalOrder(originalItem.m_strSNO, splitedOrderByAmount.Item3);
 											}
 											this.RefreshSplits();
 											return;
@@ -324,10 +324,10 @@ namespace POPs.ORDER
 			foreach (F_SPLIT_N.Item item in list){
 				if (item.m_dSplitQty > 0.0){
 					item.m_dQty -= item.m_dSplitQty;
-					F_SPLIT_N.Item item2 = item.Clone();
-					item2.m_dQty = item.m_dSplitQty;
-					item2.DisableInventoryDeduction = this.disableInventoryDeduction;
-					order.Items.Add(item2);
+					F_SPLIT_N.Item splitItem = item.Clone();
+					splitItem.m_dQty = item.m_dSplitQty;
+					splitItem.DisableInventoryDeduction = this.disableInventoryDeduction;
+					order.Items.Add(splitItem);
 					if (item.m_dQty <= 0.0){
 						this.m_order.RemoveItem(item.m_strSNO);
 					}
@@ -587,8 +587,8 @@ namespace POPs.ORDER
 			if (clsConfig.codevals("CF109", 10) == "1"){
 				double subItemsPrice = 0.0;
 				if (subMenus != null && subMenus.Length != 0){
-					foreach (string text in subMenus){
-						subItemsPrice += clsUtil.str2float(clsUtil.GetSubItemPrice(text, cItem.m_strBusi_Type, cItem.SizeCode), false);
+					foreach (string subMenu in subMenus){
+						subItemsPrice += clsUtil.str2float(clsUtil.GetSubItemPrice(subMenu, cItem.m_strBusi_Type, cItem.SizeCode), false);
 					}
 				}
 				itemPrice = clsUtil.str2float(clsUtil.GetItemOrgPrice(cItem.m_strItem_SubMenu, cItem.m_strBusi_Type, cItem.SizeCode), false) + subItemsPrice + cItem.m_dMPrice;
@@ -667,9 +667,9 @@ namespace POPs.ORDER
 			}
 			foreach (DataRow dataRow in _dtSplitInfo.Rows)
 			{
-				ArrayList arrayList = new ArrayList();
-				clsOrdCommon.MakeOrderBill(dataRow["SALEDATE"].ToString(), dataRow["CHECK_NO"].ToString(), arrayList, 0, false);
-				clsOrdCommon.Printout(arrayList);
+				ArrayList billLines = new ArrayList();
+				clsOrdCommon.MakeOrderBill(dataRow["SALEDATE"].ToString(), dataRow["CHECK_NO"].ToString(), billLines, 0, false);
+				clsOrdCommon.Printout(billLines);
 			}
 		}
 

@@ -30,7 +30,7 @@ namespace PrinoVio
         private void FN_StaffBankOut_Process(string _hdate, string _hno, string _cashbox, bool _isEndOfDay)
         {
             FN_OutData_Init();
-            int flag = 0;
+            int result = 0;
 
             ArrayList qtys = new ArrayList();
             DataTable dt = new DataTable();
@@ -69,7 +69,7 @@ namespace PrinoVio
                 // When the manual cash box is empty, zero is sent as the manual amount. The
                 // callback lets the repository show or hide the wait screen and disable this form
                 // while it works.
-                flag = CashierRepository.StaffBankOut(ref G_OutData, ref dt, cmm, _hdate, _hno, _cashbox, qtys, (meCash.Text.Trim().Length > 0 ? clsUtil.str2float(meCash.Text.Replace(",", ""), false) : 0), TotalCash, G_EMPLOYEE_CODE, new Action<string>(CashierOutCallBack), userInvolved, foreignUnits);
+                result = CashierRepository.StaffBankOut(ref G_OutData, ref dt, cmm, _hdate, _hno, _cashbox, qtys, (meCash.Text.Trim().Length > 0 ? clsUtil.str2float(meCash.Text.Replace(",", ""), false) : 0), TotalCash, G_EMPLOYEE_CODE, new Action<string>(CashierOutCallBack), userInvolved, foreignUnits);
                 // The difference note is saved only on a displayed end-of-day close. The note
                 // dialog must close before lbNote is read. When details are hidden the dialog
                 // never opens and an empty memo is stored instead.
@@ -102,7 +102,7 @@ namespace PrinoVio
                     clsDBProcess.DBExec(sqlCommand);
                 }
 
-                if (flag != -1)
+                if (result != -1)
                 {
                     // Net cash movement for this cash box over the shift window, with CASH_TYPE
                     // '2' rows subtracted. For example, 500 in and 120 of type '2' gives 380. The
@@ -214,9 +214,9 @@ namespace PrinoVio
         /// <summary>
         /// Handles the command strings sent by the repository. Any other string is ignored.
         /// </summary>
-        private void CashierOutCallBack(string str)
+        private void CashierOutCallBack(string command)
         {
-            switch (str)
+            switch (command)
             {
                 case "SHOW_WAIT":
                     Program.fwait.FN_Show();
@@ -262,7 +262,7 @@ namespace PrinoVio
         /// </summary>
         private int FN_IsStartOfDay(string hdate)
         {
-            int flag = 0;
+            int isStartOfDay = 0;
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("SELECT * FROM CASHIER_BANK");
             sb.AppendLine("WHERE HDATE='" + FN_SqlText(hdate) + "'");
@@ -271,8 +271,8 @@ namespace PrinoVio
             DataTable dt = new DataTable();
             clsDBProcess.DBSelect(sb.ToString(), dt);
 
-            if (dt.Rows.Count < 1) flag = 1; else flag = 0;
-            return flag;
+            if (dt.Rows.Count < 1) isStartOfDay = 1; else isStartOfDay = 0;
+            return isStartOfDay;
         }
 
         /// <summary>

@@ -447,7 +447,7 @@ namespace PrinoVio
 
         private void picTitle_Paint(object sender, PaintEventArgs e)
         {
-            Panel obj = (Panel)sender;
+            Panel panel = (Panel)sender;
             Graphics grp = e.Graphics;
             drawFormat.Alignment = StringAlignment.Near;
         }
@@ -725,25 +725,25 @@ namespace PrinoVio
         {
             if (M_Type == 0 || M_Type == 2)
             {
-                for (int num = 0; num < 9; num++)
+                for (int i = 0; i < 9; i++)
                 {
-                    rbtnGroup[num].Text = "";
-                    rbtnGroup[num].Name = num.ToString();
+                    rbtnGroup[i].Text = "";
+                    rbtnGroup[i].Name = i.ToString();
 
-                    rbtnGroup[num].Checked = false;
-                    rbtnGroup[num].Enabled = false;
+                    rbtnGroup[i].Checked = false;
+                    rbtnGroup[i].Enabled = false;
                 }
             }
 
             if (M_Type == 1 || M_Type == 2)
             {
-                for (int num = 0; num < 19; num++)
+                for (int i = 0; i < 19; i++)
                 {
-                    rbtnAcc[num].Text = "";
-                    rbtnAcc[num].Name = num.ToString();
+                    rbtnAcc[i].Text = "";
+                    rbtnAcc[i].Name = i.ToString();
 
-                    rbtnAcc[num].Checked = false;
-                    rbtnAcc[num].Enabled = false;
+                    rbtnAcc[i].Checked = false;
+                    rbtnAcc[i].Enabled = false;
                 }
             }
 
@@ -794,21 +794,21 @@ namespace PrinoVio
 
             if (M_Type == 0 || M_Type == 2)
             {
-                for (int num = 0; num < 9; num++)
+                for (int i = 0; i < 9; i++)
                 {
                     try
                     {
                         // When the index runs past the end of the list, the exception ends the
                         // loop. The remaining buttons stay blank from FN_Btn_Enabled.
-                        Groups gr = (Groups)arrGroupName[num + CurPage_Group * 9];
+                        Groups gr = (Groups)arrGroupName[i + CurPage_Group * 9];
 
-                        rbtnGroup[num].Text = gr.Name;
-                        rbtnGroup[num].Name = gr.Code;
-                        rbtnGroup[num].Enabled = true;
+                        rbtnGroup[i].Text = gr.Name;
+                        rbtnGroup[i].Name = gr.Code;
+                        rbtnGroup[i].Enabled = true;
 
-                        if (rbtnGroup[num].Name == SelGroup_Code)
+                        if (rbtnGroup[i].Name == SelGroup_Code)
                         {
-                            rbtnGroup[num].Checked = true;
+                            rbtnGroup[i].Checked = true;
                         }
                     }
                     catch
@@ -823,21 +823,21 @@ namespace PrinoVio
 
                 if (SelGroup_Code != "")
                 {
-                    for (int num = 0; num < 19; num++)
+                    for (int i = 0; i < 19; i++)
                     {
                         try
                         {
                             // A missing group key or an index past the end of the account list
                             // also throws here and ends the loop.
-                            acc = (Accounts)srt_AcGroup[SelGroup_Code][num + CurPage_Acc * 19];
+                            acc = (Accounts)srt_AcGroup[SelGroup_Code][i + CurPage_Acc * 19];
 
-                            rbtnAcc[num].Text = acc.Name;
-                            rbtnAcc[num].Name = acc.Code;
-                            rbtnAcc[num].Enabled = true;
+                            rbtnAcc[i].Text = acc.Name;
+                            rbtnAcc[i].Name = acc.Code;
+                            rbtnAcc[i].Enabled = true;
 
-                            if (rbtnAcc[num].Name == SelAcco_Code)
+                            if (rbtnAcc[i].Name == SelAcco_Code)
                             {
-                                rbtnAcc[num].Checked = true;
+                                rbtnAcc[i].Checked = true;
                             }
                         }
                         catch

@@ -652,41 +652,41 @@ namespace PrinoVio
 
 		private void PrintClock(string _state, string _employeename, string _datetime)
 		{
-			ArrayList arrayList = new ArrayList();
-			arrayList.Add("CHECK");
-			arrayList.Add("PRTF(@)");
-			arrayList.Add("PRTF(ALIGN,C)");
-			arrayList.Add("PRTF(BOLD1,1)");
-			arrayList.Add("PRTF(FONT,2)");
-			arrayList.Add(_state);
-			arrayList.Add("PRTF(ALIGN,L)");
-			arrayList.Add("PRTF(BOLD1,0)");
-			arrayList.Add("PRTF(FONT,0)");
-			arrayList.Add(" ");
-			arrayList.Add("==========================================");
-			arrayList.Add("PRTF(BOLD1,1)");
-			arrayList.Add("Employee Name : " + _employeename);
-			arrayList.Add(_datetime);
-			arrayList.Add("PRTF(BOLD1,0)");
-			arrayList.Add("==========================================");
-			arrayList.Add(" ");
+			ArrayList printLines = new ArrayList();
+			printLines.Add("CHECK");
+			printLines.Add("PRTF(@)");
+			printLines.Add("PRTF(ALIGN,C)");
+			printLines.Add("PRTF(BOLD1,1)");
+			printLines.Add("PRTF(FONT,2)");
+			printLines.Add(_state);
+			printLines.Add("PRTF(ALIGN,L)");
+			printLines.Add("PRTF(BOLD1,0)");
+			printLines.Add("PRTF(FONT,0)");
+			printLines.Add(" ");
+			printLines.Add("==========================================");
+			printLines.Add("PRTF(BOLD1,1)");
+			printLines.Add("Employee Name : " + _employeename);
+			printLines.Add(_datetime);
+			printLines.Add("PRTF(BOLD1,0)");
+			printLines.Add("==========================================");
+			printLines.Add(" ");
 			if (this.lbNote.Text.Trim() != string.Empty)
 			{
-				arrayList.Add(this.lbNote.Text);
+				printLines.Add(this.lbNote.Text);
 			}
-			arrayList.Add(" ");
-			arrayList.Add("Sign:");
-			arrayList.Add(" ");
-			arrayList.Add(" ");
-			arrayList.Add(" ");
-			arrayList.Add(" ");
-			arrayList.Add(" ");
-			arrayList.Add(" ");
-			arrayList.Add("PRTF(CUT,H)");
-			arrayList.Add("PRTF(END)");
-			if (arrayList.Count > 0)
+			printLines.Add(" ");
+			printLines.Add("Sign:");
+			printLines.Add(" ");
+			printLines.Add(" ");
+			printLines.Add(" ");
+			printLines.Add(" ");
+			printLines.Add(" ");
+			printLines.Add(" ");
+			printLines.Add("PRTF(CUT,H)");
+			printLines.Add("PRTF(END)");
+			if (printLines.Count > 0)
 			{
-				clsOrdCommon.Printout(arrayList);
+				clsOrdCommon.Printout(printLines);
 			}
 		}
 

@@ -461,7 +461,7 @@ namespace POPs.Settle
         {
             // Every keypad button shares this handler and is told apart by its Name. Any name not
             // listed appends its text to the focused field.
-            Button b = (Button)sender;
+            Button button = (Button)sender;
             TextBox m_pt;
             //focusidx가 0이면 '받은돈을 입력한다.'
             switch (focusidx)
@@ -476,7 +476,7 @@ namespace POPs.Settle
                 default: m_pt = this.txtCardNO; break;
             }
 
-            switch (b.Name)
+            switch (button.Name)
             {
                 case "btnClear":
 
@@ -597,7 +597,7 @@ namespace POPs.Settle
 
                 default:
                     // The key's text is appended to whichever field focusidx points at.
-                    m_pt.Text = m_pt.Text + b.Text;
+                    m_pt.Text = m_pt.Text + button.Text;
                     if (m_pt.Name == "txtRECV")
                     {
                         string m_num = this.txtRECV.Text == "" ? "0" : this.txtRECV.Text;

@@ -639,10 +639,10 @@ public class F_CALC_GIFT_N : POSForm
 
 	private void txtRECV_TextChanged(object sender, EventArgs e)
 	{
-		double num = ((lblOrgBal.Text == "") ? 0.0 : Convert.ToDouble(lblOrgBal.Text.Trim()));
+		double orgBalance = ((lblOrgBal.Text == "") ? 0.0 : Convert.ToDouble(lblOrgBal.Text.Trim()));
 		// This also caps the amount at the bill when it is edited directly. calc runs after the
 		// cap, so the derived values use the capped amount.
-		if (((txtRECV.Text == "") ? 0.0 : Convert.ToDouble(txtRECV.Text.Trim())) > num)
+		if (((txtRECV.Text == "") ? 0.0 : Convert.ToDouble(txtRECV.Text.Trim())) > orgBalance)
 		{
 			txtRECV.setvalue(m_orgbalance);
 		}

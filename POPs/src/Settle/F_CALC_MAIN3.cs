@@ -420,16 +420,16 @@ namespace POPs.Settle
                 // A row whose columns cannot be read is skipped, and the rest are still copied.
                 for (int i = 0; i < m_dt.Rows.Count; i++)
                 {
-                    string[] array = new string[6];
+                    string[] rowValues = new string[6];
                     try
                     {
-                        array[0] = m_dt.Rows[i]["SNO"].ToString();
-                        array[1] = m_dt.Rows[i]["HDATE"].ToString();
-                        array[2] = m_dt.Rows[i]["HNO"].ToString();
-                        array[3] = m_dt.Rows[i]["SPRICE"].ToString();
-                        array[4] = m_dt.Rows[i]["NAME1"].ToString();
-                        array[5] = m_dt.Rows[i]["QTY"].ToString();
-                        dataTable.Rows.Add(array);
+                        rowValues[0] = m_dt.Rows[i]["SNO"].ToString();
+                        rowValues[1] = m_dt.Rows[i]["HDATE"].ToString();
+                        rowValues[2] = m_dt.Rows[i]["HNO"].ToString();
+                        rowValues[3] = m_dt.Rows[i]["SPRICE"].ToString();
+                        rowValues[4] = m_dt.Rows[i]["NAME1"].ToString();
+                        rowValues[5] = m_dt.Rows[i]["QTY"].ToString();
+                        dataTable.Rows.Add(rowValues);
                     }
                     catch
                     {
@@ -447,21 +447,21 @@ namespace POPs.Settle
         {
 
             // Amount received is the stored payments plus m_pay.
-            double num = this.m_payed + this.m_pay;
+            double totalRecv = this.m_payed + this.m_pay;
             this.lblBalnace.Text = this.m_balance.ToString(this.m_strformat);
             this.lblGrautity.Text = this.m_tip.ToString(this.m_strformat);
             // Amount due is net after discount plus tax, shown before tip. The total due comes
             // from TAMT.
             this.lblAMTValue.Text = (this.m_nettotal + this.m_taxtotal).ToString(this.m_strformat);
             this.lblTotalDue.Text = this.m_alltotal.ToString(this.m_strformat);
-            this.lblTotalRecv.Text = num.ToString(this.m_strformat);
+            this.lblTotalRecv.Text = totalRecv.ToString(this.m_strformat);
             this.txtTAMT1.Text = this.m_nettotal.ToString(this.m_strformat);
             this.txtTAXALL1.Text = this.m_taxtotal.ToString(this.m_strformat);
             this.txtBAL1.Text = this.m_balance.ToString(this.m_strformat);
             this.txtGRAT1.Text = this.m_tip.ToString(this.m_strformat);
             this.txtAMTDUE1.Text = (this.m_nettotal + this.m_taxtotal).ToString(this.m_strformat);
             this.txtTOTALDUE1.Text = this.m_alltotal.ToString(this.m_strformat);
-            this.txtTOTALRECV1.Text = num.ToString(this.m_strformat);
+            this.txtTOTALRECV1.Text = totalRecv.ToString(this.m_strformat);
             this.txtTotalAmt1.Text = this.m_totalamt.ToString(this.m_strformat);
             this.txtDC_ALL1.Text = this.m_dc_all.ToString(this.m_strformat);
         }

@@ -171,10 +171,10 @@ where OD.saledate = '" + key.saledate + "' and OD.check_no = '" + key.check_num 
                 sql.AppendLine("ALTER TABLE ORDER_H DISABLE TRIGGER UpdateLog_ORDER_H;");
                 sql.AppendLine("update order_h set tip_amt = " + clsUtil.str2float(tipamt) + " where saledate = '" + this.m_chkinfo.saledate + "' and check_no = '" + this.m_chkinfo.check_num + "'");
                 sql.AppendLine("ALTER TABLE ORDER_H ENABLE TRIGGER UpdateLog_ORDER_H;");
-                bool b = cGlobal.GetDBManager("TENDER").ExecuteQuery(sql.ToString());
+                bool saved = cGlobal.GetDBManager("TENDER").ExecuteQuery(sql.ToString());
                 // The tip amount is returned together with the update result, and is 0 when the
                 // thresholds are not met.
-                return new Tuple<bool, double>(b, clsUtil.str2float(tipamt));
+                return new Tuple<bool, double>(saved, clsUtil.str2float(tipamt));
             }
             else return new Tuple<bool, double>(false, 0);
         }
@@ -306,14 +306,14 @@ where recall_end is null and amt > 0 and saledate = '" + this.m_chkinfo.saledate
 
                         // LOCX and LOCY must address a cell holding a MainSideButton, otherwise b
                         // is null here.
-                        var b = (tlpSettleButton.GetControlFromPosition(locx, locy) as POPs.CustomCtrl.MainSideButton);
-                        b.Text = name;
-                        b.IconImage = (Image)IconResource.ResourceManager.GetObject(string.Format("{0}_on", bash_code));
-                        b.DownIconImage = (Image)IconResource.ResourceManager.GetObject(string.Format("{0}_on", bash_code));
+                        var button = (tlpSettleButton.GetControlFromPosition(locx, locy) as POPs.CustomCtrl.MainSideButton);
+                        button.Text = name;
+                        button.IconImage = (Image)IconResource.ResourceManager.GetObject(string.Format("{0}_on", bash_code));
+                        button.DownIconImage = (Image)IconResource.ResourceManager.GetObject(string.Format("{0}_on", bash_code));
                         // The disabled look reuses the normal background image.
-                        b.DisableBackgroundImage = b.BackgroundImage;
-                        b.Tag = bash_code;
-                        b.Enabled = true;
+                        button.DisableBackgroundImage = button.BackgroundImage;
+                        button.Tag = bash_code;
+                        button.Enabled = true;
                         i++;
                     }
                 }
@@ -334,13 +334,13 @@ where recall_end is null and amt > 0 and saledate = '" + this.m_chkinfo.saledate
                     var control = tlpSettleButton.GetControlFromPosition(c, r);
                     if (control is POPs.CustomCtrl.MainSideButton)
                     {
-                        var b = (tlpSettleButton.GetControlFromPosition(c, r) as POPs.CustomCtrl.MainSideButton);
-                        b.Text = null;
-                        b.IconImage = null;
-                        b.DownIconImage = null;
-                        b.DisableBackgroundImage = null;
-                        b.Tag = null;
-                        b.Enabled = false;
+                        var button = (tlpSettleButton.GetControlFromPosition(c, r) as POPs.CustomCtrl.MainSideButton);
+                        button.Text = null;
+                        button.IconImage = null;
+                        button.DownIconImage = null;
+                        button.DisableBackgroundImage = null;
+                        button.Tag = null;
+                        button.Enabled = false;
                     }
                 }
             }

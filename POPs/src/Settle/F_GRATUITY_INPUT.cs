@@ -336,10 +336,10 @@ namespace POPs.Settle
                 // In Difference mode the tip is total minus the displayed balance. The tip box is
                 // updated only while that result is positive, so it keeps its previous value when
                 // the typed total is at or below the bill.
-                double num = clsUtil.str2float((this.txtCharge.Text == "") ? "0" : this.txtCharge.Text, false) - clsUtil.str2float(this.lblbalance.Text, false);
-                if (num > 0.0)
+                double tip = clsUtil.str2float((this.txtCharge.Text == "") ? "0" : this.txtCharge.Text, false) - clsUtil.str2float(this.lblbalance.Text, false);
+                if (tip > 0.0)
                 {
-                    this.txtRECV.Text = num.ToString(this.m_format);
+                    this.txtRECV.Text = tip.ToString(this.m_format);
                 }
             }
             else
@@ -347,8 +347,8 @@ namespace POPs.Settle
                 // In normal mode the total shown is the displayed balance plus the typed tip. The
                 // balance is re-parsed from lblbalance, so it depends on the "110" format staying
                 // parseable by str2float.
-                double num2 = clsUtil.str2float(this.lblbalance.Text, false) + clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
-                this.txtCharge.Text = num2.ToString(this.m_format);
+                double total = clsUtil.str2float(this.lblbalance.Text, false) + clsUtil.str2float((this.txtRECV.Text == "") ? "0" : this.txtRECV.Text, false);
+                this.txtCharge.Text = total.ToString(this.m_format);
             }
         }
 

@@ -157,11 +157,11 @@ namespace POPs.Settle
 
         private void btnCalendar_MouseClick(object sender, MouseEventArgs e)
         {
-            var b = sender as PBBImgButton;
+            var button = sender as PBBImgButton;
             POSLabel label = null;
-            if (b != null)
+            if (button != null)
             {
-                switch (b.Name)
+                switch (button.Name)
                 {
                     case "btnFrom":
                         label = lbFrom;

@@ -281,7 +281,7 @@ namespace POPs.Settle
         /// </summary>
         private void btnComplete_Click(object sender, EventArgs e)
         {
-            var flag = false;
+            var hasPayment = false;
 
             // CanPay unchecks rows without a positive amount. After it passes, at least one
             // checked row remains.
@@ -342,7 +342,7 @@ namespace POPs.Settle
                         var payBtn = pnlPayButtons.Controls.OfType<PBIconCheckedButton>().Where(m => m.Checked).SingleOrDefault();
                         if (payBtn != null)
                         {
-                            flag = true;
+                            hasPayment = true;
 
                             if (payName == PayType.PayTypeName.CASH ||
                                 payName == PayType.PayTypeName.CHECK ||
@@ -488,7 +488,7 @@ namespace POPs.Settle
             {
                 // Nothing is sent unless some row added statements. DBExec returning 0 is treated
                 // as success, and any other value shows the generic message.
-                if (flag && payName != PayType.PayTypeName.EMPTY && clsDBProcess.DBExec(query.ToString(), true, false) == 0)
+                if (hasPayment && payName != PayType.PayTypeName.EMPTY && clsDBProcess.DBExec(query.ToString(), true, false) == 0)
                 {
                     try
                     {
@@ -535,13 +535,13 @@ namespace POPs.Settle
                 }
             }
 
-            bool flag = grdVendor.Rows.OfType<C1.Win.C1FlexGrid.Row>().Skip(1)
+            bool anyChecked = grdVendor.Rows.OfType<C1.Win.C1FlexGrid.Row>().Skip(1)
                         .Any(i => grdVendor.GetCellCheck(i.Index, 0) == CheckEnum.Checked);
 
-            if (!flag)
+            if (!anyChecked)
                 PME_Common.ShowMessageDialog(7782);
 
-            return flag;
+            return anyChecked;
         }
 
         private void btnPay_CheckedChanged(object sender, EventArgs e)

@@ -96,10 +96,10 @@ namespace POPs.Settle
                 // not blank. Otherwise the primary name is kept.
                 if (!this.primaryLang)
                 {
-                    var item2 = list[9]?.ToString();
-                    if (!string.IsNullOrWhiteSpace(item2))
+                    var name2 = list[9]?.ToString();
+                    if (!string.IsNullOrWhiteSpace(name2))
                     {
-                        itemName = item2;
+                        itemName = name2;
                     }
                 }
 

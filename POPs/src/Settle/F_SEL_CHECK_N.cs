@@ -170,13 +170,13 @@ namespace POPs.Settle
 			this.InitializeComponent();
 			this.m_strprocess = _strprocess;
 			ZENMETOR.Util.clsConfig.getformat("110", ref this.m_strformat);
-			string text = Program.clsOrdCommon.convprocess(_strprocess);
+			string processCode = Program.clsOrdCommon.convprocess(_strprocess);
 			// A null process code leaves no service type button checked. An empty code checks All.
-			if (text != null)
+			if (processCode != null)
 			{
-				if (!(text == ""))
+				if (!(processCode == ""))
 				{
-					if (text == "D")
+					if (processCode == "D")
 					{
 						// The handler is detached while the default button is checked, so setting
 						// Checked does not run the filter before the form has loaded its data. It
@@ -186,19 +186,19 @@ namespace POPs.Settle
 						this.btndinein.CheckedChanged += new System.EventHandler(this.btnAllType_CheckedChanged);
 					}
 					else 
-					if (text == "T" || text == "E")
+					if (processCode == "T" || processCode == "E")
 					{
 						this.btnQuickServe.CheckedChanged -= new System.EventHandler(this.btnAllType_CheckedChanged);
 						this.btnQuickServe.Checked = true;
 						this.btnQuickServe.CheckedChanged += new System.EventHandler(this.btnAllType_CheckedChanged);
 					}
-					else if (text == "R")
+					else if (processCode == "R")
 					{
 						this.btndelivery.CheckedChanged -= new System.EventHandler(this.btnAllType_CheckedChanged);
 						this.btndelivery.Checked = true;
 						this.btndelivery.CheckedChanged += new System.EventHandler(this.btnAllType_CheckedChanged);
 					}
-					else if (text == "C")
+					else if (processCode == "C")
 					{
 						this.btnDriveThru.CheckedChanged -= new System.EventHandler(this.btnAllType_CheckedChanged);
 						this.btnDriveThru.Checked = true;
@@ -528,7 +528,7 @@ namespace POPs.Settle
 
 		private void CommandTender()
 		{
-			string text = clsUtil.getempno();
+			string empCode = clsUtil.getempno();
 			// Security code 102 must authorize. The payment is then recorded under the authorizing
 			// employee, not the logged in one.
 			SecurityResult securityResult = CLS_COMMON.FN_Security_Adv(102);
@@ -536,7 +536,7 @@ namespace POPs.Settle
 			{
 				return;
 			}
-			text = securityResult.EmployeeAuthorized;
+			empCode = securityResult.EmployeeAuthorized;
 			this.ChangeFunctionButtonsStatus(false);
 			// A blank order skips the existence check and goes straight to the tender rule.
 			if (!this.m_chkinfo.IsBlank() && !this.CheckIfOrderExists(this.m_chkinfo))
@@ -559,7 +559,7 @@ namespace POPs.Settle
 						this.m_chkinfo
 				}, PAYTYPE.MIX))
 				{
-					f_CALC_MAIN.AuthorizedEmpCode = text;
+					f_CALC_MAIN.AuthorizedEmpCode = empCode;
 					result = f_CALC_MAIN.ShowDialog();
 					Application.DoEvents();
 					if (result == DialogResult.OK)
@@ -638,10 +638,10 @@ namespace POPs.Settle
 					string checkNoValue = this.m_chkinfo.check_num.Replace("'", "''");
 					// Counts the order lines that are not cancellations and have not been
 					// cancelled. Voiding is offered only when this count is "0".
-					string text = "SELECT COUNT(*) FROM ORDER_AC WITH (NOLOCK) WHERE SALEDATE = '" + saledateValue + "' AND CHECK_NO = '" + checkNoValue + "' AND ISNULL(CANCEL_SNO, '0') = '0' ";
-					text += " AND SNO NOT IN (SELECT CANCEL_SNO FROM ORDER_AC WITH (NOLOCK) ";
-					text += " WHERE SALEDATE = '" + saledateValue + "' AND CHECK_NO = '" + checkNoValue + "')";
-					if (cGlobal.GetDBManager("ORDER").SelectQuery(text) == "0")
+					string countSql = "SELECT COUNT(*) FROM ORDER_AC WITH (NOLOCK) WHERE SALEDATE = '" + saledateValue + "' AND CHECK_NO = '" + checkNoValue + "' AND ISNULL(CANCEL_SNO, '0') = '0' ";
+					countSql += " AND SNO NOT IN (SELECT CANCEL_SNO FROM ORDER_AC WITH (NOLOCK) ";
+					countSql += " WHERE SALEDATE = '" + saledateValue + "' AND CHECK_NO = '" + checkNoValue + "')";
+					if (cGlobal.GetDBManager("ORDER").SelectQuery(countSql) == "0")
 					{
 						using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1308"), clsConfig.getmsg("1628"), MsgBtn.SelectBtn))
 						{

@@ -58,8 +58,8 @@ namespace POPs.DINE
             s_TableInfo = info;
             dtpTime.Value = Result_Time;
             FN_Load();
-            foreach (PBCheckedButton b in new[] { btnFilter01, btnFilter02, btnFilter03, btnFilter04 })
-                b.CheckedChanged += (s, e) => { FN_ReadFilters(); FN_Load(); };
+            foreach (PBCheckedButton button in new[] { btnFilter01, btnFilter02, btnFilter03, btnFilter04 })
+                button.CheckedChanged += (s, e) => { FN_ReadFilters(); FN_Load(); };
         }
 
         private void FN_ReadFilters()

@@ -41,7 +41,7 @@ namespace POPs.DINE
 
             var DB = new System.Collections.ArrayList();
             ZENMETOR.Util.F_BAS_MESSAGE fMSG;
-            bool flag = false;
+            bool succeeded = false;
 
             // Moved selects the mode: 1 opens the check list for this table, 2 moves or merges the
             // orders of the table held in G_Move into this table, and any other value touches
@@ -58,8 +58,8 @@ namespace POPs.DINE
                 ChkResult = new SortedList<string, bool>();
 
                 DB = new System.Collections.ArrayList(); DB.AddRange(new string[] { B, C });
-                flag = cGlobal.GetDBManager("DINE").SelectQuery(DB, ds); DB = null;
-                if (!flag) return false;
+                succeeded = cGlobal.GetDBManager("DINE").SelectQuery(DB, ds); DB = null;
+                if (!succeeded) return false;
 
                 // The count of header rows is the number of open checks on the table.
                 int i = ds.Tables[0].Rows.Count;
@@ -93,7 +93,7 @@ namespace POPs.DINE
                         // The selection replaces ChkResult. The key is true for each check the
                         // user ticked.
                         ChkResult = fMSN.CheckResult;
-                        return flag = true;
+                        return succeeded = true;
                     }
                     else
                         return false;
@@ -107,8 +107,8 @@ namespace POPs.DINE
 
                 ds1 = new DataSet();
                 DB.AddRange(new string[] { B, C });
-                flag = cGlobal.GetDBManager("DINE").SelectQuery(DB, ds1); DB = null;
-                if (!flag) return false;
+                succeeded = cGlobal.GetDBManager("DINE").SelectQuery(DB, ds1); DB = null;
+                if (!succeeded) return false;
                 TABLEINFO mTable = new TABLEINFO();
                 mTable.tablecode = G_Move.M_TABCODE;
                 mTable.tablename = G_Move.M_TABNAME;
@@ -291,7 +291,7 @@ namespace POPs.DINE
                         return false;
                 }
             }
-            return flag;
+            return succeeded;
         }
         /// <summary>
         /// All group buttons are reset to disabled, untagged, unchecked and blank, so buttons left

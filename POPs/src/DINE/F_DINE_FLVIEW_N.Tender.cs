@@ -258,7 +258,7 @@ namespace POPs.DINE
         }
         private async void btnMainTender_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool settled = false;
             if (ds_menu.Tables.Count > 0 || this.lbTitle.Text != "")
             {
                 if (DorteRel.Common.CLS_COMMON.FN_Security(300))
@@ -313,27 +313,27 @@ namespace POPs.DINE
                     switch (s)
                     {
                         case "btnCash":
-                            flag = await ProcessSettle(PAYTYPE.CASH);
+                            settled = await ProcessSettle(PAYTYPE.CASH);
                             break;
                         case "btnCard":
-                            flag = await ProcessSettle(PAYTYPE.CARD);
+                            settled = await ProcessSettle(PAYTYPE.CARD);
                             break;
                         case "btnCheck":
-                            flag = await ProcessSettle(PAYTYPE.CHECK);
+                            settled = await ProcessSettle(PAYTYPE.CHECK);
                             break;
                         case "btnGift":
-                            flag = await ProcessSettle(PAYTYPE.GIFT);
+                            settled = await ProcessSettle(PAYTYPE.GIFT);
                             break;
                         case "btnCard2":
-                            flag = await ProcessSettle(PAYTYPE.CARD2);
+                            settled = await ProcessSettle(PAYTYPE.CARD2);
                             break;
                         case "btnHouse":
-                            flag = await ProcessSettle(PAYTYPE.HOUSE);
+                            settled = await ProcessSettle(PAYTYPE.HOUSE);
                             break;
                     }
                 }
             }
-            if (flag)
+            if (settled)
             {
                 this.grdMenu.Rows.Count = 1;
                 this.ds_menu.Tables.Clear();

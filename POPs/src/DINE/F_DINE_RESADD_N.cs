@@ -724,7 +724,7 @@ namespace POPs.DINE
         /// </summary>
         private bool FN_Res_Insert()
         {
-            bool b = true;
+            bool saved = true;
 
             DateTime d = System.DateTime.Now;
             string date = d.ToString("yyyyMMdd");
@@ -763,7 +763,7 @@ namespace POPs.DINE
                     using (F_BAS_MESSAGE fmsg = new F_BAS_MESSAGE(String.Empty, clsConfig.getmsg("1725") + " " + PartySize.ToString()))
                     {
                         fmsg.ShowDialog();
-                        return b = false;
+                        return saved = false;
                     }
                 }
 
@@ -831,7 +831,7 @@ namespace POPs.DINE
                 // false even though the reservation row already exists.
                 if (CommandPager(sno, date))
                 {
-                    b = true;
+                    saved = true;
 
                     // 예약 페이저 정보 업데이트
                     StringBuilder sbQuery = new StringBuilder();
@@ -841,20 +841,20 @@ namespace POPs.DINE
                     sbQuery.AppendLine(string.Format("UPDATE RESERVATION SET WAITNO = '{0}' ", "2" + sno.Substring(1, 3)));
                     sbQuery.AppendLine(string.Format("WHERE HNO = '{0}' AND HDATE = '{1}'", sno, date));
 
-                    if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sbQuery.ToString())) { b = true; }
-                    else { b = false; }
+                    if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sbQuery.ToString())) { saved = true; }
+                    else { saved = false; }
                 }
                 else
                 {
-                    b = false;
+                    saved = false;
                 }
             }
             else
             {
-                b = false;
+                saved = false;
             }
 
-            return b;
+            return saved;
         }
 
         /// <summary>
@@ -892,9 +892,9 @@ namespace POPs.DINE
             }
         }
 
-        private string ChangeStr(bool str)
+        private string ChangeStr(bool value)
         {
-            if (str == true)
+            if (value == true)
                 return "1";
             else
                 return "0";
@@ -1062,9 +1062,9 @@ namespace POPs.DINE
         {
             RENRAVEL.CustomControl.Buttons.PBBImgButton pb = (RENRAVEL.CustomControl.Buttons.PBBImgButton)sender;
             string title = "";
-            string text = pb.Name;
+            string buttonName = pb.Name;
 
-            switch (text)
+            switch (buttonName)
             {
                 case "btnAdult":
                     title = clsConfig.getmsg("1296");
@@ -1169,20 +1169,20 @@ namespace POPs.DINE
 
         private void btnFilter_CheckedChanged(object sender, EventArgs e)
         {
-            RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton b = (RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)sender;
-            switch (b.Name)
+            RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton button = (RENRAVEL.CustomControl.CheckedButtons.PBCheckedButton)sender;
+            switch (button.Name)
             {
                 case "btnFilter01":
-                    s_TableInfo.Smoking = BtnChg(b);
+                    s_TableInfo.Smoking = BtnChg(button);
                     break;
                 case "btnFilter02":
-                    s_TableInfo.Windows = BtnChg(b);
+                    s_TableInfo.Windows = BtnChg(button);
                     break;
                 case "btnFilter03":
-                    s_TableInfo.Booth = BtnChg(b);
+                    s_TableInfo.Booth = BtnChg(button);
                     break;
                 case "btnFilter04":
-                    s_TableInfo.Privacy = BtnChg(b);
+                    s_TableInfo.Privacy = BtnChg(button);
                     break;
             }
         }
@@ -1194,7 +1194,7 @@ namespace POPs.DINE
         /// </summary>
         private bool CommandPager(string hno, string hdate)
         {
-            bool b = true;
+            bool ok = true;
 
             string port = ZENMETOR.Util.clsConfig.GetPORTPROP("G00", null);
             string com = ZENMETOR.Util.clsConfig.GetPORT("G00");
@@ -1236,8 +1236,8 @@ namespace POPs.DINE
                             // traced back to its reservation.
                             sbQuery.AppendLine(string.Format("VALUES ('2' + SUBSTRING('{0}', 2, 3), '1', '1', '{1}' + '2' + SUBSTRING('{0}', 2, 3), GETDATE(), '{2}')", hno, hdate, clsUtil.getposid()));
 
-                            if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sbQuery.ToString())) { b = true; }
-                            else { b = false; }
+                            if (cGlobal.GetDBManager("COMMON").ExecuteQuery(sbQuery.ToString())) { ok = true; }
+                            else { ok = false; }
                         }
                     }
                     catch (Exception ex)
@@ -1245,7 +1245,7 @@ namespace POPs.DINE
                         using (F_BAS_MESSAGE fmsg2 = new F_BAS_MESSAGE(String.Empty, ex.Message))
                         {
                             fmsg2.ShowDialog();
-                            return b = false;
+                            return ok = false;
                         }
                     }
                 }
@@ -1283,13 +1283,13 @@ namespace POPs.DINE
                             }
                         }
                     }
-                    else { b = false; }
+                    else { ok = false; }
                 }
-                else { b = false; }                
+                else { ok = false; }                
             }
             
 
-            return b;
+            return ok;
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -103,7 +103,7 @@ namespace POPs.ORDER
         /// </summary>
         private void AddSeat(int NumReceipts, int page)
         {
-            int num = 0;
+            int lastIndex = 0;
             DataTable table = new DataTable();
             table.Columns.Add("X", typeof(int));
             table.Columns.Add("Y", typeof(int));
@@ -112,17 +112,17 @@ namespace POPs.ORDER
             // give (13 - 1) % 10 = 2, which means three buttons.
             if (this.page == page)
             {
-                num = (NumReceipts - 1) % 10;
+                lastIndex = (NumReceipts - 1) % 10;
             }
             else
             {
-                num = 9;
+                lastIndex = 9;
             }
 
-            // Each case holds fixed positions inside seatPanel for num + 1 buttons. Rows sit at y
+            // Each case holds fixed positions inside seatPanel for lastIndex + 1 buttons. Rows sit at y
             // 19 and 338, and the ninth and tenth buttons sit at the sides at y 181, on either
             // side of pbRoundPanel1.
-            switch (num)
+            switch (lastIndex)
             {
                 case 0:
                     table.Rows.Add(new object[] { 310, 19 });

@@ -95,23 +95,23 @@ namespace POPs.ORDER
                     // in is used only on the move path.
                     if (!isMove)
                     {
-                        DineInRepository.Moving array = default;
-                        array.M_TABNAME = m_tinfo1.tablename;
-                        array.M_TABCODE = m_tinfo1.tablecode;
+                        DineInRepository.Moving moving = default;
+                        moving.M_TABNAME = m_tinfo1.tablename;
+                        moving.M_TABCODE = m_tinfo1.tablecode;
 
                         // A true result ends the method. The source panel is redrawn only when the
                         // update returns false.
-                        if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult, m_tinfo2.tablecode, (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(), MoveJoin: false, array))
+                        if (DineInRepository.FN_Chked_UPDATE(ds, ChkResult, m_tinfo2.tablecode, (m_tinfo2.saledate + "-" + m_tinfo2.check_num).ToString(), MoveJoin: false, moving))
                         {
                             return;
                         }
                     }
                     else
                     {
-                        DineInRepository.Moving array1 = default;
-                        array1.M_TABNAME = m_tinfo1.tablename;
-                        array1.M_TABCODE = m_tinfo1.tablecode;
-                        if (DineInRepository.FN_Chked_UPDATE(_ds, ChkResult, m_tinfo2.tablecode, "1", MoveJoin: true, array1))
+                        DineInRepository.Moving joinMoving = default;
+                        joinMoving.M_TABNAME = m_tinfo1.tablename;
+                        joinMoving.M_TABCODE = m_tinfo1.tablecode;
+                        if (DineInRepository.FN_Chked_UPDATE(_ds, ChkResult, m_tinfo2.tablecode, "1", MoveJoin: true, joinMoving))
                         {
                             return;
                         }

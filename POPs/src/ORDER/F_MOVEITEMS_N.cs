@@ -449,10 +449,10 @@ namespace POPs.ORDER
         /// <summary>
         /// Buttons in the target panel are display only. Any check is undone right away.
         /// </summary>
-        void Checked_Change(object obj, EventArgs e)
+        void Checked_Change(object sender, EventArgs e)
         {
-            if (obj is PMenuCheckedButton && (obj as PMenuCheckedButton).Checked)
-                (obj as PMenuCheckedButton).Checked = false;
+            if (sender is PMenuCheckedButton && (sender as PMenuCheckedButton).Checked)
+                (sender as PMenuCheckedButton).Checked = false;
         }
 
         /// <summary>

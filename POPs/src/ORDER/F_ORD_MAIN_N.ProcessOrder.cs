@@ -153,8 +153,8 @@ namespace POPs.ORDER
                 // insertorder sees only item rows. Keep RemoveDiscount and DispDiscount paired
                 // around every insertorder call.
                 OrdMainHelper.RemoveDiscount(grdDatas);
-                var flag = true;
-                int ret_err = this.insertorder(ref flag, false, true);
+                var edit = true;
+                int ret_err = this.insertorder(ref edit, false, true);
                 OrdMainHelper.DispDiscount(grdDatas);
 
                 // Joined-table state is read after the save so it reflects the stored check.
@@ -689,7 +689,7 @@ namespace POPs.ORDER
             ZENMETOR.Util.clsUtil.L4NLogger.AppendLog(" Start ProcessOrder  ", Log4NetLogger.LogType.IXSARO_Debug);
 
             // insertorder receives the current editing state by ref and may change it locally.
-            var flag = bediting;
+            var edit = bediting;
 
             if (string.IsNullOrWhiteSpace(m_tinfo.branch) && clsConfig.GetPostype() == PosTypeEnum.KOREANPOS)
             {
@@ -726,7 +726,7 @@ namespace POPs.ORDER
                 }
 
                 OrdMainHelper.RemoveDiscount(grdDatas);
-                var ret_err = this.insertorder(ref flag, _bWithHoldFlag);
+                var ret_err = this.insertorder(ref edit, _bWithHoldFlag);
                 OrdMainHelper.DispDiscount(grdDatas);
 
                 if (ret_err == 0)
@@ -778,7 +778,7 @@ namespace POPs.ORDER
                 }
 
                 OrdMainHelper.RemoveDiscount(grdDatas);
-                var ret_err = this.insertorder(ref flag, _bWithHoldFlag);
+                var ret_err = this.insertorder(ref edit, _bWithHoldFlag);
                 OrdMainHelper.DispDiscount(grdDatas);
 
                 // Result 0 resets takeout and drive-thru for the next order and restarts the idle

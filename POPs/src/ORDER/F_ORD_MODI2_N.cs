@@ -421,16 +421,16 @@ namespace POPs.ORDER
 													   && m["LOCZ"].ToString() == locz);
 							}
 
-							foreach (var row2 in additionalRows)
+							foreach (var additionalRow in additionalRows)
                             {
-								var additionalCode = row2["ADDITIONAL_CODE"].ToString();
+								var additionalCode = additionalRow["ADDITIONAL_CODE"].ToString();
 
-								if (ExistsAdditionl(additionalCode, row2["LOCY"].ToString(), row2["LOCZ"].ToString()))
+								if (ExistsAdditionl(additionalCode, additionalRow["LOCY"].ToString(), additionalRow["LOCZ"].ToString()))
                                 {
 									// The search starts at the highest LOCY used by this option's
 									// extra types, not at the clashing slot.
 									var locy = additionalRows.Max(m => clsUtil.str2int32(m["LOCY"]));
-									var locz = clsUtil.str2int32(row2["LOCZ"]);
+									var locz = clsUtil.str2int32(additionalRow["LOCZ"]);
 
 									var exists = true;
 									// Slots run from 0 to 8 per LOCZ page. Reaching 8 resets to
@@ -451,8 +451,8 @@ namespace POPs.ORDER
                                         }
                                         else
                                         {
-											row2["LOCY"] = locy;
-											row2["LOCZ"] = locz;
+											additionalRow["LOCY"] = locy;
+											additionalRow["LOCZ"] = locz;
 											// AcceptChanges is called after each move, so the next
 											// overlap check sees the new slot.
 											this.m_addtype.AcceptChanges();

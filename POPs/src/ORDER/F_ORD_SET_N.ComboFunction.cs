@@ -51,25 +51,25 @@ namespace POPs.ORDER
                     {
                         if (frm.ShowDialog() == DialogResult.OK && ZENMETOR.Util.clsUtil.str2int32(frm.Result) > 0)
                         {
-                            var item2 = (SUBITEMINFO)this.grdRecp.Rows[this.grdRecp.Row].UserData;
+                            var rowItem = (SUBITEMINFO)this.grdRecp.Rows[this.grdRecp.Row].UserData;
                             var qty = (int)ZENMETOR.Util.clsUtil.str2int32(frm.Result);
 
-                            if (items.Where(m => !m.EqualExQty(item2)).Select(m => m.qty).DefaultIfEmpty(0d).Sum() + qty > max)
+                            if (items.Where(m => !m.EqualExQty(rowItem)).Select(m => m.qty).DefaultIfEmpty(0d).Sum() + qty > max)
                             {
                                 POPs.UTIL.PME_Common.ShowMessageDialog(7443);
                                 return;
                             }
                             else
                             {
-                                this.grdRecp.Rows[this.grdRecp.Row]["QTY"] = (item2.qty = qty);
-                                this.grdRecp.Rows[this.grdRecp.Row].UserData = item2;
+                                this.grdRecp.Rows[this.grdRecp.Row]["QTY"] = (rowItem.qty = qty);
+                                this.grdRecp.Rows[this.grdRecp.Row].UserData = rowItem;
 
                                 if (items.Count > 0)
                                 {
-                                    var datasetSelectedItem = items.Where(m => m.EqualExQty(item2)).FirstOrDefault();
+                                    var datasetSelectedItem = items.Where(m => m.EqualExQty(rowItem)).FirstOrDefault();
 
                                     items.Remove(datasetSelectedItem);
-                                    items.Add(item2);
+                                    items.Add(rowItem);
                                 }
                             }
                         }

@@ -179,7 +179,7 @@ namespace PrinoVio
       }
       #endregion Get Rows
 
-      var str = "select sum(tip_amt) from sale_h where (hdate+hno) in " + Environment.NewLine
+      var tipSql = "select sum(tip_amt) from sale_h where (hdate+hno) in " + Environment.NewLine
               + " (select hdate+hno from sale_ac where reg_date  " + Environment.NewLine
               + " between '" + Convert.ToDateTime(StartDate).ToString("yyyy-MM-dd HH:mm:ss") + "' " + Environment.NewLine
               + " and '" + Convert.ToDateTime(EndDate).ToString("yyyy-MM-dd HH:mm:ss") + "'   " + Environment.NewLine
@@ -187,7 +187,7 @@ namespace PrinoVio
       // This sum covers every row in the result, including pay types the switch ignores, so the
       // gap is measured against all returned tips.
       var sumTip = ldt_Gratuity.Compute("sum(tipamt)", "").ToString();
-      var tip = clsDBProcess.DBSelect(str, true);
+      var tip = clsDBProcess.DBSelect(tipSql, true);
 
       // The header tip total for every check touched in this box and shift, minus the sum of all
       // three blocks above, is the part no tender claimed. Example: 50.00 against 47.00 adds 3.00.

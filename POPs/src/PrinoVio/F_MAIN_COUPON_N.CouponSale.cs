@@ -544,8 +544,8 @@ namespace PrinoVio
             // CheckValidatedFromTo runs first, so int.Parse is expected to get numbers here.
             string s1 = this.txtFromNum.Text.Trim();
             string s2 = this.txtToNum.Text.Trim();
-            int num1 = int.Parse(s1);
-            int num2 = int.Parse(s2);
+            int fromNo = int.Parse(s1);
+            int toNo = int.Parse(s2);
             if (string.IsNullOrEmpty(this.txtCouponPrice.Text.Trim()))
             {
                 this.txtCouponPrice.SelectAll();
@@ -559,11 +559,11 @@ namespace PrinoVio
                 // CheckSameCouponNumber returns false and fills the message when the range clashes
                 // with existing coupons. The message is cleared before inserting so only insert
                 // errors show.
-                if (this.CheckSameCouponNumber(num1, num2, ref _strMessage))
+                if (this.CheckSameCouponNumber(fromNo, toNo, ref _strMessage))
                 {
                     _strMessage = string.Empty;
 
-                    if (this.InsertCouponData(num1, num2, _dCouponPrice, ref _strMessage))
+                    if (this.InsertCouponData(fromNo, toNo, _dCouponPrice, ref _strMessage))
                     {
                         new F_BAS_MESSAGE(string.Empty, clsConfig.getmsg("1000"), MsgBtn.OK).ShowDialog();
                     }

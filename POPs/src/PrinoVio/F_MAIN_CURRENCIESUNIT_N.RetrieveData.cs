@@ -95,8 +95,8 @@ namespace PrinoVio
 
             var unitCash = foreignUnits.Where(m => m.SortCode == pnlUnits.Name.GetNumbersFromString().str2int32() + (CurrentPage * 2)).FirstOrDefault();
             // Separators are stripped so the typed digits become an integer count of minor units.
-            string text = textbox.Text.Replace(",", "").Replace(".", "");
-            double value = text.str2float();
+            string digits = textbox.Text.Replace(",", "").Replace(".", "");
+            double value = digits.str2float();
 
             // Shifts the digits by the currency's decimal places, e.g. typed 1234 with 2 digits
             // gives 12.34.

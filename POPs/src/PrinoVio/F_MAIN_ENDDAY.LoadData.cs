@@ -28,17 +28,17 @@ namespace PrinoVio {
         }
 
         private void getData() {
-            StringBuilder str = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
-            str.AppendLine("SELECT HDATE, HNO, POS_ID, CASHBOX");
-            str.AppendLine("FROM CASHIER_BANK");
+            sql.AppendLine("SELECT HDATE, HNO, POS_ID, CASHBOX");
+            sql.AppendLine("FROM CASHIER_BANK");
             // Takes the CASHIER_TYPE 'C' rows whose CASHIEROUT equals the latest end-of-day
             // CASHIEROUT. If no end-of-day row exists, the subquery yields NULL and no rows match.
-            str.AppendLine("WHERE CASHIEROUT = (SELECT MAX(CASHIEROUT) FROM CASHIER_BANK WHERE IsEndOfDay = '1') AND CASHIER_TYPE='C'");
+            sql.AppendLine("WHERE CASHIEROUT = (SELECT MAX(CASHIEROUT) FROM CASHIER_BANK WHERE IsEndOfDay = '1') AND CASHIER_TYPE='C'");
 
             // drawData runs only when DBSelect returns 0; any other result leaves the display as
             // it was.
-            if (clsDBProcess.DBSelect(str.ToString(), dt, true, true) == 0) {
+            if (clsDBProcess.DBSelect(sql.ToString(), dt, true, true) == 0) {
                 drawData();
             }
         }

@@ -127,11 +127,11 @@ namespace PrinoVio
         /// </summary>
         private void ShowOrderNotify(ShowNotificationFor notifyFor, SourceTypeEnum sourceType, string orderNumber)
         {
-            string text = (notifyFor == ShowNotificationFor.CustomerArrival ? "Customer arrived" : "Order paid")
+            string message = (notifyFor == ShowNotificationFor.CustomerArrival ? "Customer arrived" : "Order paid")
                 + $": {orderNumber} ({sourceType})";
             BeginInvoke(new Action(() =>
             {
-                using (F_NOTIFY f = new F_NOTIFY(text))
+                using (F_NOTIFY f = new F_NOTIFY(message))
                     f.ShowDialog(this);
             }));
         }

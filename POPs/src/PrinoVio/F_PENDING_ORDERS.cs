@@ -553,8 +553,8 @@ namespace PrinoVio
                 }
                 else if (sourceType == SourceTypeEnum.FromWelnetec)
                 {
-                    var text = string.Format("Accepted By {0}", Util.GetStoreName());
-                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Accepted, text);
+                    var statusNote = string.Format("Accepted By {0}", Util.GetStoreName());
+                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Accepted, statusNote);
                     // A null response counts as failure as well as Success being false.
                     if (jresponse?.Success != true)
                     {
@@ -596,8 +596,8 @@ namespace PrinoVio
                 }
                 else if (sourceType == SourceTypeEnum.FromWelnetec)
                 {
-                    var text = string.Format("Rejected By {0}", Util.GetStoreName());
-                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Rejected, text);
+                    var statusNote = string.Format("Rejected By {0}", Util.GetStoreName());
+                    var jresponse = await DorteRel.Initializer.WelnetecController.ChangeStatus(sourceId, Welnetec.Models.Enum.OrderStatus.Rejected, statusNote);
                     if (jresponse?.Success != true)
                     {
                         PME_Common.ShowMessageDialog("Error While Status Update");

@@ -269,14 +269,14 @@ namespace PrinoVio
                         return;
                     }
 
-                    DialogResult dialogResult = DialogResult.None;
+                    DialogResult voidResult = DialogResult.None;
                     double callTotal = clsUtil.str2float(cGlobal.GetDBManager("RECALL").SelectQuery("select appamt from sale_ac where " + Environment.NewLine +
                     "convert(varchar(8),hdate)+convert(varchar(4),hno)" + Environment.NewLine +
                     "+convert(varchar(5),sno) = '" + grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString() + PayType + "'"));
                     callTotal = Math.Abs(callTotal);
                     var nrf = false;
-                    dialogResult = POPs.Program.clsSattleCommon.ProcessVoid(callTotal, grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString() + PayType, false, ref payInfo, ref nrf, POPs.ORDER.F_VOID.showCardFormHandler);
-                    if (dialogResult == DialogResult.OK)
+                    voidResult = POPs.Program.clsSattleCommon.ProcessVoid(callTotal, grdRefund.Rows[grdRefund.Row]["[HDATE]"].ToString() + PayType, false, ref payInfo, ref nrf, POPs.ORDER.F_VOID.showCardFormHandler);
+                    if (voidResult == DialogResult.OK)
                     {
                         string strInsert = "";
 

@@ -663,9 +663,9 @@ namespace PrinoVio
 
                 // A row with no fetched status counts as blocking, so Change Status stays off
                 // until every selected order has a known remote state.
-                bool b = drData is null || string.IsNullOrWhiteSpace(drData["EVENT_STATE"]?.ToString());
+                bool statusUnknown = drData is null || string.IsNullOrWhiteSpace(drData["EVENT_STATE"]?.ToString());
 
-                if (b)
+                if (statusUnknown)
                 {
                     noOrderIsFinalized = false;
                     continue;

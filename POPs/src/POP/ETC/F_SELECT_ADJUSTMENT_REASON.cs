@@ -61,7 +61,7 @@ namespace POP.ETC
 
         }
 
-        private void LoadData(int num)
+        private void LoadData(int usedFor)
         {
             var sql = new StringBuilder();
             sql.AppendLine("SELECT ce.TypeCode, ce.TypeId AS Id, ce.Custom1 AS Reason, ce.Custom2 AS UsedFor FROM CustomEntries ce");
@@ -76,7 +76,7 @@ namespace POP.ETC
                 // UsedFor is a bit mask of AdjustmentType values; a reason is kept when any of its
                 // bits overlap the requested type, e.g. UsedFor 5 matches type 1 or 4 but not 2.
                 var data = dt.AsEnumerable()
-                    .Where(x => NumberIncludesValue(clsUtil.str2int32(x["UsedFor"]?.ToString()), num))
+                    .Where(x => NumberIncludesValue(clsUtil.str2int32(x["UsedFor"]?.ToString()), usedFor))
                     .ToList();
 
                 // CopyToDataTable throws on an empty sequence, so it is only called when rows
@@ -174,13 +174,13 @@ namespace POP.ETC
 
         private string JoinEnumValues(int combineValue)
         {
-            var str = string.Empty;
+            var joined = string.Empty;
             foreach (var item in ExtractEnumValues(combineValue, true))
             {
-                str = str + item + ",";
+                joined = joined + item + ",";
             }
 
-            return str.TrimEnd(',');
+            return joined.TrimEnd(',');
         }
 
         private static bool NumberIncludesValue(int combinedValue, int valueToCheck)

@@ -87,15 +87,15 @@ namespace POP.ETC
 			_textBuilder.AppendLine("WHERE HIDE = '0' AND BASH_CODE = 'FC'");
 			if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(_textBuilder.ToString(), this.emptb))
 			{
-				int num = this.emptb.Rows.Count % this.M_PAGEBASE;
-				int num2 = this.emptb.Rows.Count / this.M_PAGEBASE;
-				if (num == 0 && this.emptb.Rows.Count != 0)
+				int remainder = this.emptb.Rows.Count % this.M_PAGEBASE;
+				int fullPages = this.emptb.Rows.Count / this.M_PAGEBASE;
+				if (remainder == 0 && this.emptb.Rows.Count != 0)
 				{
-					this.max_pagenum = num2 - 1;
+					this.max_pagenum = fullPages - 1;
 				}
-				if (num != 0)
+				if (remainder != 0)
 				{
-					this.max_pagenum = num2;
+					this.max_pagenum = fullPages;
 				}
 				if (this.max_pagenum != 0)
 				{
@@ -162,13 +162,13 @@ namespace POP.ETC
 		private void disppage(int _page)
 		{
 			this.ResetAllControl();
-			int num = _page * this.M_PAGEBASE + 1;
-			int num2 = _page * this.M_PAGEBASE + this.M_PAGEBASE;
-			if (this.emptb.Rows.Count < num2)
+			int firstRow = _page * this.M_PAGEBASE + 1;
+			int lastRow = _page * this.M_PAGEBASE + this.M_PAGEBASE;
+			if (this.emptb.Rows.Count < lastRow)
 			{
-				num2 = this.emptb.Rows.Count;
+				lastRow = this.emptb.Rows.Count;
 			}
-			for (int i = num; i < num2 + 1; i++)
+			for (int i = firstRow; i < lastRow + 1; i++)
 			{
 				DataRow dataRow = this.emptb.Rows[i - 1];
 				RENRAVEL.CustomControl.CheckedButtons.PBRadioButton _button = (RENRAVEL.CustomControl.CheckedButtons.PBRadioButton)this.tpEmps.Controls["poschkButton" + (i - this.cu_pagenum * 25).ToString()];

@@ -35,10 +35,10 @@ namespace POPs.ETC
                 return;
 
             DataRow newest = e.Data.Rows.Cast<DataRow>().OrderBy(r => r["HDATE"]?.ToString() + r["HNO"]?.ToString()).Last();
-            string text = "New reservation: " + newest["HDATE"] + "-" + newest["HNO"];
+            string message = "New reservation: " + newest["HDATE"] + "-" + newest["HNO"];
             mainForm.BeginInvoke(new Action(() =>
             {
-                using (F_NOTIFY f = new F_NOTIFY(text))
+                using (F_NOTIFY f = new F_NOTIFY(message))
                     f.ShowDialog(mainForm);
             }));
         }

@@ -148,10 +148,10 @@ public class F_MULTI_SELECT : POSForm
 		// Every tile is hidden and cleared first, so a short last page shows no tiles left over
 		// from the previous page.
 		ResetAllControl();
-		Item[] array = items.Skip(currentPage * PageSize).Take(PageSize).ToArray();
-		for (int i = 0; i < array.Count(); i++)
+		Item[] pageItems = items.Skip(currentPage * PageSize).Take(PageSize).ToArray();
+		for (int i = 0; i < pageItems.Count(); i++)
 		{
-			Item curow = array[i];
+			Item curow = pageItems[i];
 			// Tiles are found by name, so the nth item of a page lands in pMenuCheckedButtonN;
 			// renaming a tile breaks this lookup.
 			PMenuCheckedButton pMenuCheckedButton = (PMenuCheckedButton)tpMenus.Controls["pMenuCheckedButton" + (i + 1)];

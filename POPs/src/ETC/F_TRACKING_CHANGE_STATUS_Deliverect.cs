@@ -59,13 +59,13 @@ namespace POPs.ETC
             // OrderStatus value ("50" Preparing, "60" Prepared, "70" Ready, "80" In Delivery,
             // "110" Cancelled, "90" Finalized), so a Tag must stay in step with the enum.
             OrderStatus orderStatus = (OrderStatus)clsUtil.str2int32((sender as PBImgWithButton).Tag);
-            bool flag = true;
+            bool accepted = true;
             // With no subscriber the choice is accepted unconditionally.
             if (this.StatusChanging != null)
             {
-                flag = this.StatusChanging(orderStatus);
+                accepted = this.StatusChanging(orderStatus);
             }
-            if (flag)
+            if (accepted)
             {
                 SelectedStatus = orderStatus;
                 base.DialogResult = DialogResult.OK;

@@ -125,8 +125,8 @@ namespace POPs.CustomCtrl
                 return;
             Rectangle r = new Rectangle(x, y, Width - x, TextHeight);
             if (back.A > 0)
-                using (SolidBrush b = new SolidBrush(back))
-                    g.FillRectangle(b, r);
+                using (SolidBrush brush = new SolidBrush(back))
+                    g.FillRectangle(brush, r);
             TextRenderer.DrawText(g, text, font, r, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
     }

@@ -43,24 +43,24 @@ namespace POPs.UTIL
         }
 
 
-        private static void MqttClient_MessageReceived(mqtt_broker.MessageArgs obj)
+        private static void MqttClient_MessageReceived(mqtt_broker.MessageArgs args)
         {
             string customerMessage = string.Empty;
 
-            if (obj.Topic.EndsWith("order-ready"))
+            if (args.Topic.EndsWith("order-ready"))
             {
 
-                JToken message = JsonConvert.DeserializeObject<JToken>(obj.Message);
+                JToken message = JsonConvert.DeserializeObject<JToken>(args.Message);
                 customerMessage = message["TableCode"]?.ToString() == "1000" ? $"The Order: {message["CheckNo"]} is Ready" : $"The Order: {message["CheckNo"]} For Table ({message["Table"]}) is Ready";
 
                 (new MqttMessageHelpers()).ShowNotification(customerMessage, 3);
                 return;
             }
 
-            if (obj.Topic.EndsWith("item-ready"))
+            if (args.Topic.EndsWith("item-ready"))
             {
 
-                JToken message = JsonConvert.DeserializeObject<JToken>(obj.Message);
+                JToken message = JsonConvert.DeserializeObject<JToken>(args.Message);
                 customerMessage = message["TableCode"]?.ToString() == "1000" ? $"The Item: {message["ItemName"]} in Order ({message["CheckNo"]}) is Ready" : $"The Item: {message["ItemName"]} in Order ({message["CheckNo"]}) For Table ({message["Table"]}) is Ready";
 
                 (new MqttMessageHelpers()).ShowNotification(customerMessage, 3);

@@ -164,7 +164,7 @@ namespace POPs.UTIL
             return tableChange;
         }
 
-        private void tableChange_InvalidQuery(TableChangeDetector obj)
+        private void tableChange_InvalidQuery(TableChangeDetector detector)
         {
             PME_Common.ShowMessageDialog("One of SqlDepandency queries are not supported, please contact Examplesoft");
         }

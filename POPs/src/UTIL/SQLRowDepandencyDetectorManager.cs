@@ -189,7 +189,7 @@ namespace POPs.UTIL
             return rowChangeDetector;
         }
 
-        private void RowChange_InvalidQuery(RowChangeDetector obj)
+        private void RowChange_InvalidQuery(RowChangeDetector detector)
         {
             PME_Common.ShowMessageDialog("One of SqlDepandency queries are not supported, please contact RENRAVEL");
         }

@@ -21,19 +21,19 @@ namespace POPs.UTIL
         /// </summary>
         public static string SubstringEx(string value, int index, int length)
         {
-            string text = value.Substring(index, (length > value.Length - index) ? (value.Length - index) : length);
+            string slice = value.Substring(index, (length > value.Length - index) ? (value.Length - index) : length);
             if (length <= value.Length - index)
             {
-                if (text.LastIndexOf(' ') > 0)
+                if (slice.LastIndexOf(' ') > 0)
                 {
-                    text = text.Substring(0, text.LastIndexOf(' '));
+                    slice = slice.Substring(0, slice.LastIndexOf(' '));
                 }
-                if (text.Length > length)
+                if (slice.Length > length)
                 {
-                    text = Truncate(text, length);
+                    slice = Truncate(slice, length);
                 }
             }
-            return text;
+            return slice;
         }
     }
 }

@@ -1005,20 +1005,20 @@ namespace POPs.UTIL
         private static void ApplyPromo(ref ZENMETOR.Util.POSGrid grid, double BuyCount, string itemCode = null)
         {
             double remaining;
-            IEnumerable<C1.Win.C1FlexGrid.Row> enumerable;
+            IEnumerable<C1.Win.C1FlexGrid.Row> rows;
             remaining = BuyCount;
             // SkipWhile only drops leading rows with Index 0. This is just the header row, because
             // indices are unique.
-            enumerable = from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().SkipWhile((C1.Win.C1FlexGrid.Row m) => m.Index == 0)
+            rows = from m in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().SkipWhile((C1.Win.C1FlexGrid.Row m) => m.Index == 0)
                          where clsUtil.str2int32(m["PromoApplied"]?.ToString()) < clsUtil.str2int32(m["QTY"]?.ToString()) && (m["IsFree"] == null || m["IsFree"]?.ToString().ToLower() != "true")
                          select m;
             if (!string.IsNullOrEmpty(itemCode))
             {
-                enumerable = from m in enumerable
+                rows = from m in rows
                              where m["ITEM_CODE"].ToString().Equals(itemCode)
                              select m;
             }
-            foreach (C1.Win.C1FlexGrid.Row item in enumerable)
+            foreach (C1.Win.C1FlexGrid.Row item in rows)
             {
                 if (clsUtil.str2int32(item["PromoApplied"]?.ToString()) <= 0)
                 {
@@ -1078,15 +1078,15 @@ namespace POPs.UTIL
                     }
                 }
             }
-            foreach (C1.Win.C1FlexGrid.Row item3 in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m.Index != 0))
+            foreach (C1.Win.C1FlexGrid.Row row in grid.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m.Index != 0))
             {
-                item3["PromoApplied"] = 0;
+                row["PromoApplied"] = 0;
             }
             // Nodes are collected first and removed afterwards, so the row enumeration above is
             // not changed while it runs.
-            foreach (Node item4 in list)
+            foreach (Node freeNode in list)
             {
-                item4.RemoveNode();
+                freeNode.RemoveNode();
             }
         }
 
@@ -1387,9 +1387,9 @@ namespace POPs.UTIL
                             itemSize.SizeCode = item.Row["SizeCode"]?.ToString();
                             itemSize.Price = clsUtil.str2float(item.Row["SizePrice"]?.ToString());
                             itemSize.Name = item.Row["NAME1"]?.ToString();
-                            Grd_UserData item3 = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
-                            item3.SizeData = itemSize;
-                            childRow.UserData = item3;
+                            Grd_UserData userData = ((Grd_UserData?)childRow.UserData) ?? default(Grd_UserData);
+                            userData.SizeData = itemSize;
+                            childRow.UserData = userData;
                         }
                     }
                 }
@@ -1557,64 +1557,64 @@ namespace POPs.UTIL
             }
             // The order matters here: a main line (LNO 0) must come before its sub-lines and
             // modifiers, because they attach to the item created most recently.
-            foreach (C1.Win.C1FlexGrid.Row item4 in from x in grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>() orderby clsUtil.str2int32(x["SNO"]), clsUtil.str2int32(x["LNO"]) select x)
+            foreach (C1.Win.C1FlexGrid.Row gridRow in from x in grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>() orderby clsUtil.str2int32(x["SNO"]), clsUtil.str2int32(x["LNO"]) select x)
             {
-                if (item4["SNO"] == null || (!string.IsNullOrWhiteSpace(item4["SNO"]?.ToString()) && cancelledSNOs.ContainsKey(item4["SNO"].ToString())))
+                if (gridRow["SNO"] == null || (!string.IsNullOrWhiteSpace(gridRow["SNO"]?.ToString()) && cancelledSNOs.ContainsKey(gridRow["SNO"].ToString())))
                 {
                     continue;
                 }
-                string quantity = ((item4["QTY"] != null) ? item4["QTY"].ToString() : "1");
+                string quantity = ((gridRow["QTY"] != null) ? gridRow["QTY"].ToString() : "1");
                 // Rows with no QTY take the quantity of the first row found by SNO, or 1 if that
                 // is also empty.
-                if (item4["QTY"] == null)
+                if (gridRow["QTY"] == null)
                 {
-                    int index = grdDatas.FindRow(item4["SNO"].ToString(), 1, 0, true, true, false);
+                    int index = grdDatas.FindRow(gridRow["SNO"].ToString(), 1, 0, true, true, false);
                     quantity = ((grdDatas.Rows[index]["QTY"] != null) ? grdDatas.Rows[index]["QTY"].ToString() : "1");
                 }
-                if (item4["SPRICE"] == null)
+                if (gridRow["SPRICE"] == null)
                 {
-                    item4["SPRICE"] = 0;
+                    gridRow["SPRICE"] = 0;
                 }
-                if (item4["PRICE"] == null)
+                if (gridRow["PRICE"] == null)
                 {
-                    item4["PRICE"] = 0;
+                    gridRow["PRICE"] = 0;
                 }
-                if (item4["MPRICE"] == null)
+                if (gridRow["MPRICE"] == null)
                 {
-                    item4["MPRICE"] = 0;
+                    gridRow["MPRICE"] = 0;
                 }
-                if (string.IsNullOrEmpty(Convert.ToString(item4["DC_AMT"])))
+                if (string.IsNullOrEmpty(Convert.ToString(gridRow["DC_AMT"])))
                 {
-                    item4["DC_AMT"] = 0;
+                    gridRow["DC_AMT"] = 0;
                 }
-                if (item4["DC_BAS"] == null)
+                if (gridRow["DC_BAS"] == null)
                 {
-                    item4["DC_BAS"] = "";
+                    gridRow["DC_BAS"] = "";
                 }
-                if (item4["DCTypeName"] == null)
+                if (gridRow["DCTypeName"] == null)
                 {
-                    item4["DCTypeName"] = "";
+                    gridRow["DCTypeName"] = "";
                 }
-                if (string.IsNullOrEmpty(Convert.ToString(item4["SUBPROCESS"]).Trim()))
+                if (string.IsNullOrEmpty(Convert.ToString(gridRow["SUBPROCESS"]).Trim()))
                 {
-                    item4["SUBPROCESS"] = "";
+                    gridRow["SUBPROCESS"] = "";
                 }
                 Models.ItemSize itemSize = null;
-                if (clsUtil.str2int32(item4["LNO"]?.ToString()) == 0)
+                if (clsUtil.str2int32(gridRow["LNO"]?.ToString()) == 0)
                 {
-                    if (item4.Node != null && item4.Node.Children > 0)
+                    if (gridRow.Node != null && gridRow.Node.Children > 0)
                     {
                         ArrayList child = new ArrayList();
-                        grdDatas.GetChild(item4.Node, false, child);
-                        foreach (Node item5 in child)
+                        grdDatas.GetChild(gridRow.Node, false, child);
+                        foreach (Node childNode in child)
                         {
-                            if (clsUtil.str2int32(item5.Row["LNO"]?.ToString()) > 0 || string.IsNullOrEmpty(item5.Row["SizeCode"]?.ToString()) || item5.Key == null)
+                            if (clsUtil.str2int32(childNode.Row["LNO"]?.ToString()) > 0 || string.IsNullOrEmpty(childNode.Row["SizeCode"]?.ToString()) || childNode.Key == null)
                             {
                                 continue;
                             }
                             try
                             {
-                                Grd_UserData grd_UserData = (Grd_UserData)item5.Key;
+                                Grd_UserData grd_UserData = (Grd_UserData)childNode.Key;
                                 if (grd_UserData.SizeData != null)
                                 {
                                     itemSize = (Models.ItemSize)grd_UserData.SizeData;
@@ -1626,11 +1626,11 @@ namespace POPs.UTIL
                         }
                     }
                 }
-                else if (!string.IsNullOrEmpty(item4.Node.Row["SizeCode"]?.ToString()) && item4.Node.Key != null)
+                else if (!string.IsNullOrEmpty(gridRow.Node.Row["SizeCode"]?.ToString()) && gridRow.Node.Key != null)
                 {
                     try
                     {
-                        Grd_UserData grd_UserData2 = (Grd_UserData)item4.Node.Key;
+                        Grd_UserData grd_UserData2 = (Grd_UserData)gridRow.Node.Key;
                         if (grd_UserData2.SizeData != null)
                         {
                             itemSize = (Models.ItemSize)grd_UserData2.SizeData;
@@ -1640,86 +1640,86 @@ namespace POPs.UTIL
                     {
                     }
                 }
-                if (IsItem(item4))
+                if (IsItem(gridRow))
                 {
                     OrderItem orderItem = new OrderItem();
-                    orderItem.SNO = clsUtil.str2int32(item4["SNO"]);
-                    orderItem.LNO = clsUtil.str2int32(item4["LNO"]);
-                    orderItem.DCAmt = clsUtil.str2float(item4["DC_AMT"]?.ToString());
-                    orderItem.DCBas = item4["DC_BAS"].ToString();
-                    orderItem.DCTypeName = item4["DCTypeName"].ToString();
-                    orderItem.DiscountAuth = item4["DC_Auth"]?.ToString();
-                    if (item4["HOLDTIME"]?.ToString() == "TO BE PRINT")
+                    orderItem.SNO = clsUtil.str2int32(gridRow["SNO"]);
+                    orderItem.LNO = clsUtil.str2int32(gridRow["LNO"]);
+                    orderItem.DCAmt = clsUtil.str2float(gridRow["DC_AMT"]?.ToString());
+                    orderItem.DCBas = gridRow["DC_BAS"].ToString();
+                    orderItem.DCTypeName = gridRow["DCTypeName"].ToString();
+                    orderItem.DiscountAuth = gridRow["DC_Auth"]?.ToString();
+                    if (gridRow["HOLDTIME"]?.ToString() == "TO BE PRINT")
                     {
-                        snoToPrintNow.Add(item4["SNO"].ToString());
+                        snoToPrintNow.Add(gridRow["SNO"].ToString());
                         orderItem.HoldTimeInMinute = 1.0;
                     }
                     else
                     {
                         // Hold time is rounded up to whole minutes from now. For example, 90
                         // seconds ahead gives 2. A past time gives zero or a negative value.
-                        orderItem.HoldTimeInMinute = ((item4["HOLDTIME"] is DateTime) ? ((double?)(int)Math.Ceiling(((DateTime)item4["HOLDTIME"] - DateTime.Now).TotalMinutes)) : null);
+                        orderItem.HoldTimeInMinute = ((gridRow["HOLDTIME"] is DateTime) ? ((double?)(int)Math.Ceiling(((DateTime)gridRow["HOLDTIME"] - DateTime.Now).TotalMinutes)) : null);
                     }
-                    bool isFree = item4["IsFree"]?.ToString()?.ToLower() == "true";
-                    orderItem.HoldTimeSort = (!string.IsNullOrWhiteSpace(item4["HoldTimeSort"]?.ToString())) ? int.Parse(item4["HoldTimeSort"].ToString()) : (int?)null;
-                    orderItem.HoldTimeTerm = ((!string.IsNullOrWhiteSpace(item4["HoldTimeTerm"]?.ToString())) ? item4["HoldTimeTerm"]?.ToString() : null);
-                    orderItem.HoldTimeView = ((!string.IsNullOrWhiteSpace(item4["HoldTimeView"]?.ToString())) ? item4["HoldTimeView"]?.ToString() : null);
+                    bool isFree = gridRow["IsFree"]?.ToString()?.ToLower() == "true";
+                    orderItem.HoldTimeSort = (!string.IsNullOrWhiteSpace(gridRow["HoldTimeSort"]?.ToString())) ? int.Parse(gridRow["HoldTimeSort"].ToString()) : (int?)null;
+                    orderItem.HoldTimeTerm = ((!string.IsNullOrWhiteSpace(gridRow["HoldTimeTerm"]?.ToString())) ? gridRow["HoldTimeTerm"]?.ToString() : null);
+                    orderItem.HoldTimeView = ((!string.IsNullOrWhiteSpace(gridRow["HoldTimeView"]?.ToString())) ? gridRow["HoldTimeView"]?.ToString() : null);
                     orderItem.IsFree = isFree;
                     // Free items are priced at 0, and the regular price stays in OriginalPrice.
-                    orderItem.OverridePrice = (isFree ? 0.0 : clsUtil.clsRound(clsUtil.str2float(item4["ORGPRICE"].ToString())));
+                    orderItem.OverridePrice = (isFree ? 0.0 : clsUtil.clsRound(clsUtil.str2float(gridRow["ORGPRICE"].ToString())));
                     orderItem.Qty = clsUtil.str2float(quantity);
-                    orderItem.SeatNo = ((!string.IsNullOrWhiteSpace(item4["SEAT_NO"]?.ToString())) ? new int?(int.Parse(item4["SEAT_NO"].ToString())) : null);
-                    orderItem.LevelCode = ((string.IsNullOrWhiteSpace(item4["LevelCode"]?.ToString())) ? null : item4["LevelCode"].ToString());
+                    orderItem.SeatNo = ((!string.IsNullOrWhiteSpace(gridRow["SEAT_NO"]?.ToString())) ? new int?(int.Parse(gridRow["SEAT_NO"].ToString())) : null);
+                    orderItem.LevelCode = ((string.IsNullOrWhiteSpace(gridRow["LevelCode"]?.ToString())) ? null : gridRow["LevelCode"].ToString());
                     orderItem.Size = ((itemSize == null) ? null : new Models.ItemSize
                     {
                         SizeCode = itemSize.SizeCode,
                         Price = itemSize.Price,
                         OriginalPrice = itemSize.OriginalPrice
                     });
-                    orderItem.KitchenMemos.AddRange(GetKitchenMemo(item4));
-                    orderItem.OriginalPrice = clsUtil.str2float(item4["OriginalPrice"]?.ToString());
-                    orderItem.PrintOriginalPrice = Convert.ToBoolean(item4["PrintOriginalPrice"]);
-                    orderItem.ItemEventType = clsUtil.str2int32(item4["ItemEventType"]?.ToString());
-                    orderItem.ItemEventAmount = clsUtil.str2float(item4["ItemEventAmount"]?.ToString());
-                    orderItem.EventLinkID = item4["EventLinkID"]?.ToString();
-                    orderItem.IsHalf = item4["Half"]?.ToString() == "1";
-                    orderItem.CouponID = (string.IsNullOrWhiteSpace(item4["CouponID"]?.ToString()) ? null : item4["CouponID"]?.ToString());
-                    orderItem.CancelReason = (string.IsNullOrWhiteSpace(item4["CANCEL_REASON"]?.ToString()) ? null : item4["CANCEL_REASON"]?.ToString());
-                    orderItem.IsWeightItem = item4["WEIGHT"] != null && item4["WEIGHT"].ToString() == "1";
-                    orderItem.TaxId = (!string.IsNullOrWhiteSpace(item4["TaxId"]?.ToString())) ? clsUtil.str2int32(item4["TaxId"]?.ToString()) : (int?)null;
-                    orderItem.TaxType = (!string.IsNullOrWhiteSpace(item4["TaxType"]?.ToString())) ? (TaxRecordEnum)clsUtil.str2int32(item4["TaxType"]?.ToString()) : (TaxRecordEnum?)null;
-                    orderItem.SurchargeIncludedValue = clsUtil.str2float(item4["SurchargeIncludedInItem"]?.ToString());
-                    orderItem.DCAmtByBill = clsUtil.str2float(item4["DCAMT_BY_BILL"]?.ToString());
-                    orderItem.ItemCourse = item4["Course"]?.ToString();
+                    orderItem.KitchenMemos.AddRange(GetKitchenMemo(gridRow));
+                    orderItem.OriginalPrice = clsUtil.str2float(gridRow["OriginalPrice"]?.ToString());
+                    orderItem.PrintOriginalPrice = Convert.ToBoolean(gridRow["PrintOriginalPrice"]);
+                    orderItem.ItemEventType = clsUtil.str2int32(gridRow["ItemEventType"]?.ToString());
+                    orderItem.ItemEventAmount = clsUtil.str2float(gridRow["ItemEventAmount"]?.ToString());
+                    orderItem.EventLinkID = gridRow["EventLinkID"]?.ToString();
+                    orderItem.IsHalf = gridRow["Half"]?.ToString() == "1";
+                    orderItem.CouponID = (string.IsNullOrWhiteSpace(gridRow["CouponID"]?.ToString()) ? null : gridRow["CouponID"]?.ToString());
+                    orderItem.CancelReason = (string.IsNullOrWhiteSpace(gridRow["CANCEL_REASON"]?.ToString()) ? null : gridRow["CANCEL_REASON"]?.ToString());
+                    orderItem.IsWeightItem = gridRow["WEIGHT"] != null && gridRow["WEIGHT"].ToString() == "1";
+                    orderItem.TaxId = (!string.IsNullOrWhiteSpace(gridRow["TaxId"]?.ToString())) ? clsUtil.str2int32(gridRow["TaxId"]?.ToString()) : (int?)null;
+                    orderItem.TaxType = (!string.IsNullOrWhiteSpace(gridRow["TaxType"]?.ToString())) ? (TaxRecordEnum)clsUtil.str2int32(gridRow["TaxType"]?.ToString()) : (TaxRecordEnum?)null;
+                    orderItem.SurchargeIncludedValue = clsUtil.str2float(gridRow["SurchargeIncludedInItem"]?.ToString());
+                    orderItem.DCAmtByBill = clsUtil.str2float(gridRow["DCAMT_BY_BILL"]?.ToString());
+                    orderItem.ItemCourse = gridRow["Course"]?.ToString();
                     // Manual discount DC998 takes its percentage from the row. Other codes read it
                     // from configuration.
-                    orderItem.DCPercentage = ((item4["DC_BAS"].ToString() == "DC998") ? clsUtil.str2float(item4["ManualDC"]?.ToString()) : clsUtil.str2float(clsConfig.codevals(item4["DC_BAS"].ToString(), 1)));
-                    orderItem.IsSoldAsCombo = item4["IsSoldAsCombo"]?.ToString() == "1";
-                    orderItem.GrossSales = clsUtil.str2float(item4["GrossSales"]?.ToString());
-                    orderItem.GrossSalesTaxIncluded = clsUtil.str2float(item4["ItemAmount"]?.ToString());
-                    orderItem.NetSales = clsUtil.str2float(item4["NetSales"]?.ToString());
-                    orderItem.TotalDiscountAmount = clsUtil.str2float(item4["TotalDiscount"]?.ToString());
-                    orderItem.TotalAmount = clsUtil.str2float(item4["TotalAmount"]?.ToString());
+                    orderItem.DCPercentage = ((gridRow["DC_BAS"].ToString() == "DC998") ? clsUtil.str2float(gridRow["ManualDC"]?.ToString()) : clsUtil.str2float(clsConfig.codevals(gridRow["DC_BAS"].ToString(), 1)));
+                    orderItem.IsSoldAsCombo = gridRow["IsSoldAsCombo"]?.ToString() == "1";
+                    orderItem.GrossSales = clsUtil.str2float(gridRow["GrossSales"]?.ToString());
+                    orderItem.GrossSalesTaxIncluded = clsUtil.str2float(gridRow["ItemAmount"]?.ToString());
+                    orderItem.NetSales = clsUtil.str2float(gridRow["NetSales"]?.ToString());
+                    orderItem.TotalDiscountAmount = clsUtil.str2float(gridRow["TotalDiscount"]?.ToString());
+                    orderItem.TotalAmount = clsUtil.str2float(gridRow["TotalAmount"]?.ToString());
                     orderItem.Promotion = new ItemPromotion
                     {
-                        PromoApplied = clsUtil.str2int32(item4["PromoApplied"]),
-                        BuyCount = clsUtil.str2int32(item4["BuyCount"]),
-                        FreeCount = clsUtil.str2int32(item4["FreeCount"]),
-                        PromType = (PromTypeEnum)clsUtil.str2int32(item4["PromType"])
+                        PromoApplied = clsUtil.str2int32(gridRow["PromoApplied"]),
+                        BuyCount = clsUtil.str2int32(gridRow["BuyCount"]),
+                        FreeCount = clsUtil.str2int32(gridRow["FreeCount"]),
+                        PromType = (PromTypeEnum)clsUtil.str2int32(gridRow["PromType"])
                     };
-                    orderItem.EmpCode = item4["EmpCode"]?.ToString();
-                    orderItem.DisableInventoryDeduction = clsUtil.str2Bool(item4["DisableInvDeduction"]?.ToString());
-                    orderItem.DCTypeName = item4["DCTypeName"]?.ToString();
-                    if (item4["LNO"].ToString() == "0")
+                    orderItem.EmpCode = gridRow["EmpCode"]?.ToString();
+                    orderItem.DisableInventoryDeduction = clsUtil.str2Bool(gridRow["DisableInvDeduction"]?.ToString());
+                    orderItem.DCTypeName = gridRow["DCTypeName"]?.ToString();
+                    if (gridRow["LNO"].ToString() == "0")
                     {
-                        if (cancelledSNOs.Values.Contains(item4["SNO"].ToString()))
+                        if (cancelledSNOs.Values.Contains(gridRow["SNO"].ToString()))
                         {
                             orderItem.Cancelled = true;
-                            orderItem.CancelledBy = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m["CANCEL_SNO"]?.ToString() == item4["SNO"].ToString()).Select((C1.Win.C1FlexGrid.Row m) => m["CancelledBy"]?.ToString()).FirstOrDefault();
+                            orderItem.CancelledBy = grdDatas.Rows.OfType<C1.Win.C1FlexGrid.Row>().Where((C1.Win.C1FlexGrid.Row m) => m["CANCEL_SNO"]?.ToString() == gridRow["SNO"].ToString()).Select((C1.Win.C1FlexGrid.Row m) => m["CancelledBy"]?.ToString()).FirstOrDefault();
                         }
-                        orderItem.Saleman = (string.IsNullOrEmpty(item4["Saleman"]?.ToString()) ? null : item4["Saleman"]?.ToString().Trim());
-                        orderItem.ItemCode = item4["PITEM_CODE"].ToString();
-                        if (item4["TaxValues"] is List<TaxValues> taxValues)
+                        orderItem.Saleman = (string.IsNullOrEmpty(gridRow["Saleman"]?.ToString()) ? null : gridRow["Saleman"]?.ToString().Trim());
+                        orderItem.ItemCode = gridRow["PITEM_CODE"].ToString();
+                        if (gridRow["TaxValues"] is List<TaxValues> taxValues)
                         {
                             taxValues.ForEach(delegate (TaxValues x)
                             {
@@ -1730,9 +1730,9 @@ namespace POPs.UTIL
                         }
                         try
                         {
-                            if (!string.IsNullOrEmpty(item4["GroupDiscountType"]?.ToString()))
+                            if (!string.IsNullOrEmpty(gridRow["GroupDiscountType"]?.ToString()))
                             {
-                                orderItem.GroupDiscountType = (Group_Discount_Type)item4["GroupDiscountType"];
+                                orderItem.GroupDiscountType = (Group_Discount_Type)gridRow["GroupDiscountType"];
                             }
                         }
                         catch
@@ -1744,13 +1744,13 @@ namespace POPs.UTIL
                     }
                     else
                     {
-                        orderItem.ItemCode = item4["ITEM_CODE"].ToString();
-                        if (!string.IsNullOrWhiteSpace(item4["SizeCode"]?.ToString()))
+                        orderItem.ItemCode = gridRow["ITEM_CODE"].ToString();
+                        if (!string.IsNullOrWhiteSpace(gridRow["SizeCode"]?.ToString()))
                         {
                             orderItem.Size = new Models.ItemSize
                             {
-                                Price = clsUtil.str2float(item4["ORGPRICE"].ToString()),
-                                SizeCode = item4["SizeCode"].ToString()
+                                Price = clsUtil.str2float(gridRow["ORGPRICE"].ToString()),
+                                SizeCode = gridRow["SizeCode"].ToString()
                             };
                         }
                         // A sub-item with zero quantity counts as 1.
@@ -1762,29 +1762,29 @@ namespace POPs.UTIL
                         // ensures this for well-formed grids.
                         majorSelectedItem.SubItems.Add(orderItem);
                     }
-                    orderItem.staffMeal = ((item4["StaffMeal"] != null && item4["StaffMeal"].GetType() == typeof(StaffMeal)) ? ((StaffMeal)item4["StaffMeal"]) : null);
-                    orderItem.CanApplyDiscount = item4["DISCOUNTCHK"]?.ToString().ToBool() ?? false;
+                    orderItem.staffMeal = ((gridRow["StaffMeal"] != null && gridRow["StaffMeal"].GetType() == typeof(StaffMeal)) ? ((StaffMeal)gridRow["StaffMeal"]) : null);
+                    orderItem.CanApplyDiscount = gridRow["DISCOUNTCHK"]?.ToString().ToBool() ?? false;
                     item3 = orderItem;
                     continue;
                 }
                 // A modifier row is identified by an empty SUBPROCESS and ModifierData, and it
                 // must have a parent node. It is attached to the item built most recently.
-                if (item4["SUBPROCESS"].ToString() == "" && item4.UserData != null && item4.UserData.GetType() == typeof(Grd_UserData) && ((Grd_UserData)item4.UserData).ModifierData != null)
+                if (gridRow["SUBPROCESS"].ToString() == "" && gridRow.UserData != null && gridRow.UserData.GetType() == typeof(Grd_UserData) && ((Grd_UserData)gridRow.UserData).ModifierData != null)
                 {
-                    Node node3 = item4.Node.GetNode(NodeTypeEnum.Parent);
+                    Node node3 = gridRow.Node.GetNode(NodeTypeEnum.Parent);
                     if (node3 != null)
                     {
-                        ADDTYPEINFO aDDTYPEINFO = (ADDTYPEINFO)((Grd_UserData)item4.UserData).ModifierData;
+                        ADDTYPEINFO aDDTYPEINFO = (ADDTYPEINFO)((Grd_UserData)gridRow.UserData).ModifierData;
                         if (string.IsNullOrEmpty(aDDTYPEINFO.price))
                         {
                             aDDTYPEINFO.price = "0";
                         }
                         item3.Modifiers.Add(new Modifier
                         {
-                            ModifierHCode = item4["MODIFIER_HCODE"]?.ToString(),
+                            ModifierHCode = gridRow["MODIFIER_HCODE"]?.ToString(),
                             AdditionalCode = aDDTYPEINFO.addtypecode,
-                            ModifierECode = item4["MODIFIER_ECODE"]?.ToString(),
-                            Name = item4["NAME1"]?.ToString(),
+                            ModifierECode = gridRow["MODIFIER_ECODE"]?.ToString(),
+                            Name = gridRow["NAME1"]?.ToString(),
                             OverridePrice = clsUtil.str2float(aDDTYPEINFO.price)
                         });
                     }

@@ -277,11 +277,11 @@ namespace POPs.DELIVERY
             if (grdOrderH.Row < 2) return;
             if (grdOrderH.Rows[grdOrderH.RowSel].UserData != null)
             {
-                object obj = grdOrderH.Rows[grdOrderH.RowSel].UserData;
+                object orderData = grdOrderH.Rows[grdOrderH.RowSel].UserData;
                 // Toggles the check in column 0 on every row holding the same DataRow, keeping
                 // both rows of an order in step. The hidden row has no UserData and so is not
                 // matched.
-                grdOrderH.Rows.Cast<C1.Win.C1FlexGrid.Row>().Where(r => r.UserData == obj).ToList().ForEach(j => j[0] = !(bool)j[0]);
+                grdOrderH.Rows.Cast<C1.Win.C1FlexGrid.Row>().Where(r => r.UserData == orderData).ToList().ForEach(j => j[0] = !(bool)j[0]);
                 grdOrderH.Refresh();
             }
         }

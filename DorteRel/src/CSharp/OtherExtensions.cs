@@ -13,24 +13,24 @@ namespace DorteRel.CSharp
         public static string SerialString(this List<string> array)
         {
 
-            string str = string.Empty;
+            string result = string.Empty;
 
             if (array != null)
             {
                 foreach (string s in array)
                 {
-                    if (string.IsNullOrWhiteSpace(str))
+                    if (string.IsNullOrWhiteSpace(result))
                     {
-                        str = str + "'" + s + "'";
+                        result = result + "'" + s + "'";
                     }
                     else
                     {
-                        str = str + ",'" + s + "'";
+                        result = result + ",'" + s + "'";
                     }
                 }
             }
 
-            return str;
+            return result;
         }
 
         /// <summary>

@@ -2135,11 +2135,11 @@ namespace DorteRel.Common
                                   Environment.NewLine + "where pos_id = '" + clsUtil.getposid() + "'" +
                                   Environment.NewLine + "and (unittype like 'K__') ", _al);
 
-            foreach (string[] str in _al)
+            foreach (string[] unit in _al)
             {
-                _basport.Add(str[0], str[1]);
-                _basname.Add(str[0], str[2]);
-                _basmodel.Add(str[0], str[3]);
+                _basport.Add(unit[0], unit[1]);
+                _basname.Add(unit[0], unit[2]);
+                _basmodel.Add(unit[0], unit[3]);
 
             }
 
@@ -2251,18 +2251,18 @@ namespace DorteRel.Common
                 return err;
             }
 
-            foreach (string[] array in _al)
+            foreach (string[] entry in _al)
             {
-                if (!_retsl.ContainsKey(array[0]))
+                if (!_retsl.ContainsKey(entry[0]))
                 {
                     ArrayList _temp = new ArrayList();
-                    _temp.Add(array);
+                    _temp.Add(entry);
 
-                    _retsl.Add(array[0], _temp);
+                    _retsl.Add(entry[0], _temp);
                 }
                 else
                 {
-                    ((ArrayList)_retsl[array[0]]).Add(array);
+                    ((ArrayList)_retsl[entry[0]]).Add(entry);
                 }
             }
 

@@ -25,27 +25,27 @@ namespace DorteRel.Common
             return value?.Replace("'", "''");
         }
 
-        void InsertOrUpdate(Dictionary<string,string> obj)
+        void InsertOrUpdate(Dictionary<string,string> columns)
         {
             StringBuilder sb=new StringBuilder();
             if (clsDBProcess.DBSelect("SELECT TOP 1 1 FROM POS_EGYPT_EINVOICE_CONFIG WHERE POS_ID = '"+Escape(this.PosID)+"'", true) != "1")
             {
                 sb.AppendLine("INSERT INTO POS_EGYPT_EINVOICE_CONFIG");
                 sb.AppendLine("(");
-                sb.AppendLine("POS_ID" + (obj.Values.Any(o => o != null) ? "," : ""));
-                sb.AppendLine(string.Join(", ", obj.Keys.Where(o => obj[o] != null).ToArray()));
+                sb.AppendLine("POS_ID" + (columns.Values.Any(o => o != null) ? "," : ""));
+                sb.AppendLine(string.Join(", ", columns.Keys.Where(o => columns[o] != null).ToArray()));
                 sb.AppendLine(")");
                 sb.AppendLine("VALUES");
                 sb.AppendLine("(");
-                sb.AppendLine("'"+Escape(this.PosID)+"'" + (obj.Values.Any(o => o != null) ? "," : ""));
-                sb.AppendLine(string.Join(", ", obj.Values.Where(o => o != null).Select(x => "'"+Escape(x)+"'").ToArray()));
+                sb.AppendLine("'"+Escape(this.PosID)+"'" + (columns.Values.Any(o => o != null) ? "," : ""));
+                sb.AppendLine(string.Join(", ", columns.Values.Where(o => o != null).Select(x => "'"+Escape(x)+"'").ToArray()));
                 sb.AppendLine(")");
             }
             else
             {
                 int i = 0;
                 sb.AppendLine("UPDATE POS_EGYPT_EINVOICE_CONFIG SET ");
-                foreach (var kv in obj)
+                foreach (var kv in columns)
                 {
                     sb.Append(i++ == 0 ? "" : ", ");
                     sb.Append(kv.Key+" = "+(kv.Value == null ? "NULL" : "N'"+Escape(kv.Value)+"'") + " ");

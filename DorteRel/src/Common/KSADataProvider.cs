@@ -30,7 +30,7 @@ namespace DorteRel.Common
             return value?.Replace("'", "''");
         }
 
-        private void InsertOrUpdate(Dictionary<string, string> obj)
+        private void InsertOrUpdate(Dictionary<string, string> columns)
         {
             StringBuilder builder = new StringBuilder();
             // An existing row for this POS_ID decides between INSERT and UPDATE, so each terminal
@@ -40,17 +40,17 @@ namespace DorteRel.Common
                 builder.AppendLine("INSERT INTO POS_KSA_EINVOICE_CONFIG"); // Start of insert 
                 builder.AppendLine("(");
                 // Cols
-                builder.AppendLine("POS_ID" + (obj.Values.Any(o => o != null) ? "," : ""));
+                builder.AppendLine("POS_ID" + (columns.Values.Any(o => o != null) ? "," : ""));
                 // Null values are left out of both the column list and the value list, so an
                 // insert lets those columns take their defaults; keys and values must be filtered
                 // the same way to stay aligned.
-                builder.AppendLine(string.Join(", ", obj.Keys.Where(o => obj[o] != null).ToArray()));
+                builder.AppendLine(string.Join(", ", columns.Keys.Where(o => columns[o] != null).ToArray()));
                 builder.AppendLine(")");
                 builder.AppendLine("VALUES");
                 builder.AppendLine("(");
-                builder.AppendLine("'" + SqlEscape(PosID) + "'" + (obj.Values.Any(o => o != null) ? "," : ""));
+                builder.AppendLine("'" + SqlEscape(PosID) + "'" + (columns.Values.Any(o => o != null) ? "," : ""));
                 // Values
-                builder.AppendLine(string.Join(", ", obj.Values.Where(o => o != null).ToArray().Select(x => "'" + SqlEscape(x) + "'").ToArray()));
+                builder.AppendLine(string.Join(", ", columns.Values.Where(o => o != null).ToArray().Select(x => "'" + SqlEscape(x) + "'").ToArray()));
                 builder.AppendLine(")");
                                                                       // End of Insert
             }
@@ -58,7 +58,7 @@ namespace DorteRel.Common
             {
                 int col = 0;
                 builder.AppendLine("UPDATE POS_KSA_EINVOICE_CONFIG SET "); // Start of update 
-                foreach (KeyValuePair<string, string> valuePair in obj)
+                foreach (KeyValuePair<string, string> valuePair in columns)
                 {
                     builder.Append((col++ == 0 ? "" : ", "));
                     // Unlike the insert branch, the update writes null as SQL NULL, which is how

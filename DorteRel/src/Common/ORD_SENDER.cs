@@ -65,9 +65,9 @@ namespace DorteRel.Common
                 }
 
                 // return remote check number and id
-                var obj = JsonConvert.DeserializeObject<object[]>((res.CommandResult ?? "").ToString());
+                var values = JsonConvert.DeserializeObject<object[]>((res.CommandResult ?? "").ToString());
                 // Success carries only the first element of the returned array.
-                return new Tuple<SendOrderEnum, string>(SendOrderEnum.Success, string.Format("{0}", obj[0]));
+                return new Tuple<SendOrderEnum, string>(SendOrderEnum.Success, string.Format("{0}", values[0]));
             }
             catch (OperationCanceledException)
             {

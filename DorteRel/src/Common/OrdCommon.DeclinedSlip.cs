@@ -202,9 +202,9 @@ namespace DorteRel.Common
 
             // The declined slip always goes to the R00 receipt printer for this POS.
             DocumentPrinter prn = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("R00")), clsPOSPrint.PRINTTYPE.EPSON, "R00");
-            int flag = 1;
-            // The flag is always 1 for this slip, whatever CF120 holds.
-            prn.PrintData(lineslist, flag);
+            int copies = 1;
+            // The copy count is always 1 for this slip, whatever CF120 holds.
+            prn.PrintData(lineslist, copies);
             prn.Dispose();
 
             lineslist.Clear();
@@ -418,12 +418,12 @@ namespace DorteRel.Common
             try
             {
                 DocumentPrinter prn = new DocumentPrinter(string.Format("{0}", clsConfig.GetPORT("K04")), clsPOSPrint.PRINTTYPE.EPSON, "K04");
-                // The print flag comes from CF120 field 3 here, while DeclinedPrint always passes
+                // The copy count comes from CF120 field 3 here, while DeclinedPrint always passes
                 // 1. Convert.ToInt32 throws if the value is not numeric, and the catch below logs
                 // it.
-                int flag = Convert.ToInt32(clsConfig.codevals("CF120", 3));
+                int copies = Convert.ToInt32(clsConfig.codevals("CF120", 3));
 
-                prn.PrintData(lineslist, flag);
+                prn.PrintData(lineslist, copies);
                 // Dispose is skipped if PrintData throws, since it is not in a finally block.
                 prn.Dispose();
             }

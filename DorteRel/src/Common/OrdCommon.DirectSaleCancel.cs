@@ -434,12 +434,12 @@ namespace DorteRel.Common
     }
 
     /// <summary>
-    /// Right-aligns str to the given width; a negative width left-aligns it. A trailing "|" is
+    /// Right-aligns value to the given width; a negative width left-aligns it. A trailing "|" is
     /// added as a column separator unless IsSplit is false.
     /// </summary>
-    private string RecpForm2(string str, int padding, bool IsSplit = true)
+    private string RecpForm2(string value, int padding, bool IsSplit = true)
     {
-      return (string.Format("{0, " + padding.ToString() + "}", str)) + (IsSplit ? "|" : "");
+      return (string.Format("{0, " + padding.ToString() + "}", value)) + (IsSplit ? "|" : "");
     }
 
     /// <summary>
@@ -457,13 +457,13 @@ namespace DorteRel.Common
     #region OrderDistinctByName
     /// <summary>
     /// Returns the entries whose third element equals ordername, in their original order. Every
-    /// element of array must be a string array of at least three items, or the cast or the index
+    /// element of entries must be a string array of at least three items, or the cast or the index
     /// throws. indexInMenu is not used.
     /// </summary>
-    private List<string[]> OrderDistinctByName(ArrayList array, string ordername, string indexInMenu)
+    private List<string[]> OrderDistinctByName(ArrayList entries, string ordername, string indexInMenu)
     {
       List<string[]> result = new List<string[]>();
-      foreach (string[] ss in array)
+      foreach (string[] ss in entries)
       {
         if (ss[2] == ordername)
         {

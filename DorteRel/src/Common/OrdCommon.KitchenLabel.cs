@@ -270,25 +270,25 @@ namespace DorteRel.Common
                 }
                 #endregion
                 arr.Add(DocumentPrinter.GetContent("FONT", "FONT1", ""));
-                foreach (string[] str in groupEntries)
+                foreach (string[] entry in groupEntries)
                 {
                     double dquantity = 0;
                     string scquantity = "";
                     string space = "";
                     // Field 8 exists only on entries longer than 8 fields; a non-empty value adds
                     // " *" after the item name.
-                    if (str.Length > 8)
+                    if (entry.Length > 8)
                     {
-                        if (!(string.IsNullOrEmpty(str[8])))
+                        if (!(string.IsNullOrEmpty(entry[8])))
                         {
                             space = " *";
                         }
                     }
                     // A zero or empty quantity leaves the quantity text empty, so no number is
                     // printed.
-                    if (!string.IsNullOrEmpty(str[1]))
+                    if (!string.IsNullOrEmpty(entry[1]))
                     {
-                        dquantity = clsUtil.str2float(str[1], false);
+                        dquantity = clsUtil.str2float(entry[1], false);
                         if (dquantity != 0)
                         {
                             scquantity = dquantity.ToString();
@@ -296,12 +296,12 @@ namespace DorteRel.Common
                     }
 
                     //개인 check
-                    if (str.Length == 10 || str.Length == 13)
+                    if (entry.Length == 10 || entry.Length == 13)
                     {
-                        if (!string.IsNullOrEmpty(str[str.Length - 3]))
+                        if (!string.IsNullOrEmpty(entry[entry.Length - 3]))
                         {
                             //개인 무게 체크
-                            if (str[str.Length - 3] == "1")
+                            if (entry[entry.Length - 3] == "1")
                             {
                                 if (dquantity != 0)
                                 {
@@ -321,14 +321,14 @@ namespace DorteRel.Common
 
                     // An empty name marks a remark line, which prints field 5 indented in FONT2
                     // before returning to FONT1.
-                    if (string.IsNullOrEmpty(str[2]))
+                    if (string.IsNullOrEmpty(entry[2]))
                     {
                         //타이틀 설정 -> Remark 출력
                         arr.Add(DocumentPrinter.GetContent("FONT", "FONT2", ""));
-                        arr.Add(DocumentPrinter.GetContent("STR", "MEMO", "    " + str[5]));
+                        arr.Add(DocumentPrinter.GetContent("STR", "MEMO", "    " + entry[5]));
                         arr.Add(DocumentPrinter.GetContent("FONT", "FONT1", ""));
                     }
-                    else if (str[4] == "0")//modifier
+                    else if (entry[4] == "0")//modifier
                     {
                         if (string.IsNullOrEmpty(scquantity))
                         {
@@ -341,10 +341,10 @@ namespace DorteRel.Common
                         // For names containing "[[", the text before it, minus one character, is
                         // the name and the text from three characters after it is the number
                         // printed after message 2451. "[[" at position 0 makes Substring throw.
-                        if (str[2].IndexOf("[[") >= 0) // 재료인 경우
+                        if (entry[2].IndexOf("[[") >= 0) // 재료인 경우
                         {
-                            string i = str[2].Substring(0, str[2].IndexOf("[[") - 1);
-                            string j = str[2].Substring(str[2].IndexOf("[[") + 3);
+                            string i = entry[2].Substring(0, entry[2].IndexOf("[[") - 1);
+                            string j = entry[2].Substring(entry[2].IndexOf("[[") + 3);
 
                             arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
                             arr.Add(DocumentPrinter.GetContent("STR", "", clsConfig.getprintmsg("2451") + "#: " + j));
@@ -354,19 +354,19 @@ namespace DorteRel.Common
 
                             // The single & evaluates both sides; the second-language name prints
                             // only when field 9 is set and _kitchenDualLang is true.
-                            if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang) //명칭2
+                            if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang) //명칭2
                             {
                                 arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
-                                arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", str[9], true)));
+                                arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", entry[9], true)));
                             }
                         }
                         else
                         {
-                            arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm(scquantity, str[2], true)));
-                            if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang) //명칭2
+                            arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm(scquantity, entry[2], true)));
+                            if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang) //명칭2
                             {
                                 arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
-                                arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", str[9], true)));
+                                arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", entry[9], true)));
                             }
                         }
 
@@ -375,48 +375,48 @@ namespace DorteRel.Common
                     else//item or submenu
                     {
 
-                        if (!(str[2] == null) && (str[2] != ""))
+                        if (!(entry[2] == null) && (entry[2] != ""))
                         {
 
                             string listrowblank = "    ";
-                            string stitemBlank = str[2];
+                            string stitemBlank = entry[2];
 
                             // Field 4 of "1" prints the name inside angle brackets; any other
                             // value besides "0" prints it indented after the quantity.
-                            if (str[4] == "1")
+                            if (entry[4] == "1")
                             {
-                                if (str[2].IndexOf("[[") >= 0) // 재료인 경우
+                                if (entry[2].IndexOf("[[") >= 0) // 재료인 경우
                                 {
-                                    string k = str[2].Substring(str[2].IndexOf("[[") + 3);
+                                    string k = entry[2].Substring(entry[2].IndexOf("[[") + 3);
                                     arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
                                     // In this branch field 9 is printed before the bracketed name
                                     // whatever _kitchenDualLang is set to.
-                                    arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", str[9], true)));
+                                    arr.Add(DocumentPrinter.GetContent("STR", "", RecpForm("  ", entry[9], true)));
                                     arr.Add(DocumentPrinter.GetContent("STR", "", clsConfig.getprintmsg("2451") + "#: " + k));
 
-                                    stitemBlank = str[2].Substring(0, str[2].IndexOf("[[") - 1);
+                                    stitemBlank = entry[2].Substring(0, entry[2].IndexOf("[[") - 1);
                                 }
                                     arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
                                     arr.Add(DocumentPrinter.GetContent("STR", "", "< " + stitemBlank + " >"));
 
-                                if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang)//명칭2
+                                if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang)//명칭2
                                 {
-                                    arr.Add(DocumentPrinter.GetContent("STR", "", "< " + str[9] + " >"));
+                                    arr.Add(DocumentPrinter.GetContent("STR", "", "< " + entry[9] + " >"));
                                 }
                             }
                             else
                             {
 
-                                if (str[2].IndexOf("[[") >= 0) // 재료인 경우
+                                if (entry[2].IndexOf("[[") >= 0) // 재료인 경우
                                 {
                                     arr.Add(DocumentPrinter.GetContent("FONT", "BOLD2", ""));
-                                    string j = str[2].Substring(0, str[2].IndexOf("[[") - 1);
+                                    string j = entry[2].Substring(0, entry[2].IndexOf("[[") - 1);
                                     arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + scquantity + " " + j + space));
 
-                                    if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang)  //명칭2
+                                    if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang)  //명칭2
                                     {
                                         arr.Add(DocumentPrinter.GetContent("FONT", "BOLD2", ""));
-                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + "  " + str[9]));
+                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + "  " + entry[9]));
                                     }
                                 }
                                 else
@@ -424,29 +424,29 @@ namespace DorteRel.Common
                                     arr.Add(DocumentPrinter.GetContent("FONT", "BOLD2", ""));
                                     // Field 6 above 1 widens the gap between quantity and name
                                     // from one space to three; a non-numeric value throws here.
-                                    if (Convert.ToInt32(str[6]) > 1)
+                                    if (Convert.ToInt32(entry[6]) > 1)
                                     {
-                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + scquantity + "   " + str[2] + space));
+                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + scquantity + "   " + entry[2] + space));
                                     }
                                     else
                                     {
-                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + scquantity + " " + str[2] + space));
+                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + scquantity + " " + entry[2] + space));
                                     }
-                                    if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang) //명칭2
+                                    if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang) //명칭2
                                     {
                                         arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
-                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + "  " + str[9]));
+                                        arr.Add(DocumentPrinter.GetContent("STR", "", listrowblank + "  " + entry[9]));
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            arr.Add(DocumentPrinter.GetContent("STR", "", scquantity + " " + str[2]));
-                            if (!(string.IsNullOrEmpty(str[9])) & _kitchenDualLang) //명칭2
+                            arr.Add(DocumentPrinter.GetContent("STR", "", scquantity + " " + entry[2]));
+                            if (!(string.IsNullOrEmpty(entry[9])) & _kitchenDualLang) //명칭2
                             {
                                 arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));
-                                arr.Add(DocumentPrinter.GetContent("STR", "", "  " + str[9]));
+                                arr.Add(DocumentPrinter.GetContent("STR", "", "  " + entry[9]));
                             }
                         }
                         arr.Add(DocumentPrinter.GetContent("FONT", "BOLD1", ""));

@@ -27,11 +27,11 @@ namespace DorteRel.Common
                 @"where pos_id = '" + clsUtil.getposid() + @"'" + Environment.NewLine +
                 @"and (unittype like 'K__') ", aryData, true);
 
-            foreach (string[] str in aryData)
+            foreach (string[] unit in aryData)
             {
-                PrintPorts.Add(str[0], str[1]);
-                PrinterNames.Add(str[0], str[2]);
-                PrinterModels.Add(str[0], str[3]);
+                PrintPorts.Add(unit[0], unit[1]);
+                PrinterNames.Add(unit[0], unit[2]);
+                PrinterModels.Add(unit[0], unit[3]);
             }
             aryData.Clear();
 

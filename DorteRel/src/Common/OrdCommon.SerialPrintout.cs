@@ -33,11 +33,11 @@ namespace DorteRel.Common
             {
                 foreach (OrderList.Order order in ordList.Orders)
                 {
-                    BaseKitchenMemoObject obj = order.GetMenuItem;
-                    if (obj.SNO.Equals(res[3]) && obj.LNO.Equals(res[4]) && !(obj is SubMenuItem))
+                    BaseKitchenMemoObject menuItem = order.GetMenuItem;
+                    if (menuItem.SNO.Equals(res[3]) && menuItem.LNO.Equals(res[4]) && !(menuItem is SubMenuItem))
                     {
                         // 순번과 라인 번호가 같고 메뉴가 세부 메모 이면
-                        if (obj.IsEdit)
+                        if (menuItem.IsEdit)
                         {
                             // 메뉴가 변경 되었으면 
                             // 페이트 변경 메세지를 추가 한다.

@@ -33,12 +33,12 @@ namespace DorteRel.PayMethodProcessors
                 http.DefaultRequestHeaders.Add("X-ClientCode", _settings.MerchantID);
                 http.DefaultRequestHeaders.Add("X-UserName", _username);
                 http.DefaultRequestHeaders.Add("X-Password", _password);
-                var obj = new PaymentInqueryRequestMessage
+                var inquiry = new PaymentInqueryRequestMessage
                 {
                     RefNum = "-1"
                 };
 
-                var response = await http.PostAsync(_paymentInquiryUrl, CreateInquiryRequestMessage(obj));
+                var response = await http.PostAsync(_paymentInquiryUrl, CreateInquiryRequestMessage(inquiry));
                 response.EnsureSuccessStatusCode();
             }
         }
@@ -94,7 +94,7 @@ namespace DorteRel.PayMethodProcessors
                     http.DefaultRequestHeaders.Add("X-ClientCode", _settings.MerchantID);
                     http.DefaultRequestHeaders.Add("X-UserName", _username);
                     http.DefaultRequestHeaders.Add("X-Password", _password);
-                    var obj = new PaymentInqueryRequestMessage
+                    var inquiry = new PaymentInqueryRequestMessage
                     {
                         RefNum = data[0].ToString()
                     };
@@ -113,7 +113,7 @@ namespace DorteRel.PayMethodProcessors
                                 return null;
                             }
 
-                            var response = await http.PostAsync(_paymentInquiryUrl, CreateInquiryRequestMessage(obj));
+                            var response = await http.PostAsync(_paymentInquiryUrl, CreateInquiryRequestMessage(inquiry));
                             response.EnsureSuccessStatusCode();
 
                             var responseMessage = await response.Content.ReadAsStringAsync();
@@ -162,12 +162,12 @@ namespace DorteRel.PayMethodProcessors
             }
         }
 
-        private HttpContent CreateInquiryRequestMessage(PaymentInqueryRequestMessage obj)
+        private HttpContent CreateInquiryRequestMessage(PaymentInqueryRequestMessage inquiry)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("{");
             sb.AppendLine("\"PaymentInqueryRequestMessage\": ");
-            sb.AppendLine(JsonConvert.SerializeObject(obj, new JsonSerializerSettings
+            sb.AppendLine(JsonConvert.SerializeObject(inquiry, new JsonSerializerSettings
             {
                 NullValueHandling = NullValueHandling.Ignore
             }));

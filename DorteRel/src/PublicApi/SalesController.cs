@@ -283,12 +283,12 @@ namespace DorteRel.PublicApi
 		private static List<ModifierDTO> GetSaleModifiers(List<DataRow> rows)
 		{
 			List<ModifierDTO> list = new List<ModifierDTO>();
-			foreach (DataRow row2 in rows)
+			foreach (DataRow row in rows)
 			{
 				ModifierDTO item = new ModifierDTO
 				{
-					Name = row2["Name"]?.ToString(),
-					Price = clsUtil.str2float(row2["MPRICE"]?.ToString())
+					Name = row["Name"]?.ToString(),
+					Price = clsUtil.str2float(row["MPRICE"]?.ToString())
 				};
 				list.Add(item);
 			}

@@ -98,7 +98,7 @@ namespace DorteRel.Repositories
 
         public static bool DeleteItemSubCategory(string SubCategoryCode, bool IsDelete)
         {
-            bool flag = false;
+            bool updated = false;
 
             StringBuilder query = new StringBuilder();
             query.AppendLine("Update ITEM_SUB_CATEGORY SET HIDE='" + (IsDelete ? "1" : "0") + "' WHERE SUBLEVEL_CODE='" + SubCategoryCode?.Replace("'", "''") + "'");
@@ -106,8 +106,8 @@ namespace DorteRel.Repositories
             if (clsDBProcess.DBExec(query.ToString()) != 0)
                 throw new Exception();
 
-            flag = true;
-            return flag;
+            updated = true;
+            return updated;
         }
 
         public static string InsertOrUpdateItemSubCategory(ITEM_SUB_CATEGORY sub)

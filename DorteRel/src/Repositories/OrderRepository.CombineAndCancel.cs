@@ -655,7 +655,7 @@ namespace DorteRel.Repositories
             sbQuery.AppendLine($"LEFT JOIN TMP_ORDER_D O WITH (NOLOCK) ON O.SALEDATE=D.SALEDATE AND O.CHECK_NO=D.CHECK_NO AND D.SNO=O.SNO AND D.LNO=O.LNO");
         }
 
-        static string ConvertOrderHToQuery(TABLEINFO tableInfo, bool isUpdate, Dictionary<string, object> obj, string oldTabCode)
+        static string ConvertOrderHToQuery(TABLEINFO tableInfo, bool isUpdate, Dictionary<string, object> columns, string oldTabCode)
         {
             StringBuilder sb = new StringBuilder();
 
@@ -666,20 +666,20 @@ namespace DorteRel.Repositories
                 // Null values are skipped in both the column list and the values list. Because
                 // both lists filter the same dictionary in the same order, each column stays
                 // aligned with its value.
-                sb.AppendLine(string.Join(", ", obj.Keys.Where(o => obj[o] != null).ToArray()));
+                sb.AppendLine(string.Join(", ", columns.Keys.Where(o => columns[o] != null).ToArray()));
                 sb.AppendLine($")");
                 sb.AppendLine($"VALUES");
                 sb.AppendLine($"(");
                 // The values are written raw, so each one must already be formatted as a SQL
                 // literal, quoted where needed.
-                sb.AppendLine(string.Join(", ", obj.Values.Where(o => o != null).ToArray()));
+                sb.AppendLine(string.Join(", ", columns.Values.Where(o => o != null).ToArray()));
                 sb.AppendLine($")");
             }
             else
             {
                 int i = 0;
                 sb.AppendLine("UPDATE ORDER_H SET ");
-                foreach (KeyValuePair<string, object> val in obj)
+                foreach (KeyValuePair<string, object> val in columns)
                 {
                     sb.Append(i == 0 ? "" : ", ");
                     // In the update branch a null value throws here, unlike the insert branch,

@@ -13,135 +13,135 @@ namespace DorteRel.Repositories
     {
         public static DataSet REP_SPROVIDERBalDetails(string From, string To, string ProviderCode = null, bool timeSelected = false)
         {
-            StringBuilder b = new StringBuilder();
+            StringBuilder sql = new StringBuilder();
 
             if (timeSelected)
             {
-                b.AppendLine(ExcludeCancelledPayment($"'{From.ToSQLDateTime()}'", $"'{To.ToSQLDateTime()}'", "REG_DATE"));
+                sql.AppendLine(ExcludeCancelledPayment($"'{From.ToSQLDateTime()}'", $"'{To.ToSQLDateTime()}'", "REG_DATE"));
             }
             else
             {
-                b.AppendLine(ExcludeCancelledPayment($"'{From.ToHdateFormat()}'", $"'{To.ToHdateFormat()}'", "HDATE"));
+                sql.AppendLine(ExcludeCancelledPayment($"'{From.ToHdateFormat()}'", $"'{To.ToHdateFormat()}'", "HDATE"));
             }
 
-            b.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) LocalPayment,SP.SPROVIDER_CODE INTO #LocalPayment FROM SALE_H SH ");
-            b.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
-            b.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            b.AppendLine($"WHERE PAY_TYPE!=SP.AccountCode");
-            b.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            b.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            sql.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) LocalPayment,SP.SPROVIDER_CODE INTO #LocalPayment FROM SALE_H SH ");
+            sql.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            sql.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
+            sql.AppendLine($"WHERE PAY_TYPE!=SP.AccountCode");
+            sql.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
+            sql.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            sql.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY SP.SPROVIDER_CODE");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY SP.SPROVIDER_CODE");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) CreditPayment,SP.SPROVIDER_CODE INTO #CreditPayment FROM SALE_H SH ");
-            b.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
-            b.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            b.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='1' AND PAY_TYPE=SP.AccountCode");
-            b.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            b.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            sql.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) CreditPayment,SP.SPROVIDER_CODE INTO #CreditPayment FROM SALE_H SH ");
+            sql.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            sql.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
+            sql.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='1' AND PAY_TYPE=SP.AccountCode");
+            sql.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
+            sql.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            sql.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY SP.SPROVIDER_CODE");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY SP.SPROVIDER_CODE");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) DebitPayment,SP.SPROVIDER_CODE INTO #DebitPayment FROM SALE_H SH ");
-            b.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
-            b.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            b.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='2' AND PAY_TYPE=SP.AccountCode");
-            b.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            b.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            sql.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) DebitPayment,SP.SPROVIDER_CODE INTO #DebitPayment FROM SALE_H SH ");
+            sql.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            sql.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
+            sql.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='2' AND PAY_TYPE=SP.AccountCode");
+            sql.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
+            sql.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            sql.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY SP.SPROVIDER_CODE");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY SP.SPROVIDER_CODE");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) SPCashPayment,SP.SPROVIDER_CODE INTO #SPCashPayment FROM SALE_H SH ");
-            b.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
-            b.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            b.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='3' AND PAY_TYPE=SP.AccountCode");
-            b.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
-            b.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
-            b.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
+            sql.AppendLine($"SELECT ISNULL(SUM(APPAMT/ISNULL(SA.CurrencyConvRate,1)),0) SPCashPayment,SP.SPROVIDER_CODE INTO #SPCashPayment FROM SALE_H SH ");
+            sql.AppendLine($"INNER JOIN SALE_AC SA ON SA.HDATE=SH.HDATE AND SA.HNO=SH.HNO");
+            sql.AppendLine($"INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
+            sql.AppendLine($"WHERE SH.PAID=1 AND SH.PAYCARD='3' AND PAY_TYPE=SP.AccountCode");
+            sql.AppendLine(Util.FromToClause("AND", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
+            sql.AppendLine("AND ISNULL(SA.CANCEL_SNO, '0') = '0' ");
+            sql.AppendLine(@"AND SA.HDATE + SA.HNO + CONVERT(VARCHAR,SA.SNO)  NOT IN (SELECT Reciept FROM #ExList)");
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY SP.SPROVIDER_CODE");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY SP.SPROVIDER_CODE");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT ROUND(ISNULL(SUM(SA.PayAmount),0),{Util.Round}) TotalAmount, ISNULL(SUM(SPS.DeliveryCharge),0) DelCharge");
-            b.AppendLine($", ROUND(ISNULL(L.LocalPayment,0),{Util.Round}) LocalPayment,ROUND(ISNULL(O.CreditPayment,0),{Util.Round}) CreditPayment,ROUND(ISNULL(DP.DebitPayment,0),{Util.Round}) DebitPayment,ROUND(ISNULL(SCP.SPCashPayment,0),{Util.Round}) SPCashPayment");
-            b.AppendLine(", COUNT(SH.HDATE) OrdersCount,SP.SPROVIDER_CODE,SP.NAME");
-            b.AppendLine(", SUM(SPS.OrderCharge) AS SPOrdersCharge, SUM(SPS.TotalCharge) AS SPTotalCharge, SUM(SPS.CashCharge) AS SPCashCharge, SUM(SPS.CreditCharge) AS SPCreditCharge, SUM(SPS.DebitCharge) AS SPDebitCharge");
+            sql.AppendLine($"SELECT ROUND(ISNULL(SUM(SA.PayAmount),0),{Util.Round}) TotalAmount, ISNULL(SUM(SPS.DeliveryCharge),0) DelCharge");
+            sql.AppendLine($", ROUND(ISNULL(L.LocalPayment,0),{Util.Round}) LocalPayment,ROUND(ISNULL(O.CreditPayment,0),{Util.Round}) CreditPayment,ROUND(ISNULL(DP.DebitPayment,0),{Util.Round}) DebitPayment,ROUND(ISNULL(SCP.SPCashPayment,0),{Util.Round}) SPCashPayment");
+            sql.AppendLine(", COUNT(SH.HDATE) OrdersCount,SP.SPROVIDER_CODE,SP.NAME");
+            sql.AppendLine(", SUM(SPS.OrderCharge) AS SPOrdersCharge, SUM(SPS.TotalCharge) AS SPTotalCharge, SUM(SPS.CashCharge) AS SPCashCharge, SUM(SPS.CreditCharge) AS SPCreditCharge, SUM(SPS.DebitCharge) AS SPDebitCharge");
 
-            b.AppendLine("INTO #Result FROM SALE_H SH");
-            b.Append(PaidOrdersJoin());
-            b.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
-            b.AppendLine("INNER JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=SH.HDATE AND SPS.HNO=SH.HNO");
-            b.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
-            b.AppendLine("LEFT JOIN #LocalPayment L ON L.SPROVIDER_CODE=SP.SPROVIDER_CODE");
-            b.AppendLine("LEFT JOIN #CreditPayment O ON O.SPROVIDER_CODE=SP.SPROVIDER_CODE");
-            b.AppendLine("LEFT JOIN #DebitPayment DP ON DP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
-            b.AppendLine("LEFT JOIN #SPCashPayment SCP ON SCP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
-            b.AppendLine(Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
+            sql.AppendLine("INTO #Result FROM SALE_H SH");
+            sql.Append(PaidOrdersJoin());
+            sql.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=SH.SPROVIDER_CODE");
+            sql.AppendLine("INNER JOIN SALE_SERVICE_PROVIDER SPS ON SPS.HDATE=SH.HDATE AND SPS.HNO=SH.HNO");
+            sql.AppendLine("LEFT JOIN SALE_DEL DL ON DL.HDATE=SH.HDATE AND DL.HNO=SH.HNO");
+            sql.AppendLine("LEFT JOIN #LocalPayment L ON L.SPROVIDER_CODE=SP.SPROVIDER_CODE");
+            sql.AppendLine("LEFT JOIN #CreditPayment O ON O.SPROVIDER_CODE=SP.SPROVIDER_CODE");
+            sql.AppendLine("LEFT JOIN #DebitPayment DP ON DP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
+            sql.AppendLine("LEFT JOIN #SPCashPayment SCP ON SCP.SPROVIDER_CODE=SP.SPROVIDER_CODE");
+            sql.AppendLine(Util.FromToClause("WHERE", "SH.HDATE", "SH.REG_DATE", From, To, timeSelected));
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND SP.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY SP.SPROVIDER_CODE,L.LocalPayment,O.CreditPayment,DP.DebitPayment,SCP.SPCashPayment,SP.NAME");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY SP.SPROVIDER_CODE,L.LocalPayment,O.CreditPayment,DP.DebitPayment,SCP.SPCashPayment,SP.NAME");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE,R.NAME,ROUND(ISNULL(SUM(PA.APPAMT),0),{Util.Round}) Settlement,");
-            b.AppendLine($"R.SPOrdersCharge AS ProviderCharge,R.SPCashCharge AS CashPayCharge, R.SPCreditCharge AS CreditCharge, R.SPDebitCharge AS DebitCharge,R.SPCashCharge AS SPCashCharge, R.SPTotalCharge");
-            b.AppendLine("INTO #Balance FROM #Result R");
-            b.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=R.SPROVIDER_CODE");
+            sql.AppendLine($"SELECT R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE,R.NAME,ROUND(ISNULL(SUM(PA.APPAMT),0),{Util.Round}) Settlement,");
+            sql.AppendLine($"R.SPOrdersCharge AS ProviderCharge,R.SPCashCharge AS CashPayCharge, R.SPCreditCharge AS CreditCharge, R.SPDebitCharge AS DebitCharge,R.SPCashCharge AS SPCashCharge, R.SPTotalCharge");
+            sql.AppendLine("INTO #Balance FROM #Result R");
+            sql.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=R.SPROVIDER_CODE");
             if (timeSelected)
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.REG_DATE BETWEEN '{From.ToSQLDateTime()}' AND '{To.ToSQLDateTime()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                sql.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.REG_DATE BETWEEN '{From.ToSQLDateTime()}' AND '{To.ToSQLDateTime()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
             else
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                sql.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
             if (!string.IsNullOrWhiteSpace(ProviderCode))
             {
-                b.AppendLine($"AND R.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
+                sql.AppendLine($"AND R.SPROVIDER_CODE='{ProviderCode.Replace("'", "''")}'");
             }
-            b.AppendLine("GROUP BY R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE,R.NAME,");
-            b.AppendLine($"R.SPOrdersCharge,R.SPCashCharge, R.SPCreditCharge, R.SPDebitCharge,R.SPCashCharge, R.SPTotalCharge");
-            b.AppendLine();
+            sql.AppendLine("GROUP BY R.TotalAmount,R.DelCharge,R.LocalPayment,R.CreditPayment,R.DebitPayment,R.SPCashPayment,R.OrdersCount,R.SPROVIDER_CODE,R.NAME,");
+            sql.AppendLine($"R.SPOrdersCharge,R.SPCashCharge, R.SPCreditCharge, R.SPDebitCharge,R.SPCashCharge, R.SPTotalCharge");
+            sql.AppendLine();
 
-            b.AppendLine($"SELECT B.TotalAmount,B.DelCharge,B.LocalPayment,B.CreditPayment,B.DebitPayment,B.SPCashPayment,B.OrdersCount,B.SPROVIDER_CODE,B.NAME,B.Settlement,");
-            b.AppendLine($"ProviderCharge, CashPayCharge, CreditCharge, DebitCharge, SPCashCharge, SPTotalCharge,SP.[Percentage] [Percent], SP.CashPercent,SP.CreditPercent,SP.DebitPercent,SP.ChargeCollector");
-            b.AppendLine("FROM #Balance B");
-            b.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=B.SPROVIDER_CODE");
-            b.AppendLine();
+            sql.AppendLine($"SELECT B.TotalAmount,B.DelCharge,B.LocalPayment,B.CreditPayment,B.DebitPayment,B.SPCashPayment,B.OrdersCount,B.SPROVIDER_CODE,B.NAME,B.Settlement,");
+            sql.AppendLine($"ProviderCharge, CashPayCharge, CreditCharge, DebitCharge, SPCashCharge, SPTotalCharge,SP.[Percentage] [Percent], SP.CashPercent,SP.CreditPercent,SP.DebitPercent,SP.ChargeCollector");
+            sql.AppendLine("FROM #Balance B");
+            sql.AppendLine("INNER JOIN SERVICE_PROVIDER SP ON SP.SPROVIDER_CODE=B.SPROVIDER_CODE");
+            sql.AppendLine();
 
-            b.AppendLine("SELECT HDATE,PA.SPROVIDER_CODE,PA.APPAMT,ReceivedBy,BankName,BankNo,RecipientName,TranNo,TranDate,dbo.F_GETEMPNAME(REG_EMPCODE) ProcessedBy,");
-            b.AppendLine($"CASE WHEN PAY_TYPE='PY100' THEN N'{clsConfig.getmsg("1584").Replace("'", "''")}' WHEN PAY_TYPE='PY102' THEN N'{clsConfig.getmsg("1586").Replace("'", "''")}' WHEN PAY_TYPE='PY108' THEN N'{clsConfig.getmsg("6684").Replace("'", "''")}' END AS PayType");
-            b.AppendLine("FROM #Balance R");
+            sql.AppendLine("SELECT HDATE,PA.SPROVIDER_CODE,PA.APPAMT,ReceivedBy,BankName,BankNo,RecipientName,TranNo,TranDate,dbo.F_GETEMPNAME(REG_EMPCODE) ProcessedBy,");
+            sql.AppendLine($"CASE WHEN PAY_TYPE='PY100' THEN N'{clsConfig.getmsg("1584").Replace("'", "''")}' WHEN PAY_TYPE='PY102' THEN N'{clsConfig.getmsg("1586").Replace("'", "''")}' WHEN PAY_TYPE='PY108' THEN N'{clsConfig.getmsg("6684").Replace("'", "''")}' END AS PayType");
+            sql.AppendLine("FROM #Balance R");
             if (timeSelected)
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.REG_DATE BETWEEN '{From.ToSQLDateTime()}' AND '{To.ToSQLDateTime()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                sql.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.REG_DATE BETWEEN '{From.ToSQLDateTime()}' AND '{To.ToSQLDateTime()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
             else
             {
-                b.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+                sql.AppendLine($"LEFT JOIN SPROVIDER_AC PA ON (PA.RangeFrom <= '{To.ToHdateFormat()}' AND PA.RangeTo >= '{From.ToHdateFormat()}') AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             }
-            b.AppendLine("AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
+            sql.AppendLine("AND PA.SPROVIDER_CODE=R.SPROVIDER_CODE");
             DataSet ds = new DataSet();
-            ZENMETOR.Util.clsDBProcess.DBSelect(b.ToString(), ds, true, true, false);
+            ZENMETOR.Util.clsDBProcess.DBSelect(sql.ToString(), ds, true, true, false);
 
             ds.Tables[0].TableName = "Header";
             ds.Tables[1].TableName = "Details";

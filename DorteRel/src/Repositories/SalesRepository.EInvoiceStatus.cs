@@ -42,14 +42,14 @@ namespace DorteRel.Repositories
                 dic.Clear();
             }
 
-            StringBuilder str = new StringBuilder();
-            str.AppendLine("DECLARE @newhdate CHAR(8)");
-            str.AppendLine("DECLARE @newhno CHAR(4)");
-            str.AppendLine();
+            StringBuilder voidSql = new StringBuilder();
+            voidSql.AppendLine("DECLARE @newhdate CHAR(8)");
+            voidSql.AppendLine("DECLARE @newhno CHAR(4)");
+            voidSql.AppendLine();
 
             if (!isCloudReceipt)
             {
-                str.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) Models.Enum.VoucherStatusEnum.CancelledOnVoid}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
+                voidSql.AppendLine($"UPDATE SALE_VOUCHER SET [State]='{(int) Models.Enum.VoucherStatusEnum.CancelledOnVoid}' WHERE HDATE='{hdate}' AND HNO='{hno}'");
             }
             else
             {
@@ -68,15 +68,15 @@ namespace DorteRel.Repositories
             {
                 CouponRepository.ReturnCoupon(coupon);
             }
-            str.AppendLine(RunRecallSaleProc(hdate, hno, RecallProcessType.Void, "1", employeeCode, posId, cashBox));
+            voidSql.AppendLine(RunRecallSaleProc(hdate, hno, RecallProcessType.Void, "1", employeeCode, posId, cashBox));
 
             foreach (DataRow dr in tablePayTypes.Rows)
             {
-                str.AppendLine($"UPDATE CREDIT SET US_AMT=US_AMT-{clsUtil.str2float(dr["AMOUNT"], false)} WHERE CREDIT_NO = '{dr["IDSTR"].ToString()}'");
+                voidSql.AppendLine($"UPDATE CREDIT SET US_AMT=US_AMT-{clsUtil.str2float(dr["AMOUNT"], false)} WHERE CREDIT_NO = '{dr["IDSTR"].ToString()}'");
             }
 
-            str.AppendLine("SELECT @newhdate=LEFT(REFUND_LINK,8),@newhno=RIGHT(REFUND_LINK,4) FROM SALE_H");
-            str.AppendLine($"WHERE HDATE='{hdate}' AND HNO='{hno}'");
+            voidSql.AppendLine("SELECT @newhdate=LEFT(REFUND_LINK,8),@newhno=RIGHT(REFUND_LINK,4) FROM SALE_H");
+            voidSql.AppendLine($"WHERE HDATE='{hdate}' AND HNO='{hno}'");
 
             string creditNo = clsDBProcess.DBSelect($"SELECT CREDIT_NO FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true);
             double refundAmt = clsUtil.str2float(clsDBProcess.DBSelect($"SELECT AMT FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true), false);
@@ -96,27 +96,27 @@ namespace DorteRel.Repositories
 
             if (!string.IsNullOrWhiteSpace(creditNo))
             {
-                str.AppendLine($"UPDATE CREDIT SET STATE = '{(refundAmt == 0 ? "5" : "2")}' , IS_AMT = IS_AMT - {refundAmt}, PAY_AMT = PAY_AMT - {refundAmt} WHERE CREDIT_NO = '{creditNo}'");
-                str.AppendLine("DECLARE @creditsno INT");
-                str.AppendLine($"SELECT @creditsno = MAX(SNO) FROM CREDIT_LOG WHERE CREDIT_NO = '{creditNo}'");
-                str.AppendLine();
-                str.AppendLine("INSERT INTO CREDIT_LOG (CREDIT_FIX, CREDIT_NO, SNO, SALE_TYPE, AMT, RAMT, SALE_ID, PRE_STATE, REG_EMPCODE, REG_DATE)");
-                str.AppendLine($"SELECT CREDIT_FIX, CREDIT_NO, @creditsno + 1, SALE_TYPE, {refundAmt} * (-1) , RAMT - {refundAmt}, @newhdate + @newhno, '1', REG_EMPCODE, GETDATE()");
-                str.AppendLine("FROM CREDIT_LOG");
-                str.AppendLine($"WHERE CREDIT_NO = '{creditNo}' and SNO = @creditsno");
-                str.AppendLine();
+                voidSql.AppendLine($"UPDATE CREDIT SET STATE = '{(refundAmt == 0 ? "5" : "2")}' , IS_AMT = IS_AMT - {refundAmt}, PAY_AMT = PAY_AMT - {refundAmt} WHERE CREDIT_NO = '{creditNo}'");
+                voidSql.AppendLine("DECLARE @creditsno INT");
+                voidSql.AppendLine($"SELECT @creditsno = MAX(SNO) FROM CREDIT_LOG WHERE CREDIT_NO = '{creditNo}'");
+                voidSql.AppendLine();
+                voidSql.AppendLine("INSERT INTO CREDIT_LOG (CREDIT_FIX, CREDIT_NO, SNO, SALE_TYPE, AMT, RAMT, SALE_ID, PRE_STATE, REG_EMPCODE, REG_DATE)");
+                voidSql.AppendLine($"SELECT CREDIT_FIX, CREDIT_NO, @creditsno + 1, SALE_TYPE, {refundAmt} * (-1) , RAMT - {refundAmt}, @newhdate + @newhno, '1', REG_EMPCODE, GETDATE()");
+                voidSql.AppendLine("FROM CREDIT_LOG");
+                voidSql.AppendLine($"WHERE CREDIT_NO = '{creditNo}' and SNO = @creditsno");
+                voidSql.AppendLine();
             }
 
-            str.AppendLine("EXEC PROC_SAH_PROCESS @newhdate,@newhno");
-            str.AppendLine("SELECT @newhdate,@newhno ");
-            str.AppendLine();
-            str.AppendLine("INSERT INTO REASON_H (HDATE_LINK, HTYPE, NOTE)");
-            str.AppendLine("VALUES(@newhdate+@newhno, 'V', " + Helper.Util.GetValueOrNULL(reason, true) + ")");
-            str.AppendLine();
+            voidSql.AppendLine("EXEC PROC_SAH_PROCESS @newhdate,@newhno");
+            voidSql.AppendLine("SELECT @newhdate,@newhno ");
+            voidSql.AppendLine();
+            voidSql.AppendLine("INSERT INTO REASON_H (HDATE_LINK, HTYPE, NOTE)");
+            voidSql.AppendLine("VALUES(@newhdate+@newhno, 'V', " + Helper.Util.GetValueOrNULL(reason, true) + ")");
+            voidSql.AppendLine();
 
             Initializer.CommonucationCenter?.NotifyServer.SendNotify(Common.POPsManagemntNotificationType.CancelledOrder, "1", check, saleAmt.ToString(Helper.Util.GetPriceFormat(true)));
             DataTable dtOutParams = new DataTable();
-            if (clsDBProcess.DBSelect(str.ToString(), dtOutParams, true, true) == 0)
+            if (clsDBProcess.DBSelect(voidSql.ToString(), dtOutParams, true, true) == 0)
             {
                 // STEP 3 : GET OUT PARAM, HDATE + HNO OF VOID TRANSACTION
                 var newhdate = dtOutParams.Rows[0][0].ToString();
@@ -124,9 +124,9 @@ namespace DorteRel.Repositories
                 SendInvoiceToAccountingSoftware(newhdate, newhno,
                     Models.IntegrationAccSystem.SettingsModels.BaseConfigSettings.WorkFlow_InvoicesConfiguration.InvoiceEvents.Void);
 
-                str.Clear();
+                voidSql.Clear();
                 // DELETE PAGER WAITING
-                str.AppendLine("DELETE PAGER WHERE LINK_NO = '" + hdate + hno + "'");
+                voidSql.AppendLine("DELETE PAGER WHERE LINK_NO = '" + hdate + hno + "'");
 
                 // PRINT RECEIPT
                 if (!Helper.Util.IsSDCEnabled())
@@ -185,11 +185,11 @@ namespace DorteRel.Repositories
         {
             string closeTime = clsConfig.codevals("CF110", 2);
             closeTime = closeTime.Substring(0, 2) + ":" + closeTime.Substring(2, 2);
-            var str = new StringBuilder();
+            var sql = new StringBuilder();
             // STEP 1 && STEP 3 : RUN RECALL PROCEDURE convert sales header to pos hold
-            str.AppendLine($"EXEC PROC_SALE_RECALL @OLDHDATE='{hdate}', @OLDHNO='{hno}', @RTYPE='{(int) processType}', @CASHBOX='{cashbox}', @POSID='{posId}', @REGEMP='{employeeCode}', @CLOSETIME='{closeTime}'");
-            str.AppendLine();
-            return str.ToString();
+            sql.AppendLine($"EXEC PROC_SALE_RECALL @OLDHDATE='{hdate}', @OLDHNO='{hno}', @RTYPE='{(int) processType}', @CASHBOX='{cashbox}', @POSID='{posId}', @REGEMP='{employeeCode}', @CLOSETIME='{closeTime}'");
+            sql.AppendLine();
+            return sql.ToString();
         }
 
         public static DataTable GetGroupDiscount(string hdate_from, string hdate_to)

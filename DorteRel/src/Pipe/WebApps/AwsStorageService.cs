@@ -126,9 +126,9 @@ namespace DorteRel.Pipe.WebApps
                 Prefix = sourceFolder,
                 Delimiter = "/"
             });
-            foreach (var obj in res.S3Objects)
+            foreach (var s3Object in res.S3Objects)
             {
-                var parts = obj.Key.Split('/');
+                var parts = s3Object.Key.Split('/');
                 // Keys without a "/" are skipped, as are names without a dot below, so folder
                 // markers are never copied.
                 if (parts.Length > 1)
@@ -138,7 +138,7 @@ namespace DorteRel.Pipe.WebApps
                     {
                         var reqObj = new CopyObjectRequest();
                         reqObj.SourceBucket = BucketName;
-                        reqObj.SourceKey = obj.Key;
+                        reqObj.SourceKey = s3Object.Key;
                         reqObj.DestinationBucket = BucketName;
                         reqObj.DestinationKey = targetFolder + fileName;
                         await _awsS3Client.CopyObjectAsync(reqObj, cancellationToken);

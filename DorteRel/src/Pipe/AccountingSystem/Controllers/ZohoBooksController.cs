@@ -141,16 +141,16 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers {
 			HttpClientHandler handler = new HttpClientHandler();
 			handler.CookieContainer = zohoRequest.Cookies;
 			using (HttpClient client = new HttpClient(handler)) {
-				StringBuilder str = new StringBuilder();
-				str.Append("https://accounts.zoho.com/oauth/v2/token");
+				StringBuilder url = new StringBuilder();
+				url.Append("https://accounts.zoho.com/oauth/v2/token");
 				// The same token endpoint serves both grants; the flag picks whether the value is
 				// sent as a refresh token or as an authorization code.
-				str.Append("?" + (isCodeRefreshToken ? "refresh_token" : "code") + "=" + code);
-				str.Append("&client_id=" + clientId);
-				str.Append("&client_secret=" + clientSecret);
-				str.Append("&redirect_uri=" + clientRedirect);
-				str.Append("&grant_type=" + (isCodeRefreshToken ? "refresh_token" : "authorization_code"));
-				HttpResponseMessage responseMessage = client.PostAsync(str.ToString(), null).Result;
+				url.Append("?" + (isCodeRefreshToken ? "refresh_token" : "code") + "=" + code);
+				url.Append("&client_id=" + clientId);
+				url.Append("&client_secret=" + clientSecret);
+				url.Append("&redirect_uri=" + clientRedirect);
+				url.Append("&grant_type=" + (isCodeRefreshToken ? "refresh_token" : "authorization_code"));
+				HttpResponseMessage responseMessage = client.PostAsync(url.ToString(), null).Result;
 				responseMessage.EnsureSuccessStatusCode();
 				return Newtonsoft.Json.JsonConvert.DeserializeObject<Models.OAuth>(responseMessage.Content.ReadAsStringAsync().Result);
 			}

@@ -121,14 +121,14 @@ namespace Welnetec
 
         public async Task<Response> CreateOrderEndpointWebhook(string urlEndpoint)
         {
-            var b = new {url = urlEndpoint};
-            return await Send<Response>(HttpMethod.Post, "/webhooks/welnetec_create_endpoint", Serialize.ToJson(b));
+            var body = new {url = urlEndpoint};
+            return await Send<Response>(HttpMethod.Post, "/webhooks/welnetec_create_endpoint", Serialize.ToJson(body));
         }
 
         public async Task<Response> UpdateOrderEndpointWebhook(string urlEndpoint)
         {
-            var b = new {url = urlEndpoint};
-            return await Send<Response>(HttpMethod.Post, "/webhooks/order_update_endpoint", Serialize.ToJson(b));
+            var body = new {url = urlEndpoint};
+            return await Send<Response>(HttpMethod.Post, "/webhooks/order_update_endpoint", Serialize.ToJson(body));
         }
 
         public async Task<Response> UpdateOrderStatusEndpointWebhook(OrderStatus status)

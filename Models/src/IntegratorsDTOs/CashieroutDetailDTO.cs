@@ -168,12 +168,12 @@ namespace Models.IntegratorsDTOs
         /// <summary>
         /// Takes the first decimal found in the text, with its sign and any comma thousands
         /// separators, read in the invariant culture. For example, "SAR 12.50" gives 12.5,
-        /// "-3" gives -3 and "1,200.00" gives 1200. A null str makes Regex.Match throw.
+        /// "-3" gives -3 and "1,200.00" gives 1200. A null value makes Regex.Match throw.
         /// </summary>
-        private double getAmount(string str)
+        private double getAmount(string value)
         {
             var pattern = "-?[0-9]+(?:,[0-9]{3}(?![0-9]))*(?:\\.[0-9]+)?";
-            var match = Regex.Match(str, pattern);
+            var match = Regex.Match(value, pattern);
             if (match.Success)
                 return double.Parse(match.Value.Replace(",", ""), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
 
@@ -183,10 +183,10 @@ namespace Models.IntegratorsDTOs
         /// Takes the first run of digits, so "4.0" gives 4. More than ten digits overflows Int32,
         /// and Convert.ToInt32 throws.
         /// </summary>
-        private int getCount(string str)
+        private int getCount(string value)
         {
             var pattern = "[0-9]+";
-            var match = Regex.Match(str, pattern);
+            var match = Regex.Match(value, pattern);
             if (match.Success)
                 return Convert.ToInt32(match.Value);
 

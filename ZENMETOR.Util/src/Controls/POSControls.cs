@@ -67,10 +67,10 @@ namespace ZENMETOR.Util
         {
             if (!Searchable)
                 return;
-            string text = searchControl.Text.Trim();
+            string search = searchControl.Text.Trim();
             this.SuspendLayout();
             foreach (Control control in this.Controls)
-                control.Visible = text == "" || control.Text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                control.Visible = search == "" || control.Text.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
             this.ResumeLayout();
         }
 

@@ -45,13 +45,13 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>True when the text can be returned: any text for "Text", else an e-mail address.</summary>
-        private bool IsValid(string text)
+        private bool IsValid(string email)
         {
             if (isText)
                 return true;
             try
             {
-                return text != "" && new System.Net.Mail.MailAddress(text).Address == text;
+                return email != "" && new System.Net.Mail.MailAddress(email).Address == email;
             }
             catch (FormatException)
             {
@@ -61,14 +61,14 @@ namespace ZENMETOR.Util
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string text = this.txtInput.Text.Trim();
-            if (!IsValid(text))
+            string email = this.txtInput.Text.Trim();
+            if (!IsValid(email))
             {
                 this.txtInput.SelectAll();
                 this.txtInput.Focus();
                 return;
             }
-            InputText = text;
+            InputText = email;
             this.DialogResult = DialogResult.OK;
         }
     }

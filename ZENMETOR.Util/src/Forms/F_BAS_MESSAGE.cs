@@ -155,8 +155,8 @@ namespace ZENMETOR.Util
         // A message missing from the language table shows its id.
         private static string Caption(string id)
         {
-            string text = clsConfig.getmsg(id);
-            return string.IsNullOrEmpty(text) ? id : text;
+            string caption = clsConfig.getmsg(id);
+            return string.IsNullOrEmpty(caption) ? id : caption;
         }
 
         private void SetFont(float fontSize, Color fontColor)

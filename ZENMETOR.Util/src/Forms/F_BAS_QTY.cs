@@ -207,14 +207,14 @@ namespace ZENMETOR.Util
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string text = txtValue.Text;
-            if (!IsValid(text))
+            string input = txtValue.Text;
+            if (!IsValid(input))
             {
                 txtValue.SelectAll();
                 txtValue.Focus();
                 return;
             }
-            Result = text.Trim();
+            Result = input.Trim();
             this.DialogResult = IsCard ? DialogResult.Ignore : DialogResult.OK;
         }
     }

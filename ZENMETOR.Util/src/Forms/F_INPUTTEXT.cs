@@ -66,12 +66,12 @@ namespace ZENMETOR.Util
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string text = this.txtInput.Text;
+            string input = this.txtInput.Text;
             if (omitNewLine)
-                text = text.Replace("\r", "").Replace("\n", " ");
+                input = input.Replace("\r", "").Replace("\n", " ");
             if (omitComma)
-                text = text.Replace(",", "");
-            RES = text;
+                input = input.Replace(",", "");
+            RES = input;
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -75,14 +75,14 @@ namespace ZENMETOR.Util
                 this.txtInput.Focus();
                 return;
             }
-            string text = this.txtInput.Text;
-            if (validate != null && !validate(text))
+            string input = this.txtInput.Text;
+            if (validate != null && !validate(input))
             {
                 this.txtInput.SelectAll();
                 this.txtInput.Focus();
                 return;
             }
-            Result = text;
+            Result = input;
             this.DialogResult = DialogResult.OK;
         }
     }

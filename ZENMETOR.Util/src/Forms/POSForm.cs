@@ -52,9 +52,9 @@ namespace ZENMETOR.Util
                     : control.Tag is string tag && int.TryParse(tag, out _) ? tag : null;
                 if (!string.IsNullOrEmpty(id))
                 {
-                    string text = clsConfig.getmsg(id);
-                    if (!string.IsNullOrEmpty(text))
-                        control.Text = text;
+                    string caption = clsConfig.getmsg(id);
+                    if (!string.IsNullOrEmpty(caption))
+                        control.Text = caption;
                 }
                 // A combo box tagged "id|id|..." lists those messages in that order (screens read
                 // the chosen position, e.g. F_OPER_EMPSCHEDULE's weekday, F_SET_TAX_N's tax modes).

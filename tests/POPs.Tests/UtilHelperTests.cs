@@ -27,6 +27,9 @@ namespace POPs.Tests
         [Fact]
         public void A_single_No_in_the_import_conflict_dialog_asks_again_and_All_does_not()
         {
+            // Messages left queued by an earlier test's dialogs are handled first, so that none
+            // of them ends this test's dialog before a button is pressed.
+            Application.DoEvents();
             var conflicts = new ConflictManager();
             using (Press("btn1"))
                 Assert.Equal(Models.Enum.ConflictOptionsEnum.Skip, conflicts.ShowConflictMessage("Coupon 1 exists"));

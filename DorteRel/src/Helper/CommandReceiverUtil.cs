@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using C1.C1Zip;
@@ -196,6 +197,8 @@ namespace DorteRel.Helper
 
             try
             {
+                if (!IsSafeSetClause(parameter))
+                    return false;
                 clsDBProcess.DBExec("update ITEM set " + parameter + " where ITEM_CODE='" + EscapeSql(itemCode) + "'", true, false);
                 return true;
             }
@@ -2397,6 +2400,18 @@ namespace DorteRel.Helper
         private static string EscapeSql(string value)
         {
             return value?.Replace("'", "''");
+        }
+
+        private static bool IsSafeSetClause(string parameter)
+        {
+            if (string.IsNullOrWhiteSpace(parameter))
+                return false;
+            foreach (var part in parameter.Split(','))
+            {
+                if (!Regex.IsMatch(part, @"^\s*\[?[A-Za-z_][A-Za-z0-9_]*\]?\s*=\s*(N?'[^']*'|-?\d+(\.\d+)?|NULL)\s*$", RegexOptions.IgnoreCase))
+                    return false;
+            }
+            return true;
         }
 
         private static string MaskCardNumber(string cardNumber)

@@ -67,6 +67,10 @@ namespace POPs.OPERATING.Settings
                     var btn = (from m in tbPanel_modItem.Controls.OfType<PMenuButton>()
                                where m.Name.Contains("poschkButton") && m.TempChecked
                                select m).FirstOrDefault();
+                    if (btn == null || btn.Tag == null)
+                    {
+                        return;
+                    }
                     var ModInfo = (MODIFIERITEMINFO)btn.Tag;
 
                     // The current item button is captured before the update so the same item can

@@ -28,7 +28,7 @@ namespace DorteRel.Converters
 
             #region SALE_H
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("SELECT * FROM SALE_H WHERE " + whereClause);
+            sb.AppendLine("SELECT * FROM SALE_H" + (string.IsNullOrWhiteSpace(whereClause) ? "" : " WHERE " + whereClause));
             DataTable dtSales = new DataTable();
 
             ZENMETOR.Util.clsDBProcess.DBSelect(sb.ToString(), dtSales, true, true);

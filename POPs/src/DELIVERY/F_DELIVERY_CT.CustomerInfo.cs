@@ -668,8 +668,8 @@ namespace POPs.DELIVERY
                         if (frm.DialogResult == DialogResult.OK)
                         {
                             // With an empty phone box, only the box is filled and no lookup runs.
-                            // Otherwise the lookup uses MemPhone even when that is empty and only
-                            // the mobile is set.
+                            // Otherwise the lookup uses MemPhone, or MemMobile when MemPhone is
+                            // empty.
                             if (txtPhoneNumber.Text.Trim() == string.Empty)
                             {
                                 if (frm.MemberInfo.MemPhone == "")
@@ -683,7 +683,7 @@ namespace POPs.DELIVERY
                             }
                             else
                             {
-                                FindCustomerInfo(frm.MemberInfo.MemPhone);
+                                FindCustomerInfo(frm.MemberInfo.MemPhone == "" ? frm.MemberInfo.MemMobile : frm.MemberInfo.MemPhone);
                             }
 
                             _sender.LanguageID = "6137";

@@ -294,9 +294,8 @@ namespace POPs.OPERATING.Codes
                     if (form.ShowDialog() == DialogResult.OK)
                     {
                         // btnSave_MouseClick closes the form itself on success. If validation or
-                        // the write fails, the Close call that follows closes the form anyway.
+                        // the write fails, the form stays open so the user can retry.
                         this.btnSave_MouseClick(null, null);
-                        Close();
                         return;
                     }
 

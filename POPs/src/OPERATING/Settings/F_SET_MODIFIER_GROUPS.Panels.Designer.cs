@@ -408,6 +408,21 @@ namespace POPs.OPERATING.Settings
             this.pnlGroupCopy.ResumeLayout(false);
             this.pnlGroupCopy.PerformLayout();
             this.posPanel1.ResumeLayout(false);
+            // The add-type buttons were laid out in the lost designer part: they are named and put in
+            // their panel, where the add-type code looks up btnADDTYPE0 to btnADDTYPE7 by name.
+            this.btnADDTYPE3.Name = "btnADDTYPE3";
+            this.btnADDTYPE4.Name = "btnADDTYPE4";
+            this.btnADDTYPE5.Name = "btnADDTYPE5";
+            this.btnADDTYPE6.Name = "btnADDTYPE6";
+            this.btnADDTYPE7.Name = "btnADDTYPE7";
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE0);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE1);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE2);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE3);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE4);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE5);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE6);
+            this.tbPanel_AddTYPE.Controls.Add(this.btnADDTYPE7);
             this.tbPanel_AddTYPE.ResumeLayout(false);
             this.tbPanel_modItem.ResumeLayout(false);
             this.rdoModifiersGroups.ResumeLayout(false);

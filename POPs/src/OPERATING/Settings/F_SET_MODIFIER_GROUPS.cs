@@ -138,8 +138,8 @@ namespace POPs.OPERATING.Settings
 
         private void F_SET_MODIFIER_ALL_Shown(object sender, EventArgs e)
         {
-            // Loads on a worker task so the form can paint before the data arrives.
-            Task.Run(() => ShowData());
+            // Loads the data once the form has been shown.
+            ShowData();
         }
 
         private bool ShowData()
@@ -352,12 +352,12 @@ namespace POPs.OPERATING.Settings
         #region PAGING
 
         /// <summary>
-        /// The page number is matched against LOCZ and the slot against LOCY. The work runs on a
-        /// worker task, and every control change is sent to the UI thread through Invoke.
+        /// The page number is matched against LOCZ and the slot against LOCY. The work, including
+        /// every control change, runs on the UI thread through Invoke.
         /// </summary>
         private void fn_dismenugrp(int _menugrppage)
         {
-            Task.Run(() =>
+            Invoke(new Action(() =>
             {
                 ClearMODGRP();
                 clearmodifier();
@@ -380,14 +380,6 @@ namespace POPs.OPERATING.Settings
                                     // LOCY is parsed as an int so that "03" maps to rdoGroup3. It
                                     // must be 0 to 9, or no button is found.
                                     PBImgRadioButton btn = (PBImgRadioButton)this.rdoModifiersGroups.Controls["rdoGroup" + int.Parse(curow["LOCY"].ToString()).ToString()];
-
-                                    // Checks again the slot index that was checked before the page
-                                    // was redrawn, and loads its details.
-                                    if (curow["LOCY"].ToString() == GetCheckedGroupIndex().ToString())
-                                    {
-                                        btn.Checked = true;
-                                        btnModGrp1_Click(btn, null);
-                                    }
 
                                     btn.Text = curow["NAME"].ToString();
 
@@ -413,6 +405,14 @@ namespace POPs.OPERATING.Settings
                                     cuinfo.isSyncable = curow["IsSyncable"]?.ToString() == ("1");
                                     cuinfo.showInWelnetecIntegration = curow["ShowInWelnetecIntegration"]?.ToString() == ("1");
                                     btn.Tag = cuinfo;
+
+                                    // Checks again the slot index that was checked before the page
+                                    // was redrawn, and loads its details.
+                                    if (curow["LOCY"].ToString() == GetCheckedGroupIndex().ToString())
+                                    {
+                                        btn.Checked = true;
+                                        btnModGrp1_Click(btn, null);
+                                    }
                                     this.Refresh();
                                 }));
                             }
@@ -426,7 +426,7 @@ namespace POPs.OPERATING.Settings
 
                     this.Dispose();
                 }
-            });
+            }));
         }
 
         private void ClearMODGRP()

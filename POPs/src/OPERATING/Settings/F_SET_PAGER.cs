@@ -221,15 +221,14 @@ namespace POPs.OPERATING.Settings
             }
 
             string current;
-            // This reads the row loaded at startup, not m_UpdateSerialPortSetting, so it throws if
-            // POSUNIT had no 'G00' row for this POS.
-            if (m_dataTable.Rows[0]["PORTPROPERTY"].ToString() == null || m_dataTable.Rows[0]["PORTPROPERTY"].ToString() == "")
+            // This reads m_UpdateSerialPortSetting, which holds the last loaded or saved settings.
+            if (m_UpdateSerialPortSetting == null || m_UpdateSerialPortSetting == "")
             {
                 current = m_defaultSerialPortSetting;
             }
             else
             {
-                current = m_dataTable.Rows[0]["PORTPROPERTY"].ToString();
+                current = m_UpdateSerialPortSetting;
             }
             var currentPortProperty = current.Split(',');
 
@@ -260,8 +259,8 @@ namespace POPs.OPERATING.Settings
                 {
                     portPr = portProperyForm.GetPortProperty();
                     // The unit type comes from the loaded row, which is always 'G00' given the
-                    // load query.
-                    UpdatePortProperty(portPr, m_dataTable.Rows[0]["UNITTYPE"].ToString());
+                    // load query, or is 'G00' when no row was loaded.
+                    UpdatePortProperty(portPr, m_dataTable.Rows.Count > 0 ? m_dataTable.Rows[0]["UNITTYPE"].ToString() : "G00");
                 }
             }
         }

@@ -125,11 +125,10 @@ namespace EygptEInvoice.EgyptModels.GetReceiptModels
             [JsonProperty("extraReceiptDiscount")]
             public Discount[] extraReceiptDiscount { get; set; }
             /// <summary>
-            /// This maps a single object, so only one tax type and amount is held at the receipt
-            /// level.
+            /// The service sends one entry per tax type, and every one is held.
             /// </summary>
             [JsonProperty("taxTotals")]
-            public TaxTotals taxTotals { get; set; }
+            public TaxTotals[] taxTotals { get; set; }
             [JsonProperty("contractor")]
             public Contractor contractor { get; set; }
             [JsonProperty("beneficiary")]

@@ -91,6 +91,16 @@ namespace DorteRel.Tests
             Assert.Equal(batch.Count(c => c == '('), batch.Count(c => c == ')'));
         }
 
+        // All sales without a filter (the business API's sale list): no bare WHERE.
+        [Fact]
+        public void Loading_all_sales_without_a_filter_sends_no_bare_where()
+        {
+            string sql = Sent(() => SalesRepository.GetAllSales());
+
+            Assert.Contains("FROM SALE_H", sql);
+            Assert.DoesNotMatch(@"WHERE\s*(\r?\n|$)", sql);
+        }
+
         // The complimentary items report with an item name typed in (F_REP_COMPLIMENTARY_ITEMS_N).
         [Fact]
         public void Complimentary_items_report_fills_the_table_it_reads_and_filters_inside_the_statement()

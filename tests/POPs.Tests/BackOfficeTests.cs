@@ -412,6 +412,22 @@ namespace POPs.Tests
         }
 
         [Fact]
+        public void Email_server_closed_with_save_while_a_field_is_missing_stays_open()
+        {
+            // Every message is confirmed: the close prompt with Save, then the "fill all fields" one.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var email = new F_CODE_EMAILSERVER())
+            {
+                // No row comes back from the database, so the form opens empty; only the server is typed.
+                Invoke(email, "F_CODE_EMAILSERVER_Load", email, EventArgs.Empty);
+                ((Control)DailyWorkTests.Get(email, "tbServer")).Text = "smtp.local";
+
+                Invoke(email, "btnClose_Click", email, EventArgs.Empty);
+                Assert.False(email.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void Deliverect_settings_show_a_stored_whole_hour_as_its_hours_and_zero_minutes()
         {
             // FILED1 to FILED6 of CF 183, the auto-finalize time 3600 s as saving 1 h 0 min stores it.

@@ -46,6 +46,16 @@ namespace POPs.CustomCtrl
                 // Layout is suspended so adding many labels triggers one layout pass, and the
                 // finally block resumes it even if a row fails to parse.
                 SuspendLayout();
+                foreach (Control old in pnlPayments.Controls.Cast<Control>().Where(c => c != lblType0).ToArray())
+                {
+                    Font oldFont = old.Font;
+                    bool ownFont = !ReferenceEquals(oldFont, pnlPayments.Font);
+                    old.Dispose();
+                    if (ownFont)
+                    {
+                        oldFont.Dispose();
+                    }
+                }
                 pnlPayments.Controls.Clear();
                 pnlPayments.RowCount = 0;
                 pnlPayments.RowStyles.Clear();

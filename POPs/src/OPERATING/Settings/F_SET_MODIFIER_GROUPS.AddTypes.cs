@@ -384,6 +384,7 @@ namespace POPs.OPERATING.Settings
             MODEHINFO ModHinfo = (MODEHINFO)rdo.Tag;
 
             PMenuButton ItemBtn = tbPanel_modItem.Controls.OfType<PMenuButton>().Where(m => m.Name.Contains("poschkButton") && m.TempChecked == true).FirstOrDefault();
+            if (ItemBtn == null) { return; }
 
             MODIFIERITEMINFO ModIinfo = new MODIFIERITEMINFO();
 

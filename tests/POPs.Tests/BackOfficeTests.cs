@@ -470,6 +470,28 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void Modifier_groups_page_redraw_shows_the_checked_slot_as_its_existing_group()
+        {
+            // Page 0's groups as the modifier query gives them, one in slot 3.
+            var groups = new DataTable();
+            foreach (string column in new[] { "MODIFIER_HCODE", "NAME", "NAME2", "Alias", "SORT_NO", "IsSyncable", "ShowInWelnetecIntegration", "HIDE", "LOCY", "LOCZ" }) groups.Columns.Add(column);
+            groups.Rows.Add("1003", "Sauces", "", "", "1", "1", "1", "0", "3", "0");
+
+            using (DismissMessages())
+            using (var form = new F_SET_MODIFIER_GROUPS())
+            {
+                IntPtr handle = form.Handle;
+                DailyWorkTests.Set(form, "dtModGroup", groups);
+                ((RadioButton)DailyWorkTests.Get(form, "rdoGroup3")).Checked = true;
+
+                // What a save or a page change runs to redraw the page with slot 3 still checked.
+                Invoke(form, "fn_dismenugrp", 0);
+                Assert.Equal("Sauces", ((Control)DailyWorkTests.Get(form, "txtModifierGroup")).Text);
+                Assert.False((bool)DailyWorkTests.Get(form, "IsNew"));
+            }
+        }
+
         /// <summary>Runs work with the BAS_D settings bas, then puts the earlier ones back.</summary>
         internal static void WithSettings(DataTable bas, Action work)
         {

@@ -492,6 +492,27 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void Modifier_item_save_with_no_item_picked_saves_nothing()
+        {
+            var groups = new DataTable();
+            foreach (string column in new[] { "MODIFIER_HCODE", "NAME", "NAME2", "Alias", "SORT_NO", "IsSyncable", "ShowInWelnetecIntegration", "HIDE", "LOCY", "LOCZ" }) groups.Columns.Add(column);
+            groups.Rows.Add("1003", "Sauces", "", "", "1", "1", "1", "0", "0", "0");
+
+            using (DismissMessages())
+            using (var form = new F_SET_MODIFIER_GROUPS())
+            {
+                // The group is picked, then the item panel is opened without picking an item.
+                IntPtr handle = form.Handle;
+                DailyWorkTests.Set(form, "dtModGroup", groups);
+                Invoke(form, "fn_dismenugrp", 0);
+                Invoke(form, "HideOtherPanels", DailyWorkTests.Get(form, "pnlModifierItem"));
+
+                string log = ErrorLogOf(() => Invoke(form, "btnSave_Click", form, EventArgs.Empty));
+                Assert.DoesNotContain("MODIFIER", log);
+            }
+        }
+
         /// <summary>Runs work with the BAS_D settings bas, then puts the earlier ones back.</summary>
         internal static void WithSettings(DataTable bas, Action work)
         {

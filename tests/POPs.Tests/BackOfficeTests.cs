@@ -747,6 +747,34 @@ namespace POPs.Tests
         }
 
         [Fact]
+        public void Pager_port_settings_open_on_the_defaults_when_the_POS_has_no_pager_row()
+        {
+            var ports = new DataTable();
+            ports.Columns.Add("BASD_CODE");
+            ports.Columns.Add("NAME");
+            ports.Rows.Add("", "Not Set");
+            ports.Rows.Add("1", "COM1");
+
+            int baudRate = 0;
+            // The port settings dialog is read and cancelled.
+            using (WhileShown<F_SET_PORTPROPERTY>(d => { baudRate = d.GetPortProperty().baudRate; d.DialogResult = DialogResult.Cancel; }))
+            using (DismissMessages())
+            using (var pager = new F_SET_PAGER())
+            {
+                // The screen found no 'G00' row for this POS; COM1 is picked from the port list.
+                IntPtr handle = pager.Handle;
+                var port = (ComboBox)DailyWorkTests.Get(pager, "cmbPagerPort");
+                port.DataSource = ports;
+                port.ValueMember = "NAME";
+                port.DisplayMember = "NAME";
+                port.SelectedIndex = 1;
+
+                Invoke(pager, "btnMSR_SetPort_MouseClick", pager, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(9600, baudRate);
+            }
+        }
+
+        [Fact]
         public void Submenu_removing_the_only_item_of_a_level_moves_the_levels_above_it_down()
         {
             F_SET_SUBMENU submenu = null;

@@ -536,7 +536,7 @@ namespace POPs.Tests
             {
                 try
                 {
-                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 1);
+                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
                     work();
                 }
                 finally

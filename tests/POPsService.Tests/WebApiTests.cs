@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -7,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Web.Http;
+using System.Web.Http.Owin;
 using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Owin.Hosting;
@@ -30,10 +32,23 @@ namespace POPsService.Tests
 		{
 			public HttpMessageHandler Server;
 
+			public IDictionary<string, object> Properties { get; } = new Dictionary<string, object>();
+
+			// UseWebApi hands the middleware type and its options, whose MessageHandler is Web API's HttpServer.
 			public IAppBuilder Use(object middleware, params object[] args)
 			{
-				Server = (HttpMessageHandler)middleware;
+				Server = ((HttpMessageHandlerOptions)args[0]).MessageHandler;
 				return this;
+			}
+
+			public object Build(Type returnType)
+			{
+				throw new NotSupportedException();
+			}
+
+			public IAppBuilder New()
+			{
+				throw new NotSupportedException();
 			}
 		}
 

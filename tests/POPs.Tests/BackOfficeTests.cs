@@ -470,13 +470,19 @@ namespace POPs.Tests
             }
         }
 
+        /// <summary>Page 0's groups as the modifier query gives them: one group, in the given slot.</summary>
+        private static DataTable ModifierGroupOnPage0(int slot)
+        {
+            var groups = new DataTable();
+            foreach (string column in new[] { "MODIFIER_HCODE", "NAME", "NAME2", "Alias", "SORT_NO", "IsSyncable", "ShowInWelnetecIntegration", "HIDE", "LOCY", "LOCZ" }) groups.Columns.Add(column);
+            groups.Rows.Add("1003", "Sauces", "", "", "1", "1", "1", "0", slot.ToString(), "0");
+            return groups;
+        }
+
         [Fact]
         public void Modifier_groups_page_redraw_shows_the_checked_slot_as_its_existing_group()
         {
-            // Page 0's groups as the modifier query gives them, one in slot 3.
-            var groups = new DataTable();
-            foreach (string column in new[] { "MODIFIER_HCODE", "NAME", "NAME2", "Alias", "SORT_NO", "IsSyncable", "ShowInWelnetecIntegration", "HIDE", "LOCY", "LOCZ" }) groups.Columns.Add(column);
-            groups.Rows.Add("1003", "Sauces", "", "", "1", "1", "1", "0", "3", "0");
+            var groups = ModifierGroupOnPage0(3);
 
             using (DismissMessages())
             using (var form = new F_SET_MODIFIER_GROUPS())
@@ -495,9 +501,7 @@ namespace POPs.Tests
         [Fact]
         public void Modifier_item_save_with_no_item_picked_saves_nothing()
         {
-            var groups = new DataTable();
-            foreach (string column in new[] { "MODIFIER_HCODE", "NAME", "NAME2", "Alias", "SORT_NO", "IsSyncable", "ShowInWelnetecIntegration", "HIDE", "LOCY", "LOCZ" }) groups.Columns.Add(column);
-            groups.Rows.Add("1003", "Sauces", "", "", "1", "1", "1", "0", "0", "0");
+            var groups = ModifierGroupOnPage0(0);
 
             using (DismissMessages())
             using (var form = new F_SET_MODIFIER_GROUPS())

@@ -47,9 +47,11 @@ namespace ZENMETOR.Util
             return result;
         }
 
-        /// <summary>An integer from a cell or a text; a fraction is cut off; unreadable text is 0.</summary>
+        /// <summary>An integer from a cell, a text or an enum; a fraction is cut off; unreadable text is 0.</summary>
         public static int str2int32(object value)
         {
+            if (value is Enum)
+                return Convert.ToInt32(value, CultureInfo.InvariantCulture);
             string s = Clean(value);
             if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int result))
                 return result;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,7 +12,9 @@ using DorteRel.Common;
 using DorteRel.Helper;
 using Models;
 using RenneRix;
+using TestServer;
 using Xunit;
+using ZENMETOR.Util;
 
 namespace DorteRel.Tests
 {
@@ -89,6 +92,48 @@ namespace DorteRel.Tests
             var lines = JArray.FromObject(new[] { new[] { "STR", "", "Burger" } });
 
             Assert.Throws<PrintFailedException>(() => new CommandsReceiver().CommandReceived("print", new object[] { port, lines, 1, 0, false }, null, default(SenderType), "127.0.0.1", out _));
+        }
+
+        /// <summary>Runs command against a server that answers every request with answer, and returns the SQL it was sent.</summary>
+        private static List<string> SentBy(string command, object[] data, byte[] answer, out object result)
+        {
+            var sent = new List<string>();
+            using (var server = new LocalSqlServer(request => { sent.Add(LocalSqlServer.Text(request)); return answer; }, everyRequest: true))
+            {
+                try
+                {
+                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                    result = new CommandsReceiver().CommandReceived(command, data, null, default(SenderType), "127.0.0.1", out Exception error);
+                    Assert.Null(error);
+                }
+                finally
+                {
+                    TestSetup.ClosedDatabase();
+                }
+            }
+            return sent;
+        }
+
+        // A received order (table 1000) asked for by its sale date and check, locked by check number.
+        [Fact]
+        public void CommandReceived_received_order_status_checks_the_lock_of_that_sale_date_and_check()
+        {
+            List<string> sent = SentBy("received_order_status", new object[] { "20240101", "00042", 2 }, LocalSqlServer.Done, out _);
+
+            string lockQuery = sent.Single(sql => sql.Contains("check_lock"));
+            Assert.Contains("TAB_CODE = '1000'", lockQuery);
+            Assert.Contains("SALEDATE = '20240101'", lockQuery);
+        }
+
+        // A void sent without a receipt type, of a sale paid on the card terminal: nothing is voided and no receipt comes back.
+        [Fact]
+        public void CommandReceived_void_cancel_all_without_a_receipt_type_answers_without_an_image()
+        {
+            byte[] terminalPayments = LocalSqlServer.ResultSets(new[] { new[] { "N" }, new[] { "1" } });
+
+            SentBy("void_cancel_all", new object[] { "0", null, "2024010100042", "1", "", "", "", "" }, terminalPayments, out object result);
+
+            Assert.Null(result);
         }
 
         [Fact]

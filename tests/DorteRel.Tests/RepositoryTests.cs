@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using DorteRel.PublicApi;
 using DorteRel.Repositories;
 using Models;
 using Models.Enum;
+using Models.IntegratorsDTOs;
 using TestServer;
 using Xunit;
 using ZENMETOR.Util;
@@ -76,6 +79,36 @@ namespace DorteRel.Tests
             Assert.Contains("UPDATE EMPLOYEE", sent);
             Assert.DoesNotContain("MealPrice = ''", sent);
             Assert.DoesNotContain("DailyMeals = ''", sent);
+        }
+
+        // An employee saved through the public API with the secondary menu language and an apostrophe in the name.
+        [Fact]
+        public void Employee_saved_through_the_public_api_keeps_its_menu_language_and_its_name_as_typed()
+        {
+            var sent = new List<string>();
+            Func<byte[], byte[]> answer = request =>
+            {
+                string sql = LocalSqlServer.Text(request);
+                sent.Add(sql);
+                bool taken = sql.Contains("LOGINPW") || sql.Contains("EMPLOYEE_CARD") || sql.Contains("FIRSTNAME");
+                return sql.Contains("COUNT(*)") ? LocalSqlServer.ResultSets(new[] { new[] { "N" }, new[] { taken ? "0" : "1" } }) : LocalSqlServer.Done;
+            };
+            using (var server = new LocalSqlServer(answer, everyRequest: true))
+            {
+                WithServer(server, () => EmployeeController.Update("100001", new UpdateEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", MenuLanguage = MenuLanguageTypeEnum.Secondary }));
+            }
+            string update = sent.Single(sql => sql.Contains("UPDATE EMPLOYEE"));
+            Assert.Contains("LASTNAME = N'O''Neil'", update);
+            Assert.Contains("MenuLanguage = 1", update);
+
+            sent.Clear();
+            using (var server = new LocalSqlServer(answer, everyRequest: true))
+            {
+                WithServer(server, () => EmployeeController.Insert(new InsertEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", REG_EMPCODE = "999999" }));
+            }
+            string insert = sent.Single(sql => sql.Contains("INSERT INTO EMPLOYEE_SECURITY"));
+            Assert.Contains("O'Neil", insert);
+            Assert.DoesNotContain("O''Neil", insert);
         }
 
         // A new table placed on the floor plan (F_SET_TABLE_N): the batch must be valid SQL.

@@ -58,14 +58,15 @@ namespace TestServer
         /// <summary>The server name for clsDBProcess.SetConnectionString.</summary>
         public string Server { get; }
 
-        public LocalSqlServer(Func<byte[], byte[]> handler)
+        /// <param name="everyRequest">Hands on every request of the connection, not just the first.</param>
+        public LocalSqlServer(Func<byte[], byte[]> handler, bool everyRequest = false)
         {
             listener.Start();
             Server = "127.0.0.1," + ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(() => Serve(handler)) { IsBackground = true }.Start();
+            new Thread(() => Serve(handler, everyRequest)) { IsBackground = true }.Start();
         }
 
-        private void Serve(Func<byte[], byte[]> handler)
+        private void Serve(Func<byte[], byte[]> handler, bool everyRequest)
         {
             try
             {
@@ -79,7 +80,7 @@ namespace TestServer
                     // Login ack (TDS 7.4, server "S"), the collation, done.
                     Reply(s, 0xAD, 12, 0, 1, 0x74, 0, 0, 4, 1, (byte)'S', 0, 15, 0, 7, 0xD0, 0xE3, 8, 0, 7, 5, 9, 4, 0xD0, 0, 0x34, 0,
                         0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-                    Reply(s, handler(Read(s)));
+                    do Reply(s, handler(Read(s))); while (everyRequest);
                     Read(s);
                 }
             }

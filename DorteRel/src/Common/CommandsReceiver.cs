@@ -125,7 +125,7 @@ namespace DorteRel.Common
                             result = new object[]
                             {
                                 OrderRepository.GetReceivedOrderStatus(tabCode, checkNo),
-                                CommandReceiverUtil.IsLock(tabCode, null, checkNo, tableCheckLockType, windowIDD)
+                                CommandReceiverUtil.IsLock(null, tabCode, checkNo, tableCheckLockType, windowIDD)
                             };
                         }
                         else if (commandName == "submit_evaluation")
@@ -1081,7 +1081,7 @@ namespace DorteRel.Common
                             string empCode = this.GetOptionalCommandData<string>(commandData, 8, false) ?? "";
                             string posId = this.GetOptionalCommandData<string>(commandData, 12, false) ?? ZENMETOR.Util.clsUtil.getposid();
                             ReceiptTypeEnum receiptType = this.GetOptionalCommandData<ReceiptTypeEnum?>(commandData, 13, false).GetValueOrDefault();
-                            if (receiptType == ReceiptTypeEnum.String)
+                            if (receiptType != ReceiptTypeEnum.Image)
                             {
                                 result = CommandReceiverUtil.VoidCancelAll(saleDate, orderType, paymentValue, checkNo, machineNo, employeePassord, empCode, receiptType, posId);
                             }
@@ -1256,7 +1256,7 @@ namespace DorteRel.Common
                                 {
                                     foreach (OrderID orderID in split)
                                     {
-                                        if (receiptType == ReceiptTypeEnum.String)
+                                        if (receiptType != ReceiptTypeEnum.WithImageBase64)
                                         {
                                             imagesByte.Add(Initializer.clsOrdCommon.MakeOrderBill(orderID.SaleDate, orderID.CheckNo, new ArrayList(), receiptType, posId, false));
                                         }

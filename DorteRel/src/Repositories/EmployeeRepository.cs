@@ -214,17 +214,17 @@ namespace DorteRel.Repositories
 			SetAllowCashDrawerQuery(ref sbQuery, employee);
 
 			SqlCommand command = new SqlCommand();
-			command.Parameters.AddWithValue("@employee_card", employee.CardNo.ToSqlString() ?? (object)DBNull.Value);
-			command.Parameters.AddWithValue("@mobile", SqlDbType.VarChar).Value = employee.Mobile.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@phone", SqlDbType.VarChar).Value = employee.Phone.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@firstname", SqlDbType.NVarChar).Value = employee.FirstName.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@middleinitial", SqlDbType.NVarChar).Value = employee.MiddleName.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@lastname", SqlDbType.NVarChar).Value = employee.LastName.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@group_code", SqlDbType.Char).Value = employee.GroupCode.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@reg_empcode", SqlDbType.Char).Value = employee.RegEmployee.ToSqlString() ?? clsUtil.getempno();
-			command.Parameters.AddWithValue("@bash_sc", SqlDbType.Char).Value = employee.SecurityLevel.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@loginpw", SqlDbType.Char).Value = employee.Password.ToSqlString() ?? (object)DBNull.Value;
-			command.Parameters.AddWithValue("@lang", SqlDbType.Char).Value = employee.Language.ToSqlString() ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@employee_card", employee.CardNo ?? (object)DBNull.Value);
+			command.Parameters.AddWithValue("@mobile", SqlDbType.VarChar).Value = employee.Mobile ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@phone", SqlDbType.VarChar).Value = employee.Phone ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@firstname", SqlDbType.NVarChar).Value = employee.FirstName ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@middleinitial", SqlDbType.NVarChar).Value = employee.MiddleName ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@lastname", SqlDbType.NVarChar).Value = employee.LastName ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@group_code", SqlDbType.Char).Value = employee.GroupCode ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@reg_empcode", SqlDbType.Char).Value = employee.RegEmployee ?? clsUtil.getempno();
+			command.Parameters.AddWithValue("@bash_sc", SqlDbType.Char).Value = employee.SecurityLevel ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@loginpw", SqlDbType.Char).Value = employee.Password ?? (object)DBNull.Value;
+			command.Parameters.AddWithValue("@lang", SqlDbType.Char).Value = employee.Language ?? (object)DBNull.Value;
 			command.Parameters.AddWithValue("@rule", SqlDbType.Int).Value = (int)employee.Rule;
 			command.Parameters.AddWithValue("@commission", SqlDbType.Decimal).Value = employee.Commission;
 			command.Parameters.AddWithValue("@commissionTarget", SqlDbType.Decimal).Value = employee.CommissionTarget;

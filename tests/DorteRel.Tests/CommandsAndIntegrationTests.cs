@@ -14,7 +14,6 @@ using Models;
 using RenneRix;
 using TestServer;
 using Xunit;
-using ZENMETOR.Util;
 
 namespace DorteRel.Tests
 {
@@ -100,16 +99,13 @@ namespace DorteRel.Tests
             var sent = new List<string>();
             using (var server = new LocalSqlServer(request => { sent.Add(LocalSqlServer.Text(request)); return answer; }, everyRequest: true))
             {
-                try
+                object answered = null;
+                TestSetup.WithServer(server, () =>
                 {
-                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
-                    result = new CommandsReceiver().CommandReceived(command, data, null, default(SenderType), "127.0.0.1", out Exception error);
+                    answered = new CommandsReceiver().CommandReceived(command, data, null, default(SenderType), "127.0.0.1", out Exception error);
                     Assert.Null(error);
-                }
-                finally
-                {
-                    TestSetup.ClosedDatabase();
-                }
+                });
+                result = answered;
             }
             return sent;
         }

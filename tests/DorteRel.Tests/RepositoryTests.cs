@@ -20,20 +20,6 @@ namespace DorteRel.Tests
             TestSetup.NoDatabase();
         }
 
-        /// <summary>Runs work against server, then points the program back at a closed port.</summary>
-        private static void WithServer(LocalSqlServer server, Action work)
-        {
-            try
-            {
-                clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
-                work();
-            }
-            finally
-            {
-                TestSetup.ClosedDatabase();
-            }
-        }
-
         /// <summary>The SQL text that send makes the program send, read both ways since the fake server can't run it.</summary>
         private static string Sent(Action send)
         {
@@ -44,7 +30,7 @@ namespace DorteRel.Tests
                 return LocalSqlServer.Done;
             }))
             {
-                WithServer(server, send);
+                TestSetup.WithServer(server, send);
             }
             return sql;
         }
@@ -61,7 +47,7 @@ namespace DorteRel.Tests
                 new[] { new[] { "MODIFIER_HCODE", "MODIFIER_ECODE" } });
             using (var sql = new LocalSqlServer(request => tables))
             {
-                WithServer(sql, () =>
+                TestSetup.WithServer(sql, () =>
                 {
                     var garlic = ModifierRepository.GetCommonModifiers().Single().modifierItems.Single();
 
@@ -95,7 +81,7 @@ namespace DorteRel.Tests
             };
             using (var server = new LocalSqlServer(answer, everyRequest: true))
             {
-                WithServer(server, () => EmployeeController.Update("100001", new UpdateEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", MenuLanguage = MenuLanguageTypeEnum.Secondary }));
+                TestSetup.WithServer(server, () => EmployeeController.Update("100001", new UpdateEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", MenuLanguage = MenuLanguageTypeEnum.Secondary }));
             }
             string update = sent.Single(sql => sql.Contains("UPDATE EMPLOYEE"));
             Assert.Contains("LASTNAME = N'O''Neil'", update);
@@ -104,7 +90,7 @@ namespace DorteRel.Tests
             sent.Clear();
             using (var server = new LocalSqlServer(answer, everyRequest: true))
             {
-                WithServer(server, () => EmployeeController.Insert(new InsertEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", REG_EMPCODE = "999999" }));
+                TestSetup.WithServer(server, () => EmployeeController.Insert(new InsertEmployeeDTO { LASTNAME = "O'Neil", GROUP_CODE = "01", SecurityLevelCode = "SC1", LOGINPW = "1234", REG_EMPCODE = "999999" }));
             }
             string insert = sent.Single(sql => sql.Contains("INSERT INTO EMPLOYEE_SECURITY"));
             Assert.Contains("O'Neil", insert);

@@ -39,6 +39,20 @@ namespace DorteRel.Tests
             clsDBProcess.SetConnectionString("127.0.0.1," + port, "POPSR", "sa", "x", 1);
         }
 
+        /// <summary>Runs work against server, then points the program back at a closed port.</summary>
+        internal static void WithServer(TestServer.LocalSqlServer server, System.Action work)
+        {
+            try
+            {
+                clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                work();
+            }
+            finally
+            {
+                ClosedDatabase();
+            }
+        }
+
         internal static void NoDatabase()
         {
         }

@@ -1,18 +1,26 @@
 // The back office (POPs/src/OPERATING), with the database a closed port of this
 // machine so that every query fails at once as when the server is down: a report grid's Excel
 // export as the report screens' Excel button writes it (MenuUtil.SaveGrid, read back with NPOI,
-// over an older file of the same name); the item-type report's category query for a chosen period
-// and its "sold only" filter (F_REP_ITEMTYPE_N, the text read from the error log the failed query
-// leaves); the setup wizard (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and
-// the tender totals of the end-of-day / end-of-shift screens from the count and amount rows they
-// are given (PaymentMethodsRows), whose reload frees the labels it replaces; and the security
-// tasks' Save of the ticks the screen loaded (F_SET_SECURITY_TASKS, its SQL read from
-// the error log); and with rows from a TDS listener of this machine
-// (LocalSqlServer) where a screen needs them: the happy-hours filter reopened, a service
-// provider renamed, a combo group's item delete, the Deliverect settings' stored time, the menu
-// sizes' Save of two edited slots, payroll close and the adjustment sheet, the vendor edit's tax
-// image, the time price backspace, the purchase tax by vendor report, and the sale detail and
-// server details reports.
+// over an older file of the same name), and of a grid whose first column holds dates; the
+// item-type report's category query for a chosen period and its "sold only" filter
+// (F_REP_ITEMTYPE_N, the text read from the error log the failed query leaves); the setup wizard
+// (F_OPERATION_WZ_N) reading its steps from POPsWizardConfig.xml; and the tender totals of the
+// end-of-day / end-of-shift screens from the count and amount rows they are given
+// (PaymentMethodsRows), whose reload frees the labels it replaces; the security tasks' Save of the
+// ticks the screen loaded (F_SET_SECURITY_TASKS, its SQL read from the error log); the time card
+// pay close's weekly overtime (F_OPER_EMPPAYROLL); the date-range sales delete's SQL
+// (F_SET_DATA_INIT_N); the table layout's archived tables list; the inventory adjustment report's
+// filter button; the journal's category breakdown of a zero sales total; a fatal-error e-invoice
+// sent again; the credit note settings and the taxes screen closed with Save, a service tax
+// renamed (F_SET_TAXES), and the WhatsApp settings' switch and Save while the database is down;
+// and with rows from a TDS listener of this machine (LocalSqlServer) where a screen needs them:
+// the happy-hours filter reopened, a service provider renamed, a combo group's item delete, the
+// Deliverect settings' stored time, the menu sizes' Save of two edited slots, payroll close and
+// the adjustment sheet, the vendor edit's tax image, the time price backspace, the purchase tax by
+// vendor report, the sale detail and server details reports, the point edit's customer list filled
+// on the screen's thread, the foreign currency units out report's sign-in and sign-out times, the
+// menu report's prices, the sales by cashier grand total, and the vendor payment report's
+// canceller.
 using System;
 using System.Data;
 using System.IO;
@@ -799,6 +807,375 @@ namespace POPs.Tests
 
                 var items = ((Models.ComboMenuItem)DailyWorkTests.Get(submenu, "comboMenu")).ItemsList;
                 Assert.Equal(new[] { "Cola 1", "Cake 2" }, items.Select(m => m.ItemName + " " + m.SubMenuLevel));
+            }
+        }
+
+        [Fact]
+        public void Report_grid_export_writes_the_dates_of_a_first_column_that_holds_dates()
+        {
+            var table = new DataTable();
+            table.Columns.Add("DAY", typeof(DateTime));
+            table.Columns.Add("AMOUNT", typeof(decimal));
+            table.Rows.Add(new DateTime(2031, 2, 3), 30.5m);
+            string file = Path.Combine(Path.GetTempPath(), "BackOfficeTests_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                using (var grid = new POSGrid())
+                {
+                    // A grid without a fixed column, so the dates are its first column.
+                    grid.Cols.Fixed = 0;
+                    grid.DataSource = table;
+                    grid.Cols[0].Format = "yyyy-MM-dd";
+                    MenuUtil.SaveGrid(new[] { new SheetGrid(grid, null, false, true) }, file, "EXCEL", "Daily Sales", "2031-02-03", "2031-02-17");
+                }
+
+                using (var stream = new MemoryStream(File.ReadAllBytes(file)))
+                    Assert.Equal("2031-02-03", new XSSFWorkbook(stream).GetSheetAt(0).GetRow(14).GetCell(0).StringCellValue);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Time_card_pay_close_writes_the_weeks_overtime_in_minutes_on_the_card_of_that_week()
+        {
+            // The pay close is confirmed; the failed save's message is closed.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var payroll = new F_OPER_EMPPAYROLL())
+            {
+                // One closed time card of week 1 with 1.5 h overtime, as the time card query and its computed columns give it.
+                var cards = (DataTable)DailyWorkTests.Get(payroll, "dtEmployeeTimeCard");
+                foreach (string column in new[] { "EMPLOYEE_CODE", "EMPLOYEE", "WEEKNUMBER", "HDATE", "HNO", "PAYTYPE" }) cards.Columns.Add(column);
+                cards.Columns.Add("START_DATE", typeof(DateTime));
+                cards.Columns.Add("END_DATE", typeof(DateTime));
+                foreach (string column in new[] { "PAYRATE", "ACTUAL_WORK", "TOTALWORKTIME", "CALC_RT", "CALC_OT", "CALC_DT", "ADJUSTED_BREAKTIME", "TOTAL_PAY", "TOTAL_PAY2" }) cards.Columns.Add(column, typeof(double));
+                cards.Rows.Add("100001", "Anna", "1", "20310203", "0001", "P1100", new DateTime(2031, 2, 3, 8, 0, 0), new DateTime(2031, 2, 3, 17, 30, 0), 20, 9.5, 9.5, 8, 1.5, 0, 0, 205, 205);
+                var grid = (POSGrid)DailyWorkTests.Get(payroll, "grdRLIST");
+                grid.DataSource = cards;
+                // The employee and week total rows above their cards, as the grid puts them.
+                grid.SubtotalPosition = C1.Win.C1FlexGrid.SubtotalPositionEnum.AboveData;
+                grid.Tree.Column = 0;
+                grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Max, 0, "EMPLOYEE", "EMPLOYEE_CODE", "");
+                grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Sum, 0, "EMPLOYEE", "TOTAL_PAY", "");
+                grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Max, 1, "WEEKNUMBER", "EMPLOYEE_CODE", "");
+                grid.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Sum, 1, "WEEKNUMBER", "CALC_OT", "");
+                grid.Row = grid.Rows.Count - 1;
+
+                string sql = FailedQueryOf(() => Invoke(payroll, "btnPayClose_MouseClick", payroll, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), "UPDATE EMPLOYEE_TIMECARD", "AND EMPLOYEE_CODE = '100001'");
+                Assert.Contains("WEEKLYOVERTIME = ROUND(1.5 * 60 ,0)", sql);
+            }
+        }
+
+        [Fact]
+        public void Point_edit_fills_the_customer_list_on_the_screens_thread()
+        {
+            var groups = new DataTable();
+            groups.Columns.Add("CODE");
+            groups.Columns.Add("NAME");
+            groups.Rows.Add("", "All");
+            var threads = new System.Collections.Generic.HashSet<int>();
+
+            using (DismissMessages())
+            using (var points = new F_OPER_POINTEDIT_N())
+            {
+                IntPtr handle = points.Handle;
+                var grid = (POSGrid)DailyWorkTests.Get(points, "grdCustomerList");
+                grid.CellChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                // The group list bound as Load binds it, which loads the one customer the server gives.
+                WithServer(() =>
+                {
+                    var group = (ComboBox)DailyWorkTests.Get(points, "cbCustomerGroup");
+                    group.DisplayMember = "NAME";
+                    group.ValueMember = "CODE";
+                    group.DataSource = groups;
+                }, new[] { new[] { "CUSTOMER_CODE", "CUSTOMER_CARD", "PHONE", "CURRENTPOINT", "LASTNAME", "MIDDLEINITIAL", "FIRSTNAME" }, new[] { "10000001", "C1", "555", "20", "Lee", "", "Ann" } });
+                var worker = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");
+                for (DateTime end = DateTime.Now.AddSeconds(10); worker.IsBusy && DateTime.Now < end;) Application.DoEvents();
+
+                Assert.Equal("Ann  Lee", grid[1, "CustomerName"]?.ToString());
+                Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads);
+            }
+        }
+
+        [Fact]
+        public void Deleting_sales_of_a_date_range_deletes_the_customer_points_of_the_sales_in_that_range_only()
+        {
+            using (DismissMessages())
+            using (var init = new F_SET_DATA_INIT_N())
+            {
+                ((Control)DailyWorkTests.Get(init, "lblFrom")).Text = new DateTime(2031, 2, 3).ToString("d");
+                ((Control)DailyWorkTests.Get(init, "lblTo")).Text = new DateTime(2031, 2, 17).ToString("d");
+
+                string sql = FailedQueryOf(() => Invoke(init, "DeleteSales"), "DELETE P FROM CUSTOMER_POINT P", "DELETE V");
+                Assert.Contains("WHERE H.HDATE BETWEEN '20310203' AND '20310217'", sql);
+            }
+        }
+
+        [Fact]
+        public void Table_layout_lists_each_archived_table()
+        {
+            // The layout data as LoadData reads it; table 4 holds the hidden tables.
+            var data = new DataSet();
+            for (int i = 0; i < 4; i++) data.Tables.Add();
+            var archived = data.Tables.Add();
+            archived.Columns.Add("TAB_CODE");
+            archived.Columns.Add("NAME");
+            archived.Rows.Add("1005", "Patio");
+
+            using (var layout = new F_SET_TABLE_N())
+            {
+                DailyWorkTests.Set(layout, "dsData", data);
+                Invoke(layout, "LoadArchivedTables");
+
+                var panel = (Control)DailyWorkTests.Get(layout, "flowLayoutPanelArchivedTables");
+                Assert.Equal(new[] { "1005" }, panel.Controls.OfType<PMenuRadioButton>().Select(b => b.MenuPrice));
+            }
+        }
+
+        [Fact]
+        public void Foreign_currency_units_out_report_shows_the_cashiers_sign_in_and_sign_out_times()
+        {
+            // The units query rounds to the amount decimals of BAS_D FM101.
+            var bas = new DataTable();
+            foreach (string column in new[] { "BASH_CODE", "BASD_CODE", "FILED3" }) bas.Columns.Add(column);
+            bas.Rows.Add("FM", "101", "2");
+            // The session's times as the cashier functions give them; the units query finds none.
+            using (var server = new LocalSqlServer(request =>
+            {
+                string sql = LocalSqlServer.Text(request);
+                return LocalSqlServer.ResultSets(sql.Contains("F_CASHIERBANK_CASHIERIN") ? new[] { new[] { "IN" }, new[] { "2031-02-03 08:00" } }
+                    : sql.Contains("F_CASHIERBANK_CASHIEROUT") ? new[] { new[] { "OUT" }, new[] { "2031-02-03 16:30" } }
+                    : new[] { new[] { "Unit", "Qty", "Amount" } });
+            }, everyRequest: true))
+            using (var report = new F_REP_FOREIGNCURRENCY_UNITS_OUT("203102030001", 1, "1", "USD", "$"))
+            {
+                WithSettings(bas, () =>
+                {
+                    try
+                    {
+                        clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                        Invoke(report, "F_REP_FOREIGNCURRENCY_UNITS_OUT_Load", report, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        ClosedDatabase();
+                    }
+                });
+                Assert.Equal("2031-02-03 08:00", ((Control)DailyWorkTests.Get(report, "lbCashinDate")).Text);
+                Assert.Equal("2031-02-03 16:30", ((Control)DailyWorkTests.Get(report, "lbCashOutDate")).Text);
+            }
+        }
+
+        [Fact]
+        public void Inventory_adjustment_filter_button_is_checked_while_a_filter_is_applied()
+        {
+            using (DismissMessages())
+            using (var report = new F_REP_INV_ADJUST())
+            {
+                var button = (CheckBox)typeof(F_BASE).GetField("btnFilter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                // The filter dialog lists the employees the server gives and is accepted with OK;
+                // the report's reload after it finds no server and fails.
+                string[][] employees = { new[] { "EMPLOYEE_CODE", "NAME" } };
+                using (WhileShown<F_CODE_FILTER_INVENTORY_ADJUSTMENT_RPT>(d => d.Controls[0].Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick()))
+                    WithServer(() => Assert.ThrowsAny<Exception>(() => Invoke(report, "btnFilter_Click", report, EventArgs.Empty)), employees);
+                Assert.True(button.Checked);
+
+                // Then it is cancelled, which clears the filter.
+                using (Dismiss<F_CODE_FILTER_INVENTORY_ADJUSTMENT_RPT>())
+                    WithServer(() => Assert.ThrowsAny<Exception>(() => Invoke(report, "btnFilter_Click", report, EventArgs.Empty)), employees);
+                Assert.False(button.Checked);
+            }
+        }
+
+        [Fact]
+        public void Journal_with_a_category_breakdown_lists_the_lines_of_a_zero_sales_total()
+        {
+            // A day whose sales total is 0, with a discount of 5.
+            var sales = new DataTable();
+            foreach (string column in new[] { "AMTTYPE", "AMT", "DCAMT", "SURCHARGE", "DEL_CHARGE", "TABLE_CHARGE", "TIP_AMT", "ROUND_OFF", "CHARITY_AMT" }) sales.Columns.Add(column);
+            sales.Rows.Add("S", "0", "5", "0", "0", "0", "0", "0", "0");
+
+            // The error box a failed grid shows is closed.
+            using (WhileShown<Form>(f => { if (!(f is F_REP_JOURNAL)) f.DialogResult = DialogResult.Cancel; }))
+            using (var journal = new F_REP_JOURNAL())
+            {
+                DailyWorkTests.Set(journal, "salesDt", sales);
+                DailyWorkTests.Set(journal, "taxesDt", new DataTable());
+                DailyWorkTests.Set(journal, "paymentsDt", new DataTable());
+                DailyWorkTests.Set(journal, "CurrentFilter", new F_CODE_FILTER_JOURNAL_REPORT.FilterClass { ShowIncomeJournal = true, BreakdownOption = F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategories });
+                // The breakdown query gives one category of the day, not voided, without sales.
+                object income = Enum.ToObject(typeof(F_REP_JOURNAL).GetNestedType("JournalType", BindingFlags.NonPublic), 0);
+                WithServer(() => Invoke(journal, "LoadGrid", income), new[] { new[] { "CATEGORY_NAME", "SALES", "IsVoided" }, new[] { "Food", "0", "0" } });
+
+                var grid = journal.Controls.Find("IncomeGrid", true).OfType<POSGrid>().Single();
+                // The header, the discount and the total.
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(clsConfig.getmsg(1612), grid[1, "Name"]?.ToString());
+            }
+        }
+
+        [Fact]
+        public void E_invoice_of_a_fatal_error_confirmed_for_sending_is_built_again()
+        {
+            var invoices = new DataTable();
+            foreach (string column in new[] { "HDATE", "HNO", "ReportStatus" }) invoices.Columns.Add(column);
+            invoices.Rows.Add("20310203", "0001", ((int)Models.EInvoice.KSA.ReportingStatusEnum.Fatal_Error).ToString());
+
+            // The resend is confirmed, and so is the error that follows without the server.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var report = new F_REP_KSAEINVOICE())
+            {
+                // The failed invoice as the report query gives it, selected.
+                var grid = (POSGrid)DailyWorkTests.Get(report, "grdReport");
+                grid.Rows.Add().UserData = invoices.Rows[0];
+                grid.Row = 1;
+
+                string log = ErrorLogOf(() => Invoke(report, "btnSend_Click", report, EventArgs.Empty));
+                Assert.Contains("KSAEInvoiceUtils.SaveXMLInvoice", log);
+            }
+        }
+
+        [Fact]
+        public void Menu_report_shows_each_price_with_its_cents()
+        {
+            using (var report = new F_REP_MENU())
+            {
+                WithServer(() => Invoke(report, "LoadGrid"), new[] { new[] { "CATEGORY", "ITEM", "SIZE", "PRICE", "DINEINPRICE", "QSERVEPRICE", "DELIVERYPRICE" }, new[] { "Drinks", "Cola", "", "4.5", "4.5", "4.75", "5.25" } });
+                var grid = (POSGrid)DailyWorkTests.Get(report, "grdReport");
+                Assert.Equal(new[] { "4.50", "4.50", "4.75", "5.25" }, new[] { "PRICE", "DINEINPRICE", "QSERVEPRICE", "DELIVERYPRICE" }.Select(c => grid.GetDataDisplay(1, grid.Cols[c].Index)));
+            }
+        }
+
+        [Fact]
+        public void Sales_by_cashier_grand_total_adds_up_the_employee_totals_only()
+        {
+            // One employee's day: 3 sales for 33, two by cash (22) and one by card (11).
+            var sales = new DataSet();
+            DataTable payments = sales.Tables.Add();
+            foreach (string column in new[] { "HDATE", "HNO", "REG_DATE", "EMPCODE", "EMPNAME", "PAY_TYPE", "CNT", "AMT", "TOTAL_AMOUNT" }) payments.Columns.Add(column);
+            payments.Rows.Add("20310203", "0001", "2031-02-03 10:00:00", "100001", "Anna", "Cash", "2", "22", "22");
+            payments.Rows.Add("20310203", "0002", "2031-02-03 11:00:00", "100001", "Anna", "Card", "1", "11", "11");
+            DataTable totals = sales.Tables.Add();
+            foreach (string column in new[] { "REG_DATE", "EMPCODE", "EMPNAME", "PAY_TYPE", "CNT", "AMT", "DC_AMT", "TIP_AMT", "SURCHARGE", "TAX", "TOTAL_AMOUNT" }) totals.Columns.Add(column);
+            totals.Rows.Add("20310203", "100001", "Anna", "TOTAL", "3", "30", "0", "0", "0", "3", "33");
+
+            // Counts and amounts show in the quantity and amount formats, BAS_D FM102 and FM100.
+            var bas = new DataTable();
+            bas.Columns.Add("BASH_CODE");
+            bas.Columns.Add("BASD_CODE");
+            bas.Rows.Add("FM", "100");
+            bas.Rows.Add("FM", "102");
+            WithSettings(bas, () =>
+            {
+                using (DismissMessages())
+                using (var report = new F_REP_SALES_CASHIERS())
+                {
+                    Invoke(report, "DrawGrid", sales);
+                    var grid = (POSGrid)DailyWorkTests.Get(report, "grdReport");
+                    var grand = grid.Rows[grid.Rows.Count - 1];
+                    Assert.Equal(new[] { 3d, 30d, 3d, 33d }, new[] { "CNT", "AMT", "TAX", "TOTAL_AMOUNT" }.Select(c => clsUtil.str2float(grand[c], false)));
+                }
+            });
+        }
+
+        [Fact]
+        public void Vendor_payment_report_names_a_canceller_on_the_cancelling_row_only()
+        {
+            using (var report = new F_REP_VENDOR_PAYMENT())
+            {
+                SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3).ToString());
+                SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17).ToString());
+                // A payment by Anna and the reversal Ben booked for it, each with its invoice line.
+                WithServer(() => Invoke(report, "LoadGrid"),
+                    new[] { new[] { "ID", "HDATE", "REG_DATE", "HNO", "PaidAmount", "ReceivedBy", "PaidBy", "Remarks", "PayType", "CashPaymentType", "Status" },
+                        new[] { "1", "20310203", "2031-02-03 10:00:00", "0001", "50", "Carl", "Anna", "", "Cash", "0", "0" },
+                        new[] { "2", "20310203", "2031-02-04 10:00:00", "0001", "-50", "Carl", "Ben", "", "Cash", "0", "1" } },
+                    new[] { new[] { "ID", "HDATE", "HNO", "InvNo", "TOTALAMT", "Balance" },
+                        new[] { "1", "20310203", "0001", "INV1", "50", "0" }, new[] { "2", "20310203", "0001", "INV1", "50", "50" } });
+
+                var grid = (POSGrid)DailyWorkTests.Get(report, "grdVendor");
+                var payments = grid.Rows.Cast<C1.Win.C1FlexGrid.Row>().Where(r => r.IsNode).ToList();
+                Assert.Equal(new[] { "Anna", "Ben" }, payments.Select(r => r["ProcessedBy"]?.ToString()));
+                Assert.Equal(new[] { "", "Ben" }, payments.Select(r => r["CancelledBy"]?.ToString() ?? ""));
+            }
+        }
+
+        [Fact]
+        public void Credit_note_settings_closed_with_save_store_the_edit_and_stay_open_when_it_fails()
+        {
+            // Every message is confirmed: the close prompt with Save, then the failed save's.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var settings = new F_SETTINGS_CREDIT_NOTES())
+            {
+                Invoke(settings, "F_SETTINGS_CREDIT_NOTES_Load", settings, EventArgs.Empty);
+                ((Control)DailyWorkTests.Get(settings, "txtDays")).Text = "7";
+
+                string sql = ErrorLogOf(() => Invoke(settings, "btnClose_Click", settings, EventArgs.Empty));
+                Assert.Contains("SET FILED1='7'", sql);
+                Assert.False(settings.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void Service_tax_renamed_and_saved_keeps_its_service_flag()
+        {
+            using (DismissMessages())
+            using (var taxes = new F_SET_TAXES())
+            {
+                IntPtr handle = taxes.Handle;
+                Invoke(taxes, "InitControls");
+                // The service charge tax as the tax list gives it is picked and renamed.
+                var grid = (POSGrid)DailyWorkTests.Get(taxes, "grdTaxes");
+                grid.Rows.Add().UserData = new Models.TaxItem { Id = 4, Name = "Service", Code = "SC", Active = true, Flag = Models.Enum.TaxFlag.Service };
+                grid.Row = 1;
+                ((Control)DailyWorkTests.Get(taxes, "txtName")).Text = "Service charge";
+
+                // No other tax has the name; the update after that check fails and leaves its SQL in the log.
+                string sql = ErrorLogOf(() => WithServer(() => Invoke(taxes, "SaveTax"), new[] { new[] { "N" }, new[] { "0" } }));
+                Assert.Contains("Flag = '" + (int)Models.Enum.TaxFlag.Service + "'", sql);
+            }
+        }
+
+        [Fact]
+        public void Taxes_closed_with_save_stay_open_when_the_save_fails()
+        {
+            // Every message is confirmed: the close prompt with Save, then the failed save's.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var taxes = new F_SET_TAXES())
+            {
+                IntPtr handle = taxes.Handle;
+                Invoke(taxes, "InitControls");
+                Invoke(taxes, "btnNew_MouseClick", taxes, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                ((Control)DailyWorkTests.Get(taxes, "txtName")).Text = "City";
+
+                Invoke(taxes, "btnClose_Click", taxes, EventArgs.Empty);
+                Assert.False(taxes.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void WhatsApp_switch_turned_on_while_the_database_is_down_goes_back_off()
+        {
+            using (DismissMessages())
+            using (var settings = new F_SET_ULTRAMSG_SETTINGS())
+            {
+                // The stored flag is off; the switch is turned on and its write fails.
+                var enabled = (CheckBox)DailyWorkTests.Get(settings, "chkEnabled");
+                enabled.Checked = true;
+                Assert.False(enabled.Checked);
+            }
+        }
+
+        [Fact]
+        public void WhatsApp_settings_saved_while_the_database_is_down_are_not_reported_as_saved()
+        {
+            using (DismissMessages())
+            using (var settings = new F_SET_ULTRAMSG_SETTINGS())
+            {
+                Invoke(settings, "btnSave_MouseClick", settings, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.NotEqual(DialogResult.OK, settings.DialogResult);
             }
         }
     }

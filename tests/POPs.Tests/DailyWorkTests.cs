@@ -13,6 +13,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Models.DeliveryProviders;
 using Models.Enum;
 using Models.Interface;
 using Models.KitchenMemo;
@@ -20,6 +21,8 @@ using POPs.DELIVERY;
 using POPs.ORDER;
 using POPs.ORDER.Presenter;
 using POPs.Settle;
+using PrinoVio;
+using TestServer;
 using Xunit;
 using ZENMETOR.Util;
 using MenuItem = Models.KitchenMemo.MenuItem;
@@ -31,9 +34,14 @@ namespace POPs.Tests
     /// database: splitting a four-item check evenly and by item (F_SPLIT_N), moving
     /// items to another check and back (F_MOVEITEMS_N), the cash a grouped-delivery settlement
     /// puts on each check (F_CALC_MAIN_N), the kitchen memo presenter, and the delivery map page
-    /// for a customer's address (clsMap). The database is a closed port of this machine, so the
+    /// for a customer's address (clsMap), the pending calls window's caller look-up
+    /// (F_DELIVERY_RESV, its SQL read from the error log), and the delivery provider tracking
+    /// grid's orders of the chosen dates (F_TRAKING_ORDERS_DELIVERY_PROVIDERS, its rows from a
+    /// TDS listener of this machine). The database is a closed port of this machine, so the
     /// screens' look-ups fail at once, and the checks are put on the screens as their loaders
-    /// would leave them; the map's geocoder is answered by a proxy on 127.0.0.1.
+    /// would leave them; the map's geocoder is answered by a proxy on 127.0.0.1. The cashier
+    /// close-out's cash-unit printout with no printer driver (F_MAIN_CASHINOUT_N) is run against
+    /// a TDS listener of this machine (LocalSqlServer) that gives the close the rows it needs.
     /// </summary>
     public class DailyWorkTests
     {
@@ -473,6 +481,92 @@ namespace POPs.Tests
             // message that follows.
             string log = BackOfficeTests.ErrorLogOf(() => Assert.Throws<TargetInvocationException>(() => Method(typeof(F_CALC_MAIN_N), "CancelPrepayed_Coupon").Invoke(settle, new object[] { coupon.Rows[0], check })));
             Assert.Contains("WHERE TAB_CODE = 'D1' AND SALEDATE = '20261214' AND CHECK_NO = '0007'", log);
+        }
+
+        [Fact]
+        public void Pending_calls_caller_lookup_keeps_to_members_whether_the_number_is_a_phone_or_a_mobile()
+        {
+            using (var calls = new F_DELIVERY_RESV(null))
+            {
+                string log = BackOfficeTests.ErrorLogOf(() => BackOfficeTests.Invoke(calls, "GetCallerInfo", "5551234", new DataTable()));
+                Assert.Contains("WHERE (C.PHONE = @PHONE OR MOBILE = @PHONE)" + Environment.NewLine + "AND C.CUSTOMERTYPE = '0'", log);
+            }
+        }
+
+        [Fact]
+        public void Delivery_provider_tracking_lists_only_the_orders_of_the_chosen_dates()
+        {
+            // Delivery orders of the 10th and the 14th; no delivery provider is set up.
+            byte[] orders = LocalSqlServer.ResultSets(new[] { new[] { "SALEDATE", "CHECK_NO", "TAB_CODE", "TotalAmount", "DC_AMT", "RemoteId", "DeliveryProviderId", "CustomerName", "CustomerPhone", "DeliveryProviderName", "FIRST_DATE", "BUSI_TYPE", "CUSTOMER_CODE", "Paid", "SERVER_EMPCODE", "TaskRelation" },
+                new[] { "20261210", "0003", "D1", "20", "0", "", "0", "Ann", "5551234", "", "2026-12-10 12:00:00", "R", "10000001", "0", "100", "" },
+                new[] { "20261214", "0007", "D2", "30", "0", "", "0", "Bob", "5559876", "", "2026-12-14 12:00:00", "R", "10000002", "0", "100", "" } });
+            byte[] providers = LocalSqlServer.ResultSets(new[] { new[] { "ID" } }, new[] { new[] { "DSPROVIDER_ID" } }, new[] { new[] { "DSPROVIDER_ID" } }, new[] { new[] { "DSPROVIDER_ID" } });
+            using (var server = new LocalSqlServer(request => LocalSqlServer.Text(request).Contains("DSProvider_Params") ? providers : orders, everyRequest: true))
+            using (BackOfficeTests.DismissMessages())
+            using (var tracking = new F_TRAKING_ORDERS_DELIVERY_PROVIDERS())
+            {
+                // The 14th is picked as From and To.
+                ((Control)Get(tracking, "lbFrom")).Text = ((Control)Get(tracking, "lbTo")).Text = new DateTime(2026, 12, 14).ToString("d");
+                try
+                {
+                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                    BackOfficeTests.Invoke(tracking, "LoadOrders");
+                }
+                finally
+                {
+                    BackOfficeTests.ClosedDatabase();
+                }
+
+                var grid = (POSGrid)Get(tracking, "grdOrders");
+                Assert.Equal(new[] { "20261214-0007" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => ((OrderTrackingViewModel)grid.Rows[r].UserData).InvoiceNo));
+            }
+        }
+
+        [Fact]
+        public void Cashier_close_out_with_the_cash_unit_print_on_and_no_printer_driver_prints_the_counted_cash()
+        {
+            // BAS_D CF124 with only the cash-unit print (FILED10) on; the receipt port R00 has no driver.
+            var bas = new DataTable();
+            foreach (string column in new[] { "BASH_CODE", "BASD_CODE", "FILED1", "FILED2", "FILED10" }) bas.Columns.Add(column);
+            bas.Rows.Add("CF", "124", "0", "0", "1");
+            object ordCommon = typeof(PrinoVio.F_MAIN_N).Assembly.GetType("POPs.Program").GetProperty("clsOrdCommon", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var printouts = (System.Collections.ArrayList)Get(ordCommon, "m_prtal");
+            // The shift's times, no short deliveries and the zero totals of an empty shift; no rows for the rest.
+            Func<byte[], byte[]> answer = request =>
+            {
+                string sql = TestServer.LocalSqlServer.Text(request);
+                if (sql.Contains("SELECT CASHIERIN ") || sql.Contains("SELECT GETDATE()")) return TestServer.LocalSqlServer.ResultSets(new[] { new[] { "D" }, new[] { "2031-02-03 08:00:00" } });
+                if (sql.Contains("TOT_AMT") || sql.Contains("PAYIN")) return TestServer.LocalSqlServer.ResultSets(new[] { new[] { "PSN", "CNT", "TABCNT", "DC_AMT", "TIP_AMT", "TOT_AMT", "PAYIN", "PAYOUT" }, new[] { "0", "0", "0", "0", "0", "0", "0", "0" } });
+                if (sql.Contains("DEL_SHORT_H")) return TestServer.LocalSqlServer.ResultSets(new[] { new[] { "N" }, new[] { "0" } });
+                return TestServer.LocalSqlServer.Done;
+            };
+            BackOfficeTests.WithSettings(bas, () =>
+            {
+                using (BackOfficeTests.DismissMessages())
+                using (BackOfficeTests.Dismiss<POPs.OPERATING.Reports.F_MAIN_ENDOFSHIFT>())
+                using (var server = new TestServer.LocalSqlServer(answer, everyRequest: true))
+                using (var close = new PrinoVio.F_MAIN_CASHINOUT_N(1, "CB101", "Drawer 1"))
+                {
+                    // POS 1's shift, 112.50 counted; the close is confirmed.
+                    Set(close, "posId", "1");
+                    close.G_HDate = "20310203";
+                    close.G_Hno = "0001";
+                    close.G_StartDate = close.G_Enddate = "2031-02-03 08:00:00";
+                    close.lbCashTotal.Text = "112.50";
+                    int queued = printouts.Count;
+                    try
+                    {
+                        clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                        // The shift report after the printouts needs rows this server does not give.
+                        Record.Exception(() => BackOfficeTests.Invoke(close, "FN_CashOut_Process", "20310203", "0001", "CB101", false));
+                    }
+                    finally
+                    {
+                        BackOfficeTests.ClosedDatabase();
+                    }
+                    Assert.Contains(printouts.Cast<System.Collections.ArrayList>().Skip(queued), p => p.Cast<object>().Any(line => line.ToString().Contains("112.50")));
+                }
+            });
         }
     }
 }

@@ -88,7 +88,7 @@ namespace POPs.DELIVERY
             strBuilder.AppendLine("ON CT.CUSTOMER_CODE = C.CUSTOMER_CODE");
             strBuilder.AppendLine("LEFT OUTER JOIN CUSTOMER_CRM CC");
             strBuilder.AppendLine("ON C.CUSTOMER_CODE = CC.CUSTOMER_CODE");
-            strBuilder.AppendLine("WHERE C.PHONE = @PHONE OR MOBILE = @PHONE");
+            strBuilder.AppendLine("WHERE (C.PHONE = @PHONE OR MOBILE = @PHONE)");
             strBuilder.AppendLine("AND C.CUSTOMERTYPE = '0'");
             strBuilder.AppendLine("");
 

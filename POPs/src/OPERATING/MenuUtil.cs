@@ -1142,7 +1142,7 @@ namespace POPs.OPERATING
                                                 {
                                                     cell.SetCellValue(
                                                      c == 0
-                                                     ? spacesStr + string.Empty
+                                                     ? spacesStr + d.ToString(grid.Cols[c].Format)
                                                      : d.ToString(grid.Cols[c].Format));
                                                 }
                                             }

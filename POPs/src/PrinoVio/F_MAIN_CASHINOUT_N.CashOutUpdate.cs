@@ -531,7 +531,8 @@ namespace PrinoVio
 
                                 }
                             }else {
-                                DiscountPrint(printTable, report.StartDate, report.EndDate, report.CashBox, report.CashBoxName, report.CashierName);
+                                printTable.Clear();
+                                PrtCashin(printTable);
                                 printTable.Insert(0, "IGNORECOPYNUMBER");
                                 if (printTable.Count > 0)
                                 {

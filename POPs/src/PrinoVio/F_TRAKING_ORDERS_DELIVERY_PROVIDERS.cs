@@ -230,7 +230,7 @@ namespace PrinoVio
 
                 int styleCount = 0;
 
-                foreach (var order in trackingOrders.Orders)
+                foreach (var order in trackingOrders.Orders.Where(o => string.CompareOrdinal(o.SaleDate, from) >= 0 && string.CompareOrdinal(o.SaleDate, to) <= 0))
                 {
                     var _order = order.SaleDate + "-" + order.CheckNo;
                     var customerName = order.CustomerName;

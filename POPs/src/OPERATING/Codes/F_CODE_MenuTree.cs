@@ -81,9 +81,9 @@ namespace POPs.OPERATING.Codes
 
                 // Credentials are saved only after the service accepts them, so a rejected login
                 // leaves the stored row unchanged.
+                this.isLogin = true;
                 SaveData(txtUserNameLogin.Text.Trim(), strPassword);
                 SetRegistered();
-                this.isLogin = true;
                 using (var F_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1000"), clsConfig.getmsg("1000")))
                 {
                     F_MESSAGE.ShowDialog();
@@ -161,8 +161,8 @@ namespace POPs.OPERATING.Codes
             {
                 sb.AppendLine(", FILED7 = N'" + SqlText(txtCity.Text) + "'");
             }
-            // isLogin is written as 0 or 1. On the login path it is still false here because it is
-            // set after SaveData, so a login stores 0 while a registration stores 1.
+            // isLogin is written as 0 or 1. The login and the registration both set it before
+            // SaveData, so either stores 1.
             sb.AppendLine(string.Format(",FILED14 = N'{0}'", System.Convert.ToInt32(this.isLogin)));
             sb.AppendLine("WHERE BASH_CODE='SR' AND BASD_CODE=107");
             clsDBProcess.DBExec(sb.ToString());

@@ -202,12 +202,12 @@ namespace POPs.OPERATING.Operations
             sbQry.AppendLine(string.Format("           ,GETDATE() "));
             sbQry.AppendLine("");
 
+            string WEEKLYOVERTIME_temp = "0";
             for (int i = 0; i < grdRLIST.Rows.Count; i++)
             {
                 string TOTALWORKTIME_temp = "0";
                 string REGULARTIME_temp = "0";
                 string DAILYOVERTIME_temp = "0";
-                string WEEKLYOVERTIME_temp = "0";
                 string TOTALDOUBLETIME_temp = "0";
                 string TOTALBREAKTIME_temp = "0";
 
@@ -243,7 +243,7 @@ namespace POPs.OPERATING.Operations
                         sbQry.AppendLine(string.Format("SET TOTALWORKTIME = ROUND({0} ,0) ", TOTALWORKTIME_temp));
                         sbQry.AppendLine(string.Format("	, REGULARTIME = ROUND({0} ,0) ", REGULARTIME_temp));
                         sbQry.AppendLine(string.Format("	, DAILYOVERTIME = ROUND({0} ,0) ", DAILYOVERTIME_temp));
-                        sbQry.AppendLine(string.Format("	, WEEKLYOVERTIME = ROUND({0} ,0) ", WEEKLYOVERTIME_temp));
+                        sbQry.AppendLine(string.Format("	, WEEKLYOVERTIME = ROUND({0} * 60 ,0) ", WEEKLYOVERTIME_temp));
                         sbQry.AppendLine(string.Format("	, TOTALDOUBLETIME = ROUND({0} ,0) ", TOTALDOUBLETIME_temp));
                         sbQry.AppendLine(string.Format("	, TOTALBREAKTIME = ROUND({0} ,0) ", TOTALBREAKTIME_temp));
                         // Every time card of the employee is stamped with the same 12-character

@@ -766,8 +766,9 @@ namespace POPs.OPERATING.Operations
                         insertCustomerCrmData.Clear();
                         insertAddressData.Clear();
                         clsDBProcess.DBExec(InsertCustomers.ToString(), withTrans: true);
-                        // Once the queued batch text passes 3 MiB, it is executed together with
-                        // the pending overwrites. The customer snapshot is then reloaded so later
+                        InsertCustomers.Clear();
+                        // Once the queued batch text passes 3 MiB, it is executed. The overwrites
+                        // already ran just above. The customer snapshot is then reloaded so later
                         // phone lookups see the rows just written. The DECLARE lines are re-added
                         // because the builder was cleared.
                         if (((decimal)Encoding.Unicode.GetByteCount(BatchInserts.ToString()) / 1048576) > 3)

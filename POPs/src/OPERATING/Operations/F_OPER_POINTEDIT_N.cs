@@ -159,8 +159,10 @@ namespace POPs.OPERATING.Operations
         {
             foreach (DataRow dRow in this.dTable.Rows)
             {
-                // Each row is added under workerLock, so a close request can cancel the worker
-                // between rows rather than in the middle of one.
+                // Each row is added on the screen's thread under workerLock, so a close request
+                // takes effect between rows rather than in the middle of one.
+                this.Invoke(new MethodInvoker(() =>
+                {
                 lock (this.workerLock)
                 {
                     if (bWorker.CancellationPending)
@@ -182,6 +184,7 @@ namespace POPs.OPERATING.Operations
                                                                                                           + ZENMETOR.Util.clsUtil.str2float(this.txtPointValue.Text.Trim(), false));
                     grdRow.UserData = dRow;
                 }
+                }));
             }
         }
 

@@ -283,10 +283,11 @@ namespace POPs.OPERATING.Reports
         public StaffBankOutReport_N MakeReportsData()
         {
             this.ds = new DataSet();
-            // ca is replaced with a new instance and nothing in this method sets its fields. The
-            // sign-in and sign-out values returned are whatever the StaffBankOutReport_N
-            // constructor leaves in them.
+            // ca is replaced with a new instance that holds only the session's sign-in and
+            // sign-out times.
             this.ca = new StaffBankOutReport_N();
+            ca.CashierIn = ReportsRepository.F_CASHIERBANK_CASHIERIN(hdate_from, hno, cashbox);
+            ca.CashierOut = ReportsRepository.F_CASHIERBANK_CASHIEROUT(hdate_from, hno, cashbox);
             ds.Tables.Add(ReportsRepository.TotalForeignCurrencyUnitRep(hdate_from, hno, cashbox, currencyCode));
             foreach (Control c in this.panel1.Controls)
             {

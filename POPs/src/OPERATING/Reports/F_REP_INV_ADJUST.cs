@@ -235,13 +235,13 @@ namespace POPs.OPERATING.Reports
                 objF.ShowDialog();
                 if (objF.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
-                    btnFilter.Checked = false;
+                    btnFilter.Checked = true;
                     CurrentFilter = objF.Filter;
                 }
                 else
                 {
                     CurrentFilter = null;
-                    btnFilter.Checked = true;
+                    btnFilter.Checked = false;
                 }
             }
             LoadData();

@@ -108,9 +108,9 @@ namespace POPs.OPERATING.Reports
                 frm.ShowDialog();
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    // The filter button's Checked state is set the opposite way from what the
-                    // names suggest: false after OK, true after cancel.
-                    btnFilter.Checked = false;
+                    // The filter button is checked while a filter is in use: after OK, and after
+                    // cancel while a saved filter is reloaded.
+                    btnFilter.Checked = true;
                     CurrentFilter = frm.Filter;
                     Util.SaveFilter(Filter_DBCODE, CurrentFilter);
                 }
@@ -119,7 +119,7 @@ namespace POPs.OPERATING.Reports
                     // On cancel the dialog may have edited the filter object in place, so it is
                     // reloaded from the database before the query runs again.
                     TryToLoadFiltersFromDB();
-                    btnFilter.Checked = true;
+                    btnFilter.Checked = CurrentFilter != null;
                 }
             }
             QueryData();
@@ -202,7 +202,7 @@ namespace POPs.OPERATING.Reports
                         var nodeText = (isVoid ? VOID_Text : string.Empty);
                         // Main Total Income
                         var incomeTotal = AddLine(grdReport, (nodeText) + clsConfig.getmsg(1917), clsUtil.str2float(row["AMT"].ToString()) /* Income*/, !isVoid);
-                        if (CurrentFilter != null && CurrentFilter.BreakdownOption != F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.NoBreakdown)
+                        if (incomeTotal != null && CurrentFilter != null && CurrentFilter.BreakdownOption != F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.NoBreakdown)
                         {
                             if (CurrentFilter.BreakdownOption == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategoriesOverBusinessHours)
                             {
@@ -327,8 +327,7 @@ namespace POPs.OPERATING.Reports
         {
             Row row;
             // Zero amounts add no row and return null, so callers that might get zero must not
-            // dereference the result; a sales total of 0 with a breakdown enabled would hit
-            // total.IsNode on null.
+            // dereference the result; a sales total of 0 gets no category breakdown.
             if (amount == 0)
                 return null;
             row = grdReport.Rows.Add();

@@ -217,8 +217,8 @@ namespace POPs.OPERATING.Reports
           {
 
             var status = ((ReportingStatusEnum)clsUtil.str2int32(dr["ReportStatus"].ToString()));
-            // A Fatal_Error row only asks for confirmation here; when the answer is yes, nothing
-            // further runs in this method and the invoice is not sent.
+            // A Fatal_Error row asks for confirmation first; when the answer is yes, it is saved
+            // and reported as a Not_Reported row is.
             if (status == ReportingStatusEnum.Fatal_Error)
             {
               if (!PME_Common.ShowYesNoDialog(8615))
@@ -226,7 +226,7 @@ namespace POPs.OPERATING.Reports
                 return;
               }
             }
-            else if (status == ReportingStatusEnum.NOT_REPORTED)
+            if (status == ReportingStatusEnum.Fatal_Error || status == ReportingStatusEnum.NOT_REPORTED)
             {
               // The XML is saved before reporting, and both calls take the same HDATE and HNO,
               // which identify the invoice row.

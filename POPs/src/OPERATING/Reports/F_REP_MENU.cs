@@ -102,10 +102,10 @@ namespace POPs.OPERATING.Reports
 				grdReport.Cols["CATEGORY"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_CHAR10);
 				grdReport.Cols["ITEM"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_CHAR10);
 				grdReport.Cols["SIZE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_CHAR10);
-				grdReport.Cols["PRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_INT);
-				grdReport.Cols["DINEINPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_INT);
-				grdReport.Cols["QSERVEPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_INT);
-				grdReport.Cols["DELIVERYPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.CATEGORY_INT);
+				grdReport.Cols["PRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.priceFormat);
+				grdReport.Cols["DINEINPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.priceFormat);
+				grdReport.Cols["QSERVEPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.priceFormat);
+				grdReport.Cols["DELIVERYPRICE"].Format = grdReport.SetGrid_ColFormat(POSGrid.GridFormatID.priceFormat);
 				grdReport.Cols["CATEGORY"].TextAlign = TextAlignEnum.CenterCenter;
 				grdReport.Cols["ITEM"].TextAlign = TextAlignEnum.CenterCenter;
 				grdReport.Cols["SIZE"].TextAlign = TextAlignEnum.CenterCenter;

@@ -190,7 +190,8 @@ namespace POPs.OPERATING.Reports
                 }
 
                 // A subtotal with group column -1 adds one grand-total row over every row in the
-                // grid. That includes both parent and child rows in the summed columns.
+                // grid, child rows included; its sums are then taken over the parent rows only,
+                // as the child rows split their parent's count and total by payment type.
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 4, clsConfig.getmsg("1585"));
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 5, clsConfig.getmsg("1585"));
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 6, clsConfig.getmsg("1585"));
@@ -198,6 +199,9 @@ namespace POPs.OPERATING.Reports
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 8, clsConfig.getmsg("1585"));
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 9, clsConfig.getmsg("1585"));
                 grdReport.Subtotal(AggregateEnum.Sum, -1, -1, 10, clsConfig.getmsg("1585"));
+                Row grandTotal = grdReport.Rows[grdReport.Rows.Count - 1];
+                for (int c = 4; c <= 10; c++)
+                    grandTotal[c] = grdReport.Rows.Cast<Row>().Where(m => m.UserData is string).Sum(m => clsUtil.str2float(m[c], false));
 
                 grdReport.Redraw = true;
             }

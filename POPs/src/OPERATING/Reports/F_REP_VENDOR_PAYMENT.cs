@@ -155,8 +155,9 @@ namespace POPs.OPERATING.Reports
                     // A Status of "0" maps to one message and any other value, including a missing
                     // one, maps to the other.
                     row["Status"] = (drData["Status"]?.ToString() == "0" ? clsConfig.getmsg("1972") : clsConfig.getmsg("8982"));
-                    // CancelledBy is filled from PaidBy, the same column that feeds ProcessedBy.
-                    row["CancelledBy"] = drData["PaidBy"].ToString();
+                    // A cancelling row (Status other than "0") is booked by the employee who
+                    // cancelled, so its PaidBy is the canceller; a payment row names none.
+                    row["CancelledBy"] = drData["Status"]?.ToString() == "0" ? "" : drData["PaidBy"].ToString();
 
                     foreach (DataRow drRow in dr)
                     {

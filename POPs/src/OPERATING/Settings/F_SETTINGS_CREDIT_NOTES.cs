@@ -116,12 +116,16 @@ namespace POPs.OPERATING.Settings
 			{
 				using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1803"), clsConfig.getmsg("5773"), clsConfig.getmsg("5774"), clsConfig.getmsg("1154")))
 				{
-					// Either answer closes the form; only the result differs, OK when the user
-					// confirms in the dialog and Cancel otherwise.
+					// OK saves first and closes only when the save went through (the save retakes
+					// the snapshot); any other answer closes as Cancel without saving.
 					if (f_BAS_MESSAGE.ShowDialog() == DialogResult.OK)
 					{
-						base.DialogResult = DialogResult.OK;
-						base.Close();
+						btnSave_MouseClick(sender, null);
+						if (OperationsUtil.GetCompareResult(m_currentList, this))
+						{
+							base.DialogResult = DialogResult.OK;
+							base.Close();
+						}
 					}
 					else
 					{
@@ -160,7 +164,11 @@ namespace POPs.OPERATING.Settings
 				sqlBuilder.AppendLine(",FILED2=" + Util.GetValueOrNULL(printMessage, true));
 				sqlBuilder.AppendLine("WHERE BASH_CODE='CF' AND BASD_CODE='302'");
 
-				clsDBProcess.DBExec(sqlBuilder.ToString(), true, false);
+				if (clsDBProcess.DBExec(sqlBuilder.ToString(), true, false) != 0)
+				{
+					PME_Common.ShowSaveFailedDialog();
+					return;
+				}
 
 				// Re-snapshot after a successful save so closing right away does not ask about
 				// changes that are already stored.

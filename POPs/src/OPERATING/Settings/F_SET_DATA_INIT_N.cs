@@ -642,9 +642,10 @@ namespace POPs.OPERATING.Settings
             sbDel.AppendLine("WHERE SH.HDATE BETWEEN '" + from.ToString("yyyyMMdd") + "' AND '" + to.ToString("yyyyMMdd") + "'");
 
 
-            // This statement has no date condition.
+            // Only the points of sales in the range are deleted, before SALE_H is.
             sbDel.AppendLine("DELETE P FROM CUSTOMER_POINT P");
             sbDel.AppendLine("LEFT JOIN SALE_H H ON H.HDATE + CONVERT(varchar, H.HNO) = P.PENO");
+            sbDel.AppendLine("WHERE H.HDATE BETWEEN '" + from.ToString("yyyyMMdd") + "' AND '" + to.ToString("yyyyMMdd") + "'");
             sbDel.AppendLine();
 
 

@@ -529,6 +529,7 @@ namespace POPs.OPERATING.Settings
                 flowLayoutPanelArchivedTables.Controls.Clear();
                 DataTable dtblArchivedtables = new DataTable();
                 dtblArchivedtables.Clear();
+                dtblArchivedtables.Merge(dsData.Tables[4]);
                 int row_count = dtblArchivedtables.Rows.Count;
                 for (int row = 0; row < row_count; row++)
                 {

@@ -318,9 +318,11 @@ namespace POPs.OPERATING.Settings
 				{
 					if (f_BAS_MESSAGE.ShowDialog() == DialogResult.OK)
 					{
-						SaveTax();
+						if (!SaveTax())
+							return;
 					}
-					// The form closes with OK whether or not the user chose to save.
+					// The form closes with OK whether or not the user chose to save; a save that
+					// fails keeps it open with the edits.
 					base.DialogResult = DialogResult.OK;
 					Close();
 				}
@@ -433,8 +435,8 @@ namespace POPs.OPERATING.Settings
 					PME_Common.ShowMessageDialog(8162);
 					return false;
 				}
-				// Every save writes Active = true, and a null class selection falls back to
-				// Standard.
+				// Every save writes Active = true, and a null class selection (cleared for a
+				// Service or Delivery tax) keeps the selected tax's flag, Standard for a new tax.
 				Models.TaxItem taxItem = new Models.TaxItem
 				{
 					Name = txtName.Text.Trim(),
@@ -444,7 +446,7 @@ namespace POPs.OPERATING.Settings
 					Rate = txtRate.Text.str2float(),
 					Active = true,
 					RegEmployee = clsUtil.getempno(),
-					Flag = ((cboTaxClass.SelectedValue == null) ? TaxFlag.Standard : ((TaxFlag)cboTaxClass.SelectedValue)),
+					Flag = ((cboTaxClass.SelectedValue == null) ? (selectedFlag ?? TaxFlag.Standard) : ((TaxFlag)cboTaxClass.SelectedValue)),
 					BreakdownLabel = tbBreakdownLbl.Text,
 					BreakdownLabelSecondary = tbBreakdownLblSecondary.Text,
 					EgyptTaxType = (cboEgyptTaxType.SelectedValue == null) ? string.Empty : DorteRel.Helper.Util.GetEnumName<E_TAXTypeCODE>((E_TAXTypeCODE)cboEgyptTaxType.SelectedValue),
@@ -468,6 +470,7 @@ namespace POPs.OPERATING.Settings
 			{
 				clsUtil.writeerrlog("Error while saving tax in Taxes Form" + Environment.NewLine + ex.ToString(), true);
 				PME_Common.ShowDataProcessErrorDialog();
+				return false;
 			}
 			return true;
 		}

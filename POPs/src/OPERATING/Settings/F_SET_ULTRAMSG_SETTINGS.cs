@@ -128,7 +128,11 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($", FILED3 = '" + tbToken.Text.Replace("'", "''") + "'");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                if (ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false) != 0)
+                {
+                    POPs.UTIL.PME_Common.ShowDataProcessErrorDialog();
+                    return;
+                }
 
                 POPs.UTIL.PME_Common.ShowSaveSucessfulDialog();
                 // Setting DialogResult on a dialog shown modally closes it and reports OK to the
@@ -187,7 +191,11 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($", FILED3 = NULL");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                if (ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false) != 0)
+                {
+                    POPs.UTIL.PME_Common.ShowDataProcessErrorDialog();
+                    return;
+                }
 
                 // Unchecking here raises CheckedChanged; because the cached flag is not reloaded
                 // after the revoke write, that handler sees a mismatch and writes FILED1 = 0
@@ -225,7 +233,14 @@ namespace POPs.OPERATING.Settings
                 sb.AppendLine($"SET FILED1 = {Convert.ToInt32(chkEnabled.Checked)}");
                 sb.AppendLine("WHERE BASH_CODE = 'CF' AND BASD_CODE = 191");
 
-                ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false);
+                if (ZENMETOR.Util.clsDBProcess.DBExec(sb.ToString(), true, false) != 0)
+                {
+                    // Nothing was stored, so the switch goes back to the stored flag; the check
+                    // above finds it unchanged and writes nothing.
+                    chkEnabled.Checked = ZENMETOR.Util.clsUtil.str2Bool(ZENMETOR.Util.clsConfig.codevals("CF191", 1));
+                    POPs.UTIL.PME_Common.ShowErrorOccurredDialog();
+                    return;
+                }
                 // Reload the cached config so the comparison above and other readers of CF191 see
                 // the value just written. Without it, the next toggle compares against the stale
                 // flag.
@@ -236,8 +251,8 @@ namespace POPs.OPERATING.Settings
                 if (chkEnabled.Checked)
                     await UltraMsgController.Init();
 
-                // Hidden only on success; when the write or Init throws, the catch shows an error
-                // dialog but does not call HidePleaseWait.
+                // Hidden here on success; on a failed write or when Init throws, the error dialog
+                // hides it.
                 POPs.UTIL.PME_Common.HidePleaseWait();
             }
             catch (Exception ex)

@@ -544,7 +544,13 @@ namespace POPs.Tests
         /// <summary>Runs work against a server that answers its first query with tables, then points the program at a closed port again.</summary>
         internal static void WithServer(Action work, params string[][][] tables)
         {
-            using (var server = new LocalSqlServer(request => LocalSqlServer.ResultSets(tables)))
+            WithServer(request => LocalSqlServer.ResultSets(tables), false, work);
+        }
+
+        /// <summary>Runs work against a server whose answers handler gives (to its first query, or to every query), then points the program at a closed port again.</summary>
+        internal static void WithServer(Func<byte[], byte[]> handler, bool everyRequest, Action work)
+        {
+            using (var server = new LocalSqlServer(handler, everyRequest))
             {
                 try
                 {
@@ -942,27 +948,16 @@ namespace POPs.Tests
             foreach (string column in new[] { "BASH_CODE", "BASD_CODE", "FILED3" }) bas.Columns.Add(column);
             bas.Rows.Add("FM", "101", "2");
             // The session's times as the cashier functions give them; the units query finds none.
-            using (var server = new LocalSqlServer(request =>
+            Func<byte[], byte[]> answer = request =>
             {
                 string sql = LocalSqlServer.Text(request);
                 return LocalSqlServer.ResultSets(sql.Contains("F_CASHIERBANK_CASHIERIN") ? new[] { new[] { "IN" }, new[] { "2031-02-03 08:00" } }
                     : sql.Contains("F_CASHIERBANK_CASHIEROUT") ? new[] { new[] { "OUT" }, new[] { "2031-02-03 16:30" } }
                     : new[] { new[] { "Unit", "Qty", "Amount" } });
-            }, everyRequest: true))
+            };
             using (var report = new F_REP_FOREIGNCURRENCY_UNITS_OUT("203102030001", 1, "1", "USD", "$"))
             {
-                WithSettings(bas, () =>
-                {
-                    try
-                    {
-                        clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
-                        Invoke(report, "F_REP_FOREIGNCURRENCY_UNITS_OUT_Load", report, EventArgs.Empty);
-                    }
-                    finally
-                    {
-                        ClosedDatabase();
-                    }
-                });
+                WithSettings(bas, () => WithServer(answer, true, () => Invoke(report, "F_REP_FOREIGNCURRENCY_UNITS_OUT_Load", report, EventArgs.Empty)));
                 Assert.Equal("2031-02-03 08:00", ((Control)DailyWorkTests.Get(report, "lbCashinDate")).Text);
                 Assert.Equal("2031-02-03 16:30", ((Control)DailyWorkTests.Get(report, "lbCashOutDate")).Text);
             }

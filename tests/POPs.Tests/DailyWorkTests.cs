@@ -501,21 +501,12 @@ namespace POPs.Tests
                 new[] { "20261210", "0003", "D1", "20", "0", "", "0", "Ann", "5551234", "", "2026-12-10 12:00:00", "R", "10000001", "0", "100", "" },
                 new[] { "20261214", "0007", "D2", "30", "0", "", "0", "Bob", "5559876", "", "2026-12-14 12:00:00", "R", "10000002", "0", "100", "" } });
             byte[] providers = LocalSqlServer.ResultSets(new[] { new[] { "ID" } }, new[] { new[] { "DSPROVIDER_ID" } }, new[] { new[] { "DSPROVIDER_ID" } }, new[] { new[] { "DSPROVIDER_ID" } });
-            using (var server = new LocalSqlServer(request => LocalSqlServer.Text(request).Contains("DSProvider_Params") ? providers : orders, everyRequest: true))
             using (BackOfficeTests.DismissMessages())
             using (var tracking = new F_TRAKING_ORDERS_DELIVERY_PROVIDERS())
             {
                 // The 14th is picked as From and To.
                 ((Control)Get(tracking, "lbFrom")).Text = ((Control)Get(tracking, "lbTo")).Text = new DateTime(2026, 12, 14).ToString("d");
-                try
-                {
-                    clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
-                    BackOfficeTests.Invoke(tracking, "LoadOrders");
-                }
-                finally
-                {
-                    BackOfficeTests.ClosedDatabase();
-                }
+                BackOfficeTests.WithServer(request => LocalSqlServer.Text(request).Contains("DSProvider_Params") ? providers : orders, true, () => BackOfficeTests.Invoke(tracking, "LoadOrders"));
 
                 var grid = (POSGrid)Get(tracking, "grdOrders");
                 Assert.Equal(new[] { "20261214-0007" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => ((OrderTrackingViewModel)grid.Rows[r].UserData).InvoiceNo));
@@ -544,7 +535,6 @@ namespace POPs.Tests
             {
                 using (BackOfficeTests.DismissMessages())
                 using (BackOfficeTests.Dismiss<POPs.OPERATING.Reports.F_MAIN_ENDOFSHIFT>())
-                using (var server = new TestServer.LocalSqlServer(answer, everyRequest: true))
                 using (var close = new PrinoVio.F_MAIN_CASHINOUT_N(1, "CB101", "Drawer 1"))
                 {
                     // POS 1's shift, 112.50 counted; the close is confirmed.
@@ -554,16 +544,8 @@ namespace POPs.Tests
                     close.G_StartDate = close.G_Enddate = "2031-02-03 08:00:00";
                     close.lbCashTotal.Text = "112.50";
                     int queued = printouts.Count;
-                    try
-                    {
-                        clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
-                        // The shift report after the printouts needs rows this server does not give.
-                        Record.Exception(() => BackOfficeTests.Invoke(close, "FN_CashOut_Process", "20310203", "0001", "CB101", false));
-                    }
-                    finally
-                    {
-                        BackOfficeTests.ClosedDatabase();
-                    }
+                    // The shift report after the printouts needs rows this server does not give.
+                    BackOfficeTests.WithServer(answer, true, () => Record.Exception(() => BackOfficeTests.Invoke(close, "FN_CashOut_Process", "20310203", "0001", "CB101", false)));
                     Assert.Contains(printouts.Cast<System.Collections.ArrayList>().Skip(queued), p => p.Cast<object>().Any(line => line.ToString().Contains("112.50")));
                 }
             });

@@ -205,5 +205,122 @@ namespace DorteRel.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        // The ordering platform asks for the receipt of a closed sale of 19.99 with a 1.15 tax, paid in cash.
+        [Fact]
+        public void Deliverect_receipt_sends_each_amount_with_all_its_cents()
+        {
+            var deliverect = new DorteRel.Pipe.WebApps.DeliverectController();
+            typeof(DorteRel.Pipe.WebApps.DeliverectController).GetProperty("IsEanbled").SetValue(deliverect, true);
+            typeof(DorteRel.Pipe.WebApps.DeliverectController).GetField("_client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(deliverect, new Deliverect.DeliverectClient("id", "secret", new Uri("http://127.0.0.1/")));
+            Deliverect.Models.Receipt receipt = null;
+            using (var server = new LocalSqlServer(request =>
+            {
+                string sql = LocalSqlServer.Text(request);
+                if (sql.Contains("TOP 1 CHECK_LINK"))
+                    return LocalSqlServer.ResultSets(new[] { new[] { "CHECK_LINK" }, new[] { "2026031500042" } });
+                if (sql.Contains("TOTAL_INVOICE"))
+                    return LocalSqlServer.ResultSets(
+                        new[] { new[] { "HDATE", "HNO", "TAB_CODE", "REG_DATE", "FIRST_DATE", "LASTNAME", "TOTAL_INVOICE", "TAX" },
+                            new[] { "20260315", "0042", "1000", "2026-03-15 12:30:00", "2026-03-15 12:00:00", "Roe", "19.99", "1.15" } },
+                        new[] { new[] { "ITEM_SUBMENU", "NAME1", "QTY", "AMT" }, new[] { "000001", "Burger", "1", "19.99" } });
+                if (sql.Contains("TAB_INFORMATION"))
+                    return LocalSqlServer.ResultSets(new[] { new[] { "NAME", "GR_NAME" }, new[] { "T1", "Main" } });
+                if (sql.Contains("VIEW_SALE_AC_PAYTYPE"))
+                    return LocalSqlServer.ResultSets(new[] { new[] { "PAY_TYPE", "AMT", "NAME" }, new[] { "PY101", "19.99", "Cash" } });
+                return LocalSqlServer.Done;
+            }, everyRequest: true))
+            {
+                TestSetup.WithServer(server, () => receipt = deliverect.GenerateReceipt("2026031500042", "receiptId"));
+            }
+
+            Assert.Equal(new[] { 1999, 1999, 1999, 115 }, new[] { receipt.total, receipt.items.Single().price, receipt.payments.Single().amount, receipt.taxes.Single().total });
+        }
+
+        // The menu is uploaded, a category is renamed in the back office, and the menu is uploaded again.
+        [Fact]
+        public void Welnetec_menu_uploaded_again_carries_the_edits_made_since_the_last_upload()
+        {
+            var welnetec = new DorteRel.Pipe.WebApps.WelnetecController(false, null, null) { IsEnabled = true };
+            welnetec.welnetecClient = new Welnetec.WelnetecClient("key", "secret", "http://127.0.0.1/");
+            string name = "Burgers";
+            Func<byte[], byte[]> menu = request => !LocalSqlServer.Text(request).Contains("FROM MENU_GROUP") ? LocalSqlServer.Done : LocalSqlServer.ResultSets(
+                new[] { new[] { new[] { "GROUP_CODE", "CategoryName", "CategoryName2", "ShowInWelnetecIntegration", "WelnetecMenuAr", "WelnetecMenuEn" }, new[] { "01", name, name, "1", "", "" } } }
+                    .Concat(Enumerable.Repeat(new[] { new[] { "ITEM_CODE" } }, 15)).ToArray());
+            var names = new List<string>();
+            using (var server = new LocalSqlServer(menu, everyRequest: true))
+            {
+                TestSetup.WithServer(server, () =>
+                {
+                    names.Add(welnetec.GenerateWelnetecMenu().Result.Item2.Single().Name.En);
+                    name = "Grills";
+                    names.Add(welnetec.GenerateWelnetecMenu().Result.Item2.Single().Name.En);
+                });
+            }
+
+            Assert.Equal(new[] { "Burgers", "Grills" }, names);
+        }
+
+        private class EgyptPos : EygptEInvoice.Common.IEgyptDataProvider
+        {
+            public string PosID => "01";
+            public void SaveClientIDAndSecret(string clientID, string clientSecret1) { }
+            public void SaveSerialNumberAndOSVersion(string serial, string osVersion) { }
+            public void SaveOnboardingDate(DateTime? now) { }
+            public void Reset() { }
+            public string[] GetComplianceClientIDAndSecret() => GetClientIDAndSecret();
+            public string[] GetClientIDAndSecret() => new[] { "client-1", "secret-1" };
+            public string[] GetSerialNumberAndOSVersion() => new[] { "SN-42", "os-7" };
+            public DateTime? GetOnboardingDate() => null;
+            public int GetPriceDecimalPoint() => 2;
+        }
+
+        // Two receipts sent in one batch, one of them rejected: the status check gives each receipt its own result and errors.
+        [Fact]
+        public void Egypt_receipt_status_check_marks_each_receipt_of_a_partly_valid_batch_by_its_own_result()
+        {
+            string details = "{\"submissionuuid\":\"SUB-1\",\"status\":\"PartiallyValid\",\"receipts\":["
+                + "{\"uuid\":\"uuid-b\",\"status\":\"Valid\",\"errors\":[]},"
+                + "{\"uuid\":\"uuid-a\",\"status\":\"Invalid\",\"errors\":[{\"stepId\":\"1\",\"stepName\":\"Totals\",\"error\":{\"errorCode\":\"E1\",\"error\":\"Total mismatch\",\"innerError\":[]}}]}]}";
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add(url);
+            http.Start();
+            Task.Run(() =>
+            {
+                while (http.IsListening)
+                {
+                    HttpListenerContext ctx = http.GetContext();
+                    byte[] body = Encoding.UTF8.GetBytes(ctx.Request.Url.AbsolutePath.StartsWith("/connect/token") ? "{\"access_token\":\"tok-1\",\"expires_in\":3600}" : details);
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                }
+            });
+            var sent = new List<string>();
+            var before = Initializer.EGYPTInvoice;
+            try
+            {
+                typeof(Initializer).GetProperty("EGYPTInvoice").SetValue(null, new EgyptEInvoice.EgyptEInvoiceAPI(new EgyptPos(), url, url));
+                byte[] waiting = LocalSqlServer.ResultSets(new[] { new[] { "UUID", "ePortalSubmissionUUID" }, new[] { "uuid-a", "SUB-1" }, new[] { "uuid-b", "SUB-1" } });
+                using (var server = new LocalSqlServer(request => { string sql = LocalSqlServer.Text(request); sent.Add(sql); return sql.Contains("SELECT UUID") ? waiting : LocalSqlServer.Done; }, everyRequest: true))
+                {
+                    TestSetup.WithServer(server, () => Assert.True(EGYPTEInvoiceUtils.CheckEReceiptStatus("01").Result));
+                }
+            }
+            finally
+            {
+                typeof(Initializer).GetProperty("EGYPTInvoice").SetValue(null, before);
+                http.Stop();
+            }
+            string valid = sent.Single(sql => sql.Contains("UPDATE SALE_EINVOICE_EGYPT") && sql.Contains("'uuid-b'"));
+            string invalid = sent.Single(sql => sql.Contains("UPDATE SALE_EINVOICE_EGYPT") && sql.Contains("'uuid-a'"));
+            Assert.Contains("ValidationStatus = '1'", valid);
+            Assert.Contains("ValidationStatus = '2'", invalid);
+            Assert.Contains("Total mismatch", invalid);
+        }
     }
 }

@@ -131,5 +131,23 @@ namespace DorteRel.Tests
 
             Assert.Null(new OrdCommon().DirectPrint_OrderBill(table, data, "", 1, ReceiptTypeEnum.WithText, "01"));
         }
+
+        // A modifier row of a serial kitchen printer whose indent level (field 6) is blank cannot be built: the lost ticket shows in the error log.
+        [Fact]
+        public void A_serial_kitchen_ticket_that_cannot_be_built_is_written_to_the_error_log()
+        {
+            var rows = new System.Collections.ArrayList { new[] { "", "1", "Cheese", "1", "2", "", "", "", "", "" } };
+            var copies = new System.Collections.SortedList();
+            object[] args = { new System.Collections.SortedList(), new System.Collections.SortedList(), new System.Collections.SortedList { { "K1", rows } }, 0, "T1", "20260102", "00042", false, "", false,
+                new Models.KitchenMemo.OrderList(), copies, "0.00", "", false, "K1", false, false };
+            string log = Path.Combine(ZENMETOR.Util.clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            long start = File.Exists(log) ? new FileInfo(log).Length : 0;
+
+            typeof(OrdCommon).GetMethod("Serial_KitchenPrintContent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new OrdCommon(), args);
+
+            Assert.Empty(copies);
+            Assert.True(File.Exists(log));
+            Assert.Contains("FormatException", File.ReadAllText(log).Substring((int)start));
+        }
     }
 }

@@ -132,5 +132,20 @@ namespace DorteRel.Tests
             Assert.True(into >= 0 && into < sql.IndexOf("FROM #Result"));
             Assert.DoesNotMatch(@";\s*AND ", sql);
         }
+
+        // The catering button of an open check (F_ORD_MAIN_N) sets a new collect date: with the database down it is not reported as changed.
+        [Fact]
+        public void Changing_the_collect_date_of_a_check_reports_whether_it_was_saved()
+        {
+            var collect = new DateTime(2026, 1, 3, 12, 0, 0);
+            Assert.False(CateringRepository.ChangeCollectDate("20260102", "00042", collect));
+
+            bool saved = false;
+            using (var server = new LocalSqlServer(request => LocalSqlServer.Done, everyRequest: true))
+            {
+                TestSetup.WithServer(server, () => saved = CateringRepository.ChangeCollectDate("20260102", "00042", collect));
+            }
+            Assert.True(saved);
+        }
     }
 }

@@ -160,6 +160,18 @@ namespace Models.Tests
             Assert.Equal("1,2", q["state"]);
             Assert.Equal("", q["empty"]);
         }
+
+        [Fact]
+        public void Sale_guest_count_reads_from_its_decimal_column()
+        {
+            // PERSON as the sale header gives it, a decimal column, read the way sale rows are read.
+            var table = new DataTable();
+            table.Columns.Add("PERSON", typeof(decimal));
+            table.Rows.Add(2.00m);
+            var field = (SqlFieldAttribute)Attribute.GetCustomAttribute(typeof(Sale).GetProperty("Person"), typeof(SqlFieldAttribute));
+
+            Assert.Equal(2, field.Converter.FromSQLField(table.Rows[0][field.Field]?.ToString()));
+        }
     }
 
     public class CashierOutTests

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using POPs.Business.API.Exceptions;
 using POPs.Business.API.Factories;
@@ -36,6 +37,7 @@ namespace POPs.Business.API.Tests
         }
     }
 
+    [Collection("SQL stand-in")]
     public class VendorGroupTests
     {
         [Fact]
@@ -55,6 +57,34 @@ namespace POPs.Business.API.Tests
             }
 
             Assert.Contains("WHERE BASH_CODE = 'CT' AND ((NAME = 'A') OR (NAME = 'B'))", sent);
+        }
+    }
+
+    [Collection("SQL stand-in")]
+    public class CustomerTests
+    {
+        [Fact]
+        public void Customer_loads_and_deletes_keep_to_customer_rows_not_vendor_rows()
+        {
+            // Vendors share the CUSTOMER table (CUSTOMERTYPE 1); customers are CUSTOMERTYPE 0.
+            var sent = new List<string>();
+            using (var server = new LocalSqlServer(request =>
+            {
+                sent.Add(LocalSqlServer.Text(request));
+                return LocalSqlServer.Done;
+            }, everyRequest: true))
+            {
+                clsDBProcess.SetConnectionString(server.Server, "POPSR", "sa", "x", 5);
+                var customers = new CustomerFactory();
+                var named = FilterExpression.Equal(FilterExpression.Property("Customer.LastName"), FilterExpression.StringConstant("A"));
+                customers.LoadAll();
+                customers.LoadByFilter(named);
+                customers.DeleteByFilter(named);
+            }
+
+            Assert.Contains("SELECT * FROM CUSTOMER WHERE CUSTOMERTYPE = '0'", sent[0]);
+            Assert.Contains("SELECT * FROM CUSTOMER WHERE CUSTOMERTYPE = '0' AND (LASTNAME = 'A')", sent[1]);
+            Assert.Contains("DELETE FROM CUSTOMER WHERE CUSTOMERTYPE = '0' AND (LASTNAME = 'A')", string.Concat(sent));
         }
     }
 

@@ -147,5 +147,22 @@ namespace POPs.Tests
                 Assert.Equal(12.5, clsUtil.str2float(row["ORGPRICE"]));
             }
         }
+
+        [Fact]
+        public void A_catering_collect_date_that_cannot_be_written_shows_an_error_and_no_close_prompt()
+        {
+            // The saved check's new collect date is picked; the database is down. Each message is answered OK.
+            bool closed = false;
+            using (BackOfficeTests.WhileShown<POPs.Catering.F_SCHEDULE>(s => { s.CollectDate = new System.DateTime(2026, 12, 24, 18, 0, 0); s.DialogResult = DialogResult.OK; }))
+            using (BackOfficeTests.WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var order = new F_ORD_MAIN_N("TAKEOUT"))
+            {
+                order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "CATERING", check_num = "0042", saledate = "20261217" });
+                order.FormClosing += (s, e) => closed = true;
+                order.Disposed += (s, e) => closed = true;
+                BackOfficeTests.Invoke(order, "ProcessFunction_Catering");
+                Assert.False(closed);
+            }
+        }
     }
 }

@@ -69,6 +69,38 @@ namespace Sage.Privolia.Tests
         }
 
         [Fact]
+        public void A_customers_default_cash_account_GUID_is_saved_and_written_as_that_accounts_GUID()
+        {
+            var settings = new BOCustomerSettings { FileLocation = CompanyTests.Company, IncludeGUIDs = true, IncludeDefaultSalesGLAccount = true, IncludeDefaultCashGLAccount = true };
+            var customers = new BOCustomerCollection();
+            // The company's C-1 again, so the customers of the company tests stay as they are.
+            customers.Add(new BOCustomer { CustomerID = "C-1", CustomerName = "Corner Cafe", City = "Springfield", SalesAccount = "4000", CustomerCashAccount = "1000", CashAccountGUID = "{0C0A5A11-0000-4000-8000-000000001000}" });
+            BOCustomer.SaveAll(settings, null, customers);
+            Assert.Equal("{0C0A5A11-0000-4000-8000-000000001000}", BOCustomer.LoadAll(settings, null).Cast<BOCustomer>().Single(c => c.CustomerID == "C-1").CashAccountGUID);
+
+            settings.Filename = "customer-data";
+            BOCustomer.WriteDataFile(settings, null, customers);
+            Assert.Equal("{0C0A5A11-0000-4000-8000-000000001000}", (string)XDocument.Load(Path.Combine(CompanyTests.Company, "customer-data.xml")).Descendants("Payment_Default_Cash_Account_GUID").Single());
+        }
+
+        [Fact]
+        public void The_account_export_with_budgets_keeps_each_revised_budget()
+        {
+            var settings = new BOAccountSettings { FileLocation = CompanyTests.Company, Filename = "account-budgets", IncludePeriodBudgetInfo = true };
+            // The company's cash account 1000 again, with a revised budget for the first open year.
+            File.WriteAllText(Path.Combine(CompanyTests.Company, "account-budgets.xml"), "<PAW_Accounts><PAW_Account><ID>1000</ID><Description>Cash on hand</Description><Type>0</Type>"
+                + "<isInactive>FALSE</isInactive><GL1099_Usage_Flags>0</GL1099_Usage_Flags><Budgets>"
+                + "<Revised_Budget_Period_3><Description>Mar</Description><Value>250.75</Value></Revised_Budget_Period_3>"
+                + "</Budgets></PAW_Account></PAW_Accounts>");
+            BOAccount.Import(settings, null);
+
+            BOAccount.Export(settings, null);
+
+            XElement cash = XDocument.Load(Path.Combine(CompanyTests.Company, "account-budgets.xml")).Root.Elements().Single(a => (string)a.Element("ID") == "1000");
+            Assert.Equal("250.75", (string)cash.Descendants("Revised_Budget_Period_3").Single().Element("Value"));
+        }
+
+        [Fact]
         public void The_employee_export_keeps_each_direct_deposit_accounts_percentage()
         {
             var settings = new BOEmployeeSettings { FileLocation = CompanyTests.Company, Filename = "employees", IncludeDirectDeposit = true, DeleteScratchFile = false };

@@ -27,8 +27,8 @@ namespace DorteRel.Common
         private void Serial_KitchenPrintContent(SortedList _basname, SortedList _basmodel, SortedList _retsl, int makeoption, string _tablename, string _saledate, string _check_no, bool AllCanceled, string custinfo , bool Rush, Models.KitchenMemo.OrderList ordList,  SortedList copysl, string sqtyformat, string unit, bool kitchenDualLang, string cukey, bool isReprint, bool isUpdate)
         {
             // Any exception skips the copysl.Add at the end, so copysl gets no entry for this
-            // printer. Causes include a row that is too short, a non-numeric Strs[4] or Strs[6],
-            // or "[[" at index 0.
+            // printer, and goes to the error log. Causes include a row that is too short, a
+            // non-numeric Strs[4] or Strs[6], or "[[" at index 0.
             try
             {
                 string bas = "";
@@ -1148,6 +1148,7 @@ namespace DorteRel.Common
             }
             catch (Exception ex)
             {
+                clsUtil.writeerrlog("[Kitchen PRINT ERROR] : " + ex.ToString());
             }
         }
     }

@@ -119,14 +119,16 @@ namespace DorteRel.Helper
                     var result = await Initializer.EGYPTInvoice.CheckSubmission(ePortalSubmissionUUID: row["ePortalSubmissionUUID"]?.ToString());
                     if (result is DocumentSummarySubmission eReceipt)
                     {
-                        if (eReceipt?.status.ToLower() == "valid")
+                        // The receipts of one batch share its submission, so each takes the status
+                        // and errors of its own entry; one the portal did not list stays waiting.
+                        var soleReceipt = eReceipt.receipts?.FirstOrDefault(r => r.uuid == row["UUID"]?.ToString());
+                        if (eReceipt?.status.ToLower() == "valid" || soleReceipt?.status?.ToLower() == "valid")
                         {
                             clsDBProcess.DBExec($@"UPDATE SALE_EINVOICE_EGYPT SET ValidationStatus = '{(int)EGYPTValidationResult.Valid}' WHERE UUID = '{EscapeSqlText(row["UUID"]?.ToString())}'");
                         }
-                        else if (eReceipt?.status.ToLower() != "inprogress")
+                        else if (eReceipt?.status.ToLower() != "inprogress" && soleReceipt != null)
                         {
                             StringBuilder sb = new StringBuilder();
-                            var soleReceipt = eReceipt.receipts.FirstOrDefault();
                             sb.AppendLine(soleReceipt.status);
                             foreach (DocumentSummaryErrors errors in soleReceipt.errors)
                             {

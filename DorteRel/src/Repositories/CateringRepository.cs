@@ -15,7 +15,7 @@ namespace DorteRel.Repositories
 {
     public class CateringRepository
     {
-        public static void ChangeCollectDate(string saledate, string checkNo, DateTime newCollectDate)
+        public static bool ChangeCollectDate(string saledate, string checkNo, DateTime newCollectDate)
         {
             if (string.IsNullOrWhiteSpace(saledate))
             {
@@ -31,7 +31,7 @@ namespace DorteRel.Repositories
             sb.AppendLine($"     CollectDate = '{newCollectDate.ToSQLDateTime()}'");
             sb.AppendLine($"WHERE SALEDATE = '{saledate.Replace("'", "''")}' AND CHECK_NO = '{checkNo.Replace("'", "''")}'");
             
-            clsDBProcess.DBExec(sb.ToString());
+            return clsDBProcess.DBExec(sb.ToString()) == 0;
         }
     }
 }

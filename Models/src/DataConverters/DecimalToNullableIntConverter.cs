@@ -3,13 +3,12 @@ using Models.Interface;
 namespace Models.DataConverters
 {
     /// <summary>
-    /// Same handling as StringNullIntegerConverter: null stays null, anything else must parse as an
-    /// int.
+    /// Null stays null; anything else must parse as a decimal, which is rounded to an int.
     /// </summary>
     public class DecimalToNullableIntConverter : IPropertyToFieldConverter
     {
         /// <summary>
-        /// Text with a decimal point, e.g. "3.0", throws FormatException in Convert.ToInt32.
+        /// Text with a decimal point, e.g. "3.00", reads as 3.
         /// </summary>
         public object FromSQLField(string field)
         {
@@ -17,7 +16,7 @@ namespace Models.DataConverters
             if (field == null) return null;
 
             // Parse Int
-            return System.Convert.ToInt32(field);
+            return System.Convert.ToInt32(System.Convert.ToDecimal(field));
         }
 
         public string ToSQLField(object propertyValue)

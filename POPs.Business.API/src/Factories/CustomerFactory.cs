@@ -27,19 +27,19 @@ namespace POPs.Business.API.Factories
 
         public override void DeleteByFilter(params Generic.FilterExpression[] filters)
         {
-            CustomerRepository.DeleteAll(Generic.FilterExpression.FiltersToWhereCluase(filters));
+            CustomerRepository.DeleteAll("CUSTOMERTYPE = '0' AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")");
         }
 
         public override IReadOnlyList<Customer> LoadAll()
         {
-            // No CUSTOMERTYPE condition here, so vendor rows are loaded too.
-            return CustomerRepository.GetAll(null).Select(o => { return Customer.FromRawObject(o); }).ToList();
+            // Only rows with CUSTOMERTYPE 0 are customers; vendor rows are left out.
+            return CustomerRepository.GetAll("CUSTOMERTYPE = '0'").Select(o => { return Customer.FromRawObject(o); }).ToList();
         }
 
         public override IReadOnlyList<Customer> LoadByFilter(params Generic.FilterExpression[] filters)
         {
-            // No CUSTOMERTYPE condition here, so only the filters limit the rows.
-            return CustomerRepository.GetAll(Generic.FilterExpression.FiltersToWhereCluase(filters)).Select(o => { return Customer.FromRawObject(o); }).ToList();
+            // The customer condition is joined with AND, so the filter clause must not be empty.
+            return CustomerRepository.GetAll("CUSTOMERTYPE = '0' AND (" + Generic.FilterExpression.FiltersToWhereCluase(filters) + ")").Select(o => { return Customer.FromRawObject(o); }).ToList();
         }
 
         public override void Save(Customer obj)

@@ -734,13 +734,17 @@ namespace POPs.ORDER
                 if (frmSchedule.ShowDialog() == DialogResult.OK)
                 {
                     // For a check that already exists, the new collect date is written at once,
-                    // and the user may choose to close the screen.
+                    // and once it is written the user may choose to close the screen.
                     if (!string.IsNullOrWhiteSpace(m_tinfo.saledate) && !string.IsNullOrWhiteSpace(m_tinfo.check_num))
                     {
-                        CateringRepository.ChangeCollectDate(m_tinfo.saledate, m_tinfo.check_num, frmSchedule.CollectDate);
-                        bool userAnswer = POPs.UTIL.PME_Common.ShowYesNoDialog(7809);
-                        if (userAnswer)
-                            this.Close();
+                        if (CateringRepository.ChangeCollectDate(m_tinfo.saledate, m_tinfo.check_num, frmSchedule.CollectDate))
+                        {
+                            bool userAnswer = POPs.UTIL.PME_Common.ShowYesNoDialog(7809);
+                            if (userAnswer)
+                                this.Close();
+                        }
+                        else
+                            POPs.UTIL.PME_Common.ShowErrorOccurredDialog();
                     }
                     m_tinfo.CollectDate = frmSchedule.CollectDate;
 

@@ -160,7 +160,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
             }
 
 
-            cmd.AppendLine($"SELECT ITEM_SNO, USEDPOINTS FROM SALE_AC_POINTS WHERE HDATE = '{hdate}'");
+            cmd.AppendLine($"SELECT HNO, ITEM_SNO, USEDPOINTS FROM SALE_AC_POINTS WHERE HDATE = '{hdate}'");
 
             if (saleCode != null)
             {
@@ -229,7 +229,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                             item = new Models.OrderItem();
                         }
 
-                        item.Cancelled = details.Rows.OfType<DataRow>().Any(o => o["CANCEL_SNO"].ToString() == dRow["SNO"].ToString());
+                        item.Cancelled = details.Rows.OfType<DataRow>().Any(o => o["HNO"].ToString() == dRow["HNO"].ToString() && o["CANCEL_SNO"].ToString() == dRow["SNO"].ToString());
                         item.DCAmt = clsUtil.str2float(dRow["DC_AMT"]?.ToString());
                         item.DCBas = string.IsNullOrEmpty(dRow["DC_BAS"]?.ToString()) ? null : dRow["DC_BAS"]?.ToString();
                         item.DiscountAuth = string.IsNullOrEmpty(dRow["DC_Auth"]?.ToString()) ? null : dRow["DC_Auth"]?.ToString();
@@ -302,7 +302,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                             item.GroupDiscountType = null;
                         }
 
-                        foreach (var modifier in modifiers.Rows.OfType<DataRow>().Where(x => x["SNO"].ToString() == dRow["SNO"].ToString() && x["LNO"].ToString() == dRow["LNO"].ToString()).OrderBy(x => clsUtil.str2int32(x["TNO"])))
+                        foreach (var modifier in modifiers.Rows.OfType<DataRow>().Where(x => x["HNO"].ToString() == dRow["HNO"].ToString() && x["SNO"].ToString() == dRow["SNO"].ToString() && x["LNO"].ToString() == dRow["LNO"].ToString()).OrderBy(x => clsUtil.str2int32(x["TNO"])))
                         {
                             item.Modifiers.Add(new Models.Modifier
                             {
@@ -315,7 +315,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                             });
                         }
 
-                        foreach (var memo in kMemo.Rows.OfType<DataRow>().Where(x => x["SNO"].ToString() == dRow["SNO"].ToString() && x["LNO"].ToString() == dRow["LNO"].ToString()).OrderBy(x => clsUtil.str2int32(x["TNO"])))
+                        foreach (var memo in kMemo.Rows.OfType<DataRow>().Where(x => x["HNO"].ToString() == dRow["HNO"].ToString() && x["SNO"].ToString() == dRow["SNO"].ToString() && x["LNO"].ToString() == dRow["LNO"].ToString()).OrderBy(x => clsUtil.str2int32(x["TNO"])))
                         {
                             if (string.IsNullOrWhiteSpace(memo["BAS_KM"].ToString()))
                             {
@@ -347,7 +347,7 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
                             item.PaidByPoints = true;
                         }
 
-                        foreach (var point in pointsTbl.Rows.OfType<DataRow>().Where(x => x["ITEM_SNO"].ToString() == dRow["SNO"].ToString()))
+                        foreach (var point in pointsTbl.Rows.OfType<DataRow>().Where(x => x["HNO"].ToString() == dRow["HNO"].ToString() && x["ITEM_SNO"].ToString() == dRow["SNO"].ToString()))
                         {
                             if (clsUtil.str2float(point["USEDPOINTS"]) != 0)
                             {

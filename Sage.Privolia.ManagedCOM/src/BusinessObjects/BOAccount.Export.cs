@@ -1644,7 +1644,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludePeriodBudgetInfo)
                 {
                     // The budget elements are written in the same order the reader maps them:
-                    // period 0, then closed, open year 1, open year 2 and future.
+                    // period 0, then closed, open year 1, open year 2, future and the revised.
                     writer.WriteStartElement("Budgets");
 
                     // Write the begin year budget
@@ -1723,6 +1723,37 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
                         writer.WriteString(account.FutureYearBudget[index].Amount.ToString());
+                        writer.WriteEndElement();
+                        writer.WriteEndElement();
+                    }
+
+                    // The revised budgets restart the numbering, as the reader maps them: open
+                    // year 1 gets Revised_Budget_Period_1 to 13 and, skipping 14, open year 2 gets
+                    // 15 to 27.
+                    element_number = 1;
+
+                    for (int index = 0; index < 13; index++)
+                    {
+                        writer.WriteStartElement("Revised_Budget_Period_" + element_number++.ToString());
+                        writer.WriteStartElement("Description");
+                        writer.WriteString(account.OpenYear1Revised[index].Description);
+                        writer.WriteEndElement();
+                        writer.WriteStartElement("Value");
+                        writer.WriteString(account.OpenYear1Revised[index].Amount.ToString());
+                        writer.WriteEndElement();
+                        writer.WriteEndElement();
+                    }
+
+                    element_number++;
+
+                    for (int index = 0; index < 13; index++)
+                    {
+                        writer.WriteStartElement("Revised_Budget_Period_" + element_number++.ToString());
+                        writer.WriteStartElement("Description");
+                        writer.WriteString(account.OpenYear2Revised[index].Description);
+                        writer.WriteEndElement();
+                        writer.WriteStartElement("Value");
+                        writer.WriteString(account.OpenYear2Revised[index].Amount.ToString());
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }

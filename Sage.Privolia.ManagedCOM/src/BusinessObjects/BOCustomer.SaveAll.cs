@@ -517,7 +517,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if ((settings.IncludeGUIDs) && (settings.IncludeDefaultCashGLAccount))
                 {
                     xmlWriter.WriteStartElement("Payment_Default_Cash_Account_GUID");
-                    xmlWriter.WriteString(customer.CustomerCashAccount);
+                    xmlWriter.WriteString(customer.CashAccountGUID);
                     xmlWriter.WriteEndElement();
                 }
 

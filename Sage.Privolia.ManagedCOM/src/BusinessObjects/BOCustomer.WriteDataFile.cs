@@ -485,7 +485,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                 if (settings.IncludeGUIDs && settings.IncludeDefaultCashGLAccount) {
 
                     exportXml.WriteStartElement("Payment_Default_Cash_Account_GUID");
-                    exportXml.WriteString(customer.CustomerCashAccount);
+                    exportXml.WriteString(customer.CashAccountGUID);
                     exportXml.WriteEndElement();
                 }
 

@@ -1443,7 +1443,7 @@ namespace DorteRel.Pipe.WebApps
         {
             if (amount == 0) return 0;
 
-            return (int)(amount * Math.Pow(10.0, digit));
+            return (int)Math.Round(amount * Math.Pow(10.0, digit));
         }
 
         public static string GeneratePLU()

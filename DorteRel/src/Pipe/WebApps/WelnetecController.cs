@@ -686,10 +686,8 @@ namespace DorteRel.Pipe.WebApps
             var productList = new List<Product>();
             var categoryList = new List<Category>();
 
-            // popsData is cached from an earlier ClearMenu or call. Without a reset, data loaded
-            // earlier can be reused stale.
-            if (popsData == null)
-                popsData = WelnetecDbDataSet();
+            // popsData is loaded again on every call, so the menu carries the latest edits.
+            popsData = WelnetecDbDataSet();
             try
             {
                 var itemsWithImgs = popsData.Tables["AllItems"].Rows.OfType<DataRow>()

@@ -1010,6 +1010,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             });
                         else
                         {
+                            e.ClearRequests();
                             QBFC13Lib.ITxnDel txnT = e.AppendTxnDelRq();
                             txnT.TxnID.SetValue(result.TxnID.GetValue());
                             txnT.TxnDelType.SetValue(QBFC13Lib.ENTxnDelType.tdtReceivePayment);
@@ -1144,6 +1145,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                 var result = GetPaymentIDs(SaleID);
                 foreach (var item in result)
                 {
+                    e.ClearRequests();
                     var n = e.AppendTxnDelRq();
                     n.TxnID.SetValue(item.PaymentId);
                     n.TxnDelType.SetValue(QBFC13Lib.ENTxnDelType.tdtReceivePayment);

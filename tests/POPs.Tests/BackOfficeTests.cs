@@ -1173,5 +1173,192 @@ namespace POPs.Tests
                 Assert.NotEqual(DialogResult.OK, settings.DialogResult);
             }
         }
+
+        [Fact]
+        public void Point_edit_list_cleared_while_it_is_still_filling_shows_only_the_new_customers()
+        {
+            var groups = new DataTable();
+            groups.Columns.Add("CODE");
+            groups.Columns.Add("NAME");
+            groups.Rows.Add("", "All");
+            string[] columns = { "CUSTOMER_CODE", "CUSTOMER_CARD", "PHONE", "CURRENTPOINT", "LASTNAME", "MIDDLEINITIAL", "FIRSTNAME" };
+
+            using (DismissMessages())
+            using (var points = new F_OPER_POINTEDIT_N())
+            {
+                IntPtr handle = points.Handle;
+                var grid = (POSGrid)DailyWorkTests.Get(points, "grdCustomerList");
+                // The group list loads three customers; before the screen has shown them, the
+                // search is cleared and the server gives one.
+                WithServer(() =>
+                {
+                    var group = (ComboBox)DailyWorkTests.Get(points, "cbCustomerGroup");
+                    group.DisplayMember = "NAME";
+                    group.ValueMember = "CODE";
+                    group.DataSource = groups;
+                }, new[] { columns, new[] { "10000001", "C1", "551", "20", "Lee", "", "Ann" }, new[] { "10000002", "C2", "552", "20", "Kim", "", "Bo" }, new[] { "10000003", "C3", "553", "20", "Park", "", "Cy" } });
+                var first = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");
+                WithServer(() => Invoke(points, "btnClear_MouseClick", null, null), new[] { columns, new[] { "10000004", "C4", "554", "5", "Roe", "", "Dan" } });
+                var second = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");
+                for (DateTime end = DateTime.Now.AddSeconds(10); (first.IsBusy || second.IsBusy) && DateTime.Now < end;) Application.DoEvents();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "Dan  Roe" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "CustomerName"]?.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Coupon_notes_report_lists_a_note_without_a_receipt_and_the_notes_after_it()
+        {
+            // The error box a failed load shows is closed.
+            using (WhileShown<Form>(f => { if (!(f is F_REP_COUPON_NOTES)) f.DialogResult = DialogResult.Cancel; }))
+            using (var report = new F_REP_COUPON_NOTES())
+            {
+                SetField(report, typeof(F_BASE), "lbFrom", new DateTime(2031, 2, 3).ToString());
+                SetField(report, typeof(F_BASE), "lbTo", new DateTime(2031, 2, 17).ToString());
+                // A note stored without a receipt link, then one of receipt 20310203-00012.
+                WithServer(() => Invoke(report, "LoadGrid"), new[] { new[] { "RegDate", "CouponNo", "EmployeeName", "CHECK_LINK", "Notes", "StatusStr" },
+                    new[] { "2031-02-03 10:00:00", "CP1", "Anna", "", "Torn", "Returned" }, new[] { "2031-02-03 11:00:00", "CP2", "Anna", "2031020300012", "", "Returned" } });
+
+                var grid = (POSGrid)DailyWorkTests.Get(report, "grdReport");
+                Assert.Equal(new[] { "CP1", "CP2" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "CouponNo"]?.ToString()));
+                Assert.Equal("20310203-00012", grid[2, "ReceiptNo"]?.ToString());
+            }
+        }
+
+        [Fact]
+        public void Category_sublevel_renamed_stays_in_its_own_category()
+        {
+            var categories = new DataTable();
+            categories.Columns.Add("CATEGORY_CODE");
+            categories.Columns.Add("CATEGORY_NAME");
+            categories.Rows.Add("2001", "Food");
+            categories.Rows.Add("2002", "Drinks");
+            var sublevels = new DataTable();
+            foreach (string column in new[] { "SUBLEVEL_CODE", "CATEGORY_CODE", "NAME", "HIDE" }) sublevels.Columns.Add(column);
+            sublevels.Rows.Add("3001", "2001", "Hot", "0");
+            // No other sublevel has the new name; the lists reloaded after the save are empty.
+            string update = "";
+            Func<byte[], byte[]> answer = request =>
+            {
+                string sql = LocalSqlServer.Text(request);
+                if (sql.Contains("UPDATE ITEM_SUB_CATEGORY")) update = sql;
+                return sql.Contains("COUNT(*)") ? LocalSqlServer.ResultSets(new[] { new[] { "N" }, new[] { "0" } }) : LocalSqlServer.ResultSets(new[] { new[] { "SUBLEVEL_CODE", "CATEGORY_CODE", "NAME", "HIDE" } });
+            };
+
+            using (DismissMessages())
+            using (var form = new F_SET_CATEGORY("CATEGORY SUBLEVELS"))
+            {
+                // The category lists as the screen binds them; Food's sublevels are listed, then
+                // Drinks is picked as the category of a new sublevel.
+                IntPtr handle = form.Handle;
+                foreach (string name in new[] { "cboNewCategory", "cboCategory" })
+                {
+                    var combo = (ComboBox)DailyWorkTests.Get(form, name);
+                    combo.DataSource = categories.Copy();
+                    combo.DisplayMember = "CATEGORY_NAME";
+                    combo.ValueMember = "CATEGORY_CODE";
+                }
+                Invoke(form, "DrawCategoryGrid", sublevels);
+                ((ComboBox)DailyWorkTests.Get(form, "cboNewCategory")).SelectedIndex = 1;
+
+                // Hot is clicked, renamed and saved.
+                var grid = (POSGrid)DailyWorkTests.Get(form, "grdCategory");
+                grid.Row = 1;
+                grid.Col = 1;
+                var cell = grid.GetCellRect(1, 1);
+                Invoke(form, "grdCategory_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 1, cell.Y + 1, 0));
+                ((Control)DailyWorkTests.Get(form, "txtName")).Text = "Hot dishes";
+                WithServer(answer, true, () => Invoke(form, "btnSave_Click", form, EventArgs.Empty));
+
+                Assert.Contains("2001", update);
+                Assert.DoesNotContain("2002", update);
+            }
+        }
+
+        /// <summary>The old price controls screen of item 100001 (size SZ1), its dine-in event of SNO and week type picked.</summary>
+        private static Form MenuEventPicked(string sno, string weekType)
+        {
+            var events = new DataTable();
+            foreach (string column in new[] { "BUSI_TYPE", "ITEM_CODE", "SizeCode", "NO", "WEEKTYPE" }) events.Columns.Add(column);
+            events.Rows.Add("D", "100001", "SZ1", sno, weekType);
+            var items = new System.Collections.Generic.List<ItemSize> { new ItemSize { ItemCode = "100001", SizeCode = "SZ1" } };
+            var form = (Form)Activator.CreateInstance(typeof(ItemSize).Assembly.GetType("POPs.OPERATING.Settings.F_SET_MENU_EVENT3"), items);
+            IntPtr handle = form.Handle;
+            var grid = (POSGrid)DailyWorkTests.Get(form, "grdEvent");
+            grid.Rows.Add().UserData = events.Rows[0];
+            grid.Row = 1;
+            ((CheckBox)DailyWorkTests.Get(form, "chkDineIn")).Checked = true;
+            return form;
+        }
+
+        [Fact]
+        public void Menu_event_saved_for_a_second_weekday_adds_that_days_row_and_keeps_the_first()
+        {
+            using (DismissMessages())
+            using (var form = MenuEventPicked("2", "2"))
+            {
+                ((ComboBox)DailyWorkTests.Get(form, "cboDayOfWeek")).SelectedIndex = 0;
+                // Monday from 09:00 to 17:00 as the event loads, and Tuesday ticked too.
+                foreach (string box in new[] { "chkMon", "chkTue" }) ((CheckBox)DailyWorkTests.Get(form, box)).Checked = true;
+                var start = (DateTimePicker)DailyWorkTests.Get(form, "dtpStartTime");
+                var end = (DateTimePicker)DailyWorkTests.Get(form, "dtpEndTime");
+                // The pickers give their text once they have handles, as on the shown screen.
+                IntPtr handle = start.Handle;
+                handle = end.Handle;
+                start.Value = DateTime.Today.AddHours(9);
+                end.Value = DateTime.Today.AddHours(17);
+
+                // The server takes every statement; the list read again after the save is empty.
+                string sql = "";
+                WithServer(request => { sql += LocalSqlServer.Text(request); return LocalSqlServer.Done; }, true, () => Invoke(form, "btnSave_Click", form, EventArgs.Empty));
+                // Monday's update is sent once, and Tuesday's is aimed at Tuesday's row, added first.
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(sql, "SNO='2', WEEKTYPE='2'"));
+                Assert.Contains("AND BUSI_TYPE='D' AND SNO='3'", sql);
+                Assert.Contains("INSERT INTO ITEM_EVENT", sql);
+            }
+        }
+
+        [Fact]
+        public void Menu_event_save_and_delete_that_the_database_refuses_are_not_reported_as_done()
+        {
+            // The default dine-in event is picked; the database is down.
+            using (DismissMessages())
+            using (var form = MenuEventPicked("1", "9"))
+            {
+                // The list is read again only after a save or delete that went through.
+                foreach (string button in new[] { "btnSave_Click", "btnDelete_Click", "btnDeleteAll_Click" })
+                    Assert.DoesNotContain("FROM ITEM_EVENT A", ErrorLogOf(() => Invoke(form, button, form, EventArgs.Empty)));
+            }
+        }
+
+        [Fact]
+        public void Deleting_accounting_logs_of_a_date_range_takes_those_of_its_last_day_too()
+        {
+            using (DismissMessages())
+            using (var init = new F_SET_DATA_INIT_N())
+            {
+                ((Control)DailyWorkTests.Get(init, "lblFrom")).Text = new DateTime(2031, 2, 17).ToString("d");
+                ((Control)DailyWorkTests.Get(init, "lblTo")).Text = new DateTime(2031, 2, 17).ToString("d");
+
+                // RegDate holds the time of day: the 17th runs up to the 18th.
+                Assert.Contains("RegDate >= '20310217' AND RegDate < '20310218'", ErrorLogOf(() => Invoke(init, "DeleteAccountingLog", false)));
+            }
+        }
+
+        [Fact]
+        public void Category_closed_with_save_stays_open_when_the_save_fails()
+        {
+            // Every message is confirmed: the close prompt with Save, then the failed save's.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var categories = new F_SET_CATEGORY("MENU"))
+            {
+                Invoke(categories, "F_SET_CATEGORY_Load", categories, EventArgs.Empty);
+                ((Control)DailyWorkTests.Get(categories, "txtName")).Text = "Desserts";
+
+                Invoke(categories, "btnClose_Click", categories, EventArgs.Empty);
+                Assert.False(categories.IsDisposed);
+            }
+        }
     }
 }

@@ -550,5 +550,62 @@ namespace POPs.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Floor_rebuilt_with_a_hidden_table_runs_the_filter_effect_on_its_shown_tables_only()
+        {
+            // Group 1000 on page 0 holds table T1 shown and table T2 hidden.
+            DataTable groups = POPs.DINE.F_DINE_FLVIEW_N.G_Table_Group, tables = POPs.DINE.F_DINE_FLVIEW_N.G_Table_Set;
+            var group = new DataTable();
+            group.Columns.Add("TABG_CODE");
+            group.Rows.Add("1000");
+            var set = new DataTable();
+            foreach (string column in new[] { "TABGCODE", "LOCZ", "HIDE", "NAME", "TABCODE", "LOCX", "LOCY", "WIDTH", "HEIGHT", "IS_SMALLTABLE", "PICTURE", "BOOTH", "MAXGUEST", "PRIVACY", "SMOKING", "WINDOW", "TableNo" }) set.Columns.Add(column);
+            set.Rows.Add("1000", "0", "0", "T1", "T1", "10", "10", "80", "80", "1", "", "0", "4", "0", "0", "0", "1");
+            set.Rows.Add("1000", "0", "1", "T2", "T2", "100", "10", "80", "80", "1", "", "0", "4", "0", "0", "0", "2");
+            try
+            {
+                POPs.DINE.F_DINE_FLVIEW_N.G_Table_Group = group;
+                POPs.DINE.F_DINE_FLVIEW_N.G_Table_Set = set;
+                using (BackOfficeTests.DismissMessages())
+                using (var floor = new POPs.DINE.F_DINE_FLVIEW_N())
+                {
+                    // Shown, then rebuilt as a page change rebuilds it.
+                    BackOfficeTests.Invoke(floor, "FN_Table_Display");
+                    BackOfficeTests.Invoke(floor, "FN_Table_Display");
+                    var effect = (Delegate)Get(floor, "effectTimer");
+                    Assert.Equal(new[] { "T1" }, effect.GetInvocationList().Select(d => ((PTable)d.Target).Code));
+                }
+            }
+            finally
+            {
+                POPs.DINE.F_DINE_FLVIEW_N.G_Table_Group = groups;
+                POPs.DINE.F_DINE_FLVIEW_N.G_Table_Set = tables;
+            }
+        }
+
+        [Fact]
+        public void Gift_card_activation_writes_the_gift_card_order_of_the_amount_typed()
+        {
+            // The check time of day in CF110 as the order numbering reads it.
+            var bas = new DataTable();
+            foreach (string column in new[] { "BASH_CODE", "BASD_CODE", "FILED1", "FILED2" }) bas.Columns.Add(column);
+            bas.Rows.Add("CF", "110", "", "0500");
+            BackOfficeTests.WithSettings(bas, () =>
+            {
+                using (BackOfficeTests.DismissMessages())
+                using (var gift = new POPs.OPERATING.Codes.ucMerchantWarehouse_Gift())
+                {
+                    // A keyed-in card of 25.00; the order is written before the sale is settled.
+                    gift.textBoxMerchantName.Text = gift.textBoxMerchantID.Text = gift.textBoxMerchantKey.Text = "M1";
+                    gift.textBoxCardNo.Text = "6035710012345678";
+                    ((Control)Get(gift, "txtAmount")).Text = "25";
+                    ((CheckBox)Get(gift, "checkBoxKeyedIn")).Checked = true;
+                    string log = BackOfficeTests.ErrorLogOf(() => BackOfficeTests.Invoke(gift, "pbButtonActivate_MouseClick", null, null));
+                    Assert.Contains("insert into order_h", log);
+                    Assert.Contains(" '6035710012345678' )", log);
+                }
+            });
+        }
     }
 }

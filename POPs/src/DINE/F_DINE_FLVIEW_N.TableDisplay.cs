@@ -69,7 +69,7 @@ namespace POPs.DINE
                     // stays a valid string literal.
                     var tables = G_Table_Set.Select("TABGCODE = '" + g["TABG_CODE"].ToString().Replace("'", "''") + "' AND LOCZ = '" + currentPage + "'");
                     // The array is sized to every row on this page, hidden ones included. Slots
-                    // for hidden rows still get a PTable with a timer handler, but they are never
+                    // for hidden rows still get a PTable, but no timer handler, and they are never
                     // added to the panel.
                     Tables = new ZENMETOR.Util.PTable[tables.GetLength(0)];
 
@@ -86,10 +86,10 @@ namespace POPs.DINE
                     for (int i = 0; i < tables.GetLength(0); i++) //for each table within the table group
                     {
                         Tables[i] = new ZENMETOR.Util.PTable();
-                        effectTimer += Tables[i].TimerEventHandler;
                         // Only rows with HIDE equal to "0" are configured and added to the panel.
                         if (tables[i]["HIDE"].ToString().Trim() == "0")
                         {
+                            effectTimer += Tables[i].TimerEventHandler;
                             n.Add(Tables[i]);
 
                             Tables[i].TableName = tables[i]["NAME"].ToString();

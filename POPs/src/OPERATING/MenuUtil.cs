@@ -2255,15 +2255,15 @@ namespace POPs.OPERATING
                     dataTable.FooterRows = 1;
                     double discount = 0;
                     double disc = clsUtil.str2float(dtHeader.Rows[0]["DISCOUNT"]);
-                    // Both branches test DiscType "0", so the percentage branch below is never
-                    // reached.
+                    // DISCOUNT holds the amount the purchase screen worked out for either type; a
+                    // percentage (DiscType "1") is kept as typed in DiscountView.
                     if (dtHeader.Rows[0]["DiscType"]?.ToString() == "0" && disc > 0)
                     {
                         discount = disc;
                     }
-                    else if (dtHeader.Rows[0]["DiscType"]?.ToString() == "0" && disc > 0)
+                    else if (dtHeader.Rows[0]["DiscType"]?.ToString() == "1" && disc > 0)
                     {
-                        discount = clsUtil.str2float(dtHeader.Rows[0]["TOTALAMT"]) * (disc / 100);
+                        discount = disc;
                     }
                     double amt = clsUtil.str2float(dtHeader.Rows[0]["AMT"]);
                     double vat2 = clsUtil.str2float(dtHeader.Rows[0]["VAT"]);

@@ -15,7 +15,7 @@ namespace POPs.OPERATING.Codes
 {
     public partial class ucMerchantWarehouse_Gift : UserControl
     {
-        private TABLEINFO m_tinfo;
+        private TABLEINFO m_tinfo = new TABLEINFO();
 
         private F_BAS_MESSAGE frmMessage;
         /// <summary>
@@ -293,9 +293,11 @@ namespace POPs.OPERATING.Codes
                             );
 
                         Program.fwait.Hide();
+                        // Only an approved result put the value on the card.
+                        bool approved = responseResult.ResultCode == "Approved";
                         using (frmMessage = new F_BAS_MESSAGE(
-                            "Success",
-                            "The gift card was successfully activated, and the amount was added."))
+                            approved ? "Success" : "Error",
+                            approved ? "The gift card was successfully activated, and the amount was added." : "Failed to activate and add the amount."))
                         {
                             frmMessage.ShowDialog();
                         }

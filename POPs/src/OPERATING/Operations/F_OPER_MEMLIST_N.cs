@@ -792,9 +792,10 @@ namespace POPs.OPERATING.Operations
                         count = 0;
                     }
                 }
-                // These header texts must match what the builders start with. A builder is closed
-                // and queued only if something remains after its header is removed, which avoids
-                // running an INSERT with no VALUES.
+                // These header texts must match what the builders start with; the customer builder
+                // starts without the DECLARE lines after a batch that stayed in BatchInserts. A
+                // builder is closed and queued only if something remains after its header is
+                // removed, which avoids running an INSERT with no VALUES.
                 string DefaultQuery = "DECLARE @AddressCode char(9)" + Environment.NewLine
                                     + "DECLARE @CustomerCode char(8)" + Environment.NewLine
                                     + "INSERT INTO CUSTOMER(CUSTOMER_CODE,CUSTOMER_CARD,CUSTOMERTYPE,CUSTOMER_GROUP,LASTNAME,PHONE,MOBILE,MAIL,TRN)" + Environment.NewLine
@@ -803,7 +804,7 @@ namespace POPs.OPERATING.Operations
                                + "VALUES";
                 string InsAddr = "INSERT INTO CUSTOMER_ADDRESS(ADDRESS_CODE,CUSTOMER_CODE,Address,City,Zip,State,Street,HIDE)" + Environment.NewLine
                                + "VALUES";
-                if (!string.IsNullOrWhiteSpace(insertCustomerData.ToString().Replace(DefaultQuery, "")))
+                if (!string.IsNullOrWhiteSpace(insertCustomerData.ToString().Replace(DefaultQuery, "").Replace(DefaultQuery.Substring(DefaultQuery.IndexOf("INSERT")), "")))
                 {
                     BatchInserts.AppendLine(insertCustomerData.ToString().Remove(insertCustomerData.ToString().LastIndexOf(',')).Insert(insertCustomerData.ToString().LastIndexOf(','), ";"));
                     insertCustomerData.Clear();

@@ -139,7 +139,9 @@ namespace POPs.OPERATING.Operations
             #endregion
 
             // Filling the form-level dTable is what BWorker_DoWork later iterates, so the query
-            // must finish before DrawGrid starts the worker.
+            // must finish before DrawGrid starts the worker. Each load fills a new table, so a
+            // worker still going through the previous one is not disturbed.
+            this.dTable = new DataTable();
             if (ZENMETOR.Util.cGlobal.GetDBManager("COMMON").SelectQuery(sbQuery.ToString(), dTable))
             {
                 this.DrawGrid();
@@ -152,7 +154,7 @@ namespace POPs.OPERATING.Operations
 
         private void BWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bWorker.Dispose();
+            ((BackgroundWorker)sender).Dispose();
         }
 
         private void BWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -165,7 +167,7 @@ namespace POPs.OPERATING.Operations
                 {
                 lock (this.workerLock)
                 {
-                    if (bWorker.CancellationPending)
+                    if (((BackgroundWorker)sender).CancellationPending)
                         return;
                     C1.Win.C1FlexGrid.Row grdRow = this.grdCustomerList.Rows.Add();
 
@@ -200,7 +202,9 @@ namespace POPs.OPERATING.Operations
             this.grdCustomerList.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
             this.grdCustomerList.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
 
-            // A new worker is created on every reload. The RunWorkerCompleted handler disposes it.
+            // A new worker is created on every reload, and the one still filling the earlier list
+            // is cancelled. The RunWorkerCompleted handler disposes each.
+            this.bWorker?.CancelAsync();
             this.bWorker = new BackgroundWorker();
             this.bWorker.WorkerSupportsCancellation = true;
             this.bWorker.DoWork += new DoWorkEventHandler(BWorker_DoWork);

@@ -88,12 +88,12 @@ namespace POPs.OPERATING.Reports
 					row["RegDate"] = dataRow["RegDate"].ToString();
 					row["CouponNo"] = dataRow["CouponNo"]?.ToString();
 					row["RegEmp"] = dataRow["EmployeeName"]?.ToString();
-					// CHECK_LINK must hold at least 13 characters: the receipt number is its first
-					// 8 characters, a dash, then the next 5, so "ABCDEFGH12345XYZ" shows as
-					// "ABCDEFGH-12345". A shorter or null value throws, and the catch below
-					// reports it.
-					row["ReceiptNo"] = dataRow["CHECK_LINK"]?.ToString().Substring(0, 8) + "-" +
-						dataRow["CHECK_LINK"]?.ToString().Substring(8, 5);
+					// The receipt number is CHECK_LINK's first 8 characters, a dash, then the next
+					// 5, so "ABCDEFGH12345XYZ" shows as "ABCDEFGH-12345". A shorter or null value
+					// (a note without a receipt) shows as it is.
+					string checkLink = dataRow["CHECK_LINK"].ToString();
+					row["ReceiptNo"] = checkLink.Length < 13 ? checkLink : checkLink.Substring(0, 8) + "-" +
+						checkLink.Substring(8, 5);
 					row["Notes"] = dataRow["Notes"]?.ToString();
 					row["Status"] = dataRow["StatusStr"]?.ToString();
 				}

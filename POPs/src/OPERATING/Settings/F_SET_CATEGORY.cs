@@ -1029,6 +1029,12 @@ namespace POPs.OPERATING.Settings
                 chkRestrictedGroup.Checked = dr["FILED19"].ToString().ToBool();
             }
 
+            if (categroy == "CATEGORY SUBLEVELS")
+            {
+                // The sublevel's own category, which the update writes back as its parent.
+                this.cboNewCategory.SelectedValue = dr["CATEGORY_CODE"].ToString();
+            }
+
             if (categroy == "MENU TYPE")
             {
                 SetCheckedPOS();
@@ -1147,9 +1153,12 @@ namespace POPs.OPERATING.Settings
                 {
                     if (f_msg.ShowDialog() == DialogResult.OK)
                     {
-                        // On close with changes, OK saves through the normal Save checks. The form
-                        // then closes even if validation rejected the save.
+                        // On close with changes, OK saves through the normal Save checks. A save
+                        // that validation rejected or that failed retakes no snapshot, and the form
+                        // then stays open with the edits.
                         this.btnSave_Click(null, null);
+                        if (!OperationsUtil.GetCompareResult(listCurrent, this))
+                            return;
                     }
                     else
                     {

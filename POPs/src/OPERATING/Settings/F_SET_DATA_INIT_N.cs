@@ -234,10 +234,10 @@ namespace POPs.OPERATING.Settings
                                             listString = clsConfig.getmsg("6903") + " , " + dateInfo;
                                             break;
                                         case 1: //Accounting logs
-                                            listString = clsConfig.getmsg("6901") + " , (" + accountSysCombo.Text + "). " + dateInfo;
+                                            listString = clsConfig.getmsg("6902") + " , (" + accountSysCombo.Text + "). " + dateInfo;
                                             break;
                                         case 2:
-                                            listString = clsConfig.getmsg("6902") + " , (" + accountSysCombo.Text + "). " + dateInfo;
+                                            listString = clsConfig.getmsg("6276") + " , " + dateInfo;
                                             break;
                                         case 3:
                                             listString = clsConfig.getmsg("6276") + " , " + dateInfo;
@@ -342,10 +342,10 @@ namespace POPs.OPERATING.Settings
                         listString = clsConfig.getmsg("6903") + " , " + dateInfo;
                         break;
                     case 1: //Accounting logs
-                        listString = clsConfig.getmsg("6901") + " , (" + accountSysCombo.Text + "). " + dateInfo;
+                        listString = clsConfig.getmsg("6902") + " , (" + accountSysCombo.Text + "). " + dateInfo;
                         break;
                     case 2:
-                        listString = clsConfig.getmsg("6902") + " , (" + accountSysCombo.Text + "). " + dateInfo;
+                        listString = clsConfig.getmsg("6276") + " , " + dateInfo;
                         break;
                     case 3:
                         listString = clsConfig.getmsg("6276") + " , " + dateInfo;
@@ -565,7 +565,7 @@ namespace POPs.OPERATING.Settings
                 sbDel.AppendLine("DELETE FROM ACT_SYS_INTEGRATION_LOG_H ");
                 Util.InsertInitializationLog("6902", accountSysCombo.Text, lblFrom.Text, lblTo.Text);
             }
-            sbDel.AppendLine(string.Format("WHERE RegDate BETWEEN '{0}' AND '{1}' ", from.ToString("yyyyMMdd"), to.ToString("yyyyMMdd")));
+            sbDel.AppendLine(string.Format("WHERE RegDate >= '{0}' AND RegDate < '{1}' ", from.ToString("yyyyMMdd"), to.AddDays(1).ToString("yyyyMMdd")));
             // Index 0 is the "[ALL]" row added by InitAccountingSystemCombo, so it adds no system
             // filter. Quotes in the code are doubled so they stay inside the SQL string.
             if (accountSysCombo.SelectedIndex > 0)
@@ -683,7 +683,7 @@ namespace POPs.OPERATING.Settings
             sbDel.AppendLine(string.Format("DELETE FROM DELETED_ORDER_K WHERE SALEDATE BETWEEN '{0}' AND '{1}' ", from.ToString("yyyyMMdd"), to.ToString("yyyyMMdd")));
             sbDel.AppendLine(string.Format("DELETE FROM DELETED_ORDER_TAX WHERE SALEDATE BETWEEN '{0}' AND '{1}' ", from.ToString("yyyyMMdd"), to.ToString("yyyyMMdd")));
 
-            sbDel.AppendLine(string.Format("DELETE FROM ACT_SYS_INTEGRATION_LOG_H WHERE RegDate BETWEEN '{0}' AND '{1}' ", from.ToString("yyyyMMdd"), to.ToString("yyyyMMdd")));
+            sbDel.AppendLine(string.Format("DELETE FROM ACT_SYS_INTEGRATION_LOG_H WHERE RegDate >= '{0}' AND RegDate < '{1}' ", from.ToString("yyyyMMdd"), to.AddDays(1).ToString("yyyyMMdd")));
 
             // Everything above runs as one batch. The reset is logged under 6903 only when the
             // query reports success.

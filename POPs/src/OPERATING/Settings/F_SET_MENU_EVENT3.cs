@@ -318,8 +318,9 @@ namespace POPs.OPERATING.Settings
                     nPrintOrgPrice = 1;
                 }
 
-                // One UPDATE is built for each checked order type, all aimed at the same selected
-                // row.
+                // One UPDATE is built for each checked order type (and day). The first is aimed at
+                // the selected row; each one after it at a row of its own keys, added if missing.
+                bool saved = false;
                 foreach (char bType in GetSelectedBusinessTypeString())
                 {
                     sb = new StringBuilder();
@@ -327,6 +328,8 @@ namespace POPs.OPERATING.Settings
                     {
                         case 2:
                             //DEFAULT
+                            if (saved) AddEventRow(rowDR, bType, 1, 9);
+                            saved = true;
                             sb.AppendLine("UPDATE ITEM_EVENT ");
                             // A default or range entry always gets SNO 1. A weekday entry uses the
                             // day number (1 to 7) as its SNO.
@@ -334,7 +337,7 @@ namespace POPs.OPERATING.Settings
                             // A default entry has no date or time limits, so all four are cleared.
                             sb.AppendLine($",START_DATE=NULL,END_DATE=NULL,START_TIME=NULL,END_TIME=NULL, PrintOriginalPrice = {nPrintOrgPrice}");
                             sb.AppendLine("WHERE ITEM_CODE='" + SqlText(rowDR["ITEM_CODE"].ToString()) + "' AND SizeCode='" + SqlText(rowDR["SizeCode"]?.ToString()) + "' AND BUSI_TYPE='" + SqlText(rowDR["BUSI_TYPE"].ToString()) + "' AND SNO='" + SqlText(rowDR["NO"].ToString()) + "'");
-                            clsDBProcess.DBExec(sb.ToString());
+                            if (clsDBProcess.DBExec(sb.ToString()) != 0) throw new Exception();
                             break;
                         // The range check comes before any statement for the first order type. An
                         // inverted range therefore returns without writing anything.
@@ -349,6 +352,8 @@ namespace POPs.OPERATING.Settings
                                     return;
                                 }
                             }
+                            if (saved) AddEventRow(rowDR, bType, 1, 8);
+                            saved = true;
                             sb.AppendLine("UPDATE ITEM_EVENT ");
                             sb.AppendLine("SET BUSI_TYPE='" + bType.ToString() + "', SNO='1', WEEKTYPE='8' ");
                             sb.AppendLine(", START_DATE='" + PME_Common.FormatDateToString(this.dtpStartDate.Value) + "'");
@@ -358,7 +363,7 @@ namespace POPs.OPERATING.Settings
                             sb.AppendLine("," + pricetype + "='" + eventType + "', NOTE='" + note + "', REG_EMPCODE='" + SqlText(clsUtil.getempno()) + "',ETYPE='" + eventPrice + "' " + percentage);
                             sb.AppendLine($",PrintOriginalPrice = {nPrintOrgPrice}");
                             sb.AppendLine("WHERE ITEM_CODE='" + SqlText(rowDR["ITEM_CODE"].ToString()) + "' AND SizeCode='" + SqlText(rowDR["SizeCode"]?.ToString()) + "' AND BUSI_TYPE='" + SqlText(rowDR["BUSI_TYPE"].ToString()) + "' AND SNO='" + SqlText(rowDR["NO"].ToString()) + "'");
-                            clsDBProcess.DBExec(sb.ToString());
+                            if (clsDBProcess.DBExec(sb.ToString()) != 0) throw new Exception();
                             break;
                         case 0:
                             //SELECT
@@ -376,6 +381,9 @@ namespace POPs.OPERATING.Settings
                             int[] iDay = GetSelectedDay();
                             foreach (int item in iDay)
                             {
+                                if (saved) AddEventRow(rowDR, bType, item, item);
+                                saved = true;
+                                sb.Clear();
                                 sb.AppendLine("UPDATE ITEM_EVENT ");
                                 sb.AppendLine("SET BUSI_TYPE='" + bType.ToString() + "', SNO='" + item.ToString() + "', WEEKTYPE='" + item.ToString() + "' ");
                                 sb.AppendLine(", START_TIME='" + PME_Common.FormatTimeToString(this.dtpStartTime.Value) + "'");
@@ -384,7 +392,7 @@ namespace POPs.OPERATING.Settings
                                 sb.AppendLine(",START_DATE=NULL,END_DATE=NULL");
                                 sb.AppendLine($",PrintOriginalPrice = {nPrintOrgPrice}");
                                 sb.AppendLine("WHERE ITEM_CODE='" + SqlText(rowDR["ITEM_CODE"].ToString()) + "' AND SizeCode='" + SqlText(rowDR["SizeCode"]?.ToString()) + "' AND BUSI_TYPE='" + SqlText(rowDR["BUSI_TYPE"].ToString()) + "' AND SNO='" + SqlText(rowDR["NO"].ToString()) + "'");
-                                clsDBProcess.DBExec(sb.ToString());
+                                if (clsDBProcess.DBExec(sb.ToString()) != 0) throw new Exception();
                             }
                             break;
                     }
@@ -407,6 +415,26 @@ namespace POPs.OPERATING.Settings
                     brandmsg1.ShowDialog();
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds the event row of an order type and day that the save writes after its first one,
+        /// unless it exists, and aims the row's WHERE keys at it: the first UPDATE has moved the
+        /// selected row off its old keys, or the next one would move it again.
+        /// </summary>
+        private static void AddEventRow(DataRow rowDR, char bType, int sno, int weekType)
+        {
+            // The columns the new-event screen always writes; the UPDATE then sets them all.
+            var cmd = new System.Data.SqlClient.SqlCommand("IF NOT EXISTS (SELECT 1 FROM ITEM_EVENT WHERE ITEM_CODE=@item AND SizeCode=@size AND BUSI_TYPE=@busi AND SNO=@sno) INSERT INTO ITEM_EVENT (BUSI_TYPE, ITEM_CODE, SizeCode, SNO, WEEKTYPE, NOTE, REG_EMPCODE, ETYPE, PrintOriginalPrice) VALUES (@busi, @item, @size, @sno, @week, '', @emp, '0', 0)");
+            cmd.Parameters.AddWithValue("@item", rowDR["ITEM_CODE"].ToString());
+            cmd.Parameters.AddWithValue("@size", rowDR["SizeCode"].ToString());
+            cmd.Parameters.AddWithValue("@busi", bType.ToString());
+            cmd.Parameters.AddWithValue("@sno", sno.ToString());
+            cmd.Parameters.AddWithValue("@week", weekType.ToString());
+            cmd.Parameters.AddWithValue("@emp", clsUtil.getempno() ?? "");
+            if (clsDBProcess.DBExec(cmd) != 0) throw new Exception();
+            rowDR["BUSI_TYPE"] = bType.ToString();
+            rowDR["NO"] = sno.ToString();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -745,7 +773,11 @@ namespace POPs.OPERATING.Settings
             sb.AppendLine("DELETE FROM ITEM_EVENT ");
             // One event row is deleted, identified by item, size, order type and SNO.
             sb.AppendLine("WHERE ITEM_CODE='" + SqlText(rowDR["ITEM_CODE"].ToString()) + "' AND SizeCode='" + SqlText(rowDR["SizeCode"]?.ToString()) + "' AND BUSI_TYPE='" + SqlText(rowDR["BUSI_TYPE"].ToString()) + "' AND SNO='" + SqlText(rowDR["NO"].ToString()) + "'");
-            clsDBProcess.DBExec(sb.ToString());
+            if (clsDBProcess.DBExec(sb.ToString()) != 0)
+            {
+                PME_Common.ShowDeleteFailedDialog();
+                return;
+            }
 
             //삭제완료
             PME_Common.ShowDeleteSuccessDialog();
@@ -784,7 +816,11 @@ namespace POPs.OPERATING.Settings
             }
             sb.AppendLine(")");
             
-            clsDBProcess.DBExec(sb.ToString());
+            if (clsDBProcess.DBExec(sb.ToString()) != 0)
+            {
+                PME_Common.ShowDeleteFailedDialog();
+                return;
+            }
 
             //삭제완료
             PME_Common.ShowDeleteSuccessDialog();

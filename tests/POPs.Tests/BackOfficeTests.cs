@@ -874,13 +874,25 @@ namespace POPs.Tests
             }
         }
 
-        [Fact]
-        public void Point_edit_fills_the_customer_list_on_the_screens_thread()
+        /// <summary>Binds the point edit screen's group list as Load binds it, which loads the customers the server gives.</summary>
+        private static void PointEditGroupListBound(F_OPER_POINTEDIT_N points, string[][] customers)
         {
             var groups = new DataTable();
             groups.Columns.Add("CODE");
             groups.Columns.Add("NAME");
             groups.Rows.Add("", "All");
+            WithServer(() =>
+            {
+                var group = (ComboBox)DailyWorkTests.Get(points, "cbCustomerGroup");
+                group.DisplayMember = "NAME";
+                group.ValueMember = "CODE";
+                group.DataSource = groups;
+            }, customers);
+        }
+
+        [Fact]
+        public void Point_edit_fills_the_customer_list_on_the_screens_thread()
+        {
             var threads = new System.Collections.Generic.HashSet<int>();
 
             using (DismissMessages())
@@ -890,13 +902,7 @@ namespace POPs.Tests
                 var grid = (POSGrid)DailyWorkTests.Get(points, "grdCustomerList");
                 grid.CellChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 // The group list bound as Load binds it, which loads the one customer the server gives.
-                WithServer(() =>
-                {
-                    var group = (ComboBox)DailyWorkTests.Get(points, "cbCustomerGroup");
-                    group.DisplayMember = "NAME";
-                    group.ValueMember = "CODE";
-                    group.DataSource = groups;
-                }, new[] { new[] { "CUSTOMER_CODE", "CUSTOMER_CARD", "PHONE", "CURRENTPOINT", "LASTNAME", "MIDDLEINITIAL", "FIRSTNAME" }, new[] { "10000001", "C1", "555", "20", "Lee", "", "Ann" } });
+                PointEditGroupListBound(points, new[] { new[] { "CUSTOMER_CODE", "CUSTOMER_CARD", "PHONE", "CURRENTPOINT", "LASTNAME", "MIDDLEINITIAL", "FIRSTNAME" }, new[] { "10000001", "C1", "555", "20", "Lee", "", "Ann" } });
                 var worker = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");
                 for (DateTime end = DateTime.Now.AddSeconds(10); worker.IsBusy && DateTime.Now < end;) Application.DoEvents();
 
@@ -1190,13 +1196,7 @@ namespace POPs.Tests
                 var grid = (POSGrid)DailyWorkTests.Get(points, "grdCustomerList");
                 // The group list loads three customers; before the screen has shown them, the
                 // search is cleared and the server gives one.
-                WithServer(() =>
-                {
-                    var group = (ComboBox)DailyWorkTests.Get(points, "cbCustomerGroup");
-                    group.DisplayMember = "NAME";
-                    group.ValueMember = "CODE";
-                    group.DataSource = groups;
-                }, new[] { columns, new[] { "10000001", "C1", "551", "20", "Lee", "", "Ann" }, new[] { "10000002", "C2", "552", "20", "Kim", "", "Bo" }, new[] { "10000003", "C3", "553", "20", "Park", "", "Cy" } });
+                PointEditGroupListBound(points, new[] { columns, new[] { "10000001", "C1", "551", "20", "Lee", "", "Ann" }, new[] { "10000002", "C2", "552", "20", "Kim", "", "Bo" }, new[] { "10000003", "C3", "553", "20", "Park", "", "Cy" } });
                 var first = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");
                 WithServer(() => Invoke(points, "btnClear_MouseClick", null, null), new[] { columns, new[] { "10000004", "C4", "554", "5", "Roe", "", "Dan" } });
                 var second = (System.ComponentModel.BackgroundWorker)DailyWorkTests.Get(points, "bWorker");

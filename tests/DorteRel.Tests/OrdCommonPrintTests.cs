@@ -140,14 +140,23 @@ namespace DorteRel.Tests
             var copies = new System.Collections.SortedList();
             object[] args = { new System.Collections.SortedList(), new System.Collections.SortedList(), new System.Collections.SortedList { { "K1", rows } }, 0, "T1", "20260102", "00042", false, "", false,
                 new Models.KitchenMemo.OrderList(), copies, "0.00", "", false, "K1", false, false };
-            string log = Path.Combine(ZENMETOR.Util.clsUtil.m_logpath, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            long start = File.Exists(log) ? new FileInfo(log).Length : 0;
+            // A log folder of this test's own: the test hosts of the other projects append to the
+            // shared one at the same time, and an append that collides is dropped.
+            string logs = ZENMETOR.Util.clsUtil.m_logpath, folder = Path.Combine(Path.GetTempPath(), "kitchen-log-" + Guid.NewGuid().ToString("N"));
+            ZENMETOR.Util.clsUtil.m_logpath = folder;
+            try
+            {
+                typeof(OrdCommon).GetMethod("Serial_KitchenPrintContent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new OrdCommon(), args);
+            }
+            finally
+            {
+                ZENMETOR.Util.clsUtil.m_logpath = logs;
+            }
 
-            typeof(OrdCommon).GetMethod("Serial_KitchenPrintContent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new OrdCommon(), args);
-
+            string log = Path.Combine(folder, "ErrLog_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             Assert.Empty(copies);
             Assert.True(File.Exists(log));
-            Assert.Contains("FormatException", File.ReadAllText(log).Substring((int)start));
+            Assert.Contains("FormatException", File.ReadAllText(log));
         }
     }
 }

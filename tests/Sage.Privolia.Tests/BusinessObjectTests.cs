@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using Sage.Privolia.ManagedCOM;
 using Sage.Privolia.ManagedCOM.BusinessObjects;
@@ -98,6 +100,61 @@ namespace Sage.Privolia.Tests
 
             XElement cash = XDocument.Load(Path.Combine(CompanyTests.Company, "account-budgets.xml")).Root.Elements().Single(a => (string)a.Element("ID") == "1000");
             Assert.Equal("250.75", (string)cash.Descendants("Revised_Budget_Period_3").Single().Element("Value"));
+        }
+
+        [Fact]
+        public void Account_amounts_read_and_write_the_same_on_a_comma_decimal_machine()
+        {
+            var settings = new BOAccountSettings { FileLocation = CompanyTests.Company, Filename = "account-amounts", IncludeCurrentBalance = true, IncludePeriodBudgetInfo = true };
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                // The company's cash account 1000 again; the accounting program's own files use a period and comma thousands.
+                File.WriteAllText(Path.Combine(CompanyTests.Company, "account-amounts.xml"), "<PAW_Accounts><PAW_Account><ID>1000</ID><Description>Cash on hand</Description><Type>0</Type>"
+                    + "<isInactive>FALSE</isInactive><Current_Balance>1,234.50</Current_Balance><GL1099_Usage_Flags>0</GL1099_Usage_Flags><Budgets>"
+                    + "<Budget_Period_1><Description>Jan</Description><Value>250.75</Value></Budget_Period_1></Budgets></PAW_Account></PAW_Accounts>");
+                BOAccount.Import(settings, null);
+                BOAccount.SaveAll(settings, null, BOAccount.LoadAll(settings, null));
+
+                BOAccount.Export(settings, null);
+
+                XElement cash = XDocument.Load(Path.Combine(CompanyTests.Company, "account-amounts.xml")).Root.Elements().Single(a => (string)a.Element("ID") == "1000");
+                Assert.Equal("1234.50", (string)cash.Element("Current_Balance"));
+                Assert.Equal("250.75", (string)cash.Descendants("Budget_Period_1").Single().Element("Value"));
+                BOAccount.WriteDataFile(settings, null, BOAccount.ReadDataFile(settings, null));
+                Assert.Equal(1234.50m, BOAccount.ReadDataFile(settings, null).Cast<BOAccount>().Single(a => a.AccountID == "1000").CurrentBalance);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void Customer_amounts_read_and_write_the_same_on_a_comma_decimal_machine()
+        {
+            var settings = new BOCustomerSettings { FileLocation = CompanyTests.Company, Filename = "customer-amounts", IncludeDefaultSalesGLAccount = true, IncludeDefaultCashGLAccount = true };
+            var customers = new BOCustomerCollection();
+            // The company's C-1 again, so the customers of the company tests stay as they are.
+            customers.Add(new BOCustomer { CustomerID = "C-1", CustomerName = "Corner Cafe", City = "Springfield", SalesAccount = "4000", CustomerCashAccount = "1000", CreditLimit = 1234.50m });
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                BOCustomer.SaveAll(settings, null, customers);
+                Assert.Equal(1234.50m, BOCustomer.LoadAll(settings, null).Cast<BOCustomer>().Single(c => c.CustomerID == "C-1").CreditLimit);
+
+                BOCustomer.Export(settings, null);
+                XElement cafe = XDocument.Load(Path.Combine(CompanyTests.Company, "customer-amounts.xml")).Root.Elements().Single(c => (string)c.Element("ID") == "C-1");
+                Assert.Equal("1234.50", (string)cafe.Element("Credit_Limit"));
+                BOCustomer.WriteDataFile(settings, null, BOCustomer.ReadDataFile(settings, null));
+                Assert.Equal(1234.50m, BOCustomer.ReadDataFile(settings, null).Cast<BOCustomer>().Single(c => c.CustomerID == "C-1").CreditLimit);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

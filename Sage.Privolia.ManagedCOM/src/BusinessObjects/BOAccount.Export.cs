@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -424,12 +425,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (settings.IncludeCurrentBalance)
                         {
                             // Commas are stripped before Convert.ToDecimal, which parses with the
-                            // current culture. With a period as the decimal separator, "1,234.56"
-                            // becomes "1234.56" and then 1234.56. An empty element gives "" and
+                            // invariant culture, whatever the machine's, so "1,234.56" becomes
+                            // "1234.56" and then 1234.56. An empty element gives "" and
                             // Convert.ToDecimal throws FormatException, which ends the whole
                             // export. Every amount parsed below follows the same rule.
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Current_Balance")
-                                account.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                account.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         // GL1099_Usage_Flags is read as an integer and written back as the same
@@ -464,7 +465,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.BeginYearBudget.Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.BeginYearBudget.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.BeginYearBudget.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             // After the break the reader sits on this end tag. The
                                             // remaining Budget_Period checks in this pass cannot
                                             // match it, and the Budgets loop's Read() moves on.
@@ -487,7 +488,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_1")
                                                 break;
                                         }
@@ -499,7 +500,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_2")
                                                 break;
                                         }
@@ -511,7 +512,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_3")
                                                 break;
                                         }
@@ -523,7 +524,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_4")
                                                 break;
                                         }
@@ -535,7 +536,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_5")
                                                 break;
                                         }
@@ -547,7 +548,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_6")
                                                 break;
                                         }
@@ -559,7 +560,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_7")
                                                 break;
                                         }
@@ -571,7 +572,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_8")
                                                 break;
                                         }
@@ -583,7 +584,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_9")
                                                 break;
                                         }
@@ -595,7 +596,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_10")
                                                 break;
                                         }
@@ -607,7 +608,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_11")
                                                 break;
                                         }
@@ -619,7 +620,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_12")
                                                 break;
                                         }
@@ -631,7 +632,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.ClosedYearBudget[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.ClosedYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.ClosedYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_13")
                                                 break;
                                         }
@@ -650,7 +651,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_15")
                                                 break;
                                         }
@@ -662,7 +663,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_16")
                                                 break;
                                         }
@@ -674,7 +675,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_17")
                                                 break;
                                         }
@@ -686,7 +687,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_18")
                                                 break;
                                         }
@@ -698,7 +699,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_19")
                                                 break;
                                         }
@@ -710,7 +711,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_20")
                                                 break;
                                         }
@@ -722,7 +723,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_21")
                                                 break;
                                         }
@@ -734,7 +735,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_22")
                                                 break;
                                         }
@@ -746,7 +747,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_23")
                                                 break;
                                         }
@@ -758,7 +759,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_24")
                                                 break;
                                         }
@@ -770,7 +771,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_25")
                                                 break;
                                         }
@@ -782,7 +783,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_26")
                                                 break;
                                         }
@@ -794,7 +795,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Budget[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_27")
                                                 break;
                                         }
@@ -809,7 +810,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_29")
                                                 break;
                                         }
@@ -821,7 +822,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_30")
                                                 break;
                                         }
@@ -833,7 +834,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_31")
                                                 break;
                                         }
@@ -845,7 +846,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_32")
                                                 break;
                                         }
@@ -857,7 +858,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_33")
                                                 break;
                                         }
@@ -869,7 +870,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_34")
                                                 break;
                                         }
@@ -881,7 +882,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_35")
                                                 break;
                                         }
@@ -893,7 +894,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_36")
                                                 break;
                                         }
@@ -905,7 +906,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_37")
                                                 break;
                                         }
@@ -917,7 +918,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_38")
                                                 break;
                                         }
@@ -929,7 +930,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_39")
                                                 break;
                                         }
@@ -941,7 +942,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_40")
                                                 break;
                                         }
@@ -953,7 +954,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Budget[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_41")
                                                 break;
                                         }
@@ -969,7 +970,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_43")
                                                 break;
                                         }
@@ -981,7 +982,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_44")
                                                 break;
                                         }
@@ -993,7 +994,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_45")
                                                 break;
                                         }
@@ -1005,7 +1006,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_46")
                                                 break;
                                         }
@@ -1017,7 +1018,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_47")
                                                 break;
                                         }
@@ -1029,7 +1030,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_48")
                                                 break;
                                         }
@@ -1041,7 +1042,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_49")
                                                 break;
                                         }
@@ -1053,7 +1054,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_50")
                                                 break;
                                         }
@@ -1065,7 +1066,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_51")
                                                 break;
                                         }
@@ -1077,7 +1078,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_52")
                                                 break;
                                         }
@@ -1089,7 +1090,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_53")
                                                 break;
                                         }
@@ -1101,7 +1102,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_54")
                                                 break;
                                         }
@@ -1113,7 +1114,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.FutureYearBudget[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.FutureYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.FutureYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_55")
                                                 break;
                                         }
@@ -1130,7 +1131,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_1")
                                                 break;
                                         }
@@ -1142,7 +1143,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_2")
                                                 break;
                                         }
@@ -1154,7 +1155,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_3")
                                                 break;
                                         }
@@ -1166,7 +1167,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_4")
                                                 break;
                                         }
@@ -1178,7 +1179,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_5")
                                                 break;
                                         }
@@ -1190,7 +1191,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_6")
                                                 break;
                                         }
@@ -1202,7 +1203,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_7")
                                                 break;
                                         }
@@ -1214,7 +1215,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_8")
                                                 break;
                                         }
@@ -1226,7 +1227,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_9")
                                                 break;
                                         }
@@ -1238,7 +1239,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_10")
                                                 break;
                                         }
@@ -1250,7 +1251,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_11")
                                                 break;
                                         }
@@ -1262,7 +1263,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_12")
                                                 break;
                                         }
@@ -1274,7 +1275,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear1Revised[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear1Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear1Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_13")
                                                 break;
                                         }
@@ -1289,7 +1290,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[0].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_15")
                                                 break;
                                         }
@@ -1301,7 +1302,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[1].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_16")
                                                 break;
                                         }
@@ -1313,7 +1314,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[2].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_17")
                                                 break;
                                         }
@@ -1325,7 +1326,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[3].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_18")
                                                 break;
                                         }
@@ -1337,7 +1338,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[4].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_19")
                                                 break;
                                         }
@@ -1349,7 +1350,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[5].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_20")
                                                 break;
                                         }
@@ -1361,7 +1362,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[6].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_21")
                                                 break;
                                         }
@@ -1373,7 +1374,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[7].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_22")
                                                 break;
                                         }
@@ -1385,7 +1386,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[8].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_23")
                                                 break;
                                         }
@@ -1397,7 +1398,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[9].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_24")
                                                 break;
                                         }
@@ -1409,7 +1410,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[10].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_25")
                                                 break;
                                         }
@@ -1421,7 +1422,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[11].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_26")
                                                 break;
                                         }
@@ -1433,7 +1434,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 account.OpenYear2Revised[12].Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value")
-                                                account.OpenYear2Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                account.OpenYear2Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_27")
                                                 break;
                                         }
@@ -1476,11 +1477,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Description")
                                                 summary.Description = reader.ReadElementContentAsString();
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Debit")
-                                                summary.TotalDebitAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                summary.TotalDebitAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Credit")
-                                                summary.TotalCreditAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                summary.TotalCreditAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "Net")
-                                                summary.TotalNetAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                summary.TotalNetAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                             if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Amount")
                                                 break;
                                         }
@@ -1628,10 +1629,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeCurrentBalance)
                 {
                     writer.WriteStartElement("Current_Balance");
-                    // decimal.ToString() uses the current culture and adds no thousands
+                    // Written with the invariant culture, with a period and no thousands
                     // separators. For example, 1234.56 is written as "1234.56", which the
                     // comma-stripping parse above reads back unchanged.
-                    writer.WriteString(account.CurrentBalance.ToString());
+                    writer.WriteString(account.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                 }
 
@@ -1655,7 +1656,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteString(account.BeginYearBudget.Description);
                     writer.WriteEndElement();
                     writer.WriteStartElement("Value");
-                    writer.WriteString(account.BeginYearBudget.Amount.ToString());
+                    writer.WriteString(account.BeginYearBudget.Amount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteEndElement();
 
@@ -1677,7 +1678,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.ClosedYearBudget[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.ClosedYearBudget[index].Amount.ToString());
+                        writer.WriteString(account.ClosedYearBudget[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1692,7 +1693,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.OpenYear1Budget[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.OpenYear1Budget[index].Amount.ToString());
+                        writer.WriteString(account.OpenYear1Budget[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1707,7 +1708,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.OpenYear2Budget[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.OpenYear2Budget[index].Amount.ToString());
+                        writer.WriteString(account.OpenYear2Budget[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1722,7 +1723,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.FutureYearBudget[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.FutureYearBudget[index].Amount.ToString());
+                        writer.WriteString(account.FutureYearBudget[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1739,7 +1740,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.OpenYear1Revised[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.OpenYear1Revised[index].Amount.ToString());
+                        writer.WriteString(account.OpenYear1Revised[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1753,7 +1754,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.OpenYear2Revised[index].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Value");
-                        writer.WriteString(account.OpenYear2Revised[index].Amount.ToString());
+                        writer.WriteString(account.OpenYear2Revised[index].Amount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }
@@ -1777,13 +1778,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteString(account.AccountingPeriodSummaries[period].Description);
                         writer.WriteEndElement();
                         writer.WriteStartElement("Debit");
-                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalDebitAmount.ToString());
+                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalDebitAmount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteStartElement("Credit");
-                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalCreditAmount.ToString());
+                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalCreditAmount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteStartElement("Net");
-                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalNetAmount.ToString());
+                        writer.WriteString(account.AccountingPeriodSummaries[period].TotalNetAmount.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }

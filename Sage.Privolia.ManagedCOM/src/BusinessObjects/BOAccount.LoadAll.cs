@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -442,13 +443,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             }
                             // Read only when the balance was requested; otherwise an element of
                             // this name is passed over and CurrentBalance keeps its initial value.
-                            // Commas are stripped and the rest is parsed with the thread's current
+                            // Commas are stripped and the rest is parsed with the invariant
                             // culture. For example, "12,345.67" becomes "12345.67", which is
-                            // 12345.67 where '.' is the decimal separator. An empty element yields
+                            // 12345.67 whatever the machine's culture. An empty element yields
                             // an empty string, which Convert.ToDecimal rejects with a
                             // FormatException.
                             if ((settings.IncludeCurrentBalance == true) && (xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Current_Balance"))
-                                account.CurrentBalance = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                account.CurrentBalance = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                             // Read whether or not any setting is on. Non-integer content throws,
                             // and the exception propagates out of LoadAll.
                             if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "GL1099_Usage_Flags"))
@@ -488,11 +489,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.BeginYearBudget.Description = xmlTextReader.ReadElementContentAsString();
                                                 // Value goes through the same comma strip and
-                                                // current-culture parse as the balance, so
+                                                // invariant-culture parse as the balance, so
                                                 // "1,000.00" becomes 1000.00. An empty Value throws
                                                 // a FormatException.
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.BeginYearBudget.Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.BeginYearBudget.Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 // The end-tag test comes last so it also sees the
                                                 // node left behind by a read earlier in this pass.
                                                 // If </Value> is followed directly by
@@ -520,7 +521,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 // Slot 0 for period 1. The minus-one offset holds
                                                 // through period 13.
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_1") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -533,7 +534,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_2") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -546,7 +547,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_3") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -559,7 +560,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_4") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -572,7 +573,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_5") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -585,7 +586,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_6") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -598,7 +599,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_7") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -611,7 +612,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_8") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -624,7 +625,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_9") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -637,7 +638,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_10") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -651,7 +652,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_11") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -665,7 +666,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_12") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -679,7 +680,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.ClosedYearBudget[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.ClosedYearBudget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_13") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -698,7 +699,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[0].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_15") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -711,7 +712,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_16") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -724,7 +725,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_17") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -737,7 +738,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_18") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -750,7 +751,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_19") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -763,7 +764,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_20") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -776,7 +777,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_21") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -789,7 +790,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_22") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -802,7 +803,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_23") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -815,7 +816,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_24") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -829,7 +830,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_25") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -843,7 +844,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_26") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -857,7 +858,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Budget[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Budget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_27") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -875,7 +876,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[0].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_29") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -888,7 +889,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_30") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -901,7 +902,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_31") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -914,7 +915,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_32") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -927,7 +928,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_33") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -940,7 +941,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_34") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -953,7 +954,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_35") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -966,7 +967,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_36") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -979,7 +980,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_37") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -992,7 +993,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_38") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1006,7 +1007,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_39") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1020,7 +1021,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_40") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1034,7 +1035,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Budget[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Budget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_41") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1052,7 +1053,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[0].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_43") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1066,7 +1067,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_44") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1080,7 +1081,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_45") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1094,7 +1095,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_46") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1108,7 +1109,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_47") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1122,7 +1123,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_48") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1136,7 +1137,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_49") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1150,7 +1151,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_50") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1164,7 +1165,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_51") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1178,7 +1179,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_52") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1192,7 +1193,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_53") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1206,7 +1207,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_54") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1220,7 +1221,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.FutureYearBudget[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.FutureYearBudget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Budget_Period_55") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1239,7 +1240,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[0].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_1") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1253,7 +1254,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_2") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1267,7 +1268,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_3") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1281,7 +1282,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_4") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1295,7 +1296,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_5") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1309,7 +1310,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_6") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1323,7 +1324,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_7") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1337,7 +1338,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_8") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1351,7 +1352,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_9") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1365,7 +1366,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_10") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1379,7 +1380,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_11") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1393,7 +1394,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_12") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1407,7 +1408,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear1Revised[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear1Revised[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_13") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1426,7 +1427,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[0].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[0].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_15") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1440,7 +1441,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[1].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[1].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_16") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1454,7 +1455,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[2].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[2].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_17") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1468,7 +1469,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[3].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[3].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_18") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1482,7 +1483,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[4].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[4].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_19") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1496,7 +1497,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[5].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[5].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_20") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1510,7 +1511,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[6].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[6].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_21") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1524,7 +1525,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[7].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[7].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_22") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1538,7 +1539,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[8].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[8].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_23") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1552,7 +1553,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[9].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[9].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_24") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1566,7 +1567,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[10].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[10].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_25") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1580,7 +1581,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[11].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[11].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_26") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1594,7 +1595,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Description"))
                                                     account.OpenYear2Revised[12].Description = xmlTextReader.ReadElementContentAsString();
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Value"))
-                                                    account.OpenYear2Revised[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[12].Amount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.Name == "Revised_Budget_Period_27") && (xmlTextReader.NodeType == XmlNodeType.EndElement))
                                                     break;
                                             }
@@ -1643,11 +1644,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                                 // other two. The comma strip applies, so "-2,500.00"
                                                 // becomes -2500.00.
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Debit"))
-                                                    newAPS.TotalDebitAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    newAPS.TotalDebitAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Credit"))
-                                                    newAPS.TotalCreditAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    newAPS.TotalCreditAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 if ((xmlTextReader.NodeType == XmlNodeType.Element) && (xmlTextReader.Name == "Net"))
-                                                    newAPS.TotalNetAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""));
+                                                    newAPS.TotalNetAmount = Convert.ToDecimal(xmlTextReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 // Matches the singular Amount end tag only, so
                                                 // </Amounts> cannot end a single entry's scan.
                                                 if ((xmlTextReader.Name == "Amount") && (xmlTextReader.NodeType == XmlNodeType.EndElement))

@@ -3,6 +3,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
     using Sage.IO.CSV;
     using Sage.IO.XML;
     using System;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Xml;
@@ -145,7 +146,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                             // With the flag set, "12,345.67" becomes 12345.67m, and an empty
                             // element throws FormatException.
                             if (settings.IncludeCurrentBalance && reader.NodeType == XmlNodeType.Element && reader.Name == "Current_Balance") {
-                                account.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                account.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                             }
 
                             if (reader.NodeType == XmlNodeType.Element && reader.Name == "GL1099_Usage_Flags") {
@@ -188,15 +189,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
                                                     // Commas are stripped before Convert.ToDecimal,
-                                                    // which parses with the current culture. A value of
-                                                    // "1,234.56" becomes "1234.56", and under a culture
-                                                    // whose decimal separator is "." it becomes
-                                                    // 1234.56m. Amounts are therefore expected to use
-                                                    // "," only as a thousands separator. An empty
+                                                    // which parses with the invariant culture. A value
+                                                    // of "1,234.56" becomes "1234.56" and then
+                                                    // 1234.56m, whatever the machine's culture.
+                                                    // Amounts are therefore expected to use "," only
+                                                    // as a thousands separator. An empty
                                                     // <Value/> yields "", and Convert.ToDecimal throws
                                                     // FormatException on that, which ends the whole
                                                     // read.
-                                                    account.BeginYearBudget.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.BeginYearBudget.Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 // The break leaves the reader on this end tag. The
@@ -222,7 +223,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_1") {
@@ -238,7 +239,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_2") {
@@ -254,7 +255,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_3") {
@@ -270,7 +271,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_4") {
@@ -286,7 +287,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_5") {
@@ -302,7 +303,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_6") {
@@ -318,7 +319,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_7") {
@@ -334,7 +335,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_8") {
@@ -350,7 +351,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_9") {
@@ -366,7 +367,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_10") {
@@ -382,7 +383,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_11") {
@@ -398,7 +399,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_12") {
@@ -414,7 +415,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.ClosedYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.ClosedYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_13") {
@@ -436,7 +437,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_15") {
@@ -452,7 +453,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_16") {
@@ -468,7 +469,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_17") {
@@ -484,7 +485,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_18") {
@@ -500,7 +501,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_19") {
@@ -516,7 +517,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_20") {
@@ -532,7 +533,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_21") {
@@ -548,7 +549,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_22") {
@@ -564,7 +565,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_23") {
@@ -580,7 +581,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_24") {
@@ -596,7 +597,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_25") {
@@ -612,7 +613,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_26") {
@@ -628,7 +629,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_27") {
@@ -649,7 +650,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_29") {
@@ -665,7 +666,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_30") {
@@ -681,7 +682,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_31") {
@@ -697,7 +698,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_32") {
@@ -713,7 +714,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_33") {
@@ -729,7 +730,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_34") {
@@ -745,7 +746,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_35") {
@@ -761,7 +762,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_36") {
@@ -777,7 +778,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_37") {
@@ -793,7 +794,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_38") {
@@ -809,7 +810,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_39") {
@@ -825,7 +826,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_40") {
@@ -841,7 +842,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Budget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_41") {
@@ -863,7 +864,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_43") {
@@ -879,7 +880,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_44") {
@@ -895,7 +896,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_45") {
@@ -911,7 +912,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_46") {
@@ -927,7 +928,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_47") {
@@ -943,7 +944,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_48") {
@@ -959,7 +960,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_49") {
@@ -975,7 +976,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_50") {
@@ -991,7 +992,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_51") {
@@ -1007,7 +1008,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_52") {
@@ -1023,7 +1024,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_53") {
@@ -1039,7 +1040,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_54") {
@@ -1055,7 +1056,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.FutureYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.FutureYearBudget[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Budget_Period_55") {
@@ -1078,7 +1079,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_1") {
@@ -1094,7 +1095,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_2") {
@@ -1110,7 +1111,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_3") {
@@ -1126,7 +1127,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_4") {
@@ -1142,7 +1143,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_5") {
@@ -1158,7 +1159,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_6") {
@@ -1174,7 +1175,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_7") {
@@ -1190,7 +1191,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_8") {
@@ -1206,7 +1207,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_9") {
@@ -1222,7 +1223,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_10") {
@@ -1238,7 +1239,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_11") {
@@ -1254,7 +1255,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_12") {
@@ -1270,7 +1271,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear1Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear1Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_13") {
@@ -1292,7 +1293,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[0].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_15") {
@@ -1308,7 +1309,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[1].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_16") {
@@ -1324,7 +1325,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[2].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_17") {
@@ -1340,7 +1341,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[3].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_18") {
@@ -1356,7 +1357,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[4].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_19") {
@@ -1372,7 +1373,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[5].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_20") {
@@ -1388,7 +1389,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[6].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_21") {
@@ -1404,7 +1405,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[7].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_22") {
@@ -1420,7 +1421,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[8].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_23") {
@@ -1436,7 +1437,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[9].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_24") {
@@ -1452,7 +1453,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[10].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_25") {
@@ -1468,7 +1469,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[11].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_26") {
@@ -1484,7 +1485,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Value") {
-                                                    account.OpenYear2Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    account.OpenYear2Revised[12].Amount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Revised_Budget_Period_27") {
@@ -1535,15 +1536,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                                                     // decimal parse as the budget values. "-2,500.00"
                                                     // becomes -2500.00m, and an empty element throws
                                                     // FormatException.
-                                                    summary.TotalDebitAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    summary.TotalDebitAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Credit") {
-                                                    summary.TotalCreditAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    summary.TotalCreditAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "Net") {
-                                                    summary.TotalNetAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                                                    summary.TotalNetAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                                 }
 
                                                 // This end-tag test comes after the Net check, so

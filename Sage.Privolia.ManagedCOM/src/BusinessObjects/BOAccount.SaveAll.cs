@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -159,7 +160,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeCurrentBalance)
                 {
                     xmlWriter.WriteStartElement("Current_Balance");
-                    xmlWriter.WriteString(account.CurrentBalance.ToString());
+                    xmlWriter.WriteString(account.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteStartElement("GL1099_Usage_Flags");
@@ -173,7 +174,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xmlWriter.WriteString(account.BeginYearBudget.Description);
                     xmlWriter.WriteEndElement();
                     xmlWriter.WriteStartElement("Value");
-                    xmlWriter.WriteString(account.BeginYearBudget.Amount.ToString());
+                    xmlWriter.WriteString(account.BeginYearBudget.Amount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
                     xmlWriter.WriteEndElement();
                     // Period 0 holds the beginning-year budget, and each of the four loops below
@@ -188,7 +189,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xmlWriter.WriteString(account.ClosedYearBudget[x].Description);
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Value");
-                        xmlWriter.WriteString(account.ClosedYearBudget[x].Amount.ToString());
+                        xmlWriter.WriteString(account.ClosedYearBudget[x].Amount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteEndElement();
                     }
@@ -203,7 +204,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xmlWriter.WriteString(account.OpenYear1Budget[x].Description);
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Value");
-                        xmlWriter.WriteString(account.OpenYear1Budget[x].Amount.ToString());
+                        xmlWriter.WriteString(account.OpenYear1Budget[x].Amount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteEndElement();
                     }
@@ -215,7 +216,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xmlWriter.WriteString(account.OpenYear2Budget[x].Description);
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Value");
-                        xmlWriter.WriteString(account.OpenYear2Budget[x].Amount.ToString());
+                        xmlWriter.WriteString(account.OpenYear2Budget[x].Amount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteEndElement();
                     }
@@ -227,7 +228,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xmlWriter.WriteString(account.FutureYearBudget[x].Description);
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Value");
-                        xmlWriter.WriteString(account.FutureYearBudget[x].Amount.ToString());
+                        xmlWriter.WriteString(account.FutureYearBudget[x].Amount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteEndElement();
                     }
@@ -245,13 +246,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xmlWriter.WriteString(account.AccountingPeriodSummaries[x].Description);
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Debit");
-                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalDebitAmount.ToString());
+                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalDebitAmount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Credit");
-                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalCreditAmount.ToString());
+                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalCreditAmount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteStartElement("Net");
-                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalNetAmount.ToString());
+                        xmlWriter.WriteString(account.AccountingPeriodSummaries[x].TotalNetAmount.ToString(CultureInfo.InvariantCulture));
                         xmlWriter.WriteEndElement();
                         xmlWriter.WriteEndElement();
                     }

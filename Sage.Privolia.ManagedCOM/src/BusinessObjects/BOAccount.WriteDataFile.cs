@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
 
@@ -118,9 +119,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 				if (settings.IncludeCurrentBalance)
 				{
 					xmlWriter.WriteStartElement("Current_Balance");
-					// decimal.ToString() uses the current thread culture, which decides the
-					// decimal separator. The other amounts below are formatted the same way.
-					xmlWriter.WriteString(account.CurrentBalance.ToString());
+					// Written with the invariant culture, so the decimal separator is a period
+					// on any machine. The other amounts below are formatted the same way.
+					xmlWriter.WriteString(account.CurrentBalance.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 				}
 
@@ -147,7 +148,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 					//amount
 					xmlWriter.WriteStartElement("Value");
-					xmlWriter.WriteString(account.BeginYearBudget.Amount.ToString());
+					xmlWriter.WriteString(account.BeginYearBudget.Amount.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 
 					xmlWriter.WriteEndElement(); //close begin year budget period element
@@ -167,7 +168,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 						//amount
 						xmlWriter.WriteStartElement("Value");
-						xmlWriter.WriteString(account.ClosedYearBudget[i].Amount.ToString());
+						xmlWriter.WriteString(account.ClosedYearBudget[i].Amount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						xmlWriter.WriteEndElement();
@@ -187,7 +188,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 						//amount
 						xmlWriter.WriteStartElement("Value");
-						xmlWriter.WriteString(account.OpenYear1Budget[i].Amount.ToString());
+						xmlWriter.WriteString(account.OpenYear1Budget[i].Amount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						xmlWriter.WriteEndElement();
@@ -207,7 +208,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 						//amount
 						xmlWriter.WriteStartElement("Value");
-						xmlWriter.WriteString(account.OpenYear2Budget[i].Amount.ToString());
+						xmlWriter.WriteString(account.OpenYear2Budget[i].Amount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						xmlWriter.WriteEndElement();
@@ -227,7 +228,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 						//amount
 						xmlWriter.WriteStartElement("Value");
-						xmlWriter.WriteString(account.FutureYearBudget[i].Amount.ToString());
+						xmlWriter.WriteString(account.FutureYearBudget[i].Amount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						xmlWriter.WriteEndElement();
@@ -254,17 +255,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
 						//open total debit element
 						xmlWriter.WriteStartElement("Debit");
-						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalDebitAmount.ToString());
+						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalDebitAmount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						//open total credit element
 						xmlWriter.WriteStartElement("Credit");
-						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalCreditAmount.ToString());
+						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalCreditAmount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						//open total net element
 						xmlWriter.WriteStartElement("Net");
-						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalNetAmount.ToString());
+						xmlWriter.WriteString(account.AccountingPeriodSummaries[i].TotalNetAmount.ToString(CultureInfo.InvariantCulture));
 						xmlWriter.WriteEndElement();
 
 						xmlWriter.WriteEndElement();

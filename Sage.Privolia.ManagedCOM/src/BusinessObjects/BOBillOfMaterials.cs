@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Diagnostics;
@@ -267,13 +268,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Qty_Needed")
                                         {
-                                            // Convert.ToDecimal parses with the current culture.
-                                            // The writers use decimal.ToString, also with the
-                                            // current culture, so a file round-trips on the same
-                                            // machine. A file produced under another culture, for
-                                            // example "1,5" against "1.5", can parse differently
-                                            // or throw.
-                                            bomc.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString());
+                                            // Convert.ToDecimal parses with the invariant culture,
+                                            // and the writers use it too, so "1.5" is read as 1.5
+                                            // whatever the machine's culture.
+                                            bomc.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture);
                                         }
 
                                         // A component is added only when its closing tag is
@@ -458,9 +456,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Qty_Needed");
-                    // Written with the current culture's decimal separator. See the parsing note
-                    // in LoadAll.
-                    writer.WriteString(entry.QuantityNeeded.ToString());
+                    // Written with the invariant culture's period. See the parsing note in
+                    // LoadAll.
+                    writer.WriteString(entry.QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     // Closes Component. The next two calls close Components and then the entry, in
@@ -676,7 +674,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Qty_Needed")
                                         {
-                                            Component.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString());
+                                            Component.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture);
                                         }
 
                                         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Component") //End of entity
@@ -793,7 +791,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Qty_Needed");
-                    writer.WriteString(entry.QuantityNeeded.ToString());
+                    writer.WriteString(entry.QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteEndElement();
@@ -944,7 +942,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
             int ctr = 0;
 
             // The parse loop is the same as LoadAll's. See the notes there on chained ifs, integer
-            // parsing and culture-dependent quantities.
+            // parsing and invariant-culture quantities.
             while (reader.Read())
             {
                 if (reader.NodeType == XmlNodeType.Element && reader.Name == "PAW_BillOfMaterials_Entry") //entry
@@ -1008,7 +1006,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Qty_Needed")
                                         {
-                                            bomc.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString());
+                                            bomc.QuantityNeeded = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture);
                                         }
 
                                         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Component") //End of entity
@@ -1163,9 +1161,8 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteEndElement();
 
                     writer.WriteStartElement("Qty_Needed");
-                    // Quantities are written with the current culture, so read the file back under
-                    // the same culture.
-                    writer.WriteString(entry.QuantityNeeded.ToString());
+                    // Quantities are written with the invariant culture, as the readers parse them.
+                    writer.WriteString(entry.QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
 
                     writer.WriteEndElement();

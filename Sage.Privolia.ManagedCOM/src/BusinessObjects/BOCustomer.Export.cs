@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Text;
@@ -736,14 +737,14 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Discount_Percent") {
                             // Commas are stripped before conversion, so "1,234.50" becomes
-                            // 1234.50. Convert.ToDecimal still uses the current culture for the
+                            // 1234.50. Convert.ToDecimal uses the invariant culture for the
                             // decimal point, and empty text throws.
-                            objCustomer.DiscountPercent = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.DiscountPercent = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Credit_Limit") {
                             // Same comma stripping as Discount_Percent; for example "10,000.00"
                             // gives 10000.00.
-                            objCustomer.CreditLimit = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.CreditLimit = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Charge_Finance_Charges") {
                             if (reader.ReadElementContentAsString().ToUpper() == "TRUE") {
@@ -846,7 +847,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                         // Customer_Balance is parsed only when IncludeCurrentBalance is set.
                         // Otherwise CurrentBalance keeps its default and is not written out.
                         if (settings.IncludeCurrentBalance && reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_Balance") {
-                            objCustomer.CurrentBalance = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.CurrentBalance = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Invoice_Date") {
                             objCustomer.LastInvoiceDate = (string)reader.ReadElementContentAsString();
@@ -855,266 +856,266 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                             // The Last_* amounts are parsed whenever present, whatever the
                             // settings; whether they are written out depends on
                             // IncludeHistoricalSummaries.
-                            objCustomer.LastInvoiceAmount = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.LastInvoiceAmount = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Payment_Date") {
                             objCustomer.LastPaymentDate = (string)reader.ReadElementContentAsString();
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Payment_Amount") {
-                            objCustomer.LastPaymentAmount = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.LastPaymentAmount = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // Sales periods are plain numbered elements from 1 to 41, except that 14
                         // and 28 appear as Last_Year_Close and This_Year_Close. The same layout is
                         // used for receipts and again on output.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_1") {
-                            objCustomer.SalesPeriod1 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod1 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_2") {
-                            objCustomer.SalesPeriod2 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod2 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_3") {
-                            objCustomer.SalesPeriod3 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod3 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_4") {
-                            objCustomer.SalesPeriod4 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod4 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_5") {
-                            objCustomer.SalesPeriod5 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod5 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_6") {
-                            objCustomer.SalesPeriod6 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod6 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_7") {
-                            objCustomer.SalesPeriod7 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod7 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_8") {
-                            objCustomer.SalesPeriod8 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod8 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_9") {
-                            objCustomer.SalesPeriod9 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod9 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_10") {
-                            objCustomer.SalesPeriod10 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod10 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_11") {
-                            objCustomer.SalesPeriod11 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod11 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_12") {
-                            objCustomer.SalesPeriod12 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod12 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_13") {
-                            objCustomer.SalesPeriod13 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod13 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // Stands in the position of period 14 and is kept in its own property.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Last_Year_Close") {
-                            objCustomer.SalesLastYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesLastYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_15") {
-                            objCustomer.SalesPeriod15 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod15 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_16") {
-                            objCustomer.SalesPeriod16 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod16 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_17") {
-                            objCustomer.SalesPeriod17 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod17 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_18") {
-                            objCustomer.SalesPeriod18 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod18 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_19") {
-                            objCustomer.SalesPeriod19 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod19 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_20") {
-                            objCustomer.SalesPeriod20 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod20 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_21") {
-                            objCustomer.SalesPeriod21 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod21 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_22") {
-                            objCustomer.SalesPeriod22 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod22 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_23") {
-                            objCustomer.SalesPeriod23 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod23 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_24") {
-                            objCustomer.SalesPeriod24 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod24 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_25") {
-                            objCustomer.SalesPeriod25 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod25 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_26") {
-                            objCustomer.SalesPeriod26 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod26 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_27") {
-                            objCustomer.SalesPeriod27 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod27 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // Stands in the position of period 28 and is kept in its own property.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-This_Year_Close") {
-                            objCustomer.SalesThisYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesThisYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_29") {
-                            objCustomer.SalesPeriod29 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod29 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_30") {
-                            objCustomer.SalesPeriod30 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod30 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_31") {
-                            objCustomer.SalesPeriod31 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod31 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_32") {
-                            objCustomer.SalesPeriod32 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod32 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_33") {
-                            objCustomer.SalesPeriod33 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod33 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_34") {
-                            objCustomer.SalesPeriod34 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod34 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_35") {
-                            objCustomer.SalesPeriod35 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod35 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_36") {
-                            objCustomer.SalesPeriod36 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod36 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_37") {
-                            objCustomer.SalesPeriod37 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod37 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_38") {
-                            objCustomer.SalesPeriod38 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod38 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_39") {
-                            objCustomer.SalesPeriod39 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod39 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_40") {
-                            objCustomer.SalesPeriod40 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod40 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_41") {
-                            objCustomer.SalesPeriod41 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.SalesPeriod41 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // Receipts follow the same 41-position layout as sales, with the two close
                         // values in positions 14 and 28.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_1") {
-                            objCustomer.ReceiptsPeriod1 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod1 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_2") {
-                            objCustomer.ReceiptsPeriod2 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod2 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_3") {
-                            objCustomer.ReceiptsPeriod3 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod3 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_4") {
-                            objCustomer.ReceiptsPeriod4 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod4 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_5") {
-                            objCustomer.ReceiptsPeriod5 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod5 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_6") {
-                            objCustomer.ReceiptsPeriod6 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod6 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_7") {
-                            objCustomer.ReceiptsPeriod7 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod7 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_8") {
-                            objCustomer.ReceiptsPeriod8 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod8 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_9") {
-                            objCustomer.ReceiptsPeriod9 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod9 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_10") {
-                            objCustomer.ReceiptsPeriod10 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod10 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_11") {
-                            objCustomer.ReceiptsPeriod11 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod11 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_12") {
-                            objCustomer.ReceiptsPeriod12 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod12 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_13") {
-                            objCustomer.ReceiptsPeriod13 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod13 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Last_Year_Close") {
-                            objCustomer.ReceiptsLastYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsLastYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_15") {
-                            objCustomer.ReceiptsPeriod15 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod15 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_16") {
-                            objCustomer.ReceiptsPeriod16 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod16 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_17") {
-                            objCustomer.ReceiptsPeriod17 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod17 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_18") {
-                            objCustomer.ReceiptsPeriod18 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod18 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_19") {
-                            objCustomer.ReceiptsPeriod19 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod19 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_20") {
-                            objCustomer.ReceiptsPeriod20 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod20 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_21") {
-                            objCustomer.ReceiptsPeriod21 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod21 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_22") {
-                            objCustomer.ReceiptsPeriod22 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod22 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_23") {
-                            objCustomer.ReceiptsPeriod23 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod23 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_24") {
-                            objCustomer.ReceiptsPeriod24 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod24 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_25") {
-                            objCustomer.ReceiptsPeriod25 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod25 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_26") {
-                            objCustomer.ReceiptsPeriod26 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod26 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_27") {
-                            objCustomer.ReceiptsPeriod27 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod27 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-This_Year_Close") {
-                            objCustomer.ReceiptsThisYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsThisYearClose = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_29") {
-                            objCustomer.ReceiptsPeriod29 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod29 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_30") {
-                            objCustomer.ReceiptsPeriod30 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod30 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_31") {
-                            objCustomer.ReceiptsPeriod31 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod31 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_32") {
-                            objCustomer.ReceiptsPeriod32 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod32 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_33") {
-                            objCustomer.ReceiptsPeriod33 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod33 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_34") {
-                            objCustomer.ReceiptsPeriod34 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod34 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_35") {
-                            objCustomer.ReceiptsPeriod35 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod35 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_36") {
-                            objCustomer.ReceiptsPeriod36 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod36 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_37") {
-                            objCustomer.ReceiptsPeriod37 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod37 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_38") {
-                            objCustomer.ReceiptsPeriod38 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod38 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_39") {
-                            objCustomer.ReceiptsPeriod39 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod39 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_40") {
-                            objCustomer.ReceiptsPeriod40 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod40 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_41") {
-                            objCustomer.ReceiptsPeriod41 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""));
+                            objCustomer.ReceiptsPeriod41 = Convert.ToDecimal(((string)reader.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // The customer's own GUID element is simply named GUID, separate from the
                         // Sales_Rep_GUID, GL_Sales_Acct_GUID and Payment_Default_Cash_Account_GUID
@@ -1416,12 +1417,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                 outputWriter.WriteString(item.DiscountDays + "");
                 outputWriter.WriteEndElement();
                 outputWriter.WriteStartElement("Discount_Percent");
-                // Decimal output uses the current culture without thousands separators; the
+                // Decimal output uses the invariant culture without thousands separators; the
                 // reader's comma stripping is what accepts grouped input.
-                outputWriter.WriteString(item.DiscountPercent.ToString());
+                outputWriter.WriteString(item.DiscountPercent.ToString(CultureInfo.InvariantCulture));
                 outputWriter.WriteEndElement();
                 outputWriter.WriteStartElement("Credit_Limit");
-                outputWriter.WriteString(item.CreditLimit.ToString());
+                outputWriter.WriteString(item.CreditLimit.ToString(CultureInfo.InvariantCulture));
                 outputWriter.WriteEndElement();
                 outputWriter.WriteStartElement("Charge_Finance_Charges");
                 if (item.ChargeFinanceCharges) {
@@ -1528,7 +1529,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                 // Matches the reader, which fills CurrentBalance only under the same flag.
                 if (settings.IncludeCurrentBalance) {
                     outputWriter.WriteStartElement("Customer_Balance");
-                    outputWriter.WriteString(item.CurrentBalance.ToString());
+                    outputWriter.WriteString(item.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                 }
                 if (settings.IncludeHistoricalSummaries) {
@@ -1541,7 +1542,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                         outputWriter.WriteEndElement();
                     }
                     outputWriter.WriteStartElement("Last_Invoice_Amount");
-                    outputWriter.WriteString(item.LastInvoiceAmount.ToString());
+                    outputWriter.WriteString(item.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     if (item.LastPaymentDate.Length > 0) {
                         outputWriter.WriteStartElement("Last_Payment_Date");
@@ -1550,255 +1551,255 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                         outputWriter.WriteEndElement();
                     }
                     outputWriter.WriteStartElement("Last_Payment_Amount");
-                    outputWriter.WriteString(item.LastPaymentAmount.ToString());
+                    outputWriter.WriteString(item.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     // The element order 1 to 41, with the two close values in positions 14 and 28,
                     // mirrors the order used when reading.
                     outputWriter.WriteStartElement("Sales-Period_1");
-                    outputWriter.WriteString(item.SalesPeriod1.ToString());
+                    outputWriter.WriteString(item.SalesPeriod1.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_2");
-                    outputWriter.WriteString(item.SalesPeriod2.ToString());
+                    outputWriter.WriteString(item.SalesPeriod2.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_3");
-                    outputWriter.WriteString(item.SalesPeriod3.ToString());
+                    outputWriter.WriteString(item.SalesPeriod3.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_4");
-                    outputWriter.WriteString(item.SalesPeriod4.ToString());
+                    outputWriter.WriteString(item.SalesPeriod4.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_5");
-                    outputWriter.WriteString(item.SalesPeriod5.ToString());
+                    outputWriter.WriteString(item.SalesPeriod5.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_6");
-                    outputWriter.WriteString(item.SalesPeriod6.ToString());
+                    outputWriter.WriteString(item.SalesPeriod6.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_7");
-                    outputWriter.WriteString(item.SalesPeriod7.ToString());
+                    outputWriter.WriteString(item.SalesPeriod7.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_8");
-                    outputWriter.WriteString(item.SalesPeriod8.ToString());
+                    outputWriter.WriteString(item.SalesPeriod8.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_9");
-                    outputWriter.WriteString(item.SalesPeriod9.ToString());
+                    outputWriter.WriteString(item.SalesPeriod9.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_10");
-                    outputWriter.WriteString(item.SalesPeriod10.ToString());
+                    outputWriter.WriteString(item.SalesPeriod10.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_11");
-                    outputWriter.WriteString(item.SalesPeriod11.ToString());
+                    outputWriter.WriteString(item.SalesPeriod11.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_12");
-                    outputWriter.WriteString(item.SalesPeriod12.ToString());
+                    outputWriter.WriteString(item.SalesPeriod12.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_13");
-                    outputWriter.WriteString(item.SalesPeriod13.ToString());
+                    outputWriter.WriteString(item.SalesPeriod13.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Last_Year_Close");
-                    outputWriter.WriteString(item.SalesLastYearClose.ToString());
+                    outputWriter.WriteString(item.SalesLastYearClose.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_15");
-                    outputWriter.WriteString(item.SalesPeriod15.ToString());
+                    outputWriter.WriteString(item.SalesPeriod15.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_16");
-                    outputWriter.WriteString(item.SalesPeriod16.ToString());
+                    outputWriter.WriteString(item.SalesPeriod16.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_17");
-                    outputWriter.WriteString(item.SalesPeriod17.ToString());
+                    outputWriter.WriteString(item.SalesPeriod17.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_18");
-                    outputWriter.WriteString(item.SalesPeriod18.ToString());
+                    outputWriter.WriteString(item.SalesPeriod18.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_19");
-                    outputWriter.WriteString(item.SalesPeriod19.ToString());
+                    outputWriter.WriteString(item.SalesPeriod19.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_20");
-                    outputWriter.WriteString(item.SalesPeriod20.ToString());
+                    outputWriter.WriteString(item.SalesPeriod20.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_21");
-                    outputWriter.WriteString(item.SalesPeriod21.ToString());
+                    outputWriter.WriteString(item.SalesPeriod21.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_22");
-                    outputWriter.WriteString(item.SalesPeriod22.ToString());
+                    outputWriter.WriteString(item.SalesPeriod22.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_23");
-                    outputWriter.WriteString(item.SalesPeriod23.ToString());
+                    outputWriter.WriteString(item.SalesPeriod23.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_24");
-                    outputWriter.WriteString(item.SalesPeriod24.ToString());
+                    outputWriter.WriteString(item.SalesPeriod24.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_25");
-                    outputWriter.WriteString(item.SalesPeriod25.ToString());
+                    outputWriter.WriteString(item.SalesPeriod25.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_26");
-                    outputWriter.WriteString(item.SalesPeriod26.ToString());
+                    outputWriter.WriteString(item.SalesPeriod26.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_27");
-                    outputWriter.WriteString(item.SalesPeriod27.ToString());
+                    outputWriter.WriteString(item.SalesPeriod27.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-This_Year_Close");
-                    outputWriter.WriteString(item.SalesThisYearClose.ToString());
+                    outputWriter.WriteString(item.SalesThisYearClose.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_29");
-                    outputWriter.WriteString(item.SalesPeriod29.ToString());
+                    outputWriter.WriteString(item.SalesPeriod29.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_30");
-                    outputWriter.WriteString(item.SalesPeriod30.ToString());
+                    outputWriter.WriteString(item.SalesPeriod30.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_31");
-                    outputWriter.WriteString(item.SalesPeriod31.ToString());
+                    outputWriter.WriteString(item.SalesPeriod31.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_32");
-                    outputWriter.WriteString(item.SalesPeriod32.ToString());
+                    outputWriter.WriteString(item.SalesPeriod32.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_33");
-                    outputWriter.WriteString(item.SalesPeriod33.ToString());
+                    outputWriter.WriteString(item.SalesPeriod33.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_34");
-                    outputWriter.WriteString(item.SalesPeriod34.ToString());
+                    outputWriter.WriteString(item.SalesPeriod34.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_35");
-                    outputWriter.WriteString(item.SalesPeriod35.ToString());
+                    outputWriter.WriteString(item.SalesPeriod35.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_36");
-                    outputWriter.WriteString(item.SalesPeriod36.ToString());
+                    outputWriter.WriteString(item.SalesPeriod36.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_37");
-                    outputWriter.WriteString(item.SalesPeriod37.ToString());
+                    outputWriter.WriteString(item.SalesPeriod37.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_38");
-                    outputWriter.WriteString(item.SalesPeriod38.ToString());
+                    outputWriter.WriteString(item.SalesPeriod38.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_39");
-                    outputWriter.WriteString(item.SalesPeriod39.ToString());
+                    outputWriter.WriteString(item.SalesPeriod39.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_40");
-                    outputWriter.WriteString(item.SalesPeriod40.ToString());
+                    outputWriter.WriteString(item.SalesPeriod40.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Sales-Period_41");
-                    outputWriter.WriteString(item.SalesPeriod41.ToString());
+                    outputWriter.WriteString(item.SalesPeriod41.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_1");
-                    outputWriter.WriteString(item.ReceiptsPeriod1.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod1.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_2");
-                    outputWriter.WriteString(item.ReceiptsPeriod2.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod2.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_3");
-                    outputWriter.WriteString(item.ReceiptsPeriod3.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod3.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_4");
-                    outputWriter.WriteString(item.ReceiptsPeriod4.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod4.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_5");
-                    outputWriter.WriteString(item.ReceiptsPeriod5.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod5.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_6");
-                    outputWriter.WriteString(item.ReceiptsPeriod6.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod6.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_7");
-                    outputWriter.WriteString(item.ReceiptsPeriod7.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod7.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_8");
-                    outputWriter.WriteString(item.ReceiptsPeriod8.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod8.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_9");
-                    outputWriter.WriteString(item.ReceiptsPeriod9.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod9.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_10");
-                    outputWriter.WriteString(item.ReceiptsPeriod10.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod10.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_11");
-                    outputWriter.WriteString(item.ReceiptsPeriod11.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod11.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_12");
-                    outputWriter.WriteString(item.ReceiptsPeriod12.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod12.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_13");
-                    outputWriter.WriteString(item.ReceiptsPeriod13.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod13.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Last_Year_Close");
-                    outputWriter.WriteString(item.ReceiptsLastYearClose.ToString());
+                    outputWriter.WriteString(item.ReceiptsLastYearClose.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_15");
-                    outputWriter.WriteString(item.ReceiptsPeriod15.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod15.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_16");
-                    outputWriter.WriteString(item.ReceiptsPeriod16.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod16.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_17");
-                    outputWriter.WriteString(item.ReceiptsPeriod17.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod17.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_18");
-                    outputWriter.WriteString(item.ReceiptsPeriod18.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod18.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_19");
-                    outputWriter.WriteString(item.ReceiptsPeriod19.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod19.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_20");
-                    outputWriter.WriteString(item.ReceiptsPeriod20.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod20.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_21");
-                    outputWriter.WriteString(item.ReceiptsPeriod21.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod21.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_22");
-                    outputWriter.WriteString(item.ReceiptsPeriod22.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod22.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_23");
-                    outputWriter.WriteString(item.ReceiptsPeriod23.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod23.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_24");
-                    outputWriter.WriteString(item.ReceiptsPeriod24.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod24.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_25");
-                    outputWriter.WriteString(item.ReceiptsPeriod25.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod25.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_26");
-                    outputWriter.WriteString(item.ReceiptsPeriod26.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod26.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_27");
-                    outputWriter.WriteString(item.ReceiptsPeriod27.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod27.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-This_Year_Close");
-                    outputWriter.WriteString(item.ReceiptsThisYearClose.ToString());
+                    outputWriter.WriteString(item.ReceiptsThisYearClose.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_29");
-                    outputWriter.WriteString(item.ReceiptsPeriod29.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod29.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_30");
-                    outputWriter.WriteString(item.ReceiptsPeriod30.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod30.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_31");
-                    outputWriter.WriteString(item.ReceiptsPeriod31.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod31.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_32");
-                    outputWriter.WriteString(item.ReceiptsPeriod32.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod32.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_33");
-                    outputWriter.WriteString(item.ReceiptsPeriod33.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod33.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_34");
-                    outputWriter.WriteString(item.ReceiptsPeriod34.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod34.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_35");
-                    outputWriter.WriteString(item.ReceiptsPeriod35.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod35.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_36");
-                    outputWriter.WriteString(item.ReceiptsPeriod36.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod36.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_37");
-                    outputWriter.WriteString(item.ReceiptsPeriod37.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod37.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_38");
-                    outputWriter.WriteString(item.ReceiptsPeriod38.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod38.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_39");
-                    outputWriter.WriteString(item.ReceiptsPeriod39.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod39.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_40");
-                    outputWriter.WriteString(item.ReceiptsPeriod40.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod40.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                     outputWriter.WriteStartElement("Receipts-Period_41");
-                    outputWriter.WriteString(item.ReceiptsPeriod41.ToString());
+                    outputWriter.WriteString(item.ReceiptsPeriod41.ToString(CultureInfo.InvariantCulture));
                     outputWriter.WriteEndElement();
                 }
                 // The customer GUID is written only with IncludeGUIDs, and is empty if the

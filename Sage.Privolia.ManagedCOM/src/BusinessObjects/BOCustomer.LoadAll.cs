@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
@@ -1155,12 +1156,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         {
                             // Commas are removed before the text is converted, so "1,234.50"
                             // becomes 1234.50. Convert.ToDecimal then parses the result using the
-                            // current culture. Every decimal field below follows this same rule.
-                            customer.DiscountPercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            // invariant culture. Every decimal field below follows this same rule.
+                            customer.DiscountPercent = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Credit_Limit")
                         {
-                            customer.CreditLimit = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.CreditLimit = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Charge_Finance_Charges")
                         {
@@ -1298,7 +1299,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // This checks the same flag that decided whether the balance was exported.
                         if (settings.IncludeCurrentBalance && reader.NodeType == XmlNodeType.Element && reader.Name == "Customer_Balance")
                         {
-                            customer.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.CurrentBalance = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Invoice_Date")
                         {
@@ -1306,7 +1307,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Invoice_Amount")
                         {
-                            customer.LastInvoiceAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.LastInvoiceAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Payment_Date")
                         {
@@ -1314,340 +1315,340 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Last_Payment_Amount")
                         {
-                            customer.LastPaymentAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.LastPaymentAmount = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_1")
                         {
-                            customer.SalesPeriod1 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod1 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_2")
                         {
-                            customer.SalesPeriod2 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod2 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_3")
                         {
-                            customer.SalesPeriod3 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod3 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_4")
                         {
-                            customer.SalesPeriod4 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod4 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_5")
                         {
-                            customer.SalesPeriod5 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod5 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_6")
                         {
-                            customer.SalesPeriod6 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod6 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_7")
                         {
-                            customer.SalesPeriod7 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod7 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_8")
                         {
-                            customer.SalesPeriod8 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod8 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_9")
                         {
-                            customer.SalesPeriod9 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod9 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_10")
                         {
-                            customer.SalesPeriod10 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod10 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_11")
                         {
-                            customer.SalesPeriod11 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod11 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_12")
                         {
-                            customer.SalesPeriod12 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod12 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_13")
                         {
-                            customer.SalesPeriod13 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod13 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // The closing amount elements are stored in the LastYearClose and
                         // ThisYearClose properties. The numbered periods are mapped one to one by
                         // name.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Last_Year_Close")
                         {
-                            customer.SalesLastYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesLastYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_15")
                         {
-                            customer.SalesPeriod15 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod15 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_16")
                         {
-                            customer.SalesPeriod16 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod16 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_17")
                         {
-                            customer.SalesPeriod17 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod17 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_18")
                         {
-                            customer.SalesPeriod18 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod18 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_19")
                         {
-                            customer.SalesPeriod19 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod19 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_20")
                         {
-                            customer.SalesPeriod20 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod20 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_21")
                         {
-                            customer.SalesPeriod21 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod21 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_22")
                         {
-                            customer.SalesPeriod22 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod22 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_23")
                         {
-                            customer.SalesPeriod23 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod23 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_24")
                         {
-                            customer.SalesPeriod24 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod24 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_25")
                         {
-                            customer.SalesPeriod25 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod25 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_26")
                         {
-                            customer.SalesPeriod26 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod26 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_27")
                         {
-                            customer.SalesPeriod27 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod27 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-This_Year_Close")
                         {
-                            customer.SalesThisYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesThisYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_29")
                         {
-                            customer.SalesPeriod29 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod29 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_30")
                         {
-                            customer.SalesPeriod30 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod30 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_31")
                         {
-                            customer.SalesPeriod31 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod31 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_32")
                         {
-                            customer.SalesPeriod32 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod32 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_33")
                         {
-                            customer.SalesPeriod33 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod33 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_34")
                         {
-                            customer.SalesPeriod34 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod34 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_35")
                         {
-                            customer.SalesPeriod35 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod35 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_36")
                         {
-                            customer.SalesPeriod36 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod36 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_37")
                         {
-                            customer.SalesPeriod37 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod37 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_38")
                         {
-                            customer.SalesPeriod38 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod38 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_39")
                         {
-                            customer.SalesPeriod39 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod39 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_40")
                         {
-                            customer.SalesPeriod40 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod40 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Sales-Period_41")
                         {
-                            customer.SalesPeriod41 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.SalesPeriod41 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // The receipts elements follow the same name-to-property pattern as the
                         // sales periods above.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_1")
                         {
-                            customer.ReceiptsPeriod1 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod1 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_2")
                         {
-                            customer.ReceiptsPeriod2 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod2 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_3")
                         {
-                            customer.ReceiptsPeriod3 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod3 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_4")
                         {
-                            customer.ReceiptsPeriod4 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod4 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_5")
                         {
-                            customer.ReceiptsPeriod5 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod5 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_6")
                         {
-                            customer.ReceiptsPeriod6 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod6 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_7")
                         {
-                            customer.ReceiptsPeriod7 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod7 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_8")
                         {
-                            customer.ReceiptsPeriod8 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod8 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_9")
                         {
-                            customer.ReceiptsPeriod9 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod9 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_10")
                         {
-                            customer.ReceiptsPeriod10 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod10 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_11")
                         {
-                            customer.ReceiptsPeriod11 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod11 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_12")
                         {
-                            customer.ReceiptsPeriod12 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod12 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_13")
                         {
-                            customer.ReceiptsPeriod13 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod13 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Last_Year_Close")
                         {
-                            customer.ReceiptsLastYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsLastYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_15")
                         {
-                            customer.ReceiptsPeriod15 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod15 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_16")
                         {
-                            customer.ReceiptsPeriod16 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod16 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_17")
                         {
-                            customer.ReceiptsPeriod17 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod17 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_18")
                         {
-                            customer.ReceiptsPeriod18 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod18 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_19")
                         {
-                            customer.ReceiptsPeriod19 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod19 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_20")
                         {
-                            customer.ReceiptsPeriod20 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod20 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_21")
                         {
-                            customer.ReceiptsPeriod21 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod21 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_22")
                         {
-                            customer.ReceiptsPeriod22 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod22 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_23")
                         {
-                            customer.ReceiptsPeriod23 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod23 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_24")
                         {
-                            customer.ReceiptsPeriod24 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod24 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_25")
                         {
-                            customer.ReceiptsPeriod25 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod25 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_26")
                         {
-                            customer.ReceiptsPeriod26 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod26 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_27")
                         {
-                            customer.ReceiptsPeriod27 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod27 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-This_Year_Close")
                         {
-                            customer.ReceiptsThisYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsThisYearClose = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_29")
                         {
-                            customer.ReceiptsPeriod29 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod29 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_30")
                         {
-                            customer.ReceiptsPeriod30 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod30 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_31")
                         {
-                            customer.ReceiptsPeriod31 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod31 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_32")
                         {
-                            customer.ReceiptsPeriod32 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod32 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_33")
                         {
-                            customer.ReceiptsPeriod33 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod33 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_34")
                         {
-                            customer.ReceiptsPeriod34 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod34 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_35")
                         {
-                            customer.ReceiptsPeriod35 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod35 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_36")
                         {
-                            customer.ReceiptsPeriod36 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod36 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_37")
                         {
-                            customer.ReceiptsPeriod37 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod37 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_38")
                         {
-                            customer.ReceiptsPeriod38 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod38 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_39")
                         {
-                            customer.ReceiptsPeriod39 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod39 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_40")
                         {
-                            customer.ReceiptsPeriod40 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod40 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Receipts-Period_41")
                         {
-                            customer.ReceiptsPeriod41 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""));
+                            customer.ReceiptsPeriod41 = Convert.ToDecimal(reader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // The GUID element is only present when IncludeGUIDs was set for the
                         // export.

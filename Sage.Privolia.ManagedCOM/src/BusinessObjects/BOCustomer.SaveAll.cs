@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
@@ -425,11 +426,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Discount_Percent");
-                xmlWriter.WriteString(customer.DiscountPercent.ToString());
+                xmlWriter.WriteString(customer.DiscountPercent.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Credit_Limit");
-                xmlWriter.WriteString(customer.CreditLimit.ToString());
+                xmlWriter.WriteString(customer.CreditLimit.ToString(CultureInfo.InvariantCulture));
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Charge_Finance_Charges");
@@ -575,7 +576,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeCurrentBalance)
                 {
                     xmlWriter.WriteStartElement("Customer_Balance");
-                    xmlWriter.WriteString(customer.CurrentBalance.ToString());
+                    xmlWriter.WriteString(customer.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
                 }
 
@@ -592,7 +593,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     }
 
                     xmlWriter.WriteStartElement("Last_Invoice_Amount");
-                    xmlWriter.WriteString(customer.LastInvoiceAmount.ToString());
+                    xmlWriter.WriteString(customer.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     if (customer.LastPaymentDate.Length > 0)
@@ -604,342 +605,342 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     }
 
                     xmlWriter.WriteStartElement("Last_Payment_Amount");
-                    xmlWriter.WriteString(customer.LastPaymentAmount.ToString());
+                    xmlWriter.WriteString(customer.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_1");
-                    xmlWriter.WriteString(customer.SalesPeriod1.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod1.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_2");
-                    xmlWriter.WriteString(customer.SalesPeriod2.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod2.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_3");
-                    xmlWriter.WriteString(customer.SalesPeriod3.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod3.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_4");
-                    xmlWriter.WriteString(customer.SalesPeriod4.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod4.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_5");
-                    xmlWriter.WriteString(customer.SalesPeriod5.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod5.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_6");
-                    xmlWriter.WriteString(customer.SalesPeriod6.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod6.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_7");
-                    xmlWriter.WriteString(customer.SalesPeriod7.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod7.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_8");
-                    xmlWriter.WriteString(customer.SalesPeriod8.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod8.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_9");
-                    xmlWriter.WriteString(customer.SalesPeriod9.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod9.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_10");
-                    xmlWriter.WriteString(customer.SalesPeriod10.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod10.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_11");
-                    xmlWriter.WriteString(customer.SalesPeriod11.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod11.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_12");
-                    xmlWriter.WriteString(customer.SalesPeriod12.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod12.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_13");
-                    xmlWriter.WriteString(customer.SalesPeriod13.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod13.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     // The fourteenth sales element is named Sales-Last_Year_Close, not
                     // Sales-Period_14.
                     xmlWriter.WriteStartElement("Sales-Last_Year_Close");
-                    xmlWriter.WriteString(customer.SalesLastYearClose.ToString());
+                    xmlWriter.WriteString(customer.SalesLastYearClose.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_15");
-                    xmlWriter.WriteString(customer.SalesPeriod15.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod15.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_16");
-                    xmlWriter.WriteString(customer.SalesPeriod16.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod16.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_17");
-                    xmlWriter.WriteString(customer.SalesPeriod17.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod17.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_18");
-                    xmlWriter.WriteString(customer.SalesPeriod18.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod18.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_19");
-                    xmlWriter.WriteString(customer.SalesPeriod19.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod19.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_20");
-                    xmlWriter.WriteString(customer.SalesPeriod20.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod20.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_21");
-                    xmlWriter.WriteString(customer.SalesPeriod21.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod21.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_22");
-                    xmlWriter.WriteString(customer.SalesPeriod22.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod22.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_23");
-                    xmlWriter.WriteString(customer.SalesPeriod23.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod23.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_24");
-                    xmlWriter.WriteString(customer.SalesPeriod24.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod24.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_25");
-                    xmlWriter.WriteString(customer.SalesPeriod25.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod25.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_26");
-                    xmlWriter.WriteString(customer.SalesPeriod26.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod26.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_27");
-                    xmlWriter.WriteString(customer.SalesPeriod27.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod27.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     // The twenty-eighth sales element is named Sales-This_Year_Close, not
                     // Sales-Period_28.
                     xmlWriter.WriteStartElement("Sales-This_Year_Close");
-                    xmlWriter.WriteString(customer.SalesThisYearClose.ToString());
+                    xmlWriter.WriteString(customer.SalesThisYearClose.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_29");
-                    xmlWriter.WriteString(customer.SalesPeriod29.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod29.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_30");
-                    xmlWriter.WriteString(customer.SalesPeriod30.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod30.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_31");
-                    xmlWriter.WriteString(customer.SalesPeriod31.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod31.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_32");
-                    xmlWriter.WriteString(customer.SalesPeriod32.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod32.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_33");
-                    xmlWriter.WriteString(customer.SalesPeriod33.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod33.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_34");
-                    xmlWriter.WriteString(customer.SalesPeriod34.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod34.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_35");
-                    xmlWriter.WriteString(customer.SalesPeriod35.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod35.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_36");
-                    xmlWriter.WriteString(customer.SalesPeriod36.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod36.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_37");
-                    xmlWriter.WriteString(customer.SalesPeriod37.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod37.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_38");
-                    xmlWriter.WriteString(customer.SalesPeriod38.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod38.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_39");
-                    xmlWriter.WriteString(customer.SalesPeriod39.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod39.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_40");
-                    xmlWriter.WriteString(customer.SalesPeriod40.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod40.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Sales-Period_41");
-                    xmlWriter.WriteString(customer.SalesPeriod41.ToString());
+                    xmlWriter.WriteString(customer.SalesPeriod41.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_1");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod1.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod1.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_2");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod2.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod2.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_3");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod3.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod3.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_4");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod4.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod4.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_5");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod5.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod5.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_6");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod6.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod6.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_7");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod7.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod7.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_8");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod8.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod8.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_9");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod9.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod9.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_10");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod10.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod10.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_11");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod11.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod11.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_12");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod12.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod12.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_13");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod13.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod13.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     // Receipts follow the same naming as sales: the fourteenth element is
                     // Receipts-Last_Year_Close.
                     xmlWriter.WriteStartElement("Receipts-Last_Year_Close");
-                    xmlWriter.WriteString(customer.ReceiptsLastYearClose.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsLastYearClose.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_15");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod15.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod15.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_16");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod16.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod16.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_17");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod17.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod17.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_18");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod18.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod18.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_19");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod19.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod19.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_20");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod20.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod20.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_21");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod21.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod21.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_22");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod22.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod22.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_23");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod23.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod23.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_24");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod24.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod24.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_25");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod25.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod25.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_26");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod26.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod26.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_27");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod27.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod27.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     // The twenty-eighth receipts element is Receipts-This_Year_Close.
                     xmlWriter.WriteStartElement("Receipts-This_Year_Close");
-                    xmlWriter.WriteString(customer.ReceiptsThisYearClose.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsThisYearClose.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_29");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod29.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod29.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_30");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod30.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod30.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_31");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod31.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod31.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_32");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod32.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod32.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_33");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod33.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod33.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_34");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod34.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod34.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_35");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod35.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod35.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_36");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod36.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod36.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_37");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod37.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod37.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_38");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod38.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod38.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_39");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod39.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod39.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_40");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod40.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod40.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
 
                     xmlWriter.WriteStartElement("Receipts-Period_41");
-                    xmlWriter.WriteString(customer.ReceiptsPeriod41.ToString());
+                    xmlWriter.WriteString(customer.ReceiptsPeriod41.ToString(CultureInfo.InvariantCulture));
                     xmlWriter.WriteEndElement();
                 }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
@@ -397,12 +398,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                 exportXml.WriteEndElement();
 
                 exportXml.WriteStartElement("Discount_Percent");
-                exportXml.WriteString(customer.DiscountPercent.ToString());
+                exportXml.WriteString(customer.DiscountPercent.ToString(CultureInfo.InvariantCulture));
                 exportXml.WriteEndElement();
 
 
                 exportXml.WriteStartElement("Credit_Limit");
-                exportXml.WriteString(customer.CreditLimit.ToString());
+                exportXml.WriteString(customer.CreditLimit.ToString(CultureInfo.InvariantCulture));
                 exportXml.WriteEndElement();
 
 
@@ -553,7 +554,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                 // The balance is written only when requested.
                 if (settings.IncludeCurrentBalance) {
                     exportXml.WriteStartElement("Customer_Balance");
-                    exportXml.WriteString(customer.CurrentBalance.ToString());
+                    exportXml.WriteString(customer.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
                 }
 
@@ -571,7 +572,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
 
                     // The amount is written even when Last_Invoice_Date was skipped above.
                     exportXml.WriteStartElement("Last_Invoice_Amount");
-                    exportXml.WriteString(customer.LastInvoiceAmount.ToString());
+                    exportXml.WriteString(customer.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
@@ -584,7 +585,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
 
 
                     exportXml.WriteStartElement("Last_Payment_Amount");
-                    exportXml.WriteString(customer.LastPaymentAmount.ToString());
+                    exportXml.WriteString(customer.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
@@ -593,362 +594,362 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects {
                     // Sales-This_Year_Close in slot 28, and periods 29 to 41. This is why there
                     // are no Period_14 or Period_28 tags.
                     exportXml.WriteStartElement("Sales-Period_1");
-                    exportXml.WriteString(customer.SalesPeriod1.ToString());
+                    exportXml.WriteString(customer.SalesPeriod1.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_2");
-                    exportXml.WriteString(customer.SalesPeriod2.ToString());
+                    exportXml.WriteString(customer.SalesPeriod2.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_3");
-                    exportXml.WriteString(customer.SalesPeriod3.ToString());
+                    exportXml.WriteString(customer.SalesPeriod3.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_4");
-                    exportXml.WriteString(customer.SalesPeriod4.ToString());
+                    exportXml.WriteString(customer.SalesPeriod4.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_5");
-                    exportXml.WriteString(customer.SalesPeriod5.ToString());
+                    exportXml.WriteString(customer.SalesPeriod5.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_6");
-                    exportXml.WriteString(customer.SalesPeriod6.ToString());
+                    exportXml.WriteString(customer.SalesPeriod6.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_7");
-                    exportXml.WriteString(customer.SalesPeriod7.ToString());
+                    exportXml.WriteString(customer.SalesPeriod7.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_8");
-                    exportXml.WriteString(customer.SalesPeriod8.ToString());
+                    exportXml.WriteString(customer.SalesPeriod8.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_9");
-                    exportXml.WriteString(customer.SalesPeriod9.ToString());
+                    exportXml.WriteString(customer.SalesPeriod9.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_10");
-                    exportXml.WriteString(customer.SalesPeriod10.ToString());
+                    exportXml.WriteString(customer.SalesPeriod10.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_11");
-                    exportXml.WriteString(customer.SalesPeriod11.ToString());
+                    exportXml.WriteString(customer.SalesPeriod11.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_12");
-                    exportXml.WriteString(customer.SalesPeriod12.ToString());
+                    exportXml.WriteString(customer.SalesPeriod12.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_13");
-                    exportXml.WriteString(customer.SalesPeriod13.ToString());
+                    exportXml.WriteString(customer.SalesPeriod13.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     // Slot 14 is the last-year close total, which is why numbering resumes at 15.
                     exportXml.WriteStartElement("Sales-Last_Year_Close");
-                    exportXml.WriteString(customer.SalesLastYearClose.ToString());
+                    exportXml.WriteString(customer.SalesLastYearClose.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_15");
-                    exportXml.WriteString(customer.SalesPeriod15.ToString());
+                    exportXml.WriteString(customer.SalesPeriod15.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_16");
-                    exportXml.WriteString(customer.SalesPeriod16.ToString());
+                    exportXml.WriteString(customer.SalesPeriod16.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_17");
-                    exportXml.WriteString(customer.SalesPeriod17.ToString());
+                    exportXml.WriteString(customer.SalesPeriod17.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_18");
-                    exportXml.WriteString(customer.SalesPeriod18.ToString());
+                    exportXml.WriteString(customer.SalesPeriod18.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_19");
-                    exportXml.WriteString(customer.SalesPeriod19.ToString());
+                    exportXml.WriteString(customer.SalesPeriod19.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_20");
-                    exportXml.WriteString(customer.SalesPeriod20.ToString());
+                    exportXml.WriteString(customer.SalesPeriod20.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_21");
-                    exportXml.WriteString(customer.SalesPeriod21.ToString());
+                    exportXml.WriteString(customer.SalesPeriod21.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_22");
-                    exportXml.WriteString(customer.SalesPeriod22.ToString());
+                    exportXml.WriteString(customer.SalesPeriod22.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_23");
-                    exportXml.WriteString(customer.SalesPeriod23.ToString());
+                    exportXml.WriteString(customer.SalesPeriod23.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_24");
-                    exportXml.WriteString(customer.SalesPeriod24.ToString());
+                    exportXml.WriteString(customer.SalesPeriod24.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_25");
-                    exportXml.WriteString(customer.SalesPeriod25.ToString());
+                    exportXml.WriteString(customer.SalesPeriod25.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_26");
-                    exportXml.WriteString(customer.SalesPeriod26.ToString());
+                    exportXml.WriteString(customer.SalesPeriod26.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_27");
-                    exportXml.WriteString(customer.SalesPeriod27.ToString());
+                    exportXml.WriteString(customer.SalesPeriod27.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     // Slot 28 is the this-year close total, which is why numbering resumes at 29.
                     exportXml.WriteStartElement("Sales-This_Year_Close");
-                    exportXml.WriteString(customer.SalesThisYearClose.ToString());
+                    exportXml.WriteString(customer.SalesThisYearClose.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_29");
-                    exportXml.WriteString(customer.SalesPeriod29.ToString());
+                    exportXml.WriteString(customer.SalesPeriod29.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_30");
-                    exportXml.WriteString(customer.SalesPeriod30.ToString());
+                    exportXml.WriteString(customer.SalesPeriod30.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_31");
-                    exportXml.WriteString(customer.SalesPeriod31.ToString());
+                    exportXml.WriteString(customer.SalesPeriod31.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_32");
-                    exportXml.WriteString(customer.SalesPeriod32.ToString());
+                    exportXml.WriteString(customer.SalesPeriod32.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_33");
-                    exportXml.WriteString(customer.SalesPeriod33.ToString());
+                    exportXml.WriteString(customer.SalesPeriod33.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_34");
-                    exportXml.WriteString(customer.SalesPeriod34.ToString());
+                    exportXml.WriteString(customer.SalesPeriod34.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_35");
-                    exportXml.WriteString(customer.SalesPeriod35.ToString());
+                    exportXml.WriteString(customer.SalesPeriod35.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_36");
-                    exportXml.WriteString(customer.SalesPeriod36.ToString());
+                    exportXml.WriteString(customer.SalesPeriod36.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_37");
-                    exportXml.WriteString(customer.SalesPeriod37.ToString());
+                    exportXml.WriteString(customer.SalesPeriod37.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_38");
-                    exportXml.WriteString(customer.SalesPeriod38.ToString());
+                    exportXml.WriteString(customer.SalesPeriod38.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Sales-Period_39");
-                    exportXml.WriteString(customer.SalesPeriod39.ToString());
+                    exportXml.WriteString(customer.SalesPeriod39.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_40");
-                    exportXml.WriteString(customer.SalesPeriod40.ToString());
+                    exportXml.WriteString(customer.SalesPeriod40.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Sales-Period_41");
-                    exportXml.WriteString(customer.SalesPeriod41.ToString());
+                    exportXml.WriteString(customer.SalesPeriod41.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     // Receipts use the same 41-slot layout as sales: Last_Year_Close is in slot 14
                     // and This_Year_Close is in slot 28.
                     exportXml.WriteStartElement("Receipts-Period_1");
-                    exportXml.WriteString(customer.ReceiptsPeriod1.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod1.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_2");
-                    exportXml.WriteString(customer.ReceiptsPeriod2.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod2.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_3");
-                    exportXml.WriteString(customer.ReceiptsPeriod3.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod3.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_4");
-                    exportXml.WriteString(customer.ReceiptsPeriod4.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod4.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_5");
-                    exportXml.WriteString(customer.ReceiptsPeriod5.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod5.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_6");
-                    exportXml.WriteString(customer.ReceiptsPeriod6.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod6.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_7");
-                    exportXml.WriteString(customer.ReceiptsPeriod7.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod7.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_8");
-                    exportXml.WriteString(customer.ReceiptsPeriod8.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod8.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_9");
-                    exportXml.WriteString(customer.ReceiptsPeriod9.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod9.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_10");
-                    exportXml.WriteString(customer.ReceiptsPeriod10.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod10.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_11");
-                    exportXml.WriteString(customer.ReceiptsPeriod11.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod11.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_12");
-                    exportXml.WriteString(customer.ReceiptsPeriod12.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod12.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_13");
-                    exportXml.WriteString(customer.ReceiptsPeriod13.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod13.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     // Slot 14 is the receipts last-year close.
                     exportXml.WriteStartElement("Receipts-Last_Year_Close");
-                    exportXml.WriteString(customer.ReceiptsLastYearClose.ToString());
+                    exportXml.WriteString(customer.ReceiptsLastYearClose.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_15");
-                    exportXml.WriteString(customer.ReceiptsPeriod15.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod15.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_16");
-                    exportXml.WriteString(customer.ReceiptsPeriod16.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod16.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_17");
-                    exportXml.WriteString(customer.ReceiptsPeriod17.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod17.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_18");
-                    exportXml.WriteString(customer.ReceiptsPeriod18.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod18.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_19");
-                    exportXml.WriteString(customer.ReceiptsPeriod19.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod19.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_20");
-                    exportXml.WriteString(customer.ReceiptsPeriod20.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod20.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_21");
-                    exportXml.WriteString(customer.ReceiptsPeriod21.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod21.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_22");
-                    exportXml.WriteString(customer.ReceiptsPeriod22.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod22.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_23");
-                    exportXml.WriteString(customer.ReceiptsPeriod23.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod23.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_24");
-                    exportXml.WriteString(customer.ReceiptsPeriod24.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod24.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_25");
-                    exportXml.WriteString(customer.ReceiptsPeriod25.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod25.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_26");
-                    exportXml.WriteString(customer.ReceiptsPeriod26.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod26.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_27");
-                    exportXml.WriteString(customer.ReceiptsPeriod27.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod27.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     // Slot 28 is the receipts this-year close.
                     exportXml.WriteStartElement("Receipts-This_Year_Close");
-                    exportXml.WriteString(customer.ReceiptsThisYearClose.ToString());
+                    exportXml.WriteString(customer.ReceiptsThisYearClose.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_29");
-                    exportXml.WriteString(customer.ReceiptsPeriod29.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod29.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_30");
-                    exportXml.WriteString(customer.ReceiptsPeriod30.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod30.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_31");
-                    exportXml.WriteString(customer.ReceiptsPeriod31.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod31.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_32");
-                    exportXml.WriteString(customer.ReceiptsPeriod32.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod32.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_33");
-                    exportXml.WriteString(customer.ReceiptsPeriod33.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod33.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_34");
-                    exportXml.WriteString(customer.ReceiptsPeriod34.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod34.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_35");
-                    exportXml.WriteString(customer.ReceiptsPeriod35.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod35.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_36");
-                    exportXml.WriteString(customer.ReceiptsPeriod36.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod36.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_37");
-                    exportXml.WriteString(customer.ReceiptsPeriod37.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod37.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_38");
-                    exportXml.WriteString(customer.ReceiptsPeriod38.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod38.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
 
                     exportXml.WriteStartElement("Receipts-Period_39");
-                    exportXml.WriteString(customer.ReceiptsPeriod39.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod39.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_40");
-                    exportXml.WriteString(customer.ReceiptsPeriod40.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod40.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
 
                     exportXml.WriteStartElement("Receipts-Period_41");
-                    exportXml.WriteString(customer.ReceiptsPeriod41.ToString());
+                    exportXml.WriteString(customer.ReceiptsPeriod41.ToString(CultureInfo.InvariantCulture));
                     exportXml.WriteEndElement();
                 }
 

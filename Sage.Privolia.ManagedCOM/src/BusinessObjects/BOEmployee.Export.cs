@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -1088,9 +1089,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "ExtraFIT")
                         {
                             // Commas are removed before conversion, so "1,234.50" becomes 1234.50.
-                            // Convert.ToDecimal parses with the current culture, and an empty
+                            // Convert.ToDecimal parses with the invariant culture, and an empty
                             // element throws here.
-                            boe.AdditionalFederalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AdditionalFederalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "StateFilingStatus")
@@ -1105,7 +1106,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "StateNumber")
                         {
-                            boe.AdditionalStateWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AdditionalStateWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "ResidentState")
@@ -1125,7 +1126,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "LocalNumber")
                         {
-                            boe.AdditionalLocalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AdditionalLocalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "ResidentLocality")
@@ -1169,17 +1170,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "_401k_Number")
                         {
-                            boe.K401Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.K401Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Special1_Number")
                         {
-                            boe.Special1AdditionalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.Special1AdditionalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Special2_Number")
                         {
-                            boe.Special2AdditionalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.Special2AdditionalWithholdings = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Hire_Date")
@@ -1267,12 +1268,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Hours_Per_Period")
                         {
-                            boe.HoursPerPayPeriod = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.HoursPerPayPeriod = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Billing_Rate")
                         {
-                            boe.HourlyBillingRate = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.HourlyBillingRate = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "PayInfoFields")
@@ -1308,7 +1309,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Rate")
                                         {
-                                            boe.EmployeePayInfoList[PayInfoFieldCount].PayRate = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.EmployeePayInfoList[PayInfoFieldCount].PayRate = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
 
                                         if (reader1.NodeType == XmlNodeType.EndElement && reader1.Name == "PayInfoField")
@@ -1375,7 +1376,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "DefaultAmount")
                                         {
-                                            boe.EmployeeFields[EmployeeFieldCount].DollarAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.EmployeeFields[EmployeeFieldCount].DollarAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
                                         // FieldsForGross is kept only with IncludeFieldsForGross.
                                         // The writer emits the element only under the same flag.
@@ -1451,7 +1452,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "DefaultAmount")
                                         {
-                                            boe.CompanyFields[EmployerFieldCount].DollarAmount = Convert.ToDecimal((reader1.ReadElementContentAsString()).Replace(",", ""));
+                                            boe.CompanyFields[EmployerFieldCount].DollarAmount = Convert.ToDecimal((reader1.ReadElementContentAsString()).Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (settings.IncludeFieldsForGross && reader1.NodeType == XmlNodeType.Element && reader1.Name == "FieldsForGross")
                                         {
@@ -1514,7 +1515,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "AccountPercent")
                                         {
-                                            boe.EmployeeDirectDepositAccountList[DirectDepositAccountCount].AccountPercent = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.EmployeeDirectDepositAccountList[DirectDepositAccountCount].AccountPercent = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
 
                                         if (reader1.NodeType == XmlNodeType.EndElement && reader1.Name == "DirectDepositAccount")
@@ -1558,15 +1559,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "BaseAmount")
                                         {
-                                            boe.BaseAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.BaseAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "RaiseAmount")
                                         {
-                                            boe.RaiseAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.RaiseAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "RaisePercent")
                                         {
-                                            boe.RaisePercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                                            boe.RaisePercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                                         }
                                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "RaiseNotes")
                                         {
@@ -1633,7 +1634,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Annual_Vacation_Hours_Given")
                         {
-                            boe.AnnualVacationHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AnnualVacationHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Vacation_Hours_Received_On")
@@ -1643,12 +1644,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Vacation_Hours_Maximum")
                         {
-                            boe.VacationHoursMaximum = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.VacationHoursMaximum = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Annual_Sick_Time_Hours_Given")
                         {
-                            boe.AnnualSickHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AnnualSickHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Sick_Time_Hours_Received_On")
@@ -1658,17 +1659,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Sick_Time_Hours_Maximum")
                         {
-                            boe.SickHoursMaximum = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.SickHoursMaximum = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Medical_FSA_Amount")
                         {
-                            boe.MedicalFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.MedicalFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Dependent_FSA_Amount")
                         {
-                            boe.DependentFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.DependentFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Dependent_FSA_Status")
@@ -1678,47 +1679,47 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Adoption_FSA_Amount")
                         {
-                            boe.AdoptionFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AdoptionFSAAmount = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "SIMPLE_Percentage")
                         {
-                            boe.SIMPLEPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.SIMPLEPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_Roth_401k")
                         {
-                            boe.RothK401Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.RothK401Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_Roth_IRA")
                         {
-                            boe.RothIRAPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.RothIRAPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_IRA")
                         {
-                            boe.IRAPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.IRAPercentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_403b")
                         {
-                            boe.B403Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.B403Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_Roth_403b")
                         {
-                            boe.RothB403Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.RothB403Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_457b")
                         {
-                            boe.B457Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.B457Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "Percentage_408k")
                         {
-                            boe.K408Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.K408Percentage = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "CatchUp_401k")
@@ -1837,7 +1838,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // decides the final value.
                         if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "TeltelioVacationAvailable")
                         {
-                            boe.AnnualVacationHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")));
+                            boe.AnnualVacationHoursGiven = Convert.ToDecimal((reader1.ReadElementContentAsString().Replace(",", "")), CultureInfo.InvariantCulture);
                         }
 
                         // A record is added to the collection only when its closing PAW_Employee
@@ -2061,9 +2062,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("ExtraFIT");
-                // Decimal values are written with the current culture's ToString. The reader
+                // Decimal values are written with the invariant culture's ToString. The reader
                 // strips commas before converting when the file is read back.
-                writer1.WriteString(boe.AdditionalFederalWithholdings.ToString());
+                writer1.WriteString(boe.AdditionalFederalWithholdings.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("StateFilingStatus");
@@ -2075,7 +2076,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("StateNumber");
-                writer1.WriteString(boe.AdditionalStateWithholdings.ToString());
+                writer1.WriteString(boe.AdditionalStateWithholdings.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("ResidentState");
@@ -2091,7 +2092,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("LocalNumber");
-                writer1.WriteString(boe.AdditionalLocalWithholdings.ToString());
+                writer1.WriteString(boe.AdditionalLocalWithholdings.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("ResidentLocality");
@@ -2129,15 +2130,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("_401k_Number");
-                writer1.WriteString(boe.K401Percentage.ToString());
+                writer1.WriteString(boe.K401Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Special1_Number");
-                writer1.WriteString(boe.Special1AdditionalWithholdings.ToString());
+                writer1.WriteString(boe.Special1AdditionalWithholdings.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Special2_Number");
-                writer1.WriteString(boe.Special2AdditionalWithholdings.ToString());
+                writer1.WriteString(boe.Special2AdditionalWithholdings.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Hire_Date");
@@ -2200,11 +2201,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Hours_Per_Period");
-                writer1.WriteString(boe.HoursPerPayPeriod.ToString());
+                writer1.WriteString(boe.HoursPerPayPeriod.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Billing_Rate");
-                writer1.WriteString(boe.HourlyBillingRate.ToString());
+                writer1.WriteString(boe.HourlyBillingRate.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("PayInfoFields");
@@ -2236,7 +2237,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer1.WriteEndElement();
 
                         writer1.WriteStartElement("Rate");
-                        writer1.WriteString(boe.EmployeePayInfoList[x].PayRate.ToString());
+                        writer1.WriteString(boe.EmployeePayInfoList[x].PayRate.ToString(CultureInfo.InvariantCulture));
                         writer1.WriteEndElement();
 
                     writer1.WriteEndElement();
@@ -2288,7 +2289,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer1.WriteEndElement();
 
                         writer1.WriteStartElement("DefaultAmount");
-                        writer1.WriteString(boe.EmployeeFields[x].DollarAmount.ToString());
+                        writer1.WriteString(boe.EmployeeFields[x].DollarAmount.ToString(CultureInfo.InvariantCulture));
                         writer1.WriteEndElement();
 
                         // FieldsForGross is omitted entirely, not left empty, when the flag is
@@ -2357,7 +2358,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer1.WriteEndElement();
 
                         writer1.WriteStartElement("DefaultAmount");
-                        writer1.WriteString(boe.CompanyFields[x].DollarAmount.ToString());
+                        writer1.WriteString(boe.CompanyFields[x].DollarAmount.ToString(CultureInfo.InvariantCulture));
                         writer1.WriteEndElement();
 
                         if (settings.IncludeFieldsForGross)
@@ -2414,7 +2415,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
 
                         writer1.WriteStartElement("AccountPercent");
-                        writer1.WriteString(boe.EmployeeDirectDepositAccountList[x].AccountPercent.ToString());
+                        writer1.WriteString(boe.EmployeeDirectDepositAccountList[x].AccountPercent.ToString(CultureInfo.InvariantCulture));
                         writer1.WriteEndElement();
 
                         writer1.WriteEndElement();
@@ -2443,15 +2444,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer1.WriteEndElement();
 
                     writer1.WriteStartElement("BaseAmount");
-                    writer1.WriteString(boe.BaseAmount.ToString());
+                    writer1.WriteString(boe.BaseAmount.ToString(CultureInfo.InvariantCulture));
                     writer1.WriteEndElement();
 
                     writer1.WriteStartElement("RaiseAmount");
-                    writer1.WriteString(boe.RaiseAmount.ToString());
+                    writer1.WriteString(boe.RaiseAmount.ToString(CultureInfo.InvariantCulture));
                     writer1.WriteEndElement();
 
                     writer1.WriteStartElement("RaisePercent");
-                    writer1.WriteString(boe.RaisePercentage.ToString());
+                    writer1.WriteString(boe.RaisePercentage.ToString(CultureInfo.InvariantCulture));
                     writer1.WriteEndElement();
 
                     writer1.WriteStartElement("RaiseNotes");
@@ -2504,7 +2505,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Annual_Vacation_Hours_Given");
-                writer1.WriteString(boe.AnnualVacationHoursGiven.ToString());
+                writer1.WriteString(boe.AnnualVacationHoursGiven.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Vacation_Hours_Received_On");
@@ -2512,11 +2513,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Vacation_Hours_Maximum");
-                writer1.WriteString(boe.VacationHoursMaximum.ToString());
+                writer1.WriteString(boe.VacationHoursMaximum.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Annual_Sick_Time_Hours_Given");
-                writer1.WriteString(boe.AnnualSickHoursGiven.ToString());
+                writer1.WriteString(boe.AnnualSickHoursGiven.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Sick_Time_Hours_Received_On");
@@ -2524,15 +2525,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Sick_Time_Hours_Maximum");
-                writer1.WriteString(boe.SickHoursMaximum.ToString());
+                writer1.WriteString(boe.SickHoursMaximum.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Medical_FSA_Amount");
-                writer1.WriteString(boe.MedicalFSAAmount.ToString());
+                writer1.WriteString(boe.MedicalFSAAmount.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Dependent_FSA_Amount");
-                writer1.WriteString(boe.DependentFSAAmount.ToString());
+                writer1.WriteString(boe.DependentFSAAmount.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Dependent_FSA_Status");
@@ -2540,39 +2541,39 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Adoption_FSA_Amount");
-                writer1.WriteString(boe.AdoptionFSAAmount.ToString());
+                writer1.WriteString(boe.AdoptionFSAAmount.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("SIMPLE_Percentage");
-                writer1.WriteString(boe.SIMPLEPercentage.ToString());
+                writer1.WriteString(boe.SIMPLEPercentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_Roth_401k");
-                writer1.WriteString(boe.RothK401Percentage.ToString());
+                writer1.WriteString(boe.RothK401Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_Roth_IRA");
-                writer1.WriteString(boe.RothIRAPercentage.ToString());
+                writer1.WriteString(boe.RothIRAPercentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_IRA");
-                writer1.WriteString(boe.IRAPercentage.ToString());
+                writer1.WriteString(boe.IRAPercentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_403b");
-                writer1.WriteString(boe.B403Percentage.ToString());
+                writer1.WriteString(boe.B403Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_Roth_403b");
-                writer1.WriteString(boe.RothB403Percentage.ToString());
+                writer1.WriteString(boe.RothB403Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_457b");
-                writer1.WriteString(boe.B457Percentage.ToString());
+                writer1.WriteString(boe.B457Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("Percentage_408k");
-                writer1.WriteString(boe.K408Percentage.ToString());
+                writer1.WriteString(boe.K408Percentage.ToString(CultureInfo.InvariantCulture));
                 writer1.WriteEndElement();
 
                 writer1.WriteStartElement("CatchUp_401k");

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Security;
 using System.Runtime.ExceptionServices;
@@ -356,9 +357,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "ExtraFIT"))
             {
               // Commas are stripped before conversion, so "1,234.50" becomes 1234.50.
-              // Convert.ToDecimal uses the current culture, and empty content throws. The same
+              // Convert.ToDecimal uses the invariant culture, and empty content throws. The same
               // pattern is used for every decimal below.
-              employee.AdditionalFederalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AdditionalFederalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "StateFilingStatus"))
@@ -373,7 +374,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "StateNumber"))
             {
-              employee.AdditionalStateWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AdditionalStateWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "ResidentState"))
@@ -393,7 +394,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "LocalNumber"))
             {
-              employee.AdditionalLocalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AdditionalLocalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
 
@@ -440,17 +441,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "_401k_Number"))
             {
-              employee.K401Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.K401Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Special1_Number"))
             {
-              employee.Special1AdditionalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.Special1AdditionalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Special2_Number"))
             {
-              employee.Special2AdditionalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.Special2AdditionalWithholdings = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Hire_Date"))
@@ -531,12 +532,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Hours_Per_Period"))
             {
-              employee.HoursPerPayPeriod = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.HoursPerPayPeriod = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Billing_Rate"))
             {
-              employee.HourlyBillingRate = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.HourlyBillingRate = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
             
 
@@ -575,7 +576,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Rate"))
                     {
-                      employee.EmployeePayInfoList[payInfoFieldCount].PayRate = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.EmployeePayInfoList[payInfoFieldCount].PayRate = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((xmlReader.NodeType == XmlNodeType.EndElement) && (xmlReader.Name == "PayInfoField"))
@@ -641,7 +642,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "DefaultAmount"))
                     {
-                      employee.EmployeeFields[employeeFieldCount].DollarAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.EmployeeFields[employeeFieldCount].DollarAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((settings.IncludeFieldsForGross == true) && (xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "FieldsForGross"))
@@ -719,7 +720,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "DefaultAmount"))
                     {
-                      employee.CompanyFields[employerFieldCount].DollarAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.CompanyFields[employerFieldCount].DollarAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((settings.IncludeFieldsForGross == true) && (xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "FieldsForGross"))
@@ -790,7 +791,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "AccountPercent"))
                     {
-                      employee.EmployeeDirectDepositAccountList[ddAccountCount].AccountPercent = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.EmployeeDirectDepositAccountList[ddAccountCount].AccountPercent = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((xmlReader.NodeType == XmlNodeType.EndElement) && (xmlReader.Name == "DirectDepositAccount"))
@@ -836,17 +837,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "BaseAmount"))
                     {
-                      employee.BaseAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.BaseAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "RaiseAmount"))
                     {
-                      employee.RaiseAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.RaiseAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "RaisePercent"))
                     {
-                      employee.RaisePercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+                      employee.RaisePercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                     }
 
                     if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "RaiseNotes"))
@@ -917,7 +918,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Annual_Vacation_Hours_Given"))
             {
-              employee.AnnualVacationHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AnnualVacationHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Vacation_Hours_Received_On"))
@@ -927,12 +928,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Vacation_Hours_Maximum"))
             {
-              employee.VacationHoursMaximum = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.VacationHoursMaximum = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Annual_Sick_Time_Hours_Given"))
             {
-              employee.AnnualSickHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AnnualSickHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Sick_Time_Hours_Received_On"))
@@ -942,17 +943,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Sick_Time_Hours_Maximum"))
             {
-              employee.SickHoursMaximum = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.SickHoursMaximum = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Medical_FSA_Amount"))
             {
-              employee.MedicalFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.MedicalFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Dependent_FSA_Amount"))
             {
-              employee.DependentFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.DependentFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Dependent_FSA_Status"))
@@ -962,47 +963,47 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Adoption_FSA_Amount"))
             {
-              employee.AdoptionFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AdoptionFSAAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "SIMPLE_Percentage"))
             {
-              employee.SIMPLEPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.SIMPLEPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_Roth_401k"))
             {
-              employee.RothK401Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.RothK401Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_Roth_IRA"))
             {
-              employee.RothIRAPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.RothIRAPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_IRA"))
             {
-              employee.IRAPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.IRAPercentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_403b"))
             {
-              employee.B403Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.B403Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_Roth_403b"))
             {
-              employee.RothB403Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.RothB403Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_457b"))
             {
-              employee.B457Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.B457Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "Percentage_408k"))
             {
-              employee.K408Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.K408Percentage = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == "CatchUp_401k"))
@@ -1117,7 +1118,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
             // This only matches an element whose name is empty.
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.Name == ""))
             {
-              employee.AnnualVacationHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+              employee.AnnualVacationHoursGiven = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
             }
 
             // Reaching the employee's closing tag finishes the record. The CSV merge and the Add

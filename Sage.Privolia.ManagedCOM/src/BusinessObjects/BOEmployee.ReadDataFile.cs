@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.BusinessObjects;
@@ -187,10 +188,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             bo.FederalAllowances = xmlreader.ReadElementContentAsInt();
 
                         // Commas are removed before conversion, so "1,250.00" becomes 1250.00.
-                        // Convert.ToDecimal then parses with the current culture. Empty text
+                        // Convert.ToDecimal then parses with the invariant culture. Empty text
                         // throws a FormatException. Every decimal field below follows this rule.
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "ExtraFIT")
-                            bo.AdditionalFederalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AdditionalFederalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "StateFilingStatus")
                             bo.StateFilingStatus = xmlreader.ReadElementContentAsInt();
@@ -201,7 +202,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // The StateNumber element is stored as the additional state withholding
                         // amount.
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "StateNumber")
-                            bo.AdditionalStateWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AdditionalStateWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "ResidentState")
                             bo.StateOfResidence = xmlreader.ReadElementContentAsString();
@@ -215,7 +216,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // The LocalNumber element is stored as the additional local withholding
                         // amount.
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "LocalNumber")
-                            bo.AdditionalLocalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AdditionalLocalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "ResidentLocality")
                             bo.LocalityOfResidence = xmlreader.ReadElementContentAsString();
@@ -244,13 +245,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                         // The _401k_Number element is stored as the 401k percentage.
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "_401k_Number")
-                            bo.K401Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.K401Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Special1_Number")
-                            bo.Special1AdditionalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.Special1AdditionalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Special2_Number")
-                            bo.Special2AdditionalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.Special2AdditionalWithholdings = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         // Dates are kept as the raw text from the file, with no parsing or format
                         // check.
@@ -322,10 +323,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             bo.PayFrequency = xmlreader.ReadElementContentAsInt();
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Hours_Per_Period")
-                            bo.HoursPerPayPeriod = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.HoursPerPayPeriod = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Billing_Rate")
-                            bo.HourlyBillingRate = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.HourlyBillingRate = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 
                         // Pay info entries are written into EmployeePayInfoList by position. The
@@ -356,7 +357,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             bo.EmployeePayInfoList[PayInfoCounter].UseAccountID = xmlreader.ReadElementContentAsString();
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Rate")
-                                            bo.EmployeePayInfoList[PayInfoCounter].PayRate = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.EmployeePayInfoList[PayInfoCounter].PayRate = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (xmlreader.NodeType == XmlNodeType.EndElement && xmlreader.Name == "PayInfoField")
                                         {
@@ -410,7 +411,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             bo.EmployeeFields[EmployeeFieldsCounter].CalculationName = xmlreader.ReadElementContentAsString();
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "DefaultAmount")
-                                            bo.EmployeeFields[EmployeeFieldsCounter].DollarAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.EmployeeFields[EmployeeFieldsCounter].DollarAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         // FieldsForGross is stored as the adjustment code, and
                                         // only when IncludeFieldsForGross is set.
@@ -476,7 +477,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             bo.CompanyFields[CompanyFieldsCounter].CalculationName = xmlreader.ReadElementContentAsString();
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "DefaultAmount")
-                                            bo.CompanyFields[CompanyFieldsCounter].DollarAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.CompanyFields[CompanyFieldsCounter].DollarAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (settings.IncludeFieldsForGross && xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "FieldsForGross")
                                             bo.CompanyFields[CompanyFieldsCounter].AdjustmentCode = xmlreader.ReadElementContentAsString();
@@ -537,7 +538,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             bo.EmployeeDirectDepositAccountList[DirectDepositAccountCounter].PreNoteGUID = xmlreader.ReadElementContentAsString();
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "AccountPercent")
-                                            bo.EmployeeDirectDepositAccountList[DirectDepositAccountCounter].AccountPercent = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.EmployeeDirectDepositAccountList[DirectDepositAccountCounter].AccountPercent = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (xmlreader.NodeType == XmlNodeType.EndElement && xmlreader.Name == "DirectDepositAccount")
                                         {
@@ -581,13 +582,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             bo.ApplicableRateName = xmlreader.ReadElementContentAsString();
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "BaseAmount")
-                                            bo.BaseAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.BaseAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "RaiseAmount")
-                                            bo.RaiseAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.RaiseAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "RaisePercent")
-                                            bo.RaisePercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                                            bo.RaisePercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "RaiseNotes")
                                             bo.RaiseNotes = xmlreader.ReadElementContentAsString();
@@ -638,7 +639,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Annual_Vacation_Hours_Given")
-                            bo.AnnualVacationHoursGiven = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AnnualVacationHoursGiven = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         // The "received on" values are read as integer codes, while the hour
                         // amounts around them are decimals.
@@ -646,52 +647,52 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             bo.VacationHoursReceivedOn = xmlreader.ReadElementContentAsInt();
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Vacation_Hours_Maximum")
-                            bo.VacationHoursMaximum = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.VacationHoursMaximum = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Annual_Sick_Time_Hours_Given")
-                            bo.AnnualSickHoursGiven = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AnnualSickHoursGiven = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Sick_Time_Hours_Received_On")
                             bo.SickHoursReceivedOn = xmlreader.ReadElementContentAsInt();
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Sick_Time_Hours_Maximum")
-                            bo.SickHoursMaximum = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.SickHoursMaximum = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Medical_FSA_Amount")
-                            bo.MedicalFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.MedicalFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Dependent_FSA_Amount")
-                            bo.DependentFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.DependentFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Dependent_FSA_Status")
                             bo.DependentFSAStatus = xmlreader.ReadElementContentAsInt();
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Adoption_FSA_Amount")
-                            bo.AdoptionFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.AdoptionFSAAmount = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "SIMPLE_Percentage")
-                            bo.SIMPLEPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.SIMPLEPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_Roth_401k")
-                            bo.RothK401Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.RothK401Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_Roth_IRA")
-                            bo.RothIRAPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.RothIRAPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_IRA")
-                            bo.IRAPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.IRAPercentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_403b")
-                            bo.B403Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.B403Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_Roth_403b")
-                            bo.RothB403Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.RothB403Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_457b")
-                            bo.B457Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.B457Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == "Percentage_408k")
-                            bo.K408Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""));
+                            bo.K408Percentage = Convert.ToDecimal(xmlreader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                         // From here on, each catch-up flag uses the same rule as at 85: only
                         // "true" in any letter case sets it.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -189,7 +190,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("ExtraFIT");
-                employeesXML.WriteString(e.AdditionalFederalWithholdings.ToString());
+                employeesXML.WriteString(e.AdditionalFederalWithholdings.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("StateFilingStatus");
@@ -201,7 +202,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("StateNumber");
-                employeesXML.WriteString(e.AdditionalStateWithholdings.ToString());
+                employeesXML.WriteString(e.AdditionalStateWithholdings.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("ResidentState");
@@ -217,7 +218,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("LocalNumber");
-                employeesXML.WriteString(e.AdditionalLocalWithholdings.ToString());
+                employeesXML.WriteString(e.AdditionalLocalWithholdings.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("ResidentLocality");
@@ -251,15 +252,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("_401k_Number");
-                employeesXML.WriteString(e.K401Percentage.ToString());
+                employeesXML.WriteString(e.K401Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Special1_Number");
-                employeesXML.WriteString(e.Special1AdditionalWithholdings.ToString());
+                employeesXML.WriteString(e.Special1AdditionalWithholdings.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Special2_Number");
-                employeesXML.WriteString(e.Special2AdditionalWithholdings.ToString());
+                employeesXML.WriteString(e.Special2AdditionalWithholdings.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Hire_Date");
@@ -326,11 +327,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Hours_Per_Period");
-                employeesXML.WriteString(e.HoursPerPayPeriod.ToString());
+                employeesXML.WriteString(e.HoursPerPayPeriod.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Billing_Rate");
-                employeesXML.WriteString(e.HourlyBillingRate.ToString());
+                employeesXML.WriteString(e.HourlyBillingRate.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("PayInfoFields");
@@ -362,7 +363,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("Rate");
-                    employeesXML.WriteString(e.EmployeePayInfoList[y].PayRate.ToString());
+                    employeesXML.WriteString(e.EmployeePayInfoList[y].PayRate.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteEndElement();
@@ -415,7 +416,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("DefaultAmount");
-                    employeesXML.WriteString(e.EmployeeFields[y].DollarAmount.ToString());
+                    employeesXML.WriteString(e.EmployeeFields[y].DollarAmount.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     // FieldsForGross is written only when IncludeFieldsForGross is set. When the
@@ -485,7 +486,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("DefaultAmount");
-                    employeesXML.WriteString(e.CompanyFields[y].DollarAmount.ToString());
+                    employeesXML.WriteString(e.CompanyFields[y].DollarAmount.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     if (settings.IncludeFieldsForGross == true)
@@ -574,15 +575,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("BaseAmount");
-                    employeesXML.WriteString(e.BaseAmount.ToString());
+                    employeesXML.WriteString(e.BaseAmount.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("RaiseAmount");
-                    employeesXML.WriteString(e.RaiseAmount.ToString());
+                    employeesXML.WriteString(e.RaiseAmount.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("RaisePercent");
-                    employeesXML.WriteString(e.RaisePercentage.ToString());
+                    employeesXML.WriteString(e.RaisePercentage.ToString(CultureInfo.InvariantCulture));
                     employeesXML.WriteEndElement();
 
                     employeesXML.WriteStartElement("RaiseNotes");
@@ -634,7 +635,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Annual_Vacation_Hours_Given");
-                employeesXML.WriteString(e.AnnualVacationHoursGiven.ToString());
+                employeesXML.WriteString(e.AnnualVacationHoursGiven.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Vacation_Hours_Received_On");
@@ -642,11 +643,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Vacation_Hours_Maximum");
-                employeesXML.WriteString(e.VacationHoursMaximum.ToString());
+                employeesXML.WriteString(e.VacationHoursMaximum.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Annual_Sick_Time_Hours_Given");
-                employeesXML.WriteString(e.AnnualSickHoursGiven.ToString());
+                employeesXML.WriteString(e.AnnualSickHoursGiven.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Sick_Time_Hours_Received_On");
@@ -654,15 +655,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Sick_Time_Hours_Maximum");
-                employeesXML.WriteString(e.SickHoursMaximum.ToString());
+                employeesXML.WriteString(e.SickHoursMaximum.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Medical_FSA_Amount");
-                employeesXML.WriteString(e.MedicalFSAAmount.ToString());
+                employeesXML.WriteString(e.MedicalFSAAmount.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Dependent_FSA_Amount");
-                employeesXML.WriteString(e.DependentFSAAmount.ToString());
+                employeesXML.WriteString(e.DependentFSAAmount.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Dependent_FSA_Status");
@@ -670,39 +671,39 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Adoption_FSA_Amount");
-                employeesXML.WriteString(e.AdoptionFSAAmount.ToString());
+                employeesXML.WriteString(e.AdoptionFSAAmount.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("SIMPLE_Percentage");
-                employeesXML.WriteString(e.SIMPLEPercentage.ToString());
+                employeesXML.WriteString(e.SIMPLEPercentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_Roth_401k");
-                employeesXML.WriteString(e.RothK401Percentage.ToString());
+                employeesXML.WriteString(e.RothK401Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_Roth_IRA");
-                employeesXML.WriteString(e.RothIRAPercentage.ToString());
+                employeesXML.WriteString(e.RothIRAPercentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_IRA");
-                employeesXML.WriteString(e.IRAPercentage.ToString());
+                employeesXML.WriteString(e.IRAPercentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_403b");
-                employeesXML.WriteString(e.B403Percentage.ToString());
+                employeesXML.WriteString(e.B403Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_Roth_403b");
-                employeesXML.WriteString(e.RothB403Percentage.ToString());
+                employeesXML.WriteString(e.RothB403Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_457b");
-                employeesXML.WriteString(e.B457Percentage.ToString());
+                employeesXML.WriteString(e.B457Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("Percentage_408k");
-                employeesXML.WriteString(e.K408Percentage.ToString());
+                employeesXML.WriteString(e.K408Percentage.ToString(CultureInfo.InvariantCulture));
                 employeesXML.WriteEndElement();
 
                 employeesXML.WriteStartElement("CatchUp_401k");

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using Sage.Privolia.ManagedCOM;
@@ -975,10 +976,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         {
                                             // Commas are stripped before conversion so that
                                             // grouped numbers convert. For example, "1,234.50"
-                                            // becomes "1234.50". The conversion uses the current
-                                            // culture, so the decimal separator must match the
-                                            // machine's culture.
-                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            // becomes "1234.50". The conversion uses the invariant
+                                            // culture, so the decimal separator is a period on any
+                                            // machine.
+                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Calc")
                                         {
@@ -990,7 +991,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Rounding_Cent")
                                         {
-                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         // The index advances only on the end tag. A
                                         // Sales_Price_Info with no end tag before the file ends
@@ -1022,7 +1023,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Last_Unit_Cost")
                         {
-                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Costing_Method")
                         {
@@ -1084,15 +1085,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Weight")
                         {
-                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Minimum_Stock")
                         {
-                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Reorder_Quantity")
                         {
-                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         // Preferred Vendor_ID
@@ -1311,17 +1312,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // QuantityOnSO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnSO")
                         {
-                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnPO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnPO")
                         {
-                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnHand
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnHand")
                         {
-                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "IsTaxable")
@@ -1366,7 +1367,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UPC_SCC")
                         {
@@ -1374,7 +1375,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_Weight")
                         {
-                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_As_Default")
                         {
@@ -1398,7 +1399,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UPC_SCC")
                         {
@@ -1406,7 +1407,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Weight")
                         {
-                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_As_Default")
                         {
@@ -1473,7 +1474,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Qty_Needed")
                                         {
-                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "Component")
                                         {
@@ -1704,9 +1705,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xtw.WriteAttributeString("Key", (p + 1).ToString());
 
                     xtw.WriteStartElement("Sales_Price");
-                    // decimal.ToString uses the current culture, so the number format in the file
-                    // follows the machine's settings.
-                    xtw.WriteString(t.PriceLevelCollection[p].Price.ToString());
+                    // decimal.ToString uses the invariant culture, so the number format in the file
+                    // is the same on any machine.
+                    xtw.WriteString(t.PriceLevelCollection[p].Price.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
                     xtw.WriteStartElement("Sales_Price_Calc");
                     xtw.WriteString(t.PriceLevelCollection[p].Calculation);
@@ -1715,7 +1716,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xtw.WriteString(t.PriceLevelCollection[p].Rounding.ToString());
                     xtw.WriteEndElement();
                     xtw.WriteStartElement("Sales_Price_Rounding_Cent");
-                    xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString());
+                    xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteEndElement();
@@ -1730,7 +1731,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.TaxType.ToString());
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Last_Unit_Cost");
-                xtw.WriteString(t.LastUnitCost.ToString());
+                xtw.WriteString(t.LastUnitCost.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Costing_Method");
                 xtw.WriteString(t.CostingMethod.ToString());
@@ -1805,13 +1806,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.StockingUnitOfMeasure);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Weight");
-                xtw.WriteString(t.Weight.ToString());
+                xtw.WriteString(t.Weight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Minimum_Stock");
-                xtw.WriteString(t.MinimumStock.ToString());
+                xtw.WriteString(t.MinimumStock.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Reorder_Quantity");
-                xtw.WriteString(t.ReorderQuantity.ToString());
+                xtw.WriteString(t.ReorderQuantity.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Vendor_ID");
@@ -1945,13 +1946,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("QuantityOnSO");
-                xtw.WriteString(t.QuantityOnSalesOrders.ToString());
+                xtw.WriteString(t.QuantityOnSalesOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnPO");
-                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString());
+                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnHand");
-                xtw.WriteString(t.QuantityOnHand.ToString());
+                xtw.WriteString(t.QuantityOnHand.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("IsTaxable");
@@ -1988,13 +1989,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.PurchasingUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_Num_Stocking_Units");
-                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UPC_SCC");
                 xtw.WriteString(t.PurchasingUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_Weight");
-                xtw.WriteString(t.PurchasingWeight.ToString());
+                xtw.WriteString(t.PurchasingWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_As_Default");
                 if (t.PurchasingUnitOfMeasureAsDefault)
@@ -2010,13 +2011,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.SalesUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_Num_Stocking_Units");
-                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UPC_SCC");
                 xtw.WriteString(t.SalesUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_Weight");
-                xtw.WriteString(t.SalesWeight.ToString());
+                xtw.WriteString(t.SalesWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_As_Default");
                 if (t.SalesUnitOfMeasureAsDefault)
@@ -2055,7 +2056,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             xtw.WriteString(t.AssemblyComponentCollection[com].ComponentNumber.ToString());
                             xtw.WriteEndElement();
                             xtw.WriteStartElement("Qty_Needed");
-                            xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString());
+                            xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                             xtw.WriteEndElement();
 
                         xtw.WriteEndElement();
@@ -2717,7 +2718,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                     {
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price")
                                         {
-                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Calc")
                                         {
@@ -2729,7 +2730,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Rounding_Cent")
                                         {
-                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "Sales_Price_Info")
                                         {
@@ -2755,7 +2756,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Last_Unit_Cost")
                         {
-                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Costing_Method")
                         {
@@ -2815,15 +2816,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Weight")
                         {
-                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Minimum_Stock")
                         {
-                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Reorder_Quantity")
                         {
-                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         // Preferred Vendor_ID
@@ -3029,17 +3030,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // QuantityOnSO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnSO")
                         {
-                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnPO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnPO")
                         {
-                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnHand
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnHand")
                         {
-                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "IsTaxable")
@@ -3084,7 +3085,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UPC_SCC")
                         {
@@ -3092,7 +3093,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_Weight")
                         {
-                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_As_Default")
                         {
@@ -3116,7 +3117,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UPC_SCC")
                         {
@@ -3124,7 +3125,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Weight")
                         {
-                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_As_Default")
                         {
@@ -3181,7 +3182,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Qty_Needed")
                                         {
-                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "Component")
                                         {
@@ -3304,7 +3305,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xtw.WriteAttributeString("Key", (p + 1).ToString());
 
                         xtw.WriteStartElement("Sales_Price");
-                        xtw.WriteString(t.PriceLevelCollection[p].Price.ToString());
+                        xtw.WriteString(t.PriceLevelCollection[p].Price.ToString(CultureInfo.InvariantCulture));
                         xtw.WriteEndElement();
                         xtw.WriteStartElement("Sales_Price_Calc");
                         xtw.WriteString(t.PriceLevelCollection[p].Calculation);
@@ -3313,7 +3314,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         xtw.WriteString(t.PriceLevelCollection[p].Rounding.ToString());
                         xtw.WriteEndElement();
                         xtw.WriteStartElement("Sales_Price_Rounding_Cent");
-                        xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString());
+                        xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString(CultureInfo.InvariantCulture));
                         xtw.WriteEndElement();
 
                     xtw.WriteEndElement();
@@ -3327,7 +3328,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.TaxType.ToString());
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Last_Unit_Cost");
-                xtw.WriteString(t.LastUnitCost.ToString());
+                xtw.WriteString(t.LastUnitCost.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Costing_Method");
                 xtw.WriteString(t.CostingMethod.ToString());
@@ -3384,13 +3385,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.StockingUnitOfMeasure);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Weight");
-                xtw.WriteString(t.Weight.ToString());
+                xtw.WriteString(t.Weight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Minimum_Stock");
-                xtw.WriteString(t.MinimumStock.ToString());
+                xtw.WriteString(t.MinimumStock.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Reorder_Quantity");
-                xtw.WriteString(t.ReorderQuantity.ToString());
+                xtw.WriteString(t.ReorderQuantity.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Vendor_ID");
@@ -3520,13 +3521,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("QuantityOnSO");
-                xtw.WriteString(t.QuantityOnSalesOrders.ToString());
+                xtw.WriteString(t.QuantityOnSalesOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnPO");
-                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString());
+                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnHand");
-                xtw.WriteString(t.QuantityOnHand.ToString());
+                xtw.WriteString(t.QuantityOnHand.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("IsTaxable");
@@ -3563,13 +3564,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.PurchasingUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_Num_Stocking_Units");
-                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UPC_SCC");
                 xtw.WriteString(t.PurchasingUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_Weight");
-                xtw.WriteString(t.PurchasingWeight.ToString());
+                xtw.WriteString(t.PurchasingWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_As_Default");
                 if (t.PurchasingUnitOfMeasureAsDefault)
@@ -3585,13 +3586,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.SalesUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_Num_Stocking_Units");
-                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UPC_SCC");
                 xtw.WriteString(t.SalesUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_Weight");
-                xtw.WriteString(t.SalesWeight.ToString());
+                xtw.WriteString(t.SalesWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_As_Default");
                 if (t.SalesUnitOfMeasureAsDefault)
@@ -3630,7 +3631,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                             xtw.WriteString(t.AssemblyComponentCollection[com].ComponentNumber.ToString());
                             xtw.WriteEndElement();
                             xtw.WriteStartElement("Qty_Needed");
-                            xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString());
+                            xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                             xtw.WriteEndElement();
 
                         xtw.WriteEndElement();
@@ -4064,7 +4065,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                     {
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price")
                                         {
-                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            inventoryItem.PriceLevelCollection[collectionIndex].Price = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Calc")
                                         {
@@ -4076,7 +4077,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Price_Rounding_Cent")
                                         {
-                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            inventoryItem.PriceLevelCollection[collectionIndex].RoundingNumber = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "Sales_Price_Info")
                                         {
@@ -4102,7 +4103,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Last_Unit_Cost")
                         {
-                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.LastUnitCost = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Costing_Method")
                         {
@@ -4162,15 +4163,15 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Weight")
                         {
-                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.Weight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Minimum_Stock")
                         {
-                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.MinimumStock = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Reorder_Quantity")
                         {
-                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.ReorderQuantity = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         // Preferred Vendor_ID
@@ -4376,17 +4377,17 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // QuantityOnSO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnSO")
                         {
-                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnSalesOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnPO
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnPO")
                         {
-                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnPurchaseOrders = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         // QuantityOnHand
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "QuantityOnHand")
                         {
-                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.QuantityOnHand = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
 
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "IsTaxable")
@@ -4431,7 +4432,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UPC_SCC")
                         {
@@ -4439,7 +4440,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_Weight")
                         {
-                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.PurchasingWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Purchasing_UM_As_Default")
                         {
@@ -4463,7 +4464,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_Num_Stocking_Units")
                         {
-                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesUnitOfMeasureStockingUnits = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UPC_SCC")
                         {
@@ -4471,7 +4472,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_Weight")
                         {
-                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                            inventoryItem.SalesWeight = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                         }
                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Sales_UM_As_Default")
                         {
@@ -4528,7 +4529,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         }
                                         if (xtr.NodeType == XmlNodeType.Element && xtr.Name == "Qty_Needed")
                                         {
-                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""));
+                                            aitem.QuantityNeeded = Convert.ToDecimal(xtr.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
                                         }
                                         if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "Component")
                                         {
@@ -4670,7 +4671,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xtw.WriteAttributeString("Key", (p + 1).ToString());
 
                     xtw.WriteStartElement("Sales_Price");
-                    xtw.WriteString(t.PriceLevelCollection[p].Price.ToString());
+                    xtw.WriteString(t.PriceLevelCollection[p].Price.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
                     xtw.WriteStartElement("Sales_Price_Calc");
                     xtw.WriteString(t.PriceLevelCollection[p].Calculation);
@@ -4679,7 +4680,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xtw.WriteString(t.PriceLevelCollection[p].Rounding.ToString());
                     xtw.WriteEndElement();
                     xtw.WriteStartElement("Sales_Price_Rounding_Cent");
-                    xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString());
+                    xtw.WriteString(t.PriceLevelCollection[p].RoundingNumber.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteEndElement();
@@ -4694,7 +4695,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.TaxType.ToString());
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Last_Unit_Cost");
-                xtw.WriteString(t.LastUnitCost.ToString());
+                xtw.WriteString(t.LastUnitCost.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Costing_Method");
                 xtw.WriteString(t.CostingMethod.ToString());
@@ -4750,13 +4751,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.StockingUnitOfMeasure);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Weight");
-                xtw.WriteString(t.Weight.ToString());
+                xtw.WriteString(t.Weight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Minimum_Stock");
-                xtw.WriteString(t.MinimumStock.ToString());
+                xtw.WriteString(t.MinimumStock.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Reorder_Quantity");
-                xtw.WriteString(t.ReorderQuantity.ToString());
+                xtw.WriteString(t.ReorderQuantity.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("Vendor_ID");
@@ -4886,13 +4887,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("QuantityOnSO");
-                xtw.WriteString(t.QuantityOnSalesOrders.ToString());
+                xtw.WriteString(t.QuantityOnSalesOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnPO");
-                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString());
+                xtw.WriteString(t.QuantityOnPurchaseOrders.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("QuantityOnHand");
-                xtw.WriteString(t.QuantityOnHand.ToString());
+                xtw.WriteString(t.QuantityOnHand.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
 
                 xtw.WriteStartElement("IsTaxable");
@@ -4929,13 +4930,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.PurchasingUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_Num_Stocking_Units");
-                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.PurchasingUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UPC_SCC");
                 xtw.WriteString(t.PurchasingUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_Weight");
-                xtw.WriteString(t.PurchasingWeight.ToString());
+                xtw.WriteString(t.PurchasingWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Purchasing_UM_As_Default");
                 if (t.PurchasingUnitOfMeasureAsDefault)
@@ -4951,13 +4952,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 xtw.WriteString(t.SalesUnitOfMeasureDescription);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_Num_Stocking_Units");
-                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString());
+                xtw.WriteString(t.SalesUnitOfMeasureStockingUnits.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UPC_SCC");
                 xtw.WriteString(t.SalesUPC_SCC);
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_Weight");
-                xtw.WriteString(t.SalesWeight.ToString());
+                xtw.WriteString(t.SalesWeight.ToString(CultureInfo.InvariantCulture));
                 xtw.WriteEndElement();
                 xtw.WriteStartElement("Sales_UM_As_Default");
                 if (t.SalesUnitOfMeasureAsDefault)
@@ -4996,7 +4997,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     xtw.WriteString(t.AssemblyComponentCollection[com].ComponentNumber.ToString());
                     xtw.WriteEndElement();
                     xtw.WriteStartElement("Qty_Needed");
-                    xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString());
+                    xtw.WriteString(t.AssemblyComponentCollection[com].QuantityNeeded.ToString(CultureInfo.InvariantCulture));
                     xtw.WriteEndElement();
 
                     xtw.WriteEndElement();

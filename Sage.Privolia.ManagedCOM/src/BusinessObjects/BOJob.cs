@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Interop.PeachwServer;
 using System.IO;
@@ -225,12 +226,11 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         // A Billing_Method that is not a valid integer throws here, and the whole
                         // load stops.
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Billing_Method") { job.BillingMethod = reader.ReadElementContentAsInt(); }
-                        // Convert.ToDecimal parses with the current culture. Values written with
-                        // decimal.ToString on a machine with a different decimal separator may
-                        // fail or be misread.
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                        // Convert.ToDecimal parses with the invariant culture, as the writers
+                        // format, so the decimal separator is a period on any machine.
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                         // Custom fields are assigned by their position in the file, not by the
                         // Index attribute the writers emit. The third CustomField element always
                         // fills CustomField3. From the sixth element on, values are read past and
@@ -281,9 +281,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         // BOJobEstimateDistribution gives it.
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "PhaseID") { boJobEstimateDistribution.PhaseID = reader.ReadElementContentAsString(); }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CostID") { boJobEstimateDistribution.CostCodeID = reader.ReadElementContentAsString(); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                                         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Distribution") { job.EstimateDistributionCollection.Add(boJobEstimateDistribution); break; }
                                     }
                                 }
@@ -417,18 +417,18 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer.WriteString(jobObj.PurchaseOrderNumber);
                 writer.WriteEndElement();
                 writer.WriteStartElement("Billing_Method");
-                // Numbers are written with ToString in the current culture, so a file read back on
-                // a machine with different number settings can parse differently.
+                // Numbers are written with ToString; the decimal values below use the invariant
+                // culture, so a file reads back the same on a machine with other number settings.
                 writer.WriteString(jobObj.BillingMethod.ToString());
                 writer.WriteEndElement();
                 writer.WriteStartElement("Percent_Complete");
-                writer.WriteString(jobObj.PercentComplete.ToString());
+                writer.WriteString(jobObj.PercentComplete.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Retainage_Percent");
-                writer.WriteString(jobObj.RetainagePercent.ToString());
+                writer.WriteString(jobObj.RetainagePercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Labor_Burden_Percent");
-                writer.WriteString(jobObj.LaborBurdenPercent.ToString());
+                writer.WriteString(jobObj.LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 // All five CustomField entries are always written, even when empty. The parsers
                 // assign by position, so dropping an empty one would shift the values that follow
@@ -496,13 +496,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("EstimatedRevenue");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("EstimatedExpense");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("NumberOfUnits");
-                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString());
+                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteEndElement();
                 }
@@ -697,9 +697,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Category") { job.JobType = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "PO_Number") { job.PurchaseOrderNumber = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Billing_Method") { job.BillingMethod = reader.ReadElementContentAsInt(); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CustomFields")
                         {
                             int customFieldCount = 0;
@@ -737,9 +737,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                     {
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "PhaseID") { boJobEstimateDistribution.PhaseID = reader.ReadElementContentAsString(); }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CostID") { boJobEstimateDistribution.CostCodeID = reader.ReadElementContentAsString(); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                                         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Distribution") { job.EstimateDistributionCollection.Add(boJobEstimateDistribution); break; }
                                     }
                                 }
@@ -844,13 +844,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer.WriteString(jobObj.BillingMethod.ToString());
                 writer.WriteEndElement();
                 writer.WriteStartElement("Percent_Complete");
-                writer.WriteString(jobObj.PercentComplete.ToString());
+                writer.WriteString(jobObj.PercentComplete.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Retainage_Percent");
-                writer.WriteString(jobObj.RetainagePercent.ToString());
+                writer.WriteString(jobObj.RetainagePercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Labor_Burden_Percent");
-                writer.WriteString(jobObj.LaborBurdenPercent.ToString());
+                writer.WriteString(jobObj.LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("CustomFields");
                 writer.WriteStartElement("CustomField");
@@ -912,13 +912,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("EstimatedRevenue");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("EstimatedExpense");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("NumberOfUnits");
-                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString());
+                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteEndElement();
                 }
@@ -1076,9 +1076,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Category") { job.JobType = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "PO_Number") { job.PurchaseOrderNumber = reader.ReadElementContentAsString(); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "Billing_Method") { job.BillingMethod = reader.ReadElementContentAsInt(); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Percent_Complete") { job.PercentComplete = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Retainage_Percent") { job.RetainagePercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "Labor_Burden_Percent") { job.LaborBurdenPercent = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CustomFields")
                         {
                             int customFieldCount = 0;
@@ -1116,9 +1116,9 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                     {
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "PhaseID") { boJobEstimateDistribution.PhaseID = reader.ReadElementContentAsString(); }
                                         if (reader.NodeType == XmlNodeType.Element && reader.Name == "CostID") { boJobEstimateDistribution.CostCodeID = reader.ReadElementContentAsString(); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString()); }
-                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString()); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedRevenue") { boJobEstimateDistribution.EstimatedRevenue = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "EstimatedExpense") { boJobEstimateDistribution.EstimatedExpense = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
+                                        if (reader.NodeType == XmlNodeType.Element && reader.Name == "NumberOfUnits") { boJobEstimateDistribution.NumberOfUnits = Convert.ToDecimal(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture); }
                                         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "Distribution") { job.EstimateDistributionCollection.Add(boJobEstimateDistribution); break; }
                                     }
                                 }
@@ -1238,13 +1238,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer.WriteString(jobObj.BillingMethod.ToString());
                 writer.WriteEndElement();
                 writer.WriteStartElement("Percent_Complete");
-                writer.WriteString(jobObj.PercentComplete.ToString());
+                writer.WriteString(jobObj.PercentComplete.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Retainage_Percent");
-                writer.WriteString(jobObj.RetainagePercent.ToString());
+                writer.WriteString(jobObj.RetainagePercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("Labor_Burden_Percent");
-                writer.WriteString(jobObj.LaborBurdenPercent.ToString());
+                writer.WriteString(jobObj.LaborBurdenPercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteStartElement("CustomFields");
                 writer.WriteStartElement("CustomField");
@@ -1306,13 +1306,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                         writer.WriteEndElement();
                     }
                     writer.WriteStartElement("EstimatedRevenue");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedRevenue.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("EstimatedExpense");
-                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString());
+                    writer.WriteString(boJobEstimateDistribution.EstimatedExpense.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteStartElement("NumberOfUnits");
-                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString());
+                    writer.WriteString(boJobEstimateDistribution.NumberOfUnits.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();
                     writer.WriteEndElement();
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
@@ -647,10 +648,10 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 							currentVendor.DiscountDays = xmlReader.ReadElementContentAsInt();
 
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Discount_Percent")
-							currentVendor.DiscountPercent = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+							currentVendor.DiscountPercent = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Credit_Limit")
-							currentVendor.CreditLimit = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+							currentVendor.CreditLimit = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Use_Due_Month_End_Terms")
 						{
@@ -706,7 +707,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 							currentVendor.VendorSinceDate = xmlReader.ReadElementContentAsString();
 
 						if (settings.IncludeCurrentBalance == true && xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "CurrentBalance")
-							currentVendor.CurrentBalance = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+							currentVendor.CurrentBalance = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "EMail_Address")
 							currentVendor.Email = xmlReader.ReadElementContentAsString();
@@ -720,256 +721,256 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 						if (settings.IncludeHistoricalSummaries == true)
 						{
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_1")
-								currentVendor.PurchasesPeriod1 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod1 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_2")
-								currentVendor.PurchasesPeriod2 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod2 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_3")
-								currentVendor.PurchasesPeriod3 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod3 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_4")
-								currentVendor.PurchasesPeriod4 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod4 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_5")
-								currentVendor.PurchasesPeriod5 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod5 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_6")
-								currentVendor.PurchasesPeriod6 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod6 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_7")
-								currentVendor.PurchasesPeriod7 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod7 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_8")
-								currentVendor.PurchasesPeriod8 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod8 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_9")
-								currentVendor.PurchasesPeriod9 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod9 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_10")
-								currentVendor.PurchasesPeriod10 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod10 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_11")
-								currentVendor.PurchasesPeriod11 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod11 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_12")
-								currentVendor.PurchasesPeriod12 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod12 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_13")
-								currentVendor.PurchasesPeriod13 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod13 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Last_Year_Close")
-								currentVendor.PurchasesLastYearClose = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesLastYearClose = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_15")
-								currentVendor.PurchasesPeriod15 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod15 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_16")
-								currentVendor.PurchasesPeriod16 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod16 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_17")
-								currentVendor.PurchasesPeriod17 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod17 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_18")
-								currentVendor.PurchasesPeriod18 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod18 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_19")
-								currentVendor.PurchasesPeriod19 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod19 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_20")
-								currentVendor.PurchasesPeriod20 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod20 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_21")
-								currentVendor.PurchasesPeriod21 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod21 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_22")
-								currentVendor.PurchasesPeriod22 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod22 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_23")
-								currentVendor.PurchasesPeriod23 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod23 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_24")
-								currentVendor.PurchasesPeriod24 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod24 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_25")
-								currentVendor.PurchasesPeriod25 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod25 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_26")
-								currentVendor.PurchasesPeriod26 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod26 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_27")
-								currentVendor.PurchasesPeriod27 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod27 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-This_Year_Close")
-								currentVendor.PurchasesThisYearClose = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesThisYearClose = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_29")
-								currentVendor.PurchasesPeriod29 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod29 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_30")
-								currentVendor.PurchasesPeriod30 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod30 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_31")
-								currentVendor.PurchasesPeriod31 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod31 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_32")
-								currentVendor.PurchasesPeriod32 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod32 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_33")
-								currentVendor.PurchasesPeriod33 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod33 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_34")
-								currentVendor.PurchasesPeriod34 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod34 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_35")
-								currentVendor.PurchasesPeriod35 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod35 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_36")
-								currentVendor.PurchasesPeriod36 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod36 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_37")
-								currentVendor.PurchasesPeriod37 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod37 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_38")
-								currentVendor.PurchasesPeriod38 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod38 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_39")
-								currentVendor.PurchasesPeriod39 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod39 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_40")
-								currentVendor.PurchasesPeriod40 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod40 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Purchases-Period_41")
-								currentVendor.PurchasesPeriod41 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PurchasesPeriod41 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_1")
-								currentVendor.PaymentsPeriod1 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod1 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_2")
-								currentVendor.PaymentsPeriod2 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod2 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_3")
-								currentVendor.PaymentsPeriod3 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod3 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_4")
-								currentVendor.PaymentsPeriod4 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod4 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_5")
-								currentVendor.PaymentsPeriod5 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod5 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_6")
-								currentVendor.PaymentsPeriod6 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod6 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_7")
-								currentVendor.PaymentsPeriod7 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod7 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_8")
-								currentVendor.PaymentsPeriod8 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod8 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_9")
-								currentVendor.PaymentsPeriod9 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod9 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_10")
-								currentVendor.PaymentsPeriod10 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod10 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_11")
-								currentVendor.PaymentsPeriod11 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod11 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_12")
-								currentVendor.PaymentsPeriod12 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod12 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_13")
-								currentVendor.PaymentsPeriod13 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod13 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_15")
-								currentVendor.PaymentsPeriod15 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod15 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_16")
-								currentVendor.PaymentsPeriod16 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod16 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_17")
-								currentVendor.PaymentsPeriod17 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod17 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_18")
-								currentVendor.PaymentsPeriod18 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod18 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_19")
-								currentVendor.PaymentsPeriod19 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod19 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_20")
-								currentVendor.PaymentsPeriod20 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod20 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_21")
-								currentVendor.PaymentsPeriod21 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod21 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_22")
-								currentVendor.PaymentsPeriod22 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod22 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_23")
-								currentVendor.PaymentsPeriod23 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod23 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_24")
-								currentVendor.PaymentsPeriod24 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod24 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_25")
-								currentVendor.PaymentsPeriod25 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod25 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_26")
-								currentVendor.PaymentsPeriod26 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod26 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_27")
-								currentVendor.PaymentsPeriod27 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod27 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_29")
-								currentVendor.PaymentsPeriod29 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod29 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_30")
-								currentVendor.PaymentsPeriod30 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod30 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_31")
-								currentVendor.PaymentsPeriod31 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod31 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_32")
-								currentVendor.PaymentsPeriod32 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod32 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_33")
-								currentVendor.PaymentsPeriod33 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod33 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_34")
-								currentVendor.PaymentsPeriod34 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod34 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_35")
-								currentVendor.PaymentsPeriod35 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod35 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_36")
-								currentVendor.PaymentsPeriod36 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod36 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_37")
-								currentVendor.PaymentsPeriod37 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod37 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_38")
-								currentVendor.PaymentsPeriod38 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod38 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_39")
-								currentVendor.PaymentsPeriod39 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod39 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_40")
-								currentVendor.PaymentsPeriod40 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod40 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Payments-Period_41")
-								currentVendor.PaymentsPeriod41 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.PaymentsPeriod41 = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Last_Invoice_Date")
 								currentVendor.LastInvoiceDate = xmlReader.ReadElementContentAsString();
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Last_Invoice_Amount")
-								currentVendor.LastInvoiceAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.LastInvoiceAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Last_Payment_Date")
 								currentVendor.LastPaymentDate = xmlReader.ReadElementContentAsString();
 
 							if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Last_Payment_Amount")
-								currentVendor.LastPaymentAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""));
+								currentVendor.LastPaymentAmount = Convert.ToDecimal(xmlReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 						}
 
 						if (settings.IncludeGUIDs == true && settings.IncludeDefaultExpenseGLAccount == true && xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "GL_Purchase_Account_GUID")
@@ -1241,13 +1242,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 				xmlWriter.WriteEndElement();
 
 				xmlWriter.WriteStartElement("Discount_Percent");
-				// Decimal values are written with ToString, which formats them using the current
+				// Decimal values are written with ToString, which formats them using the invariant
 				// culture.
-				xmlWriter.WriteString(bv.DiscountPercent.ToString());
+				xmlWriter.WriteString(bv.DiscountPercent.ToString(CultureInfo.InvariantCulture));
 				xmlWriter.WriteEndElement();
 
 				xmlWriter.WriteStartElement("Credit_Limit");
-				xmlWriter.WriteString(bv.CreditLimit.ToString());
+				xmlWriter.WriteString(bv.CreditLimit.ToString(CultureInfo.InvariantCulture));
 				xmlWriter.WriteEndElement();
 
 				xmlWriter.WriteStartElement("Use_Due_Month_End_Terms");
@@ -1304,7 +1305,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 				if (settings.IncludeCurrentBalance == true)
 				{
 					xmlWriter.WriteStartElement("CurrentBalance");
-					xmlWriter.WriteString(bv.CurrentBalance.ToString());
+					xmlWriter.WriteString(bv.CurrentBalance.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 				}
 
@@ -1326,244 +1327,244 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 				if (settings.IncludeHistoricalSummaries == true)
 				{
 					xmlWriter.WriteStartElement("Purchases-Period_1");
-					xmlWriter.WriteString(bv.PurchasesPeriod1.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod1.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_2");
-					xmlWriter.WriteString(bv.PurchasesPeriod2.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod2.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_3");
-					xmlWriter.WriteString(bv.PurchasesPeriod3.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod3.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_4");
-					xmlWriter.WriteString(bv.PurchasesPeriod4.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod4.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_5");
-					xmlWriter.WriteString(bv.PurchasesPeriod5.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod5.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_6");
-					xmlWriter.WriteString(bv.PurchasesPeriod6.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod6.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_7");
-					xmlWriter.WriteString(bv.PurchasesPeriod7.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod7.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_8");
-					xmlWriter.WriteString(bv.PurchasesPeriod8.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod8.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_9");
-					xmlWriter.WriteString(bv.PurchasesPeriod9.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod9.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_10");
-					xmlWriter.WriteString(bv.PurchasesPeriod10.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod10.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_11");
-					xmlWriter.WriteString(bv.PurchasesPeriod11.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod11.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_12");
-					xmlWriter.WriteString(bv.PurchasesPeriod12.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod12.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_13");
-					xmlWriter.WriteString(bv.PurchasesPeriod13.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod13.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Last_Year_Close");
-					xmlWriter.WriteString(bv.PurchasesLastYearClose.ToString());
+					xmlWriter.WriteString(bv.PurchasesLastYearClose.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_15");
-					xmlWriter.WriteString(bv.PurchasesPeriod15.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod15.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_16");
-					xmlWriter.WriteString(bv.PurchasesPeriod16.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod16.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_17");
-					xmlWriter.WriteString(bv.PurchasesPeriod17.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod17.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_18");
-					xmlWriter.WriteString(bv.PurchasesPeriod18.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod18.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_19");
-					xmlWriter.WriteString(bv.PurchasesPeriod19.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod19.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_20");
-					xmlWriter.WriteString(bv.PurchasesPeriod20.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod20.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_21");
-					xmlWriter.WriteString(bv.PurchasesPeriod21.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod21.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_22");
-					xmlWriter.WriteString(bv.PurchasesPeriod22.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod22.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_23");
-					xmlWriter.WriteString(bv.PurchasesPeriod23.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod23.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_24");
-					xmlWriter.WriteString(bv.PurchasesPeriod24.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod24.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_25");
-					xmlWriter.WriteString(bv.PurchasesPeriod25.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod25.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_26");
-					xmlWriter.WriteString(bv.PurchasesPeriod26.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod26.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_27");
-					xmlWriter.WriteString(bv.PurchasesPeriod27.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod27.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-This_Year_Close");
-					xmlWriter.WriteString(bv.PurchasesThisYearClose.ToString());
+					xmlWriter.WriteString(bv.PurchasesThisYearClose.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_29");
-					xmlWriter.WriteString(bv.PurchasesPeriod29.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod29.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_30");
-					xmlWriter.WriteString(bv.PurchasesPeriod30.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod30.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_31");
-					xmlWriter.WriteString(bv.PurchasesPeriod31.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod31.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_32");
-					xmlWriter.WriteString(bv.PurchasesPeriod32.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod32.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_33");
-					xmlWriter.WriteString(bv.PurchasesPeriod33.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod33.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_34");
-					xmlWriter.WriteString(bv.PurchasesPeriod34.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod34.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_35");
-					xmlWriter.WriteString(bv.PurchasesPeriod35.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod35.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_36");
-					xmlWriter.WriteString(bv.PurchasesPeriod36.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod36.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_37");
-					xmlWriter.WriteString(bv.PurchasesPeriod37.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod37.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_38");
-					xmlWriter.WriteString(bv.PurchasesPeriod38.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod38.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_39");
-					xmlWriter.WriteString(bv.PurchasesPeriod39.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod39.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_40");
-					xmlWriter.WriteString(bv.PurchasesPeriod40.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod40.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Purchases-Period_41");
-					xmlWriter.WriteString(bv.PurchasesPeriod41.ToString());
+					xmlWriter.WriteString(bv.PurchasesPeriod41.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_1");
-					xmlWriter.WriteString(bv.PaymentsPeriod1.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod1.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_2");
-					xmlWriter.WriteString(bv.PaymentsPeriod2.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod2.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_3");
-					xmlWriter.WriteString(bv.PaymentsPeriod3.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod3.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_4");
-					xmlWriter.WriteString(bv.PaymentsPeriod4.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod4.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_5");
-					xmlWriter.WriteString(bv.PaymentsPeriod5.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod5.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_6");
-					xmlWriter.WriteString(bv.PaymentsPeriod6.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod6.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_7");
-					xmlWriter.WriteString(bv.PaymentsPeriod7.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod7.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_8");
-					xmlWriter.WriteString(bv.PaymentsPeriod8.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod8.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_9");
-					xmlWriter.WriteString(bv.PaymentsPeriod9.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod9.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_10");
-					xmlWriter.WriteString(bv.PaymentsPeriod10.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod10.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_11");
-					xmlWriter.WriteString(bv.PaymentsPeriod11.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod11.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_12");
-					xmlWriter.WriteString(bv.PaymentsPeriod12.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod12.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_13");
-					xmlWriter.WriteString(bv.PaymentsPeriod13.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod13.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_15");
-					xmlWriter.WriteString(bv.PaymentsPeriod15.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod15.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_16");
-					xmlWriter.WriteString(bv.PaymentsPeriod16.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod16.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_17");
-					xmlWriter.WriteString(bv.PaymentsPeriod17.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod17.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_18");
-					xmlWriter.WriteString(bv.PaymentsPeriod18.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod18.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_19");
-					xmlWriter.WriteString(bv.PaymentsPeriod19.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod19.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_20");
-					xmlWriter.WriteString(bv.PaymentsPeriod20.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod20.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_21");
-					xmlWriter.WriteString(bv.PaymentsPeriod21.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod21.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_22");
-					xmlWriter.WriteString(bv.PaymentsPeriod22.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod22.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_23");
-					xmlWriter.WriteString(bv.PaymentsPeriod23.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod23.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_24");
-					xmlWriter.WriteString(bv.PaymentsPeriod24.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod24.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_25");
-					xmlWriter.WriteString(bv.PaymentsPeriod25.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod25.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_26");
-					xmlWriter.WriteString(bv.PaymentsPeriod26.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod26.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_27");
-					xmlWriter.WriteString(bv.PaymentsPeriod27.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod27.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_29");
-					xmlWriter.WriteString(bv.PaymentsPeriod29.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod29.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_30");
-					xmlWriter.WriteString(bv.PaymentsPeriod30.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod30.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_31");
-					xmlWriter.WriteString(bv.PaymentsPeriod31.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod31.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_32");
-					xmlWriter.WriteString(bv.PaymentsPeriod32.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod32.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_33");
-					xmlWriter.WriteString(bv.PaymentsPeriod33.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod33.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_34");
-					xmlWriter.WriteString(bv.PaymentsPeriod34.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod34.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_35");
-					xmlWriter.WriteString(bv.PaymentsPeriod35.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod35.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_36");
-					xmlWriter.WriteString(bv.PaymentsPeriod36.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod36.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_37");
-					xmlWriter.WriteString(bv.PaymentsPeriod37.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod37.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_38");
-					xmlWriter.WriteString(bv.PaymentsPeriod38.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod38.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_39");
-					xmlWriter.WriteString(bv.PaymentsPeriod39.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod39.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_40");
-					xmlWriter.WriteString(bv.PaymentsPeriod40.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod40.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Payments-Period_41");
-					xmlWriter.WriteString(bv.PaymentsPeriod41.ToString());
+					xmlWriter.WriteString(bv.PaymentsPeriod41.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 				}
 
@@ -1573,13 +1574,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 					xmlWriter.WriteString(bv.LastInvoiceDate);
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Last_Invoice_Amount");
-					xmlWriter.WriteString(bv.LastInvoiceAmount.ToString());
+					xmlWriter.WriteString(bv.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Last_Payment_Date");
 					xmlWriter.WriteString(bv.LastPaymentDate);
 					xmlWriter.WriteEndElement();
 					xmlWriter.WriteStartElement("Last_Payment_Amount");
-					xmlWriter.WriteString(bv.LastPaymentAmount.ToString());
+					xmlWriter.WriteString(bv.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
 					xmlWriter.WriteEndElement();
 				}
 

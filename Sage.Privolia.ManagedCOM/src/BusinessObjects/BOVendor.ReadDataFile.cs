@@ -1,5 +1,6 @@
 using Sage.IO.XML;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -497,12 +498,12 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                         // Check to see if we've hit the discount percent node.
                                         if (vendorsReader.NodeType == XmlNodeType.Element &&
                                             vendorsReader.Name == "Discount_Percent")
-                                            vendor.DiscountPercent = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));
+                                            vendor.DiscountPercent = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         // Check to see if we've hit the credit limit node.
                                         if (vendorsReader.NodeType == XmlNodeType.Element &&
                                             vendorsReader.Name == "Credit_Limit")
-                                            vendor.CreditLimit = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));
+                                            vendor.CreditLimit = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         // Check to see if we've hit the due month end terms node.
                                         if (vendorsReader.NodeType == XmlNodeType.Element &&
@@ -659,7 +660,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             // Check to see if we've hit the current balance node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "CurrentBalance")
-                                                vendor.CurrentBalance = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));
+                                                vendor.CurrentBalance = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         }
 
@@ -695,402 +696,402 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             // Check to see if we've hit the purchases period 1 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_1")
-                                                vendor.PurchasesPeriod1 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod1 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 2 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_2")
-                                                vendor.PurchasesPeriod2 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod2 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 3 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_3")
-                                                vendor.PurchasesPeriod3 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod3 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 4 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_4")
-                                                vendor.PurchasesPeriod4 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod4 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 5 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_5")
-                                                vendor.PurchasesPeriod5 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod5 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 6 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_6")
-                                                vendor.PurchasesPeriod6 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod6 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 7 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_7")
-                                                vendor.PurchasesPeriod7 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod7 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 8 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_8")
-                                                vendor.PurchasesPeriod8 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod8 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 9 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_9")
-                                                vendor.PurchasesPeriod9 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod9 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 10 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_10")
-                                                vendor.PurchasesPeriod10 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod10 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 11 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_11")
-                                                vendor.PurchasesPeriod11 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod11 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 12 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_12")
-                                                vendor.PurchasesPeriod12 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod12 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 13 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_13")
-                                                vendor.PurchasesPeriod13 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod13 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the Purchases-Last_Year_Close node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Last_Year_Close")
-                                                vendor.PurchasesLastYearClose = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesLastYearClose = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 15 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_15")
-                                                vendor.PurchasesPeriod15 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod15 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 16 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_16")
-                                                vendor.PurchasesPeriod16 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod16 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 17 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_17")
-                                                vendor.PurchasesPeriod17 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod17 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 18 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_18")
-                                                vendor.PurchasesPeriod18 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod18 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 19 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_19")
-                                                vendor.PurchasesPeriod19 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod19 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 20 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_20")
-                                                vendor.PurchasesPeriod20 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod20 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 21 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_21")
-                                                vendor.PurchasesPeriod21 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod21 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 22 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_22")
-                                                vendor.PurchasesPeriod22 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod22 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 23 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_23")
-                                                vendor.PurchasesPeriod23 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod23 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 24 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_24")
-                                                vendor.PurchasesPeriod24 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod24 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 25 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_25")
-                                                vendor.PurchasesPeriod25 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod25 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 26 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_26")
-                                                vendor.PurchasesPeriod26 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod26 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 27 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_27")
-                                                vendor.PurchasesPeriod27 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod27 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the Purchases-This_Year_Close node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-This_Year_Close")
-                                                vendor.PurchasesThisYearClose = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesThisYearClose = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 29 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_29")
-                                                vendor.PurchasesPeriod29 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod29 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 30 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_30")
-                                                vendor.PurchasesPeriod30 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod30 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 31 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_31")
-                                                vendor.PurchasesPeriod31 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod31 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 32 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_32")
-                                                vendor.PurchasesPeriod32 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod32 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 33 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_33")
-                                                vendor.PurchasesPeriod33 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod33 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 34 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_34")
-                                                vendor.PurchasesPeriod34 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod34 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 35 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_35")
-                                                vendor.PurchasesPeriod35 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod35 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 36 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_36")
-                                                vendor.PurchasesPeriod36 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod36 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 37 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_37")
-                                                vendor.PurchasesPeriod37 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod37 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 38 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_38")
-                                                vendor.PurchasesPeriod38 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod38 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 39 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_39")
-                                                vendor.PurchasesPeriod39 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod39 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 40 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_40")
-                                                vendor.PurchasesPeriod40 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod40 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 41 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Purchases-Period_41")
-                                                vendor.PurchasesPeriod41 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PurchasesPeriod41 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 1 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_1")
-                                                vendor.PaymentsPeriod1 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod1 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 2 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_2")
-                                                vendor.PaymentsPeriod2 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod2 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 3 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_3")
-                                                vendor.PaymentsPeriod3 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod3 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 4 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_4")
-                                                vendor.PaymentsPeriod4 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod4 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 5 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_5")
-                                                vendor.PaymentsPeriod5 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod5 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 6 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_6")
-                                                vendor.PaymentsPeriod6 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod6 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 7 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_7")
-                                                vendor.PaymentsPeriod7 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod7 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 8 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_8")
-                                                vendor.PaymentsPeriod8 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod8 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 9 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_9")
-                                                vendor.PaymentsPeriod9 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod9 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 10 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_10")
-                                                vendor.PaymentsPeriod10 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod10 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 11 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_11")
-                                                vendor.PaymentsPeriod11 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod11 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 12 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_12")
-                                                vendor.PaymentsPeriod12 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod12 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 13 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_13")
-                                                vendor.PaymentsPeriod13 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod13 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 15 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_15")
-                                                vendor.PaymentsPeriod15 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod15 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 16 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_16")
-                                                vendor.PaymentsPeriod16 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod16 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 17 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_17")
-                                                vendor.PaymentsPeriod17 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod17 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 18 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_18")
-                                                vendor.PaymentsPeriod18 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod18 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 19 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_19")
-                                                vendor.PaymentsPeriod19 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod19 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 20 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_20")
-                                                vendor.PaymentsPeriod20 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod20 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 21 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_21")
-                                                vendor.PaymentsPeriod21 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod21 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 22 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_22")
-                                                vendor.PaymentsPeriod22 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod22 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 23 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_23")
-                                                vendor.PaymentsPeriod23 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod23 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 24 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_24")
-                                                vendor.PaymentsPeriod24 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod24 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 25 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_25")
-                                                vendor.PaymentsPeriod25 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod25 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 26 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_26")
-                                                vendor.PaymentsPeriod26 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod26 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 27 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_27")
-                                                vendor.PaymentsPeriod27 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod27 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 29 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_29")
-                                                vendor.PaymentsPeriod29 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod29 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 30 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_30")
-                                                vendor.PaymentsPeriod30 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod30 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 31 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_31")
-                                                vendor.PaymentsPeriod31 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod31 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 32 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_32")
-                                                vendor.PaymentsPeriod32 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod32 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 33 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_33")
-                                                vendor.PaymentsPeriod33 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod33 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 34 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_34")
-                                                vendor.PaymentsPeriod34 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod34 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 35 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_35")
-                                                vendor.PaymentsPeriod35 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod35 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 36 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_36")
-                                                vendor.PaymentsPeriod36 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod36 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 37 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_37")
-                                                vendor.PaymentsPeriod37 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod37 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 38 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_38")
-                                                vendor.PaymentsPeriod38 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod38 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 39 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_39")
-                                                vendor.PaymentsPeriod39 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod39 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 40 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_40")
-                                                vendor.PaymentsPeriod40 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod40 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the period 41 node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Payments-Period_41")
-                                                vendor.PaymentsPeriod41 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));                          
+                                                vendor.PaymentsPeriod41 = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);                          
 
                                             // Check to see if we've hit the last invoice date node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
@@ -1100,7 +1101,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             // Check to see if we've hit the last invoice amount node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Last_Invoice_Amount")
-                                                vendor.LastInvoiceAmount = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));
+                                                vendor.LastInvoiceAmount = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                             // Check to see if we've hit the last payment date node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
@@ -1110,7 +1111,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                                             // Check to see if we've hit the last payment amount node.
                                             if (vendorsReader.NodeType == XmlNodeType.Element &&
                                                 vendorsReader.Name == "Last_Payment_Amount")
-                                                vendor.LastPaymentAmount = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""));
+                                                vendor.LastPaymentAmount = Convert.ToDecimal(vendorsReader.ReadElementContentAsString().Replace(",", ""), CultureInfo.InvariantCulture);
 
                                         }
 

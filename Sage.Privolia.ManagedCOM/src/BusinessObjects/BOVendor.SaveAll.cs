@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -343,14 +344,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 w.WriteEndElement();
 
                 w.WriteStartElement("Discount_Percent");
-                // Decimal values such as this one go through ToString() with the current culture.
-                // In a culture that uses a comma as the decimal separator, the file will carry
-                // commas.
-                w.WriteString(v.DiscountPercent.ToString());
+                // Decimal values such as this one go through ToString() with the invariant
+                // culture, so the file carries a period as the decimal separator on any machine.
+                w.WriteString(v.DiscountPercent.ToString(CultureInfo.InvariantCulture));
                 w.WriteEndElement();
 
                 w.WriteStartElement("Credit_Limit");
-                w.WriteString(v.CreditLimit.ToString());
+                w.WriteString(v.CreditLimit.ToString(CultureInfo.InvariantCulture));
                 w.WriteEndElement();
 
                 w.WriteStartElement("Use_Due_Month_End_Terms");
@@ -417,7 +417,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeCurrentBalance == true)
                 {
                     w.WriteStartElement("CurrentBalance");
-                    w.WriteString(v.CurrentBalance.ToString());
+                    w.WriteString(v.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
                 }
 
@@ -443,323 +443,323 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeHistoricalSummaries == true)
                 {
                     w.WriteStartElement("Purchases-Period_1");
-                    w.WriteString(v.PurchasesPeriod1.ToString());
+                    w.WriteString(v.PurchasesPeriod1.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_2");
-                    w.WriteString(v.PurchasesPeriod2.ToString());
+                    w.WriteString(v.PurchasesPeriod2.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_3");
-                    w.WriteString(v.PurchasesPeriod3.ToString());
+                    w.WriteString(v.PurchasesPeriod3.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_4");
-                    w.WriteString(v.PurchasesPeriod4.ToString());
+                    w.WriteString(v.PurchasesPeriod4.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_5");
-                    w.WriteString(v.PurchasesPeriod5.ToString());
+                    w.WriteString(v.PurchasesPeriod5.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_6");
-                    w.WriteString(v.PurchasesPeriod6.ToString());
+                    w.WriteString(v.PurchasesPeriod6.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_7");
-                    w.WriteString(v.PurchasesPeriod7.ToString());
+                    w.WriteString(v.PurchasesPeriod7.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_8");
-                    w.WriteString(v.PurchasesPeriod8.ToString());
+                    w.WriteString(v.PurchasesPeriod8.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_9");
-                    w.WriteString(v.PurchasesPeriod9.ToString());
+                    w.WriteString(v.PurchasesPeriod9.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_10");
-                    w.WriteString(v.PurchasesPeriod10.ToString());
+                    w.WriteString(v.PurchasesPeriod10.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_11");
-                    w.WriteString(v.PurchasesPeriod11.ToString());
+                    w.WriteString(v.PurchasesPeriod11.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_12");
-                    w.WriteString(v.PurchasesPeriod12.ToString());
+                    w.WriteString(v.PurchasesPeriod12.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_13");
-                    w.WriteString(v.PurchasesPeriod13.ToString());
+                    w.WriteString(v.PurchasesPeriod13.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Last_Year_Close");
-                    w.WriteString(v.PurchasesLastYearClose.ToString());
+                    w.WriteString(v.PurchasesLastYearClose.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_15");
-                    w.WriteString(v.PurchasesPeriod15.ToString());
+                    w.WriteString(v.PurchasesPeriod15.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_16");
-                    w.WriteString(v.PurchasesPeriod16.ToString());
+                    w.WriteString(v.PurchasesPeriod16.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_17");
-                    w.WriteString(v.PurchasesPeriod17.ToString());
+                    w.WriteString(v.PurchasesPeriod17.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_18");
-                    w.WriteString(v.PurchasesPeriod18.ToString());
+                    w.WriteString(v.PurchasesPeriod18.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_19");
-                    w.WriteString(v.PurchasesPeriod19.ToString());
+                    w.WriteString(v.PurchasesPeriod19.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_20");
-                    w.WriteString(v.PurchasesPeriod20.ToString());
+                    w.WriteString(v.PurchasesPeriod20.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_21");
-                    w.WriteString(v.PurchasesPeriod21.ToString());
+                    w.WriteString(v.PurchasesPeriod21.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_22");
-                    w.WriteString(v.PurchasesPeriod22.ToString());
+                    w.WriteString(v.PurchasesPeriod22.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_23");
-                    w.WriteString(v.PurchasesPeriod23.ToString());
+                    w.WriteString(v.PurchasesPeriod23.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_24");
-                    w.WriteString(v.PurchasesPeriod24.ToString());
+                    w.WriteString(v.PurchasesPeriod24.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_25");
-                    w.WriteString(v.PurchasesPeriod25.ToString());
+                    w.WriteString(v.PurchasesPeriod25.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_26");
-                    w.WriteString(v.PurchasesPeriod26.ToString());
+                    w.WriteString(v.PurchasesPeriod26.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_27");
-                    w.WriteString(v.PurchasesPeriod27.ToString());
+                    w.WriteString(v.PurchasesPeriod27.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-This_Year_Close");
-                    w.WriteString(v.PurchasesThisYearClose.ToString());
+                    w.WriteString(v.PurchasesThisYearClose.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_29");
-                    w.WriteString(v.PurchasesPeriod29.ToString());
+                    w.WriteString(v.PurchasesPeriod29.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_30");
-                    w.WriteString(v.PurchasesPeriod30.ToString());
+                    w.WriteString(v.PurchasesPeriod30.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_31");
-                    w.WriteString(v.PurchasesPeriod31.ToString());
+                    w.WriteString(v.PurchasesPeriod31.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_32");
-                    w.WriteString(v.PurchasesPeriod32.ToString());
+                    w.WriteString(v.PurchasesPeriod32.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_33");
-                    w.WriteString(v.PurchasesPeriod33.ToString());
+                    w.WriteString(v.PurchasesPeriod33.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_34");
-                    w.WriteString(v.PurchasesPeriod34.ToString());
+                    w.WriteString(v.PurchasesPeriod34.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_35");
-                    w.WriteString(v.PurchasesPeriod35.ToString());
+                    w.WriteString(v.PurchasesPeriod35.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_36");
-                    w.WriteString(v.PurchasesPeriod36.ToString());
+                    w.WriteString(v.PurchasesPeriod36.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_37");
-                    w.WriteString(v.PurchasesPeriod37.ToString());
+                    w.WriteString(v.PurchasesPeriod37.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_38");
-                    w.WriteString(v.PurchasesPeriod38.ToString());
+                    w.WriteString(v.PurchasesPeriod38.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_39");
-                    w.WriteString(v.PurchasesPeriod39.ToString());
+                    w.WriteString(v.PurchasesPeriod39.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_40");
-                    w.WriteString(v.PurchasesPeriod40.ToString());
+                    w.WriteString(v.PurchasesPeriod40.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Purchases-Period_41");
-                    w.WriteString(v.PurchasesPeriod41.ToString());
+                    w.WriteString(v.PurchasesPeriod41.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_1");
-                    w.WriteString(v.PaymentsPeriod1.ToString());
+                    w.WriteString(v.PaymentsPeriod1.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_2");
-                    w.WriteString(v.PaymentsPeriod2.ToString());
+                    w.WriteString(v.PaymentsPeriod2.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_3");
-                    w.WriteString(v.PaymentsPeriod3.ToString());
+                    w.WriteString(v.PaymentsPeriod3.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_4");
-                    w.WriteString(v.PaymentsPeriod4.ToString());
+                    w.WriteString(v.PaymentsPeriod4.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_5");
-                    w.WriteString(v.PaymentsPeriod5.ToString());
+                    w.WriteString(v.PaymentsPeriod5.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_6");
-                    w.WriteString(v.PaymentsPeriod6.ToString());
+                    w.WriteString(v.PaymentsPeriod6.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_7");
-                    w.WriteString(v.PaymentsPeriod7.ToString());
+                    w.WriteString(v.PaymentsPeriod7.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_8");
-                    w.WriteString(v.PaymentsPeriod8.ToString());
+                    w.WriteString(v.PaymentsPeriod8.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_9");
-                    w.WriteString(v.PaymentsPeriod9.ToString());
+                    w.WriteString(v.PaymentsPeriod9.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_10");
-                    w.WriteString(v.PaymentsPeriod10.ToString());
+                    w.WriteString(v.PaymentsPeriod10.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_11");
-                    w.WriteString(v.PaymentsPeriod11.ToString());
+                    w.WriteString(v.PaymentsPeriod11.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_12");
-                    w.WriteString(v.PaymentsPeriod12.ToString());
+                    w.WriteString(v.PaymentsPeriod12.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_13");
-                    w.WriteString(v.PaymentsPeriod13.ToString());
+                    w.WriteString(v.PaymentsPeriod13.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_15");
-                    w.WriteString(v.PaymentsPeriod15.ToString());
+                    w.WriteString(v.PaymentsPeriod15.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_16");
-                    w.WriteString(v.PaymentsPeriod16.ToString());
+                    w.WriteString(v.PaymentsPeriod16.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_17");
-                    w.WriteString(v.PaymentsPeriod17.ToString());
+                    w.WriteString(v.PaymentsPeriod17.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_18");
-                    w.WriteString(v.PaymentsPeriod18.ToString());
+                    w.WriteString(v.PaymentsPeriod18.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_19");
-                    w.WriteString(v.PaymentsPeriod19.ToString());
+                    w.WriteString(v.PaymentsPeriod19.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_20");
-                    w.WriteString(v.PaymentsPeriod20.ToString());
+                    w.WriteString(v.PaymentsPeriod20.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_21");
-                    w.WriteString(v.PaymentsPeriod21.ToString());
+                    w.WriteString(v.PaymentsPeriod21.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_22");
-                    w.WriteString(v.PaymentsPeriod22.ToString());
+                    w.WriteString(v.PaymentsPeriod22.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_23");
-                    w.WriteString(v.PaymentsPeriod23.ToString());
+                    w.WriteString(v.PaymentsPeriod23.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_24");
-                    w.WriteString(v.PaymentsPeriod24.ToString());
+                    w.WriteString(v.PaymentsPeriod24.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_25");
-                    w.WriteString(v.PaymentsPeriod25.ToString());
+                    w.WriteString(v.PaymentsPeriod25.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_26");
-                    w.WriteString(v.PaymentsPeriod26.ToString());
+                    w.WriteString(v.PaymentsPeriod26.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_27");
-                    w.WriteString(v.PaymentsPeriod27.ToString());
+                    w.WriteString(v.PaymentsPeriod27.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_29");
-                    w.WriteString(v.PaymentsPeriod29.ToString());
+                    w.WriteString(v.PaymentsPeriod29.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_30");
-                    w.WriteString(v.PaymentsPeriod30.ToString());
+                    w.WriteString(v.PaymentsPeriod30.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_31");
-                    w.WriteString(v.PaymentsPeriod31.ToString());
+                    w.WriteString(v.PaymentsPeriod31.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_32");
-                    w.WriteString(v.PaymentsPeriod32.ToString());
+                    w.WriteString(v.PaymentsPeriod32.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_33");
-                    w.WriteString(v.PaymentsPeriod33.ToString());
+                    w.WriteString(v.PaymentsPeriod33.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_34");
-                    w.WriteString(v.PaymentsPeriod34.ToString());
+                    w.WriteString(v.PaymentsPeriod34.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_35");
-                    w.WriteString(v.PaymentsPeriod35.ToString());
+                    w.WriteString(v.PaymentsPeriod35.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_36");
-                    w.WriteString(v.PaymentsPeriod36.ToString());
+                    w.WriteString(v.PaymentsPeriod36.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_37");
-                    w.WriteString(v.PaymentsPeriod37.ToString());
+                    w.WriteString(v.PaymentsPeriod37.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_38");
-                    w.WriteString(v.PaymentsPeriod38.ToString());
+                    w.WriteString(v.PaymentsPeriod38.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_39");
-                    w.WriteString(v.PaymentsPeriod39.ToString());
+                    w.WriteString(v.PaymentsPeriod39.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_40");
-                    w.WriteString(v.PaymentsPeriod40.ToString());
+                    w.WriteString(v.PaymentsPeriod40.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Payments-Period_41");
-                    w.WriteString(v.PaymentsPeriod41.ToString());
+                    w.WriteString(v.PaymentsPeriod41.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
                 }
 
@@ -773,7 +773,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     w.WriteEndElement();
 
                     w.WriteStartElement("Last_Invoice_Amount");
-                    w.WriteString(v.LastInvoiceAmount.ToString());
+                    w.WriteString(v.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
 
                     w.WriteStartElement("Last_Payment_Date");
@@ -781,7 +781,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     w.WriteEndElement();
 
                     w.WriteStartElement("Last_Payment_Amount");
-                    w.WriteString(v.LastPaymentAmount.ToString());
+                    w.WriteString(v.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
                     w.WriteEndElement();
                 }
 

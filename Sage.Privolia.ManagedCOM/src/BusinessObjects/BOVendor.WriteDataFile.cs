@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Sage.Privolia.ManagedCOM.BusinessObjects.Collections;
@@ -168,8 +169,8 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
 
                 writer.WriteStartElement("Vendor1099Setting");//Vendor1099Setting
                 // Vendor1099Type and the other non-string values below are written with
-                // ToString(). For enums this produces the member name, and for numbers it uses the
-                // current culture's format.
+                // ToString(). For enums this produces the member name, and for whole numbers it
+                // uses the current culture's format; amounts use the invariant culture.
                 writer.WriteString(vendor.Vendor1099Type.ToString());
                 writer.WriteEndElement();//Vendor1099Setting
 
@@ -255,13 +256,13 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 writer.WriteEndElement();//Discount_Days
 
                 writer.WriteStartElement("Discount_Percent");//Discount_Percent
-                // Decimal and percentage values go through ToString() with the current culture. On
-                // a machine whose decimal separator is a comma, the text will contain commas.
-                writer.WriteString(vendor.DiscountPercent.ToString());
+                // Decimal and percentage values go through ToString() with the invariant culture,
+                // so the text has a period as the decimal separator on any machine.
+                writer.WriteString(vendor.DiscountPercent.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();//Discount_Percent
 
                 writer.WriteStartElement("Credit_Limit");//Credit_Limit
-                writer.WriteString(vendor.CreditLimit.ToString());
+                writer.WriteString(vendor.CreditLimit.ToString(CultureInfo.InvariantCulture));
                 writer.WriteEndElement();//Credit_Limit
 
                 writer.WriteStartElement("Use_Due_Month_End_Terms");//Use_Due_Month_End_Terms
@@ -323,7 +324,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeCurrentBalance)
                 {
                     writer.WriteStartElement("CurrentBalance");//CurrentBalance
-                    writer.WriteString(vendor.CurrentBalance.ToString());
+                    writer.WriteString(vendor.CurrentBalance.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//CurrentBalance
                 }
 
@@ -350,258 +351,258 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                 if (settings.IncludeHistoricalSummaries)
                 {
                     writer.WriteStartElement("Purchases-Period_1");//Purchases-Period_1
-                    writer.WriteString(vendor.PurchasesPeriod1.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod1.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_1
                     writer.WriteStartElement("Purchases-Period_2");//Purchases-Period_2
-                    writer.WriteString(vendor.PurchasesPeriod2.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod2.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_2
                     writer.WriteStartElement("Purchases-Period_3");//Purchases-Period_3
-                    writer.WriteString(vendor.PurchasesPeriod3.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod3.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_3
                     writer.WriteStartElement("Purchases-Period_4");//Purchases-Period_4
-                    writer.WriteString(vendor.PurchasesPeriod4.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod4.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_4
                     writer.WriteStartElement("Purchases-Period_5");//Purchases-Period_5
-                    writer.WriteString(vendor.PurchasesPeriod5.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod5.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_5
                     writer.WriteStartElement("Purchases-Period_6");//Purchases-Period_6
-                    writer.WriteString(vendor.PurchasesPeriod6.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod6.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_6
                     writer.WriteStartElement("Purchases-Period_7");//Purchases-Period_7
-                    writer.WriteString(vendor.PurchasesPeriod7.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod7.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_7
                     writer.WriteStartElement("Purchases-Period_8");//Purchases-Period_8
-                    writer.WriteString(vendor.PurchasesPeriod8.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod8.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_8
                     writer.WriteStartElement("Purchases-Period_9");//Purchases-Period_9
-                    writer.WriteString(vendor.PurchasesPeriod9.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod9.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_9
                     writer.WriteStartElement("Purchases-Period_10");//Purchases-Period_10
-                    writer.WriteString(vendor.PurchasesPeriod10.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod10.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_10
                     writer.WriteStartElement("Purchases-Period_11");//Purchases-Period_11
-                    writer.WriteString(vendor.PurchasesPeriod11.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod11.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_11
                     writer.WriteStartElement("Purchases-Period_12");//Purchases-Period_12
-                    writer.WriteString(vendor.PurchasesPeriod12.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod12.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_12
                     writer.WriteStartElement("Purchases-Period_13");//Purchases-Period_13
-                    writer.WriteString(vendor.PurchasesPeriod13.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod13.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_13
                     // This element takes the place of Purchases-Period_14 in the sequence.
                     writer.WriteStartElement("Purchases-Last_Year_Close");//Purchases-Last_Year_Close
-                    writer.WriteString(vendor.PurchasesLastYearClose.ToString());
+                    writer.WriteString(vendor.PurchasesLastYearClose.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Last_Year_Close
                     writer.WriteStartElement("Purchases-Period_15");//Purchases-Period_15
-                    writer.WriteString(vendor.PurchasesPeriod15.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod15.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_15
                     writer.WriteStartElement("Purchases-Period_16");//Purchases-Period_16
-                    writer.WriteString(vendor.PurchasesPeriod16.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod16.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_16
                     writer.WriteStartElement("Purchases-Period_17");//Purchases-Period_17
-                    writer.WriteString(vendor.PurchasesPeriod17.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod17.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_17
                     writer.WriteStartElement("Purchases-Period_18");//Purchases-Period_18
-                    writer.WriteString(vendor.PurchasesPeriod18.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod18.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_18
                     writer.WriteStartElement("Purchases-Period_19");//Purchases-Period_19
-                    writer.WriteString(vendor.PurchasesPeriod19.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod19.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_19
                     writer.WriteStartElement("Purchases-Period_20");//Purchases-Period_20
-                    writer.WriteString(vendor.PurchasesPeriod20.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod20.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_20
                     writer.WriteStartElement("Purchases-Period_21");//Purchases-Period_21
-                    writer.WriteString(vendor.PurchasesPeriod21.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod21.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_21
                     writer.WriteStartElement("Purchases-Period_22");//Purchases-Period_22
-                    writer.WriteString(vendor.PurchasesPeriod22.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod22.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_22
                     writer.WriteStartElement("Purchases-Period_23");//Purchases-Period_23
-                    writer.WriteString(vendor.PurchasesPeriod23.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod23.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_23
                     writer.WriteStartElement("Purchases-Period_24");//Purchases-Period_24
-                    writer.WriteString(vendor.PurchasesPeriod24.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod24.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_24
                     writer.WriteStartElement("Purchases-Period_25");//Purchases-Period_25
-                    writer.WriteString(vendor.PurchasesPeriod25.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod25.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_25
                     writer.WriteStartElement("Purchases-Period_26");//Purchases-Period_26
-                    writer.WriteString(vendor.PurchasesPeriod26.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod26.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_26
                     writer.WriteStartElement("Purchases-Period_27");//Purchases-Period_27
-                    writer.WriteString(vendor.PurchasesPeriod27.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod27.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_27
                     // This element takes the place of Purchases-Period_28 in the sequence.
                     writer.WriteStartElement("Purchases-This_Year_Close");//Purchases-This_Year_Close
-                    writer.WriteString(vendor.PurchasesThisYearClose.ToString());
+                    writer.WriteString(vendor.PurchasesThisYearClose.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-This_Year_Close
                     writer.WriteStartElement("Purchases-Period_29");//Purchases-Period_29
-                    writer.WriteString(vendor.PurchasesPeriod29.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod29.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_29
                     writer.WriteStartElement("Purchases-Period_30");//Purchases-Period_30
-                    writer.WriteString(vendor.PurchasesPeriod30.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod30.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_30
                     writer.WriteStartElement("Purchases-Period_31");//Purchases-Period_31
-                    writer.WriteString(vendor.PurchasesPeriod31.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod31.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_31
                     writer.WriteStartElement("Purchases-Period_32");//Purchases-Period_32
-                    writer.WriteString(vendor.PurchasesPeriod32.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod32.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_32
                     writer.WriteStartElement("Purchases-Period_33");//Purchases-Period_33
-                    writer.WriteString(vendor.PurchasesPeriod33.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod33.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_33
                     writer.WriteStartElement("Purchases-Period_34");//Purchases-Period_34
-                    writer.WriteString(vendor.PurchasesPeriod34.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod34.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_34
                     writer.WriteStartElement("Purchases-Period_35");//Purchases-Period_35
-                    writer.WriteString(vendor.PurchasesPeriod35.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod35.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_35
                     writer.WriteStartElement("Purchases-Period_36");//Purchases-Period_36
-                    writer.WriteString(vendor.PurchasesPeriod36.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod36.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_36
                     writer.WriteStartElement("Purchases-Period_37");//Purchases-Period_37
-                    writer.WriteString(vendor.PurchasesPeriod37.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod37.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_37
                     writer.WriteStartElement("Purchases-Period_38");//Purchases-Period_38
-                    writer.WriteString(vendor.PurchasesPeriod38.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod38.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_38
                     writer.WriteStartElement("Purchases-Period_39");//Purchases-Period_39
-                    writer.WriteString(vendor.PurchasesPeriod39.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod39.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_39
                     writer.WriteStartElement("Purchases-Period_40");//Purchases-Period_40
-                    writer.WriteString(vendor.PurchasesPeriod40.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod40.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_40
                     writer.WriteStartElement("Purchases-Period_41");//Purchases-Period_41
-                    writer.WriteString(vendor.PurchasesPeriod41.ToString());
+                    writer.WriteString(vendor.PurchasesPeriod41.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Purchases-Period_41
                     // Payments start straight after Purchases-Period_41. They are still inside the
                     // same IncludeHistoricalSummaries block.
                     writer.WriteStartElement("Payments-Period_1");//Payments-Period_1
-                    writer.WriteString(vendor.PaymentsPeriod1.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod1.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_1
                     writer.WriteStartElement("Payments-Period_2");//Payments-Period_2
-                    writer.WriteString(vendor.PaymentsPeriod2.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod2.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_2
                     writer.WriteStartElement("Payments-Period_3");//Payments-Period_3
-                    writer.WriteString(vendor.PaymentsPeriod3.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod3.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_3
                     writer.WriteStartElement("Payments-Period_4");//Payments-Period_4
-                    writer.WriteString(vendor.PaymentsPeriod4.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod4.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_4
                     writer.WriteStartElement("Payments-Period_5");//Payments-Period_5
-                    writer.WriteString(vendor.PaymentsPeriod5.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod5.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_5
                     writer.WriteStartElement("Payments-Period_6");//Payments-Period_6
-                    writer.WriteString(vendor.PaymentsPeriod6.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod6.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_6
                     writer.WriteStartElement("Payments-Period_7");//Payments-Period_7
-                    writer.WriteString(vendor.PaymentsPeriod7.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod7.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_7
                     writer.WriteStartElement("Payments-Period_8");//Payments-Period_8
-                    writer.WriteString(vendor.PaymentsPeriod8.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod8.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_8
                     writer.WriteStartElement("Payments-Period_9");//Payments-Period_9
-                    writer.WriteString(vendor.PaymentsPeriod9.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod9.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_9
                     writer.WriteStartElement("Payments-Period_10");//Payments-Period_10
-                    writer.WriteString(vendor.PaymentsPeriod10.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod10.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_10
                     writer.WriteStartElement("Payments-Period_11");//Payments-Period_11
-                    writer.WriteString(vendor.PaymentsPeriod11.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod11.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_11
                     writer.WriteStartElement("Payments-Period_12");//Payments-Period_12
-                    writer.WriteString(vendor.PaymentsPeriod12.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod12.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_12
                     writer.WriteStartElement("Payments-Period_13");//Payments-Period_13
-                    writer.WriteString(vendor.PaymentsPeriod13.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod13.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_13
                     // The sequence jumps from 13 to 15 here. No payments element exists for period
                     // 14.
                     writer.WriteStartElement("Payments-Period_15");//Payments-Period_15
-                    writer.WriteString(vendor.PaymentsPeriod15.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod15.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_15
                     writer.WriteStartElement("Payments-Period_16");//Payments-Period_16
-                    writer.WriteString(vendor.PaymentsPeriod16.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod16.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_16
                     writer.WriteStartElement("Payments-Period_17");//Payments-Period_17
-                    writer.WriteString(vendor.PaymentsPeriod17.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod17.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_17
                     writer.WriteStartElement("Payments-Period_18");//Payments-Period_18
-                    writer.WriteString(vendor.PaymentsPeriod18.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod18.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_18
                     writer.WriteStartElement("Payments-Period_19");//Payments-Period_19
-                    writer.WriteString(vendor.PaymentsPeriod19.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod19.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_19
                     writer.WriteStartElement("Payments-Period_20");//Payments-Period_20
-                    writer.WriteString(vendor.PaymentsPeriod20.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod20.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_20
                     writer.WriteStartElement("Payments-Period_21");//Payments-Period_21
-                    writer.WriteString(vendor.PaymentsPeriod21.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod21.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_21
                     writer.WriteStartElement("Payments-Period_22");//Payments-Period_22
-                    writer.WriteString(vendor.PaymentsPeriod22.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod22.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_22
                     writer.WriteStartElement("Payments-Period_23");//Payments-Period_23
-                    writer.WriteString(vendor.PaymentsPeriod23.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod23.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_23
                     writer.WriteStartElement("Payments-Period_24");//Payments-Period_24
-                    writer.WriteString(vendor.PaymentsPeriod24.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod24.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_24
                     writer.WriteStartElement("Payments-Period_25");//Payments-Period_25
-                    writer.WriteString(vendor.PaymentsPeriod25.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod25.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_25
                     writer.WriteStartElement("Payments-Period_26");//Payments-Period_26
-                    writer.WriteString(vendor.PaymentsPeriod26.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod26.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_26
                     writer.WriteStartElement("Payments-Period_27");//Payments-Period_27
-                    writer.WriteString(vendor.PaymentsPeriod27.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod27.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_27
                     // The sequence jumps from 27 to 29 here. No payments element exists for period
                     // 28.
                     writer.WriteStartElement("Payments-Period_29");//Payments-Period_29
-                    writer.WriteString(vendor.PaymentsPeriod29.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod29.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_29
                     writer.WriteStartElement("Payments-Period_30");//Payments-Period_30
-                    writer.WriteString(vendor.PaymentsPeriod30.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod30.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_30
                     writer.WriteStartElement("Payments-Period_31");//Payments-Period_31
-                    writer.WriteString(vendor.PaymentsPeriod31.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod31.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_31
                     writer.WriteStartElement("Payments-Period_32");//Payments-Period_32
-                    writer.WriteString(vendor.PaymentsPeriod32.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod32.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_32
                     writer.WriteStartElement("Payments-Period_33");//Payments-Period_33
-                    writer.WriteString(vendor.PaymentsPeriod33.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod33.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_33
                     writer.WriteStartElement("Payments-Period_34");//Payments-Period_34
-                    writer.WriteString(vendor.PaymentsPeriod34.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod34.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_34
                     writer.WriteStartElement("Payments-Period_35");//Payments-Period_35
-                    writer.WriteString(vendor.PaymentsPeriod35.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod35.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_35
                     writer.WriteStartElement("Payments-Period_36");//Payments-Period_36
-                    writer.WriteString(vendor.PaymentsPeriod36.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod36.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_36
                     writer.WriteStartElement("Payments-Period_37");//Payments-Period_37
-                    writer.WriteString(vendor.PaymentsPeriod37.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod37.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_37
                     writer.WriteStartElement("Payments-Period_38");//Payments-Period_38
-                    writer.WriteString(vendor.PaymentsPeriod38.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod38.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_38
                     writer.WriteStartElement("Payments-Period_39");//Payments-Period_39
-                    writer.WriteString(vendor.PaymentsPeriod39.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod39.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_39
                     writer.WriteStartElement("Payments-Period_40");//Payments-Period_40
-                    writer.WriteString(vendor.PaymentsPeriod40.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod40.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_40
                     writer.WriteStartElement("Payments-Period_41");//Payments-Period_41
-                    writer.WriteString(vendor.PaymentsPeriod41.ToString());
+                    writer.WriteString(vendor.PaymentsPeriod41.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Payments-Period_41
                 }
 
                 // The last invoice and last payment values are controlled by the same flag as the
                 // period history. Dates are strings written as they stand, and amounts use
-                // ToString().
+                // ToString() with the invariant culture.
                 if (settings.IncludeHistoricalSummaries)
                 {
                     writer.WriteStartElement("Last_Invoice_Date");//Last_Invoice_Date
@@ -609,7 +610,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteEndElement();//Last_Invoice_Date
 
                     writer.WriteStartElement("Last_Invoice_Amount");//Last_Invoice_Amount
-                    writer.WriteString(vendor.LastInvoiceAmount.ToString());
+                    writer.WriteString(vendor.LastInvoiceAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Last_Invoice_Amount
 
                     writer.WriteStartElement("Last_Payment_Date");//Last_Payment_Date
@@ -617,7 +618,7 @@ namespace Sage.Privolia.ManagedCOM.BusinessObjects
                     writer.WriteEndElement();//Last_Payment_Date
 
                     writer.WriteStartElement("Last_Payment_Amount");//Last_Payment_Amount
-                    writer.WriteString(vendor.LastPaymentAmount.ToString());
+                    writer.WriteString(vendor.LastPaymentAmount.ToString(CultureInfo.InvariantCulture));
                     writer.WriteEndElement();//Last_Payment_Amount
                 }
 

@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading.Tasks;
 using DorteRel.Common;
 using Models.Enum;
+using TestServer;
 using Xunit;
 
 namespace DorteRel.Tests
@@ -60,8 +61,8 @@ namespace DorteRel.Tests
             return set;
         }
 
-        [Fact]
-        public void DirectPrint_OrderBill_prints_the_bill_of_the_order_on_its_printer()
+        /// <summary>The text that print sends to a network printer at the port it is given.</summary>
+        private static string Printed(Action<string> print)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -76,23 +77,62 @@ namespace DorteRel.Tests
                         return data.ToArray();
                     }
                 });
-                var table = new POPs.TABLEINFO { saledate = "20260102", check_num = "00042", TotalAmount = 152, SubTotal = 164, strprocess = "T", EmpName = "Anna" };
-                string port = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
 
-                new OrdCommon().DirectPrint_OrderBill(table, OrderBillData(), port, 1, ReceiptTypeEnum.Pos, "01");
+                print("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
 
                 Assert.True(received.Wait(10000));
-                string text = Encoding.GetEncoding(28591).GetString(received.Result);
-                foreach (string expected in new[] { "Corner Cafe", "300000000000003", "00-042", "Anna", "Burger", "98.00", "-12.00", "Juice", "44.00", "152.00" })
-                {
-                    Assert.Contains(expected, text);
-                }
-                Assert.True(text.IndexOf("Burger") < text.IndexOf("Juice"));
+                return Encoding.GetEncoding(28591).GetString(received.Result);
             }
             finally
             {
                 listener.Stop();
             }
+        }
+
+        [Fact]
+        public void DirectPrint_OrderBill_prints_the_bill_of_the_order_on_its_printer()
+        {
+            var table = new POPs.TABLEINFO { saledate = "20260102", check_num = "00042", TotalAmount = 152, SubTotal = 164, strprocess = "T", EmpName = "Anna" };
+
+            string text = Printed(port => new OrdCommon().DirectPrint_OrderBill(table, OrderBillData(), port, 1, ReceiptTypeEnum.Pos, "01"));
+
+            foreach (string expected in new[] { "Corner Cafe", "300000000000003", "00-042", "Anna", "Burger", "98.00", "-12.00", "Juice", "44.00", "152.00" })
+            {
+                Assert.Contains(expected, text);
+            }
+            Assert.True(text.IndexOf("Burger") < text.IndexOf("Juice"));
+        }
+
+        // One ticket for the whole order (make option 1): an ordered and a cancelled main line, both with an empty TNO.
+        [Fact]
+        public void DirectPrit_Kitchen_prints_main_lines_without_a_TNO()
+        {
+            TestSetup.UseSettings(("CF100", 1, "Corner Cafe"), ("CF122", 3, "1"));
+            var rows = new System.Collections.ArrayList();
+            foreach (string[] line in new[] { new[] { "1", "Burger", "1" }, new[] { "-1", "Juice", "2" } })
+            {
+                var row = new System.Collections.Specialized.NameValueCollection();
+                foreach (string column in "PORT,MEMO,TNO,WEIGHTCHK,SUB_PORT,SUB_NAME,PRICE,IsEntertainer,UnitCode,EditCaption,IsOldContent,Type,NAME2,PLACEDBY,Course".Split(','))
+                {
+                    row[column] = "";
+                }
+                row["QTY"] = line[0]; row["NAME"] = line[1]; row["SNO"] = line[2]; row["LNO"] = "0";
+                rows.Add(row);
+            }
+            var tickets = new System.Collections.SortedList { { "K1", rows } };
+
+            string text = Printed(port =>
+            {
+                using (var server = new LocalSqlServer(request => LocalSqlServer.Text(request).Contains("FROM POSUNIT")
+                    ? LocalSqlServer.ResultSets(new[] { new[] { "PORT" }, new[] { port } }) : LocalSqlServer.Done, everyRequest: true))
+                {
+                    TestSetup.WithServer(server, () => new OrdCommon().DirectPrit_Kitchen(new System.Collections.SortedList { { "K1", "Kitchen" } }, new System.Collections.SortedList { { "K1", "" } },
+                        tickets, 1, "T1", "20260102", "00042", false, "", false, new Models.KitchenMemo.OrderList(), "0.00", "", false, "K1", false, false, "01", "0001", 1, null));
+                }
+            });
+
+            Assert.Contains("Burger", text);
+            Assert.Contains("Juice", text);
         }
 
         [Fact]

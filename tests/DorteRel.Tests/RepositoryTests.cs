@@ -147,5 +147,65 @@ namespace DorteRel.Tests
             }
             Assert.True(saved);
         }
+
+        // A sale voided through the business API with its coupon returned, refused by the refund check of its house
+        // account or failed in its batch: the sale stays valid, so its coupon stays used, and a refused void sends the
+        // kitchen no void ticket.
+        [Fact]
+        public void A_refused_or_failed_void_returns_no_coupon_and_a_refused_one_prints_no_kitchen_void()
+        {
+            TestSetup.UseSettings(("CF110", 2, "0500"), ("CF122", 6, "0"));
+            typeof(Initializer).GetProperty("clsOrdCommon").SetValue(null, new DorteRel.Common.OrdCommon());
+            try
+            {
+                foreach (bool refused in new[] { true, false })
+                {
+                    var answers = new Dictionary<string, string[]> { ["SELECT Coupon FROM"] = new[] { "Coupon", "SUMMER10" } };
+                    if (refused)
+                    {
+                        answers["SELECT CREDIT_NO FROM"] = new[] { "CREDIT_NO", "CR-1" };
+                        answers["SELECT AMT FROM"] = new[] { "AMT", "50" };
+                        answers["AS RM_AMT"] = new[] { "RM_AMT", "10" };
+                    }
+                    var sent = new List<string>();
+                    using (var server = new LocalSqlServer(request =>
+                    {
+                        string sql = LocalSqlServer.Text(request);
+                        sent.Add(sql);
+                        if (sql.Contains("PROC_SALE_RECALL"))
+                            throw new InvalidOperationException("the void batch fails");
+                        var answer = answers.FirstOrDefault(o => sql.Contains(o.Key)).Value;
+                        return answer == null ? LocalSqlServer.Done : LocalSqlServer.ResultSets(new[] { new[] { answer[0] }, new[] { answer[1] } });
+                    }, everyRequest: true))
+                    {
+                        TestSetup.WithServer(server, () => Assert.ThrowsAny<Exception>(() => SalesRepository.Void("20260102", "0042", "wrong order", "100001", "01", "1", true, "guest left", true)));
+                    }
+                    Assert.DoesNotContain(sent, sql => sql.Contains("UPDATE Coupons") || sql.Contains("INSERT INTO CouponsNotes"));
+                    Assert.NotEqual(refused, sent.Any(sql => sql.Contains("F_GETTABLENAME")));
+                }
+            }
+            finally
+            {
+                typeof(Initializer).GetProperty("clsOrdCommon").SetValue(null, null);
+            }
+        }
+
+        // A customer's first WhatsApp order message of the day, with the language, flow data and order type chosen.
+        [Fact]
+        public void A_new_WhatsApp_order_flow_keeps_its_language_flow_data_and_order_type()
+        {
+            var sent = new List<string>();
+            using (var server = new LocalSqlServer(request =>
+            {
+                sent.Add(LocalSqlServer.Text(request));
+                return LocalSqlServer.Done;
+            }, everyRequest: true))
+            {
+                TestSetup.WithServer(server, () => WhatsAppRepository.InsertOrUpdateWhatsAppOrderFlow(OrderFlowState.WaitingLanguage, "15550101", "{}", "ar", "{\"step\":1}", LogicalOrderTypeEnum.Delivery).Wait());
+            }
+
+            string sql = sent.Single(o => o.Contains("INSERT INTO WhatsAppOrderFlow"));
+            Assert.Contains("INSERT INTO WhatsAppOrderFlow (CustomerNumber, state, Data, Lang, FlowData, OrderType)", sql);
+        }
     }
 }

@@ -248,5 +248,13 @@ namespace Models.Tests
             Assert.Equal("26" + "11" + "0001A0102BC" + "5405" + "2.000", qr.ToString());
             Assert.Null(qr.GetTag("00"));
         }
+
+        [Fact]
+        public void The_no_currency_numeric_code_looks_back_to_its_alphabetic_code()
+        {
+            // The empty currency shares 999 with XXX.
+            using (var adapter = new CurrencyToISO417Adapter())
+                Assert.Equal("XXX", adapter.ConvertFrom("999"));
+        }
     }
 }

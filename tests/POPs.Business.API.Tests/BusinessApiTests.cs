@@ -114,6 +114,35 @@ namespace POPs.Business.API.Tests
         }
     }
 
+    public class ItemTests
+    {
+        [Fact]
+        public void An_items_type_flags_sub_process_points_unit_picture_and_rate_survive_the_raw_row()
+        {
+            Item item = new ItemFactory().CreateNew();
+            item.ItemType = Models.Enum.ItemType.InvItemSalable;
+            item.CanDiscount = true;
+            item.CanUsePoints = true;
+            item.ByWeight = true;
+            item.ProcessType = Models.Enum.SubProcess.Modifier;
+            item.Points = 5m;
+            item.Unit = "kg";
+            item.PicturePath = "burger.png";
+            item.InventoryConvertRate = 2.5m;
+            item.OpenPrice = true;
+
+            Item loaded = Item.FromRawObject(Item.ToRawObject(item));
+
+            Assert.Equal(Models.Enum.ItemType.InvItemSalable, loaded.ItemType);
+            Assert.True(loaded.CanDiscount && loaded.CanUsePoints && loaded.ByWeight && loaded.OpenPrice);
+            Assert.Equal(Models.Enum.SubProcess.Modifier, loaded.ProcessType);
+            Assert.Equal(5m, loaded.Points);
+            Assert.Equal("kg", loaded.Unit);
+            Assert.Equal("burger.png", loaded.PicturePath);
+            Assert.Equal(2.5m, loaded.InventoryConvertRate);
+        }
+    }
+
     public class SessionTests
     {
         [Fact]

@@ -10,17 +10,21 @@
 // ticks the screen loaded (F_SET_SECURITY_TASKS, its SQL read from the error log); the time card
 // pay close's weekly overtime (F_OPER_EMPPAYROLL); the date-range sales delete's SQL
 // (F_SET_DATA_INIT_N); the table layout's archived tables list; the inventory adjustment report's
-// filter button; the journal's category breakdown of a zero sales total; a fatal-error e-invoice
+// filter button; the journal's category breakdown of a zero sales total and of the business type
+// chosen; the customer CSV import's duplicate check by the columns mapped to phone and mobile
+// (F_OPER_CSV); a fatal-error e-invoice
 // sent again; the credit note settings and the taxes screen closed with Save, a service tax
-// renamed (F_SET_TAXES), and the WhatsApp settings' switch and Save while the database is down;
-// and with rows from a TDS listener of this machine (LocalSqlServer) where a screen needs them:
-// the happy-hours filter reopened, a service provider renamed, a combo group's item delete, the
-// Deliverect settings' stored time, the menu sizes' Save of two edited slots, payroll close and
-// the adjustment sheet, the vendor edit's tax image, the time price backspace, the purchase tax by
-// vendor report, the sale detail and server details reports, the point edit's customer list filled
-// on the screen's thread, the foreign currency units out report's sign-in and sign-out times, the
-// menu report's prices, the sales by cashier grand total, and the vendor payment report's
-// canceller.
+// renamed (F_SET_TAXES), the WhatsApp settings' switch and Save, a modifier group renamed to
+// another group's name, and the menu screen's weight save before the weight picker and its
+// delete-all buttons (F_SET_MENU_DETAIL_N) while the database is down;
+// and with rows from a TDS listener of this machine (LocalSqlServer) where a screen needs them: the
+// happy-hours filter reopened, a service provider renamed, a tax refused as a duplicate, a combo
+// group's item delete, the Deliverect settings' stored time, the menu sizes' Save of two edited
+// slots, payroll close and the adjustment sheet, the vendor edit's tax image, the time price
+// backspace, the purchase tax by vendor report, the sale detail and server details reports, the
+// point edit's customer list filled on the screen's thread, the foreign currency units out report's
+// sign-in and sign-out times, the menu report's prices, the sales by cashier grand total, and the
+// vendor payment report's canceller.
 using System;
 using System.Data;
 using System.IO;
@@ -525,6 +529,27 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void Modifier_group_renamed_to_another_groups_name_is_not_saved()
+        {
+            var groups = ModifierGroupOnPage0(0);
+            groups.Rows.Add("1004", "Drinks", "", "", "2", "1", "1", "0", "1", "0");
+
+            using (DismissMessages())
+            using (var form = new F_SET_MODIFIER_GROUPS())
+            {
+                // Drinks, in slot 1, is picked, renamed to Sauces and saved.
+                IntPtr handle = form.Handle;
+                DailyWorkTests.Set(form, "dtModGroup", groups);
+                ((RadioButton)DailyWorkTests.Get(form, "rdoGroup1")).Checked = true;
+                Invoke(form, "fn_dismenugrp", 0);
+                ((Control)DailyWorkTests.Get(form, "txtModifierGroup")).Text = "Sauces";
+
+                string log = ErrorLogOf(() => Invoke(form, "btnSave_Click", form, EventArgs.Empty));
+                Assert.DoesNotContain("SET NAME = @name", log);
+            }
+        }
+
         /// <summary>Runs work with the BAS_D settings bas, then puts the earlier ones back.</summary>
         internal static void WithSettings(DataTable bas, Action work)
         {
@@ -1018,6 +1043,70 @@ namespace POPs.Tests
         }
 
         [Fact]
+        public void Journal_category_breakdown_asks_for_the_business_type_chosen_in_the_combo()
+        {
+            var sales = new DataTable();
+            foreach (string column in new[] { "AMTTYPE", "AMT", "DCAMT", "SURCHARGE", "DEL_CHARGE", "TABLE_CHARGE", "TIP_AMT", "ROUND_OFF", "CHARITY_AMT" }) sales.Columns.Add(column);
+            sales.Rows.Add("I", "100", "0", "0", "0", "0", "0", "0", "0");
+
+            using (WhileShown<Form>(f => { if (!(f is F_REP_JOURNAL)) f.DialogResult = DialogResult.Cancel; }))
+            using (var journal = new F_REP_JOURNAL())
+            {
+                DailyWorkTests.Set(journal, "salesDt", sales);
+                DailyWorkTests.Set(journal, "taxesDt", new DataTable());
+                DailyWorkTests.Set(journal, "paymentsDt", new DataTable());
+                DailyWorkTests.Set(journal, "CurrentFilter", new F_CODE_FILTER_JOURNAL_REPORT.FilterClass { ShowIncomeJournal = true, BreakdownOption = F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategories });
+                // Quick service (eat-in and take-out) is chosen in the business type combo.
+                var types = journal.cboTypes;
+                types.DisplayMember = "Value";
+                types.ValueMember = "Key";
+                types.DataSource = new[] { new System.Collections.Generic.KeyValuePair<string, string>(ReportHelper.Combo_Key_ALL, "All"), new System.Collections.Generic.KeyValuePair<string, string>(ReportHelper.Combo_Key_QSERVE, "Quick") }.ToList();
+                types.SelectedIndex = 1;
+
+                string sql = "";
+                object income = Enum.ToObject(typeof(F_REP_JOURNAL).GetNestedType("JournalType", BindingFlags.NonPublic), 0);
+                WithServer(request => { sql = LocalSqlServer.Text(request); return LocalSqlServer.ResultSets(new[] { new[] { "CATEGORY_NAME", "SALES", "IsVoided" }, new[] { "Food", "100", "0" } }); }, false, () => Invoke(journal, "LoadGrid", income));
+                Assert.Contains("@includeSalesByCategories", sql);
+                Assert.Contains("E,T", sql);
+            }
+        }
+
+        [Fact]
+        public void Customer_import_checks_the_columns_mapped_to_the_phone_and_mobile_rows_for_duplicates()
+        {
+            var customers = new DataTable();
+            customers.Columns.Add("Tel");
+            customers.Columns.Add("Cell");
+            customers.Rows.Add("5550101", "5550102");
+
+            // The server gives the store rows and empty group list that the member screen behind the
+            // import reads, and no customer.
+            string[] store = Enumerable.Range(1, 15).Select(i => "FILED" + i).Concat(new[] { "Country", "BranchID", "Symbol", "SymbolSec" }).ToArray();
+            string[] blank = store.Select(c => "").ToArray();
+            string sql = "";
+            Func<byte[], byte[]> answer = request =>
+            {
+                string text = LocalSqlServer.Text(request);
+                sql += text;
+                if (text.Contains("CROSS JOIN BAS_D BD")) return LocalSqlServer.ResultSets(new[] { store, blank, blank, blank });
+                return text.Contains("BASH_CODE = 'MB'") ? LocalSqlServer.ResultSets(new[] { new[] { "BASH_CODE", "NAME", "CODE" } }) : LocalSqlServer.Done;
+            };
+
+            using (WhileShown<Form>(f => f.DialogResult = DialogResult.Cancel))
+            using (var import = new F_OPER_CSV(customers))
+            {
+                // The columns are picked for the phone and mobile rows, 7 and 8 as the grid lists them.
+                var match = (DataGridView)DailyWorkTests.Get(import, "grdMatch");
+                match.Rows[7].Cells[1].Value = "Tel";
+                match.Rows[8].Cells[1].Value = "Cell";
+
+                WithServer(answer, true, () => Invoke(import, "getUpdateData"));
+                Assert.Contains("WHERE PHONE='5550101' OR MOBILE='5550101'", sql);
+                Assert.Contains("WHERE PHONE='5550102' OR MOBILE='5550102'", sql);
+            }
+        }
+
+        [Fact]
         public void E_invoice_of_a_fatal_error_confirmed_for_sending_is_built_again()
         {
             var invoices = new DataTable();
@@ -1136,6 +1225,23 @@ namespace POPs.Tests
                 // No other tax has the name; the update after that check fails and leaves its SQL in the log.
                 string sql = ErrorLogOf(() => WithServer(() => Invoke(taxes, "SaveTax"), new[] { new[] { "N" }, new[] { "0" } }));
                 Assert.Contains("Flag = '" + (int)Models.Enum.TaxFlag.Service + "'", sql);
+            }
+        }
+
+        [Fact]
+        public void Tax_refused_as_a_duplicate_name_stays_on_the_screen()
+        {
+            using (DismissMessages())
+            using (var taxes = new F_SET_TAXES())
+            {
+                IntPtr handle = taxes.Handle;
+                Invoke(taxes, "InitControls");
+                Invoke(taxes, "btnNew_MouseClick", taxes, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                ((Control)DailyWorkTests.Get(taxes, "txtName")).Text = "City";
+
+                // Another tax has the name.
+                WithServer(() => Invoke(taxes, "btnSave_MouseClick", taxes, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)), new[] { new[] { "N" }, new[] { "1" } });
+                Assert.Equal("City", ((Control)DailyWorkTests.Get(taxes, "txtName")).Text);
             }
         }
 
@@ -1343,6 +1449,44 @@ namespace POPs.Tests
 
                 // RegDate holds the time of day: the 17th runs up to the 18th.
                 Assert.Contains("RegDate >= '20310217' AND RegDate < '20310218'", ErrorLogOf(() => Invoke(init, "DeleteAccountingLog", false)));
+            }
+        }
+
+        [Fact]
+        public void Item_weights_that_fail_to_save_before_the_weight_picker_are_reported_and_the_picker_stays_shut()
+        {
+            var weights = new DataTable();
+            weights.Columns.Add("WeightCode");
+            weights.Columns.Add("UnitCode");
+            weights.Rows.Add("MW100", "UN100");
+            var shown = new System.Collections.Generic.HashSet<string>();
+
+            // The database is down; each dialog the screen opens is noted and closed.
+            using (WhileShown<Form>(f => { if (!(f is F_SET_MENU_DETAIL_N)) { shown.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; } }))
+            using (var menu = new F_SET_MENU_DETAIL_N())
+            {
+                // Item 100001's weight as the grid lists it, ticked.
+                DailyWorkTests.Set(menu, "ItemCode", "100001");
+                var grid = (POSGrid)DailyWorkTests.Get(menu, "grdWeight");
+                var row = grid.Rows.Add();
+                row.UserData = weights.Rows[0];
+                row[0] = true;
+
+                Invoke(menu, "btnNewWeight_Click", menu, EventArgs.Empty);
+                Assert.Equal(new[] { nameof(F_BAS_MESSAGE) }, shown);
+            }
+        }
+
+        [Fact]
+        public void Deleting_all_menu_categories_or_items_that_the_database_refuses_is_not_reported_as_done()
+        {
+            // The delete is confirmed, and so is the message after it; the database is down.
+            using (WhileShown<F_BAS_MESSAGE>(m => m.DialogResult = DialogResult.OK))
+            using (var menu = new F_SET_MENU_DETAIL_N())
+            {
+                // The lists are read again only after a delete that went through.
+                foreach (string button in new[] { "btnDeleteAllCategories_Click", "btnDeleteAllItems_Click" })
+                    Assert.DoesNotContain("coalesce(MS.Price, FILED1, I.PRICE)", ErrorLogOf(() => Invoke(menu, button, menu, EventArgs.Empty)));
             }
         }
 

@@ -406,6 +406,20 @@ namespace POPs.Tests
         }
 
         [Fact]
+        public void Foreign_currency_count_reopened_shows_each_counted_currency_in_its_own_panel()
+        {
+            // Counted before: three 10 dollar notes in the first panel, 5 euros of loose cash in the second.
+            var dollars = new Models.ForeignCashUnit(new Models.Currencies { Code = "FC101", Name = "USD" }, new List<Models.CashUnits> { new Models.CashUnits(10, 3) { UnitCode = "FU101", UnitName = "10" } }) { SortCode = 0 };
+            var euros = new Models.ForeignCashUnit(new Models.Currencies { Code = "FC102", Name = "EUR" }, new List<Models.CashUnits>()) { SortCode = 1, Cash = 5 };
+            using (var count = new PrinoVio.F_MAIN_CURRENCIESUNIT_N(new[] { dollars, euros }))
+            {
+                Assert.Equal(new[] { "USD", "EUR" }, new[] { "lbCapCurrency0", "lbCapCurrency1" }.Select(name => ((Control)Get(count, name)).Text));
+                Assert.Equal("3", ((Control)Get(count, "meQty0")).Text);
+                Assert.Equal(new[] { 30d, 5d }, new[] { count.lbCashTotal0, count.lbCashTotal1 }.Select(total => clsUtil.str2float(total.Text)));
+            }
+        }
+
+        [Fact]
         public void Expense_edited_from_cash_to_card_drops_its_cash_row_and_replaces_its_tax_rows_at_the_tax_rate()
         {
             // An expense paid in cash (expense key 20261214/0003, cash key 20261214/0007) is

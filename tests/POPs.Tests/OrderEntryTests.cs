@@ -111,6 +111,40 @@ namespace POPs.Tests
             }
         }
 
+        [Fact]
+        public void A_modifier_click_on_a_combo_part_with_no_change_flag_leaves_the_combo_unmarked()
+        {
+            using (BackOfficeTests.DismissMessages())
+            using (BackOfficeTests.Dismiss<F_ORD_MODI_USER2_N>())
+            using (var order = new F_ORD_MAIN_N("TAKEOUT"))
+            {
+                order.SetTableInfo(new TABLEINFO { numguest = "1", tablecode = "1000", tablename = "TAKEOUT", check_num = "", saledate = "" });
+                var combo = Item("COMBO", "Combo", 9f, "1");
+                combo.subprocess = 'S';
+                var row = (C1.Win.C1FlexGrid.Row)BackOfficeTests.Invoke(order, "AddRow", combo, "S");
+                var parts = new System.Collections.SortedList { { 1, new System.Collections.Generic.List<SUBITEMINFO> { new SUBITEMINFO { itemcode = "FRIES", name1 = "Fries", price = "0", subprocess = "N", qty = 1 } } } };
+                BackOfficeTests.Invoke(order, "AddChilds", row.Node, parts, 'S', null, null);
+                POSGrid grid = order.OrderItemsGrid;
+                // The part's change flag is unset, as on a line copied without it.
+                grid.Rows[2]["DD"] = null;
+
+                // The modifier cell of the part is clicked; the check has no stored lines and is
+                // not prepaid, and the modifier dialog is cancelled.
+                var cell = grid.GetCellRect(2, 8);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                byte[] stored = LocalSqlServer.ResultSets(new[] { new[] { "SNO", "LNO" } }), prepaid = LocalSqlServer.ResultSets(new[] { new[] { "C" }, new[] { "0" } });
+                byte[] modifiers = LocalSqlServer.ResultSets(new[] { new[] { "NAME", "MODIFIER_HCODE" } }, new[] { new[] { "MODIFIER_HCODE", "GROUP_NAME", "MODIFIER_ECODE", "ENTITY_NAME", "ITEM_CODE", "MOD_PICTURE" } },
+                    new[] { new[] { "MODIFIER_ECODE", "ADDITIONAL_CODE", "NAME", "PRICE", "DEFAULTPRICE", "DINEIN", "TAKEOUT", "DELIVERY", "IVCONVERT" } });
+                BackOfficeTests.WithServer(request => LocalSqlServer.Text(request).Contains("ORDER_M") ? stored : LocalSqlServer.Text(request).Contains("MODIFIER_H") ? modifiers : prepaid, true, () =>
+                {
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+                });
+
+                Assert.Equal("", grid.Rows[1]["DD"]);
+            }
+        }
+
         /// <summary>A menu button's item as fn_dispmnuitem's MakeItemData builds it from the menu row.</summary>
         private static ITEMDATA Item(string code, string name, float price, string qty)
         {

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using DorteRel.Exceptions;
 using Newtonsoft.Json.Linq;
+using POPsService.WebAPI.EnterpriseApi.ApiModels;
 using POPsService.WebAPI.EnterpriseApi.Converters;
 using POPsService.WebAPI.EnterpriseApi.DtoModels;
 using POPsService.WebAPI.EnterpriseApi.Repositories;
@@ -72,18 +73,17 @@ namespace POPsService.Tests
 			}
 		}
 
-		[Fact]
-		public async Task InvoiceSummaryOfADayGivesEachSaleItsOwnOptionsAndNotes()
+		// Two sales of one business day, each with item 1; the cheese, the note and the cancel line
+		// belong to sale 0002 only.
+		private static byte[] TwoSalesOfADay()
 		{
-			// Two sales of one business day, each with item 1; the cheese, the note and the cancel line
-			// belong to sale 0002 only.
 			// Each table's columns as the query gives them; a row gives its first columns, the rest are empty.
 			string[][] Table(string columns, params string[] rows)
 			{
 				int n = columns.Split(',').Length;
 				return new[] { columns.Split(',') }.Concat(rows.Select(r => r.Split(',').Concat(Enumerable.Repeat("", n)).Take(n).ToArray())).ToArray();
 			}
-			var day = LocalSqlServer.ResultSets(
+			return LocalSqlServer.ResultSets(
 				Table("HDATE,HNO,CHECK_LINK,TAMT,TicketNumber,RefNumber,PERSON,OrderDate,SaleDate,TAB_CODE,TableName,Coupon,IsAlreadyVoided,DEL_CHARGE,SURCHARGE,TIP_AMT,TABLE_CHARGE",
 					"20240105,0001,2024010500001,10", "20240105,0002,2024010500002,10"),
 				Table("HDATE,HNO,SNO,LNO,CANCEL_SNO,ITEM_SUBMENU,ITEM_NAME,PRICE,QTY,REG_DATE,DC_AMT,DC_BAS,DC_Auth,IsEntertainer,SALEMAN,SEAT_NO,TaxId,TaxType,OriginalPrice,PrintOriginalPrice,"
@@ -94,6 +94,12 @@ namespace POPsService.Tests
 				Table("HNO,SNO,LNO,TNO,MODIFIER_HCODE,MODIFIER_ECODE,ADDITIONAL_CODE,MPRICE,MODIFIER_ENTITY_UNAME,ITEM_CODE", "0002,1,0,1,1001,100001,,1,Cheese,100001"),
 				Table("HNO,SNO,LNO,TNO,BAS_KM,USEMEMO,FILED1,NAME", "0002,1,0,1,,No onion"),
 				Table("HNO"), Table("HNO"), Table("HNO"), Table("HNO,ITEM_SNO,USEDPOINTS"));
+		}
+
+		[Fact]
+		public async Task InvoiceSummaryOfADayGivesEachSaleItsOwnOptionsAndNotes()
+		{
+			var day = TwoSalesOfADay();
 			// Every other query (payment methods, taxes, payments) finds no rows.
 			var other = LocalSqlServer.ResultSets(new[] { new[] { "X" } }, new[] { new[] { "X" } });
 			using (var sql = new LocalSqlServer(request => LocalSqlServer.Text(request).Contains("FROM SALE_H H") ? day : other, everyRequest: true))
@@ -108,6 +114,29 @@ namespace POPsService.Tests
 				Assert.False(first.IsCancelled);
 				Assert.Equal("Cheese", sales.Single(s => s.SaleCode == "202401050002").OrderItems.Single().Choices.Single().Name);
 			}
+		}
+
+		[Fact]
+		public async Task ChangePaymentToAnUnknownMethodKeepsThePaymentItWouldCancel()
+		{
+			// The server knows no payment method, so the new payment's code names none.
+			bool cancelled = false;
+			var day = TwoSalesOfADay();
+			var other = LocalSqlServer.ResultSets(new[] { new[] { "X" } }, new[] { new[] { "X" } });
+			using (var sql = new LocalSqlServer(request =>
+			{
+				string text = LocalSqlServer.Text(request);
+				cancelled |= text.Contains("INTO #TMP FROM SALE_AC");
+				return text.Contains("FROM SALE_H H") ? day : other;
+			}, everyRequest: true))
+			{
+				clsDBProcess.SetConnectionString(sql.Server, "POPSR", "sa", "x", 5);
+				var payments = new PaymentMethodsRepository();
+				var change = new ChangePaymentRequest { SaleCode = "202401050001", CanceledPaymentId = "20240105-0001-1", Payments = new List<AddedPayment> { new AddedPayment { PaymentCode = "10000", PaidAmount = 10, Amount = 10 } } };
+
+				await Assert.ThrowsAsync<System.NotSupportedException>(() => new SalesRepository(payments, new ToEnterpriseOrderConverter(payments)).ChangePayment(change));
+			}
+			Assert.False(cancelled);
 		}
 	}
 }

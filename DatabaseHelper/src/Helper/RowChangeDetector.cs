@@ -85,9 +85,8 @@ namespace DatabaseHelper.Helper
                     SqlServiceBroker.StartSqlDepandency(_database.ConnectionString);
 
                     errorOcurred = false;
-                    // SqlReset must be assigned on every detector in the list, or Invoke throws a
-                    // NullReferenceException and the reset is retried.
-                    _listOfDetectors.ForEach(o => { o.SqlReset.Invoke(); o.ListenTable(); });
+                    // A detector without SqlReset assigned only subscribes again.
+                    _listOfDetectors.ForEach(o => { o.SqlReset?.Invoke(); o.ListenTable(); });
                 }
             }
             catch(Exception ex)

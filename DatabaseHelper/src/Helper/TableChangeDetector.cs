@@ -76,9 +76,8 @@ namespace DatabaseHelper.Helper
                     SqlServiceBroker.StartSqlDepandency(_database.ConnectionString);
 
                     errorOcurred = false;
-                    // Each listed detector needs SqlReset assigned; a null one throws, and the
-                    // whole reset is retried.
-                    _listOfDetectors.ForEach(o => { o.SqlReset.Invoke(); o.ListenTable(); });
+                    // A detector without SqlReset assigned only subscribes again.
+                    _listOfDetectors.ForEach(o => { o.SqlReset?.Invoke(); o.ListenTable(); });
                 }
             }
             catch(Exception ex)

@@ -863,13 +863,13 @@ namespace DorteRel.Common
                                 else if (mnures["LNO"] == "0")
                                 {
                                     // The change message prints only on top-level rows (TNO empty
-                                    // or below 2). TNO must be numeric for the check that follows.
+                                    // or below 2). An empty TNO counts as 0 in the check that follows.
                                     if (string.IsNullOrEmpty(mnures["TNO"]) || Convert.ToInt32(mnures["TNO"]) < 2)
                                     {
                                         AddChangePrintMsg(list, mnures, _ordList, revr1);
                                     }
 
-                                    if (Convert.ToInt32(mnures["TNO"]) > 1)
+                                    if (clsUtil.str2int32(mnures["TNO"]) > 1)
                                     {
                                         if (prefix == "")
                                         {
@@ -1127,7 +1127,7 @@ namespace DorteRel.Common
                                     sqty = "";
                                 // The cancel banner prints once per item, on rows with LNO and TNO
                                 // below 2.
-                                if (!_AllCanceled && Convert.ToInt32(mnures["LNO"]) < 2 && Convert.ToInt32(mnures["TNO"]) < 2)
+                                if (!_AllCanceled && Convert.ToInt32(mnures["LNO"]) < 2 && clsUtil.str2int32(mnures["TNO"]) < 2)
                                 {
                                     list.Add(DocumentPrinter.GetContent("STR", "REVR", clsConfig.getprintmsg("5373")));
                                 }
@@ -1146,7 +1146,7 @@ namespace DorteRel.Common
                                 {
                                     list.Add(DocumentPrinter.GetContent("FONT", "BOLD2", ""));
                                     // Cancelled sub-items with no prefix are indented 7 spaces.
-                                    if (Convert.ToInt32(mnures["TNO"]) > 1)
+                                    if (clsUtil.str2int32(mnures["TNO"]) > 1)
                                         if (prefix == "")
                                             prefix = "       ";
                                     if (mnures["NAME"].IndexOf("[[") >= 0)

@@ -30,9 +30,20 @@ namespace DorteRel.Repositories
             sql.AppendLine($"WHERE HDATE = '{hdate}' AND HNO = '{hno}'");
             clsDBProcess.DBSelect(sql.ToString(), tablePayTypes, true, true);
 
-            if (!string.IsNullOrWhiteSpace(coupon))
+            string creditNo = clsDBProcess.DBSelect($"SELECT CREDIT_NO FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true);
+            double refundAmt = clsUtil.str2float(clsDBProcess.DBSelect($"SELECT AMT FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true), false);
+
+            if (!string.IsNullOrWhiteSpace(creditNo))
             {
-                CouponRepository.InsertCouponNotes(coupon, check, returnCouponReason, returnCoupon);
+                DataTable dtCredit = new DataTable();
+                clsDBProcess.DBSelect($"SELECT IS_AMT, DC_AMT, PAY_AMT, IS_AMT-US_AMT AS RM_AMT FROM CREDIT WHERE CREDIT_NO = '{creditNo}'", dtCredit, true, true);
+                if (dtCredit != null && dtCredit.Rows.Count > 0)
+                {
+                    if (refundAmt > clsUtil.str2float(dtCredit.Rows[0]["RM_AMT"], false))
+                    {
+                        throw new System.Exception("The amount refunding is greater than current amount");
+                    }
+                }
             }
 
             if (printKitchen)
@@ -64,10 +75,6 @@ namespace DorteRel.Repositories
                 }
             }
 
-            if (returnCoupon)
-            {
-                CouponRepository.ReturnCoupon(coupon);
-            }
             voidSql.AppendLine(RunRecallSaleProc(hdate, hno, RecallProcessType.Void, "1", employeeCode, posId, cashBox));
 
             foreach (DataRow dr in tablePayTypes.Rows)
@@ -77,22 +84,6 @@ namespace DorteRel.Repositories
 
             voidSql.AppendLine("SELECT @newhdate=LEFT(REFUND_LINK,8),@newhno=RIGHT(REFUND_LINK,4) FROM SALE_H");
             voidSql.AppendLine($"WHERE HDATE='{hdate}' AND HNO='{hno}'");
-
-            string creditNo = clsDBProcess.DBSelect($"SELECT CREDIT_NO FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true);
-            double refundAmt = clsUtil.str2float(clsDBProcess.DBSelect($"SELECT AMT FROM CREDIT_LOG WHERE SALE_ID='{hdate}{hno}'", true), false);
-
-            if (!string.IsNullOrWhiteSpace(creditNo))
-            {
-                DataTable dtCredit = new DataTable();
-                clsDBProcess.DBSelect($"SELECT IS_AMT, DC_AMT, PAY_AMT, IS_AMT-US_AMT AS RM_AMT FROM CREDIT WHERE CREDIT_NO = '{creditNo}'", dtCredit, true, true);
-                if (dtCredit != null && dtCredit.Rows.Count > 0)
-                {
-                    if (refundAmt > clsUtil.str2float(dtCredit.Rows[0]["RM_AMT"], false))
-                    {
-                        throw new System.Exception("The amount refunding is greater than current amount");
-                    }
-                }
-            }
 
             if (!string.IsNullOrWhiteSpace(creditNo))
             {
@@ -114,10 +105,19 @@ namespace DorteRel.Repositories
             voidSql.AppendLine("VALUES(@newhdate+@newhno, 'V', " + Helper.Util.GetValueOrNULL(reason, true) + ")");
             voidSql.AppendLine();
 
-            Initializer.CommonucationCenter?.NotifyServer.SendNotify(Common.POPsManagemntNotificationType.CancelledOrder, "1", check, saleAmt.ToString(Helper.Util.GetPriceFormat(true)));
             DataTable dtOutParams = new DataTable();
             if (clsDBProcess.DBSelect(voidSql.ToString(), dtOutParams, true, true) == 0)
             {
+                Initializer.CommonucationCenter?.NotifyServer.SendNotify(Common.POPsManagemntNotificationType.CancelledOrder, "1", check, saleAmt.ToString(Helper.Util.GetPriceFormat(true)));
+                if (!string.IsNullOrWhiteSpace(coupon))
+                {
+                    CouponRepository.InsertCouponNotes(coupon, check, returnCouponReason, returnCoupon);
+                }
+                if (returnCoupon)
+                {
+                    CouponRepository.ReturnCoupon(coupon);
+                }
+
                 // STEP 3 : GET OUT PARAM, HDATE + HNO OF VOID TRANSACTION
                 var newhdate = dtOutParams.Rows[0][0].ToString();
                 var newhno = dtOutParams.Rows[0][1].ToString();
@@ -127,6 +127,7 @@ namespace DorteRel.Repositories
                 voidSql.Clear();
                 // DELETE PAGER WAITING
                 voidSql.AppendLine("DELETE PAGER WHERE LINK_NO = '" + hdate + hno + "'");
+                clsDBProcess.DBExec(voidSql.ToString());
 
                 // PRINT RECEIPT
                 if (!Helper.Util.IsSDCEnabled())

@@ -81,14 +81,19 @@ namespace DorteRel.Repositories
 			sb.AppendLine("END");
 			sb.AppendLine("ELSE");
 			sb.AppendLine("BEGIN");
-			sb.AppendLine("INSERT INTO WhatsAppOrderFlow (CustomerNumber, state, Data)");
+			sb.AppendLine("INSERT INTO WhatsAppOrderFlow (CustomerNumber, state, Data, Lang, FlowData, OrderType)");
 			sb.AppendLine("VALUES (");
 			sb.AppendLine($"'{Esc(phone)}'");
 			sb.AppendLine($", {(int)state}");
 			sb.AppendLine($", '{Esc(data)}'");
+			sb.AppendLine(", @lang, @flowData, @orderType");
 			sb.AppendLine(")");
 			sb.AppendLine("END");
-			await clsDBProcess.DBExecAsync(sb.ToString(), true, false);
+			var cmd = new System.Data.SqlClient.SqlCommand(sb.ToString());
+			cmd.Parameters.AddWithValue("@lang", (object)lang ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@flowData", (object)flowData ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@orderType", (object)(int?)orderType ?? DBNull.Value);
+			await Task.Run(() => clsDBProcess.DBExec(cmd, true, false));
 		}
 
 		public static async Task InsertOrUpdateWhatsAppAddressFlow(string code, IEnumerable<KeyValuePair<string, string>> pairs)

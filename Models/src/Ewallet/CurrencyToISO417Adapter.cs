@@ -217,13 +217,13 @@ namespace Models.Ewallet
         }
 
         /// <summary>
-        /// Reverse lookup by a linear scan over every entry. Single throws unless exactly one key
-        /// holds the value, so a value shared by several keys cannot be looked up this way.
+        /// Reverse lookup by a linear scan over every entry. A value shared by several keys gives
+        /// the first key added with it, so "999" gives "XXX" rather than the empty currency.
         /// </summary>
         public string ConvertFrom(string iso)
         {
             if (dics.ContainsValue(iso))
-                return dics.Single(x => x.Value == iso).Key;
+                return dics.First(x => x.Value == iso).Key;
             else
                 return null;
         }

@@ -453,7 +453,7 @@ namespace POPs.ORDER
                     ProcessFunction_Modifier(true);
                     // A modifier change on a child row also marks the parent with M, so the parent
                     // counts as changed.
-                    if (ZENMETOR.Util.clsUtil.str2int32(grdDatas.Rows[hti.Row]["LNO"].ToString()) > 0 && grdDatas.Rows[hti.Row]["DD"].ToString().Contains("M"))
+                    if (ZENMETOR.Util.clsUtil.str2int32(grdDatas.Rows[hti.Row]["LNO"].ToString()) > 0 && grdDatas.Rows[hti.Row]["DD"]?.ToString().Contains("M") == true)
                     {
                         selidx = -1;
                         foreach (Row findrow in grdDatas.FindRows("SNO", grdDatas.Rows[hti.Row]["SNO"] + ""))

@@ -488,11 +488,8 @@ namespace PrinoVio
 		{
 			// The statement is only appended to the caller's list, not run here, so the caller
 			// decides when it executes alongside the other queued statements.
-			al.Add(" INSERT INTO ORDER_CREDIT " +
-				" (TAB_CODE" +
-				", SALEDATE" +
-				", SALE_TYPE" +
-				", CREDIT_FIX" +
+			al.Add(" INSERT INTO CREDIT " +
+				" (CREDIT_FIX" +
 				", CREDIT_NO" +
 				", STATE" +
 				", CREDIT_TYPE" +
@@ -515,7 +512,7 @@ namespace PrinoVio
 				
 				" SELECT " +
 				" '" + (this.txtMSRCARD.Text.Trim() == "" ? "0" : "1") + "'" +	//미등록상품권
-				" , " + (this.txtMSRCARD.Text.Trim() == "" ? "ISNULL(MAX(CREDIT_NO),000000000000000) + Convert(decimal,1)" : "'" + FN_SqlQuote(this.txtMSRCARD.Text.Trim()) + "'") +
+				" , " + (this.txtMSRCARD.Text.Trim() == "" ? "(SELECT ISNULL(MAX(CREDIT_NO),000000000000000) + Convert(decimal,1) FROM CREDIT)" : "'" + FN_SqlQuote(this.txtMSRCARD.Text.Trim()) + "'") +
 				" , '0'" +
 				", '" + FN_SqlQuote(this.Credit_type) + "'" +
 				", " + clsUtil.str2float(txtTotalAmount.Text, false).ToString() +	//충전액

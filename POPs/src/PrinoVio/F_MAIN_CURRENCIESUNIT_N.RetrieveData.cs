@@ -17,19 +17,19 @@ namespace PrinoVio
         private void RetrieveData()
         {
             InitData();
-            // Only the unit whose SortCode equals the largest panel number plus the page offset
-            // is loaded here, e.g. max 2 on page 1 selects SortCode 4.
+            // Every unit from the page offset up to the largest panel number plus the page offset
+            // is loaded here, e.g. panels 0 and 1 on page 1 select SortCodes 2 and 3.
             var SortCode = pnlCenter.Controls.OfType<PBTitleGroupBox>().Max(m => PME_Common.GetNumbersFromString(m.Name).str2int32()) + (CurrentPage * 2);
-            if (foreignUnits != null && foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList().Count > 0)
+            if (foreignUnits != null && foreignUnits.Where(x => x.SortCode >= CurrentPage * 2 && x.SortCode <= SortCode).ToList().Count > 0)
             {
-                foreach (var item in foreignUnits.Where(x => x.SortCode.ToString().CompareTo(SortCode.ToString()) == 0).ToList())
+                foreach (var item in foreignUnits.Where(x => x.SortCode >= CurrentPage * 2 && x.SortCode <= SortCode).ToList())
                 {
                     // Subtracting the page offset maps the unit's SortCode back to the panel that
                     // shows it; SingleOrDefault throws if two panels share a SortCode.
                     var pnlUnits = pnlCenter.Controls.OfType<PBTitleGroupBox>().Where(m => PME_Common.GetNumbersFromString(m.Name).str2int32().ToString().CompareTo((item.SortCode - (CurrentPage * 2)).ToString()) == 0).SingleOrDefault();
                     if (pnlUnits != null)
                     {
-                        var lbCurrencyName = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCurrencyName")).SingleOrDefault();
+                        var lbCurrencyName = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCapCurrency")).SingleOrDefault();
                         var lbCashTotal = pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbCashTotal")).SingleOrDefault();
                         var txtCash = pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtCash")).SingleOrDefault();
 
@@ -46,20 +46,36 @@ namespace PrinoVio
                         {
                             pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbMoney")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                // Denominations of this currency are matched by the control's Tag
-                                // against UnitCode; a label without a matching unit leaves unit
-                                // null and throws on the next line.
-                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
+                                // Denominations of this currency sit on the rows in cashUnits
+                                // order, as LoadCashUnits put them: a control number above 15
+                                // (the second panel) less 16 is the index. A row past the list
+                                // stays hidden; a shown row's label holds its unit in Tag.
+                                var id = PME_Common.GetNumbersFromString(m.Name).str2int32();
+                                var unit = item.cashUnits.ElementAtOrDefault(id > 15 ? id - 16 : id);
+                                if (unit == null) return;
+                                m.Tag = unit;
+                                m.Visible = true;
                                 m.Text = item.currency.Name + " " + unit.Unit.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
                             });
-                            pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("txtQty")).OrderBy(m => m.Name).ToList().ForEach(m =>
+                            pnlUnits.Controls.OfType<POSMaskEdit>().Where(m => m.Name.Contains("meQty")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
+                                var id = PME_Common.GetNumbersFromString(m.Name).str2int32();
+                                var unit = item.cashUnits.ElementAtOrDefault(id > 15 ? id - 16 : id);
+                                if (unit == null) return;
+                                m.Visible = true;
+                                // The handler is detached while the stored count is shown, as in
+                                // InitData, so it is neither re-read as typed input nor used to
+                                // recompute the cash total from rows not filled yet.
+                                m.TextChanged -= meQty_TextChanged;
                                 m.Text = (unit.Qty).ToString();
+                                m.TextChanged += meQty_TextChanged;
                             });
                             pnlUnits.Controls.OfType<POSLabel>().Where(m => m.Name.Contains("lbTotal")).OrderBy(m => m.Name).ToList().ForEach(m =>
                             {
-                                var unit = item.cashUnits.Where(x => x.UnitCode.Equals(m.Tag.ToString())).SingleOrDefault();
+                                var id = PME_Common.GetNumbersFromString(m.Name).str2int32();
+                                var unit = item.cashUnits.ElementAtOrDefault(id > 15 ? id - 16 : id);
+                                if (unit == null) return;
+                                m.Visible = true;
                                 m.Text = unit.Total.ToString(DorteRel.Helper.Util.GetCurrencyFormat(item.currency.Code));
                             });
                         }

@@ -826,7 +826,7 @@ namespace PrinoVio
                         query.Clear();
 
                         if (couponsNotes.Rows.Count > 0
-                            && CloudRepository.SendCouponsNotes(couponsNotes))
+                            && CloudRepository.SendCouponsReturns(couponsNotes))
                         {
                             //Mark All Sent
                             foreach (DataRow coupon in couponsNotes.Rows)

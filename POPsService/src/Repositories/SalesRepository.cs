@@ -382,7 +382,13 @@ namespace POPsService.WebAPI.EnterpriseApi.Repositories
         {
             var invoices = await GetInvoiceSummary(changePaymentRequest.SaleCode, changePaymentRequest.SaleCode.ExtractSalesHdate());
             var invoice = invoices.First();
-            var paymentMethods = paymentMethodsRepository.GetPaymentMethods();
+            var paymentMethods = await paymentMethodsRepository.GetPaymentMethods();
+            // A payment code or card type that names no method is refused before the existing
+            // payment is cancelled, so the sale keeps it.
+            if (changePaymentRequest.Payments.Any(p => p.PaymentCode != null && !paymentMethods.Any(m => m.PaymentCode == p.PaymentCode && (m.Method != PayMethod.Card || string.IsNullOrWhiteSpace(p.TypeCode) || m.Types.Any(t => t.Code == p.TypeCode)))))
+            {
+                throw new NotSupportedException("Payment Method is not exists");
+            }
             // First cancel the existing payment
             var performedTime = DateTime.Now;
             var cancelPaymentParameters = changePaymentRequest.CanceledPaymentId.Split('-');

@@ -147,8 +147,9 @@ namespace POPs.OPERATING.Operations
         private void getUpdateData()
         {
             // Every row builds a list of exactly 22 values. Position 0 comes from the first match
-            // row, and positions 1 to 21 come from match rows 1 to 21. InsertCustomerInfoQuery
-            // reads these values by fixed index.
+            // row, positions 1 to 5 from match rows 1 to 5, position 7 (ADDRESS1) from the Address
+            // row 6, and positions 10 to 21 from match rows 7 to 18; the grid has no row for
+            // positions 6, 8 and 9. InsertCustomerInfoQuery reads these values by fixed index.
             List<string> insertList = new List<string>();
 
             for (int i = 0; i < customerCSV.Rows.Count; i++)
@@ -184,8 +185,9 @@ namespace POPs.OPERATING.Operations
                 // LASTNAME ~ HIDE
                 for (int j = 1; j < 22; j++)       // 22 : 1 + 21 : LASTNAME ~ HIDE는 22개임
                 {
+                    int r = j < 6 ? j : (j == 7 ? 6 : (j < 10 ? -1 : j - 3));
                     // 에러 처리
-                    if (j >= grdMatch.Rows.Count)
+                    if (r < 0 || r >= grdMatch.Rows.Count)
                     {
                         insertList.Add("");
                         continue;
@@ -193,7 +195,7 @@ namespace POPs.OPERATING.Operations
 
                     // A field with no chosen column becomes an empty string, and AddSC or AddSC_N
                     // then turn it into NULL.
-                    DataColumn csvColumn = grdMatch.Rows[j].Cells[1].Value != null ? FindCsvColumn(grdMatch.Rows[j].Cells[1].Value.ToString()) : null;
+                    DataColumn csvColumn = grdMatch.Rows[r].Cells[1].Value != null ? FindCsvColumn(grdMatch.Rows[r].Cells[1].Value.ToString()) : null;
                     if (csvColumn != null)
                     {
                         if (customerCSV.Rows[i][csvColumn] != null)

@@ -736,15 +736,16 @@ namespace POPs.OPERATING.Operations
                     foreach (var Address in CUSTOMER_ADDRESS.Select($"[Customer No] = '{EscapeSql(row["No"])}'"))
                     {
                         count += 1;
-                        // The address base is taken once from the existing ADDRESS_CODE values.
-                        // The maximum is picked on their text form and then parsed. Each new
+                        // The address base is taken once from the existing ADDRESS_CODE values,
+                        // as the highest of them read as numbers, or 100000000 when there are
+                        // none, so the first code is 100000001. Each new
                         // address adds addressAdd, which is shared by ref with
                         // GetOverwriteCustomerSql. This keeps insert and overwrite paths from
                         // reusing a code within one import.
                         if (customerAddress.Rows.Count > 0 && maxAddressCode == 0)
-                            maxAddressCode = int.Parse(customerAddress.Rows.Cast<DataRow>().Max(m => m["ADDRESS_CODE"].ToString()));
-                        else if (customers.Rows.Count == 0 && maxAddressCode == 0)
-                            maxAddressCode = 0;
+                            maxAddressCode = customerAddress.Rows.Cast<DataRow>().Max(m => int.Parse(m["ADDRESS_CODE"].ToString()));
+                        else if (customerAddress.Rows.Count == 0 && maxAddressCode == 0)
+                            maxAddressCode = 100000000;
                         tmp = maxAddressCode + addressAdd;
                         AddressCode = tmp.ToString();
                         insertAddressData.AppendLine($"('{AddressCode}','{CustomerCode}',N'{EscapeSql(Address["Address"])}',N'{EscapeSql(Address["City"])}',N'{EscapeSql(Address["Zip"])}',N'{EscapeSql(Address["State"])}',N'{EscapeSql(Address["Street"])}',0),");
@@ -896,8 +897,8 @@ namespace POPs.OPERATING.Operations
                 {
                     if (customerAddress.Rows.Count > 0 && maxAddressCode == 0)
                         maxAddressCode = customerAddress.Rows.Cast<DataRow>().Max(m => int.Parse(m["ADDRESS_CODE"].ToString()));
-                    else if (customers.Rows.Count == 0 && maxAddressCode == 0)
-                        maxAddressCode = 0;
+                    else if (customerAddress.Rows.Count == 0 && maxAddressCode == 0)
+                        maxAddressCode = 100000000;
                     string addressCode = (maxAddressCode + addressAdd).ToString();
                     sbSQL.AppendLine("\t\tINSERT INTO CUSTOMER_ADDRESS (ADDRESS_CODE,CUSTOMER_CODE,Address,City,Zip,State,Street,HIDE) ");
                     sbSQL.AppendLine("       VALUES ('" + addressCode + "', '" + customerCode + "', N'" + EscapeSql(Address["Address"]) + "', N'" + EscapeSql(Address["City"]) + "', N'" + EscapeSql(Address["Zip"]) + "', N'" + EscapeSql(Address["State"]) + "', N'" + EscapeSql(Address["Street"]) + "', '0')");

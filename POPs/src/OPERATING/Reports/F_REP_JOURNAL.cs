@@ -208,7 +208,7 @@ namespace POPs.OPERATING.Reports
                             {
                                 // This query runs again for every sales row, and each pass filters
                                 // its result by the void flag of the current row.
-                                foreach (DataRow catRow in ReportsRepository.REP_Journal(lbFrom.Text, lbTo.Text, this.TimeSelected, false, false, true, false, null, null, CurrentFilter?.ItemsGroupingOptions == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.ItemsGroupingOptionsEnum.ByUserDefinedType).Tables[0].Rows)
+                                foreach (DataRow catRow in ReportsRepository.REP_Journal(lbFrom.Text, lbTo.Text, this.TimeSelected, false, false, true, false, ReportHelper.GetBusiTypeFromCombo(this.cboTypes), ReportHelper.TryGetTabgCode(this.cboTypes), CurrentFilter?.ItemsGroupingOptions == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.ItemsGroupingOptionsEnum.ByUserDefinedType).Tables[0].Rows)
                                 {
                                     // XOR keeps a category row only when its voided flag matches
                                     // the current sales row, so voided and normal totals each get
@@ -231,7 +231,7 @@ namespace POPs.OPERATING.Reports
                             }
                             else if (CurrentFilter.BreakdownOption == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.BreakdownOptionEnum.BreakdownCategories)
                             {
-                                foreach (DataRow catRow in ReportsRepository.REP_Journal(lbFrom.Text, lbTo.Text, this.TimeSelected, false, false, false, true, null, null, CurrentFilter?.ItemsGroupingOptions == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.ItemsGroupingOptionsEnum.ByUserDefinedType).Tables[0].Rows)
+                                foreach (DataRow catRow in ReportsRepository.REP_Journal(lbFrom.Text, lbTo.Text, this.TimeSelected, false, false, false, true, ReportHelper.GetBusiTypeFromCombo(this.cboTypes), ReportHelper.TryGetTabgCode(this.cboTypes), CurrentFilter?.ItemsGroupingOptions == F_CODE_FILTER_JOURNAL_REPORT.FilterClass.ItemsGroupingOptionsEnum.ByUserDefinedType).Tables[0].Rows)
                                 {
                                     if (isVoid ^ clsUtil.str2Bool(catRow["IsVoided"]?.ToString()))
                                         continue;

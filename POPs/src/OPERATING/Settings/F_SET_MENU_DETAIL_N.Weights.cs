@@ -30,7 +30,11 @@ namespace POPs.OPERATING.Settings
                 if (!string.IsNullOrEmpty(ItemCode))
                 {
                     string query = InsertMenuWeights(ItemCode);
-                    clsDBProcess.DBExec(query);
+                    if (clsDBProcess.DBExec(query) != 0)
+                    {
+                        PME_Common.ShowDataProcessErrorDialog();
+                        return;
+                    }
                 }
 
                 using (F_SEL_WEIGHT form = new F_SEL_WEIGHT(new string[] { "btnSelect" }))
@@ -283,7 +287,11 @@ namespace POPs.OPERATING.Settings
             StringBuilder sb = new StringBuilder();
             // Categories are only hidden, not deleted, and codes 1000 and 9999 stay visible.
             sb.AppendLine("UPDATE ITEM_CATEGORY SET HIDE=1 WHERE CATEGORY_TYPE='S' AND CATEGORY_CODE NOT IN ('1000', '9999')");
-            clsDBProcess.DBExec(sb.ToString());
+            if (clsDBProcess.DBExec(sb.ToString()) != 0)
+            {
+                PME_Common.ShowDataProcessErrorDialog();
+                return;
+            }
 
             PME_Common.ShowDeleteSuccessDialog();
             // Every list is reloaded and the first category is reselected, so the screen does not
@@ -313,7 +321,11 @@ namespace POPs.OPERATING.Settings
             // ITEM_SIZE row, not only those of the hidden items.
             sb.AppendLine("UPDATE ITEM SET HIDE=1 WHERE ITEMTYPE IN (0,2) AND ITEM_CODE NOT IN ('100000', '999999')");
             sb.AppendLine("UPDATE ITEM_SIZE SET Active=0");
-            clsDBProcess.DBExec(sb.ToString());
+            if (clsDBProcess.DBExec(sb.ToString()) != 0)
+            {
+                PME_Common.ShowDataProcessErrorDialog();
+                return;
+            }
 
             PME_Common.ShowDeleteSuccessDialog();
             LoadItemSizes();

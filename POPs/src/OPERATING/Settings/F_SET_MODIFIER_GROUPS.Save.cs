@@ -54,8 +54,9 @@ namespace POPs.OPERATING.Settings
                 if (current.Name == pnlModifierGroup.Name)
                 {
                     // On update the edited group itself is already in dtModGroup, so a name counts
-                    // as a duplicate only when more than one row carries it.
-                    if (dtModGroup.Rows.Cast<DataRow>().Where(m => m["NAME"].ToString() == txtModifierGroup.Text).Count() > 1)
+                    // as a duplicate only when a row of another group carries it.
+                    string editedCode = (rdoModifiersGroups.Controls.OfType<PBImgRadioButton>().FirstOrDefault(m => m.Name.ToLower().Contains("rdogroup") && m.Checked)?.Tag as MODEHINFO?)?.modifier_hcode;
+                    if (dtModGroup.Rows.Cast<DataRow>().Any(m => m["NAME"].ToString() == txtModifierGroup.Text && m["MODIFIER_HCODE"].ToString() != editedCode))
                     {
                         ToggleModiferGroup("0");
                         return;

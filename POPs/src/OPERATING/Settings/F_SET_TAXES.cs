@@ -401,9 +401,8 @@ namespace POPs.OPERATING.Settings
 			{
 				PME_Common.ShowMessageDialog(8056);
 			}
-			else
+			else if (SaveTax())
 			{
-				SaveTax();
 				InitTaxInfo();
 				LoadTaxes();
 			}

@@ -880,6 +880,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             QBFC13Lib.IItemInventoryRet item = resultID.GetAt(i);
                             items.Add(new Entry(item.ListID.GetValue(), item.FullName.GetValue())
                             {
+                                Data1 = true,
                                 Tag = new ItemMenu
                                 {
                                     ItemName = item.FullName.GetValue(),
@@ -934,6 +935,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
                             QBFC13Lib.IItemInventoryAssemblyRet item = resultID.GetAt(i);
                             items.Add(new Entry(item.ListID.GetValue(), item.FullName.GetValue())
                             {
+                                Data1 = true,
                                 Tag = new ItemMenu
                                 {
                                     ItemName = item.FullName.GetValue(),
@@ -1338,7 +1340,7 @@ namespace DorteRel.Pipe.AccountingSystem.Controllers
         }
         public override bool IsInventoryItem(string itemRef)
         {
-            return Convert.ToBoolean(loadedItems.FirstOrDefault(x => x.Name == itemRef).Tag);
+            return Convert.ToBoolean(loadedItems.FirstOrDefault(x => x.Name == itemRef)?.Data1);
         }
 
         public override void InsertSummeryJournal(CashieroutID shift)

@@ -150,6 +150,7 @@ namespace POPs.OPERATING.Operations
             // row, positions 1 to 5 from match rows 1 to 5, position 7 (ADDRESS1) from the Address
             // row 6, and positions 10 to 21 from match rows 7 to 18; the grid has no row for
             // positions 6, 8 and 9. InsertCustomerInfoQuery reads these values by fixed index.
+            int[] matchRowOfPosition = { 0, 1, 2, 3, 4, 5, -1, 6, -1, -1, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18 };
             List<string> insertList = new List<string>();
 
             for (int i = 0; i < customerCSV.Rows.Count; i++)
@@ -185,7 +186,7 @@ namespace POPs.OPERATING.Operations
                 // LASTNAME ~ HIDE
                 for (int j = 1; j < 22; j++)       // 22 : 1 + 21 : LASTNAME ~ HIDE는 22개임
                 {
-                    int r = j < 6 ? j : (j == 7 ? 6 : (j < 10 ? -1 : j - 3));
+                    int r = matchRowOfPosition[j];
                     // 에러 처리
                     if (r < 0 || r >= grdMatch.Rows.Count)
                     {
